@@ -1,0 +1,535 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using Jallazo.Common.Mvp;
+using Jallazo.BizAdapter.Mvp;
+using Jallazo.Common.MetaData;
+using Jallazo.Common;
+
+namespace Jallazo.S07
+{
+	/// <summary>
+	/// 组合指令下单窗体。可以编辑已经在流程中的父指令（服务端的父指令从“等待下达”到“服务器等待发送”的状态）
+	/// </summary>
+	public partial class S07NewCombOrderForm : DevExpress.XtraEditors.XtraForm, IS07CreditEditView<S07CreditPresenter>, IViewDisposeGuiDataSource, ICreditStockMaxOrderQueryView<CreditStockMaxOrderQueryPresenter>
+	{
+		/// <summary>
+		/// This field, mTargetSecurity and CurrentpostionKey have no initializer, so they are null
+		/// until assigned. No member may be called on them before that.
+		/// </summary>
+		private S05CombOrderData mEditingOrder;
+		private AppCreditSecurityData mTargetSecurity;
+		/// <summary>
+		/// Starts null, not as an empty list. A read before it is assigned gets null rather than
+		/// zero items, so "not loaded yet" and "loaded with no entries" must be told apart.
+		/// </summary>
+		private List<UserGMarketData> ManageList = null;
+		private string CurrentpostionKey;
+		/// <summary>
+		/// Starts false, so until it is set the server is treated as sending no Investors field.
+		/// </summary>
+		private bool continsMoreInverst = false;//服务器是否包含Investors字段
+		/// <summary>
+		/// Kept apart from the Investors flag, so either field can be present without the other.
+		/// </summary>
+		private bool continsMoreShareHolder = false;//服务器是否包含ShareHolder字段
+		/// <summary>
+		/// Starts false. Any step that needs the quote has to treat it as absent until this turns
+		/// true.
+		/// </summary>
+		private bool isGetLastPrice = false; // 是否已经获取到行情价
+		/// <summary>
+		/// Also starts null. Reading settings from it before it is assigned must go through a null
+		/// check.
+		/// </summary>
+		private S05ComborderCfg Cfg = null;
+		private Jallazo.SharedControls.HelpWebForm webForm;
+
+		private System.ComponentModel.IContainer components;
+		/// <summary>
+		/// Each algorithm's inputs are distinct fields, for example spinTWAPFreq, spinVWAPFreq and
+		/// spinTPOVFreq. A change to an input that looks shared has to be repeated on every page's
+		/// own field.
+		/// </summary>
+		private TabPane sfTabPanel;
+		private TabNavigationPage tpovPage;
+		private TabNavigationPage twapPage;
+		private TabNavigationPage vwapPage;
+		private LayoutControl lytTPOV;
+		private LayoutControlGroup Root;
+		private LayoutControl lytTWAP;
+		private LayoutControlGroup layoutControlGroup1;
+		private LayoutControl lytVWAP;
+		private LayoutControlGroup layoutControlGroup2;
+		private LayoutControl lytCommon;
+		private LabelControl lblKePing;
+		private SpinEdit spinVolume;
+		/// <summary>
+		/// rdDirection and rg_Direction are separate controls, and setting one leaves the other
+		/// unchanged. Read each one where its own inputs are used rather than assuming they agree.
+		/// </summary>
+		private RadioGroup rdDirection;
+		private LayoutControlGroup layoutControlGroup3;
+		private LayoutControlItem layoutControlItem4;
+		private LayoutControlItem layoutControlItem5;
+		private LayoutControlItem layoutControlItem2;
+		private SimpleButton PlaceTPOVOrderBtn;
+		private SpinEdit spinTPOVRatio;
+		private ComboBoxEdit cmbTPOVDepth;
+		private LayoutControlItem layoutControlItem7;
+		private LayoutControlItem layoutControlItem3;
+		private LayoutControlItem layoutControlItem6;
+		private SimpleButton PlaceTWAPOrderBtn;
+		private SpinEdit spinTWAPFreq;
+		private TimeEdit timeTWAPEnd;
+		private TimeEdit timeTWAPStart;
+		private LayoutControlItem layoutControlItem8;
+		private LayoutControlItem layoutControlItem9;
+		private LayoutControlItem layoutControlItem10;
+		private LayoutControlItem layoutControlItem11;
+		private TimeEdit timeVWAPEnd;
+		private TimeEdit timeVWAPStart;
+		private SpinEdit spinVWAPFreq;
+		private SimpleButton PlaceVWAPOrderBtn;
+		private LayoutControlItem layoutControlItem12;
+		private EmptySpaceItem emptySpaceItem3;
+		private LayoutControlItem layoutControlItem13;
+		private LayoutControlItem layoutControlItem16;
+		private LayoutControlItem layoutControlItem17;
+		private BindingSource appInstrumentDataBindingSource;
+		/// <summary>
+		/// Only the VWAP and VWAPPLUS inputs declare DateEdit fields next to their TimeEdits. The
+		/// other start and end inputs hold a time of day alone.
+		/// </summary>
+		private DateEdit dateVWAPEnd;
+		private DateEdit dateVWAPStart;
+		private LayoutControlItem layoutControlItem14;
+		private LayoutControlItem layoutControlItem15;
+		private SpinEdit spinTPOVFreq;
+		private LayoutControlItem layoutControlItem19;
+		private TabPane targetStocksTabPanel;
+		private TabNavigationPage sglStockPage;
+		private TabNavigationPage basketPage;
+		private LayoutControl lytBasket;
+		private GridControl gridControlGBasketItem;
+		private GridView gridViewGBasketItem;
+		private LayoutControlGroup layoutControlGroup4;
+		private LayoutControlItem layoutControlItem21;
+		private BindingSource gBasketItemDataBindingSource;
+		private GridColumn colExchangeID;
+		private GridColumn colStockID;
+		private GridColumn colVolume;
+		private RadioGroup rg_Direction;
+		private LayoutControlItem layoutControlItem25;
+		private ComboBoxEdit cmb_allBasket;
+		private LayoutControlItem layoutControlItem20;
+		private SimpleButton btn_manageBasket;
+		private LayoutControlItem layoutControlItem22;
+		private TabNavigationPage tabNavigationPage1;
+		private LayoutControl layoutControl1;
+		private LayoutControlGroup layoutControlGroup5;
+		private ComboBoxEdit cb_User;
+		private LayoutControlItem layoutControlItem23;
+		private SimpleButton btn_User;
+		private LayoutControlItem layoutControlItem24;
+		private GridControl gridControl1;
+		private GridView gr_User;
+		private GridColumn gridColumn2;
+		private GridColumn gridColumn5;
+		private LayoutControlItem layoutControlItem27;
+		private GridColumn gr_UerDirtction;
+		private BindingSource BasketItemDataUserBingdingSource;
+		private GridColumn gridColumn1;
+		private LabelControl labelControl1;
+		private LayoutControlItem layoutControlItem26;
+		private SimpleButton btn_Import;
+		private LayoutControlItem layoutControlItem28;
+		private OpenFileDialog openFileDialog1;
+		private GridColumn gr_Dirtction;
+		private GridColumn gr_Spin;
+		private GridColumn gr_BeginTime;
+		private GridColumn gr_EndTime;
+		private BindingSource appUserGMarketBindingSource;
+		private RepositoryItemComboBox repositoryItemComboBox1;
+		private RepositoryItemTextEdit repositoryItemTextEdit1;
+		private RepositoryItemTimeEdit repositoryItemTimeEdit1;
+		private RepositoryItemTimeEdit repositoryItemTimeEdit2;
+		private CheckEdit checkEdit1;
+		private LayoutControlItem layoutControlItem29;
+		private SimpleButton btn_TPOVCancle;
+		private LayoutControlItem layoutControlItem30;
+		private SimpleButton btn_CancleTWAP;
+		private LayoutControlItem layoutControlItem31;
+		private SimpleButton btn_Cancle3;
+		private LayoutControlItem layoutControlItem32;
+		private EmptySpaceItem emptySpaceItem1;
+		private EmptySpaceItem emptySpaceItem4;
+		private EmptySpaceItem emptySpaceItem5;
+		private LabelControl lbl_MaxOrder;
+		private LayoutControlItem layoutControlItem33;
+		private TabNavigationPage tabNavigationPage2;
+		private LayoutControl layoutControl2;
+		private LayoutControlGroup layoutControlGroup6;
+		private ComboBoxEdit cmbTWAPOVDepth;
+		private SpinEdit spinTWAPOVRatio;
+		private SpinEdit spinTWAPOVFreq;
+		private SimpleButton PlaceTWAPCancleBtn;
+		private SimpleButton PlaceTWAPOVOrderBtn;
+		private LayoutControlItem layoutControlItem34;
+		private LayoutControlItem layoutControlItem35;
+		private LayoutControlItem layoutControlItem36;
+		private LayoutControlItem layoutControlItem37;
+		private LayoutControlItem layoutControlItem38;
+		private EmptySpaceItem emptySpaceItem7;
+		private TimeEdit timeTWAPOVStart;
+		private LayoutControlItem layoutControlItem39;
+		private TimeEdit timeTWAPOVEnd;
+		private LayoutControlItem layoutControlItem40;
+		private ComboBoxEdit comboBoxEdit2;
+		private LayoutControlItem layoutControlItem42;
+		private ComboBoxEdit cmbInvestors;
+		private LayoutControlItem layoutControlItem41;
+		private ComboBoxEdit cmbShareHolder;
+		private LayoutControlItem layoutControlItem44;
+		private EmptySpaceItem emptySpaceItem9;
+		private TabNavigationPage TWAPPLUSPage;
+		private LayoutControl layoutControl3;
+		private LayoutControlGroup layoutControlGroup7;
+		private TimeEdit timeTWAPPLUSStart;
+		private TimeEdit timeTWAPPLUSEnd;
+		private SpinEdit spinTWAPPLUSFreq;
+		private SimpleButton PlaceTWAPPLUSCancleBtn;
+		private SimpleButton PlaceTWAPPLUSOrderBtn;
+		private LayoutControlItem layoutControlItem43;
+		private LayoutControlItem layoutControlItem45;
+		private LayoutControlItem layoutControlItem46;
+		private LayoutControlItem layoutControlItem47;
+		private LayoutControlItem layoutControlItem48;
+		private EmptySpaceItem emptySpaceItem10;
+		private TabNavigationPage vwapplusPage;
+		private LayoutControl layoutControl4;
+		private LayoutControlGroup layoutControlGroup8;
+		private TimeEdit timeVWAPPLUSStart;
+		private TimeEdit timeVWAPPLUSEnd;
+		private SpinEdit spinVWAPPLUSFreq;
+		private DateEdit dateVWAPPLUSStart;
+		private DateEdit dateVWAPPLUSEnd;
+		private SimpleButton vwapPlusCancleBtn;
+		private SimpleButton PlaceVWAPPLUSOrderBtn;
+		private LayoutControlItem layoutControlItem49;
+		private LayoutControlItem layoutControlItem50;
+		private LayoutControlItem layoutControlItem51;
+		private EmptySpaceItem emptySpaceItem12;
+		private LayoutControlItem layoutControlItem53;
+		private LayoutControlItem layoutControlItem54;
+		private LayoutControlItem layoutControlItem55;
+		private LayoutControlItem layoutControlItem56;
+		private TabNavigationPage povvaPage;
+		private LayoutControl layoutControl5;
+		private LayoutControlGroup layoutControlGroup9;
+		private SpinEdit spinTPOVVARatio;
+		private SpinEdit spinTPOVVAFreq;
+		private SimpleButton btn_TPOVVACancle;
+		private SimpleButton PlaceTPOVVAOrderBtn;
+		private LayoutControlItem layoutControlItem58;
+		private LayoutControlItem layoutControlItem59;
+		private EmptySpaceItem emptySpaceItem14;
+		private EmptySpaceItem emptySpaceItem15;
+		private LayoutControlItem layoutControlItem60;
+		private LayoutControlItem layoutControlItem61;
+		private LabelControl labelControl5;
+		private LayoutControlItem layoutControlItem62;
+		private EmptySpaceItem emptySpaceItem18;
+		private EmptySpaceItem emptySpaceItem19;
+		private RadioGroup rg_CreditSellLX;
+		private LayoutControlItem layoutControlItem65;
+		private TabNavigationPage NTWAPPage;
+		private LayoutControl layoutControl6;
+		private LayoutControlGroup layoutControlGroup10;
+		private TimeEdit timeNTWAPStart;
+		private TimeEdit timeNTWAPEnd;
+		private SpinEdit spinNTWAPreq;
+		private SimpleButton simpleButton2;
+		private SimpleButton PlaceNTWAPOrderBtn;
+		private LayoutControlItem layoutControlItem66;
+		private LayoutControlItem layoutControlItem67;
+		private LayoutControlItem layoutControlItem68;
+		private LayoutControlItem layoutControlItem69;
+		private LayoutControlItem layoutControlItem70;
+		private EmptySpaceItem emptySpaceItem32;
+		private ComboBoxEdit cbTwapPriceType;
+		private LayoutControlItem layoutControlItem72;
+		private ComboBoxEdit cbVolumeType;
+		private LayoutControlItem layoutControlItem74;
+		private TabNavigationPage ICEPage;
+		private LayoutControl layoutControl7;
+		private LayoutControlGroup layoutControlGroup11;
+		private TimeEdit timeICEStart;
+		private TimeEdit timeICEEnd;
+		private SpinEdit spinICEFreq;
+		private SimpleButton paceICECancleOrder;
+		private SimpleButton paceICEOrderBtn;
+		private ComboBoxEdit cbICEPriceType;
+		private ComboBoxEdit cbICEVolumeType;
+		private SpinEdit spinICEMinVolume;
+		private LayoutControlItem layoutControlItem76;
+		private LayoutControlItem layoutControlItem77;
+		private LayoutControlItem lc_IntertTime;
+		private LayoutControlItem layoutControlItem79;
+		private LayoutControlItem layoutControlItem80;
+		private EmptySpaceItem emptySpaceItem36;
+		private LayoutControlItem layoutControlItem81;
+		private LayoutControlItem layoutControlItem83;
+		private LayoutControlItem lc_ICEMinVolume;
+		private ComboBoxEdit cbVWAPPriceType;
+		private ComboBoxEdit cbVWAPVolumeType;
+		private LayoutControlItem layoutControlItem85;
+		private LayoutControlItem layoutControlItem87;
+		private EmptySpaceItem emptySpaceItem16;
+		private EmptySpaceItem emptySpaceItem17;
+		private LabelControl labelControl2;
+		private LayoutControlItem layoutControlItem52;
+		private EmptySpaceItem emptySpaceItem20;
+		private EmptySpaceItem emptySpaceItem21;
+		private LabelControl labelControl7;
+		private EmptySpaceItem emptySpaceItem22;
+		private LayoutControlItem layoutControlItem64;
+		private LabelControl labelControl8;
+		private EmptySpaceItem emptySpaceItem23;
+		private LayoutControlItem layoutControlItem71;
+		private RadioGroup rg_InterTimeType;
+		private LayoutControlItem layoutControlItem18;
+		private RadioGroup rg_VolumeType;
+		private LayoutControlItem layoutControlItem57;
+		private SpinEdit spinICEMaxVolume;
+		private LayoutControlItem lc_ICEMaxVolume;
+		private SpinEdit spinICEPriceTick;
+		private LayoutControlItem layoutControlItem73;
+		private LabelControl labelControl3;
+		private LayoutControlItem layoutControlItem63;
+		private ComboBoxEdit cmbLimitPriceTypeTPOV;
+		/// <summary>
+		/// The upper and lower limit prices are TextEdit, not SpinEdit, so they hold free text. A
+		/// value has to be parsed before use and may be empty or not a number. The same holds for
+		/// the TWAP, VWAP and TWAPAdd limit-price boxes.
+		/// </summary>
+		private TextEdit txtTPOVUPPrice;
+		private TextEdit txtTPOVDOWNPrice;
+		private SpinEdit spTPOVRatio;
+		private LayoutControlItem layoutControlItem75;
+		private LayoutControlItem LciTpov_Up;
+		private LayoutControlItem LciTpov_Down;
+		private LayoutControlItem layoutControlItem89;
+		private ComboBoxEdit cmbLimitPriceTypeTWAP;
+		private TextEdit txtTWAPUPPrice;
+		private TextEdit txtTWAPDOWNPrice;
+		private SpinEdit spTWAPRatio;
+		private LayoutControlItem LciTWAPType;
+		private LayoutControlItem LciTwap_Up;
+		private LayoutControlItem LciTwap_Down;
+		private LayoutControlItem LciTWAPDFloat;
+		private ComboBoxEdit cmbLimitPriceTypeVWAP;
+		private TextEdit txtVWAPUPPrice;
+		private TextEdit txtVWAPDOWNPrice;
+		private SpinEdit spVWAPRatio;
+		private LayoutControlItem LciVwapType;
+		private LayoutControlItem LciVwap_UP;
+		private LayoutControlItem LciVwap_Down;
+		private LayoutControlItem LciVWAPDFloat;
+		private LabelControl labelControl17;
+		private LayoutControlItem LciTpovTip_Up;
+		private LabelControl labelControl18;
+		private LayoutControlItem LciTpovTip_Down;
+		private LabelControl labelControl11;
+		private LayoutControlItem layoutControlItem104;
+		private LabelControl labelControl14;
+		private LabelControl labelControl13;
+		private LabelControl labelControl12;
+		private LayoutControlItem LciVWAPDFloatTip;
+		private LayoutControlItem LciVwapTip_UP;
+		private LayoutControlItem LciVwapTip_Down;
+		private LabelControl labelControl19;
+		private LabelControl labelControl16;
+		private LabelControl labelControl15;
+		private LayoutControlItem LciTWAPDFloatTip;
+		private LayoutControlItem LciTwapTip_Up;
+		private LayoutControlItem LciTwapTip_Down;
+		private LabelControl labelControl4;
+		private LayoutControlItem layoutControlItem94;
+		private Jallazo.SharedControls.SecurityLookupEditor lueSecurity;
+		private LayoutControlItem layoutControlItem1;
+		private LabelControl labelControl6;
+		private SpinEdit spTWAPErroNum;
+		private LayoutControlItem lciTwapErroTryTip;
+		private LayoutControlItem layoutControlItem88;
+		private SpinEdit spVWAPErroNum;
+		private LayoutControlItem lciVwapErroTryTip;
+		private LabelControl labelControl9;
+		private LayoutControlItem layoutControlItem91;
+		private LabelControl labelControl10;
+		private LayoutControlItem layoutControlItem92;
+		private LabelControl labelControl20;
+		private LayoutControlItem layoutControlItem93;
+		private LabelControl labelControl21;
+		private LayoutControlItem layoutControlItem95;
+		private LabelControl labelControl22;
+		private LayoutControlItem layoutControlItem96;
+		private ComboBoxEdit cmbTwapErroTryType;
+		private LayoutControlItem layoutControlItem82;
+		private ComboBoxEdit cmbVwapErroTryType;
+		private LayoutControlItem layoutControlItem84;
+		private ComboBoxEdit cmbTwapRadioType;
+		private LayoutControlItem lciTWAPRadioType;
+		private LabelControl lciTwapRadioTip;
+		private LayoutControlItem LciTWAPRadioTypePencet;
+		private ComboBoxEdit cmbVwapRadioType;
+		private LayoutControlItem layoutControlItem97;
+		private LabelControl lciVwapRadioTip;
+		private LayoutControlItem layoutControlItem98;
+		private ComboBoxEdit cmbIceRadioType;
+		private LayoutControlItem layoutControlItem99;
+		private LabelControl lciIceRadioTip;
+		private LayoutControlItem layoutControlItem100;
+		private SimpleButton btn_VWAPDefault;
+		private LayoutControlItem layoutControlItem86;
+		private SimpleButton btn_TWAPDefault;
+		private LayoutControlItem layoutControlItem90;
+		private SimpleButton btn_IcebergDefault;
+		private LayoutControlItem layoutControlItem101;
+		private LabelControl labelControl24;
+		private LabelControl labelControl23;
+		private LayoutControlItem layoutControlItem102;
+		private LayoutControlItem layoutControlItem103;
+		private LabelControl labelControl26;
+		private LayoutControlItem layoutControlItem106;
+		private LabelControl labelControl29;
+		private LayoutControlItem layoutControlItem109;
+		private LabelControl labelControl33;
+		private LabelControl labelControl31;
+		private LayoutControlItem layoutControlItem111;
+		private LayoutControlItem layoutControlItem113;
+		private LabelControl labelControl37;
+		private LabelControl labelControl35;
+		private LayoutControlItem layoutControlItem115;
+		private LayoutControlItem layoutControlItem117;
+		private LabelControl labelControl43;
+		private LabelControl labelControl41;
+		private LabelControl labelControl39;
+		private LayoutControlItem layoutControlItem119;
+		private LayoutControlItem layoutControlItem121;
+		private LayoutControlItem layoutControlItem123;
+		private TabNavigationPage twapAddPage;
+		private LayoutControl layoutControl8;
+		private LayoutControlGroup layoutControlGroup12;
+		private TimeEdit timeTWAPAddStart;
+		private TimeEdit timeTWAPAddEnd;
+		private SpinEdit spinTWAPAddFreq;
+		private ComboBoxEdit cbTwapAddPriceType;
+		private ComboBoxEdit cmbTwapAddRadioType;
+		private SpinEdit spTWAPAddRatio;
+		private LabelControl lciTwapAddRadioTip;
+		private LabelControl labelControl44;
+		private ComboBoxEdit cmbLimitPriceTypeTWAPAdd;
+		private TextEdit txtTWAPAddUPPrice;
+		private LabelControl labelControl46;
+		private TextEdit txtTWAPAddDOWNPrice;
+		private LabelControl labelControl48;
+		private LabelControl labelControl51;
+		private ComboBoxEdit cbeTWAPAddVolumeType;
+		private LabelControl labelControl50;
+		/// <summary>
+		/// The minimum and maximum volumes here are TextEdit too, so they need the same parsing and
+		/// empty-text handling as the limit prices. They are not range-checked the way a SpinEdit
+		/// value is.
+		/// </summary>
+		private TextEdit teTwapAddMinVol;
+		private TextEdit teTwapAddMaxVol;
+		private LabelControl labelControl45;
+		private ComboBoxEdit cbTwapAddVolumeType;
+		private LabelControl labelControl49;
+		private ComboBoxEdit cbeTwapAddLeftVolTradeType;
+		private LabelControl labelControl47;
+		private LabelControl lblTWAPAddss;
+		private LayoutControlItem layoutControlItem124;
+		private LayoutControlItem layoutControlItem125;
+		private LayoutControlItem layoutControlItem126;
+		private LayoutControlItem layoutControlItem127;
+		private LayoutControlItem lciTWAPAddRadioType;
+		private LayoutControlItem LciTwapAddDFloat;
+		private LayoutControlItem LciTWAPAddRadioTypePencet;
+		private LayoutControlItem LciTwapAddDFloatTip;
+		private LayoutControlItem LciTWAPAddType;
+		private LayoutControlItem LciTwapAdd_UP;
+		private LayoutControlItem LciTwapAddTip_Up;
+		private LayoutControlItem LicTwapAdd_Down;
+		private LayoutControlItem LciTwapAddTip_Down;
+		private LayoutControlItem layoutControlItem128;
+		private LayoutControlItem layoutControlItem129;
+		private LayoutControlItem layoutControlItem130;
+		private LayoutControlItem layoutControlItem131;
+		private LayoutControlItem layoutControlItem132;
+		private LayoutControlItem layoutControlItem133;
+		private LayoutControlItem layoutControlItem137;
+		private LayoutControlItem layoutControlItem138;
+		private LayoutControlItem layoutControlItem139;
+		private LayoutControlItem layoutControlItem140;
+		private LayoutControlItem layoutControlItem141;
+		private SimpleButton PlaceTWAPAddCancleBtn;
+		private SimpleButton PlaceTWAPAddOrderBtn;
+		private LabelControl labelControl52;
+		private SimpleButton btn_TWAPAddDefault;
+		private LayoutControlItem layoutControlItem142;
+		private LayoutControlItem layoutControlItem143;
+		private EmptySpaceItem emptySpaceItem8;
+		private LayoutControlItem layoutControlItem144;
+		private LayoutControlItem layoutControlItem145;
+		private EmptySpaceItem emptySpaceItem2;
+		private LayoutControlItem layoutControlItem146;
+		private LabelControl labelControl27;
+		private LabelControl labelControl28;
+		private LabelControl labelControl25;
+		private LayoutControlItem layoutControlItem78;
+		private LayoutControlItem layoutControlItem105;
+		private LayoutControlItem layoutControlItem107;
+		private LabelControl labelControl36;
+		private LabelControl labelControl34;
+		private LabelControl labelControl32;
+		private LabelControl labelControl30;
+		private LayoutControlItem layoutControlItem150;
+		private LayoutControlItem layoutControlItem108;
+		private LayoutControlItem layoutControlItem110;
+		private LayoutControlItem layoutControlItem112;
+		private LabelControl labelControl42;
+		private LabelControl labelControl40;
+		private LabelControl labelControl38;
+		private LayoutControlItem layoutControlItem148;
+		private LayoutControlItem layoutControlItem114;
+		private LayoutControlItem layoutControlItem116;
+		private LabelControl labelControl56;
+		private LabelControl labelControl55;
+		private LabelControl labelControl54;
+		private LabelControl labelControl53;
+		private LayoutControlItem layoutControlItem147;
+		private LayoutControlItem layoutControlItem118;
+		private LayoutControlItem layoutControlItem120;
+		private LayoutControlItem layoutControlItem122;
+		private LabelControl labelControl59;
+		private LabelControl labelControl58;
+		private LabelControl labelControl57;
+		private LayoutControlItem layoutControlItem149;
+		private LayoutControlItem layoutControlItem134;
+		private LayoutControlItem layoutControlItem135;
+		private ComboBoxEdit cbeTwapInterTime;
+		private LayoutControlItem layoutControlItem136;
+		private ComboBoxEdit cbeVwapInterTime;
+		private LayoutControlItem layoutControlItem151;
+		private ComboBoxEdit cbeTwapAddInterTime;
+		private LayoutControlItem layoutControlItem152;
+	}
+}

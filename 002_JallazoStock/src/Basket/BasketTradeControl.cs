@@ -1,0 +1,829 @@
+namespace Jallazo.Stock.Basket
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using DevExpress.Utils; // 添加DevExpress Utils命名空间
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraCharts;
+    using Jallazo.BizAdapter;
+    using Jallazo.BizAdapter.BizService;
+    using Jallazo.BizAdapter.BizService.Grd;
+    using Jallazo.BizAdapter.Communication;
+    using Jallazo.BizAdapter.ConfigMgr;
+    using Jallazo.BizAdapter.Consts;
+    using Jallazo.BizAdapter.DataStructure;
+    using Jallazo.BizAdapter.DataStructure.Stock;
+    using Jallazo.BizAdapter.DSIF;
+    using Jallazo.BizAdapter.DSIF.DataInterfaceEntity;
+    using Jallazo.BizAdapter.DSIF.DataInterfaceEntity.Stock;
+    using Jallazo.BizAdapter.DSIF.DataInterfaceImlFile;
+    using Jallazo.BizAdapter.Entity;
+    using Jallazo.BizAdapter.Entity.Data.Message;
+    using Jallazo.BizAdapter.Entity.Data.Stock;
+    using Jallazo.BizAdapter.Entity.Param;
+    using Jallazo.BizAdapter.Entity.Param.Order;
+    using Jallazo.BizAdapter.Log;
+    using Jallazo.BizAdapter.Service;
+    using Jallazo.BizAdapter.Util;
+    using Jallazo.Common;
+    using Jallazo.Common.Annotation;
+    using Jallazo.Common.Bean;
+    using Jallazo.Common.Mvp;
+    using Jallazo.Common.Util;
+    using Jallazo.Framework;
+    using Jallazo.SharedControls.DevEx;
+    using Jallazo.SharedControls.util;
+    using Jallazo.BizAdapter.Entity.config;
+    using Jallazo.SharedControls;
+    using DevExpress.XtraGrid.Columns;
+
+
+
+    public partial class BasketTradeControl : UserControl, IBasketTradeView<BasketTradePresenter>
+    {
+        /// <summary>
+        /// Both button editors list cancel, modify and fill in that order, with button indices 0, 1
+        /// and 2. The five skip checkboxes carry string tags "0" to "4". Keep these aligned when
+        /// reordering. Every field used here must already be constructed, or its first property
+        /// assignment throws a NullReferenceException.
+        /// </summary>
+        private void InitializeComponentPart2()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BasketTradeControl));
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions9 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject25 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject26 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject27 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject28 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions10 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject29 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject30 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject31 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject32 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions11 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject33 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject34 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject35 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject36 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions12 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject37 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject38 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject39 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject40 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions13 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject41 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject42 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject43 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject44 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions14 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject45 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject46 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject47 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject48 = new DevExpress.Utils.SerializableAppearanceObject();
+            // 
+            // ckeBJ
+            // 
+            this.ckeBJ.Location = new System.Drawing.Point(496, 635);
+            this.ckeBJ.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.ckeBJ.Name = "ckeBJ";
+            this.ckeBJ.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.ckeBJ.Properties.Appearance.Options.UseForeColor = true;
+            this.ckeBJ.Properties.Caption = "京市";
+            this.ckeBJ.Size = new System.Drawing.Size(46, 19);
+            this.ckeBJ.StyleController = this.layoutControl2;
+            this.ckeBJ.TabIndex = 46;
+            // 
+            // ckeSZ
+            // 
+            this.ckeSZ.EditValue = true;
+            this.ckeSZ.Location = new System.Drawing.Point(438, 635);
+            this.ckeSZ.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.ckeSZ.Name = "ckeSZ";
+            this.ckeSZ.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.ckeSZ.Properties.Appearance.Options.UseForeColor = true;
+            this.ckeSZ.Properties.Caption = "深市";
+            this.ckeSZ.Size = new System.Drawing.Size(54, 19);
+            this.ckeSZ.StyleController = this.layoutControl2;
+            this.ckeSZ.TabIndex = 45;
+            // 
+            // ckeSH
+            // 
+            this.ckeSH.EditValue = true;
+            this.ckeSH.Location = new System.Drawing.Point(380, 635);
+            this.ckeSH.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.ckeSH.Name = "ckeSH";
+            this.ckeSH.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.ckeSH.Properties.Appearance.Options.UseForeColor = true;
+            this.ckeSH.Properties.Caption = "沪市";
+            this.ckeSH.Size = new System.Drawing.Size(54, 19);
+            this.ckeSH.StyleController = this.layoutControl2;
+            this.ckeSH.TabIndex = 44;
+            // 
+            // ckeSell
+            // 
+            this.ckeSell.EditValue = true;
+            this.ckeSell.Location = new System.Drawing.Point(246, 635);
+            this.ckeSell.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.ckeSell.Name = "ckeSell";
+            this.ckeSell.Properties.Caption = "卖出";
+            this.ckeSell.Size = new System.Drawing.Size(46, 19);
+            this.ckeSell.StyleController = this.layoutControl2;
+            this.ckeSell.TabIndex = 43;
+            // 
+            // ckeBuy
+            // 
+            this.ckeBuy.EditValue = true;
+            this.ckeBuy.Location = new System.Drawing.Point(188, 635);
+            this.ckeBuy.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.ckeBuy.Name = "ckeBuy";
+            this.ckeBuy.Properties.Caption = "买入";
+            this.ckeBuy.Size = new System.Drawing.Size(54, 19);
+            this.ckeBuy.StyleController = this.layoutControl2;
+            this.ckeBuy.TabIndex = 42;
+            // 
+            // lblAutoOrderLefVol
+            // 
+            this.lblAutoOrderLefVol.Location = new System.Drawing.Point(641, 638);
+            this.lblAutoOrderLefVol.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.lblAutoOrderLefVol.Name = "lblAutoOrderLefVol";
+            this.lblAutoOrderLefVol.Size = new System.Drawing.Size(7, 14);
+            this.lblAutoOrderLefVol.StyleController = this.layoutControl2;
+            this.lblAutoOrderLefVol.TabIndex = 40;
+            this.lblAutoOrderLefVol.Text = "0";
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Appearance.ForeColor = System.Drawing.Color.Goldenrod;
+            this.labelControl3.Appearance.Options.UseForeColor = true;
+            this.labelControl3.Location = new System.Drawing.Point(585, 638);
+            this.labelControl3.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(52, 14);
+            this.labelControl3.StyleController = this.layoutControl2;
+            this.labelControl3.TabIndex = 39;
+            this.labelControl3.Text = "撤补股数:";
+            // 
+            // ceSltAll
+            // 
+            this.ceSltAll.EditValue = true;
+            this.ceSltAll.Location = new System.Drawing.Point(12, 635);
+            this.ceSltAll.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.ceSltAll.Name = "ceSltAll";
+            this.ceSltAll.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.ceSltAll.Properties.Appearance.Options.UseForeColor = true;
+            this.ceSltAll.Properties.Caption = "全选";
+            this.ceSltAll.Size = new System.Drawing.Size(46, 19);
+            this.ceSltAll.StyleController = this.layoutControl2;
+            this.ceSltAll.TabIndex = 35;
+            // 
+            // ceUSltAll
+            // 
+            this.ceUSltAll.Location = new System.Drawing.Point(62, 635);
+            this.ceUSltAll.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.ceUSltAll.Name = "ceUSltAll";
+            this.ceUSltAll.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.ceUSltAll.Properties.Appearance.Options.UseForeColor = true;
+            this.ceUSltAll.Properties.Caption = "反选";
+            this.ceUSltAll.Size = new System.Drawing.Size(46, 19);
+            this.ceUSltAll.StyleController = this.layoutControl2;
+            this.ceUSltAll.TabIndex = 34;
+            // 
+            // layoutControl3
+            // 
+            this.layoutControl3.Controls.Add(this.cke_KRNoTrade);
+            this.layoutControl3.Controls.Add(this.cke_TPNoTrade);
+            this.layoutControl3.Controls.Add(this.cke_STNoTrade);
+            this.layoutControl3.Controls.Add(this.cke_DTNoTrade);
+            this.layoutControl3.Controls.Add(this.cke_ZTNoTrade);
+            this.layoutControl3.Controls.Add(this.ce_BasketUSlt);
+            this.layoutControl3.Controls.Add(this.ce_BasketSlt);
+            this.layoutControl3.Controls.Add(this.btn_RunBasket);
+            this.layoutControl3.Controls.Add(this.btn_StopBasket);
+            this.layoutControl3.Controls.Add(this.labelControl2);
+            this.layoutControl3.Controls.Add(this.gridBasket);
+            this.layoutControl3.Controls.Add(this.lbl_Down);
+            this.layoutControl3.Controls.Add(this.btn_LoadBasket);
+            this.layoutControl3.Controls.Add(this.btn_DelBasket);
+            this.layoutControl3.Location = new System.Drawing.Point(0, 0);
+            this.layoutControl3.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.layoutControl3.Name = "layoutControl3";
+            this.layoutControl3.Root = this.layoutControlGroup2;
+            this.layoutControl3.Size = new System.Drawing.Size(901, 301);
+            this.layoutControl3.TabIndex = 33;
+            this.layoutControl3.Text = "layoutControl3";
+            this.layoutControl3.Padding = new System.Windows.Forms.Padding(0);
+            // 
+            // cke_KRNoTrade
+            // 
+            this.cke_KRNoTrade.Location = new System.Drawing.Point(457, 268);
+            this.cke_KRNoTrade.Name = "cke_KRNoTrade";
+            this.cke_KRNoTrade.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.cke_KRNoTrade.Properties.Appearance.Options.UseForeColor = true;
+            this.cke_KRNoTrade.Properties.Caption = "跨日保留";
+            this.cke_KRNoTrade.Size = new System.Drawing.Size(70, 19);
+            this.cke_KRNoTrade.StyleController = this.layoutControl3;
+            this.cke_KRNoTrade.TabIndex = 43;
+            this.cke_KRNoTrade.Tag = "4";
+            // 
+            // cke_TPNoTrade
+            // 
+            this.cke_TPNoTrade.Location = new System.Drawing.Point(383, 268);
+            this.cke_TPNoTrade.Name = "cke_TPNoTrade";
+            this.cke_TPNoTrade.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.cke_TPNoTrade.Properties.Appearance.Options.UseForeColor = true;
+            this.cke_TPNoTrade.Properties.Caption = "忽略停牌";
+            this.cke_TPNoTrade.Size = new System.Drawing.Size(70, 19);
+            this.cke_TPNoTrade.StyleController = this.layoutControl3;
+            this.cke_TPNoTrade.TabIndex = 42;
+            this.cke_TPNoTrade.Tag = "3";
+            // 
+            // cke_STNoTrade
+            // 
+            this.cke_STNoTrade.Location = new System.Drawing.Point(318, 268);
+            this.cke_STNoTrade.Name = "cke_STNoTrade";
+            this.cke_STNoTrade.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.cke_STNoTrade.Properties.Appearance.Options.UseForeColor = true;
+            this.cke_STNoTrade.Properties.Caption = "忽略ST";
+            this.cke_STNoTrade.Size = new System.Drawing.Size(61, 19);
+            this.cke_STNoTrade.StyleController = this.layoutControl3;
+            this.cke_STNoTrade.TabIndex = 41;
+            this.cke_STNoTrade.Tag = "2";
+            // 
+            // cke_DTNoTrade
+            // 
+            this.cke_DTNoTrade.Location = new System.Drawing.Point(232, 268);
+            this.cke_DTNoTrade.Name = "cke_DTNoTrade";
+            this.cke_DTNoTrade.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.cke_DTNoTrade.Properties.Appearance.Options.UseForeColor = true;
+            this.cke_DTNoTrade.Properties.Caption = "跌停不交易";
+            this.cke_DTNoTrade.Size = new System.Drawing.Size(82, 19);
+            this.cke_DTNoTrade.StyleController = this.layoutControl3;
+            this.cke_DTNoTrade.TabIndex = 40;
+            this.cke_DTNoTrade.Tag = "1";
+            // 
+            // cke_ZTNoTrade
+            // 
+            this.cke_ZTNoTrade.Location = new System.Drawing.Point(146, 268);
+            this.cke_ZTNoTrade.Name = "cke_ZTNoTrade";
+            this.cke_ZTNoTrade.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.cke_ZTNoTrade.Properties.Appearance.Options.UseForeColor = true;
+            this.cke_ZTNoTrade.Properties.Caption = "涨停不交易";
+            this.cke_ZTNoTrade.Size = new System.Drawing.Size(82, 19);
+            this.cke_ZTNoTrade.StyleController = this.layoutControl3;
+            this.cke_ZTNoTrade.TabIndex = 39;
+            this.cke_ZTNoTrade.Tag = "0";
+            // 
+            // ce_BasketUSlt
+            // 
+            this.ce_BasketUSlt.Location = new System.Drawing.Point(62, 267);
+            this.ce_BasketUSlt.Name = "ce_BasketUSlt";
+            this.ce_BasketUSlt.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.ce_BasketUSlt.Properties.Appearance.Options.UseForeColor = true;
+            this.ce_BasketUSlt.Properties.Caption = "反选";
+            this.ce_BasketUSlt.Size = new System.Drawing.Size(46, 19);
+            this.ce_BasketUSlt.StyleController = this.layoutControl3;
+            this.ce_BasketUSlt.TabIndex = 38;
+            // 
+            // ce_BasketSlt
+            // 
+            this.ce_BasketSlt.Location = new System.Drawing.Point(12, 267);
+            this.ce_BasketSlt.Name = "ce_BasketSlt";
+            this.ce_BasketSlt.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
+            this.ce_BasketSlt.Properties.Appearance.Options.UseForeColor = true;
+            this.ce_BasketSlt.Properties.Caption = "全选";
+            this.ce_BasketSlt.Size = new System.Drawing.Size(46, 19);
+            this.ce_BasketSlt.StyleController = this.layoutControl3;
+            this.ce_BasketSlt.TabIndex = 37;
+            // 
+            // btn_RunBasket
+            // 
+            this.btn_RunBasket.Location = new System.Drawing.Point(649, 267);
+            this.btn_RunBasket.MaximumSize = new System.Drawing.Size(50, 22);
+            this.btn_RunBasket.MinimumSize = new System.Drawing.Size(50, 22);
+            this.btn_RunBasket.Name = "btn_RunBasket";
+            this.btn_RunBasket.Size = new System.Drawing.Size(50, 22);
+            this.btn_RunBasket.StyleController = this.layoutControl3;
+            this.btn_RunBasket.TabIndex = 36;
+            this.btn_RunBasket.Text = "启动";
+            // 
+            // btn_StopBasket
+            // 
+            this.btn_StopBasket.Location = new System.Drawing.Point(703, 267);
+            this.btn_StopBasket.MaximumSize = new System.Drawing.Size(50, 22);
+            this.btn_StopBasket.MinimumSize = new System.Drawing.Size(50, 22);
+            this.btn_StopBasket.Name = "btn_StopBasket";
+            this.btn_StopBasket.Size = new System.Drawing.Size(50, 22);
+            this.btn_StopBasket.StyleController = this.layoutControl3;
+            this.btn_StopBasket.TabIndex = 35;
+            this.btn_StopBasket.Text = "终止";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("labelControl2.ImageOptions.Image")));
+            this.labelControl2.Location = new System.Drawing.Point(873, 270);
+            this.labelControl2.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(16, 16);
+            this.labelControl2.StyleController = this.layoutControl3;
+            this.labelControl2.TabIndex = 33;
+            this.labelControl2.ToolTip = "CSV装载后为临时篮子，不在篮子列表显示";
+            // 
+            // gridBasket
+            // 
+            this.gridBasket.DataSource = this.appBasketDataBingdingSource;
+            this.gridBasket.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(2, 4, 2, 4);
+            this.gridBasket.Location = new System.Drawing.Point(12, 12);
+            this.gridBasket.MainView = this.gridViewBasket;
+            this.gridBasket.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.gridBasket.Name = "gridBasket";
+            this.gridBasket.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemButtonEdit4,
+            this.repositoryItemButtonEdit5});
+            this.gridBasket.Size = new System.Drawing.Size(877, 251);
+            this.gridBasket.TabIndex = 26;
+            this.gridBasket.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewBasket,
+            this.gridView4});
+            // 
+            // gridViewBasket
+            // 
+            this.gridViewBasket.DetailHeight = 360;
+            this.gridViewBasket.FixedLineWidth = 1;
+            this.gridViewBasket.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFullFocus;
+            this.gridViewBasket.GridControl = this.gridBasket;
+            this.gridViewBasket.Name = "gridViewBasket";
+            this.gridViewBasket.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewBasket.OptionsView.ShowGroupPanel = false;
+            this.gridViewBasket.OptionsView.ShowHorizontalLines = DevExpress.Utils.DefaultBoolean.False;
+            this.gridViewBasket.OptionsView.ShowIndicator = false;
+            this.gridViewBasket.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.False;
+            this.gridViewBasket.TopRowChanged += new System.EventHandler(this.GridViewBasket_TopRowChanged);
+            this.gridViewBasket.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.GridViewBasket_FocusedRowChanged);
+            // 
+            // repositoryItemButtonEdit4
+            // 
+            this.repositoryItemButtonEdit4.AutoHeight = false;
+
+            // 设置颜色
+            serializableAppearanceObject25.Font = new Font("Tahoma", 9F, FontStyle.Bold);
+            serializableAppearanceObject25.ForeColor = Color.FromArgb(212, 60, 64);
+            serializableAppearanceObject25.Options.UseFont = true;
+            serializableAppearanceObject25.Options.UseForeColor = true;
+            
+            serializableAppearanceObject29.Font = new Font("Tahoma", 9F, FontStyle.Bold);
+            serializableAppearanceObject29.ForeColor = Color.FromArgb(74, 144, 226);
+            serializableAppearanceObject29.Options.UseFont = true;
+            serializableAppearanceObject29.Options.UseForeColor = true;
+            
+            serializableAppearanceObject33.Font = new Font("Tahoma", 9F, FontStyle.Bold);
+            serializableAppearanceObject33.ForeColor = Color.Gold;
+            serializableAppearanceObject33.Options.UseFont = true;
+            serializableAppearanceObject33.Options.UseForeColor = true;
+
+            this.repositoryItemButtonEdit4.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "撤单", -1, true, true, false, editorButtonImageOptions9, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject25, serializableAppearanceObject26, serializableAppearanceObject27, serializableAppearanceObject28, "", 0, null, DevExpress.Utils.ToolTipAnchor.Default),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "改单", -1, true, true, false, editorButtonImageOptions10, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject29, serializableAppearanceObject30, serializableAppearanceObject31, serializableAppearanceObject32, "", 1, null, DevExpress.Utils.ToolTipAnchor.Default),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "成交", -1, true, true, false, editorButtonImageOptions11, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject33, serializableAppearanceObject34, serializableAppearanceObject35, serializableAppearanceObject36, "", 2, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.repositoryItemButtonEdit4.Name = "repositoryItemButtonEdit4";
+            this.repositoryItemButtonEdit4.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            // 
+            // repositoryItemButtonEdit5
+            // 
+            this.repositoryItemButtonEdit5.AutoHeight = false;
+            serializableAppearanceObject37.ForeColor = Color.FromArgb(212, 60, 64);
+            serializableAppearanceObject37.Options.UseForeColor = true;
+            serializableAppearanceObject41.ForeColor = Color.FromArgb(74, 144, 226);
+            serializableAppearanceObject41.Options.UseForeColor = true;
+            serializableAppearanceObject45.ForeColor = Color.Gold;
+            serializableAppearanceObject45.Options.UseForeColor = true;
+            
+            this.repositoryItemButtonEdit5.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "撤单", -1, true, true, false, editorButtonImageOptions12, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject37, serializableAppearanceObject38, serializableAppearanceObject39, serializableAppearanceObject40, "", 0, null, DevExpress.Utils.ToolTipAnchor.Default),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "改单", -1, true, true, false, editorButtonImageOptions13, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject41, serializableAppearanceObject42, serializableAppearanceObject43, serializableAppearanceObject44, "", 1, null, DevExpress.Utils.ToolTipAnchor.Default),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "成交", -1, true, true, false, editorButtonImageOptions14, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject45, serializableAppearanceObject46, serializableAppearanceObject47, serializableAppearanceObject48, "", 2, null, DevExpress.Utils.ToolTipAnchor.Default)});
+            this.repositoryItemButtonEdit5.Name = "repositoryItemButtonEdit5";
+            this.repositoryItemButtonEdit5.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            // 
+            // gridView4
+            // 
+            this.gridView4.DetailHeight = 360;
+            this.gridView4.FixedLineWidth = 1;
+            this.gridView4.GridControl = this.gridBasket;
+            this.gridView4.Name = "gridView4";
+            // 
+            // lbl_Down
+            // 
+            this.lbl_Down.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Underline);
+            this.lbl_Down.Appearance.ForeColor = System.Drawing.Color.Goldenrod;
+            this.lbl_Down.Appearance.Options.UseFont = true;
+            this.lbl_Down.Appearance.Options.UseForeColor = true;
+            this.lbl_Down.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lbl_Down.Location = new System.Drawing.Point(821, 271);
+            this.lbl_Down.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.lbl_Down.Name = "lbl_Down";
+            this.lbl_Down.Size = new System.Drawing.Size(48, 14);
+            this.lbl_Down.StyleController = this.layoutControl3;
+            this.lbl_Down.TabIndex = 32;
+            this.lbl_Down.Text = "装载格式";
+            this.lbl_Down.Click += new System.EventHandler(this.Lbl_Down_Click);
+            // 
+            // btn_LoadBasket
+            // 
+            this.btn_LoadBasket.Location = new System.Drawing.Point(767, 267);
+            this.btn_LoadBasket.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.btn_LoadBasket.MaximumSize = new System.Drawing.Size(50, 22);
+            this.btn_LoadBasket.MinimumSize = new System.Drawing.Size(50, 22);
+            this.btn_LoadBasket.Name = "btn_LoadBasket";
+            this.btn_LoadBasket.Size = new System.Drawing.Size(50, 22);
+            this.btn_LoadBasket.StyleController = this.layoutControl3;
+            this.btn_LoadBasket.TabIndex = 28;
+            this.btn_LoadBasket.Text = "装载";
+            // 
+            // btn_DelBasket
+            // 
+            this.btn_DelBasket.Location = new System.Drawing.Point(585, 267);
+            this.btn_DelBasket.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.btn_DelBasket.MaximumSize = new System.Drawing.Size(50, 22);
+            this.btn_DelBasket.MinimumSize = new System.Drawing.Size(50, 22);
+            this.btn_DelBasket.Name = "btn_DelBasket";
+            this.btn_DelBasket.Size = new System.Drawing.Size(50, 22);
+            this.btn_DelBasket.StyleController = this.layoutControl3;
+            this.btn_DelBasket.TabIndex = 27;
+            this.btn_DelBasket.Text = "删除";
+            // 
+            // layoutControlGroup2
+            // 
+            this.layoutControlGroup2.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup2.GroupBordersVisible = false;
+            this.layoutControlGroup2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem9,
+            this.layoutControlItem15,
+            this.layoutControlItem17,
+            this.layoutControlItem21,
+            this.layoutControlItem35,
+            this.layoutControlItem36,
+            this.layoutControlItem34,
+            this.layoutControlItem33,
+            this.emptySpaceItem5,
+            this.emptySpaceItem15,
+            this.layoutControlItem14,
+            this.emptySpaceItem4,
+            this.layoutControlItem20,
+            this.layoutControlItem37,
+            this.layoutControlItem38,
+            this.layoutControlItem39,
+            this.layoutControlItem40,
+            this.emptySpaceItem11});
+            this.layoutControlGroup2.Name = "layoutControlGroup2";
+            this.layoutControlGroup2.Size = new System.Drawing.Size(901, 301);
+            this.layoutControlGroup2.TextVisible = false;
+            this.layoutControlGroup2.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
+            // 
+            // layoutControlItem9
+            // 
+            this.layoutControlItem9.Control = this.gridBasket;
+            this.layoutControlItem9.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem9.Name = "layoutControlItem9";
+            this.layoutControlItem9.Size = new System.Drawing.Size(881, 255);
+            this.layoutControlItem9.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem9.TextVisible = false;
+            // 
+            // layoutControlItem15
+            // 
+            this.layoutControlItem15.Control = this.btn_LoadBasket;
+            this.layoutControlItem15.Location = new System.Drawing.Point(755, 255);
+            this.layoutControlItem15.Name = "layoutControlItem15";
+            this.layoutControlItem15.Size = new System.Drawing.Size(54, 26);
+            this.layoutControlItem15.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem15.TextVisible = false;
+            // 
+            // layoutControlItem17
+            // 
+            this.layoutControlItem17.Control = this.lbl_Down;
+            this.layoutControlItem17.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem17.Location = new System.Drawing.Point(809, 255);
+            this.layoutControlItem17.Name = "layoutControlItem17";
+            this.layoutControlItem17.Size = new System.Drawing.Size(52, 26);
+            this.layoutControlItem17.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem17.TextVisible = false;
+            this.layoutControlItem17.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem21
+            // 
+            this.layoutControlItem21.Control = this.labelControl2;
+            this.layoutControlItem21.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem21.Location = new System.Drawing.Point(861, 255);
+            this.layoutControlItem21.Name = "layoutControlItem21";
+            this.layoutControlItem21.Size = new System.Drawing.Size(20, 26);
+            this.layoutControlItem21.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem21.TextVisible = false;
+            this.layoutControlItem21.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem35
+            // 
+            this.layoutControlItem35.Control = this.ce_BasketSlt;
+            this.layoutControlItem35.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem35.Location = new System.Drawing.Point(0, 255);
+            this.layoutControlItem35.MaxSize = new System.Drawing.Size(50, 26);
+            this.layoutControlItem35.MinSize = new System.Drawing.Size(50, 26);
+            this.layoutControlItem35.Name = "layoutControlItem35";
+            this.layoutControlItem35.Size = new System.Drawing.Size(50, 26);
+            this.layoutControlItem35.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem35.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem35.TextVisible = false;
+            this.layoutControlItem35.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem36
+            // 
+            this.layoutControlItem36.Control = this.ce_BasketUSlt;
+            this.layoutControlItem36.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem36.Location = new System.Drawing.Point(50, 255);
+            this.layoutControlItem36.MaxSize = new System.Drawing.Size(50, 26);
+            this.layoutControlItem36.MinSize = new System.Drawing.Size(50, 26);
+            this.layoutControlItem36.Name = "layoutControlItem36";
+            this.layoutControlItem36.Size = new System.Drawing.Size(50, 26);
+            this.layoutControlItem36.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem36.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem36.TextVisible = false;
+            this.layoutControlItem36.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem34
+            // 
+            this.layoutControlItem34.Control = this.btn_RunBasket;
+            this.layoutControlItem34.Location = new System.Drawing.Point(637, 255);
+            this.layoutControlItem34.Name = "layoutControlItem34";
+            this.layoutControlItem34.Size = new System.Drawing.Size(54, 26);
+            this.layoutControlItem34.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem34.TextVisible = false;
+            // 
+            // layoutControlItem33
+            // 
+            this.layoutControlItem33.Control = this.btn_StopBasket;
+            this.layoutControlItem33.Location = new System.Drawing.Point(691, 255);
+            this.layoutControlItem33.Name = "layoutControlItem33";
+            this.layoutControlItem33.Size = new System.Drawing.Size(54, 26);
+            this.layoutControlItem33.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem33.TextVisible = false;
+            // 
+            // emptySpaceItem5
+            // 
+            this.emptySpaceItem5.AllowHotTrack = false;
+            this.emptySpaceItem5.Location = new System.Drawing.Point(519, 255);
+            this.emptySpaceItem5.Name = "emptySpaceItem5";
+            this.emptySpaceItem5.Size = new System.Drawing.Size(54, 26);
+            this.emptySpaceItem5.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // emptySpaceItem15
+            // 
+            this.emptySpaceItem15.AllowHotTrack = false;
+            this.emptySpaceItem15.Location = new System.Drawing.Point(745, 255);
+            this.emptySpaceItem15.MaxSize = new System.Drawing.Size(10, 0);
+            this.emptySpaceItem15.MinSize = new System.Drawing.Size(10, 10);
+            this.emptySpaceItem15.Name = "emptySpaceItem15";
+            this.emptySpaceItem15.Size = new System.Drawing.Size(10, 26);
+            this.emptySpaceItem15.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.emptySpaceItem15.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // layoutControlItem14
+            // 
+            this.layoutControlItem14.Control = this.btn_DelBasket;
+            this.layoutControlItem14.Location = new System.Drawing.Point(573, 255);
+            this.layoutControlItem14.Name = "layoutControlItem14";
+            this.layoutControlItem14.Size = new System.Drawing.Size(54, 26);
+            this.layoutControlItem14.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem14.TextVisible = false;
+            // 
+            // emptySpaceItem4
+            // 
+            this.emptySpaceItem4.AllowHotTrack = false;
+            this.emptySpaceItem4.Location = new System.Drawing.Point(627, 255);
+            this.emptySpaceItem4.MaxSize = new System.Drawing.Size(10, 0);
+            this.emptySpaceItem4.MinSize = new System.Drawing.Size(10, 10);
+            this.emptySpaceItem4.Name = "emptySpaceItem4";
+            this.emptySpaceItem4.Size = new System.Drawing.Size(10, 26);
+            this.emptySpaceItem4.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.emptySpaceItem4.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // layoutControlItem20
+            // 
+            this.layoutControlItem20.Control = this.cke_ZTNoTrade;
+            this.layoutControlItem20.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem20.Location = new System.Drawing.Point(134, 255);
+            this.layoutControlItem20.MaxSize = new System.Drawing.Size(86, 23);
+            this.layoutControlItem20.MinSize = new System.Drawing.Size(86, 23);
+            this.layoutControlItem20.Name = "layoutControlItem20";
+            this.layoutControlItem20.Size = new System.Drawing.Size(86, 26);
+            this.layoutControlItem20.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem20.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem20.TextVisible = false;
+            this.layoutControlItem20.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem37
+            // 
+            this.layoutControlItem37.Control = this.cke_DTNoTrade;
+            this.layoutControlItem37.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem37.Location = new System.Drawing.Point(220, 255);
+            this.layoutControlItem37.MaxSize = new System.Drawing.Size(86, 23);
+            this.layoutControlItem37.MinSize = new System.Drawing.Size(86, 23);
+            this.layoutControlItem37.Name = "layoutControlItem37";
+            this.layoutControlItem37.Size = new System.Drawing.Size(86, 26);
+            this.layoutControlItem37.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem37.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem37.TextVisible = false;
+            this.layoutControlItem37.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem38
+            // 
+            this.layoutControlItem38.Control = this.cke_STNoTrade;
+            this.layoutControlItem38.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem38.Location = new System.Drawing.Point(306, 255);
+            this.layoutControlItem38.MaxSize = new System.Drawing.Size(65, 23);
+            this.layoutControlItem38.MinSize = new System.Drawing.Size(65, 23);
+            this.layoutControlItem38.Name = "layoutControlItem38";
+            this.layoutControlItem38.Size = new System.Drawing.Size(65, 26);
+            this.layoutControlItem38.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem38.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem38.TextVisible = false;
+            this.layoutControlItem38.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem39
+            // 
+            this.layoutControlItem39.Control = this.cke_TPNoTrade;
+            this.layoutControlItem39.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem39.Location = new System.Drawing.Point(371, 255);
+            this.layoutControlItem39.MaxSize = new System.Drawing.Size(74, 23);
+            this.layoutControlItem39.MinSize = new System.Drawing.Size(74, 23);
+            this.layoutControlItem39.Name = "layoutControlItem39";
+            this.layoutControlItem39.Size = new System.Drawing.Size(74, 26);
+            this.layoutControlItem39.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem39.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem39.TextVisible = false;
+            this.layoutControlItem39.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem40
+            // 
+            this.layoutControlItem40.Control = this.cke_KRNoTrade;
+            this.layoutControlItem40.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem40.Location = new System.Drawing.Point(445, 255);
+            this.layoutControlItem40.MaxSize = new System.Drawing.Size(74, 23);
+            this.layoutControlItem40.MinSize = new System.Drawing.Size(74, 23);
+            this.layoutControlItem40.Name = "layoutControlItem40";
+            this.layoutControlItem40.Size = new System.Drawing.Size(74, 26);
+            this.layoutControlItem40.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem40.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem40.TextVisible = false;
+            this.layoutControlItem40.TrimClientAreaToControl = false;
+            // 
+            // emptySpaceItem11
+            // 
+            this.emptySpaceItem11.AllowHotTrack = false;
+            this.emptySpaceItem11.Location = new System.Drawing.Point(100, 255);
+            this.emptySpaceItem11.MaxSize = new System.Drawing.Size(34, 0);
+            this.emptySpaceItem11.MinSize = new System.Drawing.Size(34, 10);
+            this.emptySpaceItem11.Name = "emptySpaceItem11";
+            this.emptySpaceItem11.Size = new System.Drawing.Size(34, 26);
+            this.emptySpaceItem11.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.emptySpaceItem11.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // layoutControlGroup1
+            // 
+            this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup1.GroupBordersVisible = false;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.splitterItem2,
+            this.layoutControlItem5,
+            this.layoutControlItem7,
+            this.layoutControlItem22,
+            this.emptySpaceItem6,
+            this.layoutControlItem26,
+            this.emptySpaceItem8,
+            this.layoutControlItem27,
+            this.layoutControlItem16,
+            this.layoutControlItem25,
+            this.layoutControlItem28,
+            this.layoutControlItem29,
+            this.layoutControlItem30,
+            this.emptySpaceItem7,
+            this.emptySpaceItem9,
+            this.layoutControlItem31,
+            this.layoutControlItem32,
+            this.layoutControlItem41,
+            this.lci_BtnRshStatus});
+            this.layoutControlGroup1.Name = "Root";
+            this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Utils.Padding(1);
+            this.layoutControlGroup1.Size = new System.Drawing.Size(925, 659);
+            this.layoutControlGroup1.TextVisible = false;
+            // 
+            // splitterItem2
+            // 
+            this.splitterItem2.AllowHotTrack = true;
+            this.splitterItem2.Location = new System.Drawing.Point(0, 305);
+            this.splitterItem2.Name = "splitterItem2";
+            this.splitterItem2.Size = new System.Drawing.Size(905, 5);
+            // 
+            // layoutControlItem5
+            // 
+            this.layoutControlItem5.Control = this.layoutControl3;
+            this.layoutControlItem5.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem5.Name = "layoutControlItem5";
+            this.layoutControlItem5.Size = new System.Drawing.Size(905, 305);
+            this.layoutControlItem5.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem5.TextVisible = false;
+            // 
+            // layoutControlItem7
+            // 
+            this.layoutControlItem7.Control = this.ceUSltAll;
+            this.layoutControlItem7.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem7.Location = new System.Drawing.Point(50, 622);
+            this.layoutControlItem7.MaxSize = new System.Drawing.Size(50, 23);
+            this.layoutControlItem7.MinSize = new System.Drawing.Size(50, 23);
+            this.layoutControlItem7.Name = "layoutControlItem7";
+            this.layoutControlItem7.Size = new System.Drawing.Size(50, 26);
+            this.layoutControlItem7.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem7.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem7.TextVisible = false;
+            this.layoutControlItem7.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem22
+            // 
+            this.layoutControlItem22.Control = this.ceSltAll;
+            this.layoutControlItem22.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem22.Location = new System.Drawing.Point(0, 622);
+            this.layoutControlItem22.MaxSize = new System.Drawing.Size(50, 23);
+            this.layoutControlItem22.MinSize = new System.Drawing.Size(50, 23);
+            this.layoutControlItem22.Name = "layoutControlItem22";
+            this.layoutControlItem22.Size = new System.Drawing.Size(50, 26);
+            this.layoutControlItem22.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem22.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem22.TextVisible = false;
+            this.layoutControlItem22.TrimClientAreaToControl = false;
+            // 
+            // emptySpaceItem6
+            // 
+            this.emptySpaceItem6.AllowHotTrack = false;
+            this.emptySpaceItem6.Location = new System.Drawing.Point(640, 622);
+            this.emptySpaceItem6.Name = "emptySpaceItem6";
+            this.emptySpaceItem6.Size = new System.Drawing.Size(191, 26);
+            this.emptySpaceItem6.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // layoutControlItem26
+            // 
+            this.layoutControlItem26.Control = this.labelControl3;
+            this.layoutControlItem26.ControlAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.layoutControlItem26.Location = new System.Drawing.Point(573, 622);
+            this.layoutControlItem26.Name = "layoutControlItem26";
+            this.layoutControlItem26.Size = new System.Drawing.Size(56, 26);
+            this.layoutControlItem26.Text = "自动撤补剩余数量";
+            this.layoutControlItem26.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem26.TextVisible = false;
+            this.layoutControlItem26.TrimClientAreaToControl = false;
+            this.layoutControlItem26.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            // 
+            // emptySpaceItem8
+            // 
+            this.emptySpaceItem8.AllowHotTrack = false;
+            this.emptySpaceItem8.Location = new System.Drawing.Point(534, 622);
+            this.emptySpaceItem8.MaxSize = new System.Drawing.Size(39, 0);
+            this.emptySpaceItem8.MinSize = new System.Drawing.Size(39, 8);
+            this.emptySpaceItem8.Name = "emptySpaceItem8";
+            this.emptySpaceItem8.Size = new System.Drawing.Size(39, 26);
+            this.emptySpaceItem8.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.emptySpaceItem8.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // layoutControlItem27
+            // 
+            this.layoutControlItem27.Control = this.lblAutoOrderLefVol;
+            this.layoutControlItem27.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem27.Location = new System.Drawing.Point(629, 622);
+            this.layoutControlItem27.Name = "layoutControlItem27";
+            this.layoutControlItem27.Size = new System.Drawing.Size(11, 26);
+            this.layoutControlItem27.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem27.TextVisible = false;
+            this.layoutControlItem27.TrimClientAreaToControl = false;
+            this.layoutControlItem27.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            // 
+            // layoutControlItem16
+            // 
+            this.layoutControlItem16.Control = this.ckeBuy;
+            this.layoutControlItem16.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.layoutControlItem16.Location = new System.Drawing.Point(176, 622);
+            this.layoutControlItem16.MaxSize = new System.Drawing.Size(58, 23);
+            this.layoutControlItem16.MinSize = new System.Drawing.Size(58, 23);
+            this.layoutControlItem16.Name = "layoutControlItem16";
+            this.layoutControlItem16.Size = new System.Drawing.Size(58, 26);
+            this.layoutControlItem16.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem16.Text = "方向：";
+            this.layoutControlItem16.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem16.TextVisible = false;
+            this.layoutControlItem16.TrimClientAreaToControl = false;
+            // 
+            // layoutControlItem25
+            // 
+            this.layoutControlItem25.Control = this.ckeSell;
+            this.layoutControlItem25.ControlAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Jallazo.Common.MetaClass;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Utility;
+using Jallazo.DataCenter.Stock.Stock;
+using JallazoApp.Common;
+using JallazoApp.Common.Action;
+using System.Windows.Forms;
+
+namespace Jallazo.Stock.BelsaRio
+{
+    public partial class BelsaRioBasketSetingForm : XtraForm
+    {
+        /// <summary>
+        /// Static, so every instance of the form locks the same object; readonly keeps that object
+        /// fixed.
+        /// </summary>
+        static readonly object securityLocker = new object();
+    }
+}

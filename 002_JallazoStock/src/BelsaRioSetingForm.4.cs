@@ -1,0 +1,22 @@
+using DevExpress.Utils;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Jallazo.BizAdapter;
+using Jallazo.BizAdapter.NetService;
+using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.PublicControl.CustomControl;
+using Jallazo.SharedControls;
+
+namespace Jallazo.Stock
+{
+    public partial class BelsaRioSetingForm : XtraForm
+    {
+        /// <summary>
+        /// Static, so one lock is shared by every instance of this form; readonly keeps the locked
+        /// reference fixed.
+        /// </summary>
+        private static readonly object securityLocker = new object();
+    }
+}

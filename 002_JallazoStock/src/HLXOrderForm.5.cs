@@ -1,0 +1,71 @@
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using Jallazo.BizAdapter;
+using Jallazo.BizAdapter.Handlers;
+using Jallazo.Common;
+using Jallazo.Common.ConstString;
+using Jallazo.Common.ExceptionHelper;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.Utility;
+using Jallazo.Common.StockDataService.V1;
+using Jallazo.Common.LoggerHelper;
+using Jallazo.BizAdapter.Mvp;
+using Jallazo.Common.DataStructure;
+using Jallazo.Common.DataStructure.SU.StockAdv;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.UIComponents;
+using Jallazo.Framework;
+using Jallazo.Common.Auth;
+using Jallazo.Common.Utility.Sound;
+using Jallazo.FUQuery.Control;
+using DevExpress.XtraCharts;
+using Jallazo.Framework.CommonPart;
+using Jallazo.SharedControls.ThemeManager;
+
+namespace Jallazo.Stock
+{
+    public partial class HLXOrderForm : XtraUserControl, IStockHLXOrderView<TradeFastPresenter>, IView<TradeFastPresenter>, IViewDisposeGuiDataSource
+    {
+        #region 初始化或者窗体操作
+
+        private void AddOrderCondition(AppConditionalOrderData x)
+        {
+            // Indexer assignment inserts a new key or overwrites an existing one, so a duplicate
+            // PrmKey never throws and the latest object wins.
+            this.condOrderSrc[x.PrmKey] = x;
+        }
+
+        private void UpdateOrderCondition(AppConditionalOrderData x)
+        {
+            // Same write as AddOrderCondition: an update for a key not yet present adds it instead
+            // of failing.
+            this.condOrderSrc[x.PrmKey] = x;
+        }
+
+        /// <summary>
+        /// Passes order updates on unchanged; this method does not touch condOrderSrc.
+        /// </summary>
+        private void HandleOrderCondition(AppToraOrderData x)
+        {
+            this.ExplainConditonalOrder(x);
+        }
+
+        /// <summary>
+        /// Passes trade fills on unchanged; this method does not touch condOrderSrc.
+        /// </summary>
+        private void HandleOrderDealCondition(AppCommonFillData x)
+        {
+            this.ExplainConditonalTrader(x);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,759 @@
+using System;
+
+namespace Jallazo.WorkingFlow4.API.stserver
+{
+    partial class StCreditServerApiAdapter : IDisposable
+    {
+
+        /// <summary>
+        /// Builds one callback table and binds each slot to a method of a single event handler.
+        /// Calling this again creates a new handler and a new table and leaves the earlier table
+        /// object untouched. Anything still holding the earlier table keeps delivering to the
+        /// earlier handler. The assignments do not depend on each other, so their order here means
+        /// nothing beyond the handler existing before the first binding.
+        /// </summary>
+        public void InitSkywayHandler(){
+            // A new handler is made on every call, so state an earlier handler collected is not
+            // carried over to the callbacks bound below.
+            skywayHandler = new StCreditServerEventHandler();
+                // Fields of a new table start as null, so only the slots assigned below have a
+                // handler. A slot added to StServerCallbacks later stays null until a line for it
+                // is added here.
+                skCallbacks = new StServerCallbacks();
+                // Each delegate captures the object skywayHandler points to at this moment, not
+                // the field itself. If skywayHandler is reassigned later, every slot in this table
+                // still delivers to the old handler, so the handler and the table must always be
+                // replaced together, as this method does. The handler also has to be created on
+                // the line above before any binding, because binding a method of a null reference
+                // throws while the delegate is being built.
+                skCallbacks.cbOnConnected = new StServerDef.RtnSK_OnConnected(skywayHandler.OnSkywayConnected);
+                skCallbacks.cbOnDisconnected = new StServerDef.RtnSK_OnDisconnected(skywayHandler.OnSkywayDisConnected);
+                skCallbacks.cbRspSK_Init = new StServerDef.RspSK_INIT(skywayHandler.OnRspSK_Init);
+                // The all-account login and logout replies are bound separately from the
+                // per-account logins that follow.
+                skCallbacks.cbRspSK_LoginAll = new StServerDef.RspSK_LoginAll(skywayHandler.OnSkywayLoginAllRsp);
+                skCallbacks.cbRspSK_LogoutAll = new StServerDef.RspSK_LogoutAll(skywayHandler.OnSkywayLogoutAllRsp);
+                skCallbacks.cbRspSK_LoginFuture = new StServerDef.RspSK_LoginFuture(skywayHandler.OnSkLoginFuture);
+                skCallbacks.cbRspSK_LoginStock = new StServerDef.RspSK_LoginStock(skywayHandler.OnSkLoginStock);
+                // The margin login slot binds to OnSkLoginCredit, and the fast margin login below
+                // binds to OnSkLoginCreditFast. A search of the handler for margin will not find
+                // either of them.
+                skCallbacks.cbRspSK_LoginMargin = new StServerDef.RspSK_LoginMargin(skywayHandler.OnSkLoginCredit);
+                // A forced logout arrives through its own slot, apart from the LogoutAll reply, so
+                // it reaches a different handler method.
+                skCallbacks.cbRspSK_ForceLogout = new StServerDef.RspSK_ForceLogout(skywayHandler.OnSkForceLogout);
+                skCallbacks.cbRspSK_GetRequestID = new StServerDef.RspSK_GetRequestID(skywayHandler.RspSK_GetRequestID);
+                // The is-initialised replies reuse the login delegate types, so the stock
+                // is-initialised reply and the stock login share one signature. Changing
+                // RspSK_LoginStock changes the parameters both handler methods must accept. The
+                // future and margin pairs on the next two lines are tied the same way.
+                skCallbacks.cbRspSK_IsStockInit = new StServerDef.RspSK_LoginStock(skywayHandler.RspSK_IsStockInit);
+                skCallbacks.cbRspSK_IsFutureInit = new StServerDef.RspSK_LoginFuture(skywayHandler.RspSK_IsFutureInit);
+                skCallbacks.cbRspSK_IsMarginInit = new StServerDef.RspSK_LoginMargin(skywayHandler.RspSK_IsMarginInit);
+                // The fast login and fast is-initialised replies have delegate types of their own,
+                // unlike the plain is-initialised slots above, so their signatures are free to
+                // differ from the plain login ones.
+                skCallbacks.cbRspSK_LoginStock_Fast = new StServerDef.RspSK_LoginStock_Fast(skywayHandler.OnSkLoginStockFast);
+                skCallbacks.cbRspSK_LoginMargin_Fast = new StServerDef.RspSK_LoginMargin_Fast(skywayHandler.OnSkLoginCreditFast);
+                skCallbacks.cbRspSK_IsStockInit_Fast = new StServerDef.RspSK_IsStockInit_Fast(skywayHandler.RspSK_IsStockInit_Fast);
+                skCallbacks.cbRspSK_IsMarginInit_Fast = new StServerDef.RspSK_IsMarginInit_Fast(skywayHandler.RspSK_IsMarginInit_Fast);
+                // The G spot-basket replies are bound apart from the S01, S04 and S06 spot-basket
+                // replies. Each group has its own handler methods.
+                skCallbacks.cbRspSK_G_AddSpotBasket = new StServerDef.RspSK_G_AddSpotBasket(skywayHandler.RspSK_G_AddSpotBasket);
+                skCallbacks.cbRspSK_G_DelSpotBasket = new StServerDef.RspSK_G_DelSpotBasket(skywayHandler.RspSK_G_DelSpotBasket);
+                skCallbacks.cbRspSK_G_UptSpotBasket = new StServerDef.RspSK_G_UptSpotBasket(skywayHandler.RspSK_G_UptSpotBasket);
+                skCallbacks.cbRspSK_G_QrySpotBasket = new StServerDef.RspSK_G_QrySpotBasket(skywayHandler.RspSK_G_QrySpotBasket);
+                // Rtn slots carry status reports and Rsp slots carry replies. Each numbered group
+                // below pairs its replies with one or more Rtn status slots.
+                skCallbacks.cbRtnSK_S01_RTNInstrumentStatus = new StServerDef.RtnSK_S01_RTNInstrumentStatus(skywayHandler.RtnSk_S01_Instrument);
+                skCallbacks.cbRtnSK_S01_RTNOrderStatus = new StServerDef.RtnSK_S01_RTNOrderStatus(skywayHandler.OnSkywayRtnS01Order);
+                skCallbacks.cbRspSK_S01_QrySpotBasket = new StServerDef.RspSK_S01_QrySpotBasket(skywayHandler.OnSkywayRspQryS01SpotBasket);
+                skCallbacks.cbRspSK_S01_AddSpotBasket = new StServerDef.RspSK_S01_AddSpotBasket(skywayHandler.SKAddSpotBasket);
+                skCallbacks.cbRspSK_S01_DelSpotBasket = new StServerDef.RspSK_S01_DelSpotBasket(skywayHandler.SKDelSpotBasket);
+                skCallbacks.cbRspSK_S01_UptSpotBasket = new StServerDef.RspSK_S01_UptSpotBasket(skywayHandler.SKUptSpotBasket);
+                skCallbacks.cbRspSK_S01_QryInstrument = new StServerDef.RspSK_S01_QryInstrument(skywayHandler.OnSkywayRspS01QryInstrument);
+                skCallbacks.cbRspSK_S01_AddInstrument = new StServerDef.RspSK_S01_AddInstrument(skywayHandler.SkAddInstrument);
+                skCallbacks.cbRspSK_S01_DelInstrument = new StServerDef.RspSK_S01_DelInstrument(skywayHandler.SkDelInstrument);
+                skCallbacks.cbRspSK_S01_UptInstrument = new StServerDef.RspSK_S01_UptInstrument(skywayHandler.SkUptInstrument);
+                skCallbacks.cbRspSK_S01_AddCombOrder = new StServerDef.RspSK_S01_AddCombOrder(skywayHandler.SkAddCombOrder);
+                skCallbacks.cbRspSK_S01_DelCombOrder = new StServerDef.RspSK_S01_DelCombOrder(skywayHandler.SkDelCombOrder);
+                skCallbacks.cbRspSK_S01_UptCombOrder = new StServerDef.RspSK_S01_UptCombOrder(skywayHandler.SkUptCombOrder);
+                skCallbacks.cbRspSK_S01_RunCombOrder = new StServerDef.RspSK_S01_RunCombOrder(skywayHandler.SkRunCombOrder);
+                skCallbacks.cbRspSK_S01_StopCombOrder = new StServerDef.RspSK_S01_StopCombOrder(skywayHandler.SkStopCombOrder);
+                skCallbacks.cbRspSK_S01_ManualCombOrder = new StServerDef.RspSK_S01_ManualCombOrder(skywayHandler.SkMannualCombOrder);
+                skCallbacks.cbRspSK_S01_AddFeeParam = new StServerDef.RspSK_S01_AddFeeParam(skywayHandler.SkAddFeeParam);
+                skCallbacks.cbRspSK_S01_UptFeeParam = new StServerDef.RspSK_S01_UptFeeParam(skywayHandler.SkUptFeeParam);
+                skCallbacks.cbRspSK_S01_DelFeeParam = new StServerDef.RspSK_S01_DelFeeParam(skywayHandler.SkDelFeeParam);
+                skCallbacks.cbRspSK_S01_QryFeeParam = new StServerDef.RspSK_S01_QryFeeParam(skywayHandler.SkQryFeeParam);
+                skCallbacks.cbRtnSK_S01_OnRtnReqIDMapOrderID = new StServerDef.RtnSK_S01_OnRtnReqIDMapOrderID(skywayHandler.SkRtnCombOrderIdMap);
+                // Order reports for stock, future and margin accounts are bound once here, outside
+                // any numbered group.
+                skCallbacks.cbOnRtnStockOrder = new StServerDef.RtnSK_OnRtnStockOrder(skywayHandler.SkRtnStockOrder);
+                skCallbacks.cbOnRtnFutureOrder = new StServerDef.RtnSK_OnRtnFutureOrder(skywayHandler.SkRtnFutureOrder);
+                skCallbacks.cbRtnSK_OnRtnMarginOrder = new StServerDef.RtnSK_OnRtnMarginOrder(skywayHandler.SkRtnCreditOrder);
+                skCallbacks.cbRtnSK_S01_OnRtnRequestMap = new StServerDef.RtnSK_OnRtnRequestMap(skywayHandler.SkRtnRequestMap);
+                // No S03 instrument-update or fee-parameter slot is assigned here, unlike S01. Any
+                // such field in the table stays null.
+                skCallbacks.cbRspSK_S03_AddInstrument = new StServerDef.RspSK_S03_AddInstrument(skywayHandler.RspSK_S03_AddInstrument);
+                skCallbacks.cbRspSK_S03_DelInstrument = new StServerDef.RspSK_S03_DelInstrument(skywayHandler.RspSK_S03_DelInstrument);
+                skCallbacks.cbRspSK_S03_QryInstrument = new StServerDef.RspSK_S03_QryInstrument(skywayHandler.RspSK_S03_QryInstrument);
+                skCallbacks.cbRspSK_S03_AddCombOrder = new StServerDef.RspSK_S03_AddCombOrder(skywayHandler.RspSK_S03_AddCombOrder);
+                skCallbacks.cbRspSK_S03_DelCombOrder = new StServerDef.RspSK_S03_DelCombOrder(skywayHandler.RspSK_S03_DelCombOrder);
+                skCallbacks.cbRspSK_S03_QryCombOrder = new StServerDef.RspSK_S03_QryCombOrder(skywayHandler.RspSK_S03_QryCombOrder);
+                skCallbacks.cbRspSK_S03_RunCombOrder = new StServerDef.RspSK_S03_RunCombOrder(skywayHandler.RspSK_S03_RunCombOrder);
+                skCallbacks.cbRspSK_S03_StopCombOrder = new StServerDef.RspSK_S03_StopCombOrder(skywayHandler.RspSK_S03_StopCombOrder);
+                skCallbacks.cbRspSK_S03_ManualCombOrder = new StServerDef.RspSK_S03_ManualCombOrder(skywayHandler.RspSK_S03_ManualCombOrder);
+                skCallbacks.cbRtnSK_S03_RTNOrderStatus = new StServerDef.RtnSK_S03_RTNOrderStatus(skywayHandler.RtnSK_S03_RTNOrderStatus);
+                // S02 assigns instrument replies, the combined-order query and the manual reply,
+                // but no add, delete, run or stop combined-order slots. Any such field stays null.
+                skCallbacks.cbRspSK_S02_AddInstrument = new StServerDef.RspSK_S02_AddInstrument(skywayHandler.RspSK_S02_AddInstrument);
+                skCallbacks.cbRspSK_S02_DelInstrument = new StServerDef.RspSK_S02_DelInstrument(skywayHandler.RspSK_S02_DelInstrument);
+                skCallbacks.cbRspSK_S02_ManualCombOrder = new StServerDef.RspSK_S02_ManualCombOrder(skywayHandler.RspSK_S02_ManualCombOrder);
+                skCallbacks.cbRspSK_S02_QryInstrument = new StServerDef.RspSK_S02_QryInstrument(skywayHandler.RspSK_S02_QryInstrument);
+                skCallbacks.cbRspSK_S02_QryCombOrder = new StServerDef.RspSK_S02_QryCombOrder(skywayHandler.RspSK_S02_QryCombOrder);
+                skCallbacks.cbRspSK_S02_UptInstrument = new StServerDef.RspSK_S02_UptInstrument(skywayHandler.RspSK_S02_UptInstrument);
+                skCallbacks.cbRtnSK_S02_RTNInstrumentStatus = new StServerDef.RtnSK_S02_RTNInstrumentStatus(skywayHandler.RtnSK_S02_RTNInstrumentStatus);
+                skCallbacks.cbRtnSK_S02_RTNOrderStatus = new StServerDef.RtnSK_S02_RTNOrderStatus(skywayHandler.RtnSK_S02_RTNOrderStatus);
+                // The S04 spot-basket replies go to S04 methods, separate from the G, S01 and S06
+                // basket handlers.
+                skCallbacks.cbRspSK_S04_AddSpotBasket = new StServerDef.RspSK_S04_AddSpotBasket(skywayHandler.RspSK_S04_AddSpotBasket);
+                skCallbacks.cbRspSK_S04_DelSpotBasket = new StServerDef.RspSK_S04_DelSpotBasket(skywayHandler.RspSK_S04_DelSpotBasket);
+                skCallbacks.cbRspSK_S04_UptSpotBasket = new StServerDef.RspSK_S04_UptSpotBasket(skywayHandler.RspSK_S04_UptSpotBasket);
+                skCallbacks.cbRspSK_S04_QrySpotBasket = new StServerDef.RspSK_S04_QrySpotBasket(skywayHandler.RspSK_S04_QrySpotBasket);
+                // The S04 TWAP slots bind to handler methods named for combined orders, not for
+                // TWAP. Here the field, the delegate type and the handler method do not share one
+                // name stem, so a search for TWAP alone misses the handler side.
+                skCallbacks.cbRspSK_S04_AddTWAPOrder = new StServerDef.RspSK_S04_AddTWAPOrder(skywayHandler.RspSK_S04_AddCombOrder);
+                skCallbacks.cbRspSK_S04_DelTWAPOrder = new StServerDef.RspSK_S04_DelTWAPOrder(skywayHandler.RspSK_S04_DelCombOrder);
+                skCallbacks.cbRspSK_S04_UptTWAPOrder = new StServerDef.RspSK_S04_UptTWAPOrder(skywayHandler.RspSK_S04_UptCombOrder);
+                skCallbacks.cbRspSK_S04_QryTWAPOrder = new StServerDef.RspSK_S04_QryTWAPOrder(skywayHandler.RspSK_S04_QryCombOrder);
+                skCallbacks.cbRspSK_S04_RunTWAPOrder = new StServerDef.RspSK_S04_RunTWAPOrder(skywayHandler.RspSK_S04_RunCombOrder);
+                skCallbacks.cbRspSK_S04_StopTWAPOrder = new StServerDef.RspSK_S04_StopTWAPOrder(skywayHandler.RspSK_S04_StopCombOrder);
+                // The S04 TWAP status report goes to RtnSK_S04_RTNOrderStatus, while the S04 TPOV
+                // status below has a method of its own.
+                skCallbacks.cbRtnSK_S04_RTNTWAPOrderStatus = new StServerDef.RtnSK_S04_RTNTWAPOrderStatus(skywayHandler.RtnSK_S04_RTNOrderStatus);
+                // The S04 TPOV slots, unlike the S04 TWAP ones above, bind to methods named after
+                // TPOV.
+                skCallbacks.cbRspSK_S04_AddTPOVOrder = new StServerDef.RspSK_S04_AddTPOVOrder(skywayHandler.RspSK_S04_AddTPOVOrder);
+                skCallbacks.cbRspSK_S04_DelTPOVOrder = new StServerDef.RspSK_S04_DelTPOVOrder(skywayHandler.RspSK_S04_DelTPOVOrder);
+                skCallbacks.cbRspSK_S04_UptTPOVOrder = new StServerDef.RspSK_S04_UptTPOVOrder(skywayHandler.RspSK_S04_UptTPOVOrder);
+                skCallbacks.cbRspSK_S04_QryTPOVOrder = new StServerDef.RspSK_S04_QryTPOVOrder(skywayHandler.RspSK_S04_QryTPOVOrder);
+                skCallbacks.cbRspSK_S04_RunTPOVOrder = new StServerDef.RspSK_S04_RunTPOVOrder(skywayHandler.RspSK_S04_RunTPOVOrder);
+                skCallbacks.cbRspSK_S04_StopTPOVOrder = new StServerDef.RspSK_S04_StopTPOVOrder(skywayHandler.RspSK_S04_StopTPOVOrder);
+                skCallbacks.cbRtnSK_S04_RTNTPOVOrderStatus = new StServerDef.RtnSK_S04_RTNTPOVOrderStatus(skywayHandler.RtnSK_S04_RTNTPOVOrderStatus);
+                // S05 carries six algorithm blocks: TWAPOV, TPOV, TWAP, TWAP-PLUS, VWAP-PLUS and
+                // VWAP. Update is listed before delete here and after it in S04, and that order
+                // has no effect.
+                skCallbacks.cbRspSK_S05_AddTWAPOVOrder = new StServerDef.RspSK_S05_AddTWAPOVOrder(skywayHandler.RspSK_S05_AddTWAPOVOrder);
+                skCallbacks.cbRspSK_S05_UptTWAPOVOrder = new StServerDef.RspSK_S05_UptTWAPOVOrder(skywayHandler.RspSK_S05_UptTWAPOVOrder);
+                skCallbacks.cbRspSK_S05_DelTWAPOVOrder = new StServerDef.RspSK_S05_DelTWAPOVOrder(skywayHandler.RspSK_S05_DelTWAPOVOrder);
+                skCallbacks.cbRspSK_S05_QryTWAPOVOrder = new StServerDef.RspSK_S05_QryTWAPOVOrder(skywayHandler.RspSK_S05_QryTWAPOVOrder);
+                skCallbacks.cbRspSK_S05_RunTWAPOVOrder = new StServerDef.RspSK_S05_RunTWAPOVOrder(skywayHandler.RspSK_S05_RunTWAPOVOrder);
+                skCallbacks.cbRspSK_S05_StopTWAPOVOrder = new StServerDef.RspSK_S05_StopTWAPOVOrder(skywayHandler.RspSK_S05_StopTWAPOVOrder);
+                skCallbacks.cbRtnSK_S05_RTNTWAPOVOrderStatus = new StServerDef.RtnSK_S05_RTNTWAPOVOrderStatus(skywayHandler.RtnSK_S05_RTNTWAPOVOrderStatus);
+                skCallbacks.cbRspSK_S05_AddTPOVOrder = new StServerDef.RspSK_S05_AddTPOVOrder(skywayHandler.RspSK_S05_AddTPOVOrder);
+                skCallbacks.cbRspSK_S05_UptTPOVOrder = new StServerDef.RspSK_S05_UptTPOVOrder(skywayHandler.RspSK_S05_UptTPOVOrder);
+                skCallbacks.cbRspSK_S05_DelTPOVOrder = new StServerDef.RspSK_S05_DelTPOVOrder(skywayHandler.RspSK_S05_DelTPOVOrder);
+                skCallbacks.cbRspSK_S05_QryTPOVOrder = new StServerDef.RspSK_S05_QryTPOVOrder(skywayHandler.RspSK_S05_QryTPOVOrder);
+                skCallbacks.cbRspSK_S05_RunTPOVOrder = new StServerDef.RspSK_S05_RunTPOVOrder(skywayHandler.RspSK_S05_RunTPOVOrder);
+                skCallbacks.cbRspSK_S05_StopTPOVOrder = new StServerDef.RspSK_S05_StopTPOVOrder(skywayHandler.RspSK_S05_StopTPOVOrder);
+                skCallbacks.cbRtnSK_S05_RTNTPOVOrderStatus = new StServerDef.RtnSK_S05_RTNTPOVOrderStatus(skywayHandler.RtnSK_S05_RTNTPOVOrderStatus);
+                skCallbacks.cbRspSK_S05_AddTWAPOrder = new StServerDef.RspSK_S05_AddTWAPOrder(skywayHandler.RspSK_S05_AddTWAPOrder);
+                skCallbacks.cbRspSK_S05_UptTWAPOrder = new StServerDef.RspSK_S05_UptTWAPOrder(skywayHandler.RspSK_S05_UptTWAPOrder);
+                skCallbacks.cbRspSK_S05_DelTWAPOrder = new StServerDef.RspSK_S05_DelTWAPOrder(skywayHandler.RspSK_S05_DelTWAPOrder);
+                skCallbacks.cbRspSK_S05_QryTWAPOrder = new StServerDef.RspSK_S05_QryTWAPOrder(skywayHandler.RspSK_S05_QryTWAPOrder);
+                skCallbacks.cbRspSK_S05_RunTWAPOrder = new StServerDef.RspSK_S05_RunTWAPOrder(skywayHandler.RspSK_S05_RunTWAPOrder);
+                skCallbacks.cbRspSK_S05_StopTWAPOrder = new StServerDef.RspSK_S05_StopTWAPOrder(skywayHandler.RspSK_S05_StopTWAPOrder);
+                // The S05 TWAP block has a volume query, a volume-detail query and a volume-detail
+                // update. The S05 VWAP block below has the two queries but no update slot.
+                skCallbacks.cbRspSK_S05_QryTWAPOrderVolume = new StServerDef.RspSK_S05_QryTWAPOrderVolume(skywayHandler.RspSK_S05_QryTWAPOrderVolume);
+                skCallbacks.cbRspSK_S05_QryTWAPOrderVolumeDetail = new StServerDef.RspSK_S05_QryTWAPOrderVolumeDetail(skywayHandler.RspSK_S05_QryTWAPOrderVolumeDetail);
+                skCallbacks.cbRspSK_S05_UptTWAPOrderVolumeDetail = new StServerDef.RspSK_S05_UptTWAPOrderVolumeDetail(skywayHandler.RspSK_S05_UptTWAPOrderVolumeDetail);
+                skCallbacks.cbRtnSK_S05_RTNTWAPOrderStatus = new StServerDef.RtnSK_S05_RTNTWAPOrderStatus(skywayHandler.RtnSK_S05_RTNTWAPOrderStatus);
+
+                skCallbacks.cbRspSK_S05_AddTWAPPLUSOrder = new StServerDef.RspSK_S05_AddTWAPPLUSOrder(skywayHandler.RspSK_S05_AddTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_UptTWAPPLUSOrder = new StServerDef.RspSK_S05_UptTWAPPLUSOrder(skywayHandler.RspSK_S05_UptTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_DelTWAPPLUSOrder = new StServerDef.RspSK_S05_DelTWAPPLUSOrder(skywayHandler.RspSK_S05_DelTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_QryTWAPPLUSOrder = new StServerDef.RspSK_S05_QryTWAPPLUSOrder(skywayHandler.RspSK_S05_QryTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_RunTWAPPLUSOrder = new StServerDef.RspSK_S05_RunTWAPPLUSOrder(skywayHandler.RspSK_S05_RunTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_StopTWAPPLUSOrder = new StServerDef.RspSK_S05_StopTWAPPLUSOrder(skywayHandler.RspSK_S05_StopTWAPPLUSOrder);
+                skCallbacks.cbRtnSK_S05_RTNTWAPPLUSOrderStatus = new StServerDef.RtnSK_S05_RTNTWAPPLUSOrderStatus(skywayHandler.RtnSK_S05_RTNTWAPPLUSOrderStatus);
+
+                // The VWAP-PLUS slots are built from the S05 VWAP delegate types rather than
+                // VWAP-PLUS ones, so both groups share one signature. Changing the parameters of
+                // an S05 VWAP delegate changes what the VWAP-PLUS handler methods must accept too.
+                // The handlers themselves stay separate: these slots go to the VWAPPLUS methods,
+                // and the VWAP slots below go to their own.
+                skCallbacks.cbRspSK_S05_AddVWAPPLUSOrder = new StServerDef.RspSK_S05_AddVWAPOrder(skywayHandler.RspSK_S05_AddVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_UptVWAPPLUSOrder = new StServerDef.RspSK_S05_UptVWAPOrder(skywayHandler.RspSK_S05_UptVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_DelVWAPPLUSOrder = new StServerDef.RspSK_S05_DelVWAPOrder(skywayHandler.RspSK_S05_DelVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_QryVWAPPLUSOrder = new StServerDef.RspSK_S05_QryVWAPOrder(skywayHandler.RspSK_S05_QryVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_RunVWAPPLUSOrder = new StServerDef.RspSK_S05_RunVWAPOrder(skywayHandler.RspSK_S05_RunVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S05_StopVWAPPLUSOrder = new StServerDef.RspSK_S05_StopVWAPOrder(skywayHandler.RspSK_S05_StopVWAPPLUSOrder);
+                skCallbacks.cbRtnSK_S05_RTNVWAPPLUSOrderStatus = new StServerDef.RtnSK_S05_RTNVWAPOrderStatus(skywayHandler.RtnSK_S05_RTNVWAPPLUSOrderStatus);
+
+
+                // These are the plain S05 VWAP slots. Their delegate types are the same ones the
+                // VWAP-PLUS slots above are built from.
+                skCallbacks.cbRspSK_S05_AddVWAPOrder = new StServerDef.RspSK_S05_AddVWAPOrder(skywayHandler.RspSK_S05_AddVWAPOrder);
+                skCallbacks.cbRspSK_S05_UptVWAPOrder = new StServerDef.RspSK_S05_UptVWAPOrder(skywayHandler.RspSK_S05_UptVWAPOrder);
+                skCallbacks.cbRspSK_S05_DelVWAPOrder = new StServerDef.RspSK_S05_DelVWAPOrder(skywayHandler.RspSK_S05_DelVWAPOrder);
+                skCallbacks.cbRspSK_S05_QryVWAPOrder = new StServerDef.RspSK_S05_QryVWAPOrder(skywayHandler.RspSK_S05_QryVWAPOrder);
+                skCallbacks.cbRspSK_S05_RunVWAPOrder = new StServerDef.RspSK_S05_RunVWAPOrder(skywayHandler.RspSK_S05_RunVWAPOrder);
+                skCallbacks.cbRspSK_S05_StopVWAPOrder = new StServerDef.RspSK_S05_StopVWAPOrder(skywayHandler.RspSK_S05_StopVWAPOrder);
+                // The VWAP volume queries have no matching volume-detail update slot in S05.
+                skCallbacks.cbRspSK_S05_QryVWAPOrderVolume = new StServerDef.RspSK_S05_QryVWAPOrderVolume(skywayHandler.RspSK_S05_QryVWAPOrderVolume);
+                skCallbacks.cbRspSK_S05_QryVWAPOrderVolumeDetail = new StServerDef.RspSK_S05_QryVWAPOrderVolumeDetail(skywayHandler.RspSK_S05_QryVWAPOrderVolumeDetail);
+                skCallbacks.cbRtnSK_S05_RTNVWAPOrderStatus = new StServerDef.RtnSK_S05_RTNVWAPOrderStatus(skywayHandler.RtnSK_S05_RTNVWAPOrderStatus);
+                // S06 has nearly the same shape as S01, plus a combined-order query. Every slot
+                // binds to RspSK_S06 methods rather than to the S01 handlers.
+                skCallbacks.cbRspSK_S06_AddSpotBasket = new StServerDef.RspSK_S06_AddSpotBasket(skywayHandler.RspSK_S06_AddSpotBasket);
+                skCallbacks.cbRspSK_S06_DelSpotBasket = new StServerDef.RspSK_S06_DelSpotBasket(skywayHandler.RspSK_S06_DelSpotBasket);
+                skCallbacks.cbRspSK_S06_UptSpotBasket = new StServerDef.RspSK_S06_UptSpotBasket(skywayHandler.RspSK_S06_UptSpotBasket);
+                skCallbacks.cbRspSK_S06_QrySpotBasket = new StServerDef.RspSK_S06_QrySpotBasket(skywayHandler.RspSK_S06_QrySpotBasket);
+                skCallbacks.cbRspSK_S06_AddInstrument = new StServerDef.RspSK_S06_AddInstrument(skywayHandler.RspSK_S06_AddInstrument);
+                skCallbacks.cbRspSK_S06_DelInstrument = new StServerDef.RspSK_S06_DelInstrument(skywayHandler.RspSK_S06_DelInstrument);
+                skCallbacks.cbRspSK_S06_UptInstrument = new StServerDef.RspSK_S06_UptInstrument(skywayHandler.RspSK_S06_UptInstrument);
+                skCallbacks.cbRspSK_S06_QryInstrument = new StServerDef.RspSK_S06_QryInstrument(skywayHandler.RspSK_S06_QryInstrument);
+                skCallbacks.cbRspSK_S06_AddCombOrder = new StServerDef.RspSK_S06_AddCombOrder(skywayHandler.RspSK_S06_AddCombOrder);
+                skCallbacks.cbRspSK_S06_UptCombOrder = new StServerDef.RspSK_S06_UptCombOrder(skywayHandler.RspSK_S06_UptCombOrder);
+                skCallbacks.cbRspSK_S06_DelCombOrder = new StServerDef.RspSK_S06_DelCombOrder(skywayHandler.RspSK_S06_DelCombOrder);
+                skCallbacks.cbRspSK_S06_QryCombOrder = new StServerDef.RspSK_S06_QryCombOrder(skywayHandler.RspSK_S06_QryCombOrder);
+                skCallbacks.cbRspSK_S06_RunCombOrder = new StServerDef.RspSK_S06_RunCombOrder(skywayHandler.RspSK_S06_RunCombOrder);
+                skCallbacks.cbRspSK_S06_StopCombOrder = new StServerDef.RspSK_S06_StopCombOrder(skywayHandler.RspSK_S06_StopCombOrder);
+                skCallbacks.cbRspSK_S06_ManualCombOrder = new StServerDef.RspSK_S06_ManualCombOrder(skywayHandler.RspSK_S06_ManualCombOrder);
+                skCallbacks.cbRspSK_S06_AddFeeParam = new StServerDef.RspSK_S06_AddFeeParam(skywayHandler.RspSK_S06_AddFeeParam);
+                skCallbacks.cbRspSK_S06_DelFeeParam = new StServerDef.RspSK_S06_DelFeeParam(skywayHandler.RspSK_S06_DelFeeParam);
+                skCallbacks.cbRspSK_S06_UptFeeParam = new StServerDef.RspSK_S06_UptFeeParam(skywayHandler.RspSK_S06_UptFeeParam);
+                skCallbacks.cbRspSK_S06_QryFeeParam = new StServerDef.RspSK_S06_QryFeeParam(skywayHandler.RspSK_S06_QryFeeParam);
+                skCallbacks.cbRtnSK_S06_RTNInstrumentStatus = new StServerDef.RtnSK_S06_RTNInstrumentStatus(skywayHandler.RtnSK_S06_RTNInstrumentStatus);
+                skCallbacks.cbRtnSK_S06_RTNOrderStatus = new StServerDef.RtnSK_S06_RTNOrderStatus(skywayHandler.RtnSK_S06_RTNOrderStatus);
+                // S07 carries TPOV, TPOV-VA, TWAP, TWAP-PLUS, VWAP and VWAP-PLUS blocks. Unlike
+                // S05, its VWAP-PLUS slots use VWAP-PLUS delegate types.
+                skCallbacks.cbRspSK_S07_AddTPOVOrder = new StServerDef.RspSK_S07_AddTPOVOrder(skywayHandler.RspSK_S07_AddTPOVOrder);
+                skCallbacks.cbRspSK_S07_UptTPOVOrder = new StServerDef.RspSK_S07_UptTPOVOrder(skywayHandler.RspSK_S07_UptTPOVOrder);
+                skCallbacks.cbRspSK_S07_DelTPOVOrder = new StServerDef.RspSK_S07_DelTPOVOrder(skywayHandler.RspSK_S07_DelTPOVOrder);
+                skCallbacks.cbRspSK_S07_QryTPOVOrder = new StServerDef.RspSK_S07_QryTPOVOrder(skywayHandler.RspSK_S07_QryTPOVOrder);
+                skCallbacks.cbRspSK_S07_RunTPOVOrder = new StServerDef.RspSK_S07_RunTPOVOrder(skywayHandler.RspSK_S07_RunTPOVOrder);
+                skCallbacks.cbRspSK_S07_StopTPOVOrder = new StServerDef.RspSK_S07_StopTPOVOrder(skywayHandler.RspSK_S07_StopTPOVOrder);
+                skCallbacks.cbRtnSK_S07_RTNTPOVOrderStatus = new StServerDef.RtnSK_S07_RTNTPOVOrderStatus(skywayHandler.RtnSK_S07_RTNTPOVOrderStatus);
+                skCallbacks.cbRspSK_S07_AddTPOVVAOrder = new StServerDef.RspSK_S07_AddTPOVVAOrder(skywayHandler.RspSK_S07_AddTPOVVAOrder);
+                skCallbacks.cbRspSK_S07_UptTPOVVAOrder = new StServerDef.RspSK_S07_UptTPOVVAOrder(skywayHandler.RspSK_S07_UptTPOVVAOrder);
+                skCallbacks.cbRspSK_S07_DelTPOVVAOrder = new StServerDef.RspSK_S07_DelTPOVVAOrder(skywayHandler.RspSK_S07_DelTPOVVAOrder);
+                skCallbacks.cbRspSK_S07_QryTPOVVAOrder = new StServerDef.RspSK_S07_QryTPOVVAOrder(skywayHandler.RspSK_S07_QryTPOVVAOrder);
+                skCallbacks.cbRspSK_S07_RunTPOVVAOrder = new StServerDef.RspSK_S07_RunTPOVVAOrder(skywayHandler.RspSK_S07_RunTPOVVAOrder);
+                skCallbacks.cbRspSK_S07_StopTPOVVAOrder = new StServerDef.RspSK_S07_StopTPOVVAOrder(skywayHandler.RspSK_S07_StopTPOVVAOrder);
+                skCallbacks.cbRtnSK_S07_RTNTPOVVAOrderStatus = new StServerDef.RtnSK_S07_RTNTPOVVAOrderStatus(skywayHandler.RtnSK_S07_RTNTPOVVAOrderStatus);
+                skCallbacks.cbRspSK_S07_AddTWAPOrder = new StServerDef.RspSK_S07_AddTWAPOrder(skywayHandler.RspSK_S07_AddTWAPOrder);
+                skCallbacks.cbRspSK_S07_UptTWAPOrder = new StServerDef.RspSK_S07_UptTWAPOrder(skywayHandler.RspSK_S07_UptTWAPOrder);
+                skCallbacks.cbRspSK_S07_DelTWAPOrder = new StServerDef.RspSK_S07_DelTWAPOrder(skywayHandler.RspSK_S07_DelTWAPOrder);
+                skCallbacks.cbRspSK_S07_QryTWAPOrder = new StServerDef.RspSK_S07_QryTWAPOrder(skywayHandler.RspSK_S07_QryTWAPOrder);
+                skCallbacks.cbRspSK_S07_RunTWAPOrder = new StServerDef.RspSK_S07_RunTWAPOrder(skywayHandler.RspSK_S07_RunTWAPOrder);
+                skCallbacks.cbRspSK_S07_StopTWAPOrder = new StServerDef.RspSK_S07_StopTWAPOrder(skywayHandler.RspSK_S07_StopTWAPOrder);
+                skCallbacks.cbRspSK_S07_QryTWAPOrderVolume = new StServerDef.RspSK_S07_QryTWAPOrderVolume(skywayHandler.RspSK_S07_QryTWAPOrderVolume);
+                skCallbacks.cbRspSK_S07_QryTWAPOrderVolumeDetail = new StServerDef.RspSK_S07_QryTWAPOrderVolumeDetail(skywayHandler.RspSK_S07_QryTWAPOrderVolumeDetail);
+                skCallbacks.cbRtnSK_S07_RTNTWAPOrderStatus = new StServerDef.RtnSK_S07_RTNTWAPOrderStatus(skywayHandler.RtnSK_S07_RTNTWAPOrderStatus);
+                // This slot comes after the status slot, and that placement has no effect because
+                // the assignments are independent.
+                skCallbacks.cbRspSK_S07_UptTWAPOrderVolumeDetail = new StServerDef.RspSK_S07_UptTWAPOrderVolumeDetail(skywayHandler.RspSK_S07_UptTWAPOrderVolumeDetail);
+
+                skCallbacks.cbRspSK_S07_AddTWAPPLUSOrder = new StServerDef.RspSK_S07_AddTWAPPLUSOrder(skywayHandler.RspSK_S07_AddTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_UptTWAPPLUSOrder = new StServerDef.RspSK_S07_UptTWAPPLUSOrder(skywayHandler.RspSK_S07_UptTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_DelTWAPPLUSOrder = new StServerDef.RspSK_S07_DelTWAPPLUSOrder(skywayHandler.RspSK_S07_DelTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_QryTWAPPLUSOrder = new StServerDef.RspSK_S07_QryTWAPPLUSOrder(skywayHandler.RspSK_S07_QryTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_RunTWAPPLUSOrder = new StServerDef.RspSK_S07_RunTWAPPLUSOrder(skywayHandler.RspSK_S07_RunTWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_StopTWAPPLUSOrder = new StServerDef.RspSK_S07_StopTWAPPLUSOrder(skywayHandler.RspSK_S07_StopTWAPPLUSOrder);
+                skCallbacks.cbRtnSK_S07_RTNTWAPPLUSOrderStatus = new StServerDef.RtnSK_S07_RTNTWAPPLUSOrderStatus(skywayHandler.RtnSK_S07_RTNTWAPPLUSOrderStatus);
+
+                // The S07 VWAP block has the two volume queries but no volume-detail update.
+                skCallbacks.cbRspSK_S07_AddVWAPOrder = new StServerDef.RspSK_S07_AddVWAPOrder(skywayHandler.RspSK_S07_AddVWAPOrder);
+                skCallbacks.cbRspSK_S07_UptVWAPOrder = new StServerDef.RspSK_S07_UptVWAPOrder(skywayHandler.RspSK_S07_UptVWAPOrder);
+                skCallbacks.cbRspSK_S07_DelVWAPOrder = new StServerDef.RspSK_S07_DelVWAPOrder(skywayHandler.RspSK_S07_DelVWAPOrder);
+                skCallbacks.cbRspSK_S07_QryVWAPOrder = new StServerDef.RspSK_S07_QryVWAPOrder(skywayHandler.RspSK_S07_QryVWAPOrder);
+                skCallbacks.cbRspSK_S07_RunVWAPOrder = new StServerDef.RspSK_S07_RunVWAPOrder(skywayHandler.RspSK_S07_RunVWAPOrder);
+                skCallbacks.cbRspSK_S07_StopVWAPOrder = new StServerDef.RspSK_S07_StopVWAPOrder(skywayHandler.RspSK_S07_StopVWAPOrder);
+                skCallbacks.cbRspSK_S07_QryVWAPOrderVolume = new StServerDef.RspSK_S07_QryVWAPOrderVolume(skywayHandler.RspSK_S07_QryVWAPOrderVolume);
+                skCallbacks.cbRspSK_S07_QryVWAPOrderVolumeDetail = new StServerDef.RspSK_S07_QryVWAPOrderVolumeDetail(skywayHandler.RspSK_S07_QryVWAPOrderVolumeDetail);
+                skCallbacks.cbRtnSK_S07_RTNVWAPOrderStatus = new StServerDef.RtnSK_S07_RTNVWAPOrderStatus(skywayHandler.RtnSK_S07_RTNVWAPOrderStatus);
+
+                skCallbacks.cbRspSK_S07_AddVWAPPLUSOrder = new StServerDef.RspSK_S07_AddVWAPPLUSOrder(skywayHandler.RspSK_S07_AddVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_UptVWAPPLUSOrder = new StServerDef.RspSK_S07_UptVWAPPLUSOrder(skywayHandler.RspSK_S07_UptVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_DelVWAPPLUSOrder = new StServerDef.RspSK_S07_DelVWAPPLUSOrder(skywayHandler.RspSK_S07_DelVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_QryVWAPPLUSOrder = new StServerDef.RspSK_S07_QryVWAPPLUSOrder(skywayHandler.RspSK_S07_QryVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_RunVWAPPLUSOrder = new StServerDef.RspSK_S07_RunVWAPPLUSOrder(skywayHandler.RspSK_S07_RunVWAPPLUSOrder);
+                skCallbacks.cbRspSK_S07_StopVWAPPLUSOrder = new StServerDef.RspSK_S07_StopVWAPPLUSOrder(skywayHandler.RspSK_S07_StopVWAPPLUSOrder);
+                skCallbacks.cbRtnSK_S07_RTNVWAPPLUSOrderStatus = new StServerDef.RtnSK_S07_RTNVWAPPLUSOrderStatus(skywayHandler.RtnSK_S07_RTNVWAPPLUSOrderStatus);
+                // Cancel and delete are separate condition-order slots with separate handler
+                // methods. The S32 slots further down also land in these S09 methods.
+                skCallbacks.cbRspSK_S09_AddCondOrder = new StServerDef.RspSK_S09_AddCondOrder(skywayHandler.RspSK_S09_AddCondOrder);
+                skCallbacks.cbRspSK_S09_UptCondOrder = new StServerDef.RspSK_S09_UptCondOrder(skywayHandler.RspSK_S09_UptCondOrder);
+                skCallbacks.cbRspSK_S09_CancelCondOrder = new StServerDef.RspSK_S09_CancelCondOrder(skywayHandler.RspSK_S09_CancelCondOrder);
+                skCallbacks.cbRspSK_S09_DelCondOrder = new StServerDef.RspSK_S09_DelCondOrder(skywayHandler.RspSK_S09_DelCondOrder);
+                skCallbacks.cbRspSK_S09_QryCondOrder = new StServerDef.RspSK_S09_QryCondOrder(skywayHandler.RspSK_S09_QryCondOrder);
+                // The field is named for a condition-order limit query, but it takes the stock
+                // limit delegate type and the stock limit handler. The rapid variant on the next
+                // line follows the same pairing.
+                skCallbacks.cbRspSK_S09_QryCondOrderLimit = new StServerDef.RspSK_S09_QryStockCondOrderLimit(skywayHandler.RspSK_S09_QryStockCondOrderLimit);
+                skCallbacks.cbRspSK_S09_QryRapidCondOrderLimit = new StServerDef.RspSK_S09_QryStockRapidCondOrderLimit(skywayHandler.RspSK_S09_QryStockRapidCondOrderLimit);
+                skCallbacks.cbRtnSK_S09_RTNCondOrderStatus = new StServerDef.RtnSK_S09_RTNCondOrderStatus(skywayHandler.RtnSK_S09_RTNCondOrderStatus);
+                // The S10 condition-order handlers also serve the S33 slots further down.
+                skCallbacks.cbRspSK_S10_AddCondOrder = new StServerDef.RspSK_S10_AddCondOrder(skywayHandler.RspSK_S10_AddCondOrder);
+                skCallbacks.cbRspSK_S10_UptCondOrder = new StServerDef.RspSK_S10_UptCondOrder(skywayHandler.RspSK_S10_UptCondOrder);
+                skCallbacks.cbRspSK_S10_CancelCondOrder = new StServerDef.RspSK_S10_CancelCondOrder(skywayHandler.RspSK_S10_CancelCondOrder);
+                skCallbacks.cbRspSK_S10_DelCondOrder = new StServerDef.RspSK_S10_DelCondOrder(skywayHandler.RspSK_S10_DelCondOrder);
+                skCallbacks.cbRspSK_S10_QryCondOrder = new StServerDef.RspSK_S10_QryCondOrder(skywayHandler.RspSK_S10_QryCondOrder);
+                // The S10 margin limit slots bind to handler methods named for stock limits. The
+                // S33 slots further down bind to these same methods.
+                skCallbacks.cbRspSK_S10_QryCondOrderLimit = new StServerDef.RspSK_S10_QryMarginCondOrderLimit(skywayHandler.RspSK_S10_QryStockCondOrderLimit);
+                skCallbacks.cbRspSK_S10_QryRapidCondOrderLimit = new StServerDef.RspSK_S10_QryMarginRapidCondOrderLimit(skywayHandler.RspSK_S10_QryRapidStockCondOrderLimit);
+                skCallbacks.cbRtnSK_S10_RTNCondOrderStatus = new StServerDef.RtnSK_S10_RTNCondOrderStatus(skywayHandler.RtnSK_S10_RTNCondOrderStatus);
+                // Besides add and run, position management has a combined add-and-run reply with
+                // its own slot and handler.
+                skCallbacks.cbRspSK_S11_AddPosMan = new StServerDef.RspSK_S11_AddPosMan(skywayHandler.RspSK_S11_AddPosMan);
+                skCallbacks.cbRspSK_S11_UptPosMan = new StServerDef.RspSK_S11_UptPosMan(skywayHandler.RspSK_S11_UptPosMan);
+                skCallbacks.cbRspSK_S11_RunPosMan = new StServerDef.RspSK_S11_RunPosMan(skywayHandler.RspSK_S11_RunPosMan);
+                skCallbacks.cbRspSK_S11_StopPosMan = new StServerDef.RspSK_S11_StopPosMan(skywayHandler.RspSK_S11_StopPosMan);
+                skCallbacks.cbRspSK_S11_DelPosMan = new StServerDef.RspSK_S11_DelPosMan(skywayHandler.RspSK_S11_DelPosMan);
+                skCallbacks.cbRspSK_S11_QryPosMan = new StServerDef.RspSK_S11_QryPosMan(skywayHandler.RspSK_S11_QryPosMan);
+                skCallbacks.cbRspSK_S11_AddAndRunPosMan = new StServerDef.RspSK_S11_AddAndRunPosMan(skywayHandler.RspSK_S11_AddAndRunPosMan);
+                skCallbacks.cbRtnSK_S11_RTNPosManStatus = new StServerDef.RtnSK_S11_RTNPosManStatus(skywayHandler.RtnSK_S11_RTNPosManStatus);
+                // S12 has the same shape as S11, bound to S12 methods.
+                skCallbacks.cbRspSK_S12_AddPosMan = new StServerDef.RspSK_S12_AddPosMan(skywayHandler.RspSK_S12_AddPosMan);
+                skCallbacks.cbRspSK_S12_UptPosMan = new StServerDef.RspSK_S12_UptPosMan(skywayHandler.RspSK_S12_UptPosMan);
+                skCallbacks.cbRspSK_S12_RunPosMan = new StServerDef.RspSK_S12_RunPosMan(skywayHandler.RspSK_S12_RunPosMan);
+                skCallbacks.cbRspSK_S12_StopPosMan = new StServerDef.RspSK_S12_StopPosMan(skywayHandler.RspSK_S12_StopPosMan);
+                skCallbacks.cbRspSK_S12_DelPosMan = new StServerDef.RspSK_S12_DelPosMan(skywayHandler.RspSK_S12_DelPosMan);
+                skCallbacks.cbRspSK_S12_QryPosMan = new StServerDef.RspSK_S12_QryPosMan(skywayHandler.RspSK_S12_QryPosMan);
+                skCallbacks.cbRspSK_S12_AddAndRunPosMan = new StServerDef.RspSK_S12_AddAndRunPosMan(skywayHandler.RspSK_S12_AddAndRunPosMan);
+                skCallbacks.cbRtnSK_S12_RTNPosManStatus = new StServerDef.RtnSK_S12_RTNPosManStatus(skywayHandler.RtnSK_S12_RTNPosManStatus);
+                // Starting with S13, each algorithm (TWAP, TPOV, VWAP, ICE) also has an End reply
+                // next to Stop, plus a status slot.
+                skCallbacks.cbRspSK_S13_AddTWAPOrder = new StServerDef.RspSK_S13_AddTWAPOrder(skywayHandler.RspSK_S13_AddTWAPOrder);
+                skCallbacks.cbRspSK_S13_UptTWAPOrder = new StServerDef.RspSK_S13_UptTWAPOrder(skywayHandler.RspSK_S13_UptTWAPOrder);
+                skCallbacks.cbRspSK_S13_DelTWAPOrder = new StServerDef.RspSK_S13_DelTWAPOrder(skywayHandler.RspSK_S13_DelTWAPOrder);
+                skCallbacks.cbRspSK_S13_QryTWAPOrder = new StServerDef.RspSK_S13_QryTWAPOrder(skywayHandler.RspSK_S13_QryTWAPOrder);
+                skCallbacks.cbRspSK_S13_RunTWAPOrder = new StServerDef.RspSK_S13_RunTWAPOrder(skywayHandler.RspSK_S13_RunTWAPOrder);
+                skCallbacks.cbRspSK_S13_StopTWAPOrder = new StServerDef.RspSK_S13_StopTWAPOrder(skywayHandler.RspSK_S13_StopTWAPOrder);
+                skCallbacks.cbRspSK_S13_EndTWAPOrder = new StServerDef.RspSK_S13_EndTWAPOrder(skywayHandler.RspSK_S13_EndTWAPOrder);
+                skCallbacks.cbRtnSK_S13_RTNTWAPOrderStatus = new StServerDef.RtnSK_S13_RTNTWAPOrderStatus(skywayHandler.RtnSK_S13_RTNTWAPOrderStatus);
+                skCallbacks.cbRspSK_S13_AddTPOVOrder = new StServerDef.RspSK_S13_AddTPOVOrder(skywayHandler.RspSK_S13_AddTPOVOrder);
+                skCallbacks.cbRspSK_S13_UptTPOVOrder = new StServerDef.RspSK_S13_UptTPOVOrder(skywayHandler.RspSK_S13_UptTPOVOrder);
+                skCallbacks.cbRspSK_S13_DelTPOVOrder = new StServerDef.RspSK_S13_DelTPOVOrder(skywayHandler.RspSK_S13_DelTPOVOrder);
+                skCallbacks.cbRspSK_S13_QryTPOVOrder = new StServerDef.RspSK_S13_QryTPOVOrder(skywayHandler.RspSK_S13_QryTPOVOrder);
+                skCallbacks.cbRspSK_S13_RunTPOVOrder = new StServerDef.RspSK_S13_RunTPOVOrder(skywayHandler.RspSK_S13_RunTPOVOrder);
+                skCallbacks.cbRspSK_S13_StopTPOVOrder = new StServerDef.RspSK_S13_StopTPOVOrder(skywayHandler.RspSK_S13_StopTPOVOrder);
+                skCallbacks.cbRspSK_S13_EndTPOVOrder = new StServerDef.RspSK_S13_EndTPOVOrder(skywayHandler.RspSK_S13_EndTPOVOrder);
+                skCallbacks.cbRtnSK_S13_RTNTPOVOrderStatus = new StServerDef.RtnSK_S13_RTNTPOVOrderStatus(skywayHandler.RtnSK_S13_RTNTPOVOrderStatus);
+                skCallbacks.cbRspSK_S13_AddVWAPOrder = new StServerDef.RspSK_S13_AddVWAPOrder(skywayHandler.RspSK_S13_AddVWAPOrder);
+                skCallbacks.cbRspSK_S13_UptVWAPOrder = new StServerDef.RspSK_S13_UptVWAPOrder(skywayHandler.RspSK_S13_UptVWAPOrder);
+                skCallbacks.cbRspSK_S13_DelVWAPOrder = new StServerDef.RspSK_S13_DelVWAPOrder(skywayHandler.RspSK_S13_DelVWAPOrder);
+                skCallbacks.cbRspSK_S13_QryVWAPOrder = new StServerDef.RspSK_S13_QryVWAPOrder(skywayHandler.RspSK_S13_QryVWAPOrder);
+                skCallbacks.cbRspSK_S13_RunVWAPOrder = new StServerDef.RspSK_S13_RunVWAPOrder(skywayHandler.RspSK_S13_RunVWAPOrder);
+                skCallbacks.cbRspSK_S13_StopVWAPOrder = new StServerDef.RspSK_S13_StopVWAPOrder(skywayHandler.RspSK_S13_StopVWAPOrder);
+                skCallbacks.cbRspSK_S13_EndVWAPOrder = new StServerDef.RspSK_S13_EndVWAPOrder(skywayHandler.RspSK_S13_EndVWAPOrder);
+                skCallbacks.cbRtnSK_S13_RTNVWAPOrderStatus = new StServerDef.RtnSK_S13_RTNVWAPOrderStatus(skywayHandler.RtnSK_S13_RTNVWAPOrderStatus);
+                skCallbacks.cbRspSK_S13_AddICEOrder = new StServerDef.RspSK_S13_AddICEOrder(skywayHandler.RspSK_S13_AddICEOrder);
+                skCallbacks.cbRspSK_S13_UptICEOrder = new StServerDef.RspSK_S13_UptICEOrder(skywayHandler.RspSK_S13_UptICEOrder);
+                skCallbacks.cbRspSK_S13_DelICEOrder = new StServerDef.RspSK_S13_DelICEOrder(skywayHandler.RspSK_S13_DelICEOrder);
+                skCallbacks.cbRspSK_S13_QryICEOrder = new StServerDef.RspSK_S13_QryICEOrder(skywayHandler.RspSK_S13_QryICEOrder);
+                skCallbacks.cbRspSK_S13_RunICEOrder = new StServerDef.RspSK_S13_RunICEOrder(skywayHandler.RspSK_S13_RunICEOrder);
+                skCallbacks.cbRspSK_S13_StopICEOrder = new StServerDef.RspSK_S13_StopICEOrder(skywayHandler.RspSK_S13_StopICEOrder);
+                skCallbacks.cbRspSK_S13_EndICEOrder = new StServerDef.RspSK_S13_EndICEOrder(skywayHandler.RspSK_S13_EndICEOrder);
+
+                // The S13 ICE status handler method carries a cb prefix, unlike the other handler
+                // methods, and the binding depends on that exact name.
+                skCallbacks.cbRtnSK_S13_RTNICEOrderStatus = new StServerDef.RtnSK_S13_RTNICEOrderStatus(skywayHandler.cbRtnSK_S13_RTNICEOrderStatus);
+
+                 // S14 mirrors S13 slot for slot and binds to S14 methods.
+                 skCallbacks.cbRspSK_S14_AddTWAPOrder = new StServerDef.RspSK_S14_AddTWAPOrder(skywayHandler.RspSK_S14_AddTWAPOrder);
+                skCallbacks.cbRspSK_S14_UptTWAPOrder = new StServerDef.RspSK_S14_UptTWAPOrder(skywayHandler.RspSK_S14_UptTWAPOrder);
+                skCallbacks.cbRspSK_S14_DelTWAPOrder = new StServerDef.RspSK_S14_DelTWAPOrder(skywayHandler.RspSK_S14_DelTWAPOrder);
+                skCallbacks.cbRspSK_S14_QryTWAPOrder = new StServerDef.RspSK_S14_QryTWAPOrder(skywayHandler.RspSK_S14_QryTWAPOrder);
+                skCallbacks.cbRspSK_S14_RunTWAPOrder = new StServerDef.RspSK_S14_RunTWAPOrder(skywayHandler.RspSK_S14_RunTWAPOrder);
+                skCallbacks.cbRspSK_S14_StopTWAPOrder = new StServerDef.RspSK_S14_StopTWAPOrder(skywayHandler.RspSK_S14_StopTWAPOrder);
+                skCallbacks.cbRspSK_S14_EndTWAPOrder = new StServerDef.RspSK_S14_EndTWAPOrder(skywayHandler.RspSK_S14_EndTWAPOrder);
+                skCallbacks.cbRtnSK_S14_RTNTWAPOrderStatus = new StServerDef.RtnSK_S14_RTNTWAPOrderStatus(skywayHandler.RtnSK_S14_RTNTWAPOrderStatus);
+                skCallbacks.cbRspSK_S14_AddTPOVOrder = new StServerDef.RspSK_S14_AddTPOVOrder(skywayHandler.RspSK_S14_AddTPOVOrder);
+                skCallbacks.cbRspSK_S14_UptTPOVOrder = new StServerDef.RspSK_S14_UptTPOVOrder(skywayHandler.RspSK_S14_UptTPOVOrder);
+                skCallbacks.cbRspSK_S14_DelTPOVOrder = new StServerDef.RspSK_S14_DelTPOVOrder(skywayHandler.RspSK_S14_DelTPOVOrder);
+                skCallbacks.cbRspSK_S14_QryTPOVOrder = new StServerDef.RspSK_S14_QryTPOVOrder(skywayHandler.RspSK_S14_QryTPOVOrder);
+                skCallbacks.cbRspSK_S14_RunTPOVOrder = new StServerDef.RspSK_S14_RunTPOVOrder(skywayHandler.RspSK_S14_RunTPOVOrder);
+                skCallbacks.cbRspSK_S14_StopTPOVOrder = new StServerDef.RspSK_S14_StopTPOVOrder(skywayHandler.RspSK_S14_StopTPOVOrder);
+                skCallbacks.cbRspSK_S14_EndTPOVOrder = new StServerDef.RspSK_S14_EndTPOVOrder(skywayHandler.RspSK_S14_EndTPOVOrder);
+                skCallbacks.cbRtnSK_S14_RTNTPOVOrderStatus = new StServerDef.RtnSK_S14_RTNTPOVOrderStatus(skywayHandler.RtnSK_S14_RTNTPOVOrderStatus);
+                skCallbacks.cbRspSK_S14_AddVWAPOrder = new StServerDef.RspSK_S14_AddVWAPOrder(skywayHandler.RspSK_S14_AddVWAPOrder);
+                skCallbacks.cbRspSK_S14_UptVWAPOrder = new StServerDef.RspSK_S14_UptVWAPOrder(skywayHandler.RspSK_S14_UptVWAPOrder);
+                skCallbacks.cbRspSK_S14_DelVWAPOrder = new StServerDef.RspSK_S14_DelVWAPOrder(skywayHandler.RspSK_S14_DelVWAPOrder);
+                skCallbacks.cbRspSK_S14_QryVWAPOrder = new StServerDef.RspSK_S14_QryVWAPOrder(skywayHandler.RspSK_S14_QryVWAPOrder);
+                skCallbacks.cbRspSK_S14_RunVWAPOrder = new StServerDef.RspSK_S14_RunVWAPOrder(skywayHandler.RspSK_S14_RunVWAPOrder);
+                skCallbacks.cbRspSK_S14_StopVWAPOrder = new StServerDef.RspSK_S14_StopVWAPOrder(skywayHandler.RspSK_S14_StopVWAPOrder);
+                skCallbacks.cbRspSK_S14_EndVWAPOrder = new StServerDef.RspSK_S14_EndVWAPOrder(skywayHandler.RspSK_S14_EndVWAPOrder);
+                skCallbacks.cbRtnSK_S14_RTNVWAPOrderStatus = new StServerDef.RtnSK_S14_RTNVWAPOrderStatus(skywayHandler.RtnSK_S14_RTNVWAPOrderStatus);
+                skCallbacks.cbRspSK_S14_AddICEOrder = new StServerDef.RspSK_S14_AddICEOrder(skywayHandler.RspSK_S14_AddICEOrder);
+                skCallbacks.cbRspSK_S14_UptICEOrder = new StServerDef.RspSK_S14_UptICEOrder(skywayHandler.RspSK_S14_UptICEOrder);
+                skCallbacks.cbRspSK_S14_DelICEOrder = new StServerDef.RspSK_S14_DelICEOrder(skywayHandler.RspSK_S14_DelICEOrder);
+                skCallbacks.cbRspSK_S14_QryICEOrder = new StServerDef.RspSK_S14_QryICEOrder(skywayHandler.RspSK_S14_QryICEOrder);
+                skCallbacks.cbRspSK_S14_RunICEOrder = new StServerDef.RspSK_S14_RunICEOrder(skywayHandler.RspSK_S14_RunICEOrder);
+                skCallbacks.cbRspSK_S14_StopICEOrder = new StServerDef.RspSK_S14_StopICEOrder(skywayHandler.RspSK_S14_StopICEOrder);
+                skCallbacks.cbRspSK_S14_EndICEOrder = new StServerDef.RspSK_S14_EndICEOrder(skywayHandler.RspSK_S14_EndICEOrder);
+                // As in S13, the ICE status slot binds to the cb-prefixed handler method.
+                skCallbacks.cbRtnSK_S14_RTNICEOrderStatus = new StServerDef.RtnSK_S14_RTNICEOrderStatus(skywayHandler.cbRtnSK_S14_RTNICEOrderStatus);
+                // The grid-trade groups have both an End reply and a combined add-and-run reply.
+                skCallbacks.cbRspSK_S15_AddGridTrade = new StServerDef.RspSK_S15_AddGridTrade(skywayHandler.RspSK_S15_AddGridTrade);
+                skCallbacks.cbRspSK_S15_UptGridTrade = new StServerDef.RspSK_S15_UptGridTrade(skywayHandler.RspSK_S15_UptGridTrade);
+                skCallbacks.cbRspSK_S15_DelGridTrade = new StServerDef.RspSK_S15_DelGridTrade(skywayHandler.RspSK_S15_DelGridTrade);
+                skCallbacks.cbRspSK_S15_QryGridTrade = new StServerDef.RspSK_S15_QryGridTrade(skywayHandler.RspSK_S15_QryGridTrade);
+                skCallbacks.cbRspSK_S15_RunGridTrade = new StServerDef.RspSK_S15_RunGridTrade(skywayHandler.RspSK_S15_RunGridTrade);
+                skCallbacks.cbRspSK_S15_StopGridTrade = new StServerDef.RspSK_S15_StopGridTrade(skywayHandler.RspSK_S15_StopGridTrade);
+                skCallbacks.cbRspSK_S15_EndGridTrade = new StServerDef.RspSK_S15_EndGridTrade(skywayHandler.RspSK_S15_EndGridTrade);
+                skCallbacks.cbRspSK_S15_AddAndRunGridTrade = new StServerDef.RspSK_S15_AddAndRunGridTrade(skywayHandler.RspSK_S15_AddAndRunGridTrade);
+                skCallbacks.cbRtnSK_S15_RTNGridTradeStatus = new StServerDef.RtnSK_S15_RTNGridTradeStatus(skywayHandler.RtnSK_S15_RTNGridTradeStatus);
+
+                // S16 grid trading mirrors S15.
+                skCallbacks.cbRspSK_S16_AddGridTrade = new StServerDef.RspSK_S16_AddGridTrade(skywayHandler.RspSK_S16_AddGridTrade);
+                skCallbacks.cbRspSK_S16_UptGridTrade = new StServerDef.RspSK_S16_UptGridTrade(skywayHandler.RspSK_S16_UptGridTrade);
+                skCallbacks.cbRspSK_S16_DelGridTrade = new StServerDef.RspSK_S16_DelGridTrade(skywayHandler.RspSK_S16_DelGridTrade);
+                skCallbacks.cbRspSK_S16_QryGridTrade = new StServerDef.RspSK_S16_QryGridTrade(skywayHandler.RspSK_S16_QryGridTrade);
+                skCallbacks.cbRspSK_S16_RunGridTrade = new StServerDef.RspSK_S16_RunGridTrade(skywayHandler.RspSK_S16_RunGridTrade);
+                skCallbacks.cbRspSK_S16_StopGridTrade = new StServerDef.RspSK_S16_StopGridTrade(skywayHandler.RspSK_S16_StopGridTrade);
+                skCallbacks.cbRspSK_S16_EndGridTrade = new StServerDef.RspSK_S16_EndGridTrade(skywayHandler.RspSK_S16_EndGridTrade);
+                skCallbacks.cbRspSK_S16_AddAndRunGridTrade = new StServerDef.RspSK_S16_AddAndRunGridTrade(skywayHandler.RspSK_S16_AddAndRunGridTrade);
+                skCallbacks.cbRtnSK_S16_RTNGridTradeStatus = new StServerDef.RtnSK_S16_RTNGridTradeStatus(skywayHandler.RtnSK_S16_RTNGridTradeStatus);
+                // The S17 and S18 blocks interleave (S17 TWAP, S18 TWAP, then S17 VWAP, S18 VWAP).
+                // That order has no effect.
+                skCallbacks.cbRspSK_S17_AddTWAPOrder = new StServerDef.RspSK_S17_AddTWAPOrder(skywayHandler.RspSK_S17_AddTWAPOrder);
+                skCallbacks.cbRspSK_S17_UptTWAPOrder = new StServerDef.RspSK_S17_UptTWAPOrder(skywayHandler.RspSK_S17_UptTWAPOrder);
+                skCallbacks.cbRspSK_S17_DelTWAPOrder = new StServerDef.RspSK_S17_DelTWAPOrder(skywayHandler.RspSK_S17_DelTWAPOrder);
+                skCallbacks.cbRspSK_S17_QryTWAPOrder = new StServerDef.RspSK_S17_QryTWAPOrder(skywayHandler.RspSK_S17_QryTWAPOrder);
+                skCallbacks.cbRspSK_S17_RunTWAPOrder = new StServerDef.RspSK_S17_RunTWAPOrder(skywayHandler.RspSK_S17_RunTWAPOrder);
+                skCallbacks.cbRspSK_S17_StopTWAPOrder = new StServerDef.RspSK_S17_StopTWAPOrder(skywayHandler.RspSK_S17_StopTWAPOrder);
+                skCallbacks.cbRspSK_S17_EndTWAPOrder = new StServerDef.RspSK_S17_EndTWAPOrder(skywayHandler.RspSK_S17_EndTWAPOrder);
+                skCallbacks.cbRtnSK_S17_RTNTWAPOrderStatus = new StServerDef.RtnSK_S17_RTNTWAPOrderStatus(skywayHandler.RtnSK_S17_RTNTWAPOrderStatus);
+                skCallbacks.cbRspSK_S18_AddTWAPOrder = new StServerDef.RspSK_S18_AddTWAPOrder(skywayHandler.RspSK_S18_AddTWAPOrder);
+                skCallbacks.cbRspSK_S18_UptTWAPOrder = new StServerDef.RspSK_S18_UptTWAPOrder(skywayHandler.RspSK_S18_UptTWAPOrder);
+                skCallbacks.cbRspSK_S18_DelTWAPOrder = new StServerDef.RspSK_S18_DelTWAPOrder(skywayHandler.RspSK_S18_DelTWAPOrder);
+                skCallbacks.cbRspSK_S18_QryTWAPOrder = new StServerDef.RspSK_S18_QryTWAPOrder(skywayHandler.RspSK_S18_QryTWAPOrder);
+                skCallbacks.cbRspSK_S18_RunTWAPOrder = new StServerDef.RspSK_S18_RunTWAPOrder(skywayHandler.RspSK_S18_RunTWAPOrder);
+                skCallbacks.cbRspSK_S18_StopTWAPOrder = new StServerDef.RspSK_S18_StopTWAPOrder(skywayHandler.RspSK_S18_StopTWAPOrder);
+                skCallbacks.cbRspSK_S18_EndTWAPOrder = new StServerDef.RspSK_S18_EndTWAPOrder(skywayHandler.RspSK_S18_EndTWAPOrder);
+                skCallbacks.cbRtnSK_S18_RTNTWAPOrderStatus = new StServerDef.RtnSK_S18_RTNTWAPOrderStatus(skywayHandler.RtnSK_S18_RTNTWAPOrderStatus);                
+
+                // These are the S17 VWAP slots, bound to S17 methods.
+                skCallbacks.cbRspSK_S17_AddVWAPOrder = new StServerDef.RspSK_S17_AddVWAPOrder(skywayHandler.RspSK_S17_AddVWAPOrder);
+                skCallbacks.cbRspSK_S17_UptVWAPOrder = new StServerDef.RspSK_S17_UptVWAPOrder(skywayHandler.RspSK_S17_UptVWAPOrder);
+                skCallbacks.cbRspSK_S17_DelVWAPOrder = new StServerDef.RspSK_S17_DelVWAPOrder(skywayHandler.RspSK_S17_DelVWAPOrder);
+                skCallbacks.cbRspSK_S17_QryVWAPOrder = new StServerDef.RspSK_S17_QryVWAPOrder(skywayHandler.RspSK_S17_QryVWAPOrder);
+                skCallbacks.cbRspSK_S17_RunVWAPOrder = new StServerDef.RspSK_S17_RunVWAPOrder(skywayHandler.RspSK_S17_RunVWAPOrder);
+                skCallbacks.cbRspSK_S17_StopVWAPOrder = new StServerDef.RspSK_S17_StopVWAPOrder(skywayHandler.RspSK_S17_StopVWAPOrder);
+                skCallbacks.cbRspSK_S17_EndVWAPOrder = new StServerDef.RspSK_S17_EndVWAPOrder(skywayHandler.RspSK_S17_EndVWAPOrder);
+                skCallbacks.cbRtnSK_S17_RTNVWAPOrderStatus = new StServerDef.RtnSK_S17_RTNVWAPOrderStatus(skywayHandler.RtnSK_S17_RTNVWAPOrderStatus);
+                skCallbacks.cbRspSK_S18_AddVWAPOrder = new StServerDef.RspSK_S18_AddVWAPOrder(skywayHandler.RspSK_S18_AddVWAPOrder);
+                skCallbacks.cbRspSK_S18_UptVWAPOrder = new StServerDef.RspSK_S18_UptVWAPOrder(skywayHandler.RspSK_S18_UptVWAPOrder);
+                skCallbacks.cbRspSK_S18_DelVWAPOrder = new StServerDef.RspSK_S18_DelVWAPOrder(skywayHandler.RspSK_S18_DelVWAPOrder);
+                skCallbacks.cbRspSK_S18_QryVWAPOrder = new StServerDef.RspSK_S18_QryVWAPOrder(skywayHandler.RspSK_S18_QryVWAPOrder);
+                skCallbacks.cbRspSK_S18_RunVWAPOrder = new StServerDef.RspSK_S18_RunVWAPOrder(skywayHandler.RspSK_S18_RunVWAPOrder);
+                skCallbacks.cbRspSK_S18_StopVWAPOrder = new StServerDef.RspSK_S18_StopVWAPOrder(skywayHandler.RspSK_S18_StopVWAPOrder);
+                skCallbacks.cbRspSK_S18_EndVWAPOrder = new StServerDef.RspSK_S18_EndVWAPOrder(skywayHandler.RspSK_S18_EndVWAPOrder);
+                skCallbacks.cbRtnSK_S18_RTNVWAPOrderStatus = new StServerDef.RtnSK_S18_RTNVWAPOrderStatus(skywayHandler.RtnSK_S18_RTNVWAPOrderStatus);
+                // S19 grid trading has the same nine slots as S15.
+                skCallbacks.cbRspSK_S19_AddGridTrade = new StServerDef.RspSK_S19_AddGridTrade(skywayHandler.RspSK_S19_AddGridTrade);
+                skCallbacks.cbRspSK_S19_UptGridTrade = new StServerDef.RspSK_S19_UptGridTrade(skywayHandler.RspSK_S19_UptGridTrade);
+                skCallbacks.cbRspSK_S19_DelGridTrade = new StServerDef.RspSK_S19_DelGridTrade(skywayHandler.RspSK_S19_DelGridTrade);
+                skCallbacks.cbRspSK_S19_QryGridTrade = new StServerDef.RspSK_S19_QryGridTrade(skywayHandler.RspSK_S19_QryGridTrade);
+                skCallbacks.cbRspSK_S19_RunGridTrade = new StServerDef.RspSK_S19_RunGridTrade(skywayHandler.RspSK_S19_RunGridTrade);
+                skCallbacks.cbRspSK_S19_StopGridTrade = new StServerDef.RspSK_S19_StopGridTrade(skywayHandler.RspSK_S19_StopGridTrade);
+                skCallbacks.cbRspSK_S19_EndGridTrade = new StServerDef.RspSK_S19_EndGridTrade(skywayHandler.RspSK_S19_EndGridTrade);
+                skCallbacks.cbRspSK_S19_AddAndRunGridTrade = new StServerDef.RspSK_S19_AddAndRunGridTrade(skywayHandler.RspSK_S19_AddAndRunGridTrade);
+                skCallbacks.cbRtnSK_S19_RTNGridTradeStatus = new StServerDef.RtnSK_S19_RTNGridTradeStatus(skywayHandler.RtnSK_S19_RTNGridTradeStatus);
+                // S20 grid trading mirrors S19.
+                skCallbacks.cbRspSK_S20_AddGridTrade = new StServerDef.RspSK_S20_AddGridTrade(skywayHandler.RspSK_S20_AddGridTrade);
+                skCallbacks.cbRspSK_S20_UptGridTrade = new StServerDef.RspSK_S20_UptGridTrade(skywayHandler.RspSK_S20_UptGridTrade);
+                skCallbacks.cbRspSK_S20_DelGridTrade = new StServerDef.RspSK_S20_DelGridTrade(skywayHandler.RspSK_S20_DelGridTrade);
+                skCallbacks.cbRspSK_S20_QryGridTrade = new StServerDef.RspSK_S20_QryGridTrade(skywayHandler.RspSK_S20_QryGridTrade);
+                skCallbacks.cbRspSK_S20_RunGridTrade = new StServerDef.RspSK_S20_RunGridTrade(skywayHandler.RspSK_S20_RunGridTrade);
+                skCallbacks.cbRspSK_S20_StopGridTrade = new StServerDef.RspSK_S20_StopGridTrade(skywayHandler.RspSK_S20_StopGridTrade);
+                skCallbacks.cbRspSK_S20_EndGridTrade = new StServerDef.RspSK_S20_EndGridTrade(skywayHandler.RspSK_S20_EndGridTrade);
+                skCallbacks.cbRspSK_S20_AddAndRunGridTrade = new StServerDef.RspSK_S20_AddAndRunGridTrade(skywayHandler.RspSK_S20_AddAndRunGridTrade);
+                skCallbacks.cbRtnSK_S20_RTNGridTradeStatus = new StServerDef.RtnSK_S20_RTNGridTradeStatus(skywayHandler.RtnSK_S20_RTNGridTradeStatus);
+                // Automatic debt repayment has run and end slots but no stop slot.
+                skCallbacks.cbRspSK_S21_AddAutoDebt = new StServerDef.RspSK_S21_AddAutoDebt(skywayHandler.RspSK_S21_AddAutoDebt);
+                skCallbacks.cbRspSK_S21_UptAutoDebt = new StServerDef.RspSK_S21_UptAutoDebt(skywayHandler.RspSK_S21_UptAutoDebt);
+                skCallbacks.cbRspSK_S21_DelAutoDebt = new StServerDef.RspSK_S21_DelAutoDebt(skywayHandler.RspSK_S21_DelAutoDebt);
+                skCallbacks.cbRspSK_S21_QryAutoDebt = new StServerDef.RspSK_S21_QryAutoDebt(skywayHandler.RspSK_S21_QryAutoDebt);
+                skCallbacks.cbRspSK_S21_RunAutoDebt = new StServerDef.RspSK_S21_RunAutoDebt(skywayHandler.RspSK_S21_RunAutoDebt);
+                skCallbacks.cbRspSK_S21_EndAutoDebt = new StServerDef.RspSK_S21_EndAutoDebt(skywayHandler.RspSK_S21_EndAutoDebt);
+                skCallbacks.cbRspSK_S21_AddAndRunAutoDebt = new StServerDef.RspSK_S21_AddAndRunAutoDebt(skywayHandler.RspSK_S21_AddAndRunAutoDebt);
+                skCallbacks.cbRtnSK_S21_RTNAutoDebtStatus = new StServerDef.RtnSK_S21_RTNAutoDebtStatus(skywayHandler.RtnSK_S21_RTNAutoDebtStatus);
+
+                // S22 adds a combined add-and-run reply to every algorithm block: TWAP, TPOV, VWAP
+                // and ICE.
+                skCallbacks.cbRspSK_S22_AddTWAPOrder = new StServerDef.RspSK_S22_AddTWAPOrder(skywayHandler.RspSK_S22_AddTWAPOrder);
+                skCallbacks.cbRspSK_S22_UptTWAPOrder = new StServerDef.RspSK_S22_UptTWAPOrder(skywayHandler.RspSK_S22_UptTWAPOrder);
+                skCallbacks.cbRspSK_S22_DelTWAPOrder = new StServerDef.RspSK_S22_DelTWAPOrder(skywayHandler.RspSK_S22_DelTWAPOrder);
+                skCallbacks.cbRspSK_S22_QryTWAPOrder = new StServerDef.RspSK_S22_QryTWAPOrder(skywayHandler.RspSK_S22_QryTWAPOrder);
+                skCallbacks.cbRspSK_S22_RunTWAPOrder = new StServerDef.RspSK_S22_RunTWAPOrder(skywayHandler.RspSK_S22_RunTWAPOrder);
+                skCallbacks.cbRspSK_S22_StopTWAPOrder = new StServerDef.RspSK_S22_StopTWAPOrder(skywayHandler.RspSK_S22_StopTWAPOrder);
+                skCallbacks.cbRspSK_S22_EndTWAPOrder = new StServerDef.RspSK_S22_EndTWAPOrder(skywayHandler.RspSK_S22_EndTWAPOrder);
+                skCallbacks.cbRspSK_S22_AddAndRunTWAPOrder = new StServerDef.RspSK_S22_AddAndRunTWAPOrder(skywayHandler.RspSK_S22_AddAndRunTWAPOrder);
+                skCallbacks.cbRtnSK_S22_RTNTWAPOrderStatus = new StServerDef.RtnSK_S22_RTNTWAPOrderStatus(skywayHandler.RtnSK_S22_RTNTWAPOrderStatus);
+
+                skCallbacks.cbRspSK_S22_AddTPOVOrder = new StServerDef.RspSK_S22_AddTPOVOrder(skywayHandler.RspSK_S22_AddTPOVOrder);
+                skCallbacks.cbRspSK_S22_UptTPOVOrder = new StServerDef.RspSK_S22_UptTPOVOrder(skywayHandler.RspSK_S22_UptTPOVOrder);
+                skCallbacks.cbRspSK_S22_DelTPOVOrder = new StServerDef.RspSK_S22_DelTPOVOrder(skywayHandler.RspSK_S22_DelTPOVOrder);
+                skCallbacks.cbRspSK_S22_QryTPOVOrder = new StServerDef.RspSK_S22_QryTPOVOrder(skywayHandler.RspSK_S22_QryTPOVOrder);
+                skCallbacks.cbRspSK_S22_RunTPOVOrder = new StServerDef.RspSK_S22_RunTPOVOrder(skywayHandler.RspSK_S22_RunTPOVOrder);
+                skCallbacks.cbRspSK_S22_StopTPOVOrder = new StServerDef.RspSK_S22_StopTPOVOrder(skywayHandler.RspSK_S22_StopTPOVOrder);
+                skCallbacks.cbRspSK_S22_EndTPOVOrder = new StServerDef.RspSK_S22_EndTPOVOrder(skywayHandler.RspSK_S22_EndTPOVOrder);
+                skCallbacks.cbRspSK_S22_AddAndRunTPOVOrder = new StServerDef.RspSK_S22_AddAndRunTPOVOrder(skywayHandler.RspSK_S22_AddAndRunTPOVOrder);
+                skCallbacks.cbRtnSK_S22_RTNTPOVOrderStatus = new StServerDef.RtnSK_S22_RTNTPOVOrderStatus(skywayHandler.RtnSK_S22_RTNTPOVOrderStatus);
+                skCallbacks.cbRspSK_S22_AddVWAPOrder = new StServerDef.RspSK_S22_AddVWAPOrder(skywayHandler.RspSK_S22_AddVWAPOrder);
+                skCallbacks.cbRspSK_S22_UptVWAPOrder = new StServerDef.RspSK_S22_UptVWAPOrder(skywayHandler.RspSK_S22_UptVWAPOrder);
+                skCallbacks.cbRspSK_S22_DelVWAPOrder = new StServerDef.RspSK_S22_DelVWAPOrder(skywayHandler.RspSK_S22_DelVWAPOrder);
+                skCallbacks.cbRspSK_S22_QryVWAPOrder = new StServerDef.RspSK_S22_QryVWAPOrder(skywayHandler.RspSK_S22_QryVWAPOrder);
+                skCallbacks.cbRspSK_S22_RunVWAPOrder = new StServerDef.RspSK_S22_RunVWAPOrder(skywayHandler.RspSK_S22_RunVWAPOrder);
+                skCallbacks.cbRspSK_S22_StopVWAPOrder = new StServerDef.RspSK_S22_StopVWAPOrder(skywayHandler.RspSK_S22_StopVWAPOrder);
+                skCallbacks.cbRspSK_S22_EndVWAPOrder = new StServerDef.RspSK_S22_EndVWAPOrder(skywayHandler.RspSK_S22_EndVWAPOrder);
+                skCallbacks.cbRspSK_S22_AddAndRunVWAPOrder = new StServerDef.RspSK_S22_AddAndRunVWAPOrder(skywayHandler.RspSK_S22_AddAndRunVWAPOrder);
+                skCallbacks.cbRtnSK_S22_RTNVWAPOrderStatus = new StServerDef.RtnSK_S22_RTNVWAPOrderStatus(skywayHandler.RtnSK_S22_RTNVWAPOrderStatus);
+                skCallbacks.cbRspSK_S22_AddICEOrder = new StServerDef.RspSK_S22_AddICEOrder(skywayHandler.RspSK_S22_AddICEOrder);
+                skCallbacks.cbRspSK_S22_UptICEOrder = new StServerDef.RspSK_S22_UptICEOrder(skywayHandler.RspSK_S22_UptICEOrder);
+                skCallbacks.cbRspSK_S22_DelICEOrder = new StServerDef.RspSK_S22_DelICEOrder(skywayHandler.RspSK_S22_DelICEOrder);
+                skCallbacks.cbRspSK_S22_QryICEOrder = new StServerDef.RspSK_S22_QryICEOrder(skywayHandler.RspSK_S22_QryICEOrder);
+                skCallbacks.cbRspSK_S22_RunICEOrder = new StServerDef.RspSK_S22_RunICEOrder(skywayHandler.RspSK_S22_RunICEOrder);
+                skCallbacks.cbRspSK_S22_StopICEOrder = new StServerDef.RspSK_S22_StopICEOrder(skywayHandler.RspSK_S22_StopICEOrder);
+                skCallbacks.cbRspSK_S22_EndICEOrder = new StServerDef.RspSK_S22_EndICEOrder(skywayHandler.RspSK_S22_EndICEOrder);
+                skCallbacks.cbRspSK_S22_AddAndRunICEOrder = new StServerDef.RspSK_S22_AddAndRunICEOrder(skywayHandler.RspSK_S22_AddAndRunICEOrder);
+                // The S22 ICE status also binds to a cb-prefixed handler method.
+                skCallbacks.cbRtnSK_S22_RTNICEOrderStatus = new StServerDef.RtnSK_S22_RTNICEOrderStatus(skywayHandler.cbRtnSK_S22_RTNICEOrderStatus);
+                // S23 mirrors S22, including the add-and-run replies.
+                skCallbacks.cbRspSK_S23_AddTWAPOrder = new StServerDef.RspSK_S23_AddTWAPOrder(skywayHandler.RspSK_S23_AddTWAPOrder);
+                skCallbacks.cbRspSK_S23_UptTWAPOrder = new StServerDef.RspSK_S23_UptTWAPOrder(skywayHandler.RspSK_S23_UptTWAPOrder);
+                skCallbacks.cbRspSK_S23_DelTWAPOrder = new StServerDef.RspSK_S23_DelTWAPOrder(skywayHandler.RspSK_S23_DelTWAPOrder);
+                skCallbacks.cbRspSK_S23_QryTWAPOrder = new StServerDef.RspSK_S23_QryTWAPOrder(skywayHandler.RspSK_S23_QryTWAPOrder);
+                skCallbacks.cbRspSK_S23_RunTWAPOrder = new StServerDef.RspSK_S23_RunTWAPOrder(skywayHandler.RspSK_S23_RunTWAPOrder);
+                skCallbacks.cbRspSK_S23_StopTWAPOrder = new StServerDef.RspSK_S23_StopTWAPOrder(skywayHandler.RspSK_S23_StopTWAPOrder);
+                skCallbacks.cbRspSK_S23_EndTWAPOrder = new StServerDef.RspSK_S23_EndTWAPOrder(skywayHandler.RspSK_S23_EndTWAPOrder);
+                skCallbacks.cbRspSK_S23_AddAndRunTWAPOrder = new StServerDef.RspSK_S23_AddAndRunTWAPOrder(skywayHandler.RspSK_S23_AddAndRunTWAPOrder);
+                skCallbacks.cbRtnSK_S23_RTNTWAPOrderStatus = new StServerDef.RtnSK_S23_RTNTWAPOrderStatus(skywayHandler.RtnSK_S23_RTNTWAPOrderStatus);
+                skCallbacks.cbRspSK_S23_AddTPOVOrder = new StServerDef.RspSK_S23_AddTPOVOrder(skywayHandler.RspSK_S23_AddTPOVOrder);
+                skCallbacks.cbRspSK_S23_UptTPOVOrder = new StServerDef.RspSK_S23_UptTPOVOrder(skywayHandler.RspSK_S23_UptTPOVOrder);
+                skCallbacks.cbRspSK_S23_DelTPOVOrder = new StServerDef.RspSK_S23_DelTPOVOrder(skywayHandler.RspSK_S23_DelTPOVOrder);
+                skCallbacks.cbRspSK_S23_QryTPOVOrder = new StServerDef.RspSK_S23_QryTPOVOrder(skywayHandler.RspSK_S23_QryTPOVOrder);
+                skCallbacks.cbRspSK_S23_RunTPOVOrder = new StServerDef.RspSK_S23_RunTPOVOrder(skywayHandler.RspSK_S23_RunTPOVOrder);
+                skCallbacks.cbRspSK_S23_StopTPOVOrder = new StServerDef.RspSK_S23_StopTPOVOrder(skywayHandler.RspSK_S23_StopTPOVOrder);
+                skCallbacks.cbRspSK_S23_EndTPOVOrder = new StServerDef.RspSK_S23_EndTPOVOrder(skywayHandler.RspSK_S23_EndTPOVOrder);
+                skCallbacks.cbRspSK_S23_AddAndRunTPOVOrder = new StServerDef.RspSK_S23_AddAndRunTPOVOrder(skywayHandler.RspSK_S23_AddAndRunTPOVOrder);
+                skCallbacks.cbRtnSK_S23_RTNTPOVOrderStatus = new StServerDef.RtnSK_S23_RTNTPOVOrderStatus(skywayHandler.RtnSK_S23_RTNTPOVOrderStatus);
+                skCallbacks.cbRspSK_S23_AddVWAPOrder = new StServerDef.RspSK_S23_AddVWAPOrder(skywayHandler.RspSK_S23_AddVWAPOrder);
+                skCallbacks.cbRspSK_S23_UptVWAPOrder = new StServerDef.RspSK_S23_UptVWAPOrder(skywayHandler.RspSK_S23_UptVWAPOrder);
+                skCallbacks.cbRspSK_S23_DelVWAPOrder = new StServerDef.RspSK_S23_DelVWAPOrder(skywayHandler.RspSK_S23_DelVWAPOrder);
+                skCallbacks.cbRspSK_S23_QryVWAPOrder = new StServerDef.RspSK_S23_QryVWAPOrder(skywayHandler.RspSK_S23_QryVWAPOrder);
+                skCallbacks.cbRspSK_S23_RunVWAPOrder = new StServerDef.RspSK_S23_RunVWAPOrder(skywayHandler.RspSK_S23_RunVWAPOrder);
+                skCallbacks.cbRspSK_S23_StopVWAPOrder = new StServerDef.RspSK_S23_StopVWAPOrder(skywayHandler.RspSK_S23_StopVWAPOrder);
+                skCallbacks.cbRspSK_S23_EndVWAPOrder = new StServerDef.RspSK_S23_EndVWAPOrder(skywayHandler.RspSK_S23_EndVWAPOrder);
+                skCallbacks.cbRspSK_S23_AddAndRunVWAPOrder = new StServerDef.RspSK_S23_AddAndRunVWAPOrder(skywayHandler.RspSK_S23_AddAndRunVWAPOrder);
+                skCallbacks.cbRtnSK_S23_RTNVWAPOrderStatus = new StServerDef.RtnSK_S23_RTNVWAPOrderStatus(skywayHandler.RtnSK_S23_RTNVWAPOrderStatus);
+                skCallbacks.cbRspSK_S23_AddICEOrder = new StServerDef.RspSK_S23_AddICEOrder(skywayHandler.RspSK_S23_AddICEOrder);
+                skCallbacks.cbRspSK_S23_UptICEOrder = new StServerDef.RspSK_S23_UptICEOrder(skywayHandler.RspSK_S23_UptICEOrder);
+                skCallbacks.cbRspSK_S23_DelICEOrder = new StServerDef.RspSK_S23_DelICEOrder(skywayHandler.RspSK_S23_DelICEOrder);
+                skCallbacks.cbRspSK_S23_QryICEOrder = new StServerDef.RspSK_S23_QryICEOrder(skywayHandler.RspSK_S23_QryICEOrder);
+                skCallbacks.cbRspSK_S23_RunICEOrder = new StServerDef.RspSK_S23_RunICEOrder(skywayHandler.RspSK_S23_RunICEOrder);
+                skCallbacks.cbRspSK_S23_StopICEOrder = new StServerDef.RspSK_S23_StopICEOrder(skywayHandler.RspSK_S23_StopICEOrder);
+                skCallbacks.cbRspSK_S23_EndICEOrder = new StServerDef.RspSK_S23_EndICEOrder(skywayHandler.RspSK_S23_EndICEOrder);
+                skCallbacks.cbRspSK_S23_AddAndRunICEOrder = new StServerDef.RspSK_S23_AddAndRunICEOrder(skywayHandler.RspSK_S23_AddAndRunICEOrder);
+                // The S23 ICE status binds to the cb-prefixed handler method, as in S13, S14 and
+                // S22.
+                skCallbacks.cbRtnSK_S23_RTNICEOrderStatus = new StServerDef.RtnSK_S23_RTNICEOrderStatus(skywayHandler.cbRtnSK_S23_RTNICEOrderStatus);
+                // S24 assigns only a TWAP block.
+                skCallbacks.cbRspSK_S24_AddTWAPOrder = new StServerDef.RspSK_S24_AddTWAPOrder(skywayHandler.RspSK_S24_AddTWAPOrder);
+                skCallbacks.cbRspSK_S24_UptTWAPOrder = new StServerDef.RspSK_S24_UptTWAPOrder(skywayHandler.RspSK_S24_UptTWAPOrder);
+                skCallbacks.cbRspSK_S24_DelTWAPOrder = new StServerDef.RspSK_S24_DelTWAPOrder(skywayHandler.RspSK_S24_DelTWAPOrder);
+                skCallbacks.cbRspSK_S24_QryTWAPOrder = new StServerDef.RspSK_S24_QryTWAPOrder(skywayHandler.RspSK_S24_QryTWAPOrder);
+                skCallbacks.cbRspSK_S24_RunTWAPOrder = new StServerDef.RspSK_S24_RunTWAPOrder(skywayHandler.RspSK_S24_RunTWAPOrder);
+                skCallbacks.cbRspSK_S24_StopTWAPOrder = new StServerDef.RspSK_S24_StopTWAPOrder(skywayHandler.RspSK_S24_StopTWAPOrder);
+                skCallbacks.cbRspSK_S24_EndTWAPOrder = new StServerDef.RspSK_S24_EndTWAPOrder(skywayHandler.RspSK_S24_EndTWAPOrder);
+                skCallbacks.cbRspSK_S24_AddAndRunTWAPOrder = new StServerDef.RspSK_S24_AddAndRunTWAPOrder(skywayHandler.RspSK_S24_AddAndRunTWAPOrder);
+                skCallbacks.cbRtnSK_S24_RTNTWAPOrderStatus = new StServerDef.RtnSK_S24_RTNTWAPOrderStatus(skywayHandler.RtnSK_S24_RTNTWAPOrderStatus);
+
+                // S25 also assigns only a TWAP block.
+                skCallbacks.cbRspSK_S25_AddTWAPOrder = new StServerDef.RspSK_S25_AddTWAPOrder(skywayHandler.RspSK_S25_AddTWAPOrder);
+                skCallbacks.cbRspSK_S25_UptTWAPOrder = new StServerDef.RspSK_S25_UptTWAPOrder(skywayHandler.RspSK_S25_UptTWAPOrder);
+                skCallbacks.cbRspSK_S25_DelTWAPOrder = new StServerDef.RspSK_S25_DelTWAPOrder(skywayHandler.RspSK_S25_DelTWAPOrder);
+                skCallbacks.cbRspSK_S25_QryTWAPOrder = new StServerDef.RspSK_S25_QryTWAPOrder(skywayHandler.RspSK_S25_QryTWAPOrder);
+                skCallbacks.cbRspSK_S25_RunTWAPOrder = new StServerDef.RspSK_S25_RunTWAPOrder(skywayHandler.RspSK_S25_RunTWAPOrder);
+                skCallbacks.cbRspSK_S25_StopTWAPOrder = new StServerDef.RspSK_S25_StopTWAPOrder(skywayHandler.RspSK_S25_StopTWAPOrder);
+                skCallbacks.cbRspSK_S25_EndTWAPOrder = new StServerDef.RspSK_S25_EndTWAPOrder(skywayHandler.RspSK_S25_EndTWAPOrder);
+                skCallbacks.cbRspSK_S25_AddAndRunTWAPOrder = new StServerDef.RspSK_S25_AddAndRunTWAPOrder(skywayHandler.RspSK_S25_AddAndRunTWAPOrder);
+                skCallbacks.cbRtnSK_S25_RTNTWAPOrderStatus = new StServerDef.RtnSK_S25_RTNTWAPOrderStatus(skywayHandler.RtnSK_S25_RTNTWAPOrderStatus);
+                // S26 position management has the same eight slots as S11.
+                skCallbacks.cbRspSK_S26_AddPosMan = new StServerDef.RspSK_S26_AddPosMan(skywayHandler.RspSK_S26_AddPosMan);
+                skCallbacks.cbRspSK_S26_UptPosMan = new StServerDef.RspSK_S26_UptPosMan(skywayHandler.RspSK_S26_UptPosMan);
+                skCallbacks.cbRspSK_S26_RunPosMan = new StServerDef.RspSK_S26_RunPosMan(skywayHandler.RspSK_S26_RunPosMan);
+                skCallbacks.cbRspSK_S26_StopPosMan = new StServerDef.RspSK_S26_StopPosMan(skywayHandler.RspSK_S26_StopPosMan);
+                skCallbacks.cbRspSK_S26_DelPosMan = new StServerDef.RspSK_S26_DelPosMan(skywayHandler.RspSK_S26_DelPosMan);
+                skCallbacks.cbRspSK_S26_QryPosMan = new StServerDef.RspSK_S26_QryPosMan(skywayHandler.RspSK_S26_QryPosMan);
+                skCallbacks.cbRspSK_S26_AddAndRunPosMan = new StServerDef.RspSK_S26_AddAndRunPosMan(skywayHandler.RspSK_S26_AddAndRunPosMan);
+                skCallbacks.cbRtnSK_S26_RTNPosManStatus = new StServerDef.RtnSK_S26_RTNPosManStatus(skywayHandler.RtnSK_S26_RTNPosManStatus);
+                // S27 mirrors S26.
+                skCallbacks.cbRspSK_S27_AddPosMan = new StServerDef.RspSK_S27_AddPosMan(skywayHandler.RspSK_S27_AddPosMan);
+                skCallbacks.cbRspSK_S27_UptPosMan = new StServerDef.RspSK_S27_UptPosMan(skywayHandler.RspSK_S27_UptPosMan);
+                skCallbacks.cbRspSK_S27_RunPosMan = new StServerDef.RspSK_S27_RunPosMan(skywayHandler.RspSK_S27_RunPosMan);
+                skCallbacks.cbRspSK_S27_StopPosMan = new StServerDef.RspSK_S27_StopPosMan(skywayHandler.RspSK_S27_StopPosMan);
+                skCallbacks.cbRspSK_S27_DelPosMan = new StServerDef.RspSK_S27_DelPosMan(skywayHandler.RspSK_S27_DelPosMan);
+                skCallbacks.cbRspSK_S27_QryPosMan = new StServerDef.RspSK_S27_QryPosMan(skywayHandler.RspSK_S27_QryPosMan);
+                skCallbacks.cbRspSK_S27_AddAndRunPosMan = new StServerDef.RspSK_S27_AddAndRunPosMan(skywayHandler.RspSK_S27_AddAndRunPosMan);
+                skCallbacks.cbRtnSK_S27_RTNPosManStatus = new StServerDef.RtnSK_S27_RTNPosManStatus(skywayHandler.RtnSK_S27_RTNPosManStatus);
+                // S28 automatic debt has the same shape as S21, with no stop slot.
+                skCallbacks.cbRspSK_S28_AddAutoDebt = new StServerDef.RspSK_S28_AddAutoDebt(skywayHandler.RspSK_S28_AddAutoDebt);
+                skCallbacks.cbRspSK_S28_UptAutoDebt = new StServerDef.RspSK_S28_UptAutoDebt(skywayHandler.RspSK_S28_UptAutoDebt);
+                skCallbacks.cbRspSK_S28_DelAutoDebt = new StServerDef.RspSK_S28_DelAutoDebt(skywayHandler.RspSK_S28_DelAutoDebt);
+                skCallbacks.cbRspSK_S28_QryAutoDebt = new StServerDef.RspSK_S28_QryAutoDebt(skywayHandler.RspSK_S28_QryAutoDebt);
+                skCallbacks.cbRspSK_S28_RunAutoDebt = new StServerDef.RspSK_S28_RunAutoDebt(skywayHandler.RspSK_S28_RunAutoDebt);
+                skCallbacks.cbRspSK_S28_EndAutoDebt = new StServerDef.RspSK_S28_EndAutoDebt(skywayHandler.RspSK_S28_EndAutoDebt);
+                skCallbacks.cbRspSK_S28_AddAndRunAutoDebt = new StServerDef.RspSK_S28_AddAndRunAutoDebt(skywayHandler.RspSK_S28_AddAndRunAutoDebt);
+                skCallbacks.cbRtnSK_S28_RTNAutoDebtStatus = new StServerDef.RtnSK_S28_RTNAutoDebtStatus(skywayHandler.RtnSK_S28_RTNAutoDebtStatus);
+                // S29 mirrors S28.
+                skCallbacks.cbRspSK_S29_AddAutoDebt = new StServerDef.RspSK_S29_AddAutoDebt(skywayHandler.RspSK_S29_AddAutoDebt);
+                skCallbacks.cbRspSK_S29_UptAutoDebt = new StServerDef.RspSK_S29_UptAutoDebt(skywayHandler.RspSK_S29_UptAutoDebt);
+                skCallbacks.cbRspSK_S29_DelAutoDebt = new StServerDef.RspSK_S29_DelAutoDebt(skywayHandler.RspSK_S29_DelAutoDebt);
+                skCallbacks.cbRspSK_S29_QryAutoDebt = new StServerDef.RspSK_S29_QryAutoDebt(skywayHandler.RspSK_S29_QryAutoDebt);
+                skCallbacks.cbRspSK_S29_RunAutoDebt = new StServerDef.RspSK_S29_RunAutoDebt(skywayHandler.RspSK_S29_RunAutoDebt);
+                skCallbacks.cbRspSK_S29_EndAutoDebt = new StServerDef.RspSK_S29_EndAutoDebt(skywayHandler.RspSK_S29_EndAutoDebt);
+                skCallbacks.cbRspSK_S29_AddAndRunAutoDebt = new StServerDef.RspSK_S29_AddAndRunAutoDebt(skywayHandler.RspSK_S29_AddAndRunAutoDebt);
+                skCallbacks.cbRtnSK_S29_RTNAutoDebtStatus = new StServerDef.RtnSK_S29_RTNAutoDebtStatus(skywayHandler.RtnSK_S29_RTNAutoDebtStatus);
+                 // S30 assigns TWAP and VWAP blocks, each with an add-and-run reply.
+                 skCallbacks.cbRspSK_S30_AddTWAPOrder = new StServerDef.RspSK_S30_AddTWAPOrder(skywayHandler.RspSK_S30_AddTWAPOrder);
+                skCallbacks.cbRspSK_S30_UptTWAPOrder = new StServerDef.RspSK_S30_UptTWAPOrder(skywayHandler.RspSK_S30_UptTWAPOrder);
+                skCallbacks.cbRspSK_S30_DelTWAPOrder = new StServerDef.RspSK_S30_DelTWAPOrder(skywayHandler.RspSK_S30_DelTWAPOrder);
+                skCallbacks.cbRspSK_S30_QryTWAPOrder = new StServerDef.RspSK_S30_QryTWAPOrder(skywayHandler.RspSK_S30_QryTWAPOrder);
+                skCallbacks.cbRspSK_S30_RunTWAPOrder = new StServerDef.RspSK_S30_RunTWAPOrder(skywayHandler.RspSK_S30_RunTWAPOrder);
+                skCallbacks.cbRspSK_S30_StopTWAPOrder = new StServerDef.RspSK_S30_StopTWAPOrder(skywayHandler.RspSK_S30_StopTWAPOrder);
+                skCallbacks.cbRspSK_S30_EndTWAPOrder = new StServerDef.RspSK_S30_EndTWAPOrder(skywayHandler.RspSK_S30_EndTWAPOrder);
+                skCallbacks.cbRspSK_S30_AddAndRunTWAPOrder = new StServerDef.RspSK_S30_AddAndRunTWAPOrder(skywayHandler.RspSK_S30_AddAndRunTWAPOrder);
+                skCallbacks.cbRtnSK_S30_RTNTWAPOrderStatus = new StServerDef.RtnSK_S30_RTNTWAPOrderStatus(skywayHandler.RtnSK_S30_RTNTWAPOrderStatus);
+           
+                skCallbacks.cbRspSK_S30_AddVWAPOrder = new StServerDef.RspSK_S30_AddVWAPOrder(skywayHandler.RspSK_S30_AddVWAPOrder);
+                skCallbacks.cbRspSK_S30_UptVWAPOrder = new StServerDef.RspSK_S30_UptVWAPOrder(skywayHandler.RspSK_S30_UptVWAPOrder);
+                skCallbacks.cbRspSK_S30_DelVWAPOrder = new StServerDef.RspSK_S30_DelVWAPOrder(skywayHandler.RspSK_S30_DelVWAPOrder);
+                skCallbacks.cbRspSK_S30_QryVWAPOrder = new StServerDef.RspSK_S30_QryVWAPOrder(skywayHandler.RspSK_S30_QryVWAPOrder);
+                skCallbacks.cbRspSK_S30_RunVWAPOrder = new StServerDef.RspSK_S30_RunVWAPOrder(skywayHandler.RspSK_S30_RunVWAPOrder);
+                skCallbacks.cbRspSK_S30_StopVWAPOrder = new StServerDef.RspSK_S30_StopVWAPOrder(skywayHandler.RspSK_S30_StopVWAPOrder);
+                skCallbacks.cbRspSK_S30_EndVWAPOrder = new StServerDef.RspSK_S30_EndVWAPOrder(skywayHandler.RspSK_S30_EndVWAPOrder);
+                skCallbacks.cbRspSK_S30_AddAndRunVWAPOrder = new StServerDef.RspSK_S30_AddAndRunVWAPOrder(skywayHandler.RspSK_S30_AddAndRunVWAPOrder);
+                skCallbacks.cbRtnSK_S30_RTNVWAPOrderStatus = new StServerDef.RtnSK_S30_RTNVWAPOrderStatus(skywayHandler.RtnSK_S30_RTNVWAPOrderStatus);
+                // S31 mirrors S30.
+                skCallbacks.cbRspSK_S31_AddTWAPOrder = new StServerDef.RspSK_S31_AddTWAPOrder(skywayHandler.RspSK_S31_AddTWAPOrder);
+                skCallbacks.cbRspSK_S31_UptTWAPOrder = new StServerDef.RspSK_S31_UptTWAPOrder(skywayHandler.RspSK_S31_UptTWAPOrder);
+                skCallbacks.cbRspSK_S31_DelTWAPOrder = new StServerDef.RspSK_S31_DelTWAPOrder(skywayHandler.RspSK_S31_DelTWAPOrder);
+                skCallbacks.cbRspSK_S31_QryTWAPOrder = new StServerDef.RspSK_S31_QryTWAPOrder(skywayHandler.RspSK_S31_QryTWAPOrder);
+                skCallbacks.cbRspSK_S31_RunTWAPOrder = new StServerDef.RspSK_S31_RunTWAPOrder(skywayHandler.RspSK_S31_RunTWAPOrder);
+                skCallbacks.cbRspSK_S31_StopTWAPOrder = new StServerDef.RspSK_S31_StopTWAPOrder(skywayHandler.RspSK_S31_StopTWAPOrder);
+                skCallbacks.cbRspSK_S31_EndTWAPOrder = new StServerDef.RspSK_S31_EndTWAPOrder(skywayHandler.RspSK_S31_EndTWAPOrder);
+                skCallbacks.cbRspSK_S31_AddAndRunTWAPOrder = new StServerDef.RspSK_S31_AddAndRunTWAPOrder(skywayHandler.RspSK_S31_AddAndRunTWAPOrder);
+                skCallbacks.cbRtnSK_S31_RTNTWAPOrderStatus = new StServerDef.RtnSK_S31_RTNTWAPOrderStatus(skywayHandler.RtnSK_S31_RTNTWAPOrderStatus);
+           
+                skCallbacks.cbRspSK_S31_AddVWAPOrder = new StServerDef.RspSK_S31_AddVWAPOrder(skywayHandler.RspSK_S31_AddVWAPOrder);
+                skCallbacks.cbRspSK_S31_UptVWAPOrder = new StServerDef.RspSK_S31_UptVWAPOrder(skywayHandler.RspSK_S31_UptVWAPOrder);
+                skCallbacks.cbRspSK_S31_DelVWAPOrder = new StServerDef.RspSK_S31_DelVWAPOrder(skywayHandler.RspSK_S31_DelVWAPOrder);
+                skCallbacks.cbRspSK_S31_QryVWAPOrder = new StServerDef.RspSK_S31_QryVWAPOrder(skywayHandler.RspSK_S31_QryVWAPOrder);
+                skCallbacks.cbRspSK_S31_RunVWAPOrder = new StServerDef.RspSK_S31_RunVWAPOrder(skywayHandler.RspSK_S31_RunVWAPOrder);
+                skCallbacks.cbRspSK_S31_StopVWAPOrder = new StServerDef.RspSK_S31_StopVWAPOrder(skywayHandler.RspSK_S31_StopVWAPOrder);
+                skCallbacks.cbRspSK_S31_EndVWAPOrder = new StServerDef.RspSK_S31_EndVWAPOrder(skywayHandler.RspSK_S31_EndVWAPOrder);
+                skCallbacks.cbRspSK_S31_AddAndRunVWAPOrder = new StServerDef.RspSK_S31_AddAndRunVWAPOrder(skywayHandler.RspSK_S31_AddAndRunVWAPOrder);
+                skCallbacks.cbRtnSK_S31_RTNVWAPOrderStatus = new StServerDef.RtnSK_S31_RTNVWAPOrderStatus(skywayHandler.RtnSK_S31_RTNVWAPOrderStatus);
+           
+                // The S32 condition-order slots are bound to the S09 handler methods, so one
+                // method receives replies from both groups. Changing an S09 handler therefore
+                // changes S32 handling too. Each S32 delegate type needs a parameter list the
+                // matching S09 method can bind to. If the S32 and S09 signatures drift apart,
+                // these lines stop compiling.
+                skCallbacks.cbRspSK_S32_AddCondOrder = new StServerDef.RspSK_S32_AddCondOrder(skywayHandler.RspSK_S09_AddCondOrder);
+                skCallbacks.cbRspSK_S32_UptCondOrder = new StServerDef.RspSK_S32_UptCondOrder(skywayHandler.RspSK_S09_UptCondOrder);
+                skCallbacks.cbRspSK_S32_CancelCondOrder = new StServerDef.RspSK_S32_CancelCondOrder(skywayHandler.RspSK_S09_CancelCondOrder);
+                skCallbacks.cbRspSK_S32_DelCondOrder = new StServerDef.RspSK_S32_DelCondOrder(skywayHandler.RspSK_S09_DelCondOrder);
+                skCallbacks.cbRspSK_S32_QryCondOrder = new StServerDef.RspSK_S32_QryCondOrder(skywayHandler.RspSK_S09_QryCondOrder);
+                skCallbacks.cbRspSK_S32_QryStockCondOrderLimit = new StServerDef.RspSK_S32_QryStockCondOrderLimit(skywayHandler.RspSK_S09_QryStockCondOrderLimit);
+                skCallbacks.cbRspSK_S32_QryStockRapidCondOrderLimit = new StServerDef.RspSK_S32_QryStockRapidCondOrderLimit(skywayHandler.RspSK_S09_QryStockRapidCondOrderLimit);
+                skCallbacks.cbRtnSK_S32_RTNCondOrderStatus = new StServerDef.RtnSK_S32_RTNCondOrderStatus(skywayHandler.RtnSK_S09_RTNCondOrderStatus);
+
+                // The fast S32 slots go to the same S09 methods as well. Each of those methods now
+                // serves three slots: S09, S32 and S32 fast.
+                skCallbacks.cbRspSK_S32_AddCondOrder_Fast = new StServerDef.RspSK_S32_AddCondOrder_Fast(skywayHandler.RspSK_S09_AddCondOrder);
+                skCallbacks.cbRspSK_S32_UptCondOrder_Fast = new StServerDef.RspSK_S32_UptCondOrder_Fast(skywayHandler.RspSK_S09_UptCondOrder);
+                skCallbacks.cbRspSK_S32_CancelCondOrder_Fast = new StServerDef.RspSK_S32_CancelCondOrder_Fast(skywayHandler.RspSK_S09_CancelCondOrder);
+                skCallbacks.cbRspSK_S32_DelCondOrder_Fast = new StServerDef.RspSK_S32_DelCondOrder_Fast(skywayHandler.RspSK_S09_DelCondOrder);
+                skCallbacks.cbRspSK_S32_QryCondOrder_Fast = new StServerDef.RspSK_S32_QryCondOrder_Fast(skywayHandler.RspSK_S09_QryCondOrder);
+                skCallbacks.cbRspSK_S32_QryStockCondOrderLimit_Fast = new StServerDef.RspSK_S32_QryStockCondOrderLimit_Fast(skywayHandler.RspSK_S09_QryStockCondOrderLimit);
+                skCallbacks.cbRspSK_S32_QryStockRapidCondOrderLimit_Fast = new StServerDef.RspSK_S32_QryStockRapidCondOrderLimit_Fast(skywayHandler.RspSK_S09_QryStockRapidCondOrderLimit);
+                skCallbacks.cbRtnSK_S32_RTNCondOrderStatus_Fast = new StServerDef.RtnSK_S32_RTNCondOrderStatus_Fast(skywayHandler.RtnSK_S09_RTNCondOrderStatus);
+
+                // This follows the S32 pattern. The S33 slots reuse the S10 handler methods, and
+                // every S33 delegate type must stay compatible with the S10 method it is bound to.
+                skCallbacks.cbRspSK_S33_AddCondOrder = new StServerDef.RspSK_S33_AddCondOrder(skywayHandler.RspSK_S10_AddCondOrder);
+                skCallbacks.cbRspSK_S33_UptCondOrder = new StServerDef.RspSK_S33_UptCondOrder(skywayHandler.RspSK_S10_UptCondOrder);
+                skCallbacks.cbRspSK_S33_CancelCondOrder = new StServerDef.RspSK_S33_CancelCondOrder(skywayHandler.RspSK_S10_CancelCondOrder);
+                skCallbacks.cbRspSK_S33_DelCondOrder = new StServerDef.RspSK_S33_DelCondOrder(skywayHandler.RspSK_S10_DelCondOrder);
+                skCallbacks.cbRspSK_S33_QryCondOrder = new StServerDef.RspSK_S33_QryCondOrder(skywayHandler.RspSK_S10_QryCondOrder);
+                // The margin limit queries bind to the handler methods named for stock limits, the
+                // same methods the S10 slots use.
+                skCallbacks.cbRspSK_S33_QryMarginCondOrderLimit = new StServerDef.RspSK_S33_QryMarginCondOrderLimit(skywayHandler.RspSK_S10_QryStockCondOrderLimit);
+                skCallbacks.cbRspSK_S33_QryMarginRapidCondOrderLimit = new StServerDef.RspSK_S33_QryMarginRapidCondOrderLimit(skywayHandler.RspSK_S10_QryRapidStockCondOrderLimit);
+                skCallbacks.cbRtnSK_S33_RTNCondOrderStatus = new StServerDef.RtnSK_S33_RTNCondOrderStatus(skywayHandler.RtnSK_S10_RTNCondOrderStatus);
+
+                // The fast S33 slots also go to the S10 methods, so each of those methods is
+                // reached from three slots.
+                skCallbacks.cbRspSK_S33_AddCondOrder_Fast = new StServerDef.RspSK_S33_AddCondOrder_Fast(skywayHandler.RspSK_S10_AddCondOrder);
+                skCallbacks.cbRspSK_S33_UptCondOrder_Fast = new StServerDef.RspSK_S33_UptCondOrder_Fast(skywayHandler.RspSK_S10_UptCondOrder);
+                skCallbacks.cbRspSK_S33_CancelCondOrder_Fast = new StServerDef.RspSK_S33_CancelCondOrder_Fast(skywayHandler.RspSK_S10_CancelCondOrder);
+                skCallbacks.cbRspSK_S33_DelCondOrder_Fast = new StServerDef.RspSK_S33_DelCondOrder_Fast(skywayHandler.RspSK_S10_DelCondOrder);
+                skCallbacks.cbRspSK_S33_QryCondOrder_Fast = new StServerDef.RspSK_S33_QryCondOrder_Fast(skywayHandler.RspSK_S10_QryCondOrder);
+                skCallbacks.cbRspSK_S33_QryMarginCondOrderLimit_Fast = new StServerDef.RspSK_S33_QryMarginCondOrderLimit_Fast(skywayHandler.RspSK_S10_QryStockCondOrderLimit);
+                skCallbacks.cbRspSK_S33_QryMarginRapidCondOrderLimit_Fast = new StServerDef.RspSK_S33_QryMarginRapidCondOrderLimit_Fast(skywayHandler.RspSK_S10_QryRapidStockCondOrderLimit);
+                skCallbacks.cbRtnSK_S33_RTNCondOrderStatus_Fast = new StServerDef.RtnSK_S33_RTNCondOrderStatus_Fast(skywayHandler.RtnSK_S10_RTNCondOrderStatus);
+
+                // Account commands have add, update, delete and query replies but no status slot.
+                skCallbacks.cbRspSK_ACCT_AddCommand = new StServerDef.RspSK_ACCT_AddCommand(skywayHandler.RspSK_ACCT_AddCommand);
+                skCallbacks.cbRspSK_ACCT_UptCommand = new StServerDef.RspSK_ACCT_UptCommand(skywayHandler.RspSK_ACCT_UptCommand);
+                skCallbacks.cbRspSK_ACCT_DelCommand = new StServerDef.RspSK_ACCT_DelCommand(skywayHandler.RspSK_ACCT_DelCommand);
+                skCallbacks.cbRspSK_ACCT_QryCommand = new StServerDef.RspSK_ACCT_QryCommand(skywayHandler.RspSK_ACCT_QryCommand);
+                // User-defined messages likewise have only the four reply slots.
+                skCallbacks.cbRspSK_AddUserDefineMsg = new StServerDef.RspSK_AddUserDefineMsg(skywayHandler.RspSK_AddUserDefineMsg);
+                skCallbacks.cbRspSK_UptUserDefineMsg = new StServerDef.RspSK_UptUserDefineMsg(skywayHandler.RspSK_UptUserDefineMsg);
+                skCallbacks.cbRspSK_DelUserDefineMsg = new StServerDef.RspSK_DelUserDefineMsg(skywayHandler.RspSK_DelUserDefineMsg);
+                skCallbacks.cbRspSK_QryUserDefineMsg = new StServerDef.RspSK_QryUserDefineMsg(skywayHandler.RspSK_QryUserDefineMsg);
+                // Error messages arrive through this single slot, apart from any group's reply.
+                skCallbacks.cbRtnSK_RtnErrMsg = new StServerDef.RtnSK_RtnErrMsg(skywayHandler.RtnSK_RtnErrMsg);
+                // The log-system login reply is separate from the all-account and per-account
+                // logins above.
+                skCallbacks.cbRspSK_LogSysLogin = new StServerDef.RspSK_LogSysLogin(skywayHandler.RspSK_LogSysLogin);
+                skCallbacks.cbRspSK_StockSubMarket = new StServerDef.RspSK_StockSubMarket(skywayHandler.RspSK_StockSubMarket);
+                // Only the Deep_M set is wired to the handler. Its Deep_S counterparts are set to
+                // null below.
+                skCallbacks.cbRspSK_Deep_M_InsertOrder = new StServerDef.RspSK_Deep_M_InsertOrder(skywayHandler.RspSK_Deep_M_InsertOrder);
+                skCallbacks.cbRspSK_Deep_M_OperateOrder = new StServerDef.RspSK_Deep_M_OperateOrder(skywayHandler.RspSK_Deep_M_OperateOrder);
+                skCallbacks.cbRspSK_Deep_M_QryOrder = new StServerDef.RspSK_Deep_M_QryOrder(skywayHandler.RspSK_Deep_M_QryOrder);
+                skCallbacks.cbRspSK_Deep_M_QryChildOrder = new StServerDef.RspSK_Deep_M_QryChildOrder(skywayHandler.RspSK_Deep_M_QryChildOrder);
+                skCallbacks.cbRspSK_Deep_M_QryPermission = new StServerDef.RspSK_Deep_M_QryPermission(skywayHandler.RspSK_Deep_M_QryPermission);
+                skCallbacks.cbRspSK_Deep_M_QryPerformanceTZero = new StServerDef.RspSK_Deep_M_QryPerformanceTZero(skywayHandler.RspSK_Deep_M_QryPerformanceTZero);
+                skCallbacks.cbRspSK_Deep_M_QryPerformanceTwap = new StServerDef.RspSK_Deep_M_QryPerformanceTwap(skywayHandler.RspSK_Deep_M_QryPerformanceTwap);
+                skCallbacks.cbRspSK_Deep_M_QryParentOrderFinalVerified = new StServerDef.RspSK_Deep_M_QryParentOrderFinalVerified(skywayHandler.RspSK_Deep_M_QryParentOrderFinalVerified);
+                skCallbacks.cbRspSK_Deep_M_ParentOrderModify = new StServerDef.RspSK_Deep_M_ParentOrderModify(skywayHandler.RspSK_Deep_M_ParentOrderModify);
+
+                // These slots are set to null explicitly, so they carry no handler even if
+                // StServerCallbacks gives them a starting value. Code that raises a slot has to
+                // check for null first, because invoking a null delegate in C# throws
+                // NullReferenceException. A null delegate marshalled to unmanaged code becomes a
+                // null function pointer. Only the Deep_M slots above are wired to the handler.
+                skCallbacks.cbRspSK_Deep_S_InsertOrder = null;
+                skCallbacks.cbRspSK_Deep_S_OperateOrder = null;
+                skCallbacks.cbRspSK_Deep_S_QryOrder = null;
+                skCallbacks.cbRspSK_Deep_S_QryChildOrder = null;
+                skCallbacks.cbRspSK_Deep_S_QryPermission = null;
+                skCallbacks.cbRspSK_Deep_S_QryPerformanceTZero = null;
+                skCallbacks.cbRspSK_Deep_S_QryPerformanceTwap = null;
+                skCallbacks.cbRspSK_Deep_S_QryParentOrderFinalVerified = null;
+                skCallbacks.cbRspSK_Deep_S_ParentOrderModify = null;
+        }
+    
+    }
+}

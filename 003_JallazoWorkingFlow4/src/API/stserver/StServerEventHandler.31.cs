@@ -1,0 +1,16 @@
+using System;
+using Jallazo.Common;
+
+namespace Jallazo.WorkingFlow4.API.stserver
+{
+	partial class StServerEventHandler
+	{
+		/// <summary>
+		/// Raised with a null id under K_S19_QryGridTradeOrder, shared with the status push.
+		/// </summary>
+		public void RspSK_S19_QryGridTrade(IntPtr comborder,bool success, int sequenceid, string msg , bool last)
+		{
+			RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.K_S19_QryGridTradeOrder, AppWorkingFlowEventType.OnGridTradeOrderUpdate);
+		}
+    }
+}

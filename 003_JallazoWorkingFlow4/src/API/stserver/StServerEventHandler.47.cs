@@ -1,0 +1,23 @@
+using Jallazo.Common;
+using Jallazo.Common.structs;
+
+namespace Jallazo.WorkingFlow4.API.stserver
+{
+    partial class StServerEventHandler
+    {
+        /// <summary>
+        /// 撤销TWAP订单 响应
+        /// </summary>
+        /// <param name="id"></param>
+        /// <param name="success"></param>
+        /// <param name="sequenceid"></param>
+        /// <param name="msg"></param>
+        public void RspSK_S22_DelTWAPOrder(string id, bool success, int sequenceid, string msg)
+        {
+            // Delete reply under K_S22_DelTWAPOrder, raised as OnTraderOrderUpdate alongside the
+            // S17 trader order replies.
+            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.K_S22_DelTWAPOrder,
+                AppWorkingFlowEventType.OnTraderOrderUpdate);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Jallazo.Common;
+
+namespace Jallazo.WorkingFlow4.API.stserver
+{
+    partial class StServerEventHandler
+    {
+        /// <summary>
+        /// 修改TWAP订单 响应
+        /// </summary>
+        /// <param name="id"></param>
+        /// <param name="success"></param>
+        /// <param name="sequenceid"></param>
+        /// <param name="msg"></param>
+        public void RspSK_S30_UptTWAPOrder(string id, bool success, int sequenceid, string msg)
+        {
+            // Update reply under K_S30_UptTWAPOrder, raised as OnTraderOrderUpdate alongside the
+            // other trader order replies.
+            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.K_S30_UptTWAPOrder,
+                AppWorkingFlowEventType.OnTraderOrderUpdate);
+        }
+    }
+}

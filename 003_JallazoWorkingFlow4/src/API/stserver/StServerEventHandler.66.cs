@@ -1,0 +1,23 @@
+using Jallazo.Common;
+
+namespace Jallazo.WorkingFlow4.API.stserver
+{
+    partial class StServerEventHandler
+    {
+        /// <summary>
+        /// 修改TWAP订单 响应
+        /// </summary>
+        /// <param name="id"></param>
+        /// <param name="success"></param>
+        /// <param name="sequenceid"></param>
+        /// <param name="msg"></param>
+        public void RspSK_S31_UptTWAPOrder(string id, bool success, int sequenceid, string msg)
+        {
+            // Update reply under K_S31_UptTWAPOrder, raised as OnSharePositionOrderUpdate like the
+            // S18 shared-position replies.
+            RspOperateS07TPOVOrder(id, success, sequenceid, msg,
+                AppWorkingFlowType.K_S31_UptTWAPOrder,
+                AppWorkingFlowEventType.OnSharePositionOrderUpdate);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jallazo.BizAdapter
+{
+    /// <summary>
+    /// Presenter for help content; it has no members.
+    /// </summary>
+    public class HelpPresenter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Jallazo.Cache.DataCache;
+
+namespace Jallazo.BizAdapter
+{
+    /// <summary>
+    /// Has no members, so nothing in this file runs or holds state.
+    /// </summary>
+    public class HelpPresenter
+    {
+    }
+}

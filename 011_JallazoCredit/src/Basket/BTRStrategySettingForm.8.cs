@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace Jallazo.Credit.Basket
+{
+    public partial class BTRStrategySettingForm : XtraForm
+    {
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace Jallazo.Common.CrossDllMessage
+{
+    /// <summary>
+    /// Handlers receive one message per call.
+    /// </summary>
+    public delegate void HandleCrossDllMessage(CrossDllMessage msg);
+
+}

@@ -1,0 +1,1995 @@
+using Jallazo.Common.Utility;
+
+namespace Jallazo.Common
+{
+    /// <summary>
+    /// Callback signature for code that receives an asynchronous RequestResponse.AppResponse.
+    /// </summary>
+    public delegate void DlgHandleResponse(RequestResponse.AppResponse rsp);
+
+    /// <summary>完成通知包的目的
+    /// </summary>
+    public enum CrossDllMessageType
+    {
+        cmdt_none = 0,
+        cmdt_test = 1,
+
+        //调用SoftSetting
+        cmdt_Setting = 2,
+
+        //调用期货显示窗口
+        cmdt_Future_ShowForm = 3,
+
+        //期货窗口切换合约
+        cmdt_Future_SetupInst = 4,
+
+        //期货窗口切换合约
+        cmdt_Future_SwitchInst = 5,
+
+        //隐藏期货下单窗口
+        cmdt_Future_HideForm = 6,
+
+        //关闭期货下单窗口
+        cmdt_Future_CloseForm = 7,
+
+        //期货开仓下单窗口
+        cmdt_Future_ShowJSDForm = 8,
+
+        //期货条件单下单窗口
+        cmdt_Future_ShowTJDForm = 9,
+
+        //期货网格交易窗口
+        cmdt_Future_ShowBelsaRioForm = 10,
+
+        //期货篮子交易窗口
+        cmdt_Future_ShowBasketTrade = 11,
+
+        //调用证券显示窗口
+        cmdt_Stock_ShowForm = 12,
+
+        //证券窗口切换证券代码
+        cmdt_Stock_SetupSecurity = 13,
+
+        //证券窗口切换证券代码
+        cmdt_Stock_SwitchSecurity = 14,
+
+        //隐藏证券下单窗口
+        cmdt_Stock_HideForm = 15,
+
+        //关闭证券下单窗口
+        cmdt_Stock_CloseForm = 16,
+
+        //新股申购/转债申购窗口
+        cmdt_Stock_IPOForm = 17,
+
+        //国债逆回购窗口
+        cmdt_Stock_GuoZhaiForm = 18,
+
+        //证券网格交易窗口
+        cmdt_Stock_BelsaRioForm = 19,
+
+        //证券算法交易窗口
+        cmdt_Stock_SuanfaShowForm = 20,
+
+        //证券回购交易窗口
+        cmdt_Stock_RepurchaseShowForm = 21,
+
+        //证券套利交易窗口
+        cmdt_Stock_ArgShowForm = 22,
+
+        //期货保证金查询/出入金
+        cmdt_Asset_FutureDeposite = 23,
+
+        //期货-两融间交易划转出入金
+        cmdt_Asset_FutureCrossDeposite = 24,
+
+        //证券保证金查询/出入金
+        cmdt_Asset_StockDeposite = 25,
+
+        //证券-两融间交易划转出入金
+        cmdt_Asset_StockCrossDeposite = 26,
+
+        //证券-波段捞金
+        cmdt_Stock_BoDuanLaoJin = 27,
+
+        //证券-仓位管理
+        cmdt_Stock_PositionManagement = 28,
+
+        //证券-火流星
+        cmdt_Stock_ShowHLX = 29,
+
+        //证券-切换火流星
+        cmdt_Stock_ChangeHLX = 30,
+
+        //行情-ETF套利
+        cmdt_Stock_ShowETFArbitrage = 31,
+
+        //证券-显示下单篮子交易
+        cmdt_Stock_ShowBasketTrade = 32,
+
+        //证券-运行下单篮子交易
+        cmdt_Stock_RunBasketTrade = 33,
+
+        //证券-增加下单篮子交易
+        cmdt_Stock_AddBasketTrade = 34,
+
+        //证券-执行条件/定时下单
+        cmdt_Stock_QueueOrder = 35,
+
+        //证券-执行条件/定时下单（消息通知）
+        cmdt_Stock_QueueSendMsg = 36,
+
+        cmdt_Stock_QueueSendMsg2 = 37,
+
+        //调用两融显示窗口
+        cmdt_Credit_ShowForm = 38,
+
+        //两融窗口切换证券代码
+        cmdt_Credit_SetupSecurity = 39,
+
+        //两融窗口切换证券代码
+        cmdt_Credit_SwitchSecurity = 40,
+
+        //隐藏两融下单窗口
+        cmdt_Credit_HideForm = 41,
+
+        //关闭两融下单窗口
+        cmdt_Credit_CloseForm = 42,
+
+        //两融-波段捞金
+        cmdt_Credit_BoDuanLaoJin = 43,
+
+        //两融保证金查询/出入金
+        cmdt_Credit_StockDeposite = 44,
+
+        //两融新股申购窗口
+        cmdt_Credit_IPOForm = 45,
+
+        //两融债务划转
+        cmdt_Credit_MarginTrade = 46,
+
+        //两融债务划转-还款
+        cmdt_Credit_MarginTrade_RepayMoney = 47,
+
+        //两融债务划转-还券
+        cmdt_Credit_MarginTrade_RepaySecurity = 48,
+
+        //两融-仓位管理
+        cmdt_Credit_PositionManagement = 49,
+
+        //两融算法交易窗口
+        cmdt_Credit_SuanfaShowForm = 50,
+
+        //两融套利交易窗口
+        cmdt_Credit_ArgShowForm = 51,
+
+        //两融交易窗口
+        cmdt_Credit_ShowTradeForm = 52,
+
+        //两融-合约展期
+        cmdt_Credit_ShowDebtExtend = 53,
+
+        //两融-授信额度
+        cmdt_Credit_ShowSXEDForm = 54,
+
+        //两融-显示下单篮子交易
+        cmdt_Credit_ShowBasketTrade = 55,
+
+        //两融-运行下单篮子交易
+        cmdt_Credit_RunBasketTrade = 56,
+
+        //两融-执行条件/定时下单
+        cmdt_Credit_QueueOrder = 57,
+
+        //两融-执行条件/定时下单（消息通知）
+        cmdt_Credit_QueueSendMsg = 58,
+
+        //两融-显示火流星
+        cmdt_Credit_ShowHLX = 59,
+
+        //选择下单篮子
+        cmdt_GBasket_SelectBasket = 60,
+
+        //选择下单篮子结果
+        cmdt_GBasket_SelectBasketResult = 61,
+
+        //管理下单篮子
+        cmdt_GBasket_ManageBasket = 62,
+
+        //管理下单篮子结果
+        cmdt_GBasket_ManageBasketResult = 63,
+
+        //保存自选篮子
+        Cmdt_GBasket_UserOption = 64,
+
+        //保存自选篮子结果
+        Cmdt_GBasket_UserOptionResult = 65,
+
+        //保存自选篮子
+        Cmdt_GBasket_UserOption_Mo = 66,
+
+        //保存自选篮子结果
+        Cmdt_GBasket_UserOptionResult_Mo = 67,
+
+        //管理下单篮子
+        cmdt_GBasket_Future_ManageBasket = 68,
+
+        //管理下单篮子结果
+        cmdt_GBasket_Future_ManageBasketResult = 69,
+
+        //跨进程通知行情更新
+        Cmdt_MarketMsgUpdated = 70,
+
+        //调用期权显示窗口
+        cmdt_Option_ShowForm = 71,
+
+        //隐藏期权下单窗口
+        cmdt_Option_HideForm = 72,
+
+        //关闭期权下单窗口
+        cmdt_Option_CloseForm = 73,
+
+        //期权保证金查询/出入金
+        cmdt_Option_StockDeposite = 74,
+
+        //弹出期权行权窗口
+        cmdt_Option_ShowExerciseForm = 75,
+
+        //弹出期权锁定窗口
+        cmdt_Option_ShowLockForm = 76,
+
+        //弹出期权组合窗口
+        cmdt_Option_ShowCombForm = 77,
+
+        //切换期权合约
+        cmdt_Option_SetupInst = 78,
+
+        //期权执行条件/定时下期权单
+        cmdt_Option_QueueOrder = 79,
+
+        /// <summary>
+        /// From here each member takes the previous value plus one. cmdt_Account_Login is 81, and
+        /// so on, up to cmdt_ShowWarning at 108.
+        /// </summary>
+        cmdt_login = 80,
+
+        /// <summary>
+        /// Inserting or reordering any member between cmdt_login and cmdt_StLogin shifts every
+        /// later implicit value and breaks senders and receivers built against the old numbering.
+        /// </summary>
+        cmdt_Account_Login,
+
+        cmdt_Stock_Login,
+
+        cmdt_Credit_Login,
+
+        cmdt_DecryptFrm,
+
+        cmdt_Option_SHowXJBForm,
+
+        cmdt_AutomaticTradeForm,
+
+        cmdt_AutomaticTradeForm_Credit,
+
+        cmdt_AutomaticIpoForm,
+
+        cmdt_Stock_AutoRationalShowForm,
+
+        cmdt_Stock_AutoDebtShowForm,
+
+        cmdt_Automatic_ShowTradeForm,
+
+        cmdt_Spread_ShowLibraForm,
+        cmdt_BelsaRio_InitParm,
+        cmdt_CrtBelsaRio_InitParm,
+        cmdt_News,
+        cmdt_MyAsset,
+        cmdt_HisInfoQry,
+        cmdt_CurDateInfoQry,
+        cmdt_AssetAnalysis,
+        cmdt_ModyPassWord,
+
+        cmdt_Goto_Ymd,//调出异得盟
+        cmdt_Goto_Arbitrage,//调出套利页面
+        cmdt_MobileLogin,//跳出手机号登录页面
+        cmdt_AutoIpo,
+        cmdt_AutoCRTIpo,
+        cmdt_SysLogin,//消息弹窗
+
+        cmdt_Credit_SXED,//两融授信额度
+
+        /// <summary>
+        /// Implicitly 108, which is exactly one below cmdt_StLogin.
+        /// </summary>
+        cmdt_ShowWarning, //弹出预警窗口
+        /// <summary>
+        /// Pinned to 109, which equals the next implicit value. A member added above this line
+        /// without renumbering would collide with 109.
+        /// </summary>
+        cmdt_StLogin = 109, //登录股交中心
+    }
+
+    /// <summary>
+    /// 委托类型
+    /// </summary>
+    public enum AutoTradeOrderType
+    {
+        [FieldDescription("普通委托")]
+        Normal = 0,
+        [FieldDescription("策略委托")]
+        Strategy = 1,
+        [FieldDescription("算法委托")]
+        SuanFa = 2,
+    }
+
+    /// <summary>
+    /// 自动交易类型
+    /// </summary>
+    public enum AutoTradeType
+    {
+        /// <summary>
+        /// 期权行权
+        /// </summary> 
+        [FieldDescription("期权行权")]
+        OptionExercise = 0,
+
+        /// <summary>
+        /// 网格交易
+        /// </summary>
+        [FieldDescription("网格交易")]
+        BelsaRio = 1,
+
+        /// <summary>
+        /// IPO打新
+        /// </summary>
+        [FieldDescription("智能打新")]
+        IPO = 2,
+
+        /// <summary>
+        /// 理性买入
+        /// </summary>
+        [FieldDescription("配股配债")]
+        Rational = 3,
+
+        /// <summary>
+        ///条件单
+        /// </summary>
+        [FieldDescription("条件单")]
+        AutoDebt = 4,
+        /// <summary>
+        /// Implicitly 5, not 0. default(AutoTradeType) is OptionExercise, so an unset field reads
+        /// as option exercise rather than None.
+        /// </summary>
+        None,
+        /// <summary>
+        /// Implicitly 6. It shares the "网格交易" label with BelsaRio, so a lookup from label back to
+        /// value cannot tell the two apart.
+        /// </summary>
+        [FieldDescription("网格交易")]
+        BelsaRioCredit,
+
+        /// <summary>
+        /// Implicitly 7, SDCRTIPO is 8 and BasketTrade is 9. Keep new members after BasketTrade.
+        /// </summary>
+        [FieldDescription("股票IPO申购")]
+        SDIPO,
+
+        [FieldDescription("两融IPO申购")]
+        SDCRTIPO,
+
+        [FieldDescription("篮子交易")]
+        BasketTrade,
+    }
+
+    /// <summary>
+    /// 仓位单方向
+    /// </summary>
+    public enum BasketPostionExcuteType
+    {
+        [FieldDescription("执行仓位")]
+        Order_ByVolume = 0,
+        [FieldDescription("目标仓位")]
+        Order_ByPostion = 1
+    }
+
+    /// <summary>
+    /// 篮子智能要根据单独标的智能调整下单类型
+    /// </summary>
+    public enum BasketSmartType
+    {
+        None,
+        FirstBuy,
+        FirstCreditBuy,
+        NoneSetting
+    }
+
+    /// <summary>
+    /// 篮子交易策略
+    /// </summary>
+    public enum BasketTradePolicyType
+    {
+        [FieldDescription("篮子资金权重")]
+        ByBasketMoneyWeight = 1,
+
+        [FieldDescription("篮子委托份数")]
+        ByBasketPlaceVolume = 2,
+
+        [FieldDescription("篮子委托金额")]
+        ByBasketPlaceMoney = 3,
+
+        [FieldDescription("每股委托金额")]
+        ByPlaceMoney = 4,
+
+        [FieldDescription("委托数量比例")]
+        ByPlaceVolumePercent = 5,
+
+        [FieldDescription("每股委托数量")]
+        ByPlaceVolume = 6,
+
+        [FieldDescription("当前持仓比例")]
+        ByPositionPercent = 7,
+
+        [FieldDescription("可用持仓比例")]
+        ByUsefulPositionPercent = 8,
+
+        [FieldDescription("自定义")]
+        Defent = 9
+    }
+
+    /// <summary>
+    /// 篮子交易记录类型
+    /// </summary>
+    public enum BasketTradeRecordDataStatus
+    {
+        /// <summary>
+        /// 新建
+        /// </summary>
+        [FieldDescription("新建")]
+        New,
+
+        /// <summary>
+        /// 执行
+        /// </summary>
+        [FieldDescription("执行")]
+        Execute,
+
+        /// <summary>
+        /// 结束
+        /// </summary>
+        [FieldDescription("结束")]
+        End
+    }
+
+
+    /// <summary>CTP下单投保标志.
+    /// 注：投机=49，保值=51
+    /// </summary>
+    public enum CTPHedgeFlag
+    {
+        /// <summary>投机
+        /// </summary>
+        Speculative = 0x31,
+
+        /// <summary>保值
+        /// </summary>
+        Hedging = 0x33,
+    }
+
+    /// <summary>
+    /// Implicit values from None = 0 up to TransferSecurity = 25. Inserting a member renumbers
+    /// everything after it.
+    /// </summary>
+    public enum CmdtShowType
+    {
+        None = 0,
+        Order,
+        Trade,
+        Postion,
+        PosMan,
+        BelsaRio,
+        TJDTrade,
+        CombCond,
+        BondConvert,
+        BondPutback,
+        Rationed,
+
+        IPO,
+        IPOBJ,
+        SmartIPO,
+
+        CreditBuy,
+        CreditSell,
+        BuyDebit,
+        SellDebit,
+        ChangeNei_Subscribe,
+
+        ETFPurRed,
+
+        LOFPurRed,
+
+        CNYPurRed,
+        BelsaRioInput,
+        SmartMovePosition,
+        CreditRepay,
+        TransferSecurity
+    }
+
+    /// <summary>
+    /// Values are character codes, so (char)value is the status character, for example
+    /// COST_Finished gives '2'. No member is 0, so default(CombCondOrderStatusType) matches
+    /// nothing.
+    /// </summary>
+    public enum CombCondOrderStatusType
+    {
+        /// <summary>
+        /// 创建.
+        /// </summary>
+        [FieldDescription("创建")]
+        COST_Create = 'P',
+
+        /// <summary>
+        /// Shares the "运行" label with COST_NotTouched, so both show the same text in the UI.
+        /// </summary>
+        [FieldDescription("运行")]
+        COST_Initial = '#',
+
+        /// <summary>
+        /// 运行.
+        /// </summary>
+        [FieldDescription("运行")]
+        COST_NotTouched = '0',
+
+        /// <summary>
+        /// 触发.
+        /// </summary>
+        [FieldDescription("触发")]
+        COST_Touched = '1',
+
+        /// <summary>
+        /// 结束.
+        /// </summary>
+        [FieldDescription("结束")]
+        COST_Finished = '2',
+
+        /// <summary>
+        /// 撤销.
+        /// </summary>
+        [FieldDescription("撤销")]
+        COST_Cancel = '3',
+
+        /// <summary>
+        /// 触发失败.
+        /// </summary>
+        [FieldDescription("触发失败")]
+        COST_Failed = '4',
+
+        /// <summary>
+        /// 已删除.
+        /// </summary>
+        [FieldDescription("已删除")]
+        COST_Deleted = '5'
+    }
+
+    /// <summary>
+    /// 条件类型
+    /// </summary>
+    public enum CombCond_CondType
+    {
+        /// <summary>
+        /// 最新价
+        /// </summary>
+        [FieldDescription("最新价")]
+        A1 = '0',
+        /// <summary>
+        /// 涨跌幅
+        /// </summary>
+        [FieldDescription("涨跌幅")]
+        A2 = '1',
+        /// <summary>
+        /// 成交量
+        /// </summary>
+        [FieldDescription("成交量")]
+        A3 = '2',
+        /// <summary>
+        /// 成交额
+        /// </summary>
+        [FieldDescription("成交额")]
+        A4 = '3',
+        /// <summary>
+        /// 换手率
+        /// </summary>
+        [FieldDescription("换手率")]
+        A5 = '4',
+        /// <summary>
+        /// 振幅
+        /// </summary>
+        [FieldDescription("振幅")]
+        A6 = '5',
+        /// <summary>
+        /// 主力净流入
+        /// </summary>
+        [FieldDescription("主力净流入")]
+        A7 = '9',
+        /// <summary>
+        /// MA
+        /// </summary>
+        [FieldDescription("MA")]
+        B1 = '6',
+        /// <summary>
+        /// MACD均线
+        /// </summary>
+        [FieldDescription("MACD")]
+        B2 = '7',
+        /// <summary>
+        /// KDJ
+        /// </summary>
+        [FieldDescription("KDJ")]
+        B3 = '8'
+
+    }
+
+    /// <summary>
+    /// MA指标均线位置条件
+    /// </summary>
+    public enum CombCond_MACond
+    {
+        /// <summary>
+        /// 上穿均线
+        /// </summary>
+        [FieldDescription("上穿均线")]
+        Cross = '0',
+        /// <summary>
+        /// 下破均线
+        /// </summary>
+        [FieldDescription("下破均线")]
+        Break = '1'
+    }
+
+    /// <summary>
+    /// 均线级别
+    /// </summary>
+    public enum CombCond_MALevel
+    {
+        /// <summary>
+        /// 5日均线
+        /// </summary>
+        [FieldDescription("MA5")]
+        FiveDays = '0',
+
+        /// <summary>
+        /// 10日均线
+        /// </summary>
+        [FieldDescription("MA10")]
+        TenDays = '1',
+
+        /// <summary>
+        /// 20日均线
+        /// </summary>
+        [FieldDescription("MA20")]
+        TwentyDays = '2',
+
+        /// <summary>
+        /// 30日均线
+        /// </summary>
+        [FieldDescription("MA30")]
+        ThirtyDays = '3',
+
+        /// <summary>
+        /// 180日均线
+        /// </summary>
+        [FieldDescription("MA180")]
+        ThreeQuarters = '4'
+    }
+
+    /// <summary>
+    /// Comparison direction for a real-time condition, carried as the character '0' or '1'.
+    /// </summary>
+    public enum CombCond_RealTimeCond
+    {
+        /// <summary>
+        /// 大于
+        /// </summary>
+        [FieldDescription(">")]
+        Greater = '0',
+
+        /// <summary>
+        /// 小于
+        /// </summary>
+        [FieldDescription("<")]
+        Less = '1',
+    }
+
+    /// <summary>
+    /// The codes are not sequential: 60 minutes is '3' while 15 and 30 minutes are '6' and '7'.
+    /// They also differ from CombCond_IndexLevel, where '3' is the daily bar. Never cast between
+    /// the two enums.
+    /// </summary>
+    public enum CombCond_RealTimeCondPeriod
+    {
+        /// <summary>
+        /// 实时
+        /// </summary>
+        [FieldDescription("实时")]
+        RealTime = '0',
+
+        /// <summary>
+        /// 1分钟
+        /// </summary>
+        [FieldDescription("1分钟")]
+        OneMinute = '1',
+
+        /// <summary>
+        /// 5分钟
+        /// </summary>
+        [FieldDescription("5分钟")]
+        FiveMinutes = '2',
+
+        /// <summary>
+        /// 15分钟
+        /// </summary>
+        [FieldDescription("15分钟")]
+        FifteenMinutes = '6',
+
+        /// <summary>
+        /// 30分钟
+        /// </summary>
+        [FieldDescription("30分钟")]
+        ThirtyMinutes = '7',
+
+        /// <summary>
+        /// 60分钟
+        /// </summary>
+        [FieldDescription("60分钟")]
+        OneHour = '3',
+    }
+
+    /// <summary>
+    /// 以指标均线级别
+    /// </summary>
+    public enum CombCond_IndexLevel
+    {
+        /// <summary>
+        /// 1分钟
+        /// </summary>
+        [FieldDescription("1分钟")]
+        OneMinute = '0',
+
+        /// <summary>
+        /// 5分钟
+        /// </summary>
+        [FieldDescription("5分钟")]
+        FiveMinutes = '1',
+
+        /// <summary>
+        /// 15分钟
+        /// </summary>
+        [FieldDescription("15分钟")]
+        FifteenMinutes = '6',
+
+        /// <summary>
+        /// 30分钟
+        /// </summary>
+        [FieldDescription("30分钟")]
+        ThirtyMinutes = '7',
+
+        /// <summary>
+        /// 60分钟
+        /// </summary>
+        [FieldDescription("60分钟")]
+        OneHour = '2',
+
+        /// <summary>
+        /// 日K
+        /// </summary>
+        [FieldDescription("日K")]
+        Day = '3',
+
+        /// <summary>
+        /// 周K
+        /// </summary>
+        [FieldDescription("周K")]
+        Week = '4',
+
+        /// <summary>
+        /// 月K
+        /// </summary>
+        [FieldDescription("月K")]
+        Month = '5'
+    }
+
+    /// <summary>
+    /// 指标均线位置
+    /// </summary>
+    public enum CombCond_IndexLocation
+    {
+        /// <summary>
+        /// 任意区域
+        /// </summary>
+        [FieldDescription("任意")]
+        Any = '0',
+
+        /// <summary>
+        /// 0轴上方
+        /// </summary>
+        [FieldDescription("0轴上方")]
+        AboveAxis0 = '1',
+        /// <summary>
+        /// 0轴下方
+        /// </summary>
+        [FieldDescription("0轴下方")]
+        BelowAxis0 = '2'
+    }
+
+    /// <summary>
+    /// 指标
+    /// </summary>
+    public enum CombCond_IndexCond
+    {
+        /// <summary>
+        /// 金叉
+        /// </summary>
+        [FieldDescription("金叉")]
+        GoldFork = '0',
+        /// <summary>
+        /// 死叉
+        /// </summary>
+        [FieldDescription("死叉")]
+        DeadFork = '1'
+    }
+
+    /// <summary>
+    /// 组合条件逻辑计算方式, And: 且, Or: 或
+    /// </summary>
+    public enum CombCond_LogicType
+    {
+        /// <summary>
+        /// 起始
+        /// </summary>
+        None = 0,
+
+        /// <summary>
+        /// 且
+        /// </summary>
+        [FieldDescription("且")]
+        And = 1,
+
+        /// <summary>
+        /// 或
+        /// </summary>
+        [FieldDescription("或")]
+        Or = 2
+    }
+
+    /// <summary>
+    /// 触发基准价类型
+    /// </summary>
+    public enum CondBasePriceType
+    {
+        /// <summary>
+        /// 指定价格
+        /// </summary>
+        [FieldDescription("指定价格")]
+        LimitPrice = '0',
+        /// <summary>
+        /// 指定幅度
+        /// </summary>
+        [FieldDescription("指定幅度")]
+        Increase = '1',
+
+        /// <summary>
+        /// 摊薄成本价
+        /// </summary>
+        [FieldDescription("摊薄成本价")]
+        PositionCost = '2',
+
+        /// <summary>
+        /// 开仓成本价
+        /// </summary>
+        [FieldDescription("开仓成本价")]
+        BuyCost = '3',
+
+        /// <summary>
+        /// 指定Tick
+        /// </summary>
+        [FieldDescription("指定Tick")]
+        Tick = '4'
+    }
+
+    /// <summary>自设条件单类型
+    /// </summary>
+    public enum CondOrderFunc
+    {
+        /// <summary>
+        /// Character code '0'. HLX is '1'.
+        /// </summary>
+        [FieldDescription("条件单")]
+        Common = '0',
+
+        [FieldDescription("火流星")]
+        HLX = '1',
+    }
+
+    /// <summary>
+    /// 条件单服务器
+    /// </summary>
+    public enum CondOrderService
+    {
+        /// <summary>
+        /// -1 means no server is chosen, so 0 is a real service (Tora) rather than "unset".
+        /// </summary>
+        None = -1,
+        /// <summary>
+        /// 快速柜台
+        /// </summary>
+        [FieldDescription("快速柜台")]
+        Tora = 0,
+
+        /// <summary>
+        /// 极星后台
+        /// </summary>
+        [FieldDescription("极星后台")]
+        SK = 1,
+
+        /// <summary>
+        /// 极星快速后台
+        /// </summary>
+        [FieldDescription("极星快速后台")]
+        SK_Fast = 2
+    }
+
+    /// <summary>
+    /// 条件单类型
+    /// </summary>
+    public enum CondOrderType
+    {
+        /// <summary>
+        /// 条件单
+        /// </summary>
+        [FieldDescription("条件单")]
+        CondOrder = 0,
+        /// <summary>
+        /// 盈亏单
+        /// </summary>
+        [FieldDescription("止盈止损")]
+        StopProfitLoss = 1,
+        /// <summary>
+        /// 价格条件
+        /// </summary>
+        [FieldDescription("价格条件")]
+        PriceCond = 2,
+        /// <summary>
+        /// 时间条件
+        /// </summary>
+        [FieldDescription("时间条件")]
+        TimeCond = 3,
+        /// <summary>
+        /// T0交易
+        /// </summary>
+        [FieldDescription("T0交易")]
+        T0Trade = 4,
+        /// <summary>
+        /// 打板条件
+        /// </summary>
+        [FieldDescription("打板条件")]
+        LimitCond = 5
+    }
+
+    /// <summary>
+    /// 条件单触发单类型
+    /// </summary>
+    public enum CondTriggerType
+    {
+        /// <summary>
+        /// Codes are grouped by hundreds: 20xx price, time and volume; 21xx stop-profit and
+        /// stop-loss; 22xx T0; 2301 wave; 2401 timed repo; 25xx limit-board. 0 means no trigger.
+        /// </summary>
+        None = 0,
+
+        //价格条件条件单类型
+        /// <summary>
+        /// 价格触发
+        /// </summary>
+        [FieldDescription("价格触发")]
+        PriceTrigger = 2001,
+
+        //时间条件条件单类型
+        /// <summary>
+        /// 时间触发
+        /// </summary>
+        [FieldDescription("时间触发")]
+        TimeTrigger = 2002,
+
+        /// <summary>
+        /// 数量触发
+        /// </summary>
+        [FieldDescription("数量触发")]
+        VolumeTrigger = 2003,
+
+        /// <summary>
+        /// 止盈单
+        /// </summary>
+        [FieldDescription("止盈单")]
+        StopProfit = 2101,
+
+        /// <summary>
+        /// 止损单
+        /// </summary>
+        [FieldDescription("止损单")]
+        StopLoss = 2102,
+
+        /// <summary>
+        /// 动态止盈单
+        /// </summary>
+        [FieldDescription("动态止盈单")]
+        DynamicStopProfit = 2103,
+
+        //T0交易条件单类型
+        /// <summary>
+        /// 上穿
+        /// </summary>
+        [FieldDescription("上穿")]
+        CrossTrans = 2201,
+
+        /// <summary>
+        /// 下破
+        /// </summary>
+        [FieldDescription("下破")]
+        BrokenTrans = 2202,
+
+        /// <summary>
+        /// 反弹
+        /// </summary>
+        [FieldDescription("反弹")]
+        ReboundBuy = 2203,
+
+        /// <summary>
+        /// 回落
+        /// </summary>
+        [FieldDescription("回落")]
+        ReboundSell = 2204,
+        /// <summary>
+        /// 冲高回落
+        /// </summary>
+        [FieldDescription("冲高回落")]
+        FallAfterRise = 2205,
+        /// <summary>
+        /// 止跌回升
+        /// </summary>
+        [FieldDescription("止跌回升")]
+        RiseAfterFall = 2206,
+        /// <summary>
+        /// 波段捞金
+        /// </summary>
+        [FieldDescription("波段捞金")]
+        Wave = 2301,
+
+        //请求类型
+        /// <summary>
+        /// 定时逆回购
+        /// </summary>
+        [FieldDescription("定时逆回购")]
+        AutoDebt = 2401,
+
+        /// <summary>
+        /// 翘板买入
+        /// </summary>
+        [FieldDescription("翘板买入")]
+        LimitDownBuy = 2501,
+
+        /// <summary>
+        /// 破板卖出
+        /// </summary>
+        [FieldDescription("破板卖出")]
+        LimitUpSell = 2502,
+
+        /// <summary>
+        /// 跌停卖出
+        /// </summary>
+        [FieldDescription("跌停卖出")]
+        LimitDownSell = 2503,
+
+        /// <summary>
+        /// 翘板撤单
+        /// </summary>
+        [FieldDescription("翘板撤单")]
+        LimitDownCancelSell = 2504,
+
+        /// <summary>
+        /// 翘板融资买入
+        /// </summary>
+        [FieldDescription("翘板融资买入")]
+        LimitDownCreditBuy = 2505
+    }
+
+    /// <summary>
+    /// 开关
+    /// </summary>
+    public enum ConfigSwitch
+    {
+        /// <summary>
+        /// 关
+        /// </summary>
+        [FieldDescription("关")]
+        OFF = '0',
+        /// <summary>
+        /// 开
+        /// </summary>
+        [FieldDescription("开")]
+        ON = '1',
+    }
+
+    /// <summary>
+    /// 交易报文类型定义
+    /// </summary>
+    public enum DataFormateType
+    {
+        /// <summary>
+        /// Values 0 to 11 are explicit. The members from TJD onward are implicit and run 12 to 32.
+        /// </summary>
+        Normal = 0,      //通过交易指令下
+        NormalYMD = 1,   //通过异得猛下单
+        NormalQZ = 2,    //通过券种列表下单
+
+        NormalAsset = 3, //主资金账号/子资金账号间划转
+
+        TWAP = 4,        //分段交易
+        TWAPWudang = 5,  //分段五挡
+        TWAPAdd = 6,     //主动性分段交易
+        TWAPAddWudang = 7,  //主动性分段五档
+
+        VWAP = 8,
+        VWAPWudang = 9,
+
+        TPOV = 10,
+
+        ICE = 11,        //冰山交易
+
+        /// <summary>
+        /// Implicitly 12. Adding or reordering members between here and CTPNormal shifts their
+        /// numbers and can make TargetPositionBasketByMoney (32) run into the explicit 33.
+        /// </summary>
+        TJD,        //条件交易
+        ZYD,        //止盈单
+        ZSD,        //止损单
+        DZYD,       //动态止盈单
+
+        YMD,        //异得猛条件单
+        GJTJD,      //股交条件单
+        BDLJ,       //波段捞金
+
+        CWGLNormal,
+        CWGLOpenQuo,
+        ZXCW,
+        MBCW,
+
+        BelsaRio,    //网格交易
+        BelsaRio_NM_stock,
+        BelsaRio_NM,
+
+        CombCond,
+
+        StandNormal,  //标准化交易接口普通委托
+        StandSuanfa,  //标准化交易接口算法委托
+        Stand,        //标准化（根据订单类型发送普通 算法）
+
+        CreditTradeBasket,//标准化（两融篮子）
+        TargetPositionBasketByVol,//标准化（目标仓位篮子）
+        TargetPositionBasketByMoney,//标准化（目标仓位篮子）
+
+        /// <summary>
+        /// Pinned to 33, which equals the next implicit value after TargetPositionBasketByMoney
+        /// (32). It stays consistent only while the implicit block keeps its count.
+        /// </summary>
+        CTPNormal = 33,//CTP标准化
+
+        CondBasket = 34, //通用条件单
+        PostTransfer = 35, //持仓下达
+        [FieldDescription("翘板买入")]
+        QBMR = 36, //翘板普通买入
+        [FieldDescription("翘板融资买入")]
+        QBRZMR = 37, //翘板融资买入
+        [FieldDescription("破板卖出")]
+        PBMC = 38, //破板普通卖出
+        [FieldDescription("跌停卖出")]
+        DTMC = 39,  //跌停卖出
+
+        DEEPORDER = 40, //智能交易
+    }
+
+
+    /// <summary>
+    /// Implicit values 0 to 11 in declaration order. Stored or transmitted statuses depend on this
+    /// order, so append new members only at the end.
+    /// </summary>
+    public enum DeepOrderChildStatuseType
+    {
+        /// <summary>
+        /// 未报
+        /// </summary>
+        [FieldDescription("未报")]
+        WB,
+        /// <summary>
+        /// 正报⽌
+        /// </summary>
+        [FieldDescription("正报⽌")]
+        ZB,
+        /// <summary>
+        /// 已报
+        /// </summary>
+        [FieldDescription("已报")]
+        YB,
+        /// <summary>
+        /// 部成
+        /// </summary>
+        [FieldDescription("部成")]
+        BC,
+        /// <summary>
+        /// 已成
+        /// </summary>
+        [FieldDescription("已成")]
+        YC,
+        /// <summary>
+        /// 待撤单
+        /// </summary>
+        [FieldDescription("待撤单")]
+        DCD,
+        /// <summary>
+        /// 已撤
+        /// </summary>
+        [FieldDescription("已撤")]
+        YCD,
+        /// <summary>
+        /// 部成待撤
+        /// </summary>
+        [FieldDescription("部成待撤")]
+        BCDC,
+        /// <summary>
+        /// 部成部撤
+        /// </summary>
+        [FieldDescription("部成部撤")]
+        BCBC,
+        /// <summary>
+        /// 交易所废单
+        /// </summary>
+        [FieldDescription("交易所废单")]
+        FD,
+        /// <summary>
+        /// 柜台废单
+        /// </summary>
+        [FieldDescription("柜台废单")]
+        GTFD,
+        /// <summary>
+        /// --
+        /// </summary>
+        [FieldDescription("--")]
+        WZ
+    }
+
+    /// <summary>
+    /// Implicit values 0 to 8. ByPositionPercent (6) is labelled "下达中". FailedEro (8) shares the
+    /// "失败" label with Failed (3).
+    /// </summary>
+    public enum DeepOrderStatuseType
+    {
+        /// <summary>
+        /// 已创建
+        /// </summary>
+        [FieldDescription("已创建")]
+        Create,
+        /// <summary>
+        /// 正在停⽌
+        /// </summary>
+        [FieldDescription("正在停⽌")]
+        Stoping,
+        /// <summary>
+        /// 已停⽌
+        /// </summary>
+        [FieldDescription("已停⽌")]
+        Stoped,
+        /// <summary>
+        /// 失败
+        /// </summary>
+        [FieldDescription("失败")]
+        Failed,
+        /// <summary>
+        /// 过期
+        /// </summary>
+        [FieldDescription("过期")]
+        TimeFaild,
+        /// <summary>
+        /// 已完成
+        /// </summary>
+        [FieldDescription("已完成")]
+        Finshed,
+        /// <summary>
+        /// 下达中
+        /// </summary>
+        [FieldDescription("下达中")]
+        ByPositionPercent,
+        /// <summary>
+        /// --
+        /// </summary>
+        [FieldDescription("--")]
+        Init,
+        /// <summary>
+        /// 失败
+        /// </summary>
+        [FieldDescription("失败")]
+        FailedEro
+    }
+
+    /// <summary>
+    /// Values 0 to 11 are explicit for each direction.
+    /// </summary>
+    public enum DepositeAcrossEnum
+    {
+        /// <summary>
+        /// 证券转两融
+        /// </summary>
+        [FieldDescription("证券转两融")]
+        StockToCredit = 0,
+        /// <summary>
+        /// 两融转证券
+        /// </summary>
+        [FieldDescription("两融转证券")]
+        CreditToStock = 1,
+        /// <summary>
+        ///  证券转期货
+        /// </summary>
+        [FieldDescription("证券转期货")]
+        StockToFuture = 2,
+        /// <summary>
+        /// 期货转证券
+        /// </summary>
+        [FieldDescription("期货转证券")]
+        FutureToStock = 3,
+        /// <summary>
+        /// 两融转期货
+        /// </summary>
+        [FieldDescription("两融转期货")]
+        CreditToFuture = 4,
+        /// <summary>
+        /// 期货转两融
+        /// </summary>
+        [FieldDescription("期货转两融")]
+        FutureToCredit = 5,
+        /// <summary>
+        /// 期货转期权
+        /// </summary>
+        [FieldDescription("期货转期权")]
+        FutureToOption = 6,
+        /// <summary>
+        /// 现货转期权
+        /// </summary>
+        [FieldDescription("现货转期权")]
+        StockToOption = 7,
+        /// <summary>
+        /// 两融转期权
+        /// </summary>
+        [FieldDescription("两融转期权")]
+        CreditToOption = 8,
+        /// <summary>
+        /// 期权转期货
+        /// </summary>
+        [FieldDescription("期权转期货")]
+        OptionToFuture = 9,
+        /// <summary>
+        /// 期权转现货
+        /// </summary>
+        [FieldDescription("期权转现货")]
+        OptionToStock = 10,
+        /// <summary>
+        /// 期权转两融
+        /// </summary>
+        [FieldDescription("期权转两融")]
+        OptionToCredit = 11,
+        /// <summary>
+        /// Implicitly 12, so default(DepositeAcrossEnum) is StockToCredit, not None.
+        /// </summary>
+        None
+    }
+
+    /// <summary>
+    /// 出入金类型
+    /// </summary>
+    public enum DepositeType
+    {
+        StkToBnk,//证券转银行
+        BnkToStk,//银行转证券
+        FutToBnk,//期货转银行
+        BnkToFut,//银行转期货
+        StkToFut,//证券转期货
+        FutToStk,//期货转证券
+
+        AbossToTora,//异得盟转快速
+        ToraToAboss,//快速转异得盟
+
+        AbossToCredit,//异得盟转融资融券
+        CreditToAboss,//融资融券转异得盟
+
+        CreditToBank, //融资融券转银行
+        BankToCredit, //银行转融资融券
+
+        OptionToBank, //期权转银行
+        BankToOption, //银行转期权
+
+        AbossToOption, //异得盟转期权
+        OptionToAboss, //期权转异得盟
+
+        StockAcrsNode, //证券间资金划转
+        CreditAcrsNode, //融资融券间资金划转
+
+        StockTransferPosition,  //证券标准化积分划转
+        CreditTransferPosition, //融资融券标准化积分划转
+    }
+
+    /// <summary>
+    /// 窗体状态类型
+    /// </summary>
+    public enum FormDisplayType
+    {
+        /// <summary>
+        /// Explicit 0 to 3. None is implicitly 4, so the default value is Initialized.
+        /// </summary>
+        Initialized = 0,
+        Shown = 1,
+        Hidden = 2,
+        Closed = 3,
+        None
+    }
+
+    /// <summary>
+    /// 网格交易操作类型
+    /// </summary>
+    public enum BelsaRioOption
+    {
+        Create,
+        Run,
+        Stop,
+        End,
+        Del,
+        Upt
+    }
+
+    /// <summary>
+    /// 网格状态
+    /// </summary>
+    public enum BelsaRioStatus
+    {
+        /// <summary>
+        /// 新建
+        /// </summary>
+        [FieldDescription("新建")]
+        INIT = 'I',
+        /// <summary>
+        /// 运行
+        /// </summary>
+        [FieldDescription("运行")]
+        RUN = 'R',
+        /// <summary>
+        /// 暂停
+        /// </summary>
+        [FieldDescription("暂停")]
+        STOP = 'S',
+        /// <summary>
+        /// 终止
+        /// </summary>
+        [FieldDescription("终止")]
+        END = 'E',
+
+        /// <summary>
+        /// 待发送
+        /// </summary>
+        [FieldDescription("待发送")]
+        Send = 'D',
+
+        /// <summary>
+        /// 失败
+        /// </summary>
+        [FieldDescription("失败")]
+        Faild = 'F'
+    }
+
+    /// <summary>
+    /// 网格触发模式
+    /// </summary>
+    public enum BelsaRioTriggerType
+    {
+        /// <summary>
+        /// 成交触发
+        /// </summary>
+        [FieldDescription("成交触发")]
+        Trade = 'a',
+
+        /// <summary>
+        /// 到价触发
+        /// </summary>
+        [FieldDescription("到价触发")]
+        Price = 'b'
+    }
+
+    /// <summary>
+    /// 网格交易类型
+    /// </summary>
+    public enum BelsaRioType
+    {
+        /// <summary>
+        /// 普通网格
+        /// </summary>
+        [FieldDescription("普通网格")]
+        Noral = 0,
+
+        /// <summary>
+        /// 排单网格
+        /// </summary>
+        [FieldDescription("排单网格")]
+        Paidan = 1,
+
+        /// <summary>
+        /// Covers both types, for example as a filter. It is not a grid type of its own.
+        /// </summary>
+        All = 2,
+    }
+
+    /// <summary>
+    /// 系统全局配置，管控权限控制策略类型
+    /// </summary>
+    public enum GlobalSetting_TradeRightType
+    {
+        /// <summary>
+        /// 全部允许
+        /// </summary>
+        AllowAll,
+        /// <summary>
+        /// 全部禁止
+        /// </summary>
+        ForbidAll,
+        /// <summary>
+        /// 部分禁止
+        /// </summary>
+        ForbidPart,
+        /// <summary>
+        /// 部分允许
+        /// </summary>
+        AllowPart
+    }
+
+    /// <summary>火流星交易类型
+    /// </summary>
+    public enum HLXTradeType
+    {
+        /// <summary>
+        /// 专题版
+        /// </summary>
+        ZT = 0,
+
+        /// <summary>
+        /// 低头版
+        /// </summary>
+        DT = 1,
+
+        /// <summary>
+        /// 2 means no type, while default(HLXTradeType) is ZT.
+        /// </summary>
+        None = 2
+    }
+
+    /// <summary>监控价格类型
+    /// </summary>
+    public enum MonitorPriceType
+    {
+        /// <summary>
+        /// 任意价
+        /// </summary>
+        [FieldDescription("任意价")]
+        AnyPrice = '1',
+        /// <summary>
+        /// 限价
+        /// </summary>
+        [FieldDescription("限价")]
+        LimitPrice = '2',
+        /// <summary>
+        /// 最优价
+        /// </summary>
+        [FieldDescription("对手方最优价")]
+        ZuiYouJia = '3',
+        /// <summary>
+        /// 盘后定价
+        /// </summary>
+        [FieldDescription("盘后定价")]
+        PHFixPrice = '4',
+        /// <summary>
+        /// 五档价
+        /// </summary>
+        [FieldDescription("五档转撤销")]
+        WuDangJia = '5',
+        /// <summary>
+        /// 本方最优价
+        /// </summary>
+        [FieldDescription("本方最优价")]
+        HomeBestPrice = '6',
+        /// <summary>
+        /// 排队价
+        /// </summary>
+        [FieldDescription("排队价")]
+        QueuePrice = '7',
+        /// <summary>
+        /// 对手价
+        /// </summary>
+        [FieldDescription("对手价")]
+        RivalPrice = '8',
+        /// <summary>
+        /// 市价
+        /// </summary>
+        [FieldDescription("市价")]
+        MarketPrice = '9',
+        /// <summary>
+        /// 五档转撤销
+        /// </summary>
+        [FieldDescription("五档转撤销")]
+        WudangjiaToCancle = ':',
+
+        /// <summary>
+        /// 五档转限价
+        /// </summary>
+        [FieldDescription("五档转限价")]
+        WudangjiaToLmtPrice = ';',
+
+        /// <summary>
+        /// 立即成交转撤销
+        /// </summary>
+        [FieldDescription("立即成交转撤销")]
+        ComAnyPrc = '<',
+
+        /// <summary>
+        /// 全额成交转撤销
+        /// </summary>
+        [FieldDescription("全额成交转撤销")]
+        ComFullAnyPrc = '=',
+
+        /// <summary>
+        /// 买一价
+        /// </summary>
+        [FieldDescription("买一价")]
+        BidPrice1 = '>',
+        /// <summary>
+        /// 买二价
+        /// </summary>
+        [FieldDescription("买二价")]
+        BidPrice2 = '?',
+        /// <summary>
+        /// 买三价
+        /// </summary>
+        [FieldDescription("买三价")]
+        BidPrice3 = '@',
+        /// <summary>
+        /// 买四价
+        /// </summary>
+        [FieldDescription("买四价")]
+        BidPrice4 = 'A',
+        /// <summary>
+        /// 买五价
+        /// </summary>
+        [FieldDescription("买五价")]
+        BidPrice5 = 'B',
+
+        /// <summary>
+        /// 卖一价
+        /// </summary>
+        [FieldDescription("卖一价")]
+        AskPrice1 = 'C',
+        /// <summary>
+        /// 卖二价
+        /// </summary>
+        [FieldDescription("卖二价")]
+        AskPrice2 = 'D',
+        /// <summary>
+        /// 卖三价
+        /// </summary>
+        [FieldDescription("卖三价")]
+        AskPrice3 = 'E',
+        /// <summary>
+        /// 卖四价
+        /// </summary>
+        [FieldDescription("卖四价")]
+        AskPrice4 = 'F',
+        /// <summary>
+        /// 卖五价
+        /// </summary>
+        [FieldDescription("卖五价")]
+        AskPrice5 = 'G',
+
+        /// <summary>
+        /// 昨收
+        /// </summary>
+        [FieldDescription("昨收")]
+        PreClosePrice = 'H',
+
+        /// <summary>
+        /// 开盘价
+        /// </summary>
+        [FieldDescription("开盘价")]
+        TodayOpenPrice = 'I',
+
+        /// <summary>
+        /// 最新价 简单，昨收，开盘，最新，涨停，跌停
+        /// </summary>
+        [FieldDescription("最新价")]
+        LastPrice = 'J',
+
+        /// <summary>
+        /// 涨停
+        /// </summary>
+        [FieldDescription("涨停价")]
+        UpperLimitPrice = 'K',
+
+        /// <summary>
+        /// 跌停
+        /// </summary>
+        [FieldDescription("跌停价")]
+        LowerLimitPrice = 'L',
+
+        /// <summary>
+        /// 自定义
+        /// </summary>
+        [FieldDescription("自定义")]
+        CustomPrice = 'M',
+
+        /// <summary>
+        /// 对手价1
+        /// </summary>
+        [FieldDescription("对手价1")]
+        RivalPrice1 = 'N',
+        /// <summary>
+        /// 对手价2
+        /// </summary>
+        [FieldDescription("对手价2")]
+        RivalPrice2 = 'O',
+        /// <summary>
+        /// 对手价3
+        /// </summary>
+        [FieldDescription("对手价3")]
+        RivalPrice3 = 'P',
+        /// <summary>
+        /// 对手价4
+        /// </summary>
+        [FieldDescription("对手价4")]
+        RivalPrice4 = 'Q',
+        /// <summary>
+        /// 对手价5
+        /// </summary>
+        [FieldDescription("对手价5")]
+        RivalPrice5 = 'R',
+        /// <summary>
+        /// 30003指定类型的限价
+        /// </summary>
+        [FieldDescription("限价")]
+        WithPrice = 'S',
+        /// <summary>
+        /// 忽略监控价格
+        /// </summary>
+        [FieldDescription("NA")]
+        Ignore = 'T',
+        /// <summary>
+        /// 自定义价格
+        /// </summary>
+        [FieldDescription("自定义")]
+        UserPrice = 'U',
+        /// <summary>
+        /// 'V' is the last code in use.
+        /// </summary>
+        [FieldDescription("市价")]
+        CTPWudangjiaToCancle = 'V',
+    }
+
+    /// <summary>
+    /// Socket连接通知类型
+    /// </summary>
+    public enum NodeUpdatedType
+    {
+        Add,
+        LogoutedPart,
+        LogoutedAll
+    }
+
+    /// <summary>
+    /// 期权行权窗口打开方式
+    /// </summary>
+    public enum OptionInputOrderModel
+    {
+        /// <summary>
+        /// 普通行权方式（单笔行权，TendEditMode=0）
+        /// </summary>
+        OIOM_Regular,
+        /// <summary>
+        /// 干净的行权 (批量行权，TendEditMode=1）
+        /// </summary>
+        OIOM_Clean,
+        /// <summary>
+        ///  一键操作6股4期、4股4期、6股1期、6股无期、4股ETF（TendEditMode=1）
+        /// </summary>
+        OIOM_ThreeButton,
+    }
+
+    /// <summary>
+    /// Normal = 0 and OpenQuotation is implicitly 1.
+    /// </summary>
+    public enum PosManType
+    {
+        [FieldDescription("普通")]
+        Normal = 0,
+        [FieldDescription("开盘")]
+        OpenQuotation
+    }
+
+    /// <summary>
+    /// 查询委托或成交完成标志类型
+    /// </summary>
+    public struct QryTodayOrderAndTradeFlag
+    {
+        /// <summary>
+        /// All flags start false. Each becomes true when its query has finished, so a check for
+        /// completion needs every field.
+        /// </summary>
+        public bool order;
+        public bool trade;
+        public bool cqc_order;
+        public bool cqc_trade;
+    }
+
+    /// <summary>
+    /// 排队单类型
+    /// </summary>
+    public enum QueueOrderType
+    {
+        Order = 0,
+        HLX = 1,
+        JX = 2,
+        GT = 3
+    }
+
+    /// <summary>
+    /// 融券回购
+    /// </summary>
+    public enum RQRQ_HYXQ
+    {
+        [FieldDescription("3")]
+        one,
+        [FieldDescription("7")]
+        two,
+        [FieldDescription("14")]
+        three,
+        [FieldDescription("28")]
+       four,
+        [FieldDescription("182")]
+        five
+    }
+
+    /// <summary>
+    /// 融资融券
+    /// </summary>
+    public enum RZRQ_QC
+    {
+        /// <summary>
+        /// 华夏
+        /// </summary>
+        [FieldDescription("华夏")]
+        HX,
+        /// <summary>
+        /// 华泰柏瑞
+        /// </summary>
+        [FieldDescription("华泰柏瑞")]
+        HTBR,
+        /// <summary>
+        /// 易方达
+        /// </summary>
+        [FieldDescription("易方达")]
+        YFD,
+        /// <summary>
+        /// 南方
+        /// </summary>
+        [FieldDescription("南方")]
+        NF
+    }
+
+    /// <summary>
+    /// 融资融券
+    /// </summary>
+    public enum RZRQ_SQZT
+    {
+        /// <summary>
+        /// 可修改
+        /// </summary>
+        [FieldDescription("可修改")]
+        one,
+        /// <summary>
+        /// 分配中
+        /// </summary>
+        [FieldDescription("分配中")]
+        two,
+        /// <summary>
+        /// 待分配
+        /// </summary>
+        [FieldDescription("待分配")]
+        three,
+        /// <summary>
+        /// 已签约
+        /// </summary>
+        [FieldDescription("已签约")]
+        four
+    }
+    /// <summary>
+    /// Implicit values 0 and 1.
+    /// </summary>
+    public enum ReOrderType
+    {
+        Order,
+        JX
+    }
+    /// <summary>
+    /// Implicit values 0 to 5. NoTarget and ClearPositon both show "清仓", so the label does not
+    /// identify which one applies.
+    /// </summary>
+    public enum RunPositionStatus
+    {
+        /// <summary>
+        /// 清仓
+        /// </summary>
+        [FieldDescription("清仓")]
+        NoTarget,
+        /// <summary>
+        /// 忽略
+        /// </summary>
+        [FieldDescription("忽略")]
+        BaseEqualsTarget,
+        /// <summary>
+        /// 新仓
+        /// </summary>
+        [FieldDescription("新仓")]
+        NewPositon,
+        /// <summary>
+        /// 补仓
+        /// </summary>
+        [FieldDescription("补仓")]
+        AddPositon,
+        /// <summary>
+        /// 减仓
+        /// </summary>
+        [FieldDescription("减仓")]
+        SubPositon,
+        /// <summary>
+        /// 平仓
+        /// </summary>
+        [FieldDescription("清仓")]
+        ClearPositon
+    }
+    /// <summary>
+    /// Declared out of code order: '3', then '1', then '2'. Compare by value.
+    /// </summary>
+    public enum S02OrderDirection
+    {
+        /// <summary>
+        /// 顺势单
+        /// </summary>
+        S02OrderDirection_ShunShi = '3',
+        /// <summary>
+        /// 逆势开
+        /// </summary>
+        S02OrderDirection_YanShi_Open = '1',
+        /// <summary>
+        /// 逆势平
+        /// </summary>
+        S02OrderDirection_YanShi_Close = '2'
+    }
+    /// <summary>
+    /// 委托类型
+    /// </summary>
+    public enum S02OrderType
+    {
+        /// <summary>
+        /// Character codes '1' and '2'. default(S02OrderType) matches neither.
+        /// </summary>
+        S02OrderType_YiJia = '1',
+        S02OrderType_ZheJia = '2'
+    }
+}

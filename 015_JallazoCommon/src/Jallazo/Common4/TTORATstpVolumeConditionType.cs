@@ -1,0 +1,28 @@
+using Jallazo.Common.Utility;
+
+namespace Jallazo.Common4
+{
+    /// <summary>
+    /// Codes start at '1' (49), so the default value 0 is not a defined member.
+    /// </summary>
+    public enum TTORATstpVolumeConditionType
+    {
+        /// <summary>
+        /// 任何数量
+        /// </summary>
+        [FieldDescription("任何数量")]
+        TORA_TSTP_VC_AV = '1',
+
+        /// <summary>
+        /// 最小数量
+        /// </summary>
+        [FieldDescription("最小数量")]
+        TORA_TSTP_VC_MV = '2',
+
+        /// <summary>
+        /// 全部数量
+        /// </summary>
+        [FieldDescription("全部数量")]
+        TORA_TSTP_VC_CV = '3',
+    }
+}

@@ -1,0 +1,11 @@
+namespace Jallazo.Common4
+{
+    /// <summary>
+    /// Unlike the other enums here, members use implicit values: Order is 0 and Trade is 1.
+    /// </summary>
+    public enum TodayInfoMethod
+    {
+        Order,
+        Trade,
+    }
+}

@@ -1,0 +1,1291 @@
+using ITPLib.Common;
+using ITPLib.CSFutureAPI;
+using ITPLib.CSFutureAPI.Common;
+using ITPLib.CSFutureAPI.Interface;
+using Jallazo.Common.Apex;
+using Jallazo.Common.Utility;
+using System;
+using System.Collections.Concurrent;
+
+namespace Jallazo.Common.MetaData
+{
+    /// <summary>
+    /// Flat reply record whose members keep the wire field names. Quantities are int and prices and
+    /// amounts are double.
+    /// </summary>
+    public class ApexRespTradeMsg {
+        public int TYPE { set; get; }
+        public int SYS_TYPE { set; get; }
+        public string KHH { set; get; }
+        public string ZJZH { set; get; }
+        public long WTH { set; get; }
+        public string YYB { set; get; }
+        public string JYS { set; get; }
+        public string GDH { set; get; }
+        public string BPGDH { set; get; }
+        public string ZQDM { set; get; }
+        public string ZQLB { set; get; }
+        public string JYDY { set; get; }
+        public string YWLB { set; get; }
+        public string CXBZ { set; get; }
+        public string CJBH { set; get; }
+        public string CJSJ { set; get; }
+        public string BZ { set; get; }
+        public double WTJG { set; get; }
+        public int WTSL { set; get; }
+        public int CDSL { set; get; }
+        public double DJZJ { set; get; }
+        public int CJSL { set; get; }
+        public double CJJG { set; get; }
+        public double CJJE { set; get; }
+        public int ZCJSL { set; get; }
+        public double ZCJJE { set; get; }
+        public double QSZJ { set; get; }
+        public int JYLB { set; get; }
+        public int DDLX { set; get; }
+        public int SBJG { set; get; }
+        public string JGSM { set; get; }
+        public long CXWTH { set; get; }
+        public long LSH { set; get; }
+        public string WTGY { set; get; }
+        public string QRSJ { set; get; }
+        public string KFSDM { set; get; }
+        public long KFSBDBH { set; get; }
+        public string JYSCPFL { set; get; }
+        public string JYSCPXH { set; get; }
+        public string MSGCODE { set; get; }
+        /// <summary>
+        /// Plain int, not part of the fields listed above it.
+        /// </summary>
+        public int PARSE_COST { set; get; }
+    }    
+    public class MomCusReqInfo
+    {
+        public string LOGINID { get; set; }
+        public string LOGINPWD { get; set; }
+        public string KFSDM { get; set; }
+        public string AccountId { get; set; }
+        /// <summary>
+        /// Plain int. The meaning of each value is not defined here.
+        /// </summary>
+        public int TYPE{ set; get; }
+        /// <summary>
+        /// Defaults to 0 when the caller does not set it.
+        /// </summary>
+        public int ZHBH { set; get; } = 0;
+    }
+    /// <summary>
+    /// The ly value travels next to the customer info and is not part of it.
+    /// </summary>
+    public class MomCusReqInfoRoot
+    {
+        public MomCusReqInfo cusReqInfo { set; get; }
+        public int ly { set; get; }
+    }
+    /// <summary>
+    /// The fund code travels next to the customer info.
+    /// </summary>
+    public class MomETFReqInfoRoot {        
+        public string jjdm { set; get; }
+        public MomCusReqInfo cusReqInfo { set; get; }
+    }
+    /// <summary>
+    /// Wraps the order with a string and an int travelling beside it. The same shape is used by the
+    /// ETF and cancel wrappers below.
+    /// </summary>
+    public class MomOrderInsertReqInfoRoot
+    {        
+        public OrderInsertReqInfo req { set; get; }
+        public string sInfo { set; get; }
+        public int iInfo { set; get; }
+    }
+    /// <summary>
+    /// The quantity is an Int64 here, while ApexRespTradeMsg.WTSL and
+    /// MomCusReqTradableRtnInfoRoot.sl are int. A quantity above int.MaxValue (2,147,483,647) fits
+    /// in a request but not in those replies.
+    /// </summary>
+    public class OrderInsertReqInfo
+    {
+        public string jys { set; get; }
+        public string zqdm { set; get; }
+        public int jylb { set; get; }
+        public Int64 wtsl { set; get; }        
+        public double wtjg { set; get; }
+        public int ddlx { set; get; }
+        public string kfsbdbh { set; get; }
+        /// <summary>
+        /// Carries the wrapper's customer request struct directly, not a MomCusReqInfo.
+        /// </summary>
+        public ITPDKWrapper.ITPDK_CusReqInfo cusReqInfo { set; get; }
+    }
+    public class MomETFOrderInsertReq
+    {
+        public MomETFOrderInsertReqInfoRoot req { set; get; }
+        public string sInfo { set; get; }
+        public int iInfo { set; get; }
+    }
+    /// <summary>
+    /// Unlike OrderInsertReqInfo, this request has no price field, so no price is sent with it.
+    /// </summary>
+    public class MomETFOrderInsertReqInfoRoot
+    {
+        public string jys { set; get; }
+        public string zqdm { set; get; }
+        public int jylb { set; get; }
+        public Int64 wtsl { set; get; }
+
+        public int ddlx { set; get; }
+        public string kfsbdbh { set; get; }
+        public ITPDKWrapper.ITPDK_CusReqInfo cusReqInfo { set; get; }
+    }
+    public class MomOrderCancleInsertReq
+    {
+        public MomOrderCancleInsertReqInfoRoot req { set; get; }
+        public string sInfo { set; get; }
+        public int iInfo { set; get; }
+    }
+    /// <summary>
+    /// Identifies the order to cancel only by exchange and cxwth. No security code or quantity is
+    /// carried.
+    /// </summary>
+    public class MomOrderCancleInsertReqInfoRoot
+    {
+        public string jys { set; get; }
+        public Int64 cxwth { set; get; }
+        public ITPDKWrapper.ITPDK_CusReqInfo cusReqInfo { set; get; }
+    }
+    /// <summary>
+    /// Mirrors the order fields without a quantity. The reply MomCusReqTradableRtnInfoRoot returns
+    /// the quantity in sl together with the same keys.
+    /// </summary>
+    public class MomCusReqTradableQtyInfoRoot
+    {        
+        public ITPDKWrapper.ITPDK_CusReqInfo cusReqInfo { set; get; }
+        public string jys { set; get; }
+        public string zqdm { set; get; }
+        public int jylb { set; get; }
+        public double wtjg { set; get; }
+        public int ddlx { set; get; }
+    }
+    /// <summary>
+    /// The echoed jys, zqdm, jylb, wtjg and ddlx let a caller match a reply to the query that
+    /// produced it.
+    /// </summary>
+    public class MomCusReqTradableRtnInfoRoot
+    {
+        public int sl { set; get; }
+        public string jys { set; get; }
+        public string zqdm { set; get; }
+        public int jylb { set; get; }
+        public double wtjg { set; get; }
+        public int ddlx { set; get; }
+    }
+    /// <summary>
+    /// Counts default to 0. String fields start as null when the broker omits them.
+    /// </summary>
+    public class QueryAccInfoRoot
+    {
+        /// <summary>
+        /// 账户Id
+        /// </summary>
+        public string AccountId { set; get; }
+        /// <summary>
+        /// 市场代码(接口定义)
+        /// </summary>
+        public string Market { set; get; }
+        /// <summary>
+        /// 证券账户
+        /// </summary>
+        public string SecuAccount { set; get; }
+        /// <summary>
+        /// 账户名称
+        /// </summary>
+        public string HolderName { set; get; }
+        /// <summary>
+        /// 营业部代码
+        /// </summary>
+        public string OrgCode { set; get; }
+        /// <summary>
+        /// 币种(ITPDK_CHAR币种，K表示人民币，H表示港币，F表示美元，全类型返回)
+        /// </summary>
+        public string MoneyType { set; get; }
+        /// <summary>
+        /// 交易权限
+        /// </summary>
+        public string TradeAccess { set; get; }
+        /// <summary>
+        /// 股东类型
+        /// </summary>
+        public int HolderType { set; get; } = 0;
+        /// <summary>
+        /// 权益数量
+        /// </summary>
+        public int EquityQty { set; get; } = 0;
+    }
+    /// <summary>
+    /// Every numeric field defaults to 0, so a missing value reads as zero rather than as absent.
+    /// </summary>
+    public class QueryPostionRoot
+    {
+        /// <summary>
+        /// 账户Id
+        /// </summary>
+        public string AccountId { set; get; }
+        /// <summary>
+        /// 市场代码(接口定义)
+        /// </summary>
+        public string Market { set; get; }
+        /// <summary>
+        /// 证券代码
+        /// </summary>
+        public string StockCode { set; get; }
+        /// <summary>
+        /// 证券账户
+        /// </summary>
+        public string SecuAccount { set; get; }
+        /// <summary>
+        /// 资金账户
+        /// </summary>
+        public string FundAccount { set; get; }
+        /// <summary>
+        /// 币种(ITPDK_CHAR币种，K表示人民币，H表示港币，F表示美元，全类型返回)
+        /// </summary>
+        public string MoneyType { set; get; }
+        /// <summary>
+        /// 证券名称
+        /// </summary>
+        public string StockName { set; get; }
+        /// <summary>
+        /// 开仓日期(只有期货有意义)
+        /// </summary>
+        public string OpenDate { set; get; }
+        /// <summary>
+        /// 账户类别
+        /// </summary>
+        public int AccountType { set; get; } = 0;
+        /// <summary>
+        /// 当前数量
+        /// </summary>
+        public long CurrentQty { set; get; } = 0;
+        /// <summary>
+        /// 可用数量
+        /// </summary>
+        public long QtyAvl { set; get; } = 0;
+        /// <summary>
+        /// 昨日结存
+        /// </summary>
+        public long PreQty { set; get; } = 0;
+        /// <summary>
+        /// 冻结数量
+        /// </summary>
+        public long FrozenQty { set; get; } = 0;
+        /// <summary>
+        /// 在途数量
+        /// </summary>
+        public long UncomeQty { set; get; } = 0;
+        /// <summary>
+        /// 配股数量
+        /// </summary>
+        public long AllotmentQty { set; get; } = 0;
+        /// <summary>
+        /// 认购数量（申购数量）
+        /// </summary>
+        public long SubscribeQty { set; get; } = 0;
+        /// <summary>
+        /// 交易单位(期权使用)
+        /// </summary>
+        public long TradeUnit { set; get; } = 0;
+        /// <summary>
+        /// 可用认购数量（可用申购数量）
+        /// </summary>
+        public long SubscribableQty { set; get; } = 0;
+        /// <summary>
+        /// 可用赎回数量
+        /// </summary>
+        public long RedeemableQty { set; get; } = 0;
+        /// <summary>
+        /// 认购成功数量（申购成功数量）
+        /// </summary>
+        public long RealSubsQty { set; get; } = 0;
+        /// <summary>
+        /// 赎回成功数量
+        /// </summary>
+        public long RealRedeQty { set; get; } = 0;
+        /// <summary>
+        /// 累计卖出数量
+        /// </summary>
+        public long TotalSellQty { set; get; } = 0;
+        /// <summary>
+        /// 累计买入数量
+        /// </summary>
+        public long TotalBuyQty { set; get; } = 0;
+        /// <summary>
+        /// 回购初始证券数量
+        /// </summary>
+        public long RealBuyQty { set; get; } = 0;
+        /// <summary>
+        /// 回购回款证券数量
+        /// </summary>
+        public long RealSellQty { set; get; } = 0;
+        /// <summary>
+        /// 浏览序号
+        /// </summary>
+        public int BrowIndex { set; get; } = 0;
+        /// <summary>
+        /// 订单冻结数量（目前仅在盈透证券上使用）
+        /// </summary>
+        public long OrderFrozenQty { set; get; } = 0;
+        /// <summary>
+        /// 市价
+        /// </summary>
+        public double LastPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 证券市值
+        /// </summary>
+        public double MarketValue { set; get; } = 0.0;
+        /// <summary>
+        /// 当日浮动盈亏
+        /// </summary>
+        public double DateProfit { set; get; } = 0.0;
+        /// <summary>
+        /// 摊薄成本价
+        /// </summary>
+        public double CostPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 未变现盈亏（目前仅在盈透证券上使用）
+        /// </summary>
+        public double UnclearProfit { set; get; } = 0.0;
+        /// <summary>
+        /// 分红金额（目前仅在盈透证券使用）
+        /// </summary>
+        public double DividendAmt { set; get; } = 0.0;
+        /// <summary>
+        /// 已实现盈亏（目前仅在盈透证券使用）
+        /// </summary>
+        public double RealizeProfit { set; get; } = 0.0;
+        /// <summary>
+        /// 成本金额（只对本金较为特殊的股票生效，且只在A股上有效）
+        /// </summary>
+        public double CostBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 摊薄成本价(当日实时)
+        /// </summary>
+        public double DiluteCostPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 保本成本价
+        /// </summary>
+        public double KeepCostPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 买入成交均价
+        /// </summary>
+        public double AvgBuyPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 平仓价格
+        /// </summary>
+        public double InterestPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 摊薄保本成本价
+        /// </summary>
+        public double Dilutekeep_CostPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 摊薄未变现盈亏
+        /// </summary>
+        public double DiluteUnclearProfit { set; get; } = 0.0;
+        /// <summary>
+        /// 累计卖出成交金额
+        /// </summary>
+        public double TotalSellAmt { set; get; } = 0.0;
+        /// <summary>
+        /// 累计买入金额
+        /// </summary>
+        public double TotalBuyAmt { set; get; } = 0.0;
+        /// <summary>
+        /// 配股金额
+        /// </summary>
+        public double AllotmentAmt { set; get; } = 0.0;
+        /// <summary>
+        /// 回购初始证券金额
+        /// </summary>
+        public double RealBuyBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 回购回款证券金额
+        /// </summary>
+        public double RealSellBalance { set; get; } = 0.0;
+    }
+    /// <summary>
+    /// All amounts are double and default to 0.0. UpdateTime is also a double, not a date type.
+    /// </summary>
+    public class QueryAccountRoot
+    {
+        /// <summary>
+        /// 账户Id
+        /// </summary>
+        public string AccountId { set; get; }
+        /// <summary>
+        /// 资金账户
+        /// </summary>
+        public string FundAccount { set; get; }
+        /// <summary>
+        /// 币种(ITPDK_CHAR币种，K表示人民币，H表示港币，F表示美元，全类型返回)
+        /// </summary>
+        public string MoneyType { set; get; }
+        /// <summary>
+        /// 营业部代码
+        /// </summary>
+        public string OrgCode { set; get; }
+        /// <summary>
+        /// 主账户标识
+        /// </summary>
+        public int MasterFlag { set; get; } = 0;
+        /// <summary>
+        /// 账户类别
+        /// </summary>
+        public int AccountType { set; get; } = 0;
+        /// <summary>
+        /// 昨日结存
+        /// </summary>
+        public double LastBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 当前余额
+        /// </summary>
+        public double CurrentBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 冻结金额
+        /// </summary>
+        public double FrozenBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 利息税冻结资金
+        /// </summary>
+        public double UF_FrozenBalance { set; get; } = 0.0;
+        /// <summary>
+        /// T0账户冻结资金
+        /// </summary>
+        public double T2_FrozenBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 可用资金
+        /// </summary>
+        public double FundAvl { set; get; } = 0.0;
+        /// <summary>
+        /// T0账户余额
+        /// </summary>
+        public double T2_FundAvl { set; get; } = 0.0;
+        /// <summary>
+        /// 总资产
+        /// </summary>
+        public double TotalAsset { set; get; } = 0.0;
+        /// <summary>
+        /// 股票市值
+        /// </summary>
+        public double MarketValue { set; get; } = 0.0;
+        /// <summary>
+        /// 尚需返还的负债金额（含本金和利息）
+        /// </summary>
+        public double DebtAmt { set; get; } = 0.0;
+        /// <summary>
+        /// 授信额度
+        /// </summary>
+        public double CreditQuota { set; get; } = 0.0;
+        /// <summary>
+        /// 信用额度资金余额
+        /// </summary>
+        public double CreditQuotaAvl { set; get; } = 0.0;
+        /// <summary>
+        /// 在途金额
+        /// </summary>
+        public double UncomeBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 预留资金
+        /// </summary>
+        public double CashBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 现金价值
+        /// </summary>
+        public double CashAsset { set; get; } = 0.0;
+        /// <summary>
+        /// 其他资产
+        /// </summary>
+        public double OtherAsset { set; get; } = 0.0;
+        /// <summary>
+        /// 预计取现资金
+        /// </summary>
+        public double FetchBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 当日浮动盈亏
+        /// </summary>
+        public double DateProfit { set; get; } = 0.0;
+        /// <summary>
+        /// 未变现盈亏（目前仅在盈透证券上使用）
+        /// </summary>
+        public double UnclearProfit { set; get; } = 0.0;
+        /// <summary>
+        /// 摊薄未变现盈亏
+        /// </summary>
+        public double DiluteUnclearProfit { set; get; } = 0.0;
+        /// <summary>
+        /// 更新时间（主要是可用资金变化时的更新）
+        /// </summary>
+        public double UpdateTime { set; get; } = 0.0;
+        /// <summary>
+        /// 结算资金
+        /// </summary>
+        public double SettleBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 合约持仓市值
+        /// </summary>
+        public double ContractPosiValue { set; get; } = 0.0;
+        /// <summary>
+        /// 昨持仓市值
+        /// </summary>
+        public double LastPositionValue { set; get; } = 0.0;
+    }   
+    /// <summary>
+    /// Quantities here are double, not integers. OrderId is a string, while CXOrderId is a double,
+    /// so comparing them needs a conversion.
+    /// </summary>
+    public class QueryOrderRoot
+    {
+        /// <summary>
+        /// 账户Id
+        /// </summary>
+        public string AccountId { set; get; }
+        /// <summary>
+        /// 申报委托号
+        /// </summary>
+        public string SBWTH { set; get; }
+        /// <summary>
+        /// 市场代码(接口定义)
+        /// </summary>
+        public string Market { set; get; }
+        /// <summary>
+        /// 证券代码
+        /// </summary>
+        public string StockCode { set; get; }
+        /// <summary>
+        /// 证券名称
+        /// </summary>
+        public string StockName { set; get; }
+        /// <summary>
+        /// 证券类别
+        /// </summary>
+        public string StockType { set; get; }
+        /// <summary>
+        /// 证券账户
+        /// </summary>
+        public string SecuAccount { set; get; }
+        /// <summary>
+        /// 委托时间
+        /// </summary>
+        public string EntrustTime { set; get; }
+        /// <summary>
+        /// 是否允许撤单
+        /// </summary>
+        public string WithdrawFlag { set; get; }
+        /// <summary>
+        /// 委托返回信息
+        /// </summary>
+        public string ResultInfo { set; get; }
+        /// <summary>
+        /// 合同号
+        /// </summary>
+        public string OrderId { set; get; }
+        /// <summary>
+        /// 撤销合同号
+        /// </summary>
+        public double CXOrderId { set; get; } = 0.0;
+        /// <summary>
+        /// 客户代办标识
+        /// </summary>
+        public string KFSBDBH { set; get; }
+        /// <summary>
+        /// 委托数量
+        /// </summary>
+        public double OrderQty { set; get; } = 0.0;
+        /// <summary>
+        /// 成交数量
+        /// </summary>
+        public double MatchQty { set; get; } = 0.0;
+        /// <summary>
+        /// 已撤单数量
+        /// </summary>
+        public double WithdrawQty { set; get; } = 0.0;
+        /// <summary>
+        /// 批号
+        /// </summary>
+        public double BatchNo { set; get; } = 0.0;
+        /// <summary>
+        /// 成交序号
+        /// </summary>
+        public double SerialNo { set; get; } = 0.0;
+        /// <summary>
+        /// 浏览序号
+        /// </summary>
+        public long BrowIndex { set; get; } = 0;
+        /// <summary>
+        /// 委托类型
+        /// </summary>
+        public int EntrustType { set; get; } = 0;
+        /// <summary>
+        /// 委托方式
+        /// </summary>
+        public int OrderType { set; get; } = 0;
+        /// <summary>
+        /// 港股订单类型（仅在港股上使用）
+        /// </summary>
+        public int OrderType_HK { set; get; } = 0;
+        /// <summary>
+        /// 成交状态
+        /// </summary>
+        public int OrderStatus { set; get; } = 0;
+        /// <summary>
+        /// 委托日期
+        /// </summary>
+        public int EntrustDate { set; get; } = 0;
+        /// <summary>
+        /// 委托价格
+        /// </summary>
+        public double OrderPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 成交均价
+        /// </summary>
+        public double MatchPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 止损价格
+        /// </summary>
+        public double StopPrice { set; get; } = 0.0;
+        /// <summary>
+        /// 成交金额
+        /// </summary>
+        public double MatchAmt { set; get; } = 0.0;
+        /// <summary>
+        /// 委托冻结金额
+        /// </summary>
+        public double FrozenBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 保证金
+        /// </summary>
+        public double BailBalance { set; get; } = 0.0;
+        /// <summary>
+        /// 手续费
+        /// </summary>
+        public double HandingFee { set; get; } = 0.0;
+    }
+    /// <summary>
+    /// Same key fields as MomCusReqTradableQtyInfoRoot, used for the new-issue quantity query.
+    /// </summary>
+    public class IPOQtyReqInfo
+    {
+        public ITPDKWrapper.ITPDK_CusReqInfo cusReqInfo { set; get; }
+        /// <summary>
+        /// 交易所代码
+        /// </summary>
+        public string jys { set; get; }
+        /// <summary>
+        /// 证券代码
+        /// </summary>
+        public string zqdm { set; get; }
+        /// <summary>
+        /// 交易类别
+        /// </summary>
+        public int jylb { set; get; }
+        /// <summary>
+        /// 委托价格
+        /// </summary>
+        public double wtjg { set; get; }
+        /// <summary>
+        /// 订单类型
+        /// </summary>
+        public int ddlx { set; get; }
+    }
+    /// <summary>
+    /// Reply to IPOQtyReqInfo. sl holds the quantity, as an int. The request keys are echoed back,
+    /// and two account identifiers are added.
+    /// </summary>
+    public class IPOQtyInfo
+    {
+        public int sl { set; get; }
+        /// <summary>
+        /// 交易所代码
+        /// </summary>
+        public string jys { set; get; }
+        /// <summary>
+        /// 证券代码
+        /// </summary>
+        public string zqdm { set; get; }
+        /// <summary>
+        /// 交易类别
+        /// </summary>
+        public int jylb { set; get; }
+        /// <summary>
+        /// 委托价格
+        /// </summary>
+        public double wtjg { set; get; }
+        /// <summary>
+        /// 订单类型
+        /// </summary>
+        public int ddlx { set; get; }
+        /// <summary>
+        /// 股东账号
+        /// </summary>
+        public string InverstorId { set; get; }
+        /// <summary>
+        /// 资方代码
+        /// </summary>
+        public string ShareHolderId { set; get; }
+    }
+}
+namespace Jallazo.Common.CrossDllMessage
+{
+    using System.Collections.Concurrent;
+    using System.Windows.Forms;
+    using System;
+    using Jallazo.Common.MetaData;
+    using Jallazo.Common4;
+
+    public class NtfyBasketTradeFromMsg : CrossDllMessage
+    {
+       /// <summary>
+       /// Both records start as null. The receiver decides which one to use.
+       /// </summary>
+       public BasketTradeRecordData tradeRecordData { set; get; }
+        public BasketCreditTradeRecordData credittradeRecordData { set; get; }
+
+        /// <summary>
+        /// Only the message type is set. Callers fill the records after construction.
+        /// </summary>
+        public NtfyBasketTradeFromMsg(CrossDllMessageType amt) : base(amt)
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// 应用层通知以单个证券进行交易
+    /// </summary>
+    public class NtfyOrderFormMsg : CrossDllMessage
+    {
+        /// <summary>
+        /// Public field, not a property. It starts as null and is not set by the constructor.
+        /// </summary>
+        public string bookPriceDirTx;
+        /// <summary>
+        /// 这个只用于设定交易的查价方式。看十档，还是逐笔 
+        /// </summary>
+        public AppMarketData mMarketData { set; get; }
+        public double mBookPrice { set; get; }       
+        public string secPrmKey { set; get; }
+        public TTORATstpDirectionType directionType { set; get; }
+        public BasketTradeRecordData tradeRecordData { set; get; }
+        public NtfyOrderFormMsg(CrossDllMessageType amt) : base(amt)
+        {
+            // These are already the default values. They are listed to make clear that a message
+            // starts with no market data and no book price.
+            mMarketData = null;
+            mBookPrice = 0; 
+        }
+    }
+
+    /// <summary>
+    /// 存取款界面显示
+    /// </summary>
+    public class NtfyDepositeFormMsg : CrossDllMessage
+    {
+        /// <summary>
+        /// 信用账户保证金资金
+        /// </summary>
+        public AppCreditTradingAccountData mCreditAsset;
+
+        public AppOptionTradingAccountData mOptionAsset;
+
+        /// <summary>
+        /// Concurrent dictionary, so it can be filled from one thread while the form reads it on
+        /// another.
+        /// </summary>
+        public ConcurrentDictionary<String, AppAssetData> mCrsAllAssets;
+
+        public DepositeType mDepositeType { set; get; }
+        public AppAssetData mAsset { set; get; }
+
+        public NtfyDepositeFormMsg(CrossDllMessageType amt) : base(amt)
+        {
+            // Created here so that receivers can enumerate or add to the collection without a null
+            // check. mCreditAsset, mOptionAsset and mAsset still start as null.
+            this.mCrsAllAssets = new ConcurrentDictionary<string, AppAssetData>();
+        }
+    }
+
+
+    /// <summary>
+    /// 显示股票卖券还款
+    /// </summary>
+    public class NtfyStockBoDuanFormMsg : CrossDllMessage
+    {
+        public AppCommonPositionData mPosition;
+        public AppCreditPositionData mCreditPosition;
+        public NtfyStockBoDuanFormMsg(CrossDllMessageType amt) : base(amt)
+        {
+
+        }
+
+    }
+    /// <summary>
+    /// 应用层通知引擎导入篮子
+    /// </summary>
+    public class NtfyImportGBasketMsg : CrossDllMessage
+    {
+        /// <summary>
+        /// The (type, Guid) constructor sets this field from its argument. The single-argument
+        /// constructor sets Guid.Empty, so a receiver cannot look up a basket in memory by GUID
+        /// from such a message unless a sender assigns the field afterwards.
+        /// </summary>
+        public Guid guid;//一定要初始化
+
+        /// <summary>
+        /// 指定要导入的G篮子可用4种方式：1.直接指定篮子描述对象；2.指定客户端文件名；3.指定服务器文件名；4.指定内存中篮子的GUID
+        /// 以上4种方式，登记哪种就导入哪种（优先级：1->2->3->4）
+        /// </summary>
+        public GBasketData ImportedGBasket;
+        public String FileName;
+        public String csvName;
+        public String SuanFaType;
+        public bool isStock;
+        public Form parentForm;
+
+        /// <summary>
+        /// Use this constructor when the basket is chosen by the GUID of one already in memory, the
+        /// last of the four ways in the order listed above.
+        /// </summary>
+        public NtfyImportGBasketMsg(CrossDllMessageType amt, Guid pGuid) : base(amt)
+        {
+            this.guid = pGuid;
+        }
+
+        public NtfyImportGBasketMsg(CrossDllMessageType amt) : base(amt)
+        {
+            this.guid = Guid.Empty;
+        }
+    }
+
+    public class NtfyBasketTradeFormMsg : CrossDllMessage
+    {
+        public BasketTradeRecordData RecordData;
+        public BasketCreditTradeRecordData CreditRecordData;
+
+        public NtfyBasketTradeFormMsg(CrossDllMessageType amt) : base(amt)
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// 通知股票一键融资还款
+    /// </summary>
+    public class NtfyAutoDebtFormMsg : CrossDllMessage
+    {
+        public BasketCreditTradeRecordData CreditRecordData;
+        /// <summary>
+        /// Defaults to true, so the form is shown unless the sender turns this off.
+        /// </summary>
+        public Boolean ShowAutoDebtForm = true;
+
+        public NtfyAutoDebtFormMsg(CrossDllMessageType amt) : base(amt)
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// Base for all messages passed between modules. Only mMessageType is set by the constructor,
+    /// and mAssetType and queueType have initializers; every other member starts as null, false or
+    /// the enum's zero value.
+    /// </summary>
+    public class CrossDllMessage
+    {
+        public bool HlxOrder;
+        /// <summary>
+        /// 默认给的是股票下单界面 
+        /// </summary>
+        public AppAssetType mAssetType { set; get; } = AppAssetType.AssetType_Stock;
+        public CrossDllMessageType mMessageType { set; get; }      
+        public CmdtShowType showType { set; get; }
+        public AppRepurchaseBondData mInterestedBond { set; get; }
+        public string CrossMsg { set; get; }
+        /// <summary>
+        /// Untyped payload. The receiver has to know from mMessageType which type to cast it to.
+        /// </summary>
+        public object Data;
+        /// <summary>
+        /// Defaults to Order, so senders only set this when they need a different queue type.
+        /// </summary>
+        public QueueOrderType queueType = QueueOrderType.Order;
+
+        public CrossDllMessage(CrossDllMessageType amt)
+        {
+            mMessageType = amt;
+        }
+    }
+    public class CrossDllMessageHandler
+    {
+        #region 构造函数
+        public CrossDllMessageHandler() { }
+        /// <summary>
+        /// Shared instance that modules use to reach each other. The constructor is public, so
+        /// other instances can exist, and their subscribers never see messages sent through this
+        /// one.
+        /// </summary>
+        public static readonly CrossDllMessageHandler Instance = new CrossDllMessageHandler();
+        #endregion
+        /// <summary>
+        /// Every subscriber receives every message, whatever its type. Each handler has to filter
+        /// on mMessageType itself.
+        /// </summary>
+        public event HandleCrossDllMessage evtHandleCrsDllMessage;
+        /// <summary>
+        /// Handlers run synchronously on the caller's thread, in subscription order. If a handler
+        /// throws, the exception reaches the sender and later handlers are skipped. With no
+        /// subscribers the message is dropped without any signal.
+        /// </summary>
+        public void SendMessage(CrossDllMessage msg)
+        {           
+            if (evtHandleCrsDllMessage != null)
+            {
+                evtHandleCrsDllMessage(msg);
+            }
+        }
+    }
+}
+/// <summary>
+/// Callbacks receive the data as a single string and must parse it themselves.
+/// </summary>
+public delegate void Triggerfun(string kdata);
+public delegate void Triggerfun_M(string tdata);
+public delegate void Triggerfun_M2(string marketdata);
+/// <summary>
+/// Each argument is a string, apart from size, an int passed alongside.
+/// </summary>
+public delegate void Triggerfun_TradeMark_NoSys(string syscode, string times, string directions, string prices, string volumes, int size);
+namespace Jallazo.Common
+{
+    using Jallazo.Common.Utility;
+
+    public enum APIType
+    {
+        /// <summary>
+        /// Members are numbered 0 to 8 in declaration order. None is last, so it is not the default
+        /// value.
+        /// </summary>
+        Skyway, SkFuture, SkStock, SkCredit, Tora, ToraOption, CTP, Credit,None
+    }
+    public enum APPHelpType
+    {
+        /// <summary>
+        /// ALL is member 0, so an unset value means ALL.
+        /// </summary>
+        ALL, Login, Basket, Suanfa 
+    }
+
+    /// <summary>
+    /// Members hold character codes, for example BuyOpen is '0', whose integer value is 48. Cast to
+    /// char, not to string via ToString(), to get the code. '6' is not used by any member.
+    /// </summary>
+    public enum ApiCTPDirectionType
+    {        
+        [FieldDescription("买开仓")]BuyOpen = '0',
+        [FieldDescription("卖开仓")]SellOpen = '1',
+        [FieldDescription("买平仓")]BuyClose = '2',
+        [FieldDescription("买平今")]BuyCloseToday = '3',
+        [FieldDescription("买平昨")]BuyCloseYd = '4',
+        [FieldDescription("卖平仓")]SellClose = '5',
+        [FieldDescription("卖平今")]SellCloseToday = '7',
+        [FieldDescription("卖平昨")]SellCloseYd = '8',
+        None = '9'
+    }
+
+    /// <summary>
+    /// Members hold character codes, not small integers. Several of them (Buy '0', Sell '1', IPO
+    /// '4', CreditBuy 'i' through RepayTransfer 'm', adMix 's', BondConvertStock 't', BondPutback
+    /// 'u', BondPutbackRelieve 'x', atdt_Rationed 'f') share their code with the member of the same
+    /// meaning in ApiToraDirectionType. Codes that do not match between the two enums (for example
+    /// TORA_DEFT, 'g' here and 'y' there) cannot be converted by a plain cast.
+    /// </summary>
+    public enum ApiCreditDirectionType
+    {
+        [FieldDescription("买入")]Buy = '0',
+       [FieldDescription("卖出")] Sell = '1',
+       [FieldDescription("新股申购")] IPO = '4',
+        CollateralIn = 'a',
+        CollateralOut = 'b',
+        [FieldDescription("融资买入")]CreditBuy = 'i',
+        [FieldDescription("融券卖出")]CreditSell = 'j',
+        [FieldDescription("卖券还款")]SellRepay = 'k',
+        [FieldDescription("买券还券")]BuyRepay = 'l',
+        CashRepay = '6',
+        [FieldDescription("直接还券")] RepayTransfer = 'm',
+        BasketCreditBuy = 'n',
+        BasketCreditSell = 'o',
+        BasketCreditSellRepay = 'p',
+        [FieldDescription("NA")] adMix = 's',
+        [FieldDescription("债券转股")] BondConvertStock = 't',
+        [FieldDescription("债券回售")] BondPutback = 'u',
+        [FieldDescription("回售撤销")] BondPutbackRelieve = 'x',
+        [FieldDescription("配股配债")] atdt_Rationed = 'f',
+        [FieldDescription("NA")] TORA_DEFT = 'g',
+        [FieldDescription("智能买入")] Smart_Buy = 'h',
+    }
+
+    /// <summary>
+    /// Character codes: Normal is '0' and Special is '1'.
+    /// </summary>
+    public enum ApiCreditQuotaType
+    {
+        [FieldDescription("普通")] Normal = '0',
+        [FieldDescription("专项")] Special = '1'
+    }
+
+    public enum ApiLoginType
+    {
+        /// <summary>
+        /// Skyway is pinned to 0 and every later member counts up by one. Inserting or reordering a
+        /// member changes the numeric value of all members after it, including any stored or
+        /// compared as integers.
+        /// </summary>
+        Skyway=0, SkFutureStock, SkFutureCredit, SkFuture, SkStock, SkV2Stock,SkOption, 
+
+        CtpMd, CtpTd, CtpTDDisconnect, 
+        
+        ToraMd, 
+        
+        ToraTd, 
+        
+        ToraCQCTd, 
+        
+        ToraTDDisConnect, 
+        
+        ToraTDConnectTimeout, 
+        
+        OptionMd, 
+        
+        OptionTd, 
+
+        OptionCQCTd, 
+
+        OptionTDDisConnect, 
+
+        OptionTDConnectTimeout, 
+
+        ToraConderLimit,
+
+        CreditTd, 
+        
+        CreditCQCTd,
+        
+        SkCredit,
+
+        CreditConderLimit,
+
+        CreditTDDisConnect, 
+        
+        CreditTDConnectTimeout,
+
+        Jallazo, None,All,
+        MOMTest,MOM,
+        CQCStockDisConnect,CQCCreditDisConnect,CQCOptionDisConnect
+    }
+
+    /// <summary>
+    /// Each strategy is identified by one character code, so every member's code must stay unique.
+    /// Codes are not in alphabetical order of the names, for example sst_S05_VWAPPLUS is 'n' while
+    /// sst_S05_TWAPOV is 'j'.
+    /// </summary>
+    public enum ApiSkStrategyType
+    {
+        sst_S01 = '1', 
+       sst_S02='2', 
+       sst_S03='3', 
+       sst_S04='4', 
+       sst_S05_TPOV='5', 
+       sst_S05_TWAP='6', 
+       sst_S05_VWAP='7',sst_S05_VWAPPLUS='n',
+        sst_S05_TWAPOV = 'j',
+        sst_S05_TWAPPLUS = 'k',
+        sst_S06 = '8',
+        sst_S07_TPOV = 'a',
+        sst_S07_TWAP = 'b',
+        sst_S07_VWAP = 'c', 
+        sst_S07_TWAPPLUS = 'l', 
+        sst_S07_VWAPPLUS = 'm', 
+        sst_S07_TPOVVA ='o', 
+        sst_S13_TWAP = 't', 
+        sst_S13_VWAP = 'v', 
+       sst_S13_TPOV='u',
+        sst_S13_ICE='z', 
+        sst_S14_TWAP = 'w', 
+        sst_S14_VWAP = 'y', 
+        sst_S14_TPOV = 'x',
+        sst_S14_ICE = 'A', 
+       sst_S17_TWAP='D', 
+        sst_S17_VWAP = 'F',
+        sst_S18_TWAP = 'H', 
+        sst_S18_VWAP = 'J',
+        sst_S22_TWAP = 'O',
+        sst_S22_VWAP = 'Q',
+        sst_S22_TPOV = 'P',
+        sst_S22_ICE = 'R',
+        sst_S23_TWAP = 'S', 
+        sst_S23_VWAP = 'U', 
+        sst_S23_TPOV = 'T',
+        sst_S23_ICE = 'V', 
+        sst_S24_TWAP = 'W', 
+       sst_S25_TWAP='X'
+}
+
+    /// <summary>
+    /// Each member's value is a character code. IOC is '1' and the members after it count upward,
+    /// so GFS is '2', GFD '3', GTD '4', GTC '5' and GFA '6'. Casting to char gives the code
+    /// character. Inserting a member shifts every code after it.
+    /// </summary>
+    public enum ApiStockTimeConditionType
+    {
+        IOC = '1', GFS, GFD, GTD, GTC, GFA
+    }
+
+    /// <summary>
+    /// Values count upward from '1', so MV is '2' and CV is '3'.
+    /// </summary>
+    public enum ApiStockVolumeConditionType
+    {
+        AV='1', MV, CV
+    }
+
+    /// <summary>
+    /// Character-code values. A cast between this enum and ApiCreditDirectionType keeps meaning
+    /// only where both enums assign the same character.
+    /// </summary>
+    public enum ApiToraDirectionType
+    {
+        [FieldDescription("买入")] atdt_Buy= '0',
+     [FieldDescription("卖出")]   atdt_Sell='1',
+    [FieldDescription("申购")]  atdt_ETFPur='2',
+   [FieldDescription("赎回")]   atdt_ETFRed='3',
+      [FieldDescription("新股申购")]      TORA_TSTP_D_IPO='4',
+       [FieldDescription("正回购")]       TORA_TSTP_D_Repurchase='5',
+        [FieldDescription("逆回购")]       atdt_ReverseRepur='6',
+         [FieldDescription("开放式基金申购")]      TORA_TSTP_D_OeFundPur='8',
+         [FieldDescription("开放式基金赎回")]      TORA_TSTP_D_OeFundRed='9',
+        [FieldDescription("担保品划入")] TORA_TSTP_D_CollateralIn='a',
+        [FieldDescription("担保品划出")] TORA_TSTP_D_CollateralOut='b',
+        [FieldDescription("质押入库")] TORA_TSTP_D_PledgeIn='d',
+        [FieldDescription("质押出库")] TORA_TSTP_D_PledgeOut='e',
+        [FieldDescription("配股配债")] atdt_Rationed = 'f',
+        [FieldDescription("配股配债")] TORA_TSTP_D_Split= 'g',
+        [FieldDescription("配股配债")] TORA_TSTP_D_Merge= 'h',
+        [FieldDescription("配股配债")] TORA_TSTP_D_CreditBuy='i',
+        [FieldDescription("配股配债")] TORA_TSTP_D_CreditSell='j',
+        [FieldDescription("配股配债")] TORA_TSTP_D_SellRepay='k',
+        [FieldDescription("配股配债")] TORA_TSTP_D_BuyRepay='l',
+        [FieldDescription("配股配债")] TORA_TSTP_D_RepayTransfer='m',
+        [FieldDescription("配股配债")] TORA_TSTP_D_SurplusTransfer='n',
+        [FieldDescription("配股配债")] TORA_TSTP_D_SourceTransfer='o',
+        [FieldDescription("配股配债")] TORA_TSTP_D_BondConvertStock='t', 
+        [FieldDescription("NA")] 
+        adMix = 's',
+        [FieldDescription("债券回售")] 
+        TORA_TSTP_D_BondPutback='u', 
+        [FieldDescription("回售撤销")] 
+        TORA_TSTP_D_PutbackRelieve='x',
+        [FieldDescription("NA")] 
+        TORA_DEFT= 'y'
+    }
+
+    /// <summary>
+    /// The default for CrossDllMessage.mAssetType is AssetType_Stock, not member 0
+    /// (AssetType_Future). A value of 0 read from storage therefore means Future, not "unset".
+    /// </summary>
+    public enum AppAssetType
+    {
+        [FieldDescription("期货")]AssetType_Future,
+        [FieldDescription("股票")]AssetType_Stock, 
+        [FieldDescription("两融")]AssetType_Credit,
+        [FieldDescription("期权")]AssetType_Option, 
+        AssetType_StockETF,
+        AppSysExit,
+        AppExit,
+        /// <summary>
+        /// Numbering here is explicit. AssetType_None is 9, so AssetType_StockCQC is 10, CreditCQC
+        /// 11, OptionCQC 12, All 13 and Stock_IPO 14. The entries before it run from 0 (Future) to
+        /// 6 (AppExit), which leaves 7 and 8 unused. Adding members before this line changes no
+        /// later value, but reordering members or inserting among the implicit ones does.
+        /// </summary>
+        AssetType_None = 9, AssetType_StockCQC, AssetType_CreditCQC, AssetType_OptionCQC, AssetType_All,
+        AssetType_Stock_IPO
+    }
+
+ 
+    /// <summary>
+    /// 在已经连接的情况下， 判断他是更深层次的什么连接情况
+    /// </summary>
+    public enum AppConnectionStatusType
+    {
+        UnConnected,
+        Connected,
+        DisConnected,
+        Initialized,
+        InitError,
+        Logined, LoginError, Logouted, LogoutError,
+        FutureSettlementConfirmed,InstQryDone
+    }
+
+    /// <summary>
+    /// 日志类型
+    /// </summary>
+    public enum AppLogCategory
+    {
+        /// <summary>
+        /// SkS05Log is not a member. Other is numbered 5, after SkS06Log.
+        /// </summary>
+        SkS01Log, SkS02Log, SkS03Log, SkS04Log, SkS06Log,
+        Other
+    }
+
+    /// <summary>
+    /// 日志级别
+    /// </summary>
+    public enum AppLogLevel
+    {
+        /// <summary>
+        /// Information is member 0, so an unset level reads as Information.
+        /// </summary>
+        Information,
+        Error,
+        Warnning        
+    }
+
+
+    /// <summary>
+    /// 交易环境
+    /// </summary>
+    public enum AppLoginEnvironment
+    {
+        //实盘，但是不连接
+        NSight, 
+        //实盘和仿真 
+        Production,
+        /// <summary>
+        /// None is last (2), so an unset environment reads as NSight, not None.
+        /// </summary>
+        None
+    }
+
+    /// <summary>
+    /// 登陆状态,抛出连接事件的时候抛出什么
+    /// </summary>
+    public enum AppLoginStatus
+    {
+        /// <summary>
+        /// Member 0 is UnLogined, so the default state is not logged in.
+        /// </summary>
+        UnLogined,
+        Logined
+    }
+
+
+}

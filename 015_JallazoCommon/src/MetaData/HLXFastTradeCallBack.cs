@@ -1,0 +1,18 @@
+using System;
+
+namespace Jallazo.Common.MetaData
+{
+    /// <summary>
+    /// Value type. In a default instance both strings are null, every flag is false and EventType
+    /// is 0.
+    /// </summary>
+    public struct HLXFastTradeCallBack
+    {
+        public Int32 EventType;
+        public bool CallStatus;
+        public bool ZTBStatus;
+        public bool DTBStatus;
+        public string Message;
+        public string InverstorId;
+    }
+}

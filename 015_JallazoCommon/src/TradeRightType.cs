@@ -1,0 +1,40 @@
+using Jallazo.Common.Utility;
+
+namespace Jallazo.Common
+{
+    /// <summary>
+    /// 交易权限类型
+    /// </summary>
+    public enum TradeRightType
+    {
+        /// <summary>
+        /// '0'
+        /// 允许全部
+        /// </summary>
+        [FieldDescription("允许全部")]
+        AllowAll = '0',
+
+        /// <summary>
+        /// '1'
+        /// 禁止全部
+        /// </summary>
+        [FieldDescription("禁止全部")]
+        ForbidAll = '1',
+
+        /// <summary>
+        /// '2'
+        /// 禁止部分
+        /// </summary>
+        [FieldDescription("禁止部分")]
+        ForbidPart = '2',
+
+        /// <summary>
+        /// '3'
+        /// 允许部分
+        /// </summary>
+        [FieldDescription("允许部分")]
+        AllowPart = '3',
+    }
+
+
+}

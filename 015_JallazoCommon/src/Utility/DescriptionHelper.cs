@@ -1,0 +1,156 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+
+namespace Jallazo.Common.Utility
+{
+    /// <summary>
+    /// 获取枚举或字段上的DescriptionAttribute通用类。
+    /// </summary>
+    public static class DescriptionHelper
+    {
+        /// <summary>
+        /// Returns the member's FieldDescriptionAttribute text, or the member name when it has
+        /// none. Only the first such attribute is used.
+        /// </summary>
+        public static string GetEnumFieldDescription(Enum value)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException("value");
+            }
+
+            var retVal = value.ToString();
+            var fi = value.GetType().GetField(retVal);
+
+            // A value that is not exactly one named member prints as a number or a comma list, so
+            // no field is found and "" is returned.
+            if (fi == null)
+            {
+                return "";
+            }
+            
+            var atts = (FieldDescriptionAttribute[])fi.GetCustomAttributes(typeof(FieldDescriptionAttribute), false);
+            
+            if (atts != null && atts.Length > 0)
+            {
+                retVal = atts[0].Description;
+            }
+            
+            return retVal;
+        }
+
+        public static string GetEnumFieldChineseDescription(Enum value)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException("value");
+            }
+
+            var retVal = value.ToString();
+            var fi = value.GetType().GetField(retVal);
+
+            if (fi == null)
+            {
+                return "";
+            }
+
+            var atts = (ChineseDescriptionAttribute[])fi.GetCustomAttributes(typeof(ChineseDescriptionAttribute), false);
+
+            if (atts != null && atts.Length > 0)
+            {
+                retVal = atts[0].Description;
+            }
+
+            return retVal;
+        }
+
+        public static string GetEnumFieldHTMLDescription(Enum value)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException("value");
+            }
+
+            var retVal = value.ToString();
+            var fi = value.GetType().GetField(retVal);
+
+            if (fi == null)
+            {
+                return "";
+            }
+            var atts = (HTMLDescriptionAttribute[])fi.GetCustomAttributes(typeof(HTMLDescriptionAttribute), false);
+
+            if (atts != null && atts.Length > 0)
+            {
+                retVal = atts[0].Description;
+            }
+
+            return retVal;
+        }
+
+        /// <summary>
+        /// Compares with the first FieldDescriptionAttribute of each field, case-sensitively. With
+        /// no match it returns default(T), which cannot be told apart from a member whose value is
+        /// zero.
+        /// </summary>
+        public static T GetEnumByDescription<T>(string description) where T : Enum
+        {
+            var fields = typeof(T).GetFields();
+            foreach (var fi in fields)
+            {
+                var attributes = fi.GetCustomAttributes(typeof(FieldDescriptionAttribute), true);
+                if (attributes.Length <= 0)
+                {
+                    continue;
+                }
+
+                var descriptionAttribute = attributes[0] as FieldDescriptionAttribute;
+
+                if (descriptionAttribute != null && descriptionAttribute.Description == description)
+                {
+                    return (T)fi.GetValue(null);
+                }
+            }
+            return default(T);
+        }
+
+        /// <summary>
+        /// Each field is tried by name first, then by its first DescriptionAttribute text, and the
+        /// first field in order that matches either one wins. With no match it returns default(T).
+        /// </summary>
+        public static T GetValueByDescription<T>(this string description) where T : struct
+        {
+            Type type = typeof(T);
+            var fields = type.GetFields();
+            foreach (var field in fields)
+            {
+                if (field.Name == description)
+                {
+                    return (T)field.GetValue(null);
+                }
+                else
+                {
+                    var attributes = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), true);
+                    if (attributes != null && attributes.FirstOrDefault() != null)
+                    {
+                        if (attributes.First().Description == description)
+                        {
+                            return (T)field.GetValue(null);
+                        }
+                    }
+                }
+            }
+            return default(T);
+        }
+
+        /// <summary>
+        /// Returns -1 when absent. Elements are compared with their own Equals, so a null element
+        /// throws.
+        /// </summary>
+        public static int FindIndex<T>(this T[] array, T item)
+        {
+            return Array.FindIndex(array, val => val.Equals(item));
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System.Runtime.InteropServices;
+namespace Jallazo.Common.structs
+{
+    /// <summary>
+    /// Same fields as the order query except IsCancel, which is absent here. The record ends at
+    /// IInfo, so its native size is smaller. The time buffers are 9 bytes, leaving 8 characters
+    /// each. OrderSysID holds 20 characters.
+    /// </summary>
+    public struct CTORATstpQryNegoOrderField
+    {
+        /// <summary>
+        /// 交易所代码
+        /// </summary>
+        public char ExchangeID;
+        /// <summary>
+        /// 投资者代码
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        public string InvestorID;
+        /// <summary>
+        /// 交易单元
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+        public string BusinessUnitID;
+        /// <summary>
+        /// 证券代码
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 31)]
+        public string SecurityID;
+        /// <summary>
+        /// 股东代码
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 11)]
+        public string ShareholderID;
+        /// <summary>
+        /// 合同编号
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 21)]
+        public string OrderSysID;
+        /// <summary>
+        /// 起始报单时间
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 9)]
+        public string InsertTimeStart;
+        /// <summary>
+        /// 结束报单时间
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 9)]
+        public string InsertTimeEnd;
+        /// <summary>
+        /// 保留的无效字段
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 33)]
+        public string SInfo;
+        /// <summary>
+        /// 前置自定义数值
+        /// </summary>
+        public int IInfo;
+    }
+}

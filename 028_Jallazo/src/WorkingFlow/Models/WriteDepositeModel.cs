@@ -1,0 +1,79 @@
+using Jallazo.Cache.Mvp;
+using Jallazo.Common;
+using Jallazo.Common.DataStruct;
+using Jallazo.Common.Logger;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.Package;
+
+namespace Jallazo.WorkingFlow.Models
+{
+    /// <summary>
+    /// Forwards deposit, bank-account and fund-balance writes to the shared MvpDepositeCache
+    /// unchanged.
+    /// </summary>
+    internal class WriteDepositeModel : IWriteDepositeModel
+    {
+        private MvpDepositeCache depositeCache;
+        /// <summary>
+        /// The factory entry under this key must be an MvpDepositeCache; otherwise the as cast
+        /// leaves the field null and every call throws.
+        /// </summary>
+        public WriteDepositeModel()
+        {
+            this.depositeCache = AppCacheFactory.GetCacheInstance("MvpDepositeCache") as MvpDepositeCache;            
+        }
+
+        public void WriteCtpDeposite(AppDepositeData data, bool islast)
+        {
+            this.depositeCache.WriteCtpDeposite(data, islast);
+        }
+
+        public void WriteToraDeposite(AppDepositeData data, bool islast)
+        {
+            this.depositeCache.WriteToraDeposite(data, islast);
+        }
+
+        public void WriteCreditDeposite(AppDepositeData data, bool islast)
+        {
+            this.depositeCache.WriteCreditDeposite(data, islast);
+        }
+
+        public void AddCtpBankInfo(string bnkId, string bnkAcct, string currencyId, bool islast)
+        {
+            this.depositeCache.AddCtpBankInfo(bnkId, bnkAcct, currencyId, islast);
+        }
+
+        /// <summary>
+        /// The balance is a double and passes through here without rounding or range checks.
+        /// </summary>
+        public void UpdateCtpBankBalance(string bankAccountId, double balance, bool islast)
+        {
+            this.depositeCache.UpdateCtpBankBalance(bankAccountId, balance, islast);
+        }
+
+        public void UpdateToraBankBalance(string bankAccountId, double balance, bool islast)
+        {
+            this.depositeCache.UpdateToraBankBalance(bankAccountId, balance, islast);
+        }
+
+        /// <summary>
+        /// isTora defaults to true, so callers that omit it send true to the cache.
+        /// </summary>
+        public void UpdateJZFundBalance(AppZJDepositeData appZJDepositeData,bool isTora=true)
+        {
+            if (isTora)
+            {
+                this.depositeCache.UpdateJZFundBalance(appZJDepositeData, isTora);
+            }
+            else
+            {
+                this.depositeCache.UpdateJZFundBalance(appZJDepositeData, isTora);
+            }
+        }
+
+        public void UpdateCreditBankBalance(string bankAccountId, double balance)
+        {
+        }
+    }
+}

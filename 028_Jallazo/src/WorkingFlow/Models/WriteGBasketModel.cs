@@ -1,0 +1,38 @@
+using Jallazo.Cache.Mvp;
+using Jallazo.Common;
+using Jallazo.Common.DataStruct;
+using Jallazo.Common.Logger;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.Package;
+using System.Collections.Generic;
+
+namespace Jallazo.WorkingFlow.Models
+{
+    /// <summary>
+    /// Adapter over a field of its own interface type; every call passes through unchanged.
+    /// </summary>
+    internal class WriteGBasketModel:IWriteGBasketModel
+    {
+        private IWriteGBasketModel cache;
+
+        public void WriteGBaskets(Dictionary<string, List<GBasketItemData>> data)
+        {
+            this.cache.WriteGBaskets(data);
+        }
+
+        /// <summary>
+        /// The overload is chosen by the dictionary's value type: basket items above, user market
+        /// data here.
+        /// </summary>
+        public void WriteGBaskets(Dictionary<string, List<UserGMarketData>> data)
+        {
+            this.cache.WriteGBaskets(data);
+        }
+
+        public void WriteGBasketOprtSeqID(GBasketData data, SKOperationType optType, int seqID)
+        {
+            this.cache.WriteGBasketOprtSeqID(data, optType, seqID);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Jallazo.Cache.Mvp;
+using Jallazo.Common;
+using Jallazo.Common.DataStruct;
+using Jallazo.Common.Logger;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.Package;
+
+namespace Jallazo.WorkingFlow.Models
+{
+    /// <summary>
+    /// Forwards investor and account-login writes to a field of its own interface type, unchanged.
+    /// </summary>
+    internal class WriteInvestorModel : IWriteInvestorModel
+    {
+        private IWriteInvestorModel cache;
+
+        public void WriteStockInvestor(AppStockInvestorData data)
+        {
+            this.cache.WriteStockInvestor(data);
+        }
+
+        public void WriteOptionInvestor(AppOptionInvestorData data)
+        {
+            this.cache.WriteOptionInvestor(data);
+        }
+
+        /// <summary>
+        /// All four login writers take the same AppAccLoginData type, so the method called, not the
+        /// data, selects stock, credit, Ctp or option.
+        /// </summary>
+        public void WriteStockAccLoginData(AppAccLoginData data)
+        {
+            this.cache.WriteStockAccLoginData(data);
+        }
+
+        public void WriteCreditAccLoginData(AppAccLoginData data)
+        {
+            this.cache.WriteCreditAccLoginData(data);
+        }
+
+        public void WriteCtpAccLoginData(AppAccLoginData data)
+        {
+            this.cache.WriteCtpAccLoginData(data);
+        }
+
+        public void WriteOptionAccLoginData(AppAccLoginData data)
+        {
+            this.cache.WriteOptionAccLoginData(data);
+        }
+    }
+}

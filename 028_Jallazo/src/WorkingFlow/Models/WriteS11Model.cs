@@ -1,0 +1,37 @@
+using Jallazo.Cache.Mvp;
+using Jallazo.Common;
+using Jallazo.Common.DataStruct;
+using Jallazo.Common.Logger;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.Package;
+
+namespace Jallazo.WorkingFlow.Models
+{
+    /// <summary>
+    /// Forwards S11 position-management writes, sequence ids and operation responses to a field of
+    /// its own interface type, unchanged.
+    /// </summary>
+    internal class WriteS11Model : IWriteS11Model
+    {
+        private IWriteS11Model cache;
+
+        public void WriteS11PosManOrder(S11PosManData data, bool isLast)
+        {
+            this.cache.WriteS11PosManOrder(data, isLast);
+        }
+
+        public void WriteS11PosManOrderOprtSeqId(S11PosManData data, SKOperationType optType, int seqId)
+        {
+            this.cache.WriteS11PosManOrderOprtSeqId(data, optType, seqId);
+        }
+
+        /// <summary>
+        /// A response is identified only by seqId and carries no order data.
+        /// </summary>
+        public void WriteS11PosManOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
+        {
+            this.cache.WriteS11PosManOrderOprtRsp(seqId, success, errMsg, optType);
+        }
+    }
+}
