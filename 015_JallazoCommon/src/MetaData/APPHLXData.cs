@@ -1,4 +1,3 @@
-using Jallazo.Common.snow;
 
 namespace Jallazo.Common.MetaData {
     public class APPHLXData {

@@ -2,7 +2,6 @@ using ITPLib.Common;
 using ITPLib.CSFutureAPI;
 using ITPLib.CSFutureAPI.Common;
 using ITPLib.CSFutureAPI.Interface;
-using Jallazo.Common.Apex;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Concurrent;

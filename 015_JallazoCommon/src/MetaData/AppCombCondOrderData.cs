@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Jallazo.Common.Converter;
 using Jallazo.Common.Utility;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using FTDC_TraderApi;
 using Newtonsoft.Json;
-using Jallazo.Common.Converter;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;

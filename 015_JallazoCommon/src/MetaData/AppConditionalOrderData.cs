@@ -1,5 +1,3 @@
-using Jallazo.Common.cmds;
-using Jallazo.Common.protobuf;
 using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
 using Jallazo.Common4;
@@ -7,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using static Jallazo.Common.Constant;
 
 namespace Jallazo.Common.MetaData
 {

@@ -3,11 +3,7 @@ using Jallazo.Common4;
 using TSTP_CreditTraderApi;
 using System.Globalization;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Render;
-using Jallazo.Common.GlobalData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.ClientHelper;
-using Jallazo.Common.GlobalData.Position;
 
 
 namespace Jallazo.Common.MetaData

@@ -1,8 +1,6 @@
 using Jallazo.Common.Utility;
 
 using TSTP_CreditTraderApi;
-using Jallazo.Common.ClientHelper;
-using Jallazo.Common.GlobalData.Position;
 
 namespace Jallazo.Common.MetaData
 {

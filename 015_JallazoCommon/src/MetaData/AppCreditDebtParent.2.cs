@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Jallazo.Common.Utility;
 using TSTP_CreditTraderApi;
-using Jallazo.Common.ClientHelper;
 
 namespace Jallazo.Common.MetaData
 {

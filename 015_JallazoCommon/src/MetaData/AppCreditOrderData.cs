@@ -1,4 +1,3 @@
-using Jallazo.Common.Interface;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;

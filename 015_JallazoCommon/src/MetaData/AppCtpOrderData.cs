@@ -4,7 +4,6 @@ namespace Jallazo.Common.MetaData {
     using FTDC_TraderApi;
     using Jallazo.Common.MetaData;
     using Jallazo.Common;
-    using Jallazo.Common.CSConfig;
     using System.Linq;
 
     /// <summary>

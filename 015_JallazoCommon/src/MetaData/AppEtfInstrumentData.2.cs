@@ -2,7 +2,7 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using System;
-using static Jallazo.Common4;
+using Jallazo.Common4;
 
 namespace Jallazo.Common.MetaData
 {

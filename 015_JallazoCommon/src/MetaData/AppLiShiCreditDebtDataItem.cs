@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using Newtonsoft.Json;
-using Jallazo.Common.Safe;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 

@@ -2,7 +2,6 @@ using System;
 using Jallazo.Common;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.CommonStandard;
 
 
 namespace Jallazo.Common.MetaData

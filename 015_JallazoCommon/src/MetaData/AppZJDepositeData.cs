@@ -3,8 +3,6 @@ using Jallazo.Common.Utility;
 using FTDC_TraderApi;
 using Jallazo.Common;
 using Jallazo.Common4;
-using SP_TraderApi;
-using MarginTrade_TraderApi;
 
 namespace Jallazo.Common.MetaData {
     /// <summary>

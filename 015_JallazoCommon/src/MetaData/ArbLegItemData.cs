@@ -3,7 +3,6 @@ using Jallazo.Common.Utility;
 using System;
 using Jallazo.Common;
 using Jallazo.Common4;
-using static Jallazo.Common.Utility.AppUtil;
 
 namespace Jallazo.Common.MetaData
 {

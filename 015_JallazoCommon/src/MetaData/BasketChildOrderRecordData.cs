@@ -1,4 +1,3 @@
-using Jallazo.Common.Interface;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using System;

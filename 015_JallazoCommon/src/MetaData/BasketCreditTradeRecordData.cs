@@ -5,7 +5,6 @@ using Jallazo.Common.Utility;
 using Jallazo.Common;
 using System.Globalization;
 using Jallazo.Common.structs;
-using Jallazo.Common.Pub;
 using Jallazo.Common4;
 
 namespace Jallazo.Common.MetaData

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Jallazo.Common.Trade.Model;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.Common.MetaData

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Jallazo.Common.Trade.Model;
 
 namespace Jallazo.Common.MetaData
 {

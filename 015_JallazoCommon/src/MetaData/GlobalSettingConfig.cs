@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 
-using Jallazo.Common.Enums;
 namespace Jallazo.Common.MetaData
 {
   /// <summary>

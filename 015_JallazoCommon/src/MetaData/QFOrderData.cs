@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Google.Protobuf.Collections;
 using Newtonsoft.Json;
-using Jallazo.Common.proto;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 

@@ -1,7 +1,6 @@
 using System;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Jallazo.Common.proto;
 
 namespace Jallazo.Common.MetaData
 {

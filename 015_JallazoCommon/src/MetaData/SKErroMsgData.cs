@@ -2,7 +2,6 @@ using System;
 using Jallazo.Common;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Common4.Utility;
 
 namespace Jallazo.Common.MetaData
 {

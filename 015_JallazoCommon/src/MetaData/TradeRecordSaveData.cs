@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Jallazo.Common.Utility;
-using static Jallazo.Common.Utility.AppUtil;
 
 using Jallazo.Common4;
 

@@ -8,7 +8,6 @@ using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Jallazo.Common.AESHelper;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 using Google.Protobuf;
