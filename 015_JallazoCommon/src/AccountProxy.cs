@@ -400,6 +400,11 @@ namespace Jallazo.Common
         Add,
         Remove,
         RemoveAll,// 该账户类型下节点全都退出时，发送全部退出消息；
+        LogoutedPart,
+        LogoutedAll,
+        AddDefault,
+        UpdateDefault,
+        Login,
     }
     public class NodeUpdatedEventArgs:System.EventArgs
     {

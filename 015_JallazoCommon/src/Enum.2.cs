@@ -1783,16 +1783,6 @@ namespace Jallazo.Common
     }
 
     /// <summary>
-    /// Socket连接通知类型
-    /// </summary>
-    public enum NodeUpdatedType
-    {
-        Add,
-        LogoutedPart,
-        LogoutedAll
-    }
-
-    /// <summary>
     /// 期权行权窗口打开方式
     /// </summary>
     public enum OptionInputOrderModel

@@ -10,7 +10,7 @@ namespace Jallazo.Common
 	/// investor, exchange and server node. Most lookups filter on the node that MtpNodeManger.Dft
 	/// currently has selected for the asset type.
 	/// </summary>
-	public class LoginAccountManager
+	public partial class LoginAccountManager
 	{
 		public string CurrentInvestorID = null;
 		public string CurrentCreditInverstorId = null;
@@ -226,101 +226,6 @@ namespace Jallazo.Common
 			return rst.ToList();
 		}
 
-		/// <summary>
-		/// A 12-character id gets the plain label. Any other length gets the "仿真" label. Futures
-		/// always get the plain label.
-		/// </summary>
-		public string GetCHNString(AppAssetType AssetType, string accountId)
-		{
-			var msg = "";
-			switch (AssetType)
-			{
-				case AppAssetType.AssetType_Stock:
-					msg = accountId.Length == 12 ? "证券" : "证券仿真";
-					break;
-				case AppAssetType.AssetType_Credit:
-					msg = accountId.Length == 12 ? "两融" : "两融仿真";
-					break;
-				case AppAssetType.AssetType_Future:
-					msg = "期货";
-					break;
-				case AppAssetType.AssetType_Option:
-					msg = accountId.Length == 12 ? "期权" : "期权仿真";
-					break;
-			}
-			return msg;
-		}
-
-		/// <summary>
-		/// Futures always return false. For the other types an id of 12 or more characters counts
-		/// as a product account.
-		/// </summary>
-		public bool IsProductAccount(AppAssetType AssetType, string accountId)
-		{
-			if (string.IsNullOrEmpty(accountId))
-				return false;
-			var rst = false;
-			switch (AssetType)
-			{
-				case AppAssetType.AssetType_Stock:
-					rst = accountId.Length >= 12;
-					break;
-				case AppAssetType.AssetType_Credit:
-					rst = accountId.Length >= 12;
-					break;
-				case AppAssetType.AssetType_Option:
-					rst = accountId.Length >= 12;
-					break;
-			}
-			return rst;
-		}
-
-		public List<string> GetInvestors(AppAssetType assetType, bool isCurNodeId = true)
-		{
-			string nd = "";
-
-			switch (assetType)
-			{
-				case AppAssetType.AssetType_Stock:
-					nd = MtpNodeManger.Dft.CurSTKNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Credit:
-					nd = MtpNodeManger.Dft.CurCRTNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Option:
-					nd = MtpNodeManger.Dft.CurOPTNode?.nodeId;
-					break;
-			}
-			HashSet<string> rst = new HashSet<string>();
-			// With LoginApexSys, only the stock user id is returned, for every asset type and node
-			// setting.
-			if (Global.LoginApexSys)
-			{
-				rst.Add(Global.LoginedStockUserId);
-				return rst.ToList();
-			}
-
-			if (isCurNodeId)
-			{
-				this.shareholders.ForEach(x =>
-				{
-					// nd stays "" for futures, so only items whose NodeID is "" match. A null
-					// current node makes nd null, which matches items without a node.
-					if (x.AssetType == assetType && x.NodeID == nd)
-						rst.Add(x.InvestorID ?? "");
-				});
-			}
-			else
-			{
-				this.shareholders.ForEach(x =>
-				{
-					if (x.AssetType == assetType)
-						rst.Add(x.InvestorID ?? "");
-				});
-			}
-
-			return rst.ToList();
-		}
 		public List<string> GetNodeIdByinvestorID(AppAssetType assetType, string investorID)
 		{
 			List<string> NodeId = new List<string>();
@@ -336,31 +241,6 @@ namespace Jallazo.Common
 				}
 			});
 			return NodeId;
-		}
-
-		public string GetStockShareholder(AppAssetType assetType, string investorID, ToraExchangeType exchangeID)
-		{
-			string nd = "";
-
-			switch (assetType)
-			{
-				case AppAssetType.AssetType_Stock:
-					nd = MtpNodeManger.Dft.CurSTKNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Credit:
-					nd = MtpNodeManger.Dft.CurCRTNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Option:
-					nd = MtpNodeManger.Dft.CurOPTNode?.nodeId;
-					break;
-			}
-			// The enum is compared through its ushort value against the char ExchangeID.
-			StockShareHolderItem rst = this.shareholders.FirstOrDefault(x => x.AssetType == assetType && x.InvestorID == investorID && x.ExchangeID == (ushort)exchangeID && x.NodeID == nd);
-			if (rst == null)
-			{
-				return "";
-			}
-			return rst.ShareholderID;
 		}
 
 		public string GetInvestorID(AppAssetType assetType, string Shareholder)
@@ -385,104 +265,6 @@ namespace Jallazo.Common
 				return "";
 			}
 			return rst.InvestorID;
-		}
-
-		public string GetFirstShareholder(AppAssetType assetType, string investorID, char exchangeID)
-		{
-			string nd = "";
-
-			switch (assetType)
-			{
-				case AppAssetType.AssetType_Stock:
-					nd = MtpNodeManger.Dft.CurSTKNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Credit:
-					nd = MtpNodeManger.Dft.CurCRTNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Option:
-					nd = MtpNodeManger.Dft.CurOPTNode?.nodeId;
-					break;
-			}
-			StockShareHolderItem rst = this.shareholders.FirstOrDefault(x => x.AssetType == assetType && x.InvestorID == investorID && x.ExchangeID == exchangeID && x.NodeID == nd);
-			if (rst == null)
-			{
-				return "";
-			}
-			return rst.ShareholderID;
-		}
-
-		public List<string> GetStockShareholderAll(AppAssetType assetType, string investorID, char exchangeID)
-		{
-			if (assetType == AppAssetType.AssetType_Stock)
-			{
-				// The current node is read inside the predicate, so it is evaluated again for
-				// every item.
-				List<StockShareHolderItem> item = this.shareholders.FindAll(x => x.AssetType == assetType && x.InvestorID == investorID && x.ExchangeID == exchangeID&&x.NodeID== MtpNodeManger.Dft.CurSTKNode?.nodeId);
-				// FindAll never returns null, so an unmatched query gives an empty list. Null
-				// comes back only for asset types other than these three.
-				if (item != null) return item.Select(x => x.ShareholderID).ToList();
-			}
-			else if (assetType == AppAssetType.AssetType_Credit)
-			{
-				List<StockShareHolderItem> item = this.shareholders.FindAll(x => x.AssetType == assetType && x.InvestorID == investorID && x.ExchangeID == exchangeID && x.NodeID == MtpNodeManger.Dft.CurCRTNode?.nodeId);
-				if (item != null) return item.Select(x => x.ShareholderID).ToList();
-			}
-			else if (assetType == AppAssetType.AssetType_Option)
-			{
-				List<StockShareHolderItem> item = this.shareholders.FindAll(x => x.AssetType == assetType && x.InvestorID == investorID && x.ExchangeID == exchangeID&&x.NodeID== MtpNodeManger.Dft.CurOPTNode?.nodeId);
-				if (item != null) return item.Select(x => x.ShareholderID).ToList();
-			}
-
-			return null;
-		}
-
-		public List<string> GetStockShareholder(AppAssetType assetType, string investorID)
-		{
-			string nodeID = string.Empty;
-			switch (assetType)
-			{
-				case AppAssetType.AssetType_Stock:
-					nodeID = MtpNodeManger.Dft.CurSTKNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Credit:
-					nodeID = MtpNodeManger.Dft.CurCRTNode?.nodeId;
-					break;
-				case AppAssetType.AssetType_Option:
-					nodeID = MtpNodeManger.Dft.CurOPTNode?.nodeId;
-					break;
-			}
-
-			HashSet<string> rst = new HashSet<string>();
-			this.shareholders.ForEach(x =>
-			{
-				if (x.AssetType == assetType && x.InvestorID == investorID && x.NodeID == nodeID)
-					rst.Add(x.ShareholderID ?? "");
-			});
-
-			return rst.ToList();
-		}
-
-		public List<StockShareHolderItem> GetCreditShareHolderItem()
-		{
-			// Uses CurCRTNodeId rather than CurCRTNode?.nodeId.
-			return this.shareholders.Where(x => x.AssetType == AppAssetType.AssetType_Credit && x.NodeID == MtpNodeManger.Dft.CurCRTNodeId).ToList();
-		}
-
-		public List<StockShareHolderItem> GetStockShareHolderItem(AppAssetType assetType)
-		{
-			switch (assetType)
-			{
-				case AppAssetType.AssetType_Stock:
-					// These branches dereference the current node without a null check, so they
-					// throw when no node is selected.
-					return this.shareholders.Where(x => x.AssetType == assetType && x.NodeID == MtpNodeManger.Dft.CurSTKNode.nodeId).ToList();
-				case AppAssetType.AssetType_Credit:
-					return this.shareholders.Where(x => x.AssetType == assetType && x.NodeID == MtpNodeManger.Dft.CurCRTNode.nodeId).ToList();
-				case AppAssetType.AssetType_Option:
-					return this.shareholders.Where(x => x.AssetType == assetType && x.NodeID == MtpNodeManger.Dft.CurOPTNode.nodeId).ToList();
-				default:
-					return this.shareholders.Where(x => x.AssetType == assetType).ToList();
-			}
 		}
 
 		public List<StockShareHolderItem> GetStockShareHolderItem(AppAssetType assetType, string nodeId)

@@ -4,26 +4,6 @@ using Jallazo.Common.MetaData;
 
 namespace Jallazo.Common {
     public partial class LoginAccountManager {
-        /// <summary>
-        /// Builds one "label - InvestorID" entry per distinct pair across all nodes and exchanges.
-        /// Types other than the four listed are skipped, and the set gives no ordering.
-        /// </summary>
-        public List<string> GetInvestors() {
-            HashSet<string> rst = new HashSet<string>();
-            shareholders.ForEach(x => {
-                string chnName = GetCHNString(x.AssetType, x.InvestorID);
-                if (x.AssetType == AppAssetType.AssetType_Stock) {
-                    rst.Add(chnName + " - " + x.InvestorID);
-                } else if (x.AssetType == AppAssetType.AssetType_Credit) {
-                    rst.Add(chnName + " - " + x.InvestorID);
-                } else if (x.AssetType == AppAssetType.AssetType_Future) {
-                    rst.Add(chnName + " - " + x.InvestorID);
-                } else if (x.AssetType == AppAssetType.AssetType_Option) {
-                    rst.Add(chnName + " - " + x.InvestorID);
-                }
-            });
-            return rst.ToList();
-        }
 
         /// <summary>
         /// An ID of exactly 12 characters gets the plain label and any other length gets the 仿真
@@ -142,21 +122,6 @@ namespace Jallazo.Common {
             return rst.ToList();
         }
 
-
-        /// <summary>
-        /// Keeps first-seen order without repeats. A null NodeID can appear once in the result.
-        /// </summary>
-        public List<string> GetNodeIdByinvestorID(AppAssetType assetType, string investorID) {
-            List<string> NodeId = new List<string>();
-            shareholders.ForEach(x => {
-                if (x.AssetType == assetType && x.InvestorID == investorID) {
-                    if (!NodeId.Contains(x.NodeID)) {
-                        NodeId.Add(x.NodeID);
-                    }
-                }
-            });
-            return NodeId;
-        }
 
 
 
@@ -354,85 +319,7 @@ namespace Jallazo.Common {
             }
         }
 
-        /// <summary>
-        /// The three node-bound types are sorted by exchange. Other types ignore nodeId and keep
-        /// list order.
-        /// </summary>
-        public List<StockShareHolderItem> GetStockShareHolderItem(AppAssetType assetType, string nodeId) {
-            switch (assetType) {
-                case AppAssetType.AssetType_Stock:
-                    return shareholders.Where(x => x.AssetType == assetType && x.NodeID == nodeId).OrderBy(x => x.ExchangeID).ToList();
-                case AppAssetType.AssetType_Credit:
-                    return shareholders.Where(x => x.AssetType == assetType && x.NodeID == nodeId).OrderBy(x => x.ExchangeID).ToList();
-                case AppAssetType.AssetType_Option:
-                    return shareholders.Where(x => x.AssetType == assetType && x.NodeID == nodeId).OrderBy(x => x.ExchangeID).ToList();
-                default:
-                    return shareholders.Where(x => x.AssetType == assetType).ToList();
-            }
-        }
 
 
-        /// <summary>
-        /// True when at least two entries of the type share a PrmKey.
-        /// </summary>
-        public bool ContinsMoreShareHolder(AppAssetType assType = AppAssetType.AssetType_Stock) {
-            // 筛选出 shareholders 中 AssetType 为 assType 的所有股东
-            var filteredHolders = shareholders.FindAll(x => x.AssetType == assType);
-
-            // 筛选出 filteredHolders 中 PrmKey 属性重复的股东
-            var duplicatedHolders = filteredHolders
-                .GroupBy(itm=>itm.PrmKey)
-                .Where(g => g.Count() > 1);
-
-            if (duplicatedHolders.Count() > 0) {
-                return true;
-            }
-
-            return false;
-        }
-        /// <summary>
-        /// Collects shareholder IDs of the type across all nodes and exchanges. Null IDs become "".
-        /// </summary>
-        public List<string> GetStockShareholder(AppAssetType assetType) {
-            HashSet<string> rst = new HashSet<string>();
-            shareholders.ForEach(x => {
-                if (x.AssetType == assetType)
-                    rst.Add(x.ShareholderID ?? "");
-                
-            });
-            return rst.ToList();
-        }
-        /// <summary>
-        /// The default InvestorID of "" only matches entries whose InvestorID is "", not null ones.
-        /// </summary>
-        public bool ContinsMoreShareHolder(AppAssetType assetType, char exchangeType,string InvestorID="") {
-            // 筛选出 shareholders 中 AssetType 为 assType 的所有股东
-            var filteredHolders = shareholders.FindAll(x => x.AssetType == assetType && x.ExchangeID == exchangeType && x.InvestorID == InvestorID);
-
-            // 筛选出 filteredHolders 中 PrmKey 属性重复的股东
-            var duplicatedHolders = filteredHolders
-                .GroupBy(itm => itm.PrmKey)
-                .Where(g => g.Count() > 1);
-
-            if (duplicatedHolders.Count() > 0) {
-                return true;
-            }
-
-            return false;
-        }
-
-        public bool ContinsMoreInvestor(AppAssetType assType = AppAssetType.AssetType_Stock) {
-            // 筛选出 shareholders 中 AssetType 为 assType 的所有股东
-            var filteredHolders = shareholders.FindAll(x => x.AssetType == assType);
-
-            // These are the distinct investor IDs. More than one means the type has several
-            // investors, and null counts as one value.
-            var duplicatedHolders = filteredHolders.Select(x => x.InvestorID).Distinct();
-            if (duplicatedHolders.Count() > 1) {
-                return true;
-            }
-
-            return false;
-        }
     }
 }

@@ -7,14 +7,4 @@ namespace Jallazo.Common.Utility.OrderMark
         eTrade//成交
 
     }
-
-    /// <summary>
-    /// Key for a big trade, built from an order number and a fill number.
-    /// </summary>
-    public struct stS05BigTradeKey
-    {
-        public int id;
-        public string sOrderID;//委托号
-        public string sSyscode;//成交号
-    }
 }
