@@ -102,7 +102,7 @@ namespace Jallazo.Common.MetaData
 			DirectionID = pField.Direction;
 			Volume = pField.VolumeTotalOriginal;
 			FillVolume = pField.VolumeTraded;
-			Price = pField.LimitPrice;
+			Price = (double)pField.LimitPrice;
 			// Only price type '2' shows the limit price; every other type shows the market-price
 			// text, even if a limit price is present.
 			if (pField.OrderPriceType == '2')
@@ -139,7 +139,7 @@ namespace Jallazo.Common.MetaData
 			SecurityID = pField.SecurityID;
 			OrderRef = pField.OrderRef;
 			UserID = pField.UserID;
-			LimitPrice = pField.LimitPrice;
+			LimitPrice = (double)pField.LimitPrice;
 			VolumeTotalOriginal = pField.VolumeTotalOriginal;
 			MinVolume = pField.MinVolume;
 			RequestID = pField.RequestID;
@@ -172,8 +172,8 @@ namespace Jallazo.Common.MetaData
 			TransfereePbuID = pField.TransfereePbuID;
 			DepartmentID = pField.DepartmentID;
 			IsCacheOrder = pField.IsCacheOrder;
-			Turnover = pField.Turnover;
-			RtnFloatInfo = pField.RtnFloatInfo;
+			Turnover = (double)pField.Turnover;
+			RtnFloatInfo = (double)pField.RtnFloatInfo;
 			RtnIntInfo = pField.RtnIntInfo;
 		}
 		/// <summary>

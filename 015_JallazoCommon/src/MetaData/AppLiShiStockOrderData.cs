@@ -109,7 +109,7 @@ namespace Jallazo.Common.MetaData
             investorId = orderData.InvestorID;
             orderSerialId = orderData.OrderSysID;
             orderStatusName = orderData.OrderStatusStr;
-            price = orderData.LimitPrice;
+            price = (double)orderData.LimitPrice;
             // Any price type other than limit shows the fixed market-price text. A limit price is
             // shown with three decimals, for example 12.5 becomes "12.500".
             if (orderData.OrderPriceType != (char)TTORATstpOrderPriceTypeType.TORA_TSTP_OPT_LimitPrice)
@@ -124,7 +124,7 @@ namespace Jallazo.Common.MetaData
             securityName = orderData.SecurityName;
             shareholderId = orderData.ShareholderID;
             tradingDay = orderData.TradingDay;
-            turnover = orderData.Turnover;
+            turnover = (double)orderData.Turnover;
             volumeTotal = orderData.VolumeTotalOriginal;
             volumeTraded = orderData.VolumeTraded;
             entrustTypeName = orderData.DirectionStr;

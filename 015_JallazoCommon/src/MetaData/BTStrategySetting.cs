@@ -958,8 +958,8 @@ namespace Jallazo.Common.MetaData
                 dPriceUpperLimitTx = dPriceUpperLimit.ToString(),
             };
 
-            if (this.TradeMethod == Jallazo.Common.structs.TradeMethodType.TWAP ||
-                this.TradeMethod == Jallazo.Common.structs.TradeMethodType.VWAP)
+            if (this.TradeMethod == Jallazo.Common.TradeMethodType.TWAP ||
+                this.TradeMethod == Jallazo.Common.TradeMethodType.VWAP)
             {
                 // Only TWAP and VWAP set iVolumeMinStr; 0 means no limit.
                 item.MinVolCheck = item.iVolumeMinStr = (this.VolumeCheckMin == 0) ? "不做限制" : this.VolumeCheckMin.ToString();

@@ -70,7 +70,7 @@ namespace Jallazo.Common.MetaData
                     }
                     if (LatestOrderStatus.OrderPriceType == '2')
                     {
-                        return GetDoubleStr(LatestOrderStatus.LimitPrice, 3);
+                        return GetDoubleStr((double)LatestOrderStatus.LimitPrice, 3);
                     }
                     return LatestOrderStatus.OrderPriceStr;
                 }
@@ -1183,7 +1183,7 @@ namespace Jallazo.Common.MetaData
             SecurityID = toraData.SecurityID;
             SecurityName = toraData.SecurityName;
             ExchangeID = toraData.ExchangeIDStr;
-            exePrice = toraData.LimitPrice;
+            exePrice = (double)toraData.LimitPrice;
             // weightVolume is still 0 here, so IInfo, when positive, takes precedence over
             // VolumeTotalOriginal. CreateOrder stores the requested volume in IInfo.
             if (weightVolume == 0 && toraData.IInfo > 0)
@@ -1535,7 +1535,7 @@ namespace Jallazo.Common.MetaData
             // adds 0.02, so 12.50 becomes 12.52. A negative PriceTick lowers the price.
             if (InstruData != null && PriceTick != 0)
             {
-                addPrice = InstruData.PriceTick * PriceTick;
+                addPrice = (double)InstruData.PriceTick * PriceTick;
                 exePrice += addPrice;
             }
         }

@@ -139,6 +139,37 @@ namespace Jallazo.Common4
 
         [FieldDescription("北京股票")]
         TORA_TSTP_PID_BJStock = 106,
+
+        // 以下按证券品种区分，供 AppInstrumentData 判断股票、基金、债券、回购
+        [FieldDescription("A股")]
+        TSTP_PID_A = 'A',
+
+        [FieldDescription("深圳债券")]
+        TSTP_PID_B = 'B',
+
+        [FieldDescription("深圳基金")]
+        TSTP_PID_C = 'C',
+
+        [FieldDescription("存托凭证")]
+        TSTP_PID_CDR = 'D',
+
+        [FieldDescription("上海基金")]
+        TSTP_PID_Fund = 'F',
+
+        [FieldDescription("创业板")]
+        TSTP_PID_G = 'G',
+
+        [FieldDescription("股票")]
+        TSTP_PID_Stock = 'S',
+
+        [FieldDescription("上海债券")]
+        TSTP_PID_Bond = 'b',
+
+        [FieldDescription("质押式回购")]
+        TSTP_PID_RepoBond = 'r',
+
+        [FieldDescription("国债回购")]
+        TSTP_PID_GRepoBond = 'g',
     }
     public enum TTORATstpProfInvestorTypeType
     {
