@@ -1,10 +1,7 @@
-using Jallazo.Common.ApiProxy.UM;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Security;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.Common4.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using Jallazo.Common.CTPEnumDef;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using System;

@@ -137,7 +137,7 @@ namespace Jallazo.Common.Mvp
         /// <summary>
         /// 通知节点发生变化时
         /// </summary>
-        public void ChangeNode(AppAssetType pAccountType)
+        public void ChangeNode(AppAssetType pAccountType, string pSender = "")
         {
             // A fresh args object is built for every call, so handlers never share one.
             AccountNodeChangedEventArgs e = new AccountNodeChangedEventArgs();

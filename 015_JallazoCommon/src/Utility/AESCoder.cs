@@ -150,7 +150,7 @@ namespace Jallazo.Common.Utility
         /// <returns></returns>
         public static string RSAToXmlString(string keyPath = "nativ\\rsa_PublicKey.pub")
         {
-            string jsKey = Jallazo.Common4.JsonHelper.GetRSAKey(keyPath);
+            string jsKey = JsonHelper.GetRSAKey(keyPath);
             // 利用BouncyCastle组件库
             Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters publicKeyParam = (Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters)Org.BouncyCastle.Security.PublicKeyFactory
                     .CreateKey(Convert.FromBase64String(jsKey));
@@ -249,7 +249,7 @@ namespace Jallazo.Common.Utility
         /// <returns></returns>
         public static string JSEncryptForSmartIPOOrder(string body)
         {
-            string jsKey = Jallazo.Common4.JsonHelper.GetRSAKey("nativ\\rsa_PublicKey.pub");
+            string jsKey = JsonHelper.GetRSAKey("nativ\\rsa_PublicKey.pub");
             RSACryptoService js = new RSACryptoService(null, jsKey);
             return js.Encrypt(body);
         }

@@ -13,7 +13,7 @@ namespace Jallazo.Common.Utility
         /// Returns the member's FieldDescriptionAttribute text, or the member name when it has
         /// none. Only the first such attribute is used.
         /// </summary>
-        public static string GetEnumFieldDescription(Enum value)
+        public static string GetEnumFieldDescription(this Enum value)
         {
             if (value == null)
             {
@@ -34,13 +34,13 @@ namespace Jallazo.Common.Utility
             
             if (atts != null && atts.Length > 0)
             {
-                retVal = atts[0].Description;
+                retVal = atts[0].FieldDescription;
             }
             
             return retVal;
         }
 
-        public static string GetEnumFieldChineseDescription(Enum value)
+        public static string GetEnumFieldChineseDescription(this Enum value)
         {
             if (value == null)
             {
@@ -65,7 +65,7 @@ namespace Jallazo.Common.Utility
             return retVal;
         }
 
-        public static string GetEnumFieldHTMLDescription(Enum value)
+        public static string GetEnumFieldHTMLDescription(this Enum value)
         {
             if (value == null)
             {
@@ -107,7 +107,7 @@ namespace Jallazo.Common.Utility
 
                 var descriptionAttribute = attributes[0] as FieldDescriptionAttribute;
 
-                if (descriptionAttribute != null && descriptionAttribute.Description == description)
+                if (descriptionAttribute != null && descriptionAttribute.FieldDescription == description)
                 {
                     return (T)fi.GetValue(null);
                 }

@@ -2,6 +2,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.XWPF.UserModel;
+using ICell = NPOI.SS.UserModel.ICell;
 using Jallazo.Common.MetaData;
 using System;
 using System.Collections.Generic;

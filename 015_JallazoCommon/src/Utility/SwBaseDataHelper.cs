@@ -1,4 +1,3 @@
-using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ICSharpCode.SharpZipLib.Zip;
 
 namespace Jallazo.Common.Utility
 {

@@ -306,7 +306,7 @@ namespace Jallazo.Common.Utility.Network
         {
             // The ".SH" or ".SZ" check ignores case and matches anywhere in the code. Every other
             // code is treated as futures.
-            return (instrumentID.ToUpper().Contains(".SH") || instrumentID.ToUpper().Contains(".SZ")) ? eMarketType.CommonStock : eMarketType.Futures;
+            return (instrumentID.ToUpper().Contains(".SH") || instrumentID.ToUpper().Contains(".SZ")) ? eMarketType.STOCK : eMarketType.CTP;
         }
 
         public static string GetDllPath()

@@ -6,6 +6,11 @@ using System.Linq;
 
 namespace Jallazo.Common.Utility.OrderMark
 {
+    // 触发器回调: 成交标记, 委托标记的添加与移除
+    public delegate void triggerfun_TradeMark(eSysType sys, string syscode, string times, string directions, string prices, string volumes, int size);
+    public delegate void triggerfun_AddOrderMark(OrderMarkItem item);
+    public delegate void triggerfun_RemoveOrderMark(OrderMarkItem item);
+
     /* 触发器
      */
     class OrderMarkTrigger
