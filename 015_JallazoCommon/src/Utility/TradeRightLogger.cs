@@ -1,5 +1,4 @@
 using System.IO;
-using ColoCommunicationMonitor.Service;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Linq;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using System.Text;
-using ColoCommunicationMonitor.Helper;
 
 namespace Jallazo.Common.Utility
 {

@@ -1,5 +1,4 @@
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Utility.Const;
 using System;
 using System.Collections.Generic;
 using System.IO;

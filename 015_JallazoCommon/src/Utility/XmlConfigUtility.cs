@@ -1,4 +1,3 @@
-using Jallazo.Common.Utility.Const;
 using System.Xml;
 using System.Xml.XPath;
 
