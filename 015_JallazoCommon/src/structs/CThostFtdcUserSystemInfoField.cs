@@ -45,6 +45,6 @@ namespace Jallazo.Common.structs
 		///应用cid
 
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 33)]
-		public TThostFtdcClientIDTypeType ClientAppID;
+		public string ClientAppID;
 	}
 }
