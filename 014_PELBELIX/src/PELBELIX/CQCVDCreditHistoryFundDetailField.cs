@@ -1,6 +1,4 @@
 namespace PELBELIX {
-using ThostFtdcUserApiDataType;
-using ThostFtdcUserApiStruct;
 
 
 using System;

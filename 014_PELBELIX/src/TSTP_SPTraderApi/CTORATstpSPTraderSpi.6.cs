@@ -9,10 +9,6 @@ public partial class CTORATstpSPTraderSpi : global::System.IDisposable {
   public delegate void SwigDelegateCTORATstpSPTraderSpi_3(nint pConnectionInfoField, nint pRspInfoField, int nRequestID);
   public delegate void SwigDelegateCTORATstpSPTraderSpi_4(nint pRspUserLoginField, nint pRspInfo, int nRequestID);
   public delegate void SwigDelegateCTORATstpSPTraderSpi_5(nint pUserLogoutField, nint pRspInfo, int nRequestID);
-  public delegate void SwigDelegateCTORATstpSPTraderSpi_6(nint pUserPasswordUpdateField, nint pRspInfo, int nRequestID);
-  public delegate void SwigDelegateCTORATstpSPTraderSpi_7(nint pRspInputDeviceSerialField, nint pRspInfo, int nRequestID);
-  public delegate void SwigDelegateCTORATstpSPTraderSpi_8(nint pInputOrder, nint pRspInfo, int nRequestID);
-  public delegate void SwigDelegateCTORATstpSPTraderSpi_9(nint pOrder);
   public delegate void SwigDelegateCTORATstpSPTraderSpi_10(nint pInputOrder, nint pRspInfo, int nRequestID);
   public delegate void SwigDelegateCTORATstpSPTraderSpi_11(nint pInputOrderActionField, nint pRspInfo, int nRequestID);
   public delegate void SwigDelegateCTORATstpSPTraderSpi_12(nint pInputOrderAction, nint pRspInfo, int nRequestID);
