@@ -55,7 +55,7 @@ namespace Jallazo.Common.MetaData
     }
 
     /// <summary>
-    /// 基础数据包: 每个 csv 一张表 (首行为表头); 各行按逗号分列, 列序同下面各类的字段顺序
+    /// 基础数据包: 每个 csv 一张表 (首行为表头); 各行按逗号分列, 列序见各类的说明 (与 MarketDll.BaseData 的字段顺序一致)
     /// </summary>
     public class BaseData
     {
@@ -97,32 +97,32 @@ namespace Jallazo.Common.MetaData
         }
     }
 
-    /// <summary>t_product.csv: exchangeId,productId,priceTick,segment,priceDecimal</summary>
+    /// <summary>t_product.csv: exchangeId,productId,productName,productType,productTypeName,priceTick,priceDecimal,volumeMultiple,segment</summary>
     public class BaseData_product
     {
         public string exchangeId;
         public string productId;
         public string priceTick;
-        public string segment;
         public string priceDecimal;
+        public string segment;
 
         public BaseData_product(string line)
         {
             string[] c = line.Split(',');
             exchangeId = BaseData.Col(c, 0);
             productId = BaseData.Col(c, 1);
-            priceTick = BaseData.Col(c, 2);
-            segment = BaseData.Col(c, 3);
-            priceDecimal = BaseData.Col(c, 4);
+            priceTick = BaseData.Col(c, 5);
+            priceDecimal = BaseData.Col(c, 6);
+            segment = BaseData.Col(c, 8);
         }
     }
 
-    /// <summary>t_instrument.csv: exchangeId,productId,sysCode,instrumentId,instrumentName,instrumentAbbr</summary>
+    /// <summary>t_instrument.csv: sysCode,exchangeId,productId,instrumentId,instrumentName,instrumentAbbr</summary>
     public class BaseData_instrument
     {
+        public string sysCode;
         public string exchangeId;
         public string productId;
-        public string sysCode;
         public string instrumentId;
         public string instrumentName;
         public string instrumentAbbr;
@@ -130,9 +130,9 @@ namespace Jallazo.Common.MetaData
         public BaseData_instrument(string line)
         {
             string[] c = line.Split(',');
-            exchangeId = BaseData.Col(c, 0);
-            productId = BaseData.Col(c, 1);
-            sysCode = BaseData.Col(c, 2);
+            sysCode = BaseData.Col(c, 0);
+            exchangeId = BaseData.Col(c, 1);
+            productId = BaseData.Col(c, 2);
             instrumentId = BaseData.Col(c, 3);
             instrumentName = BaseData.Col(c, 4);
             instrumentAbbr = BaseData.Col(c, 5);
