@@ -515,7 +515,7 @@ namespace FTDC_MdApi
         public static void CThostFtdcMdApi_RegisterFront(HandleRef a0, string a1) => N.Call(a0, "CThostFtdcMdApi_RegisterFront", a1);
         public static void CThostFtdcMdApi_RegisterNameServer(HandleRef a0, string a1) => N.Call(a0, "CThostFtdcMdApi_RegisterNameServer", a1);
         public static void CThostFtdcMdApi_RegisterSpi(HandleRef a0, HandleRef a1) => N.Call(a0, "CThostFtdcMdApi_RegisterSpi", a1);
-        public static void CThostFtdcMdApi_Release(HandleRef a0) => N.Call(a0, "CThostFtdcMdApi_Release");
+        public static void CThostFtdcMdApi_Release(HandleRef a0) { N.Call(a0, "CThostFtdcMdApi_Release"); N.Delete(a0); }
         public static int CThostFtdcMdApi_ReqQryMulticastInstrument(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CThostFtdcMdApi_ReqQryMulticastInstrument", a1, a2);
         public static int CThostFtdcMdApi_ReqUserLogin(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CThostFtdcMdApi_ReqUserLogin", a1, a2);
         public static int CThostFtdcMdApi_ReqUserLogout(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CThostFtdcMdApi_ReqUserLogout", a1, a2);

@@ -5974,7 +5974,7 @@ namespace FTDC_TraderApi
         public static void CThostFtdcTraderApi_RegisterSpi(HandleRef a0, HandleRef a1) => N.Call(a0, "CThostFtdcTraderApi_RegisterSpi", a1);
         public static int CThostFtdcTraderApi_RegisterUserSystemInfo(HandleRef a0, HandleRef a1) => N.Call<int>(a0, "CThostFtdcTraderApi_RegisterUserSystemInfo", a1);
         public static int CThostFtdcTraderApi_RegisterWechatUserSystemInfo(HandleRef a0, HandleRef a1) => N.Call<int>(a0, "CThostFtdcTraderApi_RegisterWechatUserSystemInfo", a1);
-        public static void CThostFtdcTraderApi_Release(HandleRef a0) => N.Call(a0, "CThostFtdcTraderApi_Release");
+        public static void CThostFtdcTraderApi_Release(HandleRef a0) { N.Call(a0, "CThostFtdcTraderApi_Release"); N.Delete(a0); }
         public static int CThostFtdcTraderApi_ReqAuthenticate(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CThostFtdcTraderApi_ReqAuthenticate", a1, a2);
         public static int CThostFtdcTraderApi_ReqBatchOrderAction(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CThostFtdcTraderApi_ReqBatchOrderAction", a1, a2);
         public static int CThostFtdcTraderApi_ReqCancelOffsetSetting(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CThostFtdcTraderApi_ReqCancelOffsetSetting", a1, a2);

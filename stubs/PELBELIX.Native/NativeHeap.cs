@@ -12,7 +12,7 @@ namespace PELBELIX.Native
     /// One native object: a struct's fields, a vector's or array's elements, a callback object's
     /// director delegates, or an API object's calls.
     /// </summary>
-    internal sealed class NativeObject
+    public sealed class NativeObject
     {
         public readonly IntPtr Handle;
         public readonly string Type;
@@ -32,7 +32,7 @@ namespace PELBELIX.Native
     /// Handle table of the stand-in: new_X creates, delete_X frees, field set/get store and return per
     /// object, vectors and pointers hold their elements, API objects keep what they are given.
     /// </summary>
-    internal static class NativeHeap
+    public static partial class NativeHeap
     {
         private static readonly object sync = new object();
         private static readonly Dictionary<IntPtr, NativeObject> table = new Dictionary<IntPtr, NativeObject>();
@@ -43,11 +43,17 @@ namespace PELBELIX.Native
         public static readonly NativeObject Global = new NativeObject(IntPtr.Zero, "global");
 
         /// <summary>Values of the libraries' constants, by name; a constant not listed reads as its type's default.</summary>
-        public static readonly Dictionary<string, object> Constants = new Dictionary<string, object>
+        public static readonly Dictionary<string, object> Constants = WithNullValues(KnownConstants());
+
+        private static Dictionary<string, object> WithNullValues(Dictionary<string, object> d)
         {
-            { "INT_NULL_VAL", int.MaxValue }, { "FLOAT_NULL_VAL", double.MaxValue }, { "CHAR_NULL_VAL", '\0' },
-            { "WORD_NULL_VAL", short.MaxValue }, { "LONG_NULL_VAL", long.MaxValue },
-        };
+            d["INT_NULL_VAL"] = int.MaxValue;
+            d["FLOAT_NULL_VAL"] = double.MaxValue;
+            d["CHAR_NULL_VAL"] = '\0';
+            d["WORD_NULL_VAL"] = short.MaxValue;
+            d["LONG_NULL_VAL"] = long.MaxValue;
+            return d;
+        }
 
         /// <summary>How a job answers an entry point: given the object and the arguments, it returns the result.</summary>
         public static readonly Dictionary<string, Func<NativeObject, object[], object>> Answers = new Dictionary<string, Func<NativeObject, object[], object>>();
@@ -138,6 +144,13 @@ namespace PELBELIX.Native
         {
             var o = Of(self);
             if (o != null) lock (o) o.Fields[Key(member)] = value;
+        }
+
+        /// <summary>Writes a field of a struct by its name, as native code fills the struct it answers with.</summary>
+        public static void SetField(IntPtr p, string field, object value)
+        {
+            var o = Of(p);
+            if (o != null) lock (o) o.Fields[o.Type + "_" + field] = value;
         }
 
         /// <summary>A struct or array held inside another struct: made on first use, freed with its owner.</summary>

@@ -19,7 +19,7 @@ namespace PELBELIX
         public static string CPelbeLix_GetApiVersion() => N.Call<string>(default(HandleRef), "CPelbeLix_GetApiVersion");
         public static void CPelbeLix_RegisterFront(HandleRef a0, string a1, int a2) => N.Call(a0, "CPelbeLix_RegisterFront", a1, a2);
         public static void CPelbeLix_RegisterSpi(HandleRef a0, HandleRef a1) => N.Call(a0, "CPelbeLix_RegisterSpi", a1);
-        public static void CPelbeLix_Release(HandleRef a0) => N.Call(a0, "CPelbeLix_Release");
+        public static void CPelbeLix_Release(HandleRef a0) { N.Call(a0, "CPelbeLix_Release"); N.Delete(a0); }
         public static int CPelbeLix_ReqDeleteRemarkEvent(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CPelbeLix_ReqDeleteRemarkEvent", a1, a2);
         public static int CPelbeLix_ReqInputRemarkEvent(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CPelbeLix_ReqInputRemarkEvent", a1, a2);
         public static int CPelbeLix_ReqInquiryBankAccountFund(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CPelbeLix_ReqInquiryBankAccountFund", a1, a2);
@@ -18745,17 +18745,17 @@ namespace PELBELIX
         public static IntPtr new_CQCVDVerifyUserPasswordField() => N.New("CQCVDVerifyUserPasswordField");
         public static IntPtr new_CQCVDXTSTickField() => N.New("CQCVDXTSTickField");
         public static IntPtr new_CQCValueAddProSpi() => N.New("CQCValueAddProSpi");
-        public static bool qcvd_is_null__SWIG_0(int a0) => a0 == N.Const<int>("QCVD_INT_NULL_VAL");
-        public static bool qcvd_is_null__SWIG_1(double a0) => a0 == N.Const<double>("QCVD_FLOAT_NULL_VAL");
-        public static bool qcvd_is_null__SWIG_2(char a0) => a0 == N.Const<char>("QCVD_CHAR_NULL_VAL");
-        public static bool qcvd_is_null__SWIG_3(short a0) => a0 == N.Const<short>("QCVD_WORD_NULL_VAL");
-        public static bool qcvd_is_null__SWIG_4(long a0) => a0 == N.Const<long>("QCVD_LONG_NULL_VAL");
+        public static bool qcvd_is_null__SWIG_0(int a0) => a0 == N.Const<int>("INT_NULL_VAL");
+        public static bool qcvd_is_null__SWIG_1(double a0) => a0 == N.Const<double>("FLOAT_NULL_VAL");
+        public static bool qcvd_is_null__SWIG_2(char a0) => a0 == N.Const<char>("CHAR_NULL_VAL");
+        public static bool qcvd_is_null__SWIG_3(short a0) => a0 == N.Const<short>("WORD_NULL_VAL");
+        public static bool qcvd_is_null__SWIG_4(long a0) => a0 == N.Const<long>("LONG_NULL_VAL");
         public static bool qcvd_is_null__SWIG_5(string a0) => string.IsNullOrEmpty(a0);
-        public static void qcvd_set_null__SWIG_0(HandleRef a0) => N.SetItem(a0, 0, N.Const<int>("QCVD_INT_NULL_VAL"));
-        public static void qcvd_set_null__SWIG_1(HandleRef a0) => N.SetItem(a0, 0, N.Const<double>("QCVD_FLOAT_NULL_VAL"));
-        public static void qcvd_set_null__SWIG_2(HandleRef a0) => N.SetItem(a0, 0, N.Const<char>("QCVD_CHAR_NULL_VAL"));
-        public static void qcvd_set_null__SWIG_3(HandleRef a0) => N.SetItem(a0, 0, N.Const<short>("QCVD_WORD_NULL_VAL"));
-        public static void qcvd_set_null__SWIG_4(HandleRef a0) => N.SetItem(a0, 0, N.Const<long>("QCVD_LONG_NULL_VAL"));
+        public static void qcvd_set_null__SWIG_0(HandleRef a0) => N.SetItem(a0, 0, N.Const<int>("INT_NULL_VAL"));
+        public static void qcvd_set_null__SWIG_1(HandleRef a0) => N.SetItem(a0, 0, N.Const<double>("FLOAT_NULL_VAL"));
+        public static void qcvd_set_null__SWIG_2(HandleRef a0) => N.SetItem(a0, 0, N.Const<char>("CHAR_NULL_VAL"));
+        public static void qcvd_set_null__SWIG_3(HandleRef a0) => N.SetItem(a0, 0, N.Const<short>("WORD_NULL_VAL"));
+        public static void qcvd_set_null__SWIG_4(HandleRef a0) => N.SetItem(a0, 0, N.Const<long>("LONG_NULL_VAL"));
         public static void qcvd_set_null__SWIG_5(string a0) { }
     }
 }

@@ -2948,7 +2948,7 @@ namespace TSTP_CreditTraderApi
         public static void CTORATstpTraderApi_RegisterFront(HandleRef a0, string a1) => N.Call(a0, "CTORATstpTraderApi_RegisterFront", a1);
         public static void CTORATstpTraderApi_RegisterNameServer(HandleRef a0, string a1) => N.Call(a0, "CTORATstpTraderApi_RegisterNameServer", a1);
         public static void CTORATstpTraderApi_RegisterSpi(HandleRef a0, HandleRef a1) => N.Call(a0, "CTORATstpTraderApi_RegisterSpi", a1);
-        public static void CTORATstpTraderApi_Release(HandleRef a0) => N.Call(a0, "CTORATstpTraderApi_Release");
+        public static void CTORATstpTraderApi_Release(HandleRef a0) { N.Call(a0, "CTORATstpTraderApi_Release"); N.Delete(a0); }
         public static int CTORATstpTraderApi_ReqCancelCreditTransfer(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpTraderApi_ReqCancelCreditTransfer", a1, a2);
         public static int CTORATstpTraderApi_ReqCancelDebtExtend(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpTraderApi_ReqCancelDebtExtend", a1, a2);
         public static int CTORATstpTraderApi_ReqChangePlanType(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpTraderApi_ReqChangePlanType", a1, a2);

@@ -3582,7 +3582,7 @@ namespace TSTP_SPTraderApi
         public static void CTORATstpSPTraderApi_RegisterFront(HandleRef a0, string a1) => N.Call(a0, "CTORATstpSPTraderApi_RegisterFront", a1);
         public static void CTORATstpSPTraderApi_RegisterNameServer(HandleRef a0, string a1) => N.Call(a0, "CTORATstpSPTraderApi_RegisterNameServer", a1);
         public static void CTORATstpSPTraderApi_RegisterSpi(HandleRef a0, HandleRef a1) => N.Call(a0, "CTORATstpSPTraderApi_RegisterSpi", a1);
-        public static void CTORATstpSPTraderApi_Release(HandleRef a0) => N.Call(a0, "CTORATstpSPTraderApi_Release");
+        public static void CTORATstpSPTraderApi_Release(HandleRef a0) { N.Call(a0, "CTORATstpSPTraderApi_Release"); N.Delete(a0); }
         public static int CTORATstpSPTraderApi_ReqCombExerciseAction(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpSPTraderApi_ReqCombExerciseAction", a1, a2);
         public static int CTORATstpSPTraderApi_ReqCombExerciseInsert(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpSPTraderApi_ReqCombExerciseInsert", a1, a2);
         public static int CTORATstpSPTraderApi_ReqCombOrderAction(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpSPTraderApi_ReqCombOrderAction", a1, a2);

@@ -2810,7 +2810,7 @@ namespace TSTP_TraderAPI
         public static void CTORATstpTraderApi_RegisterFront(HandleRef a0, string a1) => N.Call(a0, "CTORATstpTraderApi_RegisterFront", a1);
         public static void CTORATstpTraderApi_RegisterNameServer(HandleRef a0, string a1) => N.Call(a0, "CTORATstpTraderApi_RegisterNameServer", a1);
         public static void CTORATstpTraderApi_RegisterSpi(HandleRef a0, HandleRef a1) => N.Call(a0, "CTORATstpTraderApi_RegisterSpi", a1);
-        public static void CTORATstpTraderApi_Release(HandleRef a0) => N.Call(a0, "CTORATstpTraderApi_Release");
+        public static void CTORATstpTraderApi_Release(HandleRef a0) { N.Call(a0, "CTORATstpTraderApi_Release"); N.Delete(a0); }
         public static int CTORATstpTraderApi_ReqCondOrderAction(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpTraderApi_ReqCondOrderAction", a1, a2);
         public static int CTORATstpTraderApi_ReqCondOrderInsert(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpTraderApi_ReqCondOrderInsert", a1, a2);
         public static int CTORATstpTraderApi_ReqGetConnectionInfo(HandleRef a0, int a1) => N.Call<int>(a0, "CTORATstpTraderApi_ReqGetConnectionInfo", a1);

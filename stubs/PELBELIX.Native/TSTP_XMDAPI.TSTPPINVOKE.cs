@@ -505,7 +505,7 @@ namespace TSTP_XMDAPI
         public static void CTORATstpXMdApi_RegisterMulticast(HandleRef a0, string a1, string a2, string a3) => N.Call(a0, "CTORATstpXMdApi_RegisterMulticast", a1, a2, a3);
         public static void CTORATstpXMdApi_RegisterNameServer(HandleRef a0, string a1) => N.Call(a0, "CTORATstpXMdApi_RegisterNameServer", a1);
         public static void CTORATstpXMdApi_RegisterSpi(HandleRef a0, HandleRef a1) => N.Call(a0, "CTORATstpXMdApi_RegisterSpi", a1);
-        public static void CTORATstpXMdApi_Release(HandleRef a0) => N.Call(a0, "CTORATstpXMdApi_Release");
+        public static void CTORATstpXMdApi_Release(HandleRef a0) { N.Call(a0, "CTORATstpXMdApi_Release"); N.Delete(a0); }
         public static int CTORATstpXMdApi_ReqGetConnectionInfo(HandleRef a0, int a1) => N.Call<int>(a0, "CTORATstpXMdApi_ReqGetConnectionInfo", a1);
         public static int CTORATstpXMdApi_ReqInquiryMarketDataMirror(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpXMdApi_ReqInquiryMarketDataMirror", a1, a2);
         public static int CTORATstpXMdApi_ReqInquiryPHMarketDataMirror(HandleRef a0, HandleRef a1, int a2) => N.Call<int>(a0, "CTORATstpXMdApi_ReqInquiryPHMarketDataMirror", a1, a2);
