@@ -1,10 +1,7 @@
-using Jallazo.Common.ApiProxy.UM;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Security;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.Common4.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -400,6 +397,11 @@ namespace Jallazo.Common
         Add,
         Remove,
         RemoveAll,// 该账户类型下节点全都退出时，发送全部退出消息；
+        LogoutedPart,
+        LogoutedAll,
+        AddDefault,
+        UpdateDefault,
+        Login,
     }
     public class NodeUpdatedEventArgs:System.EventArgs
     {
