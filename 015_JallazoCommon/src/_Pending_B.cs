@@ -4,7 +4,10 @@
 // IPOAppointment_UpcomingSecurityData, SmartIPOPara, SwBaseDataCfg, BaseData and its tables
 // (BaseData_tradingday, BaseData_product, BaseData_instrument, BaseData_etf_options,
 // BaseData_futures_options, BaseData_instrument_securities_extend, BaseDatat_instrument_extend,
-// BaseData_instrument_futures_main, BaseData_spread_instrument). Only the members Common calls.
+// BaseData_instrument_futures_main, BaseData_spread_instrument); and in Jallazo.Common.structs:
+// CThostFtdcInputOrderActionField, CThostFtdcQryTransferSerialField, CThostFtdcReqQueryAccountField,
+// CThostFtdcQryAccountregisterField (fields as the FTDC_TraderApi proxies), CTORATstpQryHistoryOrderField,
+// CTORATstpQryHistoryTradeField. Only the members Common calls.
 using System.Collections.Generic;
 
 namespace Jallazo.Common.MetaData
@@ -191,5 +194,111 @@ namespace Jallazo.Common.MetaData
         public BaseData_spread_instrument(string line)
         {
         }
+    }
+}
+
+namespace Jallazo.Common.structs
+{
+    /// <summary>同 FTDC_TraderApi.CThostFtdcInputOrderActionField 的字段</summary>
+    public struct CThostFtdcInputOrderActionField
+    {
+        public string BrokerID;
+        public string InvestorID;
+        public int OrderActionRef;
+        public string OrderRef;
+        public int RequestID;
+        public int FrontID;
+        public int SessionID;
+        public string ExchangeID;
+        public string OrderSysID;
+        public char ActionFlag;
+        public double LimitPrice;
+        public int VolumeChange;
+        public string UserID;
+        public string InstrumentID;
+        public string InvestUnitID;
+        public string IPAddress;
+        public string MacAddress;
+    }
+
+    /// <summary>同 FTDC_TraderApi.CThostFtdcQryTransferSerialField 的字段</summary>
+    public struct CThostFtdcQryTransferSerialField
+    {
+        public string BrokerID;
+        public string AccountID;
+        public string BankID;
+        public string CurrencyID;
+    }
+
+    /// <summary>同 FTDC_TraderApi.CThostFtdcReqQueryAccountField 的字段</summary>
+    public struct CThostFtdcReqQueryAccountField
+    {
+        public string TradeCode;
+        public string BankID;
+        public string BankBranchID;
+        public string BrokerID;
+        public string BrokerBranchID;
+        public string TradeDate;
+        public string TradeTime;
+        public string BankSerial;
+        public string TradingDay;
+        public int PlateSerial;
+        public char LastFragment;
+        public int SessionID;
+        public string CustomerName;
+        public char IdCardType;
+        public string IdentifiedCardNo;
+        public char CustType;
+        public string BankAccount;
+        public string BankPassWord;
+        public string AccountID;
+        public string Password;
+        public int FutureSerial;
+        public int InstallID;
+        public string UserID;
+        public char VerifyCertNoFlag;
+        public string CurrencyID;
+        public string Digest;
+        public char BankAccType;
+        public string DeviceID;
+        public char BankSecuAccType;
+        public string BrokerIDByBank;
+        public string BankSecuAcc;
+        public char BankPwdFlag;
+        public char SecuPwdFlag;
+        public string OperNo;
+        public int RequestID;
+        public int TID;
+        public string LongCustomerName;
+    }
+
+    /// <summary>同 FTDC_TraderApi.CThostFtdcQryAccountregisterField 的字段</summary>
+    public struct CThostFtdcQryAccountregisterField
+    {
+        public string BrokerID;
+        public string AccountID;
+        public string BankID;
+        public string BankBranchID;
+        public string CurrencyID;
+    }
+
+    /// <summary>历史委托查询</summary>
+    public struct CTORATstpQryHistoryOrderField
+    {
+        public string InvestorID;
+        public string BegDate;
+        public string EndDate;
+        public int PageCount;
+        public int PageLocate;
+    }
+
+    /// <summary>历史成交查询</summary>
+    public struct CTORATstpQryHistoryTradeField
+    {
+        public string InvestorID;
+        public string BegDate;
+        public string EndDate;
+        public int PageCount;
+        public int PageLocate;
     }
 }
