@@ -1098,7 +1098,32 @@ namespace Jallazo.Common
         /// 翘板融资买入
         /// </summary>
         [FieldDescription("翘板融资买入")]
-        LimitDownCreditBuy = 2505
+        LimitDownCreditBuy = 2505,
+
+        //委托状态条件单类型
+        /// <summary>
+        /// 成交条件
+        /// </summary>
+        [FieldDescription("成交条件")]
+        CondTransaction = 2601,
+
+        /// <summary>
+        /// 撤单条件
+        /// </summary>
+        [FieldDescription("撤单条件")]
+        CondCancel = 2602,
+
+        /// <summary>
+        /// 主辅条件全部满足
+        /// </summary>
+        [FieldDescription("全部条件")]
+        CondAll = 2603,
+
+        /// <summary>
+        /// 废单条件
+        /// </summary>
+        [FieldDescription("废单条件")]
+        CondScrapping = 2604
     }
 
     /// <summary>

@@ -313,7 +313,22 @@ namespace Jallazo.Common
         [FieldDescription("排队量 ≥")]
         TORA_TSTP_CC_Const_CondOrder_CC_VolumeGreaterThan = 0x61,
         [FieldDescription("排队量 ≤")]
-        TORA_TSTP_CC_Const_CondOrder_CC_VolumeLessThan = 0x62
+        TORA_TSTP_CC_Const_CondOrder_CC_VolumeLessThan = 0x62,
+        // 取值同 Jallazo.Common.structs.TTORATstpContingentConditionType
+        [FieldDescription("冲高回落")]
+        TORA_TSTP_CC_Const_CondOrder_CC_DynamicRiseAndFall = 99,
+        [FieldDescription("止跌回升")]
+        TORA_TSTP_CC_Const_CondOrder_CC_DynamicFallAndRebound = 100,
+        [FieldDescription("排队量 ≤")]
+        TORA_TSTP_CC_Const_CondOrder_CC_BreakLimitUp = 110,
+        [FieldDescription("排队量 ≤")]
+        TORA_TSTP_CC_Const_CondOrder_CC_BreakLimitDown = 111,
+        [FieldDescription("回落")]
+        TORA_TSTP_CC_Const_CondOrder2_CC_RiseAndFall = 112,
+        [FieldDescription("反弹")]
+        TORA_TSTP_CC_Const_CondOrder2_CC_FallAndRebound = 113,
+        [FieldDescription("跌停封单量加大")]
+        TORA_TSTP_CC_Const_CondOrder2_CC_IncreaseLimitDown = 114
     }
 
     /// <summary>
@@ -425,7 +440,30 @@ namespace Jallazo.Common
         [FieldDescription("手工单")]
         Mannual = 0x4D,
         [FieldDescription("失败")]
-        Failed = 0x46
+        Failed = 0x46,
+        [FieldDescription("触发失败")]
+        TriggerFail = 0x47,
+        [FieldDescription("算法准备中")]
+        BuildAlgo = 0x42,
+        [FieldDescription("算法暂存")]
+        AlgoTmp = 0x41,
+        [FieldDescription("算法准备完毕")]
+        AlgoAccepted = 0x44,
+        // 同一状态的另一组名称
+        [FieldDescription("新建")]
+        APPENDED = Create,
+        [FieldDescription("发送中")]
+        SENDING = Sending,
+        [FieldDescription("运行")]
+        RUNING = Running,
+        [FieldDescription("未执行")]
+        STOPPING = UnTrigger,
+        [FieldDescription("暂停")]
+        STOPED = Stopped,
+        [FieldDescription("结束")]
+        FINISHED = Finished,
+        [FieldDescription("失败")]
+        FAILED = Failed
     }
 
 

@@ -287,6 +287,10 @@ namespace Jallazo.Common
         //还款还券
         [FieldDescription("还款还券")]        
         AOFT_CreditRepay=56,
+
+        //我的资产页面下单
+        [FieldDescription("我的资产")]
+        AOFT_MyAsset=123,
     }
    
     /* 订单的执行状态 */

@@ -40,6 +40,22 @@ namespace Jallazo.Common.Utility
         }
 
         /// <summary>
+        /// 串行化, 非 ASCII 字符写成 \uXXXX 转义
+        /// </summary>
+        public static string SerializeAppDataEscapeNonAscii<T>(T val) where T : class
+        {
+            if (val == null) return null;
+            try
+            {
+                return JsonConvert.SerializeObject(val, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// 反串行化
         /// </summary>
         /// <typeparam name="T"></typeparam>
