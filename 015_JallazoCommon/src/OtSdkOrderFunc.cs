@@ -48,7 +48,9 @@ namespace Jallazo.Common
         /// None and Empty carry no FieldDescription, so a label lookup finds nothing for them.
         /// </summary>
         None,
-        Empty
+        Empty,
+        // 篮子信用交易记录按 YMD 一样显示价格类型
+        LMD
     }
 
 
