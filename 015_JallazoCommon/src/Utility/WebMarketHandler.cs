@@ -6,9 +6,7 @@ using Jallazo.Common.Utility;
 using Jallazo.Common.MetaData;
 
 using System.Runtime.InteropServices;
-using DynamicData.Controller.CommonData;
 using Jallazo.Common.structs;
-using APPAccount;
 using Jallazo.Common.Mvp;
 
 
