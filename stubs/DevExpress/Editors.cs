@@ -1,0 +1,1465 @@
+// Stand-in for the DevExpress WinForms suite (DevExpress.XtraEditors forms, labels, buttons and editors), written from the project's callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum Alignment { Default, Near, Center, Far, Left, Right, Top, Bottom }
+    public enum CheckMode { Multiple, Single }
+    public enum PopupWidthMode { Default, ContentWidth, UseEditorWidth }
+    public enum PopupFilterMode { Default, StartsWith, Contains }
+    public enum RadioGroupItemsLayout { Default, Column, Flow, Columns }
+    public enum RadioItemVertAlignment { Default, Top, Center, Bottom }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum LabelLineOrientation { Default, Horizontal, Vertical }
+    public enum LineLocation { Default, Top, Center, Bottom, Left, Right }
+
+    public interface IStyleController
+    {
+        AppearanceObject Appearance { get; }
+    }
+
+    // Members every editor and label shares; the controls themselves derive from Windows Forms controls.
+    public interface BaseControl
+    {
+        IStyleController StyleController { get; set; }
+        string ToolTip { get; set; }
+    }
+
+    public interface BaseStyleControl : BaseControl
+    {
+        AppearanceObject Appearance { get; }
+    }
+
+    public interface BaseEdit : BaseControl
+    {
+        object EditValue { get; set; }
+        event EventHandler EditValueChanged;
+        bool TabStop { get; set; }
+    }
+
+    static class Tips
+    {
+        static ToolTip tip;
+        public static void Set(Control c, string text)
+        {
+            if (tip == null) { if (string.IsNullOrEmpty(text)) return; tip = new ToolTip(); }
+            tip.SetToolTip(c, text);
+        }
+
+        public static decimal ToDecimal(object value)
+        {
+            if (value == null || value is DBNull) return 0m;
+            try { return Convert.ToDecimal(value); } catch (FormatException) { return 0m; } catch (InvalidCastException) { return 0m; }
+        }
+
+        public static ContentAlignment Align(AppearanceObject a, ContentAlignment fallback)
+        {
+            var h = a.TextOptions.HAlignment; var v = a.TextOptions.VAlignment;
+            if (h == HorzAlignment.Default && v == VertAlignment.Default) return fallback;
+            int col = h == HorzAlignment.Center ? 1 : h == HorzAlignment.Far ? 2 : 0;
+            int row = v == VertAlignment.Top ? 0 : v == VertAlignment.Bottom ? 2 : 1;
+            return (ContentAlignment)(1 << (row * 4 + col));
+        }
+    }
+
+    public class XtraForm : Form
+    {
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public DefaultBoolean AllowFormGlass { get; set; }
+        public FormShowMode FormShowMode { get; set; }
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+    }
+
+    public enum FormShowMode { Default, AfterInitialization }
+
+    public class FormIconOptions
+    {
+        public Image Image { get; set; }
+        public Icon Icon { get; set; }
+        public Utils.Svg.SvgImage SvgImage { get; set; }
+        public bool ShowIcon { get; set; } = true;
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public static class WindowsFormsSettings
+    {
+        public static Font DefaultFont { get; set; } = Control.DefaultFont;
+        public static void EnableFormSkins() { }
+        public static void SetDPIAware() { }
+    }
+
+    public static class XtraMessageBox
+    {
+        public static bool AllowCustomLookAndFeel { get; set; }
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+    }
+
+    // Asks for one line of text; gives null when cancelled.
+    public static class XtraInputBox
+    {
+        public static string Show(string prompt, string title, string defaultResponse)
+        {
+            using (var f = new Form { Text = title, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ClientSize = new Size(360, 110), ShowInTaskbar = false })
+            {
+                var label = new Label { Text = prompt, Location = new Point(12, 10), Size = new Size(336, 20) };
+                var box = new TextBox { Text = defaultResponse ?? "", Location = new Point(12, 36), Size = new Size(336, 22) };
+                var ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Location = new Point(192, 72), Size = new Size(75, 26) };
+                var cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Location = new Point(273, 72), Size = new Size(75, 26) };
+                f.Controls.AddRange(new Control[] { label, box, ok, cancel });
+                f.AcceptButton = ok; f.CancelButton = cancel;
+                return f.ShowDialog() == DialogResult.OK ? box.Text : null;
+            }
+        }
+    }
+
+    public class LabelImageOptions : ImageOptions
+    {
+        internal event EventHandler Changed;
+        Image image;
+        public new Image Image { get => image; set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
+    }
+
+    public class LabelControl : Label, BaseStyleControl, ISupportInitialize
+    {
+        LabelAutoSizeMode autoSizeMode;
+        string toolTip;
+        ToolTipController toolTipController;
+
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance.Changed += (s, e) => ApplyAppearance();
+            ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; if (Image != null) ImageAlign = ContentAlignment.MiddleLeft; };
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public LabelImageOptions ImageOptions { get; } = new LabelImageOptions();
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public bool LineVisible { get; set; }
+        public LabelLineOrientation LineOrientation { get; set; }
+        public LineLocation LineLocation { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
+
+        public new LabelAutoSizeMode AutoSizeMode
+        {
+            get => autoSizeMode;
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
+
+        void ApplyAppearance()
+        {
+            Appearance.ApplyTo(this);
+            TextAlign = Tips.Align(Appearance, ContentAlignment.TopLeft);
+        }
+
+        public Size CalcBestSize() => GetPreferredSize(Size.Empty);
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    // A label whose <href=…> part raises HyperlinkClick.
+    public class HyperlinkLabelControl : LabelControl
+    {
+        public HyperlinkLabelControl() { Cursor = Cursors.Hand; }
+        public LinkBehavior LinkBehavior { get; set; }
+        public event HyperlinkClickEventHandler HyperlinkClick;
+        public Color LinkColor { get; set; }
+        public Color ActiveLinkColor { get; set; }
+        public Color VisitedLinkColor { get; set; }
+
+        public override string Text { get => base.Text; set => base.Text = value; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            string shown = Regex.Replace(Text ?? "", "<[^>]*>", "");
+            e.Graphics.Clear(BackColor);
+            TextRenderer.DrawText(e.Graphics, shown, Font, ClientRectangle, Color.Blue, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var m = Regex.Match(Text ?? "", "<href\\s*=\\s*\"?([^\">]*)\"?>(.*?)</href>");
+            HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Link = m.Success ? m.Groups[1].Value : Text, Text = m.Success ? m.Groups[2].Value : Text });
+        }
+    }
+
+    public class SimpleButtonImageOptions : ImageOptions
+    {
+        internal event EventHandler Changed;
+        Image image;
+        public new Image Image { get => image; set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public ImageLocation Location { get; set; }
+        public int ImageToTextIndent { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public object ImageList { get; set; }
+    }
+
+    public class SimpleButton : Button, BaseStyleControl, ISupportInitialize
+    {
+        string toolTip;
+        public SimpleButton()
+        {
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); TextAlign = Tips.Align(Appearance, ContentAlignment.MiddleCenter); };
+            ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; if (Image != null && !string.IsNullOrEmpty(Text)) { ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; } };
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
+        public PaintStyles PaintStyle { get; set; }
+        public BorderStyles ButtonStyle { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
+        public bool AllowGlyphSkinning { get; set; }
+        public bool AllowHtmlDraw { get; set; }
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public string ToolTipTitle { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class CheckButton : SimpleButton
+    {
+        bool isChecked;
+        Color normalBack = Color.Empty;
+        public int GroupIndex { get; set; } = -1;
+        public bool AllowAllUnchecked { get; set; }
+        public event EventHandler CheckedChanged;
+
+        public bool Checked
+        {
+            get => isChecked;
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                if (value && GroupIndex >= 0 && Parent != null)
+                    foreach (Control c in Parent.Controls)
+                        if (c != this && c is CheckButton b && b.GroupIndex == GroupIndex) b.Checked = false;
+                if (value) { normalBack = BackColor; BackColor = SystemColors.ControlDark; } else BackColor = normalBack;
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (GroupIndex < 0) Checked = !Checked;
+            else if (!Checked) Checked = true;
+            else if (AllowAllUnchecked) Checked = false;
+            base.OnClick(e);
+        }
+    }
+
+    public class TextEdit : TextBox, BaseEdit, ISupportInitialize
+    {
+        object editValue;
+        bool settingText;
+        string toolTip;
+        readonly RepositoryItemTextEdit properties;
+
+        public TextEdit()
+        {
+            properties = CreateProperties();
+            properties.OwnerEdit = this;
+            properties.PropertiesChanged += (s, e) => ApplyProperties();
+        }
+
+        protected virtual RepositoryItemTextEdit CreateProperties() => new RepositoryItemTextEdit();
+        public RepositoryItemTextEdit Properties => properties;
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public SuperToolTip SuperTip { get; set; }
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+
+        public virtual object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (Equals(editValue, value) && Text == Properties.GetDisplayText(value)) return;
+                editValue = value;
+                settingText = true;
+                Text = Properties.GetDisplayText(value);
+                settingText = false;
+                OnEditValueChanged();
+            }
+        }
+
+        public bool IsModified { get; set; }
+        public bool IsEditorActive => Focused;
+        public void DoValidate() { }
+        public void SelectAll(bool all) { SelectAll(); }
+
+        protected virtual void OnEditValueChanged()
+        {
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (settingText) return;
+            object old = editValue;
+            if (EditValueChanging != null)
+            {
+                var ce = new ChangingEventArgs(old, Text);
+                EditValueChanging(this, ce);
+                if (ce.Cancel) { settingText = true; Text = Convert.ToString(old); settingText = false; return; }
+            }
+            editValue = ParseText(Text);
+            IsModified = true;
+            OnEditValueChanged();
+        }
+
+        object ParseText(string text)
+        {
+            if (Properties.Mask.MaskType == Mask.MaskType.Numeric)
+                return decimal.TryParse(text, System.Globalization.NumberStyles.Any, null, out var d) ? (object)d : null;
+            return text;
+        }
+
+        protected virtual void ApplyProperties()
+        {
+            ReadOnly = Properties.ReadOnly;
+            if (Properties.MaxLength > 0) MaxLength = Properties.MaxLength;
+            if (Properties.PasswordChar != '\0') PasswordChar = Properties.PasswordChar;
+            UseSystemPasswordChar = Properties.UseSystemPasswordChar;
+            Properties.Appearance.ApplyTo(this);
+            var h = Properties.Appearance.TextOptions.HAlignment;
+            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { ApplyProperties(); }
+    }
+
+    // A text box with the editor's buttons along its right edge.
+    public class ButtonEdit : TextEdit
+    {
+        readonly FlowLayoutPanel buttonStrip = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, FlowDirection = FlowDirection.RightToLeft, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+
+        public ButtonEdit()
+        {
+            Controls.Add(buttonStrip);
+        }
+
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemButtonEdit();
+        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            if (Properties.TextEditStyle != TextEditStyles.Standard) ReadOnly = true;
+            buttonStrip.Controls.Clear();
+            for (int i = Properties.Buttons.Count - 1; i >= 0; i--)
+            {
+                var eb = Properties.Buttons[i];
+                if (!eb.Visible) continue;
+                var b = new Button { Text = eb.Glyph(), Image = eb.ImageOptions.Image, Enabled = eb.Enabled, Width = eb.Width > 0 ? eb.Width : 18, Height = Math.Max(16, ClientSize.Height), Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default };
+                b.Click += (s, e) => PerformButtonClick(eb);
+                buttonStrip.Controls.Add(b);
+            }
+        }
+
+        protected virtual void PerformButtonClick(EditorButton button)
+        {
+            var e = new ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e);
+            ButtonClick?.Invoke(this, e);
+            Properties.RaiseButtonClick(this, button);
+        }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit() { Multiline = true; ScrollBars = System.Windows.Forms.ScrollBars.Vertical; }
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemMemoEdit();
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        protected override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            WordWrap = Properties.WordWrap;
+            if (Properties.ScrollBars != System.Windows.Forms.ScrollBars.None) ScrollBars = Properties.ScrollBars;
+        }
+    }
+
+    public class PopupContainerControl : Panel
+    {
+        public PopupContainerControl() { Visible = false; BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
+        public PopupContainerEdit OwnerEdit { get; internal set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    // Shows its PopupControl under the box when the drop-down button is pressed.
+    public class PopupContainerEdit : ButtonEdit
+    {
+        ToolStripDropDown dropDown;
+
+        public PopupContainerEdit() { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemPopupContainerEdit();
+        public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
+        public event ClosedEventHandler Closed;
+        public event EventHandler Popup;
+        public bool IsPopupOpen => dropDown != null && dropDown.Visible;
+
+        protected override void PerformButtonClick(EditorButton button)
+        {
+            base.PerformButtonClick(button);
+            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
+        }
+
+        public void ShowPopup()
+        {
+            var pc = Properties.PopupControl;
+            if (pc == null) return;
+            pc.OwnerEdit = this;
+            pc.Parent?.Controls.Remove(pc);
+            pc.Visible = true;
+            var host = new ToolStripControlHost(pc) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = pc.Size };
+            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown.Items.Add(host);
+            dropDown.Closed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); Properties.RaiseClosed(this); };
+            Properties.RaisePopup(this);
+            Popup?.Invoke(this, EventArgs.Empty);
+            dropDown.Show(this, new Point(0, Height));
+        }
+
+        public void ClosePopup() { dropDown?.Close(); }
+        public void CancelPopup() { ClosePopup(); }
+    }
+
+    public class SpinEdit : NumericUpDown, BaseEdit, ISupportInitialize
+    {
+        const decimal Limit = 999999999999m;
+        string toolTip;
+        int applying;
+
+        public SpinEdit()
+        {
+            Minimum = -Limit; Maximum = Limit;
+            Properties.OwnerEdit = this;
+            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            ApplyProperties();
+        }
+
+        public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+
+        public new decimal Value
+        {
+            get => base.Value;
+            set
+            {
+                int scale = (decimal.GetBits(value)[3] >> 16) & 0xFF;
+                if (scale > DecimalPlaces && Properties.IsFloatValue && Properties.Mask.Decimals() < 0) DecimalPlaces = Math.Min(scale, 6);
+                base.Value = Math.Max(Minimum, Math.Min(Maximum, value));
+            }
+        }
+
+        public object EditValue { get => Value; set => Value = Tips.ToDecimal(value); }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            if (applying > 0) return;
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseValueChanged(this);
+            Properties.RaiseEditValueChanged(this);
+        }
+
+        void ApplyProperties()
+        {
+            applying++;
+            var p = Properties;
+            if (p.MinValue != 0 || p.MaxValue != 0)
+            {
+                decimal min = Math.Min(p.MinValue, p.MaxValue), max = Math.Max(p.MinValue, p.MaxValue);
+                Minimum = -Limit; Maximum = Limit;
+                Minimum = min; Maximum = max;
+            }
+            else { Minimum = -Limit; Maximum = Limit; }
+            if (p.Increment > 0) Increment = p.Increment;
+            int dec = p.Mask.Decimals();
+            if (dec < 0 && p.DisplayFormat.FormatType == FormatType.Numeric) { var m = new Mask.MaskProperties { EditMask = p.DisplayFormat.FormatString }; dec = m.Decimals(); }
+            if (dec < 0) dec = p.IsFloatValue ? Math.Max(2, (decimal.GetBits(p.Increment)[3] >> 16) & 0xFF) : 0;
+            DecimalPlaces = Math.Min(dec, 10);
+            ThousandsSeparator = (p.Mask.EditMask ?? "").StartsWith("n", StringComparison.OrdinalIgnoreCase);
+            ReadOnly = p.ReadOnly;
+            p.Appearance.ApplyTo(this);
+            var h = p.Appearance.TextOptions.HAlignment;
+            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Near ? HorizontalAlignment.Left : HorizontalAlignment.Right;
+            applying--;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class ComboBoxEdit : ComboBox, BaseEdit, ISupportInitialize
+    {
+        object editValue;
+        string toolTip;
+        int syncing;
+        object lastRaised;
+
+        public ComboBoxEdit()
+        {
+            Properties.OwnerEdit = this;
+            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            ApplyProperties();
+        }
+
+        public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ClosedEventHandler Closed;
+
+        public object EditValue
+        {
+            get => SelectedIndex >= 0 ? SelectedItem : DropDownStyle == ComboBoxStyle.DropDownList ? editValue : (string.IsNullOrEmpty(Text) && editValue == null ? null : Text);
+            set
+            {
+                editValue = value;
+                Select(value);
+                RaiseIfChanged();
+            }
+        }
+
+        public new int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set => base.SelectedIndex = value >= -1 && value < Items.Count ? value : -1;
+        }
+
+        void Select(object value)
+        {
+            syncing++;
+            int index = -1;
+            for (int i = 0; i < Items.Count && value != null; i++)
+                if (Equals(Items[i], value) || Items[i]?.ToString() == value.ToString()) { index = i; break; }
+            base.SelectedIndex = index;
+            if (index < 0 && DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString() ?? "";
+            syncing--;
+        }
+
+        void RaiseIfChanged()
+        {
+            object now = EditValue;
+            if (Equals(now, lastRaised)) return;
+            if (EditValueChanging != null)
+            {
+                var e = new ChangingEventArgs(lastRaised, now);
+                EditValueChanging(this, e);
+            }
+            lastRaised = now;
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (base.SelectedIndex >= 0 && syncing == 0) editValue = SelectedItem;
+            base.OnSelectedIndexChanged(e);
+            Properties.RaiseSelectedIndexChanged(this);
+            RaiseIfChanged();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (syncing == 0 && DropDownStyle != ComboBoxStyle.DropDownList) RaiseIfChanged();
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
+            Properties.RaiseClosed(this);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            Properties.RaisePopup(this);
+        }
+
+        void ApplyProperties()
+        {
+            syncing++;
+            var style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (DropDownStyle != style) DropDownStyle = style;
+            bool same = Items.Count == Properties.Items.Count;
+            for (int i = 0; same && i < Items.Count; i++) same = Equals(Items[i], Properties.Items[i]);
+            if (!same)
+            {
+                object keep = base.SelectedIndex >= 0 ? SelectedItem : editValue;
+                BeginUpdate();
+                Items.Clear();
+                foreach (var item in Properties.Items) if (item != null) Items.Add(item);
+                EndUpdate();
+                Select(keep);
+            }
+            if (Properties.DropDownRows > 0) MaxDropDownItems = Properties.DropDownRows;
+            Properties.Appearance.ApplyTo(this);
+            syncing--;
+        }
+
+        public void ShowPopup() { DroppedDown = true; }
+        public void ClosePopup() { DroppedDown = false; }
+        public bool IsPopupOpen => DroppedDown;
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    // Look-up editors pick a row of their DataSource; EditValue is the row's ValueMember field.
+    public abstract class LookUpEditBase : ComboBox, BaseEdit, ISupportInitialize, Utils.Win.IPopupControl
+    {
+        string toolTip;
+        object editValue;
+        int syncing;
+        object boundSource;
+        string boundDisplay, boundValue;
+
+        protected LookUpEditBase()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
+        protected void Attach(RepositoryItemLookUpEditBase p)
+        {
+            p.OwnerEdit = this;
+            p.PropertiesChanged += (s, e) => ApplyProperties();
+        }
+
+        internal abstract RepositoryItemLookUpEditBase LookUpProperties { get; }
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public Control PopupWindow => null;
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+        public event ClosedEventHandler Closed;
+        public event CancelEventHandler QueryPopUp;
+        public event EventHandler Popup;
+        public event EventHandler BeforePopup;
+
+        public object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (Equals(editValue, value)) return;
+                editValue = value;
+                SelectByValue();
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public int ItemIndex { get => SelectedIndex; set => SelectedIndex = value >= -1 && value < Items.Count ? value : -1; }
+
+        public object GetSelectedDataRow() => SelectedIndex >= 0 ? Items[SelectedIndex] : null;
+
+        void SelectByValue()
+        {
+            syncing++;
+            int index = -1;
+            string vm = LookUpProperties.ValueMember;
+            for (int i = 0; i < Items.Count && editValue != null; i++)
+                if (Equals(string.IsNullOrEmpty(vm) ? Items[i] : XtraGrid.Views.Base.DataRows.Field(Items[i], vm), editValue)) { index = i; break; }
+            SelectedIndex = index;
+            syncing--;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (syncing > 0) return;
+            object row = GetSelectedDataRow();
+            string vm = LookUpProperties.ValueMember;
+            object value = row == null ? null : string.IsNullOrEmpty(vm) ? row : XtraGrid.Views.Base.DataRows.Field(row, vm);
+            if (Equals(value, editValue)) return;
+            if (EditValueChanging != null)
+            {
+                var ce = new ChangingEventArgs(editValue, value);
+                EditValueChanging(this, ce);
+                if (ce.Cancel) { SelectByValue(); return; }
+            }
+            editValue = value;
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            LookUpProperties.RaiseEditValueChanged(this);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            var q = new CancelEventArgs();
+            QueryPopUp?.Invoke(this, q);
+            BeforePopup?.Invoke(this, EventArgs.Empty);
+            base.OnDropDown(e);
+            Popup?.Invoke(this, EventArgs.Empty);
+            LookUpProperties.RaisePopup(this);
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
+            LookUpProperties.RaiseClosed(this);
+        }
+
+        void ApplyProperties()
+        {
+            var p = LookUpProperties;
+            if (boundSource == p.DataSource && boundDisplay == p.DisplayMember && boundValue == p.ValueMember && !(p.DataSource is IBindingList)) { RefreshItems(); return; }
+            boundSource = p.DataSource; boundDisplay = p.DisplayMember; boundValue = p.ValueMember;
+            DisplayMember = p.DisplayMember ?? "";
+            if (boundSource is IBindingList bl) bl.ListChanged += (s, e) => RefreshItems();
+            RefreshItems();
+        }
+
+        protected new void RefreshItems()
+        {
+            syncing++;
+            BeginUpdate();
+            Items.Clear();
+            foreach (var row in XtraGrid.Views.Base.DataRows.List(LookUpProperties.DataSource)) Items.Add(row);
+            EndUpdate();
+            SelectByValue();
+            syncing--;
+        }
+
+        public void ShowPopup() { DroppedDown = true; }
+        public void ClosePopup() { DroppedDown = false; }
+        public void BeginInit() { }
+        public void EndInit() { ApplyProperties(); }
+    }
+
+    public class LookUpEdit : LookUpEditBase
+    {
+        public LookUpEdit() { Attach(Properties); }
+        public RepositoryItemLookUpEdit Properties { get; } = new RepositoryItemLookUpEdit();
+        internal override RepositoryItemLookUpEditBase LookUpProperties => Properties;
+    }
+
+    public class GridLookUpEdit : LookUpEditBase
+    {
+        public GridLookUpEdit() { Attach(Properties); }
+        public RepositoryItemGridLookUpEdit Properties { get; } = new RepositoryItemGridLookUpEdit();
+        internal override RepositoryItemLookUpEditBase LookUpProperties => Properties;
+    }
+
+    public class DateEdit : DateTimePicker, BaseEdit, ISupportInitialize
+    {
+        string toolTip;
+        bool isNull;
+
+        public DateEdit()
+        {
+            Format = DateTimePickerFormat.Custom;
+            Properties.OwnerEdit = this;
+            Properties.PropertiesChanged += (s, e) => ApplyFormat();
+            ApplyFormat();
+        }
+
+        public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public event EventHandler EditValueChanged;
+        public event EventHandler DateTimeChanged;
+
+        public DateTime DateTime { get => Value; set { isNull = false; ApplyFormat(); Value = Clamp(value); } }
+
+        public object EditValue
+        {
+            get => isNull ? null : (object)Value;
+            set
+            {
+                if (value == null || value is DBNull) { isNull = true; ApplyFormat(); EditValueChanged?.Invoke(this, EventArgs.Empty); return; }
+                DateTime = value is DateTime d ? d : Convert.ToDateTime(value);
+            }
+        }
+
+        static DateTime Clamp(DateTime d) => d < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : d > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : d;
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            isNull = false;
+            base.OnValueChanged(e);
+            DateTimeChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseDateTimeChanged(this);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
+        }
+
+        void ApplyFormat()
+        {
+            string f = Properties.Mask.EditMask;
+            if (string.IsNullOrEmpty(f) || f.Length == 1) f = Properties.DisplayFormat.FormatString;
+            if (string.IsNullOrEmpty(f) || f.Length == 1) f = "yyyy-MM-dd";
+            CustomFormat = isNull ? " " : f;
+            if (Properties.MinValue > DateTimePicker.MinimumDateTime) MinDate = Properties.MinValue;
+            if (Properties.MaxValue > DateTimePicker.MinimumDateTime && Properties.MaxValue < DateTimePicker.MaximumDateTime) MaxDate = Properties.MaxValue;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class TimeEdit : DateTimePicker, BaseEdit, ISupportInitialize
+    {
+        string toolTip;
+
+        public TimeEdit()
+        {
+            Format = DateTimePickerFormat.Custom;
+            ShowUpDown = true;
+            Properties.OwnerEdit = this;
+            Properties.PropertiesChanged += (s, e) => ApplyFormat();
+            ApplyFormat();
+        }
+
+        public RepositoryItemTimeEdit Properties { get; } = CreateProperties();
+        static RepositoryItemTimeEdit CreateProperties() => new RepositoryItemTimeEdit();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public event EventHandler EditValueChanged;
+
+        public DateTime Time { get => Value; set => Value = Normalize(value); }
+        public DateTime DateTime { get => Value; set => Value = Normalize(value); }
+
+        public virtual object EditValue
+        {
+            get => Value;
+            set
+            {
+                if (value == null || value is DBNull) return;
+                if (value is TimeSpan ts) Value = DateTime.Today.Add(ts);
+                else Value = Normalize(value is DateTime d ? d : Convert.ToDateTime(value));
+            }
+        }
+
+        static DateTime Normalize(DateTime d) => d < DateTimePicker.MinimumDateTime || d > DateTimePicker.MaximumDateTime ? DateTime.Today.Add(d.TimeOfDay) : d;
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
+        }
+
+        protected virtual void ApplyFormat()
+        {
+            string f = Properties.Mask.EditMask;
+            if (string.IsNullOrEmpty(f) || f.Length == 1) f = Properties.DisplayFormat.FormatString;
+            if (string.IsNullOrEmpty(f) || f.Length == 1) f = "HH:mm:ss";
+            CustomFormat = f;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class TimeSpanEdit : TimeEdit
+    {
+        public new RepositoryItemTimeSpanEdit Properties { get; } = new RepositoryItemTimeSpanEdit();
+        public override object EditValue { get => Value.TimeOfDay; set => base.EditValue = value; }
+        public TimeSpan TimeSpan { get => Value.TimeOfDay; set => base.EditValue = value; }
+    }
+
+    public class CheckEdit : CheckBox, BaseEdit, ISupportInitialize
+    {
+        string toolTip;
+        bool settingCaption;
+
+        public CheckEdit()
+        {
+            Properties.OwnerEdit = this;
+            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            Properties.Caption = "Check";
+        }
+
+        public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public AppearanceObject Appearance => Properties.Appearance;
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+
+        public object EditValue
+        {
+            get => CheckState == CheckState.Indeterminate ? Properties.ValueGrayed : Checked ? Properties.ValueChecked : Properties.ValueUnchecked;
+            set
+            {
+                if (value == null || value is DBNull || Equals(value, Properties.ValueGrayed) && Properties.AllowGrayed) CheckState = Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked;
+                else Checked = Equals(value, Properties.ValueChecked) || value is bool b && b;
+            }
+        }
+
+        public override string Text
+        {
+            get => base.Text;
+            set { base.Text = value; if (!settingCaption) { settingCaption = true; Properties.Caption = value; settingCaption = false; } }
+        }
+
+        void ApplyProperties()
+        {
+            if (!settingCaption && Properties.Caption != base.Text) { settingCaption = true; base.Text = Properties.Caption; settingCaption = false; }
+            AutoCheck = Properties.RadioGroupIndex < 0 && !Properties.ReadOnly;
+            Properties.Appearance.ApplyTo(this);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (Properties.RadioGroupIndex >= 0 && !Properties.ReadOnly && !Checked) Checked = true;
+            base.OnClick(e);
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
+                foreach (Control c in Parent.Controls)
+                    if (c != this && c is CheckEdit other && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex) other.Checked = false;
+            base.OnCheckedChanged(e);
+            Properties.RaiseCheckedChanged(this);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { ApplyProperties(); }
+    }
+
+    public class ToggleSwitch : CheckBox, BaseEdit, ISupportInitialize
+    {
+        string toolTip;
+        public ToggleSwitch()
+        {
+            Appearance = System.Windows.Forms.Appearance.Button;
+            Properties.PropertiesChanged += (s, e) => UpdateText();
+            UpdateText();
+        }
+        public RepositoryItemToggleSwitch Properties { get; } = new RepositoryItemToggleSwitch();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public bool IsOn { get => Checked; set => Checked = value; }
+        public object EditValue { get => Checked; set => Checked = value is bool b && b; }
+        public event EventHandler EditValueChanged;
+        public event EventHandler Toggled;
+        void UpdateText() { Text = Checked ? Properties.OnText : Properties.OffText; }
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            UpdateText();
+            Toggled?.Invoke(this, EventArgs.Empty);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+        public void BeginInit() { }
+        public void EndInit() { UpdateText(); }
+    }
+
+    // A panel of radio buttons made from Properties.Items.
+    public class RadioGroup : Panel, BaseEdit, ISupportInitialize
+    {
+        string toolTip;
+        int selectedIndex = -1;
+        int building;
+        readonly List<RadioButton> buttons = new List<RadioButton>();
+
+        public RadioGroup()
+        {
+            Properties.OwnerEdit = this;
+            Properties.PropertiesChanged += (s, e) => Rebuild();
+        }
+
+        public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public event EventHandler EditValueChanged;
+        public event EventHandler SelectedIndexChanged;
+        public event ChangingEventHandler EditValueChanging;
+
+        public int SelectedIndex
+        {
+            get => selectedIndex;
+            set
+            {
+                if (value < -1 || value >= Properties.Items.Count) value = -1;
+                if (selectedIndex == value) return;
+                selectedIndex = value;
+                building++;
+                for (int i = 0; i < buttons.Count; i++) buttons[i].Checked = i == value;
+                building--;
+                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+                Properties.RaiseSelectedIndexChanged(this);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                Properties.RaiseEditValueChanged(this);
+            }
+        }
+
+        public object EditValue
+        {
+            get => selectedIndex >= 0 && selectedIndex < Properties.Items.Count ? Properties.Items[selectedIndex].Value : null;
+            set => SelectedIndex = Properties.Items.GetItemIndexByValue(value);
+        }
+
+        void Rebuild()
+        {
+            building++;
+            SuspendLayout();
+            foreach (var b in buttons) { Controls.Remove(b); b.Dispose(); }
+            buttons.Clear();
+            for (int i = 0; i < Properties.Items.Count; i++)
+            {
+                int index = i;
+                var item = Properties.Items[i];
+                var b = new RadioButton { Text = item.Description, Enabled = item.Enabled, Checked = i == selectedIndex, AutoSize = false, Tag = item };
+                b.CheckedChanged += (s, e) =>
+                {
+                    if (building > 0 || !b.Checked) return;
+                    if (EditValueChanging != null)
+                    {
+                        var ce = new ChangingEventArgs(EditValue, item.Value);
+                        EditValueChanging(this, ce);
+                        if (ce.Cancel) { building++; b.Checked = false; if (selectedIndex >= 0) buttons[selectedIndex].Checked = true; building--; return; }
+                    }
+                    SelectedIndex = index;
+                };
+                buttons.Add(b);
+                Controls.Add(b);
+            }
+            if (selectedIndex >= Properties.Items.Count) selectedIndex = -1;
+            ResumeLayout();
+            building--;
+            PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int n = buttons.Count;
+            if (n == 0) return;
+            int cols = Properties.Columns > 0 ? Properties.Columns : n;
+            int rows = (n + cols - 1) / cols;
+            var area = ClientRectangle;
+            int w = Math.Max(1, area.Width / cols), h = Math.Max(1, area.Height / rows);
+            for (int i = 0; i < n; i++)
+                buttons[i].Bounds = new Rectangle(area.X + (i % cols) * w + 2, area.Y + (i / cols) * h, w - 2, h);
+        }
+
+        public void BeginInit() { building++; }
+        public void EndInit() { building--; Rebuild(); }
+    }
+
+    public class PictureEdit : PictureBox, BaseEdit, ISupportInitialize
+    {
+        string toolTip;
+        public PictureEdit()
+        {
+            Properties.PropertiesChanged += (s, e) =>
+                SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : Properties.SizeMode == PictureSizeMode.Zoom || Properties.SizeMode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.Normal;
+        }
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public event EventHandler EditValueChanged;
+        public object EditValue
+        {
+            get => Image;
+            set
+            {
+                Image = value is Image img ? img : value is byte[] bytes ? Image.FromStream(new System.IO.MemoryStream(bytes)) : null;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class MarqueeProgressBarControl : ProgressBar, BaseEdit, ISupportInitialize
+    {
+        public MarqueeProgressBarControl() { Style = ProgressBarStyle.Marquee; MarqueeAnimationSpeed = 50; }
+        public RepositoryItemMarqueeProgressBar Properties { get; } = new RepositoryItemMarqueeProgressBar();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get; set; }
+        public object EditValue { get; set; }
+        public event EventHandler EditValueChanged;
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class ListBoxControl : ListBox, BaseStyleControl, ISupportInitialize
+    {
+        public ListBoxControl() { IntegralHeight = false; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get; set; }
+        public int ItemCount => Items.Count;
+        public object GetItem(int index) => Items[index];
+        public string GetItemText(int index) => GetItemText(Items[index]);
+        public object GetItemValue(int index) => Items[index];
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class ImageListBoxItemCollection
+    {
+        readonly ListBox.ObjectCollection items;
+        internal ImageListBoxItemCollection(ListBox.ObjectCollection items) { this.items = items; }
+        public ImageListBoxItem this[int index] => (ImageListBoxItem)items[index];
+        public int Count => items.Count;
+        public int Add(ImageListBoxItem item) => items.Add(item);
+        public int Add(object value) => items.Add(value as ImageListBoxItem ?? new ImageListBoxItem(value));
+        public int Add(object value, int imageIndex) => items.Add(new ImageListBoxItem(value, imageIndex));
+        public void AddRange(ImageListBoxItem[] list) { items.AddRange(list); }
+        public void Clear() { items.Clear(); }
+        public void RemoveAt(int index) { items.RemoveAt(index); }
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class ImageListBoxControl : ListBoxControl
+    {
+        public new ImageListBoxItemCollection Items => new ImageListBoxItemCollection(base.Items);
+        public object ImageList { get; set; }
+        public new object GetItemValue(int index) => Items[index].Value;
+    }
+
+    public class CheckedListBoxItemCollection : IEnumerable
+    {
+        readonly CheckedListBoxControl owner;
+        internal CheckedListBoxItemCollection(CheckedListBoxControl owner) { this.owner = owner; }
+        CheckedListBox.ObjectCollection Base => owner.BaseItems;
+        public CheckedListBoxItem this[int index] => (CheckedListBoxItem)Base[index];
+        public CheckedListBoxItem this[object value] { get { foreach (CheckedListBoxItem i in Base) if (Equals(i.Value, value)) return i; return null; } }
+        public int Count => Base.Count;
+        public int Add(CheckedListBoxItem item) { int i = Base.Add(item); owner.SetItemCheckState(i, item.CheckState); return i; }
+        public int Add(object value) => Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
+        public int Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
+        public int Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
+        public int Add(object value, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, null, state, enabled));
+        public int Add(object value, string description, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, description, state, enabled));
+        public void AddRange(CheckedListBoxItem[] list) { foreach (var i in list) Add(i); }
+        public void Insert(int index, CheckedListBoxItem item) { Base.Insert(index, item); owner.SetItemCheckState(index, item.CheckState); }
+        public void Clear() { Base.Clear(); }
+        public void RemoveAt(int index) { Base.RemoveAt(index); }
+        public void Remove(CheckedListBoxItem item) { Base.Remove(item); }
+        public int IndexOf(object item) => Base.IndexOf(item);
+        public bool Contains(object item) => Base.Contains(item);
+        public void BeginUpdate() { owner.BeginUpdate(); }
+        public void EndUpdate() { owner.EndUpdate(); }
+        public IEnumerator GetEnumerator() => Base.GetEnumerator();
+    }
+
+    // A CheckedListBox whose items are CheckedListBoxItem objects, filled from Items or from DataSource.
+    public class CheckedListBoxControl : CheckedListBox, BaseStyleControl, ISupportInitialize
+    {
+        object dataSource;
+        string displayMember = "", valueMember = "";
+
+        public CheckedListBoxControl()
+        {
+            CheckOnClick = true;
+            IntegralHeight = false;
+            base.ItemCheck += (s, e) =>
+            {
+                if (e.Index >= 0 && e.Index < BaseItems.Count) ((CheckedListBoxItem)BaseItems[e.Index]).CheckState = e.NewValue;
+                ItemChecking?.Invoke(this, e);
+                BeginInvokeIfCreated(() => ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(e.Index, e.NewValue)));
+            };
+        }
+
+        void BeginInvokeIfCreated(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }
+        internal ObjectCollection BaseItems => base.Items;
+        public new CheckedListBoxItemCollection Items => new CheckedListBoxItemCollection(this);
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get; set; }
+        public CheckMode CheckMode { get; set; }
+        public new event Controls.ItemCheckEventHandler ItemCheck;
+        public event System.Windows.Forms.ItemCheckEventHandler ItemChecking;
+
+        public new object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
+        public new string DisplayMember { get => displayMember; set { displayMember = value; Bind(); } }
+        public new string ValueMember { get => valueMember; set { valueMember = value; Bind(); } }
+
+        void Bind()
+        {
+            if (dataSource == null) return;
+            BeginUpdate();
+            base.Items.Clear();
+            foreach (var row in XtraGrid.Views.Base.DataRows.List(dataSource))
+            {
+                var value = string.IsNullOrEmpty(valueMember) ? row : XtraGrid.Views.Base.DataRows.Field(row, valueMember);
+                var text = string.IsNullOrEmpty(displayMember) ? Convert.ToString(row) : Convert.ToString(XtraGrid.Views.Base.DataRows.Field(row, displayMember));
+                base.Items.Add(new CheckedListBoxItem(value, text) { Tag = row });
+            }
+            EndUpdate();
+        }
+
+        public int ItemCount => base.Items.Count;
+        public int CheckedItemsCount => base.CheckedIndices.Count;
+
+        public new List<object> CheckedItems
+        {
+            get { var list = new List<object>(); foreach (int i in base.CheckedIndices) list.Add(dataSource != null ? ((CheckedListBoxItem)base.Items[i]).Value : base.Items[i]); return list; }
+        }
+
+        public new List<int> CheckedIndices { get { var list = new List<int>(); foreach (int i in base.CheckedIndices) list.Add(i); return list; } }
+
+        public object GetItemValue(int index) => ((CheckedListBoxItem)base.Items[index]).Value;
+        public string GetItemText(int index) => base.Items[index].ToString();
+        public object GetItem(int index) => base.Items[index];
+        public new CheckState GetItemCheckState(int index) => base.GetItemCheckState(index);
+        public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, true); }
+        public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, false); }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class GroupControl : GroupBox, BaseControl, ISupportInitialize
+    {
+        public GroupControl()
+        {
+            AppearanceCaption.Changed += (s, e) => AppearanceCaption.ApplyTo(this);
+        }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public bool ShowCaption { get; set; } = true;
+        public Locations CaptionLocation { get; set; }
+        public GroupStyle GroupStyle { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get; set; }
+        public ButtonsPanelControl.BaseButtonCollection CustomHeaderButtons { get; } = new ButtonsPanelControl.BaseButtonCollection();
+        public event XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
+        public event GroupCaptionCustomDrawEventHandler CustomDrawCaption;
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class PanelControl : Panel, BaseStyleControl, ISupportInitialize
+    {
+        BorderStyles borderStyle;
+        public PanelControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get; set; }
+        public new BorderStyles BorderStyle
+        {
+            get => borderStyle;
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    {
+        int pendingPosition = -1;
+        SplitPanelVisibility panelVisibility;
+        SplitFixedPanel fixedPanel;
+
+        public SplitContainerControl() { Orientation = Orientation.Vertical; }
+
+        public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
+
+        public int SplitterPosition
+        {
+            get => pendingPosition >= 0 ? pendingPosition : SplitterDistance;
+            set
+            {
+                pendingPosition = value;
+                TryApply();
+            }
+        }
+
+        void TryApply()
+        {
+            if (pendingPosition < 0) return;
+            int room = Orientation == Orientation.Vertical ? Width : Height;
+            if (pendingPosition > Panel1MinSize && pendingPosition < room - Panel2MinSize - SplitterWidth)
+            {
+                try { SplitterDistance = pendingPosition; pendingPosition = -1; } catch (Exception) { }
+            }
+        }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); TryApply(); }
+
+        public SplitPanelVisibility PanelVisibility
+        {
+            get => panelVisibility;
+            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
+        }
+
+        public new SplitFixedPanel FixedPanel
+        {
+            get => fixedPanel;
+            set { fixedPanel = value; base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
+        }
+
+        public bool Collapsed { get => Panel1Collapsed || Panel2Collapsed; set { if (!value) PanelVisibility = SplitPanelVisibility.Both; } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public void BeginInit() { }
+        public void EndInit() { TryApply(); }
+    }
+
+    public class GroupCaptionCustomDrawEventArgs : EventArgs
+    {
+        public GroupCaptionCustomDrawEventArgs(Graphics g, Rectangle captionBounds) { Graphics = g; CaptionBounds = captionBounds; }
+        public Graphics Graphics { get; }
+        public Rectangle CaptionBounds { get; }
+        public bool Handled { get; set; }
+        public Utils.Drawing.GraphicsCache Cache => new Utils.Drawing.GraphicsCache(Graphics);
+    }
+
+    public delegate void GroupCaptionCustomDrawEventHandler(object sender, GroupCaptionCustomDrawEventArgs e);
+
+    public class GroupBackgroundCustomDrawEventArgs : EventArgs
+    {
+        public GroupBackgroundCustomDrawEventArgs(Graphics g, Rectangle bounds, Rectangle content) { Graphics = g; Bounds = bounds; Content = content; }
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public Rectangle Content { get; }
+        public bool Handled { get; set; }
+        public Utils.Drawing.GraphicsCache Cache => new Utils.Drawing.GraphicsCache(Graphics);
+    }
+
+    public delegate void GroupBackgroundCustomDrawEventHandler(object sender, GroupBackgroundCustomDrawEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.Popup
+{
+    public class PopupBaseForm : Form { }
+}
+
+namespace DevExpress.XtraEditors.Container
+{
+    public interface EditorContainer
+    {
+        Repository.RepositoryItemCollection RepositoryItems { get; }
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    public interface IBaseButton
+    {
+        string Caption { get; set; }
+        bool Visible { get; set; }
+        object Tag { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.ButtonsPanelControl
+{
+    public class ButtonImageOptions : ImageOptions { }
+
+    public class GroupBoxButton : ButtonPanel.IBaseButton
+    {
+        public GroupBoxButton() { }
+        public GroupBoxButton(string caption, bool useCaption, ButtonImageOptions imageOptions, XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool visible, bool isChecked, bool isLeft, object tag, int groupIndex)
+        {
+            Caption = caption; ImageOptions = imageOptions; Style = style; ToolTip = toolTip; Enabled = enabled; Visible = visible; Checked = isChecked; Tag = tag; GroupIndex = groupIndex;
+        }
+        public string Caption { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public bool Checked { get; set; }
+        public object Tag { get; set; }
+        public int GroupIndex { get; set; }
+        public string ToolTip { get; set; }
+        public XtraBars.Docking2010.ButtonStyle Style { get; set; }
+        public ButtonImageOptions ImageOptions { get; set; }
+    }
+
+    public class BaseButtonCollection : System.Collections.ObjectModel.Collection<ButtonPanel.IBaseButton>
+    {
+        public void AddRange(ButtonPanel.IBaseButton[] buttons) { foreach (var b in buttons) Add(b); }
+    }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    public class CheckEditViewInfo
+    {
+        public CheckEditViewInfo(Repository.RepositoryItemCheckEdit item) { Item = item; }
+        public Repository.RepositoryItemCheckEdit Item { get; }
+        public Rectangle Bounds { get; set; }
+        public object EditValue { get; set; }
+        public void CalcViewInfo(Graphics g) { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class ControlGraphicsInfoArgs : Utils.Drawing.ObjectInfoArgs
+    {
+        public ControlGraphicsInfoArgs(ViewInfo.CheckEditViewInfo viewInfo, Utils.Drawing.GraphicsCache cache, Rectangle bounds) { ViewInfo = viewInfo; Cache = cache; Bounds = bounds; }
+        public ViewInfo.CheckEditViewInfo ViewInfo { get; }
+    }
+
+    public class CheckEditPainter
+    {
+        public void Draw(ControlGraphicsInfoArgs info)
+        {
+            var vi = info.ViewInfo;
+            bool on = vi.EditValue is bool b ? b : Equals(vi.EditValue, vi.Item?.ValueChecked);
+            var r = vi.Bounds.IsEmpty ? info.Bounds : vi.Bounds;
+            int size = Math.Min(13, Math.Min(r.Width, r.Height));
+            ControlPaint.DrawCheckBox(info.Graphics, r.X + (r.Width - size) / 2, r.Y + (r.Height - size) / 2, size, size, on ? ButtonState.Checked : ButtonState.Normal);
+        }
+    }
+}
