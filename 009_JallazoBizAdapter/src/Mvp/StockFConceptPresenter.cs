@@ -10,10 +10,6 @@ using Jallazo.Common.Utility;
 namespace Jallazo.BizAdapter.Mvp
 {
     /// <summary>
-    /// orders is null when the query or its parsing failed.
-    /// </summary>
-    public delegate void StockOrderDelgate(string stockName, List<OrdersItem> orders);
-    /// <summary>
     /// 股票Level2分析
     /// </summary>
     public class StockFConceptPresenter

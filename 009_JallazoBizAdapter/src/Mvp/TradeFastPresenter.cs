@@ -22,8 +22,6 @@ using static ApiInterface.SharedWorkflowType2;
 namespace Jallazo.BizAdapter.Mvp
 {
     public delegate void AddHLXOrderCallBack();
-    public delegate void ShowRightStatusDelegate(LoginResult status);
-    public delegate void HLXCallBackDelegate(HLXFastTradeCallBack callBackData);
     /// <summary>
     ///     专门用于交易订单快速下单展示用Presenter层
     /// </summary>

@@ -181,10 +181,6 @@ namespace Jallazo.BizAdapter.Mvp
         public UserGMarketManage()
         {
         }
-
-        public static readonly UserGMarketManage DefaultGMarket = new UserGMarketManage();
-
-        public static Dictionary<string, CSVUserData> CSVList = new Dictionary<string, CSVUserData>();
     }
 
     public class CSVUserData

@@ -21,11 +21,6 @@ namespace Jallazo.BizAdapter.Mvp
 
         public PositionModel mPositionModel;
 
-        //文件真实数据
-        private Dictionary<string, UserGMarket> UserMarketList;
-
-        private Dictionary<string, UserGMarket> GUserBasket;
-
         //导入股票价格方式
         public StockOrderPriceTypeHelper stkOPTHelper { get { return StockOrderPriceTypeHelper.Instance; } }
 
