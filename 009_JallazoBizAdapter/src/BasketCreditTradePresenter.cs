@@ -7,8 +7,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Protos.Common.MVPView;
-using Jallazo.Protos.Common.MVPView.Enum;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,3 @@
-using Jallazo.Cache.Mvp.Common;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.Mvp;

@@ -1,13 +1,10 @@
 namespace Jallazo.BizAdapter
 {
     using PELBELIX;
-    using Jallazo.Cache.Comparator;
     using Jallazo.Cache.Mvp;
     using Jallazo.Common;
     using Jallazo.Common.CrossDllMessage;
-    using Jallazo.Common.DataStruct;
     using Jallazo.Common.MetaData;
-    using Jallazo.Common.Msger;
     using Jallazo.Common.Mvp;
     using Jallazo.Common.RequestResponse;
     using Jallazo.Common.Utility;

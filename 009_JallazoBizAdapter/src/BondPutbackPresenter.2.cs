@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Interface.FlatForm;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Jallazo.Common;
-using Jallazo.Common.Enums;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common.MetaData;
@@ -16,9 +15,6 @@ using Jallazo.Cache;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common4;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.Struct;
-using Jallazo.Common.Func;
-using Jallazo.Cache.Structs;
 using System.IO;
 
 

@@ -13,7 +13,6 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using System.Threading.Tasks;
 using System.Net;
-using Jallazo.Common.Interface.RequestResponse;
 using System.Linq;
 using Jallazo.BizAdapter.Mvp;
 

@@ -1,7 +1,6 @@
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.App;
 using Jallazo.Common.Mvp;
 using System;
 using System.Collections.Concurrent;

@@ -1,4 +1,3 @@
-using Jallazo.Cache.DataCache;
 
 namespace Jallazo.BizAdapter
 {

@@ -1,7 +1,6 @@
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Algorithm;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;

@@ -6,7 +6,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
-using Jallazo.Common.Util;
 using Jallazo.Cache;
 using System.Collections.Generic;
 using System.Linq;

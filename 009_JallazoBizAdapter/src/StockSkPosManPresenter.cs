@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using static Jallazo.Common.AppResponseIndication;
 
 namespace Jallazo.BizAdapter
 {

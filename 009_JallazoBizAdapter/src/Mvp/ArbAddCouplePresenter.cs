@@ -2,14 +2,11 @@ using System;
 
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.AppHelper;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Notification;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using Jallazo.WorkingFlow4;
-using Jallazo.WorkingFlow4.Mvp;
 
 
 namespace Jallazo.BizAdapter.Mvp

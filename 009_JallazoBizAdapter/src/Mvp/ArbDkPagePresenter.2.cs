@@ -3,7 +3,6 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Cache;
-using Jallazo.Cache.UtilsDisp;
 using Jallazo.Common.MetaData;
 using Jallazo.Cache.Mvp;
 using System.Threading;

@@ -5,7 +5,6 @@ using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.AppHelper;
 
 
 namespace Jallazo.BizAdapter.Mvp

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Jallazo.Logger;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.IncommingMessageValidation;
 using Jallazo.Common.structs;
 using Jallazo.Common.Mvp;
 using Jallazo.Cache.Mvp;
-using Jallazo.Common.IadsDataEngine;
 
 namespace Jallazo.BizAdapter.Mvp
 {

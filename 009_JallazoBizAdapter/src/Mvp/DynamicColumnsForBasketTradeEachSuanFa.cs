@@ -2,11 +2,7 @@ using System;
 using System.Linq;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.WorkingFlow.Mvp;
 using Jallazo.Cache;
-using Jallazo.WorkingFlow.IF;
-using Jallazo.Common.Cache;
-using Jallazo.Common.Message;
 
 namespace Jallazo.BizAdapter.Mvp
 {

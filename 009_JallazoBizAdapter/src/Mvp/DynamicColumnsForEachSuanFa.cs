@@ -1,13 +1,8 @@
 using System;
 using System.Linq;
 using Jallazo.Common;
-using Jallazo.Common.Message;
 using Jallazo.Common.Mvp;
-using Jallazo.WorkingFlow.Mvp;
 using Jallazo.Cache;
-using Jallazo.WorkingFlow.IF;
-using Jallazo.Common.Cache;
-using Jallazo.Common.Logic;
 
 namespace Jallazo.BizAdapter.Mvp
 {

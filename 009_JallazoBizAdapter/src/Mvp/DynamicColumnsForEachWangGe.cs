@@ -1,9 +1,6 @@
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.WorkingFlow.Mvp;
 using Jallazo.Cache;
-using Jallazo.WorkingFlow.IF;
-using Jallazo.Common.Cache;
 namespace Jallazo.BizAdapter.Mvp
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using Jallazo.Common;
-using Jallazo.Common.Forms;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;

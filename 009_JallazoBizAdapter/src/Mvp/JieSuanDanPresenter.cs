@@ -1,5 +1,4 @@
 using Jallazo.Common;
-using Jallazo.Common.Messager;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Jallazo.BizAdapter.Utility;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;

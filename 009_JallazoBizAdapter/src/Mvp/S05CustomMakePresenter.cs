@@ -1,13 +1,6 @@
-using Jallazo.Common.Util;
-using Jallazo.WorkingFlow.Mvp;
-using Jallazo.WorkingFlow.IF;
-using Jallazo.Common.Message;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Security;
-using Jallazo.Common.Cache;
 using Jallazo.Cache;
 using Jallazo.Common;
-using Jallazo.Common.Logic;
 
 namespace Jallazo.BizAdapter.Mvp
 {

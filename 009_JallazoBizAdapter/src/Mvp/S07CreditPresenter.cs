@@ -5,7 +5,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
-using Jallazo.Common.UserConfigHandler;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Jallazo.Cache;
-using Jallazo.Cache.BizOrder;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;

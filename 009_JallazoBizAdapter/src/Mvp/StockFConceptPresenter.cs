@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.StruSocket;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.BizAdapter.Mvp

@@ -1,4 +1,3 @@
-using ApiInterface;
 using Jallazo.WorkingFlow4;
 using Jallazo.Cache;
 using Jallazo.Cache.Mvp;
@@ -17,7 +16,6 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Linq;
-using static ApiInterface.SharedWorkflowType2;
 
 namespace Jallazo.BizAdapter.Mvp
 {

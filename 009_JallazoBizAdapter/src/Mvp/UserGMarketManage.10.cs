@@ -1,8 +1,5 @@
 using Jallazo.Common;
-using Jallazo.Common.ApiStruct;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.PresentationObject;
-using Jallazo.Common.StructiveObject;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.WorkingFlow4;

@@ -2,8 +2,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.Service;
-using Jallazo.Service.Config;
 using System;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.Models.MdBuzzComponents.Sdata;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

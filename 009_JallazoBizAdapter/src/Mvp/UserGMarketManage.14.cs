@@ -7,8 +7,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.BizAdapter.WorkingFlow;
-using Jallazo.Cache.IServ;
 using System.Globalization;
 
 namespace Jallazo.BizAdapter.Mvp

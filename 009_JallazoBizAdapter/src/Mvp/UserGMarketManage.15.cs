@@ -9,7 +9,6 @@ using Jallazo.Common4;
 
 using System.Globalization;
 using Jallazo.WorkingFlow4;
-using Jallazo.Common4.T2Sdk4Biz;
 using Jallazo.Cache;
 
 namespace Jallazo.BizAdapter.Mvp

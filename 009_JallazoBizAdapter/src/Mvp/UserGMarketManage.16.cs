@@ -3,7 +3,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
-using Jallazo.Common4.MetaData;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using static Jallazo.Common.LicaiPlatConstant;
 
 namespace Jallazo.BizAdapter.Mvp
 {

@@ -5,11 +5,7 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using System.Globalization;
-using TTMarketInterface;
-using TTTraderInterface;
 using Jallazo.Common4;
-using Jallazo.Utilitys.Encrypt;
-using Jallazo.WorkingFlow.GMarktet;
 
 namespace Jallazo.BizAdapter.Mvp
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
-using Jallazo.WorkingFlow;
-using Jallazo.BizAdapter.Common;
-using Jallazo.BizAdapter.Output;
 using System.Linq;
 
 namespace Jallazo.BizAdapter.Mvp

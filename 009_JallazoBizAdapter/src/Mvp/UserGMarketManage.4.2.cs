@@ -5,11 +5,9 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.Common.UI;
 using Jallazo.Common.structs;
 
 using System.IO;
-using Jallazo.BizAdapter.Utils;
 using Jallazo.Cache;
 using System.Globalization;
 using Jallazo.WorkingFlow4;

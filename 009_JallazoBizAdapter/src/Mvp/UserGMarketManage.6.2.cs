@@ -6,7 +6,6 @@ using Jallazo.Common.Utility;
 using Jallazo.Common;
 using Jallazo.Common4;
 using System.IO;
-using Jallazo.Common.Api;
 using Jallazo.Common.structs;
 using System.Globalization;
 

@@ -1,29 +1,12 @@
-using cn.tallalor.tigger.workingflow.ui;
-using cn.tallalor.tigger.workingflow.util;
-using Kingstar.CError;
-using Kingstar.CHelp;
-using Kingstar.Client;
-using Smart.CLib;
-using Jallazo.BizAdapter.BizStruct;
-using Jallazo.BizAdapter.Common;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Services;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Common.XmlHelper;
 using Jallazo.Common4;
-using Jallazo.MarketTrans;
-using Jallazo.MarketTrans.InMemoryDb;
-using Jallazo.MarketTrans.Worker;
-using Jallazo.UI.Presenters;
-using Jallazo.UI.Utillites;
-using Jallazo.UI.View;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace Jallazo.BizAdapter.Mvp
 {

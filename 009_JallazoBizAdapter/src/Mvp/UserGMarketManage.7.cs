@@ -2,19 +2,8 @@ using System;
 using System.Linq;
 using Jallazo.Cache;
 using Jallazo.Common;
-using Jallazo.Common.ApiDataObj;
-using Jallazo.Common.ApiService;
-using Jallazo.Common.DataAccess;
-using Jallazo.Common.MessageTunnel;
-using Jallazo.Common.Metadata;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.CondOrder.TTORATstpTradeApi;
-using Jallazo.WorkingFlow;
-using Jallazo.CondOrder;
-using Jallazo.MarketAccess.FixApi;
-using Jallazo.ZCDataUtility;
-using Jallazo.CreditBusiness.ZYFY;
 
 namespace Jallazo.BizAdapter.Mvp
 {

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Text;
 using Jallazo.Common;
-using Jallazo.Common.Structs;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Ampp;
 using Jallazo.Common4;
 
 

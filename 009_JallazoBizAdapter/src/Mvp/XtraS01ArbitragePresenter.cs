@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Notification;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using Jallazo.Cache.Mvp;

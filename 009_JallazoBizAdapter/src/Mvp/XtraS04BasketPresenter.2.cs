@@ -1,11 +1,9 @@
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Exceptions;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
-using Jallazo.Logging;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Logging;
 using System;
 using Jallazo.Cache.Mvp;
 

@@ -4,7 +4,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
-using Jallazo.Logging;
 using System;
 
 namespace Jallazo.BizAdapter.Mvp
