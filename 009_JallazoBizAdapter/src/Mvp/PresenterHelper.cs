@@ -3726,7 +3726,7 @@ namespace Jallazo.BizAdapter.Mvp
             var prontsTmpGroup = tmpModel.GetStockPrdMDFrontGroup();
 
             ManageCQCMarketSectorRequest reg = new ManageCQCMarketSectorRequest(AppWorkingFlowType.ToraCQCMd_StartQuote);
-            reg.LoginPara = new Tuple<string, string, string>("203.0.113.10:15556", "<user>", "<password>");
+            reg.LoginPara = new Tuple<string, string, string>(tmpModel.GetSkServer().SkCQCServerAddress, "<user>", "<password>");
             AppProxyHandler.Instance.ManageCQCMarketSector(reg);
 
             tmpModel.Dispose();
