@@ -1,7 +1,3 @@
-using ITPLib.Common;
-using ITPLib.CSFutureAPI;
-using ITPLib.CSFutureAPI.Common;
-using ITPLib.CSFutureAPI.Interface;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Concurrent;

@@ -343,12 +343,12 @@ namespace Jallazo.Common.MetaData
         /// <returns></returns>
         public bool IsBuy()
         { 
-            // Four directions count as buys: Buy, Sell_Cover, FinanceBuy and MarginSellRepay.
+            // Four directions count as buys: Buy, IPO, CreditBuy and BuyRepay.
             // Every other value returns false, including the default '\0' on a fresh object.
             bool rtn = (HstyDirection ==(char)TTORATstpDirectionType.TORA_TSTP_D_Buy)
-                || (HstyDirection == (char)TTORATstpDirectionType.TORA_TSTP_D_Sell_Cover)
-                || (HstyDirection == (char)TTORATstpDirectionType.TORA_TSTP_D_FinanceBuy)
-                || (HstyDirection == (char)TTORATstpDirectionType.TORA_TSTP_D_MarginSellRepay);
+                || (HstyDirection == (char)TTORATstpDirectionType.TORA_TSTP_D_IPO)
+                || (HstyDirection == (char)TTORATstpDirectionType.TORA_TSTP_D_CreditBuy)
+                || (HstyDirection == (char)TTORATstpDirectionType.TORA_TSTP_D_BuyRepay);
             return rtn;
         }
         #endregion

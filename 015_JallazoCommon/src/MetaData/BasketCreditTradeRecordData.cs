@@ -163,7 +163,7 @@ namespace Jallazo.Common.MetaData
             {
                 switch (tradeMethodType)
                 {
-                    case TradeMethodType.LMD:
+                    case TradeMethodType.Normal:
                     case TradeMethodType.YMD:
                         return DescriptionHelper.GetEnumFieldDescription(priceType);
                     case TradeMethodType.POV:
@@ -1913,7 +1913,7 @@ namespace Jallazo.Common.MetaData
         {
             switch (tradeMethodType)
             {
-                case TradeMethodType.LMD:
+                case TradeMethodType.Normal:
                 case TradeMethodType.POV:
                 case TradeMethodType.TWAP:
                 case TradeMethodType.TWAPAdd:
