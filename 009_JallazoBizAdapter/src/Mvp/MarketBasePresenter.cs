@@ -113,6 +113,11 @@ namespace Jallazo.BizAdapter.Mvp
         {
             return assetModel.GetCreditAssetByServerID(serverId);
         }
+        ///获取信用账户
+        public AppCreditTradingAccountData GetCreditAsset()
+        {
+            return this.assetModel.GetCreditAsset(); 
+        }
         public BaseData LoadSwBaseData()
         {
             return swModel.GetSwBaseData();

@@ -5,6 +5,7 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
+using structs = Jallazo.Common.structs;
 
 
 namespace Jallazo.BizAdapter.Mvp

@@ -5,6 +5,7 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using System;
 using System.Collections.Generic;
+using MetaData = Jallazo.Common.MetaData;
 
 namespace Jallazo.BizAdapter.Mvp
 {
