@@ -181,7 +181,12 @@ namespace DevExpress.XtraBars
     public class BarEditItem : BarItem
     {
         object editValue;
+        public BarEditItem() { }
+        public BarEditItem(BarManager manager) { Manager = manager; }
+        public BarEditItem(BarManager manager, RepositoryItem edit) { Manager = manager; Edit = edit; }
         public RepositoryItem Edit { get; set; }
+        public void BeginUpdate() { }
+        public void EndUpdate() { Refresh(); }
         public int EditWidth { get; set; } = 100;
         public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;

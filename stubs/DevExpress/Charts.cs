@@ -52,6 +52,7 @@ namespace DevExpress.XtraCharts
         public Font Font { get; set; }
         public bool Visible { get; set; } = true;
         public int Angle { get; set; }
+        public Color BackColor { get; set; }
     }
 
     public class AxisBase : ChartElement
@@ -102,6 +103,10 @@ namespace DevExpress.XtraCharts
     public class XYDiagramPaneLayoutOptions
     {
         public int Weight { get; set; } = 1;
+        public int RowSpan { get; set; } = 1;
+        public int ColumnSpan { get; set; } = 1;
+        public int Row { get; set; }
+        public int Column { get; set; }
     }
 
     public class XYDiagramPane : ChartElement
@@ -115,6 +120,7 @@ namespace DevExpress.XtraCharts
         public XYDiagramPaneLayoutOptions LayoutOptions { get; } = new XYDiagramPaneLayoutOptions();
         public double Weight { get; set; } = 1;
         public DefaultBoolean Visibility { get; set; }
+        public bool BorderVisible { get; set; } = true;
     }
 
     public class XYDiagramPaneCollection : Collection<XYDiagramPane>
@@ -236,6 +242,38 @@ namespace DevExpress.XtraCharts
 
     public enum ViewType { Bar, Line, Pie, Area, Point, Spline, StackedBar, SideBySideFullStackedBar }
 
+    public class SeriesBase
+    {
+        public SeriesViewBase View { get; set; }
+        public string ArgumentDataMember { get; set; }
+        public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
+        public SeriesLabelBase Label { get; } = new SeriesLabelBase();
+        public DefaultBoolean LabelsVisibility { get; set; }
+        public object SeriesColorizer { get; set; }
+    }
+
+    public class ChartToolTipOptions
+    {
+        public bool ShowForPoints { get; set; } = true;
+        public bool ShowForSeries { get; set; }
+        public ToolTipPosition ToolTipPosition { get; set; }
+    }
+
+    public class ToolTipPosition { }
+
+    public class ChartBreadcrumbs
+    {
+        public Color BackColor { get; set; }
+        public DefaultBoolean Visibility { get; set; }
+    }
+
+    public class BorderOptions
+    {
+        public DefaultBoolean Visibility { get; set; }
+        public Color Color { get; set; }
+        public int Thickness { get; set; }
+    }
+
     public class SeriesCollection : Collection<Series>
     {
         public void AddRange(Series[] series) { foreach (var s in series) Add(s); }
@@ -270,6 +308,16 @@ namespace DevExpress.XtraCharts
         public Color BackColor { get; set; }
         public Color TextColor { get; set; }
         public Font Font { get; set; }
+        public RectangleMargins Margins { get; } = new RectangleMargins();
+    }
+
+    public class RectangleMargins
+    {
+        public int All { get; set; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
     }
 
     public class LegendCollection : Collection<Legend>
@@ -351,6 +399,7 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; }
         public object AxisValue { get; set; }
+        public AxisBase Axis { get; set; }
         public Color TextColor { get; set; }
         public Font Font { get; set; }
     }
@@ -395,6 +444,11 @@ namespace DevExpress.XtraCharts
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public Series[] SeriesSerializable { get => new Series[0]; set { if (value != null) Series.AddRange(value); } }
         public string PaletteName { get; set; }
+        public SeriesBase SeriesTemplate { get; } = new SeriesBase();
+        public ChartToolTipOptions ToolTipOptions { get; } = new ChartToolTipOptions();
+        public BorderOptions BorderOptions { get; } = new BorderOptions();
+        public ChartBreadcrumbs Breadcrumbs { get; } = new ChartBreadcrumbs();
+        public bool RuntimeHitTesting { get; set; }
         public DefaultBoolean ToolTipEnabled { get; set; }
         public event CustomDrawAxisLabelEventHandler CustomDrawAxisLabel;
         public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;

@@ -81,6 +81,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public DefaultBoolean AllowFormGlass { get; set; }
+        public string HtmlText { get => Text; set => Text = Regex.Replace(value ?? "", "<[^>]*>", ""); }
         public FormShowMode FormShowMode { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
     }
@@ -171,6 +172,7 @@ namespace DevExpress.XtraEditors
         public bool LineVisible { get; set; }
         public LabelLineOrientation LineOrientation { get; set; }
         public LineLocation LineLocation { get; set; }
+        public Color LineColor { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
@@ -331,6 +333,12 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        public bool EnterMoveNextControl { get; set; }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
+        }
         public bool IsModified { get; set; }
         public bool IsEditorActive => Focused;
         public void DoValidate() { }
@@ -509,6 +517,13 @@ namespace DevExpress.XtraEditors
         }
 
         public object EditValue { get => Value; set => Value = Tips.ToDecimal(value); }
+        public void SelectAll() { Select(0, Text.Length); }
+        public bool EnterMoveNextControl { get; set; }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
+        }
 
         protected override void OnValueChanged(EventArgs e)
         {
@@ -662,6 +677,13 @@ namespace DevExpress.XtraEditors
         public void ShowPopup() { DroppedDown = true; }
         public void ClosePopup() { DroppedDown = false; }
         public bool IsPopupOpen => DroppedDown;
+        public object MenuManager { get; set; }
+        public bool EnterMoveNextControl { get; set; }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -783,6 +805,8 @@ namespace DevExpress.XtraEditors
 
         public void ShowPopup() { DroppedDown = true; }
         public void ClosePopup() { DroppedDown = false; }
+        public void DeselectAll() { SelectionLength = 0; }
+        public void RefreshEditValue() { SelectByValue(); }
         public void BeginInit() { }
         public void EndInit() { ApplyProperties(); }
     }
@@ -798,6 +822,7 @@ namespace DevExpress.XtraEditors
     {
         public GridLookUpEdit() { Attach(Properties); }
         public RepositoryItemGridLookUpEdit Properties { get; } = new RepositoryItemGridLookUpEdit();
+        public event CustomDisplayTextEventHandler CustomDisplayText;
         internal override RepositoryItemLookUpEditBase LookUpProperties => Properties;
     }
 
@@ -1031,6 +1056,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event EventHandler SelectedIndexChanged;
         public event ChangingEventHandler EditValueChanging;
+        public object MenuManager { get; set; }
 
         public int SelectedIndex
         {
@@ -1155,23 +1181,27 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class ImageListBoxItemCollection
+    public class ImageListBoxItemCollection : CollectionBase
     {
         readonly ListBox.ObjectCollection items;
         internal ImageListBoxItemCollection(ListBox.ObjectCollection items) { this.items = items; }
         public ImageListBoxItem this[int index] => (ImageListBoxItem)items[index];
-        public int Count => items.Count;
+        public new int Count => items.Count;
+        protected override void OnClear() { items.Clear(); }
+        public void Insert(int index, ImageListBoxItem item) { items.Insert(index, item); }
         public int Add(ImageListBoxItem item) => items.Add(item);
         public int Add(object value) => items.Add(value as ImageListBoxItem ?? new ImageListBoxItem(value));
         public int Add(object value, int imageIndex) => items.Add(new ImageListBoxItem(value, imageIndex));
         public void AddRange(ImageListBoxItem[] list) { items.AddRange(list); }
-        public void Clear() { items.Clear(); }
-        public void RemoveAt(int index) { items.RemoveAt(index); }
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        public new void Clear() { items.Clear(); }
+        public new void RemoveAt(int index) { items.RemoveAt(index); }
+        public new IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
     public class ImageListBoxControl : ListBoxControl
     {
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
         public new ImageListBoxItemCollection Items => new ImageListBoxItemCollection(base.Items);
         public object ImageList { get; set; }
         public new object GetItemValue(int index) => Items[index].Value;
@@ -1228,6 +1258,7 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         public CheckMode CheckMode { get; set; }
+        public bool ShowFocusRect { get; set; }
         public new event Controls.ItemCheckEventHandler ItemCheck;
         public event System.Windows.Forms.ItemCheckEventHandler ItemChecking;
 
@@ -1284,6 +1315,8 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         public ButtonsPanelControl.BaseButtonCollection CustomHeaderButtons { get; } = new ButtonsPanelControl.BaseButtonCollection();
+        public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
+        public bool ShowBorder { get; set; } = true;
         public event XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
         public event GroupCaptionCustomDrawEventHandler CustomDrawCaption;
         public void BeginInit() { }
@@ -1306,54 +1339,74 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    public class SplitGroupPanel : Panel
     {
-        int pendingPosition = -1;
-        SplitPanelVisibility panelVisibility;
-        SplitFixedPanel fixedPanel;
-
-        public SplitContainerControl() { Orientation = Orientation.Vertical; }
-
-        public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-
-        public int SplitterPosition
+        BorderStyles borderStyle;
+        public new BorderStyles BorderStyle
         {
-            get => pendingPosition >= 0 ? pendingPosition : SplitterDistance;
-            set
-            {
-                pendingPosition = value;
-                TryApply();
-            }
+            get => borderStyle;
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-
-        void TryApply()
-        {
-            if (pendingPosition < 0) return;
-            int room = Orientation == Orientation.Vertical ? Width : Height;
-            if (pendingPosition > Panel1MinSize && pendingPosition < room - Panel2MinSize - SplitterWidth)
-            {
-                try { SplitterDistance = pendingPosition; pendingPosition = -1; } catch (Exception) { }
-            }
-        }
-
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); TryApply(); }
-
-        public SplitPanelVisibility PanelVisibility
-        {
-            get => panelVisibility;
-            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
-        }
-
-        public new SplitFixedPanel FixedPanel
-        {
-            get => fixedPanel;
-            set { fixedPanel = value; base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
-        }
-
-        public bool Collapsed { get => Panel1Collapsed || Panel2Collapsed; set { if (!value) PanelVisibility = SplitPanelVisibility.Both; } }
+        public bool ShowCaption { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    // Two docked panels with a Splitter between; SplitterPosition is the size of the fixed panel.
+    public class SplitContainerControl : Control, ISupportInitialize
+    {
+        readonly Splitter splitter = new Splitter { Width = 5, Height = 5 };
+        bool horizontal = true;
+        int position = 100;
+        SplitPanelVisibility panelVisibility;
+        SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
+
+        public SplitContainerControl()
+        {
+            Panel1.Name = "Panel1"; Panel2.Name = "Panel2";
+            Controls.Add(Panel2);
+            Controls.Add(splitter);
+            Controls.Add(Panel1);
+            splitter.SplitterMoved += (s, e) => position = Fixed == null ? position : (horizontal ? Fixed.Width : Fixed.Height);
+            Arrange();
+        }
+
+        public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
+        public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
+        public bool Horizontal { get => horizontal; set { horizontal = value; Arrange(); } }
+        public int SplitterPosition { get => position; set { position = value; Arrange(); } }
+        public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value == SplitFixedPanel.None ? SplitFixedPanel.Panel1 : value; Arrange(); } }
+        public SplitPanelVisibility PanelVisibility { get => panelVisibility; set { panelVisibility = value; Arrange(); } }
+        public bool Collapsed { get => panelVisibility != SplitPanelVisibility.Both; set { if (!value) PanelVisibility = SplitPanelVisibility.Both; } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int ScrollBarSmallChange { get; set; }
+        public bool IsSplitterFixed { get => !splitter.Enabled; set => splitter.Enabled = !value; }
+        public event EventHandler SplitterPositionChanged;
+
+        SplitGroupPanel Fixed => fixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
+
+        void Arrange()
+        {
+            SuspendLayout();
+            var fixedOne = Fixed;
+            var other = fixedOne == Panel1 ? Panel2 : Panel1;
+            bool far = fixedOne == Panel2;
+            fixedOne.Dock = horizontal ? (far ? DockStyle.Right : DockStyle.Left) : (far ? DockStyle.Bottom : DockStyle.Top);
+            splitter.Dock = fixedOne.Dock;
+            other.Dock = DockStyle.Fill;
+            if (horizontal) fixedOne.Width = position; else fixedOne.Height = position;
+            Controls.SetChildIndex(other, 0);
+            Controls.SetChildIndex(splitter, 1);
+            Controls.SetChildIndex(fixedOne, 2);
+            Panel1.Visible = panelVisibility != SplitPanelVisibility.Panel2;
+            Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
+            splitter.Visible = panelVisibility == SplitPanelVisibility.Both;
+            if (panelVisibility != SplitPanelVisibility.Both) (panelVisibility == SplitPanelVisibility.Panel1 ? Panel1 : Panel2).Dock = DockStyle.Fill;
+            ResumeLayout();
+            SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public void BeginInit() { }
-        public void EndInit() { TryApply(); }
+        public void EndInit() { Arrange(); }
     }
 
     public class GroupCaptionCustomDrawEventArgs : EventArgs
@@ -1377,7 +1430,6 @@ namespace DevExpress.XtraEditors
         public Utils.Drawing.GraphicsCache Cache => new Utils.Drawing.GraphicsCache(Graphics);
     }
 
-    public delegate void GroupBackgroundCustomDrawEventHandler(object sender, GroupBackgroundCustomDrawEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Popup
@@ -1395,8 +1447,19 @@ namespace DevExpress.XtraEditors.Container
 
 namespace DevExpress.XtraEditors.ButtonPanel
 {
+    public class BaseButtonProperties
+    {
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public bool Checked { get; set; }
+        public string ToolTip { get; set; }
+    }
+
     public interface IBaseButton
     {
+        BaseButtonProperties Properties { get; }
         string Caption { get; set; }
         bool Visible { get; set; }
         object Tag { get; set; }
@@ -1414,13 +1477,14 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
         {
             Caption = caption; ImageOptions = imageOptions; Style = style; ToolTip = toolTip; Enabled = enabled; Visible = visible; Checked = isChecked; Tag = tag; GroupIndex = groupIndex;
         }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public bool Checked { get; set; }
-        public object Tag { get; set; }
+        public ButtonPanel.BaseButtonProperties Properties { get; } = new ButtonPanel.BaseButtonProperties();
+        public string Caption { get => Properties.Caption; set => Properties.Caption = value; }
+        public bool Visible { get => Properties.Visible; set => Properties.Visible = value; }
+        public bool Enabled { get => Properties.Enabled; set => Properties.Enabled = value; }
+        public bool Checked { get => Properties.Checked; set => Properties.Checked = value; }
+        public object Tag { get => Properties.Tag; set => Properties.Tag = value; }
         public int GroupIndex { get; set; }
-        public string ToolTip { get; set; }
+        public string ToolTip { get => Properties.ToolTip; set => Properties.ToolTip = value; }
         public XtraBars.Docking2010.ButtonStyle Style { get; set; }
         public ButtonImageOptions ImageOptions { get; set; }
     }

@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Ellipsis, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, Delete, Search, Clear, Separator, DropDown, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Glyph, Plain }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum CheckBoxStyle { Default, Custom, SvgCheckBox1, SvgFlag1, SvgFlag2, SvgHeart1, SvgHeart2, SvgLock1, SvgRadio1, SvgRadio2, SvgRadioButton2, SvgStar1, SvgStar2, SvgThumb1, SvgToggle1, SvgYesNo1, SvgCheckBox2 }
+    public enum CheckBoxStyle { Default, Custom, SvgCheckBox1, SvgFlag1, SvgFlag2, SvgHeart1, SvgHeart2, SvgLock1, SvgRadio1, SvgRadio2, SvgRadioButton2, SvgStar1, SvgStar2, SvgThumb1, SvgToggle1, SvgYesNo1, SvgCheckBox2, SvgCheckbox1, SvgRadioItem2, Radio, Office2003 }
     public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2 }
     public enum PaintStyles { Default, Light }
     public enum EditValueChangedFiringMode { Default, Buffered }
@@ -197,6 +197,9 @@ namespace DevExpress.XtraEditors.Controls
             : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, Data.ColumnSortOrder sortOrder)
             : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; }
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment, sortOrder) { AllowSort = allowSort; }
+        public DefaultBoolean AllowSort { get; set; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; } = 20;
@@ -277,6 +280,11 @@ namespace DevExpress.XtraEditors.Mask
         public bool BeepOnError { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
+
+        public void Set(string name, object value)
+        {
+            if (name == "mask" || name == "MaskExpression") EditMask = Convert.ToString(value);
+        }
 
         // Decimal places a numeric mask like "n2", "f3" or "#0.00" asks for, or -1.
         internal int Decimals()

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -25,9 +26,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public DefaultBoolean ShowVerticalLinesEx { get; set; }
-        public bool ShowHorizontalLines { get; set; } = true;
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
         public bool ShowFooter { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
@@ -43,7 +43,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public bool ShowBands { get; set; } = true;
         public bool ShowPreview { get; set; }
-        public DefaultBoolean ShowHorizontalLinesEx { get; set; }
         public bool ShowChildrenInGroupPanel { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
         public bool AllowHtmlDrawGroups { get; set; }
@@ -62,8 +61,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeaderEx { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public bool InvertSelection { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
         public DefaultBoolean ResetSelectionClickOutsideCheckboxSelector { get; set; }
@@ -75,14 +73,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowFixedGroups { get; set; }
-        public DefaultBoolean AllowFixedGroupsEx { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; }
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool AllowAddRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
         public bool AllowDeleteRows { get; set; }
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
@@ -311,13 +308,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class ColumnHeaderCustomDrawEventArgs : EventArgs
     {
-        public ColumnHeaderCustomDrawEventArgs(Utils.Drawing.GraphicsCache cache, GridColumn column, Rectangle bounds) { Cache = cache; Column = column; Bounds = bounds; Info = new Utils.Drawing.ObjectInfoArgs { Bounds = bounds, Cache = cache }; }
+        public ColumnHeaderCustomDrawEventArgs(Utils.Drawing.GraphicsCache cache, GridColumn column, Rectangle bounds) { Cache = cache; Column = column; Bounds = bounds; Info = new Utils.Drawing.HeaderObjectInfoArgs { Bounds = bounds, Cache = cache, Caption = column?.Caption }; }
         public Utils.Drawing.GraphicsCache Cache { get; }
         public Graphics Graphics => Cache?.Graphics;
         public GridColumn Column { get; }
         public Rectangle Bounds { get; }
-        public Utils.Drawing.ObjectInfoArgs Info { get; }
-        public object Painter => null;
+        public Utils.Drawing.HeaderObjectInfoArgs Info { get; }
+        public Utils.Drawing.ObjectPainter Painter { get; } = new Utils.Drawing.ObjectPainter();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
         public void DefaultDraw() { }
@@ -430,6 +427,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowSeparatorHeight { get; set; }
         public int HorzScrollStep { get; set; }
         public string GroupPanelText { get; set; }
+        public string GroupFormat { get; set; }
+        public Rectangle CustomizationFormBounds { get; set; }
         public string PreviewFieldName { get; set; }
         public string ChildGridLevelName { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
@@ -459,6 +458,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowHeightEventHandler CalcRowHeight;
         public event EventHandler ColumnWidthChanged;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event ConvertEditValueEventHandler CustomFilterDisplayText;
 
         internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
         internal override bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
@@ -473,7 +473,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MultiSelect = OptionsSelection.MultiSelect;
             g.ReadOnly = false;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            g.CellBorderStyle = OptionsView.ShowVerticalLines && OptionsView.ShowHorizontalLines ? DataGridViewCellBorderStyle.Single : OptionsView.ShowHorizontalLines ? DataGridViewCellBorderStyle.SingleHorizontal : OptionsView.ShowVerticalLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
+            bool vert = OptionsView.ShowVerticalLines != DefaultBoolean.False, horz = OptionsView.ShowHorizontalLines != DefaultBoolean.False;
+            g.CellBorderStyle = vert && horz ? DataGridViewCellBorderStyle.Single : horz ? DataGridViewCellBorderStyle.SingleHorizontal : vert ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
             var row = Appearance.Row;
             if (!row.BackColor.IsEmpty) g.DefaultCellStyle.BackColor = row.BackColor;
             if (!row.ForeColor.IsEmpty) g.DefaultCellStyle.ForeColor = row.ForeColor;
@@ -519,7 +520,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.Button != MouseButtons.Left || e.ColumnIndex < 0 || !OptionsCustomization.AllowSort) return;
             var col = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            if (col == null || !col.OptionsColumn.AllowSort) return;
+            if (col == null || col.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var next = col.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             foreach (var c in Columns) if (c != col && c.SortOrder != ColumnSortOrder.None) { c.sortIndex = -1; c.SortOrder = ColumnSortOrder.None; }
             col.sortIndex = 0;

@@ -766,7 +766,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.MinimumWidth = Math.Max(2, Math.Min(col.MinWidth, dc.Width));
                 dc.FillWeight = Math.Max(1, col.Width);
                 dc.ReadOnly = !Editable || !col.OptionsColumn.AllowEdit || col.OptionsColumn.ReadOnly || col.ColumnEdit?.ReadOnly == true;
-                dc.SortMode = col.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                dc.SortMode = col.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                 dc.Resizable = col.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (col.Fixed == FixedStyle.Left) dc.Frozen = true;
                 var h = col.AppearanceCell.TextOptions.HAlignment;

@@ -182,6 +182,9 @@ namespace DevExpress.XtraLayout
         public VertAlignment ContentVertAlignment { get; set; }
         public HorzAlignment ContentHorzAlignment { get; set; }
         public double BestFitWeight { get; set; } = 100;
+        public ContentAlignment ContentAlignment { get; set; }
+        public bool StartNewLine { get; set; }
+        public LayoutItemOptionsPrint OptionsPrint { get; } = new LayoutItemOptionsPrint();
         public bool ContentVisible { get; set; } = true;
 
         internal override void OnVisibilityChanged()
@@ -190,25 +193,34 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class EmptySpaceItem : BaseLayoutItem
+    public class LayoutItemOptionsPrint
+    {
+        public bool AllowPrint { get; set; } = true;
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceItemControl { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceItemText { get; } = new AppearanceObject();
+    }
+
+    public class EmptySpaceItem : LayoutControlItem
     {
         public EmptySpaceItem() { TextVisible = false; }
         public EmptySpaceItem(LayoutControlGroup parent) : this() { parent?.Items.Add(this); }
     }
 
-    public class SimpleLabelItem : BaseLayoutItem
+    public class SimpleLabelItem : LayoutControlItem
     {
         public SimpleLabelItem() { }
     }
 
-    public class SplitterItem : BaseLayoutItem
+    public class SplitterItem : LayoutControlItem
     {
         public bool IsVertical { get; set; }
         public bool ResizeMode { get; set; }
         public bool FixedStyle { get; set; }
     }
 
-    public class SimpleSeparator : BaseLayoutItem
+    public class SimpleSeparator : LayoutControlItem
     {
         public SimpleSeparator() { TextVisible = false; }
     }
@@ -260,8 +272,10 @@ namespace DevExpress.XtraLayout
     {
         internal LayoutControl owner;
         public override LayoutControl Owner => owner ?? base.Owner;
-        public event GroupBackgroundCustomDrawEventHandler CustomDrawBackground;
-        public bool MoveFocusRightToLeft { get; set; }
+        public event EventHandler<GroupBackgroundCustomDrawEventArgs> CustomDrawBackground;
+        public DefaultBoolean MoveFocusRightToLeft { get; set; }
+        public GroupElementLocation HeaderButtonsLocation { get; set; }
+        public XtraTab.PageAppearance AppearanceTabPage { get; } = new XtraTab.PageAppearance();
         public bool AllowCustomizeChildren { get; set; } = true;
         internal bool HasCustomDraw => CustomDrawBackground != null;
         internal void RaiseCustomDraw(GroupBackgroundCustomDrawEventArgs e) { CustomDrawBackground?.Invoke(this, e); }
@@ -325,7 +339,7 @@ namespace DevExpress.XtraLayout
         public bool ShowLayoutTreeView { get; set; } = true;
         public bool ShowRedoButton { get; set; } = true;
         public bool ShowUndoButton { get; set; } = true;
-        public DefaultBoolean DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
     public class OptionsView
@@ -339,6 +353,7 @@ namespace DevExpress.XtraLayout
         public bool AllowHotTrack { get; set; }
         public bool HighlightFocusedItem { get; set; }
         public bool UseParentAutoScaleFactor { get; set; }
+        public bool RightToLeftMirroringApplied { get; set; }
     }
 
     public class OptionsFocus

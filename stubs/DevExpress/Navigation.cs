@@ -39,6 +39,7 @@ namespace DevExpress.XtraBars.Navigation
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public System.Windows.Forms.Padding BackgroundPadding { get; set; }
+        public string ToolTip { get; set; }
         public NavigationPageProperties Properties { get; } = new NavigationPageProperties();
         public void BeginInit() { }
         public void EndInit() { }
@@ -46,8 +47,6 @@ namespace DevExpress.XtraBars.Navigation
 
     public class NavigationPageProperties
     {
-        public DefaultBoolean ShowCollapseButton { get; set; }
-        public DefaultBoolean ShowExpandButton { get; set; }
         public DefaultBoolean ShowMode { get; set; }
         public DefaultBoolean ShowCloseButton { get; set; }
         public DefaultBoolean AllowBorderColorBlending { get; set; }
@@ -154,6 +153,8 @@ namespace DevExpress.XtraBars.Navigation
     public class TabPaneProperties
     {
         public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean ShowCollapseButton { get; set; }
+        public DefaultBoolean ShowExpandButton { get; set; }
     }
 
     // Page headers are a row of buttons across the top; the selected page fills the rest.
@@ -167,7 +168,8 @@ namespace DevExpress.XtraBars.Navigation
         }
 
         public Size RegularSize { get; set; }
-        public TabAlignment TabAlignment { get; set; }
+        public XtraEditors.Alignment TabAlignment { get; set; }
+        public new TabNavigationPage SelectedPage { get => base.SelectedPage as TabNavigationPage; set => base.SelectedPage = value; }
         public TabPaneProperties PageProperties { get; } = new TabPaneProperties();
         public TabPaneProperties Properties => PageProperties;
         public AppearanceObject AppearanceButton { get; } = new AppearanceObject();
@@ -186,8 +188,8 @@ namespace DevExpress.XtraBars.Navigation
             {
                 if (!p.PageVisible) continue;
                 var page = p;
-                var b = new RadioButton { Appearance = System.Windows.Forms.Appearance.Button, Text = p.Caption, AutoSize = true, Checked = p == SelectedPage, Margin = new Padding(0, 0, 2, 0), TextAlign = ContentAlignment.MiddleCenter, Image = p.ImageOptions.Image, TextImageRelation = TextImageRelation.ImageBeforeText, AutoCheck = false };
-                b.Click += (s, e) => SelectedPage = page;
+                var b = new RadioButton { Appearance = System.Windows.Forms.Appearance.Button, Text = p.Caption, AutoSize = true, Checked = p == ((NavigationFrame)this).SelectedPage, Margin = new Padding(0, 0, 2, 0), TextAlign = ContentAlignment.MiddleCenter, Image = p.ImageOptions.Image, TextImageRelation = TextImageRelation.ImageBeforeText, AutoCheck = false };
+                b.Click += (s, e) => ((NavigationFrame)this).SelectedPage = page;
                 headers.Controls.Add(b);
             }
             headers.ResumeLayout();
@@ -207,7 +209,10 @@ namespace DevExpress.XtraBars.Navigation
     {
         public NavigationPane() { headers.FlowDirection = FlowDirection.TopDown; }
         public NavigationPaneState State { get; set; }
+        public new NavigationPanePageProperties PageProperties { get; } = new NavigationPanePageProperties();
+        public new NavigationPageBase SelectedPage { get => ((NavigationFrame)this).SelectedPage; set => ((NavigationFrame)this).SelectedPage = value; }
         public bool ShowToolTips { get; set; }
+        public object Images { get; set; }
 
         internal override Rectangle PageArea
         {
@@ -225,6 +230,14 @@ namespace DevExpress.XtraBars.Navigation
             base.OnLayout(e);
             headers.Bounds = new Rectangle(0, 0, headers.Controls.Count == 0 ? 0 : 100, ClientSize.Height);
         }
+    }
+
+    public class NavigationPanePageProperties
+    {
+        public bool ShowCollapseButton { get; set; } = true;
+        public bool ShowExpandButton { get; set; } = true;
+        public bool ShowMode { get; set; }
+        public DefaultBoolean AllowBorderColorBlending { get; set; }
     }
 
     public enum NavigationPaneState { Default, Collapsed, Expanded }

@@ -40,7 +40,12 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public Control OwnerEdit { get; internal set; }
-        public bool AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public bool AutoWidth { get; set; }
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseMove;
+        public event EventHandler MouseLeave;
+        public event EventHandler Leave;
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -104,8 +109,10 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get; set; }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool AutoWidth { get; set; }
         public HorzAlignment HAlignment { get; set; }
+        public System.Windows.Forms.Padding Padding { get; set; }
+        public ImageOptions ContextImageOptions { get; } = new ImageOptions();
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -151,7 +158,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get; set; }
         public bool ImmediatePopup { get; set; }
         public bool AutoComplete { get; set; } = true;
+        public HighlightStyle HighlightedItemStyle { get; set; }
+        public ContextButtonCollection ContextButtons { get; } = new ContextButtonCollection();
         public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+        public event ContextItemClickEventHandler ContextButtonClick;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); }
 
     }
@@ -258,6 +269,8 @@ namespace DevExpress.XtraEditors.Repository
     public class CheckBoxOptions
     {
         public CheckBoxStyle Style { get; set; }
+        public Color SvgColorChecked { get; set; }
+        public Color SvgColorUnchecked { get; set; }
     }
 
     public class BaseRepositoryItemCheckEdit : RepositoryItem
@@ -279,7 +292,7 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
         public NullStyle NullStyle { get; set; }
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public event EventHandler CheckedChanged;
         public override object CreateViewInfo() => new ViewInfo.CheckEditViewInfo(this);
         public override object CreatePainter() => new Drawing.CheckEditPainter();
@@ -287,6 +300,13 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public enum NullStyle { Unchecked, Inactive, Grayed }
+
+    public class CheckEditImageOptions : ImageOptions
+    {
+        public Image ImageChecked { get; set; }
+        public Image ImageUnchecked { get; set; }
+        public Image ImageGrayed { get; set; }
+    }
 
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
     {
@@ -370,7 +390,13 @@ namespace DevExpress.XtraEditors.Repository
         public XtraGrid.Views.Grid.GridView View { get => PopupView; set => PopupView = value; }
     }
 
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit { }
+    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit
+    {
+        public bool ShowClearButton { get; set; } = true;
+        public string KeyMember { get; set; }
+    }
+
+    public class ContextButtonCollection : Collection<SimpleContextButton> { }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {

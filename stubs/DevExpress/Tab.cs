@@ -55,7 +55,7 @@ namespace DevExpress.XtraTab
         public int TabPageWidth { get; set; }
     }
 
-    public class XtraTabPageCollection : IEnumerable
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
     {
         readonly XtraTabControl owner;
         internal readonly List<XtraTabPage> all = new List<XtraTabPage>();
@@ -71,7 +71,8 @@ namespace DevExpress.XtraTab
         public void Clear() { all.Clear(); owner.SyncPages(); }
         public int IndexOf(XtraTabPage page) => all.IndexOf(page);
         public bool Contains(XtraTabPage page) => all.Contains(page);
-        public IEnumerator GetEnumerator() => all.GetEnumerator();
+        public IEnumerator<XtraTabPage> GetEnumerator() => all.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => all.GetEnumerator();
     }
 
     // A TabControl whose hidden pages (PageVisible false) are taken out of the strip and put back in order.
@@ -91,6 +92,10 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowTabHeader { get; set; }
         public DefaultBoolean ShowHeaderFocus { get; set; }
         public int TabPageWidth { get; set; }
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public string PaintStyleName { get; set; }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
         public ViewInfo.CustomHeaderButtonCollection CustomHeaderButtons { get; } = new ViewInfo.CustomHeaderButtonCollection();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -173,21 +178,12 @@ namespace DevExpress.XtraTab
 
 namespace DevExpress.XtraTab.Buttons
 {
-    public class CustomHeaderButton : XtraEditors.ButtonPanel.IBaseButton
+    public class CustomHeaderButton : XtraEditors.Controls.EditorButton
     {
         public CustomHeaderButton() { }
-        public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind) { Kind = kind; }
+        public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind) : base(kind) { }
         public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind, string caption, int width, bool enabled, bool visible, XtraEditors.ImageLocation imageLocation, Image image, SerializableAppearanceObject appearance, string toolTip, object tag, object superTip, bool isLeft)
-        {
-            Kind = kind; Caption = caption; Enabled = enabled; Visible = visible; Image = image; ToolTip = toolTip; Tag = tag;
-        }
-        public XtraEditors.Controls.ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
-        public string ToolTip { get; set; }
-        public Image Image { get; set; }
+            : base(kind, caption, width, enabled, visible, isLeft, imageLocation, image, KeyShortcut.Empty, appearance, toolTip, tag, superTip, ToolTipAnchor.Default) { }
     }
 }
 

@@ -68,6 +68,8 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject TreeLine { get; } = new AppearanceObject();
         public AppearanceObject HorzLine { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+        public AppearanceObject FixedLine { get; } = new AppearanceObject();
     }
 
     public class NodeEventArgs : EventArgs
@@ -158,6 +160,9 @@ namespace DevExpress.XtraTreeList
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
         public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public int TreeLevelWidth { get; set; } = 18;
+        public int MinWidth { get; set; }
+        public int FixedLineWidth { get; set; } = 2;
+        public List<TreeListNode> Selection { get { var n = FocusedNode; return n == null ? new List<TreeListNode>() : new List<TreeListNode> { n }; } }
         public ToolTipController ToolTipController { get; set; }
         public event NodeEventHandler AfterExpand;
         public event NodeEventHandler AfterCollapse;
@@ -374,6 +379,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Visible { get; set; } = true;
         public bool Focused => Selected;
         public int StateImageIndex { get; set; }
+        public NodeCheckBoxStyle ChildrenCheckBoxStyle { get; set; }
+        public void UncheckAll() { foreach (TreeListNode n in Nodes) { n.Checked = false; n.UncheckAll(); } }
+        public void CheckAll() { foreach (TreeListNode n in Nodes) { n.Checked = true; n.CheckAll(); } }
         public int SelectImageIndex { get; set; }
         public int ImageIndex { get; set; }
         public TreeListNode NextNode { get { var list = parent == null ? tree.Nodes : parent.Nodes; int i = list.IndexOf(this); return i >= 0 && i + 1 < list.Count ? list[i + 1] : null; } }
@@ -431,6 +439,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSize { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
+        public bool AllowMoveToCustomizationForm { get; set; } = true;
     }
 
     public class TreeListColumn : Component
@@ -444,6 +453,7 @@ namespace DevExpress.XtraTreeList.Columns
         int visibleIndex = -1;
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
+        public int VisibleWidth => Visible ? Width : 0;
         public int AbsoluteIndex => tree == null ? -1 : tree.Columns.IndexOf(this);
         public object Tag { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();

@@ -189,7 +189,7 @@ namespace DevExpress.Utils
         public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
         public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
         public int ReshowDelay { get => tip.ReshowDelay; set => tip.ReshowDelay = value; }
-        public bool CloseOnClick { get; set; }
+        public DefaultBoolean CloseOnClick { get; set; }
         public bool ShowBeak { get; set; }
         public bool Rounded { get; set; }
         public bool KeepWhileHovered { get; set; }
@@ -257,7 +257,7 @@ namespace DevExpress.Utils
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
         public Color TransparentColor { get; set; }
-        public void InsertImage(Image image, string name, Type resourceType, string resourceName) { Images.Add(image, name); }
+        public void InsertImage(Image image, string name, Type resourceType, int index) { Images.Insert(Math.Min(Math.Max(index, 0), Images.Count), image); }
         public void InsertGalleryImage(string name, string galleryName, Image image, int index) { Images.Add(image, name); }
         public void AddImage(Image image) { Images.Add(image); }
         public void AddImage(Image image, string name) { Images.Add(image, name); }
@@ -283,7 +283,7 @@ namespace DevExpress.Utils
         public int ImageIndex { get; set; } = -1;
         public object Images { get; set; }
         public ContentAlignment Alignment { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 
     public class KeyShortcut
@@ -320,6 +320,8 @@ namespace DevExpress.Utils
         public object DataItem { get; }
     }
 
+    public delegate void ContextItemClickEventHandler(object sender, ContextItemClickEventArgs e);
+
     public class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
@@ -355,6 +357,24 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string s, Font font, Brush brush, Rectangle r, StringFormat format) { Graphics.DrawString(s, font, brush, r, format); }
         public void DrawString(string s, Font font, Brush brush, Rectangle r) { Graphics.DrawString(s, font, brush, r); }
         public void Dispose() { }
+    }
+
+    public class HeaderObjectInfoArgs : ObjectInfoArgs
+    {
+        public string Caption { get; set; }
+        public List<object> InnerElements { get; } = new List<object>();
+    }
+
+    // Draws the plain background of a header or cell for custom-draw handlers.
+    public class ObjectPainter
+    {
+        public void DrawObject(ObjectInfoArgs info)
+        {
+            if (info?.Graphics == null) return;
+            ControlPaint.DrawButton(info.Graphics, info.Bounds, ButtonState.Normal);
+            if (info is HeaderObjectInfoArgs h && h.InnerElements.Count > 0 && !string.IsNullOrEmpty(h.Caption))
+                TextRenderer.DrawText(info.Graphics, h.Caption, Control.DefaultFont, info.Bounds, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public class ObjectInfoArgs

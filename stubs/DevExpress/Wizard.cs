@@ -36,6 +36,7 @@ namespace DevExpress.XtraWizard
     {
         internal readonly Button button;
         internal WizardButton(Button b) { button = b; }
+        public XtraEditors.SimpleButton Button => button as XtraEditors.SimpleButton;
         public string Text { get => button.Text; set => button.Text = value; }
         public bool Visible { get => button.Visible; set => button.Visible = value; }
         public bool Enabled { get => button.Enabled; set => button.Enabled = value; }
@@ -68,7 +69,7 @@ namespace DevExpress.XtraWizard
     // Shows one page at a time with Back / Next / Finish / Cancel buttons along the bottom.
     public class WizardControl : Control, ISupportInitialize
     {
-        internal readonly Button prev = new Button { Text = "< 上一步" }, next = new Button { Text = "下一步 >" }, finish = new Button { Text = "完成" }, cancel = new Button { Text = "取消" };
+        internal readonly Button prev = new XtraEditors.SimpleButton { Text = "< 上一步" }, next = new XtraEditors.SimpleButton { Text = "下一步 >" }, finish = new XtraEditors.SimpleButton { Text = "完成" }, cancel = new XtraEditors.SimpleButton { Text = "取消" };
         readonly Panel bar = new Panel { Height = 40 };
         BaseWizardPage selected;
 
