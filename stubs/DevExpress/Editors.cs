@@ -554,7 +554,7 @@ namespace DevExpress.XtraEditors
             ReadOnly = p.ReadOnly;
             p.Appearance.ApplyTo(this);
             var h = p.Appearance.TextOptions.HAlignment;
-            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Near ? HorizontalAlignment.Left : HorizontalAlignment.Right;
+            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
             applying--;
         }
 

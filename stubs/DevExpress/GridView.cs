@@ -461,6 +461,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ConvertEditValueEventHandler CustomFilterDisplayText;
 
         internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
+        internal override bool MultiSelectEnabled => OptionsSelection.MultiSelect;
         internal override bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
 
         internal override void ApplyViewOptions(DataGridView g)

@@ -373,10 +373,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var g = Grid;
             if (g != null)
             {
-                if (g.RowCount != rows.Count)
-                {
-                    g.RowCount = rows.Count;
-                }
+                SetRowCount(g, rows.Count);
                 g.Invalidate();
             }
             if (lastRowCount != rows.Count) { lastRowCount = rows.Count; RowCountChanged?.Invoke(this, EventArgs.Empty); }
@@ -611,9 +608,12 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = Grid;
             var list = new List<int>();
-            if (g != null) foreach (DataGridViewRow r in g.SelectedRows) list.Add(r.Index);
-            if (list.Count == 0 && g != null) foreach (DataGridViewCell c in g.SelectedCells) if (!list.Contains(c.RowIndex)) list.Add(c.RowIndex);
-            if (list.Count == 0 && focusedRowHandle >= 0 && g == null) list.Add(focusedRowHandle);
+            if (g != null && MultiSelectEnabled)
+            {
+                foreach (DataGridViewRow r in g.SelectedRows) list.Add(r.Index);
+                if (list.Count == 0) foreach (DataGridViewCell c in g.SelectedCells) if (!list.Contains(c.RowIndex)) list.Add(c.RowIndex);
+            }
+            if (list.Count == 0 && focusedRowHandle >= 0 && focusedRowHandle < rows.Count) list.Add(focusedRowHandle);
             list.Sort();
             return list.ToArray();
         }
@@ -701,6 +701,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var type = DataRows.FieldType(row, col.FieldName);
             if (col.ColumnEdit is RepositoryItemCheckEdit ce) value = value is bool b && b ? ce.ValueChecked : ce.ValueUnchecked;
             if (type != null) value = DataRows.Convert(value, type);
+            if (Equals(value, DataRows.Field(row, col.FieldName))) return;
             EditingValue = value;
             SetRowCellValue(e.RowIndex, col, value);
             if (col.ColumnEdit is RepositoryItemCheckEdit check)
@@ -752,6 +753,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g == null || initializing > 0) return;
             columnsDirty = false;
             g.SuspendLayout();
+            try { g.CurrentCell = null; } catch (Exception) { }
+            g.Rows.Clear();
             g.Columns.Clear();
             foreach (var col in VisibleColumns)
             {
@@ -777,12 +780,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Add(dc);
             }
             ApplyViewOptions(g);
-            if (g.RowCount != rows.Count) g.RowCount = rows.Count;
+            SetRowCount(g, rows.Count);
             g.ResumeLayout();
             g.Invalidate();
         }
 
         internal virtual void ApplyViewOptions(DataGridView g) { }
+        internal virtual bool MultiSelectEnabled => false;
+
+        // Grows or shrinks the virtual rows one batch at a time (Mono's RowCount setter fails on growth).
+        static void SetRowCount(DataGridView g, int n)
+        {
+            int cur = g.Rows.Count;
+            if (g.ColumnCount == 0 || n == cur) return;
+            if (n > cur) g.Rows.Add(n - cur);
+            else if (n == 0 || cur - n > n) { g.Rows.Clear(); if (n > 0) g.Rows.Add(n); }
+            else for (int i = cur - 1; i >= n; i--) g.Rows.RemoveAt(i);
+        }
 
         internal void ExportToText(string path)
         {

@@ -161,6 +161,7 @@ namespace DevExpress.XtraBars.Navigation
     public class TabPane : NavigationFrame
     {
         protected readonly FlowLayoutPanel headers = new FlowLayoutPanel { WrapContents = false, AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        bool showHeaders = true;
 
         public TabPane()
         {
@@ -176,7 +177,7 @@ namespace DevExpress.XtraBars.Navigation
 
         internal override Rectangle PageArea
         {
-            get { var r = ClientRectangle; int h = headers.Visible ? headers.Height : 0; return new Rectangle(r.X, r.Y + h, r.Width, Math.Max(0, r.Height - h)); }
+            get { var r = ClientRectangle; int h = showHeaders ? headers.Height : 0; return new Rectangle(r.X, r.Y + h, r.Width, Math.Max(0, r.Height - h)); }
         }
 
         internal override void ShowHeaders()
@@ -194,7 +195,8 @@ namespace DevExpress.XtraBars.Navigation
             }
             headers.ResumeLayout();
             headers.Height = headers.Controls.Count == 0 ? 0 : 26;
-            headers.Visible = PageProperties.ShowTabHeader != DefaultBoolean.False;
+            showHeaders = PageProperties.ShowTabHeader != DefaultBoolean.False;
+            headers.Visible = showHeaders;
         }
 
         protected override void OnLayout(LayoutEventArgs e)
