@@ -10,11 +10,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing }
     public enum BarItemLinkAlignment { Default, Left, Right }
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
     [Flags] public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph, CaptionInMenu }
+    public enum BarItemPaintStyle { Standard, Caption }
     public enum BarCheckStyles { Standard, Radio }
     public enum BarItemContentAlignment { Default, Near, Center, Far }
 
@@ -39,7 +39,6 @@ namespace DevExpress.XtraBars
         internal BarItem owner;
         Image image;
         public new Image Image { get => image; set { image = value; owner?.Refresh(); } }
-        public Image LargeImage { get; set; }
     }
 
     // One command of a bar or menu; each place it shows in is a ToolStripItem that follows its settings.
@@ -105,12 +104,10 @@ namespace DevExpress.XtraBars
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
         public BarButtonStyle ButtonStyle { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public PopupMenu DropDownControl { get; set; }
         public bool Down { get; set; }
     }
 
-    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+    public enum BarButtonStyle { Default, DropDown, Check }
 
     public class BarCheckItem : BarItem
     {
@@ -140,9 +137,6 @@ namespace DevExpress.XtraBars
 
     public class BarStaticItem : BarItem
     {
-        public StringAlignment TextAlignment { get; set; }
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
         internal override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
             var t = new ToolStripLabel();
@@ -162,7 +156,6 @@ namespace DevExpress.XtraBars
         public event EventHandler Popup;
         public BarItemLink AddItem(BarItem item) { var link = ItemLinks.Add(item); Manager?.Rebuild(); return link; }
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); Manager?.Rebuild(); }
-        public void ClearLinks() { ItemLinks.Clear(); Manager?.Rebuild(); }
 
         internal override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
@@ -188,7 +181,6 @@ namespace DevExpress.XtraBars
         public void BeginUpdate() { }
         public void EndUpdate() { Refresh(); }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;
         public event EventHandler ShownEditor;
 
@@ -275,10 +267,6 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
-        public bool AllowRename { get; set; }
-        public bool RotateWhenVertical { get; set; }
     }
 
     public class Bar
@@ -300,7 +288,6 @@ namespace DevExpress.XtraBars
         public Point Offset { get; set; }
         public BarItemLink AddItem(BarItem item) { var l = ItemLinks.Add(item); Manager?.Rebuild(); return l; }
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); Manager?.Rebuild(); }
-        public void ClearLinks() { ItemLinks.Clear(); Manager?.Rebuild(); }
     }
 
     public class Bars : Collection<Bar>
@@ -340,7 +327,6 @@ namespace DevExpress.XtraBars
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }
         public bool AllowShowToolbarsPopup { get; set; }
-        public bool ShowFullMenus { get; set; }
         public object Images { get; set; }
         public event ItemClickEventHandler ItemClick;
 
@@ -400,7 +386,6 @@ namespace DevExpress.XtraBars
         public event EventHandler CloseUp;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-        public void ClearLinks() { ItemLinks.Clear(); }
 
         public void ShowPopup(Point screenPoint)
         {

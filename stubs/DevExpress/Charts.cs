@@ -9,13 +9,13 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ScaleType { Qualitative, Numerical, DateTime, Auto, TimeSpan }
+    public enum ScaleType { Numerical, DateTime, Auto, TimeSpan }
     public enum AxisAlignment { Near, Far, Zero }
-    public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
-    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
-    public enum LegendDirection { TopToBottom, BottomToTop, LeftToRight, RightToLeft }
-    public enum CrosshairLinesMode { Auto, Free, Snapped }
-    public enum ShapeKind { Rectangle, RoundedRectangle, Ellipse }
+    public enum LegendAlignmentHorizontal { Left, Center, Right }
+    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom }
+    public enum LegendDirection { LeftToRight, RightToLeft }
+    public enum CrosshairLinesMode { Auto, Free }
+    public enum ShapeKind { Rectangle, Ellipse }
 
     public class ChartElement { public object Tag { get; set; } }
 
@@ -29,7 +29,6 @@ namespace DevExpress.XtraCharts
         public object MaxValue { get; set; }
         public string MinValueSerializable { get; set; }
         public string MaxValueSerializable { get; set; }
-        public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; }
     }
 
     public class ScaleOptions
@@ -42,13 +41,11 @@ namespace DevExpress.XtraCharts
     {
         public Color Color { get; set; }
         public bool Visible { get; set; }
-        public bool MinorVisible { get; set; }
     }
 
     public class AxisLabel
     {
         public Color TextColor { get; set; }
-        public string TextPattern { get; set; }
         public Font Font { get; set; }
         public bool Visible { get; set; } = true;
         public int Angle { get; set; }
@@ -60,9 +57,7 @@ namespace DevExpress.XtraCharts
         public string Name { get; set; }
         public Color Color { get; set; }
         public RangeHolder WholeRange { get; } = new RangeHolder();
-        public RangeHolder VisualRange { get; } = new RangeHolder();
         public ScaleOptions NumericScaleOptions { get; } = new ScaleOptions();
-        public ScaleOptions DateTimeScaleOptions { get; } = new ScaleOptions();
         public GridLines GridLines { get; } = new GridLines();
         public AxisLabel Label { get; } = new AxisLabel();
         public DefaultBoolean Visibility { get; set; }
@@ -104,7 +99,6 @@ namespace DevExpress.XtraCharts
     {
         public int Weight { get; set; } = 1;
         public int RowSpan { get; set; } = 1;
-        public int ColumnSpan { get; set; } = 1;
         public int Row { get; set; }
         public int Column { get; set; }
     }
@@ -135,12 +129,6 @@ namespace DevExpress.XtraCharts
         public SecondaryAxisYCollection SecondaryAxesY { get; } = new SecondaryAxisYCollection();
         public XYDiagramPane DefaultPane { get; } = new XYDiagramPane("Default Pane");
         public XYDiagramPaneCollection Panes { get; } = new XYDiagramPaneCollection();
-        public bool EnableAxisXScrolling { get; set; }
-        public bool EnableAxisXZooming { get; set; }
-        public bool EnableAxisYScrolling { get; set; }
-        public bool EnableAxisYZooming { get; set; }
-        public bool Rotated { get; set; }
-        public int PaneDistance { get; set; }
     }
 
     public class SeriesViewBase : ChartElement
@@ -161,27 +149,21 @@ namespace DevExpress.XtraCharts
 
     public class LineStyle
     {
-        public int Thickness { get; set; } = 1;
     }
 
     public class LineSeriesView : SeriesViewBase
     {
-        public LineStyle LineStyle { get; } = new LineStyle();
-        public DefaultBoolean MarkerVisibility { get; set; }
     }
 
     public class SideBySideBarSeriesView : SeriesViewBase
     {
-        public double BarWidth { get; set; } = 0.6;
-        public FillStyle FillStyle { get; } = new FillStyle();
     }
 
     public class FillStyle
     {
-        public FillMode FillMode { get; set; }
     }
 
-    public enum FillMode { Empty, Solid, Gradient, Hatch }
+    public enum FillMode { Empty }
 
     public class PieSeriesView : SeriesViewBase { }
 
@@ -201,7 +183,6 @@ namespace DevExpress.XtraCharts
         public void AddRange(SeriesPoint[] points) { foreach (var p in points) Add(p); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public void AddPoint(object argument, double value) { Add(new SeriesPoint(argument, value)); }
     }
 
     public class ValueDataMemberCollection : Collection<string>
@@ -212,7 +193,6 @@ namespace DevExpress.XtraCharts
     public class SeriesLabelBase
     {
         public bool Visible { get; set; }
-        public string TextPattern { get; set; }
         public Color TextColor { get; set; }
     }
 
@@ -228,19 +208,15 @@ namespace DevExpress.XtraCharts
         public ScaleType ValueScaleType { get; set; }
         public DefaultBoolean ToolTipEnabled { get; set; }
         public string LegendName { get; set; }
-        public string LegendText { get; set; }
-        public string LegendTextPattern { get; set; }
         public bool ShowInLegend { get; set; } = true;
-        public DefaultBoolean LabelsVisibility { get; set; }
         public SeriesLabelBase Label { get; } = new SeriesLabelBase();
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public object DataSource { get; set; }
         public bool Visible { get; set; } = true;
         public DefaultBoolean CrosshairEnabled { get; set; }
-        public string CrosshairLabelPattern { get; set; }
     }
 
-    public enum ViewType { Bar, Line, Pie, Area, Point, Spline, StackedBar, SideBySideFullStackedBar }
+    public enum ViewType { Bar, Line, Point }
 
     public class SeriesBase
     {
@@ -248,7 +224,6 @@ namespace DevExpress.XtraCharts
         public string ArgumentDataMember { get; set; }
         public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
         public SeriesLabelBase Label { get; } = new SeriesLabelBase();
-        public DefaultBoolean LabelsVisibility { get; set; }
         public object SeriesColorizer { get; set; }
     }
 
@@ -256,7 +231,6 @@ namespace DevExpress.XtraCharts
     {
         public bool ShowForPoints { get; set; } = true;
         public bool ShowForSeries { get; set; }
-        public ToolTipPosition ToolTipPosition { get; set; }
     }
 
     public class ToolTipPosition { }
@@ -271,7 +245,6 @@ namespace DevExpress.XtraCharts
     {
         public DefaultBoolean Visibility { get; set; }
         public Color Color { get; set; }
-        public int Thickness { get; set; }
     }
 
     public class SeriesCollection : Collection<Series>
@@ -327,15 +300,8 @@ namespace DevExpress.XtraCharts
 
     public class CrosshairOptions
     {
-        public bool ShowArgumentLine { get; set; }
-        public bool ShowValueLine { get; set; }
-        public bool ShowArgumentLabels { get; set; }
-        public bool ShowValueLabels { get; set; }
-        public bool ShowCrosshairLabels { get; set; } = true;
         public bool ShowOnlyInFocusedPane { get; set; }
         public CrosshairLinesMode LinesMode { get; set; }
-        public Color ArgumentLineColor { get; set; }
-        public Color ValueLineColor { get; set; }
     }
 
     public class RelativePosition
@@ -390,7 +356,6 @@ namespace DevExpress.XtraCharts
     {
         public bool InAnnotation => Annotation != null;
         public TextAnnotation Annotation { get; internal set; }
-        public bool InSeries => false;
         public Series Series => null;
         public SeriesPoint SeriesPoint => null;
     }
@@ -443,7 +408,6 @@ namespace DevExpress.XtraCharts
         public ToolTipController ToolTipController { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public Series[] SeriesSerializable { get => new Series[0]; set { if (value != null) Series.AddRange(value); } }
-        public string PaletteName { get; set; }
         public SeriesBase SeriesTemplate { get; } = new SeriesBase();
         public ChartToolTipOptions ToolTipOptions { get; } = new ChartToolTipOptions();
         public BorderOptions BorderOptions { get; } = new BorderOptions();

@@ -16,8 +16,6 @@ namespace DevExpress.Data
         public object Item { get; set; }
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
-        public object FieldValue { get; set; }
         public int RowHandle { get; set; }
     }
 
@@ -77,7 +75,7 @@ namespace DevExpress.Mvvm
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum LookAndFeelStyle { Flat, Office2003, Skin }
 
     public class UserLookAndFeel
     {
@@ -85,8 +83,6 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; } = "";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 }
 

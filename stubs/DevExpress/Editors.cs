@@ -13,11 +13,11 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, RightCenter, TopLeft, TopRight, BottomCenter }
+    public enum ImageLocation { Default, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter }
     public enum Alignment { Default, Near, Center, Far, Left, Right, Top, Bottom }
     public enum CheckMode { Multiple, Single }
-    public enum PopupWidthMode { Default, ContentWidth, UseEditorWidth }
+    public enum PopupWidthMode { Default, ContentWidth }
     public enum PopupFilterMode { Default, StartsWith, Contains }
     public enum RadioGroupItemsLayout { Default, Column, Flow, Columns }
     public enum RadioItemVertAlignment { Default, Top, Center, Bottom }
@@ -80,13 +80,10 @@ namespace DevExpress.XtraEditors
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public DefaultBoolean AllowFormGlass { get; set; }
         public string HtmlText { get => Text; set => Text = Regex.Replace(value ?? "", "<[^>]*>", ""); }
-        public FormShowMode FormShowMode { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
     }
 
-    public enum FormShowMode { Default, AfterInitialization }
+    public enum FormShowMode { Default }
 
     public class FormIconOptions
     {
@@ -106,12 +103,10 @@ namespace DevExpress.XtraEditors
     {
         public static Font DefaultFont { get; set; } = Control.DefaultFont;
         public static void EnableFormSkins() { }
-        public static void SetDPIAware() { }
     }
 
     public static class XtraMessageBox
     {
-        public static bool AllowCustomLookAndFeel { get; set; }
         public static DialogResult Show(string text) => MessageBox.Show(text);
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
@@ -176,9 +171,6 @@ namespace DevExpress.XtraEditors
         public BorderStyles BorderStyle { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
 
         public new LabelAutoSizeMode AutoSizeMode
@@ -231,7 +223,6 @@ namespace DevExpress.XtraEditors
         Image image;
         public new Image Image { get => image; set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public ImageLocation Location { get; set; }
-        public int ImageToTextIndent { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
         public object ImageList { get; set; }
     }
@@ -254,13 +245,10 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public PaintStyles PaintStyle { get; set; }
         public BorderStyles ButtonStyle { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
         public bool AllowGlyphSkinning { get; set; }
         public bool AllowHtmlDraw { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public string ToolTipTitle { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -315,7 +303,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTextEdit Properties => properties;
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public SuperToolTip SuperTip { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
@@ -340,8 +327,6 @@ namespace DevExpress.XtraEditors
             if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
         }
         public bool IsModified { get; set; }
-        public bool IsEditorActive => Focused;
-        public void DoValidate() { }
         public void SelectAll(bool all) { SelectAll(); }
 
         protected virtual void OnEditValueChanged()
@@ -482,7 +467,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void ClosePopup() { dropDown?.Close(); }
-        public void CancelPopup() { ClosePopup(); }
     }
 
     public class SpinEdit : NumericUpDown, BaseEdit, ISupportInitialize
@@ -1174,9 +1158,6 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         public int ItemCount => Items.Count;
-        public object GetItem(int index) => Items[index];
-        public string GetItemText(int index) => GetItemText(Items[index]);
-        public object GetItemValue(int index) => Items[index];
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1204,7 +1185,6 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
         public new ImageListBoxItemCollection Items => new ImageListBoxItemCollection(base.Items);
         public object ImageList { get; set; }
-        public new object GetItemValue(int index) => Items[index].Value;
     }
 
     public class CheckedListBoxItemCollection : IEnumerable
@@ -1290,12 +1270,7 @@ namespace DevExpress.XtraEditors
 
         public new List<int> CheckedIndices { get { var list = new List<int>(); foreach (int i in base.CheckedIndices) list.Add(i); return list; } }
 
-        public object GetItemValue(int index) => ((CheckedListBoxItem)base.Items[index]).Value;
-        public string GetItemText(int index) => base.Items[index].ToString();
-        public object GetItem(int index) => base.Items[index];
-        public new CheckState GetItemCheckState(int index) => base.GetItemCheckState(index);
         public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, false); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1309,7 +1284,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
         public GroupStyle GroupStyle { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public IStyleController StyleController { get; set; }
@@ -1317,8 +1291,6 @@ namespace DevExpress.XtraEditors
         public ButtonsPanelControl.BaseButtonCollection CustomHeaderButtons { get; } = new ButtonsPanelControl.BaseButtonCollection();
         public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
         public bool ShowBorder { get; set; } = true;
-        public event XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
-        public event GroupCaptionCustomDrawEventHandler CustomDrawCaption;
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1379,7 +1351,6 @@ namespace DevExpress.XtraEditors
         public bool Collapsed { get => panelVisibility != SplitPanelVisibility.Both; set { if (!value) PanelVisibility = SplitPanelVisibility.Both; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ScrollBarSmallChange { get; set; }
-        public bool IsSplitterFixed { get => !splitter.Enabled; set => splitter.Enabled = !value; }
         public event EventHandler SplitterPositionChanged;
 
         SplitGroupPanel Fixed => fixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;

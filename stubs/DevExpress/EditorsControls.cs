@@ -10,16 +10,16 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Ellipsis, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, Delete, Search, Clear, Separator, DropDown, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Glyph, Plain }
+    public enum ButtonPredefines { Ellipsis, Close, Right, Left, Up, Down, OK, Plus, Minus, Delete, Search, Clear, DropDown, Combo, SpinUp, SpinDown, Glyph, Plain }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum CheckBoxStyle { Default, Custom, SvgCheckBox1, SvgFlag1, SvgFlag2, SvgHeart1, SvgHeart2, SvgLock1, SvgRadio1, SvgRadio2, SvgRadioButton2, SvgStar1, SvgStar2, SvgThumb1, SvgToggle1, SvgYesNo1, SvgCheckBox2, SvgCheckbox1, SvgRadioItem2, Radio, Office2003 }
-    public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2 }
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, Office2003 }
+    public enum CheckBoxStyle { Default, Custom, SvgCheckBox1, SvgFlag1, SvgRadio1, SvgRadio2, SvgRadioButton2, SvgToggle1, SvgCheckbox1, SvgRadioItem2, Radio, Office2003 }
+    public enum CheckStyles { Standard, Radio }
     public enum PaintStyles { Default, Light }
     public enum EditValueChangedFiringMode { Default, Buffered }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
-    public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
+    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
+    public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick }
 
     public class EditorButtonImageOptions : ImageOptions
     {
@@ -84,7 +84,6 @@ namespace DevExpress.XtraEditors.Controls
         protected override void ClearItems() { base.ClearItems(); Renumber(); }
         protected override void SetItem(int index, EditorButton item) { base.SetItem(index, item); Renumber(); }
         void Renumber() { for (int i = 0; i < Count; i++) this[i].Index = i; Changed?.Invoke(this, EventArgs.Empty); }
-        public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
     }
 
     public class ButtonPressedEventArgs : EventArgs
@@ -265,20 +264,14 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
+    public enum MaskType { None, DateTime, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
+    public enum AutoCompleteType { Default, None }
 
     public class MaskProperties
     {
         public string EditMask { get; set; } = "";
         public MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
 
         public void Set(string name, object value)

@@ -16,11 +16,11 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
-    public enum DetailExpandButtonMode { Default, AlwaysEnabled, CheckDefaultDetail, CheckAllDetails }
-    public enum RowVisibleState { Hidden, Visible, Partially }
+    public enum GridMultiSelectMode { CheckBoxRowSelect }
+    public enum DetailExpandButtonMode { Default, CheckDefaultDetail }
+    public enum RowVisibleState { Hidden, Visible }
     public enum NewItemRowPosition { None, Top, Bottom }
-    public enum GridEditingMode { Default, Inplace, EditForm, EditFormInplace, EditFormInplaceHideCurrentRow }
+    public enum GridEditingMode { Default, EditForm }
 
     public class GridOptionsView
     {
@@ -36,36 +36,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
-        public bool ShowBands { get; set; } = true;
-        public bool ShowPreview { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool AllowHtmlDrawGroups { get; set; }
-        public bool ShowButtonMode { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
-        public bool BestFitMaxRowCount { get; set; }
-        public bool AnimationType { get; set; }
-        public bool ShowEmptyPriorityColumns { get; set; }
-        public bool WaitAnimationOptions { get; set; }
     }
 
     public class GridOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
-        public DefaultBoolean ResetSelectionClickOutsideCheckboxSelector { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class GridOptionsBehavior
@@ -76,34 +55,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowFixedGroups { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
         public DefaultBoolean AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public GridEditingMode EditingMode { get; set; }
-        public bool SmartVertScrollBar { get; set; } = true;
-        public bool AutoUpdateTotalSummary { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool AllowPixelScrolling { get; set; }
     }
 
     public class GridOptionsCustomization
     {
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowChangeBandParent { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
     }
 
     public class GridOptionsDetail
@@ -111,23 +69,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
         public bool AllowExpandEmptyDetails { get; set; }
-        public bool AllowZoomDetail { get; set; } = true;
         public bool SmartDetailExpand { get; set; } = true;
-        public bool AutoZoomDetail { get; set; }
         public DetailExpandButtonMode SmartDetailExpandButtonMode { get; set; }
-        public bool AllowOnlyOneMasterRowExpanded { get; set; }
-        public bool ShowEmbeddedDetailIndent { get; set; }
     }
 
     public class GridOptionsEditForm
     {
         public int PopupEditFormWidth { get; set; } = 500;
-        public int EditFormColumnCount { get; set; } = 3;
-        public DefaultBoolean ShowOnDoubleClick { get; set; }
-        public DefaultBoolean ShowOnEnterKey { get; set; }
-        public DefaultBoolean ShowOnF2Key { get; set; }
-        public DefaultBoolean ShowUpdateCancelPanel { get; set; }
-        public ActionOnModifiedRowChange ActionOnModifiedRowChange { get; set; }
     }
 
     public enum ActionOnModifiedRowChange { Default, Cancel, Save, Ask }
@@ -135,57 +83,33 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsPrint
     {
         public bool ExpandAllDetails { get; set; }
-        public bool PrintDetails { get; set; }
         public bool AutoWidth { get; set; } = true;
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
     }
 
     public class GridOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
     }
 
     public class GridOptionsFind
     {
-        public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
-        public int FindDelay { get; set; }
-        public string FindNullPrompt { get; set; }
     }
 
     public class GridOptionsFilter
     {
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public DefaultBoolean ShowAllTableValuesInFilterPopup { get; set; }
     }
 
     public class GridOptionsNavigation
     {
-        public bool AutoFocusNewRow { get; set; }
-        public bool EnterMoveNextColumn { get; set; }
-        public bool UseTabKey { get; set; } = true;
     }
 
     public class GridOptionsHint
     {
-        public bool ShowCellHints { get; set; } = true;
-        public bool ShowColumnHeaderHints { get; set; } = true;
     }
 
     public class GridOptionsLayout
     {
-        public bool StoreAllOptions { get; set; }
-        public bool StoreAppearance { get; set; }
     }
 
     public class GridViewAppearances
@@ -197,28 +121,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject FixedLine { get; } = new AppearanceObject();
         public AppearanceObject FilterPanel { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject DetailTip { get; } = new AppearanceObject();
-        public AppearanceObject BandPanel { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanelBackground { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
-        public AppearanceObject CustomizationFormHint { get; } = new AppearanceObject();
-        public AppearanceObject GroupButton { get; } = new AppearanceObject();
-        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRowHighlight { get; } = new AppearanceObject();
     }
 
     public class RowCellStyleEventArgs : EventArgs
@@ -237,7 +145,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
 
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
@@ -377,8 +284,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle1 { get; }
         public int RowHandle2 { get; }
         public GridColumn Column { get; }
-        public object CellValue1 { get; internal set; }
-        public object CellValue2 { get; internal set; }
         public bool Merge { get; set; }
         public bool Handled { get; set; }
     }
@@ -407,14 +312,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
-        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
-        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
-        public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();
-        public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances PaintAppearance => Appearance;
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public int FixedLineWidth { get; set; } = 2;
         public int RowHeight { get; set; } = -1;
@@ -424,17 +323,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int LevelIndent { get; set; } = -1;
         public int PreviewIndent { get; set; } = -1;
         public int IndicatorWidth { get; set; } = -1;
-        public int RowSeparatorHeight { get; set; }
-        public int HorzScrollStep { get; set; }
-        public string GroupPanelText { get; set; }
         public string GroupFormat { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
-        public string PreviewFieldName { get; set; }
-        public string ChildGridLevelName { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
         public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
-        public GridColumnSummaryItemCollection GroupSummary { get; } = new GridColumnSummaryItemCollection();
-        public int GroupCount => 0;
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
@@ -445,19 +337,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
-        public event RowCellCustomDrawEventHandler CustomDrawFooterCell;
-        public event CustomMasterRowEventHandler MasterRowExpanding;
         public event CustomMasterRowEventHandler MasterRowExpanded;
-        public event CustomMasterRowEventHandler MasterRowCollapsed;
         public event MasterRowEmptyEventHandler MasterRowEmpty;
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
         public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
         public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
-        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationDisplayCaption;
         public event CellMergeEventHandler CellMerge;
         public event RowHeightEventHandler CalcRowHeight;
-        public event EventHandler ColumnWidthChanged;
-        public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event ConvertEditValueEventHandler CustomFilterDisplayText;
 
         internal override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
@@ -552,35 +438,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void BestFitColumns(bool fast) { BestFitColumns(); }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
-        public void ApplyFindFilter(string text) { }
-        public void ShowFilterEditor(GridColumn column) { }
-        public void CopyToClipboard() { Grid?.GetClipboardContent(); }
         public bool GetMasterRowExpanded(int rowHandle) => false;
         public bool GetMasterRowExpandedEx(int rowHandle, int relationIndex) => false;
         public void SetMasterRowExpanded(int rowHandle, bool expand) { }
-        public void SetMasterRowExpandedEx(int rowHandle, int relationIndex, bool expand) { }
         public void ExpandMasterRow(int rowHandle) { }
         public void ExpandMasterRow(int rowHandle, int relationIndex) { }
         public void CollapseMasterRow(int rowHandle) { }
-        public void CollapseAllDetails() { }
         public bool IsMasterRowEmpty(int rowHandle) => true;
         public bool IsMasterRowEmptyEx(int rowHandle, int relationIndex) => true;
         public int GetRelationIndex(int rowHandle, string relationName) => 0;
-        public string GetRelationName(int rowHandle, int relationIndex) => null;
         public BaseView GetVisibleDetailView(int rowHandle) => null;
-        public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
         public RowVisibleState IsRowVisible(int rowHandle) { var g = Grid; return g != null && rowHandle >= 0 && rowHandle < g.RowCount && g.Rows[rowHandle].Displayed ? RowVisibleState.Visible : RowVisibleState.Hidden; }
         public ViewInfo.GridViewInfo GetViewInfo() => new ViewInfo.GridViewInfo(this);
-        public bool IsGroupRow(int rowHandle) => false;
-        public bool IsNewItemRow(int rowHandle) => false;
-        public void AddNewRow() { }
-        public void FocusInvalidRow() { FocusedRowHandle = GridControl.InvalidRowHandle; }
     }
 
     public class PopupMenuShowingEventArgs : EventArgs
@@ -595,7 +464,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, Row, RowCell, RowIndicator, Column, ColumnEdge, ColumnPanel, GroupPanel, GroupPanelColumn, EmptyRow, Footer, RowFooter, RowDetail, RowPreview, FilterPanel, VScrollBar, HScrollBar, Band, BandPanel, MasterTabPageHeader }
+    public enum GridHitTest { None, Row, RowCell, RowIndicator, Column, ColumnPanel, GroupPanel, EmptyRow, FilterPanel, Band }
 
     public class GridHitInfo
     {
@@ -609,12 +478,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InDataRow => InRow && RowHandle >= 0;
         public bool InColumn => HitTest == GridHitTest.Column;
         public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
-        public bool InGroupRow => false;
-        public bool InFooter => HitTest == GridHitTest.Footer;
         public bool IsValid => true;
         public Views.BandedGrid.GridBand Band { get; internal set; }
-        public bool InBandPanel => HitTest == GridHitTest.BandPanel;
     }
 
     public class GridViewInfo
@@ -622,7 +487,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         readonly Grid.GridView view;
         internal GridViewInfo(Grid.GridView view) { this.view = view; }
         public Rectangle Bounds => view.GridControl?.ClientRectangle ?? Rectangle.Empty;
-        public int ColumnRowHeight => view.Grid?.ColumnHeadersHeight ?? 0;
         public Rectangle ViewRects => Bounds;
     }
 }
@@ -646,7 +510,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowPress { get; set; } = true;
         public bool AllowHotTrack { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
@@ -667,15 +530,12 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridBandColumnCollection Columns { get; } = new GridBandColumnCollection();
         public GridBandCollection Children { get; } = new GridBandCollection();
-        public OptionsBand OptionsBand { get; } = new OptionsBand();
     }
 
     public class BandedGridColumn : GridColumn
     {
         public GridBand OwnerBand { get; set; }
         public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
-        public bool AutoFillDown { get; set; }
     }
 
     public class BandedGridView : Grid.GridView
@@ -684,7 +544,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridView(GridControl grid) : base(grid) { }
         public GridBandCollection Bands { get; } = new GridBandCollection();
         public int BandPanelRowHeight { get; set; } = -1;
-        public int MinBandPanelRowCount { get; set; }
     }
 
     public class AdvBandedGridView : BandedGridView { }

@@ -103,7 +103,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public enum ScrollVisibility { Never, Always, Auto }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -210,10 +210,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DetailHeight { get; set; } = 350;
         public string ViewCaption { get; set; }
         public int ViewCaptionHeight { get; set; }
-        public BaseView ParentView => null;
-        public BaseView SourceView => null;
-        public bool IsDetailView => false;
-        public LevelAppearances AppearancePrint { get; } = new LevelAppearances();
         public virtual object DataSource => gridControl?.DataSource;
         internal DataGridView Grid => gridControl?.grid;
 
@@ -224,8 +220,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseMove;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         public event EventHandler Layout;
         public event EventHandler DataSourceChanged;
 
@@ -250,19 +244,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SaveLayoutToXml(Stream stream) { }
         public void RestoreLayoutFromXml(string path) { }
         public void RestoreLayoutFromXml(Stream stream) { }
-        public void SaveLayoutToStream(Stream stream) { }
-        public void RestoreLayoutFromStream(Stream stream) { }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
-        public bool IsFocusedView => true;
         public void Focus() { gridControl?.Focus(); }
         public void Invalidate() { Grid?.Invalidate(); }
         public void BeginUpdate() { initializing++; }
         public void EndUpdate() { if (initializing > 0) initializing--; if (initializing == 0) RefreshData(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); }
-        public void BeginSort() { BeginUpdate(); }
-        public void EndSort() { EndUpdate(); }
         public virtual void BeginInit() { initializing++; }
         public virtual void EndInit() { if (initializing > 0) initializing--; if (initializing == 0) RefreshData(); }
     }
@@ -308,9 +293,6 @@ namespace DevExpress.XtraGrid.Views.Base
             get { var list = new List<GridColumn>(); foreach (var c in Columns) if (c.SortOrder != ColumnSortOrder.None) list.Add(c); return new ReadOnlyGridColumns(list); }
         }
         public string ActiveFilterString { get; set; } = "";
-        public bool ActiveFilterEnabled { get; set; } = true;
-        public ViewFilter ActiveFilter { get; } = new ViewFilter();
-        public string FindFilterText { get; set; }
         public object EditingValue { get; set; }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -330,7 +312,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler RowCountChanged;
 
         public override int RowCount => rows.Count;
-        public int DataRowCount => rows.Count;
 
         // --- data ---
         internal void OnDataSourceChanged()
@@ -454,16 +435,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
-        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
-        public object GetFocusedRow() => GetRow(focusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(focusedRowHandle);
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle >= 0 && rowHandle < sourceIndex.Count ? sourceIndex[rowHandle] : GridControl.InvalidRowHandle;
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(focusedRowHandle);
         public int GetRowHandle(int dataSourceIndex) { int i = sourceIndex.IndexOf(dataSourceIndex); return i >= 0 ? i : GridControl.InvalidRowHandle; }
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
-        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex >= 0 && visibleIndex < rows.Count ? visibleIndex : GridControl.InvalidRowHandle;
 
         GridColumn Column(string fieldName) => Columns.ColumnByFieldName(fieldName);
 
@@ -471,9 +446,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRowCellValue(int rowHandle, string fieldName) => DataRows.Field(GetRow(rowHandle), fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
-        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => source != null && listSourceRowIndex >= 0 && listSourceRowIndex < source.Count ? DataRows.Field(source[listSourceRowIndex], fieldName) : null;
-        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => GetListSourceRowCellValue(listSourceRowIndex, column?.FieldName);
-        public object FocusedValue => GetFocusedRowCellValue(focusedColumn);
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
@@ -493,13 +465,9 @@ namespace DevExpress.XtraGrid.Views.Base
             else { DataRows.SetField(GetRow(rowHandle), fieldName, value); InvalidateRow(rowHandle); }
         }
 
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focusedRowHandle, fieldName, value); }
-        public void SetFocusedValue(object value) { SetRowCellValue(focusedRowHandle, focusedColumn, value); }
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? "" : DisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
         public string GetRowCellDisplayText(int rowHandle, string fieldName) { var c = Column(fieldName); return c != null ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName)); }
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(focusedRowHandle, focusedColumn);
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
 
@@ -619,21 +587,11 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public int SelectedRowsCount => GetSelectedRows().Length;
-        public bool IsRowSelected(int rowHandle) => Array.IndexOf(GetSelectedRows(), rowHandle) >= 0;
         public void SelectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.Rows[rowHandle].Selected = true; }
         public void UnselectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.Rows[rowHandle].Selected = false; }
-        public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { SelectRows(startRowHandle, endRowHandle); }
-        public void ClearSelection() { Grid?.ClearSelection(); }
         public void SelectAll() { Grid?.SelectAll(); }
         public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
         public void MoveNext() { FocusedRowHandle = focusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = Math.Max(0, focusedRowHandle - 1); }
-        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, focusedRowHandle + delta); }
-        public void DeleteRow(int rowHandle) { var row = GetRow(rowHandle); if (row != null && source != null && !source.IsReadOnly && !source.IsFixedSize) { source.Remove(row); RefreshData(); } }
-        public void DeleteSelectedRows() { var rs = GetSelectedRows(); var objs = new List<object>(); foreach (var h in rs) objs.Add(GetRow(h)); foreach (var o in objs) if (source != null && !source.IsFixedSize) source.Remove(o); RefreshData(); }
 
         public override int TopRowIndex
         {
@@ -641,8 +599,6 @@ namespace DevExpress.XtraGrid.Views.Base
             set { var g = Grid; if (g != null && value >= 0 && value < g.RowCount) try { g.FirstDisplayedScrollingRowIndex = value; } catch (InvalidOperationException) { } }
         }
 
-        public void MakeRowVisible(int rowHandle) { MakeRowVisible(rowHandle, false); }
-        public void MakeRowVisible(int rowHandle, bool invalidate) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount && !g.Rows[rowHandle].Displayed) TopRowIndex = rowHandle; }
 
         // --- editing ---
         public BaseEdit ActiveEditor => Grid?.EditingControl as BaseEdit;
@@ -650,13 +606,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsEditorFocused => IsEditing;
         public void ShowEditor() { Grid?.BeginEdit(true); }
         public void CloseEditor() { Grid?.EndEdit(); }
-        public void HideEditor() { Grid?.CancelEdit(); }
         public bool PostEditor() { return Grid?.EndEdit() ?? true; }
-        public bool UpdateCurrentRow() => true;
         public void InvalidateRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.InvalidateRow(rowHandle); }
-        public void RefreshRow(int rowHandle) { InvalidateRow(rowHandle); }
         public void RefreshRowCell(int rowHandle, GridColumn column) { InvalidateRow(rowHandle); }
-        public void InvalidateRowCell(int rowHandle, GridColumn column) { InvalidateRow(rowHandle); }
         public override void LayoutChanged() { ColumnsChanged(); Grid?.Invalidate(); }
 
         internal virtual bool Editable => true;

@@ -11,7 +11,7 @@ using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime, Default }
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, Default }
     public enum InsertType { Left, Right, Top, Bottom }
 
     public struct Padding
@@ -31,15 +31,14 @@ namespace DevExpress.XtraLayout.Utils
     public class BaseItemCollection : Collection<BaseLayoutItem>
     {
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
-        public BaseLayoutItem FindByName(string name) { foreach (var i in this) if (i.Name == name) return i; return null; }
     }
 }
 
 namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeItem { UseParentOptions, AlignInLayoutControl, AlignInGroups, AlignInGroupsRecursive, AutoSize, CustomSize }
-    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize }
+    public enum TextAlignModeItem { AutoSize, CustomSize }
+    public enum TextAlignModeGroup { AutoSize }
     public enum LayoutMode { Regular, Flow, Table }
 
     public interface ILayoutControl
@@ -51,17 +50,12 @@ namespace DevExpress.XtraLayout
     public class BaseLayoutItemOptionsToolTip
     {
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
-        public bool EnableIconToolTip { get; set; }
-        public string IconToolTip { get; set; }
     }
 
     public class OptionsTableLayoutItem
     {
         public int ColumnIndex { get; set; }
         public int RowIndex { get; set; }
-        public int ColumnSpan { get; set; } = 1;
         public int RowSpan { get; set; } = 1;
     }
 
@@ -103,10 +97,8 @@ namespace DevExpress.XtraLayout
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public bool Selected { get; set; }
-        public bool IsHidden => !Visible;
         public object Tag { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemCaptionDisabled { get; } = new AppearanceObject();
         public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
@@ -195,11 +187,7 @@ namespace DevExpress.XtraLayout
 
     public class LayoutItemOptionsPrint
     {
-        public bool AllowPrint { get; set; } = true;
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemControl { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemText { get; } = new AppearanceObject();
     }
 
     public class EmptySpaceItem : LayoutControlItem
@@ -215,9 +203,6 @@ namespace DevExpress.XtraLayout
 
     public class SplitterItem : LayoutControlItem
     {
-        public bool IsVertical { get; set; }
-        public bool ResizeMode { get; set; }
-        public bool FixedStyle { get; set; }
     }
 
     public class SimpleSeparator : LayoutControlItem
@@ -253,11 +238,8 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Relayout(); } }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
-        public LayoutMode LayoutMode { get; set; }
         public bool Expanded { get; set; } = true;
-        public bool ExpandButtonVisible { get; set; }
         public bool AllowDrawBackground { get; set; } = true;
-        public TextAlignModeGroup TextAlignModeGroup { get; set; }
         public int Count => Items.Count;
 
         internal virtual void ItemsChanged(BaseLayoutItem added)
@@ -276,7 +258,6 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean MoveFocusRightToLeft { get; set; }
         public GroupElementLocation HeaderButtonsLocation { get; set; }
         public XtraTab.PageAppearance AppearanceTabPage { get; } = new XtraTab.PageAppearance();
-        public bool AllowCustomizeChildren { get; set; } = true;
         internal bool HasCustomDraw => CustomDrawBackground != null;
         internal void RaiseCustomDraw(GroupBackgroundCustomDrawEventArgs e) { CustomDrawBackground?.Invoke(this, e); }
 
@@ -307,7 +288,6 @@ namespace DevExpress.XtraLayout
             return item;
         }
 
-        public LayoutControlGroup AddGroup() => AddGroup("");
         public LayoutControlGroup AddGroup(string text)
         {
             var g = new LayoutControlGroup { Text = text };
@@ -330,51 +310,22 @@ namespace DevExpress.XtraLayout
 
     public class OptionsCustomizationForm
     {
-        public bool AllowHandleDeleteKey { get; set; }
-        public bool AllowUndoManager { get; set; }
-        public bool EnableUndoManager { get; set; }
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
-        public bool ShowPropertyGrid { get; set; }
-        public bool ShowLayoutTreeView { get; set; } = true;
-        public bool ShowRedoButton { get; set; } = true;
-        public bool ShowUndoButton { get; set; } = true;
         public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
     public class OptionsView
     {
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
-        public bool AllowItemSkinning { get; set; } = true;
-        public bool DrawItemBorders { get; set; }
-        public bool ShareLookAndFeelWithChildren { get; set; } = true;
-        public bool EnableIndentsInGroupsWithoutBorders { get; set; }
-        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
         public bool AllowHotTrack { get; set; }
-        public bool HighlightFocusedItem { get; set; }
-        public bool UseParentAutoScaleFactor { get; set; }
         public bool RightToLeftMirroringApplied { get; set; }
     }
 
     public class OptionsFocus
     {
-        public bool EnableAutoTabOrder { get; set; } = true;
-        public bool AllowFocusControlOnLabelClick { get; set; }
-        public bool AllowFocusGroups { get; set; } = true;
-        public bool AllowFocusTabbedGroups { get; set; } = true;
-        public bool ActivateSelectedControlOnGotFocus { get; set; } = true;
     }
 
     public class LayoutAppearanceCollection
     {
         public AppearanceObject Control { get; } = new AppearanceObject();
-        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
-        public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
-        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
-        public AppearanceObject ControlDropDown { get; } = new AppearanceObject();
-        public AppearanceObject ControlDropDownHeader { get; } = new AppearanceObject();
     }
 
     // Lays its items' controls out where the designer put them (scaled to the control's size) and draws captions and group frames.
@@ -406,11 +357,8 @@ namespace DevExpress.XtraLayout
         public bool AllowCustomization { get; set; } = true;
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsView OptionsView { get; } = new OptionsView();
-        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
-        public LayoutControlDefaultsPropertyBag DefaultLayoutProperties { get; } = new LayoutControlDefaultsPropertyBag();
         public ToolTipController ToolTipController { get; set; }
 
         public List<BaseLayoutItem> Items
@@ -446,13 +394,8 @@ namespace DevExpress.XtraLayout
         public void EndUpdate() { if (updating > 0) updating--; RequestLayout(); }
         public void BeginInit() { updating++; }
         public void EndInit() { if (updating > 0) updating--; RequestLayout(); }
-        public void BestFit() { RequestLayout(); }
         public void SaveLayoutToXml(string path) { }
         public void RestoreLayoutFromXml(string path) { }
-        public void SaveLayoutToStream(System.IO.Stream stream) { }
-        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
-        public void ShowCustomizationForm() { }
-        public void HideCustomizationForm() { }
 
         internal void RequestLayout()
         {

@@ -47,9 +47,7 @@ namespace DevExpress.XtraBars.Navigation
 
     public class NavigationPageProperties
     {
-        public DefaultBoolean ShowMode { get; set; }
         public DefaultBoolean ShowCloseButton { get; set; }
-        public DefaultBoolean AllowBorderColorBlending { get; set; }
     }
 
     public class TabNavigationPage : NavigationPageBase { }
@@ -76,7 +74,6 @@ namespace DevExpress.XtraBars.Navigation
 
         public NavigationPageCollection Pages { get; } = new NavigationPageCollection();
         public bool AllowTransitionAnimation { get; set; }
-        public DefaultBoolean AllowTransitionAnimationEx { get; set; }
         public event SelectedPageChangedEventHandler SelectedPageChanged;
         public event SelectedPageChangingEventHandler SelectedPageChanging;
         public event EventHandler SelectedPageIndexChanged;
@@ -173,7 +170,6 @@ namespace DevExpress.XtraBars.Navigation
         public new TabNavigationPage SelectedPage { get => base.SelectedPage as TabNavigationPage; set => base.SelectedPage = value; }
         public TabPaneProperties PageProperties { get; } = new TabPaneProperties();
         public TabPaneProperties Properties => PageProperties;
-        public AppearanceObject AppearanceButton { get; } = new AppearanceObject();
 
         internal override Rectangle PageArea
         {
@@ -213,7 +209,6 @@ namespace DevExpress.XtraBars.Navigation
         public NavigationPaneState State { get; set; }
         public new NavigationPanePageProperties PageProperties { get; } = new NavigationPanePageProperties();
         public new NavigationPageBase SelectedPage { get => ((NavigationFrame)this).SelectedPage; set => ((NavigationFrame)this).SelectedPage = value; }
-        public bool ShowToolTips { get; set; }
         public object Images { get; set; }
 
         internal override Rectangle PageArea
@@ -238,8 +233,6 @@ namespace DevExpress.XtraBars.Navigation
     {
         public bool ShowCollapseButton { get; set; } = true;
         public bool ShowExpandButton { get; set; } = true;
-        public bool ShowMode { get; set; }
-        public DefaultBoolean AllowBorderColorBlending { get; set; }
     }
 
     public enum NavigationPaneState { Default, Collapsed, Expanded }

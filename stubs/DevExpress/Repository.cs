@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; } = "";
         public BorderStyles BorderStyle { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
@@ -50,8 +49,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
-        public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
         public event EventHandler Click;
         public event KeyEventHandler KeyDown;
         public event MouseEventHandler MouseUp;
@@ -106,7 +103,6 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
         public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnChanged(); } }
-        public CharacterCasing CharacterCasing { get; set; }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public HorzAlignment HAlignment { get; set; }
@@ -137,9 +133,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public bool PopupSizeable { get; set; } = true;
-        public bool ShowPopupShadow { get; set; }
         public PopupWidthMode PopupWidthMode { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public event ClosedEventHandler Closed;
@@ -156,8 +150,6 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
         public bool Sorted { get; set; }
-        public bool ImmediatePopup { get; set; }
-        public bool AutoComplete { get; set; } = true;
         public HighlightStyle HighlightedItemStyle { get; set; }
         public ContextButtonCollection ContextButtons { get; } = new ContextButtonCollection();
         public event EventHandler SelectedIndexChanged;
@@ -173,8 +165,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -185,8 +175,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get => maxValue; set { maxValue = value; OnChanged(); } }
         public decimal Increment { get => increment; set { increment = value; OnChanged(); } }
         public bool IsFloatValue { get => isFloatValue; set { isFloatValue = value; OnChanged(); } }
-        public bool AllowNullInput { get; set; }
-        public SpinStyles SpinStyle { get; set; }
         public event EventHandler ValueChanged;
         public event SpinEventHandler Spin;
         internal void RaiseValueChanged(object sender) { ValueChanged?.Invoke(sender, EventArgs.Empty); }
@@ -200,33 +188,22 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get => minValue; set { minValue = value; OnChanged(); } }
         public DateTime MaxValue { get => maxValue; set { maxValue = value; OnChanged(); } }
-        public DefaultBoolean ShowClear { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public CalendarView CalendarView { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public event EventHandler DateTimeChanged;
         internal void RaiseDateTimeChanged(object sender) { DateTimeChanged?.Invoke(sender, EventArgs.Empty); }
     }
 
-    public enum CalendarView { Default, Classic, Vista, TouchUI }
-    public enum VistaCalendarViewStyle { Default, MonthView, YearView, YearsGroupView, CenturyView }
+    public enum CalendarView { Default }
+    public enum VistaCalendarViewStyle { Default }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
-        public TimeEditStyle TimeEditStyle { get; set; }
-        public bool ShowDropDown { get; set; }
-        public DefaultBoolean TouchUIMinuteIncrement { get; set; }
     }
 
-    public enum TimeEditStyle { SpinButtons, TouchUI }
+    public enum TimeEditStyle { TouchUI }
 
     public class RepositoryItemTimeSpanEdit : RepositoryItemButtonEdit
     {
         public bool AllowEditDays { get; set; } = true;
-        public bool AllowEditHours { get; set; } = true;
-        public bool AllowEditMinutes { get; set; } = true;
-        public bool AllowEditSeconds { get; set; } = true;
         public TimeSpan MinValue { get; set; }
         public TimeSpan MaxValue { get; set; }
     }
@@ -235,7 +212,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public bool WordWrap { get; set; } = true;
         public ScrollBars ScrollBars { get; set; }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
@@ -246,8 +222,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit
     {
-        public bool SingleClick { get; set; }
-        public event EventHandler OpenLink;
     }
 
     public class RepositoryItemProgressBar : RepositoryItem
@@ -255,14 +229,10 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar
     {
-        public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool Stopped { get; set; }
     }
 
@@ -285,13 +255,11 @@ namespace DevExpress.XtraEditors.Repository
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public CheckStyles CheckStyle { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
         public int RadioGroupIndex { get => radioGroupIndex; set { radioGroupIndex = value; OnChanged(); } }
         public bool AllowGrayed { get; set; }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
-        public NullStyle NullStyle { get; set; }
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public event EventHandler CheckedChanged;
         public override object CreateViewInfo() => new ViewInfo.CheckEditViewInfo(this);
@@ -299,7 +267,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
     }
 
-    public enum NullStyle { Unchecked, Inactive, Grayed }
+    public enum NullStyle { Unchecked }
 
     public class CheckEditImageOptions : ImageOptions
     {
@@ -312,7 +280,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
-        public bool ShowText { get; set; } = true;
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -324,7 +291,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public RadioItemVertAlignment ItemVertAlignment { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public bool EnableFocusRect { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); }
     }
@@ -334,8 +300,6 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public DefaultBoolean ShowZoomSubMenu { get; set; }
     }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -347,9 +311,7 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => valueMember; set { valueMember = value; OnChanged(); } }
         public PopupFilterMode PopupFilterMode { get; set; }
         public bool ShowFooter { get; set; }
-        public bool ShowHeader { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
-        public int PopupWidth { get; set; }
 
         public object GetDataSourceRowByKeyValue(object keyValue)
         {
@@ -374,14 +336,11 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public SearchMode SearchMode { get; set; }
-        public BestFitMode BestFitMode { get; set; }
         public HighlightStyle HighlightedItemStyle { get; set; }
-        public bool AutoSearchColumnIndex { get; set; }
     }
 
-    public enum SearchMode { None, OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
+    public enum SearchMode { None }
+    public enum BestFitMode { None }
     public enum HighlightStyle { Default, Standard, Skinned }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
@@ -401,8 +360,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool ShowPopupCloseButton { get; set; } = true;
-        public bool CloseOnOuterMouseClick { get; set; } = true;
     }
 
     public class RepositoryItemCollection : Collection<RepositoryItem>

@@ -11,7 +11,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders }
     public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }
 
     public class TabPageChangedEventArgs : EventArgs
@@ -35,8 +35,6 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -47,12 +45,10 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
         public bool PageVisible { get => pageVisible; set { pageVisible = value; owner?.SyncPages(); } }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public DefaultBoolean ShowCloseButton { get; set; }
         public PageAppearance Appearance { get; } = new PageAppearance();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public string Tooltip { get; set; }
-        public int TabPageWidth { get; set; }
     }
 
     public class XtraTabPageCollection : IEnumerable<XtraTabPage>
@@ -87,11 +83,7 @@ namespace DevExpress.XtraTab
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabButtons HeaderButtons { get; set; }
-        public TabButtons HeaderButtonsShowMode { get; set; }
         public DefaultBoolean ShowTabHeader { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
-        public int TabPageWidth { get; set; }
         public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public string PaintStyleName { get; set; }
         public void BeginUpdate() { SuspendLayout(); }

@@ -16,22 +16,17 @@ namespace DevExpress.XtraTreeList
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum NodeCheckBoxStyle { Default, Check, Radio, None }
     public enum DefaultNodeCheckBoxStyle { Check, Radio }
-    public enum HitInfoType { None, Cell, Column, Button, Row, RowIndicator, Empty, CheckBox, StateImage, SelectImage }
+    public enum HitInfoType { None, Cell, Column, Button, Row, RowIndicator, Empty, CheckBox }
 
     public class TreeListOptionsView
     {
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumns { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public bool ShowCheckBoxes { get; set; }
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
-        public DefaultNodeCheckBoxStyle RootCheckBoxStyle { get; set; }
-        public bool ShowSummaryFooter { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool ShowFilterPanelMode { get; set; }
@@ -42,15 +37,12 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool MultiSelect { get; set; }
-        public bool InvertSelection { get; set; }
     }
 
     public class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowRecursiveNodeChecking { get; set; }
-        public bool PopulateServiceColumns { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
     }
 
@@ -64,10 +56,6 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject TreeLine { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
         public AppearanceObject FilterPanel { get; } = new AppearanceObject();
         public AppearanceObject FixedLine { get; } = new AppearanceObject();
     }
@@ -153,7 +141,6 @@ namespace DevExpress.XtraTreeList
         public TreeListColumnCollection Columns { get; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
-        public object RootValue { get; set; } = 0;
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
@@ -170,7 +157,6 @@ namespace DevExpress.XtraTreeList
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event RowClickEventHandler RowClick;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
-        public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
 
         public object DataSource
         {
@@ -220,9 +206,6 @@ namespace DevExpress.XtraTreeList
 
         public new void BeginUpdate() { updating++; base.BeginUpdate(); }
         public new void EndUpdate() { if (updating > 0) updating--; base.EndUpdate(); }
-        public void BeginUnboundLoad() { BeginUpdate(); }
-        public void EndUnboundLoad() { EndUpdate(); }
-        public void ClearNodes() { Nodes.Clear(); }
 
         public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, parentNodeId < 0 ? null : FindNodeByID(parentNodeId));
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) => AppendNode(nodeData, parentNode, null);
@@ -258,9 +241,7 @@ namespace DevExpress.XtraTreeList
         public void CheckAll() { foreach (var n in GetNodeList()) n.Checked = true; }
         public void UncheckAll() { foreach (var n in GetNodeList()) n.Checked = false; }
         public void ExpandToLevel(int level) { foreach (var n in GetNodeList()) if (n.Level < level) n.Expanded = true; }
-        public void ExpandAll() { base.ExpandAll(); }
         public void CollapseAll() { base.CollapseAll(); }
-        public object GetDataRecordByNode(TreeListNode node) => node?.Row;
 
         public int TopVisibleNodeIndex
         {
@@ -340,7 +321,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode this[int index] => list[index];
         public int Count => list.Count;
         public TreeListNode FirstNode => list.Count > 0 ? list[0] : null;
-        public TreeListNode LastNode => list.Count > 0 ? list[list.Count - 1] : null;
         public TreeList TreeList => tree;
         internal void Add(TreeListNode node) { node.parent = parent; list.Add(node); Views.Add(node.View); node.UpdateText(); }
         public void Remove(TreeListNode node) { if (list.Remove(node)) node.View.Remove(); }
@@ -378,20 +358,14 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Selected { get => tree.SelectedNode == View; set { if (value) tree.SelectedNode = View; } }
         public bool Visible { get; set; } = true;
         public bool Focused => Selected;
-        public int StateImageIndex { get; set; }
         public NodeCheckBoxStyle ChildrenCheckBoxStyle { get; set; }
         public void UncheckAll() { foreach (TreeListNode n in Nodes) { n.Checked = false; n.UncheckAll(); } }
         public void CheckAll() { foreach (TreeListNode n in Nodes) { n.Checked = true; n.CheckAll(); } }
-        public int SelectImageIndex { get; set; }
         public int ImageIndex { get; set; }
-        public TreeListNode NextNode { get { var list = parent == null ? tree.Nodes : parent.Nodes; int i = list.IndexOf(this); return i >= 0 && i + 1 < list.Count ? list[i + 1] : null; } }
-        public TreeListNode PrevNode { get { var list = parent == null ? tree.Nodes : parent.Nodes; int i = list.IndexOf(this); return i > 0 ? list[i - 1] : null; } }
         public TreeListNode FirstNode => Nodes.FirstNode;
-        public TreeListNode LastNode => Nodes.LastNode;
 
         public void Expand() { View.Expand(); }
         public void Collapse() { View.Collapse(); }
-        public void ExpandAll() { View.ExpandAll(); }
 
         public object GetValue(string fieldName)
         {
@@ -461,7 +435,6 @@ namespace DevExpress.XtraTreeList.Columns
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
-        public Data.UnboundColumnType UnboundType { get; set; }
         public Data.ColumnSortOrder SortOrder { get; set; }
     }
 

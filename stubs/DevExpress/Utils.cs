@@ -12,15 +12,15 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum Trimming { Default, None, Character }
     public enum Locations { Default, Left, Top, Right, Bottom }
     public enum ToolTipAnchor { Default, Object, Cursor }
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum ToolTipType { Default, Standard }
     public enum GroupStyle { Default, Light, Title, Card }
-    public enum GroupElementLocation { Default, BeforeText, AfterText }
+    public enum GroupElementLocation { Default, AfterText }
     public enum ContextItemPanel { Center, Top, Bottom, Left, Right }
     public enum ContextItemPosition { Center, Near, Far }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click }
 
     public class FormatInfo
     {
@@ -82,9 +82,7 @@ namespace DevExpress.Utils
         public Color ForeColor { get => foreColor; set { foreColor = value; OnChanged(); } }
         public Color BorderColor { get => borderColor; set { borderColor = value; OnChanged(); } }
         public Font Font { get => font ?? Control.DefaultFont; set { font = value; OnChanged(); } }
-        public float FontSizeDelta { get; set; }
         public FontStyle FontStyleDelta { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
         public AppearanceOptions Options { get; }
         public TextOptions TextOptions { get; }
@@ -108,8 +106,6 @@ namespace DevExpress.Utils
             OnChanged();
         }
 
-        public Brush GetForeBrush(Drawing.GraphicsCache cache) => new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor);
-        public Brush GetBackBrush(Drawing.GraphicsCache cache) => new SolidBrush(BackColor.IsEmpty ? SystemColors.Window : BackColor);
 
         public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds)
         {
@@ -154,12 +150,9 @@ namespace DevExpress.Utils
         public object Object { get; set; }
         public string Text { get; set; }
         public string Title { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipType ToolTipType { get; set; }
     }
 
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning }
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
@@ -185,25 +178,14 @@ namespace DevExpress.Utils
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
 
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
         public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
-        public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
-        public int ReshowDelay { get => tip.ReshowDelay; set => tip.ReshowDelay = value; }
         public DefaultBoolean CloseOnClick { get; set; }
         public bool ShowBeak { get; set; }
         public bool Rounded { get; set; }
-        public bool KeepWhileHovered { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public ToolTipLocation ToolTipLocation { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
         public void SetToolTip(Control control, string text) { tip.SetToolTip(control, text); }
-        public string GetToolTip(Control control) => tip.GetToolTip(control);
-        public void SetSuperTip(Control control, SuperToolTip tipInfo) { }
-        public void SetTitle(Control control, string title) { }
 
         public void HideHint()
         {
@@ -241,7 +223,7 @@ namespace DevExpress.Utils
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 
-    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
+    public enum ToolTipLocation { Default, BottomCenter, TopLeft, TopRight, LeftTop, LeftCenter, RightCenter }
 
     public class ImageCollectionStreamer
     {
@@ -256,11 +238,7 @@ namespace DevExpress.Utils
         public Images Images { get; } = new Images();
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
-        public Color TransparentColor { get; set; }
         public void InsertImage(Image image, string name, Type resourceType, int index) { Images.Insert(Math.Min(Math.Max(index, 0), Images.Count), image); }
-        public void InsertGalleryImage(string name, string galleryName, Image image, int index) { Images.Add(image, name); }
-        public void AddImage(Image image) { Images.Add(image); }
-        public void AddImage(Image image, string name) { Images.Add(image, name); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -333,7 +311,6 @@ namespace DevExpress.Utils
     {
         public string Link { get; set; }
         public string Text { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
 
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
@@ -341,7 +318,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum IndicatorKind { Header, Row, Band, Detail, Footer, None, RowFooter }
+    public enum IndicatorKind { Header, Row, Band, Detail, None }
 
     // Keeps the Graphics that custom-draw handlers paint on.
     public class GraphicsCache : IDisposable
@@ -349,8 +326,6 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(Graphics g) { Graphics = g; }
         public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; }
         public Graphics Graphics { get; }
-        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
-        public Pen GetPen(Color color) => new Pen(color);
         public void FillRectangle(Brush brush, Rectangle r) { Graphics.FillRectangle(brush, r); }
         public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
         public void DrawRectangle(Pen pen, Rectangle r) { Graphics.DrawRectangle(pen, r); }
@@ -391,7 +366,6 @@ namespace DevExpress.Utils.Svg
     {
         public double Width { get; set; }
         public double Height { get; set; }
-        public static SvgImage FromFile(string path) => new SvgImage();
         public static SvgImage FromStream(System.IO.Stream stream) => new SvgImage();
     }
 }

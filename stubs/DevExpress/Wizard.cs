@@ -8,7 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraWizard
 {
-    public enum WizardStyle { Wizard97, WizardAero }
+    public enum WizardStyle { WizardAero }
 
     public class BaseWizardPage : Panel
     {
@@ -16,7 +16,6 @@ namespace DevExpress.XtraWizard
         public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
         public bool AllowFinish { get; set; } = true;
-        public bool AllowCancel { get; set; } = true;
     }
 
     public class WizardPage : BaseWizardPage { }
@@ -62,8 +61,6 @@ namespace DevExpress.XtraWizard
     {
         public AppearanceObject Page { get; } = new AppearanceObject();
         public AppearanceObject PageTitle { get; } = new AppearanceObject();
-        public AppearanceObject ExteriorPage { get; } = new AppearanceObject();
-        public AppearanceObject AeroWizardTitle { get; } = new AppearanceObject();
     }
 
     // Shows one page at a time with Back / Next / Finish / Cancel buttons along the bottom.
@@ -91,7 +88,6 @@ namespace DevExpress.XtraWizard
         public string FinishText { get => finish.Text; set => finish.Text = value; }
         public string CancelText { get => cancel.Text; set => cancel.Text = value; }
         public Image Image { get; set; }
-        public Image TitleImage { get; set; }
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
         public event CancelEventHandler FinishClick;
@@ -157,7 +153,5 @@ namespace DevExpress.XtraDataLayout
     public class DataLayoutControl : XtraLayout.LayoutControl
     {
         public object DataSource { get; set; }
-        public bool AutoRetrieveFields { get; set; }
-        public void RetrieveFields() { }
     }
 }
