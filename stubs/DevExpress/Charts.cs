@@ -17,7 +17,12 @@ namespace DevExpress.XtraCharts
     public enum CrosshairLinesMode { Auto, Free }
     public enum ShapeKind { Rectangle, Ellipse }
 
-    public class ChartElement { public object Tag { get; set; } }
+    public class ChartElement : ISupportInitialize
+    {
+        public object Tag { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class RangeHolder
     {

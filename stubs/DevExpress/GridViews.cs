@@ -210,8 +210,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DetailHeight { get; set; } = 350;
         public string ViewCaption { get; set; }
         public int ViewCaptionHeight { get; set; }
-        public virtual object DataSource => gridControl?.DataSource;
-        internal DataGridView Grid => gridControl?.grid;
+        public virtual object DataSource => gridControl?.MainView == this ? gridControl.DataSource : null;
+        internal DataGridView Grid => gridControl?.MainView == this ? gridControl.grid : null;
 
         public event EventHandler Click;
         public event EventHandler DoubleClick;
