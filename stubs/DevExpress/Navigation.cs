@@ -189,6 +189,7 @@ namespace DevExpress.XtraBars.Navigation
                 b.Click += (s, e) => ((NavigationFrame)this).SelectedPage = page;
                 headers.Controls.Add(b);
             }
+            if (!(this is NavigationPane)) headers.FlowDirection = TabAlignment == XtraEditors.Alignment.Far ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
             headers.ResumeLayout();
             headers.Height = headers.Controls.Count == 0 ? 0 : 26;
             showHeaders = PageProperties.ShowTabHeader != DefaultBoolean.False;
