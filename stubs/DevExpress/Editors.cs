@@ -285,26 +285,65 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TextEdit : TextBox, BaseEdit, ISupportInitialize
+    // The text-like editors: each is a TextEdit, as the code expects, and hosts the matching Windows Forms editor
+    // (TextBox, NumericUpDown, ComboBox, DateTimePicker) that shows the value and takes the input.
+    public class TextEdit : Control, BaseEdit, ISupportInitialize
     {
         object editValue;
         bool settingText;
         string toolTip;
         readonly RepositoryItemTextEdit properties;
+        internal readonly Control box;
 
-        public TextEdit()
+        public TextEdit() : this(new TextBox()) { }
+
+        protected TextEdit(Control hosted)
         {
+            box = hosted;
+            box.Dock = DockStyle.Fill;
+            Controls.Add(box);
+            SetStyle(ControlStyles.Selectable, false);
+            Size = new Size(100, 20);
+            box.TextChanged += (s, e) => OnTextChanged(e);
+            box.KeyDown += (s, e) => OnKeyDown(e);
+            box.KeyUp += (s, e) => OnKeyUp(e);
+            box.KeyPress += (s, e) => OnKeyPress(e);
+            box.Click += (s, e) => OnClick(e);
+            box.DoubleClick += (s, e) => OnDoubleClick(e);
+            box.MouseClick += (s, e) => OnMouseClick(e);
+            box.MouseDown += (s, e) => OnMouseDown(e);
+            box.MouseUp += (s, e) => OnMouseUp(e);
+            box.MouseMove += (s, e) => OnMouseMove(e);
+            box.MouseEnter += (s, e) => OnMouseEnter(e);
+            box.MouseLeave += (s, e) => OnMouseLeave(e);
+            box.MouseWheel += (s, e) => OnMouseWheel(e);
+            box.Validating += (s, e) => OnValidating(e);
+            box.Validated += (s, e) => OnValidated(e);
             properties = CreateProperties();
             properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => ApplyProperties();
         }
 
+        TextBox Box => box as TextBox;
         protected virtual RepositoryItemTextEdit CreateProperties() => new RepositoryItemTextEdit();
         public RepositoryItemTextEdit Properties => properties;
         public IStyleController StyleController { get; set; }
-        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(box, value); } }
+        public bool EnterMoveNextControl { get; set; }
+        public bool IsModified { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
+
+        public override string Text { get => box.Text; set => box.Text = value; }
+        public override Color BackColor { get => base.BackColor; set { base.BackColor = value; box.BackColor = value; } }
+        public override Color ForeColor { get => base.ForeColor; set { base.ForeColor = value; box.ForeColor = value; } }
+        public override bool Focused => box.ContainsFocus;
+        public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
+        public int SelectionLength { get => Box?.SelectionLength ?? 0; set { if (Box != null) Box.SelectionLength = value; } }
+        public virtual void SelectAll() { Box?.SelectAll(); }
+        public void ScrollToCaret() { Box?.ScrollToCaret(); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
+        protected override void Select(bool directed, bool forward) { box.Select(); }
 
         public virtual object EditValue
         {
@@ -320,14 +359,11 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public bool EnterMoveNextControl { get; set; }
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
             if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
         }
-        public bool IsModified { get; set; }
-        public void SelectAll(bool all) { SelectAll(); }
 
         protected virtual void OnEditValueChanged()
         {
@@ -335,17 +371,20 @@ namespace DevExpress.XtraEditors
             Properties.RaiseEditValueChanged(this);
         }
 
+        protected bool RaiseEditValueChanging(object oldValue, object newValue)
+        {
+            if (EditValueChanging == null) return true;
+            var ce = new ChangingEventArgs(oldValue, newValue);
+            EditValueChanging(this, ce);
+            return !ce.Cancel;
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (settingText) return;
+            if (settingText || !(box is TextBox)) return;
             object old = editValue;
-            if (EditValueChanging != null)
-            {
-                var ce = new ChangingEventArgs(old, Text);
-                EditValueChanging(this, ce);
-                if (ce.Cancel) { settingText = true; Text = Convert.ToString(old); settingText = false; return; }
-            }
+            if (!RaiseEditValueChanging(old, Text)) { settingText = true; Text = Convert.ToString(old); settingText = false; return; }
             editValue = ParseText(Text);
             IsModified = true;
             OnEditValueChanged();
@@ -360,27 +399,32 @@ namespace DevExpress.XtraEditors
 
         protected virtual void ApplyProperties()
         {
-            ReadOnly = Properties.ReadOnly;
-            if (Properties.MaxLength > 0) MaxLength = Properties.MaxLength;
-            if (Properties.PasswordChar != '\0') PasswordChar = Properties.PasswordChar;
-            UseSystemPasswordChar = Properties.UseSystemPasswordChar;
-            Properties.Appearance.ApplyTo(this);
+            Properties.Appearance.ApplyTo(box);
+            var tb = Box;
+            if (tb == null) return;
+            tb.ReadOnly = Properties.ReadOnly;
+            if (Properties.MaxLength > 0) tb.MaxLength = Properties.MaxLength;
+            if (Properties.PasswordChar != '\0') tb.PasswordChar = Properties.PasswordChar;
+            tb.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             var h = Properties.Appearance.TextOptions.HAlignment;
-            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+            tb.TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
 
         public void BeginInit() { }
         public void EndInit() { ApplyProperties(); }
     }
 
-    // A text box with the editor's buttons along its right edge.
+    // A text editor with the editor's buttons along its right edge.
     public class ButtonEdit : TextEdit
     {
         readonly FlowLayoutPanel buttonStrip = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, FlowDirection = FlowDirection.RightToLeft, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
 
-        public ButtonEdit()
+        public ButtonEdit() : this(new TextBox()) { }
+
+        protected ButtonEdit(Control hosted) : base(hosted)
         {
             Controls.Add(buttonStrip);
+            buttonStrip.SendToBack();
         }
 
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemButtonEdit();
@@ -388,11 +432,16 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
+        // Editors that host a Windows Forms editor with its own drop-down or spin buttons show no extra ones.
+        protected virtual bool ShowsButtons => true;
+
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            if (Properties.TextEditStyle != TextEditStyles.Standard) ReadOnly = true;
+            if (box is TextBox tb && Properties.TextEditStyle != TextEditStyles.Standard) tb.ReadOnly = true;
+            foreach (Control c in buttonStrip.Controls) c.Dispose();
             buttonStrip.Controls.Clear();
+            if (!ShowsButtons) return;
             for (int i = Properties.Buttons.Count - 1; i >= 0; i--)
             {
                 var eb = Properties.Buttons[i];
@@ -414,14 +463,15 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() { Multiline = true; ScrollBars = System.Windows.Forms.ScrollBars.Vertical; }
+        public MemoEdit() : base(new TextBox { Multiline = true, ScrollBars = System.Windows.Forms.ScrollBars.Vertical }) { }
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            WordWrap = Properties.WordWrap;
-            if (Properties.ScrollBars != System.Windows.Forms.ScrollBars.None) ScrollBars = Properties.ScrollBars;
+            var tb = (TextBox)box;
+            tb.WordWrap = Properties.WordWrap;
+            if (Properties.ScrollBars != System.Windows.Forms.ScrollBars.None) tb.ScrollBars = Properties.ScrollBars;
         }
     }
 
@@ -469,130 +519,117 @@ namespace DevExpress.XtraEditors
         public void ClosePopup() { dropDown?.Close(); }
     }
 
-    public class SpinEdit : NumericUpDown, BaseEdit, ISupportInitialize
+    // Hosts a NumericUpDown; Properties give its limits, step and decimals.
+    public class SpinEdit : ButtonEdit
     {
         const decimal Limit = 999999999999m;
-        string toolTip;
         int applying;
 
-        public SpinEdit()
+        public SpinEdit() : base(new NumericUpDown { Minimum = -Limit, Maximum = Limit })
         {
-            Minimum = -Limit; Maximum = Limit;
-            Properties.OwnerEdit = this;
-            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            Spin.ValueChanged += (s, e) => OnSpinValueChanged();
             ApplyProperties();
         }
 
-        public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
-        public IStyleController StyleController { get; set; }
-        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
+        NumericUpDown Spin => (NumericUpDown)box;
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemSpinEdit();
+        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
+        protected override bool ShowsButtons => false;
+        public event EventHandler ValueChanged;
 
-        public new decimal Value
+        public decimal Value
         {
-            get => base.Value;
+            get => Spin.Value;
             set
             {
                 int scale = (decimal.GetBits(value)[3] >> 16) & 0xFF;
-                if (scale > DecimalPlaces && Properties.IsFloatValue && Properties.Mask.Decimals() < 0) DecimalPlaces = Math.Min(scale, 6);
-                base.Value = Math.Max(Minimum, Math.Min(Maximum, value));
+                if (scale > Spin.DecimalPlaces && Properties.IsFloatValue && Properties.Mask.Decimals() < 0) Spin.DecimalPlaces = Math.Min(scale, 6);
+                Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value));
             }
         }
 
-        public object EditValue { get => Value; set => Value = Tips.ToDecimal(value); }
-        public void SelectAll() { Select(0, Text.Length); }
-        public bool EnterMoveNextControl { get; set; }
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
-        }
+        public override object EditValue { get => Value; set => Value = Tips.ToDecimal(value); }
+        public override void SelectAll() { Spin.Select(0, Spin.Text.Length); }
 
-        protected override void OnValueChanged(EventArgs e)
+        void OnSpinValueChanged()
         {
-            base.OnValueChanged(e);
             if (applying > 0) return;
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            ValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseValueChanged(this);
-            Properties.RaiseEditValueChanged(this);
+            OnEditValueChanged();
         }
 
-        void ApplyProperties()
+        protected override void ApplyProperties()
         {
+            base.ApplyProperties();
+            if (Spin == null) return;
             applying++;
             var p = Properties;
-            if (p.MinValue != 0 || p.MaxValue != 0)
-            {
-                decimal min = Math.Min(p.MinValue, p.MaxValue), max = Math.Max(p.MinValue, p.MaxValue);
-                Minimum = -Limit; Maximum = Limit;
-                Minimum = min; Maximum = max;
-            }
-            else { Minimum = -Limit; Maximum = Limit; }
-            if (p.Increment > 0) Increment = p.Increment;
+            Spin.Minimum = -Limit; Spin.Maximum = Limit;
+            if (p.MinValue != 0 || p.MaxValue != 0) { Spin.Minimum = Math.Min(p.MinValue, p.MaxValue); Spin.Maximum = Math.Max(p.MinValue, p.MaxValue); }
+            if (p.Increment > 0) Spin.Increment = p.Increment;
             int dec = p.Mask.Decimals();
-            if (dec < 0 && p.DisplayFormat.FormatType == FormatType.Numeric) { var m = new Mask.MaskProperties { EditMask = p.DisplayFormat.FormatString }; dec = m.Decimals(); }
+            if (dec < 0 && p.DisplayFormat.FormatType == FormatType.Numeric) dec = new Mask.MaskProperties { EditMask = p.DisplayFormat.FormatString }.Decimals();
             if (dec < 0) dec = p.IsFloatValue ? Math.Max(2, (decimal.GetBits(p.Increment)[3] >> 16) & 0xFF) : 0;
-            DecimalPlaces = Math.Min(dec, 10);
-            ThousandsSeparator = (p.Mask.EditMask ?? "").StartsWith("n", StringComparison.OrdinalIgnoreCase);
-            ReadOnly = p.ReadOnly;
-            p.Appearance.ApplyTo(this);
+            Spin.DecimalPlaces = Math.Min(dec, 10);
+            Spin.ThousandsSeparator = (p.Mask.EditMask ?? "").StartsWith("n", StringComparison.OrdinalIgnoreCase);
+            Spin.ReadOnly = p.ReadOnly;
             var h = p.Appearance.TextOptions.HAlignment;
-            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+            Spin.TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
             applying--;
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class ComboBoxEdit : ComboBox, BaseEdit, ISupportInitialize
+    // Hosts a ComboBox filled from Properties.Items; EditValue may also hold a value that is not among them.
+    public class ComboBoxEdit : ButtonEdit
     {
         object editValue;
-        string toolTip;
         int syncing;
         object lastRaised;
 
-        public ComboBoxEdit()
+        public ComboBoxEdit() : base(new ComboBox())
         {
-            Properties.OwnerEdit = this;
-            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            Combo.SelectedIndexChanged += (s, e) => OnComboSelectedIndexChanged();
+            Combo.SelectedValueChanged += (s, e) => SelectedValueChanged?.Invoke(this, e);
+            Combo.DropDown += (s, e) => Properties.RaisePopup(this);
+            Combo.DropDownClosed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); Properties.RaiseClosed(this); };
             ApplyProperties();
         }
 
-        public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
-        public IStyleController StyleController { get; set; }
-        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
-        public event ButtonPressedEventHandler ButtonClick;
+        ComboBox Combo => (ComboBox)box;
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemComboBox();
+        public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
+        protected override bool ShowsButtons => false;
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
         public event ClosedEventHandler Closed;
+        public object MenuManager { get; set; }
+        public object SelectedItem { get => Combo.SelectedItem; set => Select(value); }
+        public string SelectedText { get => Combo.SelectedText; set => Combo.SelectedText = value; }
+        public bool IsPopupOpen => Combo.DroppedDown;
+        public void ShowPopup() { Combo.DroppedDown = true; }
+        public void ClosePopup() { Combo.DroppedDown = false; }
 
-        public object EditValue
+        public int SelectedIndex
         {
-            get => SelectedIndex >= 0 ? SelectedItem : DropDownStyle == ComboBoxStyle.DropDownList ? editValue : (string.IsNullOrEmpty(Text) && editValue == null ? null : Text);
-            set
-            {
-                editValue = value;
-                Select(value);
-                RaiseIfChanged();
-            }
+            get => Combo.SelectedIndex;
+            set => Combo.SelectedIndex = value >= -1 && value < Combo.Items.Count ? value : -1;
         }
 
-        public new int SelectedIndex
+        public override object EditValue
         {
-            get => base.SelectedIndex;
-            set => base.SelectedIndex = value >= -1 && value < Items.Count ? value : -1;
+            get => Combo.SelectedIndex >= 0 ? Combo.SelectedItem : Combo.DropDownStyle == ComboBoxStyle.DropDownList ? editValue : (string.IsNullOrEmpty(Combo.Text) && editValue == null ? null : Combo.Text);
+            set { editValue = value; Select(value); RaiseIfChanged(); }
         }
 
         void Select(object value)
         {
             syncing++;
             int index = -1;
-            for (int i = 0; i < Items.Count && value != null; i++)
-                if (Equals(Items[i], value) || Items[i]?.ToString() == value.ToString()) { index = i; break; }
-            base.SelectedIndex = index;
-            if (index < 0 && DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString() ?? "";
+            for (int i = 0; i < Combo.Items.Count && value != null; i++)
+                if (Equals(Combo.Items[i], value) || Combo.Items[i]?.ToString() == value.ToString()) { index = i; break; }
+            Combo.SelectedIndex = index;
+            if (index < 0 && Combo.DropDownStyle != ComboBoxStyle.DropDownList) Combo.Text = value?.ToString() ?? "";
             syncing--;
         }
 
@@ -600,20 +637,15 @@ namespace DevExpress.XtraEditors
         {
             object now = EditValue;
             if (Equals(now, lastRaised)) return;
-            if (EditValueChanging != null)
-            {
-                var e = new ChangingEventArgs(lastRaised, now);
-                EditValueChanging(this, e);
-            }
+            RaiseEditValueChanging(lastRaised, now);
             lastRaised = now;
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-            Properties.RaiseEditValueChanged(this);
+            OnEditValueChanged();
         }
 
-        protected override void OnSelectedIndexChanged(EventArgs e)
+        void OnComboSelectedIndexChanged()
         {
-            if (base.SelectedIndex >= 0 && syncing == 0) editValue = SelectedItem;
-            base.OnSelectedIndexChanged(e);
+            if (Combo.SelectedIndex >= 0 && syncing == 0) editValue = Combo.SelectedItem;
+            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseSelectedIndexChanged(this);
             RaiseIfChanged();
         }
@@ -621,89 +653,57 @@ namespace DevExpress.XtraEditors
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (syncing == 0 && DropDownStyle != ComboBoxStyle.DropDownList) RaiseIfChanged();
+            if (syncing == 0 && Combo.DropDownStyle != ComboBoxStyle.DropDownList) RaiseIfChanged();
         }
 
-        protected override void OnDropDownClosed(EventArgs e)
+        protected override void ApplyProperties()
         {
-            base.OnDropDownClosed(e);
-            Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
-            Properties.RaiseClosed(this);
-        }
-
-        protected override void OnDropDown(EventArgs e)
-        {
-            base.OnDropDown(e);
-            Properties.RaisePopup(this);
-        }
-
-        void ApplyProperties()
-        {
+            base.ApplyProperties();
+            if (Combo == null) return;
             syncing++;
             var style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            if (DropDownStyle != style) DropDownStyle = style;
-            bool same = Items.Count == Properties.Items.Count;
-            for (int i = 0; same && i < Items.Count; i++) same = Equals(Items[i], Properties.Items[i]);
+            if (Combo.DropDownStyle != style) Combo.DropDownStyle = style;
+            bool same = Combo.Items.Count == Properties.Items.Count;
+            for (int i = 0; same && i < Combo.Items.Count; i++) same = Equals(Combo.Items[i], Properties.Items[i]);
             if (!same)
             {
-                object keep = base.SelectedIndex >= 0 ? SelectedItem : editValue;
-                BeginUpdate();
-                Items.Clear();
-                foreach (var item in Properties.Items) if (item != null) Items.Add(item);
-                EndUpdate();
+                object keep = Combo.SelectedIndex >= 0 ? Combo.SelectedItem : editValue;
+                Combo.BeginUpdate();
+                Combo.Items.Clear();
+                foreach (var item in Properties.Items) if (item != null) Combo.Items.Add(item);
+                Combo.EndUpdate();
                 Select(keep);
             }
-            if (Properties.DropDownRows > 0) MaxDropDownItems = Properties.DropDownRows;
-            Properties.Appearance.ApplyTo(this);
+            if (Properties.DropDownRows > 0) Combo.MaxDropDownItems = Properties.DropDownRows;
             syncing--;
         }
-
-        public void ShowPopup() { DroppedDown = true; }
-        public void ClosePopup() { DroppedDown = false; }
-        public bool IsPopupOpen => DroppedDown;
-        public object MenuManager { get; set; }
-        public bool EnterMoveNextControl { get; set; }
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
-        }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     // Look-up editors pick a row of their DataSource; EditValue is the row's ValueMember field.
-    public abstract class LookUpEditBase : ComboBox, BaseEdit, ISupportInitialize, Utils.Win.IPopupControl
+    public abstract class LookUpEditBase : ButtonEdit, Utils.Win.IPopupControl
     {
-        string toolTip;
         object editValue;
         int syncing;
         object boundSource;
         string boundDisplay, boundValue;
 
-        protected LookUpEditBase()
+        protected LookUpEditBase() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList })
         {
-            DropDownStyle = ComboBoxStyle.DropDownList;
+            Combo.SelectedIndexChanged += (s, e) => OnComboSelectedIndexChanged();
+            Combo.DropDown += (s, e) => { QueryPopUp?.Invoke(this, new CancelEventArgs()); BeforePopup?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); LookUpProperties.RaisePopup(this); };
+            Combo.DropDownClosed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); LookUpProperties.RaiseClosed(this); };
         }
 
-        protected void Attach(RepositoryItemLookUpEditBase p)
-        {
-            p.OwnerEdit = this;
-            p.PropertiesChanged += (s, e) => ApplyProperties();
-        }
-
-        internal abstract RepositoryItemLookUpEditBase LookUpProperties { get; }
-        public IStyleController StyleController { get; set; }
-        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
+        ComboBox Combo => (ComboBox)box;
+        internal RepositoryItemLookUpEditBase LookUpProperties => (RepositoryItemLookUpEditBase)base.Properties;
+        protected override bool ShowsButtons => false;
         public Control PopupWindow => null;
-        public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event ClosedEventHandler Closed;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event EventHandler BeforePopup;
 
-        public object EditValue
+        public override object EditValue
         {
             get => editValue;
             set
@@ -711,221 +711,176 @@ namespace DevExpress.XtraEditors
                 if (Equals(editValue, value)) return;
                 editValue = value;
                 SelectByValue();
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                OnEditValueChanged();
             }
         }
 
-        public int ItemIndex { get => SelectedIndex; set => SelectedIndex = value >= -1 && value < Items.Count ? value : -1; }
-
-        public object GetSelectedDataRow() => SelectedIndex >= 0 ? Items[SelectedIndex] : null;
+        public int ItemIndex { get => Combo.SelectedIndex; set => Combo.SelectedIndex = value >= -1 && value < Combo.Items.Count ? value : -1; }
+        public object GetSelectedDataRow() => Combo.SelectedIndex >= 0 ? Combo.Items[Combo.SelectedIndex] : null;
 
         void SelectByValue()
         {
             syncing++;
             int index = -1;
             string vm = LookUpProperties.ValueMember;
-            for (int i = 0; i < Items.Count && editValue != null; i++)
-                if (Equals(string.IsNullOrEmpty(vm) ? Items[i] : XtraGrid.Views.Base.DataRows.Field(Items[i], vm), editValue)) { index = i; break; }
-            SelectedIndex = index;
+            for (int i = 0; i < Combo.Items.Count && editValue != null; i++)
+                if (Equals(string.IsNullOrEmpty(vm) ? Combo.Items[i] : XtraGrid.Views.Base.DataRows.Field(Combo.Items[i], vm), editValue)) { index = i; break; }
+            Combo.SelectedIndex = index;
             syncing--;
         }
 
-        protected override void OnSelectedIndexChanged(EventArgs e)
+        void OnComboSelectedIndexChanged()
         {
-            base.OnSelectedIndexChanged(e);
             if (syncing > 0) return;
             object row = GetSelectedDataRow();
             string vm = LookUpProperties.ValueMember;
             object value = row == null ? null : string.IsNullOrEmpty(vm) ? row : XtraGrid.Views.Base.DataRows.Field(row, vm);
             if (Equals(value, editValue)) return;
-            if (EditValueChanging != null)
-            {
-                var ce = new ChangingEventArgs(editValue, value);
-                EditValueChanging(this, ce);
-                if (ce.Cancel) { SelectByValue(); return; }
-            }
+            if (!RaiseEditValueChanging(editValue, value)) { SelectByValue(); return; }
             editValue = value;
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-            LookUpProperties.RaiseEditValueChanged(this);
+            OnEditValueChanged();
         }
 
-        protected override void OnDropDown(EventArgs e)
+        protected override void ApplyProperties()
         {
-            var q = new CancelEventArgs();
-            QueryPopUp?.Invoke(this, q);
-            BeforePopup?.Invoke(this, EventArgs.Empty);
-            base.OnDropDown(e);
-            Popup?.Invoke(this, EventArgs.Empty);
-            LookUpProperties.RaisePopup(this);
-        }
-
-        protected override void OnDropDownClosed(EventArgs e)
-        {
-            base.OnDropDownClosed(e);
-            Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
-            LookUpProperties.RaiseClosed(this);
-        }
-
-        void ApplyProperties()
-        {
+            base.ApplyProperties();
+            if (Combo == null) return;
             var p = LookUpProperties;
-            if (boundSource == p.DataSource && boundDisplay == p.DisplayMember && boundValue == p.ValueMember && !(p.DataSource is IBindingList)) { RefreshItems(); return; }
+            if (boundSource == p.DataSource && boundDisplay == p.DisplayMember && boundValue == p.ValueMember) { RefreshItems(); return; }
             boundSource = p.DataSource; boundDisplay = p.DisplayMember; boundValue = p.ValueMember;
-            DisplayMember = p.DisplayMember ?? "";
+            Combo.DisplayMember = p.DisplayMember ?? "";
             if (boundSource is IBindingList bl) bl.ListChanged += (s, e) => RefreshItems();
             RefreshItems();
         }
 
-        protected new void RefreshItems()
+        void RefreshItems()
         {
             syncing++;
-            BeginUpdate();
-            Items.Clear();
-            foreach (var row in XtraGrid.Views.Base.DataRows.List(LookUpProperties.DataSource)) Items.Add(row);
-            EndUpdate();
+            Combo.BeginUpdate();
+            Combo.Items.Clear();
+            foreach (var row in XtraGrid.Views.Base.DataRows.List(LookUpProperties.DataSource)) Combo.Items.Add(row);
+            Combo.EndUpdate();
             SelectByValue();
             syncing--;
         }
 
-        public void ShowPopup() { DroppedDown = true; }
-        public void ClosePopup() { DroppedDown = false; }
-        public void DeselectAll() { SelectionLength = 0; }
+        public void ShowPopup() { Combo.DroppedDown = true; }
+        public void ClosePopup() { Combo.DroppedDown = false; }
+        public void DeselectAll() { Combo.SelectionLength = 0; }
         public void RefreshEditValue() { SelectByValue(); }
-        public void BeginInit() { }
-        public void EndInit() { ApplyProperties(); }
     }
 
     public class LookUpEdit : LookUpEditBase
     {
-        public LookUpEdit() { Attach(Properties); }
-        public RepositoryItemLookUpEdit Properties { get; } = new RepositoryItemLookUpEdit();
-        internal override RepositoryItemLookUpEditBase LookUpProperties => Properties;
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemLookUpEdit();
+        public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
     }
 
     public class GridLookUpEdit : LookUpEditBase
     {
-        public GridLookUpEdit() { Attach(Properties); }
-        public RepositoryItemGridLookUpEdit Properties { get; } = new RepositoryItemGridLookUpEdit();
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemGridLookUpEdit();
+        public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
         public event CustomDisplayTextEventHandler CustomDisplayText;
-        internal override RepositoryItemLookUpEditBase LookUpProperties => Properties;
     }
 
-    public class DateEdit : DateTimePicker, BaseEdit, ISupportInitialize
+    // Hosts a DateTimePicker; a null EditValue shows as an empty box.
+    public class DateEdit : ButtonEdit
     {
-        string toolTip;
         bool isNull;
 
-        public DateEdit()
+        public DateEdit() : base(new DateTimePicker { Format = DateTimePickerFormat.Custom })
         {
-            Format = DateTimePickerFormat.Custom;
-            Properties.OwnerEdit = this;
-            Properties.PropertiesChanged += (s, e) => ApplyFormat();
-            ApplyFormat();
+            Picker.ValueChanged += (s, e) => OnPickerValueChanged();
+            ApplyProperties();
         }
 
-        public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
-        public IStyleController StyleController { get; set; }
-        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public event EventHandler EditValueChanged;
+        DateTimePicker Picker => (DateTimePicker)box;
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemDateEdit();
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+        protected override bool ShowsButtons => false;
         public event EventHandler DateTimeChanged;
 
-        public DateTime DateTime { get => Value; set { isNull = false; ApplyFormat(); Value = Clamp(value); } }
+        public DateTime DateTime { get => Picker.Value; set { isNull = false; ApplyProperties(); Picker.Value = Clamp(value); } }
 
-        public object EditValue
+        public override object EditValue
         {
-            get => isNull ? null : (object)Value;
+            get => isNull ? null : (object)Picker.Value;
             set
             {
-                if (value == null || value is DBNull) { isNull = true; ApplyFormat(); EditValueChanged?.Invoke(this, EventArgs.Empty); return; }
+                if (value == null || value is DBNull) { isNull = true; ApplyProperties(); OnEditValueChanged(); return; }
                 DateTime = value is DateTime d ? d : Convert.ToDateTime(value);
             }
         }
 
         static DateTime Clamp(DateTime d) => d < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : d > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : d;
 
-        protected override void OnValueChanged(EventArgs e)
+        void OnPickerValueChanged()
         {
-            isNull = false;
-            base.OnValueChanged(e);
+            if (isNull) { isNull = false; ApplyProperties(); }
             DateTimeChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseDateTimeChanged(this);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-            Properties.RaiseEditValueChanged(this);
+            OnEditValueChanged();
         }
 
-        void ApplyFormat()
+        protected override void ApplyProperties()
         {
+            base.ApplyProperties();
+            if (Picker == null) return;
             string f = Properties.Mask.EditMask;
             if (string.IsNullOrEmpty(f) || f.Length == 1) f = Properties.DisplayFormat.FormatString;
             if (string.IsNullOrEmpty(f) || f.Length == 1) f = "yyyy-MM-dd";
-            CustomFormat = isNull ? " " : f;
-            if (Properties.MinValue > DateTimePicker.MinimumDateTime) MinDate = Properties.MinValue;
-            if (Properties.MaxValue > DateTimePicker.MinimumDateTime && Properties.MaxValue < DateTimePicker.MaximumDateTime) MaxDate = Properties.MaxValue;
+            Picker.CustomFormat = isNull ? " " : f;
+            if (Properties.MinValue > DateTimePicker.MinimumDateTime) Picker.MinDate = Properties.MinValue;
+            if (Properties.MaxValue > DateTimePicker.MinimumDateTime && Properties.MaxValue < DateTimePicker.MaximumDateTime) Picker.MaxDate = Properties.MaxValue;
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
-    public class TimeEdit : DateTimePicker, BaseEdit, ISupportInitialize
+    // Hosts a DateTimePicker with spin buttons showing the time.
+    public class TimeEdit : ButtonEdit
     {
-        string toolTip;
-
-        public TimeEdit()
+        public TimeEdit() : base(new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowUpDown = true })
         {
-            Format = DateTimePickerFormat.Custom;
-            ShowUpDown = true;
-            Properties.OwnerEdit = this;
-            Properties.PropertiesChanged += (s, e) => ApplyFormat();
-            ApplyFormat();
+            Picker.ValueChanged += (s, e) => OnEditValueChanged();
+            ApplyProperties();
         }
 
-        public RepositoryItemTimeEdit Properties { get; } = CreateProperties();
-        static RepositoryItemTimeEdit CreateProperties() => new RepositoryItemTimeEdit();
-        public IStyleController StyleController { get; set; }
-        public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public event EventHandler EditValueChanged;
+        internal DateTimePicker Picker => (DateTimePicker)box;
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemTimeEdit();
+        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
+        protected override bool ShowsButtons => false;
 
-        public DateTime Time { get => Value; set => Value = Normalize(value); }
-        public DateTime DateTime { get => Value; set => Value = Normalize(value); }
+        public DateTime Time { get => Picker.Value; set => Picker.Value = Normalize(value); }
+        public DateTime DateTime { get => Picker.Value; set => Picker.Value = Normalize(value); }
 
-        public virtual object EditValue
+        public override object EditValue
         {
-            get => Value;
+            get => Picker.Value;
             set
             {
                 if (value == null || value is DBNull) return;
-                if (value is TimeSpan ts) Value = DateTime.Today.Add(ts);
-                else Value = Normalize(value is DateTime d ? d : Convert.ToDateTime(value));
+                Picker.Value = value is TimeSpan ts ? DateTime.Today.Add(ts) : Normalize(value is DateTime d ? d : Convert.ToDateTime(value));
             }
         }
 
         static DateTime Normalize(DateTime d) => d < DateTimePicker.MinimumDateTime || d > DateTimePicker.MaximumDateTime ? DateTime.Today.Add(d.TimeOfDay) : d;
 
-        protected override void OnValueChanged(EventArgs e)
+        protected override void ApplyProperties()
         {
-            base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-            Properties.RaiseEditValueChanged(this);
-        }
-
-        protected virtual void ApplyFormat()
-        {
+            base.ApplyProperties();
+            if (Picker == null) return;
             string f = Properties.Mask.EditMask;
             if (string.IsNullOrEmpty(f) || f.Length == 1) f = Properties.DisplayFormat.FormatString;
             if (string.IsNullOrEmpty(f) || f.Length == 1) f = "HH:mm:ss";
-            CustomFormat = f;
+            Picker.CustomFormat = f;
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class TimeSpanEdit : TimeEdit
     {
-        public new RepositoryItemTimeSpanEdit Properties { get; } = new RepositoryItemTimeSpanEdit();
-        public override object EditValue { get => Value.TimeOfDay; set => base.EditValue = value; }
-        public TimeSpan TimeSpan { get => Value.TimeOfDay; set => base.EditValue = value; }
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemTimeSpanEdit();
+        public new RepositoryItemTimeSpanEdit Properties => (RepositoryItemTimeSpanEdit)base.Properties;
+        public override object EditValue { get => Picker.Value.TimeOfDay; set => base.EditValue = value; }
+        public TimeSpan TimeSpan { get => Picker.Value.TimeOfDay; set => base.EditValue = value; }
     }
 
     public class CheckEdit : CheckBox, BaseEdit, ISupportInitialize

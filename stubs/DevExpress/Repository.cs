@@ -201,7 +201,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public enum TimeEditStyle { TouchUI }
 
-    public class RepositoryItemTimeSpanEdit : RepositoryItemButtonEdit
+    public class RepositoryItemTimeSpanEdit : RepositoryItemTimeEdit
     {
         public bool AllowEditDays { get; set; } = true;
         public TimeSpan MinValue { get; set; }
