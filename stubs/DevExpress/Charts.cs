@@ -9,15 +9,20 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ScaleType { Qualitative, Numerical, DateTime, Auto, TimeSpan }
+    public enum ScaleType { Numerical, DateTime, Auto, TimeSpan }
     public enum AxisAlignment { Near, Far, Zero }
-    public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
-    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
-    public enum LegendDirection { TopToBottom, BottomToTop, LeftToRight, RightToLeft }
-    public enum CrosshairLinesMode { Auto, Free, Snapped }
-    public enum ShapeKind { Rectangle, RoundedRectangle, Ellipse }
+    public enum LegendAlignmentHorizontal { Left, Center, Right }
+    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom }
+    public enum LegendDirection { LeftToRight, RightToLeft }
+    public enum CrosshairLinesMode { Auto, Free }
+    public enum ShapeKind { Rectangle, Ellipse }
 
-    public class ChartElement { public object Tag { get; set; } }
+    public class ChartElement : ISupportInitialize
+    {
+        public object Tag { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class RangeHolder
     {
@@ -29,7 +34,6 @@ namespace DevExpress.XtraCharts
         public object MaxValue { get; set; }
         public string MinValueSerializable { get; set; }
         public string MaxValueSerializable { get; set; }
-        public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; }
     }
 
     public class ScaleOptions
@@ -42,16 +46,15 @@ namespace DevExpress.XtraCharts
     {
         public Color Color { get; set; }
         public bool Visible { get; set; }
-        public bool MinorVisible { get; set; }
     }
 
     public class AxisLabel
     {
         public Color TextColor { get; set; }
-        public string TextPattern { get; set; }
         public Font Font { get; set; }
         public bool Visible { get; set; } = true;
         public int Angle { get; set; }
+        public Color BackColor { get; set; }
     }
 
     public class AxisBase : ChartElement
@@ -59,9 +62,7 @@ namespace DevExpress.XtraCharts
         public string Name { get; set; }
         public Color Color { get; set; }
         public RangeHolder WholeRange { get; } = new RangeHolder();
-        public RangeHolder VisualRange { get; } = new RangeHolder();
         public ScaleOptions NumericScaleOptions { get; } = new ScaleOptions();
-        public ScaleOptions DateTimeScaleOptions { get; } = new ScaleOptions();
         public GridLines GridLines { get; } = new GridLines();
         public AxisLabel Label { get; } = new AxisLabel();
         public DefaultBoolean Visibility { get; set; }
@@ -102,6 +103,9 @@ namespace DevExpress.XtraCharts
     public class XYDiagramPaneLayoutOptions
     {
         public int Weight { get; set; } = 1;
+        public int RowSpan { get; set; } = 1;
+        public int Row { get; set; }
+        public int Column { get; set; }
     }
 
     public class XYDiagramPane : ChartElement
@@ -115,6 +119,7 @@ namespace DevExpress.XtraCharts
         public XYDiagramPaneLayoutOptions LayoutOptions { get; } = new XYDiagramPaneLayoutOptions();
         public double Weight { get; set; } = 1;
         public DefaultBoolean Visibility { get; set; }
+        public bool BorderVisible { get; set; } = true;
     }
 
     public class XYDiagramPaneCollection : Collection<XYDiagramPane>
@@ -129,12 +134,6 @@ namespace DevExpress.XtraCharts
         public SecondaryAxisYCollection SecondaryAxesY { get; } = new SecondaryAxisYCollection();
         public XYDiagramPane DefaultPane { get; } = new XYDiagramPane("Default Pane");
         public XYDiagramPaneCollection Panes { get; } = new XYDiagramPaneCollection();
-        public bool EnableAxisXScrolling { get; set; }
-        public bool EnableAxisXZooming { get; set; }
-        public bool EnableAxisYScrolling { get; set; }
-        public bool EnableAxisYZooming { get; set; }
-        public bool Rotated { get; set; }
-        public int PaneDistance { get; set; }
     }
 
     public class SeriesViewBase : ChartElement
@@ -155,27 +154,21 @@ namespace DevExpress.XtraCharts
 
     public class LineStyle
     {
-        public int Thickness { get; set; } = 1;
     }
 
     public class LineSeriesView : SeriesViewBase
     {
-        public LineStyle LineStyle { get; } = new LineStyle();
-        public DefaultBoolean MarkerVisibility { get; set; }
     }
 
     public class SideBySideBarSeriesView : SeriesViewBase
     {
-        public double BarWidth { get; set; } = 0.6;
-        public FillStyle FillStyle { get; } = new FillStyle();
     }
 
     public class FillStyle
     {
-        public FillMode FillMode { get; set; }
     }
 
-    public enum FillMode { Empty, Solid, Gradient, Hatch }
+    public enum FillMode { Empty }
 
     public class PieSeriesView : SeriesViewBase { }
 
@@ -195,7 +188,6 @@ namespace DevExpress.XtraCharts
         public void AddRange(SeriesPoint[] points) { foreach (var p in points) Add(p); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public void AddPoint(object argument, double value) { Add(new SeriesPoint(argument, value)); }
     }
 
     public class ValueDataMemberCollection : Collection<string>
@@ -206,7 +198,6 @@ namespace DevExpress.XtraCharts
     public class SeriesLabelBase
     {
         public bool Visible { get; set; }
-        public string TextPattern { get; set; }
         public Color TextColor { get; set; }
     }
 
@@ -222,19 +213,44 @@ namespace DevExpress.XtraCharts
         public ScaleType ValueScaleType { get; set; }
         public DefaultBoolean ToolTipEnabled { get; set; }
         public string LegendName { get; set; }
-        public string LegendText { get; set; }
-        public string LegendTextPattern { get; set; }
         public bool ShowInLegend { get; set; } = true;
-        public DefaultBoolean LabelsVisibility { get; set; }
         public SeriesLabelBase Label { get; } = new SeriesLabelBase();
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public object DataSource { get; set; }
         public bool Visible { get; set; } = true;
         public DefaultBoolean CrosshairEnabled { get; set; }
-        public string CrosshairLabelPattern { get; set; }
     }
 
-    public enum ViewType { Bar, Line, Pie, Area, Point, Spline, StackedBar, SideBySideFullStackedBar }
+    public enum ViewType { Bar, Line, Point }
+
+    public class SeriesBase
+    {
+        public SeriesViewBase View { get; set; }
+        public string ArgumentDataMember { get; set; }
+        public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
+        public SeriesLabelBase Label { get; } = new SeriesLabelBase();
+        public object SeriesColorizer { get; set; }
+    }
+
+    public class ChartToolTipOptions
+    {
+        public bool ShowForPoints { get; set; } = true;
+        public bool ShowForSeries { get; set; }
+    }
+
+    public class ToolTipPosition { }
+
+    public class ChartBreadcrumbs
+    {
+        public Color BackColor { get; set; }
+        public DefaultBoolean Visibility { get; set; }
+    }
+
+    public class BorderOptions
+    {
+        public DefaultBoolean Visibility { get; set; }
+        public Color Color { get; set; }
+    }
 
     public class SeriesCollection : Collection<Series>
     {
@@ -270,6 +286,16 @@ namespace DevExpress.XtraCharts
         public Color BackColor { get; set; }
         public Color TextColor { get; set; }
         public Font Font { get; set; }
+        public RectangleMargins Margins { get; } = new RectangleMargins();
+    }
+
+    public class RectangleMargins
+    {
+        public int All { get; set; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
     }
 
     public class LegendCollection : Collection<Legend>
@@ -279,15 +305,8 @@ namespace DevExpress.XtraCharts
 
     public class CrosshairOptions
     {
-        public bool ShowArgumentLine { get; set; }
-        public bool ShowValueLine { get; set; }
-        public bool ShowArgumentLabels { get; set; }
-        public bool ShowValueLabels { get; set; }
-        public bool ShowCrosshairLabels { get; set; } = true;
         public bool ShowOnlyInFocusedPane { get; set; }
         public CrosshairLinesMode LinesMode { get; set; }
-        public Color ArgumentLineColor { get; set; }
-        public Color ValueLineColor { get; set; }
     }
 
     public class RelativePosition
@@ -342,7 +361,6 @@ namespace DevExpress.XtraCharts
     {
         public bool InAnnotation => Annotation != null;
         public TextAnnotation Annotation { get; internal set; }
-        public bool InSeries => false;
         public Series Series => null;
         public SeriesPoint SeriesPoint => null;
     }
@@ -351,6 +369,7 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; }
         public object AxisValue { get; set; }
+        public AxisBase Axis { get; set; }
         public Color TextColor { get; set; }
         public Font Font { get; set; }
     }
@@ -394,7 +413,11 @@ namespace DevExpress.XtraCharts
         public ToolTipController ToolTipController { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public Series[] SeriesSerializable { get => new Series[0]; set { if (value != null) Series.AddRange(value); } }
-        public string PaletteName { get; set; }
+        public SeriesBase SeriesTemplate { get; } = new SeriesBase();
+        public ChartToolTipOptions ToolTipOptions { get; } = new ChartToolTipOptions();
+        public BorderOptions BorderOptions { get; } = new BorderOptions();
+        public ChartBreadcrumbs Breadcrumbs { get; } = new ChartBreadcrumbs();
+        public bool RuntimeHitTesting { get; set; }
         public DefaultBoolean ToolTipEnabled { get; set; }
         public event CustomDrawAxisLabelEventHandler CustomDrawAxisLabel;
         public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
