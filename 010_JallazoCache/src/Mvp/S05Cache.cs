@@ -205,6 +205,10 @@ namespace Jallazo.Cache.Mvp
         {
         }
 
+        public void WriteDeepOrder(BasketDeepOrderRecordData data, bool isQry, string msg, bool isLast)
+        {
+        }
+
 
         public void WriteS5OrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {

@@ -290,6 +290,15 @@ namespace Jallazo.Cache.Mvp
             evtDeepOrderUpdated?.Invoke(data, deeporderOprt, msg, isLast);
         }
 
+        /// <summary>
+        /// Passes deep order records straight to listeners. A query reply is tagged GetDeepOrder,
+        /// anything else AddS05Comb.
+        /// </summary>
+        public void WriteDeepOrder(BasketDeepOrderRecordData data, bool isQry, string msg, bool isLast)
+        {
+            this.evtDeepOrderUpdated?.Invoke(data, isQry ? SKOperationType.GetDeepOrder : SKOperationType.AddS05Comb, msg, isLast);
+        }
+
         public event EventHandler evtQFIIRecordUpdated;
     }
 }
