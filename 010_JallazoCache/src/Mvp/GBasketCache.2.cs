@@ -9,7 +9,6 @@ namespace Jallazo.Cache.Mvp
 {
     using Jallazo.Common.MetaData;
     using Jallazo.Common.Mvp;
-    using Jallazo.Common.Table;
     using System.Collections.Generic;
 
     /// <summary>

@@ -6,7 +6,6 @@ namespace Jallazo.Cache.Mvp
     using Jallazo.Common;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.Mvp;
-    using Jallazo.Common.Table;
 
     /// <summary>
     /// Screen-side view of the shared GBasketCache that re-raises its events to its own

@@ -4,7 +4,6 @@ using Jallazo.Common.Mvp;
 using System.Collections.Generic;
 using System.Linq;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Cache;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.Cache.Mvp

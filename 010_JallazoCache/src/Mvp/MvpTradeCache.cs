@@ -1,12 +1,7 @@
 using Jallazo.Common;
-using Jallazo.Common.EnumDefined;
-using Jallazo.Common.ExtendComponent;
-using Jallazo.Common.Foundation.Stat;
-using Jallazo.Common.Helper;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.Structure;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using System;

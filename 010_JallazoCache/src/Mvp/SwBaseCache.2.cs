@@ -1,10 +1,7 @@
 using System.Security.Cryptography;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
-using Jallazo.Common.Interface;
-using Jallazo.Common.CallBackEvent;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utils;
 
 namespace Jallazo.Cache.Mvp
 {

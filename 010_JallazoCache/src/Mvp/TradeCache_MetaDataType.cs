@@ -2,8 +2,6 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.Helper;
-using Jallazo.Common.WatchDog;
 
 namespace Jallazo.Cache.Mvp
 {

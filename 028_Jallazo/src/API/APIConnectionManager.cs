@@ -1,8 +1,6 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.RequestJson;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.TrdBean;
 using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
 using System.Runtime.CompilerServices;

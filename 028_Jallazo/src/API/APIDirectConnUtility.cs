@@ -1,6 +1,4 @@
-using Jallazo.Common.MonitorLog;
 using Jallazo.Common.structs;
-using Jallazo.Common.utility;
 using System;
 using System.Runtime.InteropServices;
 

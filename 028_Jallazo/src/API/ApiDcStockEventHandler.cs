@@ -4,7 +4,6 @@ using System.Linq;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.WorkingFlow;
-using Jallazo.WorkingFlow.API.stockapi;
 using Jallazo.Common.structs;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;

@@ -2,13 +2,10 @@ using Jallazo.Cache;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.TrdBean;
 using Jallazo.Common.Utility;
-using Jallazo.Common.enums;
 using Jallazo.WorkingFlow;
 using System;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.RequestJson;
 using System.Threading;
 
 namespace Jallazo.API

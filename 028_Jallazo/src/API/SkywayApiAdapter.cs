@@ -1,12 +1,9 @@
 using Jallazo.Cache.Mvp;
-using Jallazo.Cache.QueryAsyncHandler;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.SKClientdefStructs;
 using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
-using Jallazo.DataService;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

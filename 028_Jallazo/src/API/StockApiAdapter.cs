@@ -3,7 +3,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Entity;
 using Jallazo.Common.RequestResponse;
 using Jallazo.WorkingFlow;
 

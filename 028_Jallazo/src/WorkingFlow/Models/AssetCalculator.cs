@@ -8,7 +8,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
-using Jallazo.WorkingFlow.API.stockapi;
 using Jallazo.Common.structs;
 
 namespace Jallazo.WorkingFlow.Models

@@ -1,10 +1,7 @@
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.DataStruct;
-using Jallazo.Common.Logger;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Package;
 
 namespace Jallazo.WorkingFlow.Models
 {

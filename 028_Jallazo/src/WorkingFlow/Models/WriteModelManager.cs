@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Jallazo;
 using Jallazo.Common;
-using Jallazo.Common.DataSpace;
 using Jallazo.Common.RequestResponse;
 using MessageColl = System.Collections.Generic.List<string>;
 using System.Threading;

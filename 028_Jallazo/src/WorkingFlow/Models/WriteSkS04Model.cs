@@ -1,10 +1,7 @@
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.DataStruct;
-using Jallazo.Common.Logger;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Package;
 using System.Collections.Generic;
 
 namespace Jallazo.WorkingFlow.Models
