@@ -1,3 +1,5 @@
+using Jallazo.Cache.Mvp;
+
 namespace Jallazo.Cache
 {
     /// <summary>

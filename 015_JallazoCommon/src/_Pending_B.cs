@@ -12,6 +12,38 @@ namespace Jallazo.Common.MetaData
     /// <summary>本地保存的 API 账户 (nativ\accounts.json 的一项)</summary>
     public class JallazoApiAccountData
     {
+        public string account { get; set; }
+        public string accountPass { get; set; }
+        /// <summary>4: TORA 股票, 1: 期权, 2: 其他(期货 CTP / 两融); 终端账户转来的两融账户记 3, 以免与期货账户同键</summary>
+        public int brokerType { get; set; }
+        public string brokerCode { get; set; }
+        public string mobileNo { get; set; }
+
+        public JallazoApiAccountData()
+        {
+        }
+
+        /// <summary>由牌照中心的终端账户生成某一资产类型的本地账户, 终端账户 id 记在 mobileNo 处</summary>
+        public JallazoApiAccountData(NSightAccountData nsAccount, AppAssetType assetType)
+        {
+            account = nsAccount.account;
+            accountPass = nsAccount.password;
+            mobileNo = nsAccount.id;
+            brokerCode = "000002";
+            switch (assetType)
+            {
+                case AppAssetType.AssetType_Stock: brokerType = 4; break;
+                case AppAssetType.AssetType_Option: brokerType = 1; break;
+                case AppAssetType.AssetType_Credit: brokerType = 3; break;
+                default: brokerType = 2; break;
+            }
+        }
+
+        /// <summary>账户在同一手机号下的键: 账号_brokerType, 如 "123_4"</summary>
+        public string GetKey()
+        {
+            return account + "_" + brokerType;
+        }
     }
 
     /// <summary>账户登录结果</summary>
@@ -52,6 +84,15 @@ namespace Jallazo.Common.MetaData
     /// <summary>基础数据配置 (nativ\swBaseDataCfg.json)</summary>
     public class SwBaseDataCfg
     {
+        public string SwBaseDataUrl { get; set; }
+        public string SWBaseDataUrlBack { get; set; }
+        public int LastZipVersion { get; set; }
+        public string LastZipUrl { get; set; }
+        public string LastZipPath { get; set; }
+        public string SwMarketIp { get; set; }
+        public int SwMarketPort { get; set; }
+        public string SwMarketIp_NSight { get; set; }
+        public int SwMarketPort_NSight { get; set; }
     }
 }
 

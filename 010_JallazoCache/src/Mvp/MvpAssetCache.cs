@@ -530,6 +530,41 @@ namespace Jallazo.Cache.Mvp {
 		}
 
 		/// <summary>
+		/// Sets yesterday's total for the stock account on a server. Only the first CQC record with
+		/// that ServerId is changed. With several accounts on one server, the others keep their old
+		/// value.
+		/// </summary>
+		public void WriteLastTotalAsset(double lastTotalAsset, string serverId, AppToraMarketValue marketValue = null)
+		{
+			if (stockCQCAssetColl != null)
+			{
+				AppAssetData asset = stockCQCAssetColl.Values.ToList().Find(x => x.ServerId == serverId);
+				if (asset != null)
+				{
+					asset.LastMarketValue = lastTotalAsset;
+				}
+				// A null marketValue leaves the stored market value object untouched, rather than
+				// clearing it.
+				if (marketValue != null && asset != null)
+				{
+					//昨日市值计算需要市场模块计算市值后赋值，还款计划风险度试算该市值
+					asset.ToramarketValue = marketValue;
+				}
+			}
+			//ApexSystem 统账户统一历史持仓市值
+			if (Global.LoginApexSys)
+			{
+				// The ordinary stock store is updated too, but only when logged in through
+				// Global.LoginApexSys.
+				AppAssetData stockAsset = stockAssetColl.Values.ToList().Find(x => x.ServerId == serverId);
+				if (stockAsset != null)
+				{
+					stockAsset.LastMarketValue = lastTotalAsset;
+				}
+			}
+		}
+
+		/// <summary>
 		/// TORA 沪深上一个交易日证券市值，  插入集合
 		/// </summary>
 		/// <param name="reqOrderDataList"></param>
@@ -582,7 +617,7 @@ namespace Jallazo.Cache.Mvp {
 		/// <param name="assetProfit"></param>
 		/// <param name="key"></param>
 		/// <param name="marketValue"></param>
-		public void WriteCreditAssetProfit(double assetProfit, string key, AppToraMarketValue marketValue = null) {
+		public void WirteCreidtassetProfit(double assetProfit, string key, AppToraMarketValue marketValue = null) {
 			// Unlike the other writers, a null marketValue here replaces the stored value with
 			// null. Nothing happens for an unknown key.
 			if (mCreditCQCInfoSrc.ContainsKey(key)) {
@@ -648,6 +683,76 @@ namespace Jallazo.Cache.Mvp {
 				}
 
 				this.OnMvpCreditRealTimeInfoUpdated?.Invoke();
+			}
+		}
+
+		/// <summary>
+		/// Applies yesterday's total, profit and market value for one credit server. The target is
+		/// the first matching record in each of the three stores. Passing a null marketValue clears
+		/// the market value on the matched records.
+		/// </summary>
+		public void WriteLastCreditAsset(double lastTotalAsset, double assetCQCProfit, string serverId, AppToraMarketValue marketValue = null)
+		{
+			if (CreditCQCAssetColl != null)
+			{
+				AppCreditTradingAccountData asset = CreditCQCAssetColl.Values.ToList().Find(x => x.ServerId == serverId);
+				if (asset != null)
+				{
+					asset.LastMarketValue = lastTotalAsset;
+					//昨日市值计算需要市场模块计算市值后赋值
+					asset.CreditMarketValue = marketValue;
+
+				}
+			}
+
+			if (mCreditCQCRealTimeInfo != null)
+			{
+				AppCreditRealTimeCreditInfoData creditInfo = mCreditCQCRealTimeInfo.Values.ToList().Find(x => x.ServerId == serverId);
+				if (creditInfo != null)
+				{
+					creditInfo.LastMarketValue = lastTotalAsset;
+					creditInfo.AssetProfit = assetCQCProfit;
+					// 计算昨日负债
+					CreditCustLastDayDebtData debtInfo = CreditLastDayDebtColl.Values.ToList()
+						.Find(x => x.ServerID == serverId);
+
+					if (debtInfo != null)
+					{
+						creditInfo.LastBuyDebt = debtInfo.CreditBuyDebt;
+						creditInfo.LastSellDebt = debtInfo.CreditSellDebt;
+					}
+
+					//昨日市值计算需要市场模块计算市值后赋值
+					creditInfo.CreditMarketValue = marketValue;
+				}
+				// true marks this as a yesterday-value update for the CQC real-time listeners. The
+				// event fires even when no record matched the server.
+				if (OnMvpCreditCQCRealTimeInfoUpdated != null)
+					OnMvpCreditCQCRealTimeInfoUpdated(true);
+			}
+			if (mCreditCQCInfoSrc != null)
+			{
+				AppCreditRealTimeCreditInfoData creditInfo = mCreditCQCInfoSrc.Values.ToList().Find(x => x.ServerId == serverId);
+				if (creditInfo != null)
+				{
+					creditInfo.LastMarketValue = lastTotalAsset;
+					creditInfo.AssetProfit = assetCQCProfit;
+					// 计算昨日负债
+					CreditCustLastDayDebtData debtInfo = CreditLastDayDebtColl.Values.ToList()
+						.Find(x => x.ServerID == serverId);
+
+					if (debtInfo != null)
+					{
+						creditInfo.LastBuyDebt = debtInfo.CreditBuyDebt;
+						creditInfo.LastSellDebt = debtInfo.CreditSellDebt;
+					}
+
+					//昨日市值计算需要市场模块计算市值后赋值
+					creditInfo.CreditMarketValue = marketValue;
+
+				}
+				if (OnMvpCreditRealTimeInfoUpdated != null)
+					OnMvpCreditRealTimeInfoUpdated();
 			}
 		}
 
@@ -963,6 +1068,23 @@ namespace Jallazo.Cache.Mvp {
 			mCreditTradingAccount[key].CreditPositionProfit = positionProfit;
 			this.OnMvpCreditAssetUpdated?.Invoke(mCreditTradingAccount[key]);
 		}
+
+		/// <summary>
+		/// Price update for the current credit account. Total = available + market value. Example:
+		/// 30000 + 70000 = 100000. Total profit = position profit + today's profit.
+		/// </summary>
+		public void WriteCreditAsset(double marketValue, double positionProfit, double todayProfit)
+		{
+			AppCreditTradingAccountData creditAsset = GetCreditAsset();
+			if (creditAsset != null)
+			{
+				creditAsset.CreditTotalAsset = creditAsset.UsefulMoney + marketValue;
+				creditAsset.CreditTotalValue = marketValue;
+				creditAsset.CreditTotalProfit = positionProfit + todayProfit;
+				creditAsset.CreditPositionProfit = positionProfit;
+				this.OnMvpCreditAssetUpdated?.Invoke(creditAsset);
+			}
+		}
 		#endregion
 
 		#region 账户登陆查询，不支持代办
@@ -1106,6 +1228,11 @@ namespace Jallazo.Cache.Mvp {
 			return result;
 		}
 
+		public AppAssetData GetCQCToraAssetByServerId(string serverId)
+		{
+			return stockCQCAssetColl.Values.ToList().Find(x => x.ServerId == serverId);
+		}
+
 		/// <summary>
 		/// 获取两融账户
 		/// </summary>
@@ -1237,6 +1364,20 @@ namespace Jallazo.Cache.Mvp {
 			return assetData;
 		}
 
+		public AppCreditTradingAccountData GetCreditAssetByInverstroID(string inverstorId)
+		{
+			AppCreditTradingAccountData asset = null;
+			if (Global.CQCStockLogind)
+			{
+				asset = CreditCQCAssetColl.Values.ToList().Find(x => x.InvestorID == inverstorId && x.ServerId == MtpNodeManger.Dft.CurCRTNode?.nodeId);
+			}
+			else
+			{
+				asset = creditAssetColl.Values.ToList().Find(x => x.InvestorID == inverstorId && x.ServerId == MtpNodeManger.Dft.CurCRTNode?.nodeId);
+			}
+			return asset;
+		}
+
 		#endregion
 
 		#region Support 代办转发
@@ -1247,6 +1388,23 @@ namespace Jallazo.Cache.Mvp {
 		/// <param name="lastTotalAsset"></param>
 		public void WriteLastTotalAsset(double lastTotalAsset) {
 			this.mStockLastTotalAsset = lastTotalAsset;
+		}
+
+		public void WriteToraAsset(double marketValue, double positionProfit, double todayProfit)
+		{
+			AppAssetData asset = GetToraAsset();
+			if (asset != null)
+			{
+				asset.AssetTotal = Math.Round(asset.AssetAvailable + marketValue + asset.FrozenCash + asset.FrozenCommion, 2);
+				asset.AssetMargin = Math.Round(marketValue, 2);
+				// Profit subtracts the single mStockLastTotalAsset shared by all stock records,
+				// not the record's own LastMarketValue.
+				asset.PositionProfit = Math.Round(asset.AssetTotal - mStockLastTotalAsset - asset.Deposit + asset.Withdraw, 2);
+				asset.AssetProfit = Math.Round(positionProfit, 2);
+				if (asset.PositionProfit == double.MaxValue) asset.PositionProfit = 0;
+				if (asset.AssetProfit == double.MaxValue) asset.AssetProfit = 0;
+				this.OnMvpToraAssetUpdated?.Invoke(asset);
+			}
 		}
 
 		/// <summary>
@@ -1321,6 +1479,51 @@ namespace Jallazo.Cache.Mvp {
 				// This call is rate-limited by logAsset's time rule.
 				logAsset(cqcAsset);
 				this.OnMvpToraCQCAssetUpdated?.Invoke();
+			}
+		}
+
+		/// <summary>
+		/// Price update for a CQC stock account. Retainage is added to the total only when the
+		/// private setting IsStatisticRetainage is '1'. It is stored on the record either way.
+		/// </summary>
+		public void WriteCQCToraAsset(double marketValue, double positionProfit, double todayProfit, double retainage, string serverID,
+			double permationValueSH, double permationValueSZ, AppToraMarketValue toraMarketValue = null)
+		{
+			AppAssetData asset = GetCQCToraAssetByServerId(serverID);
+			if (asset != null)
+			{
+				if (PrivateSettingConfigManager.PrivateSetting.StockConfig.IsStatisticRetainage == '1')
+				{
+					asset.AssetTotal = Math.Round(asset.AssetAvailable + marketValue + asset.FrozenCash + asset.FrozenCommion + asset.UnDeliveredFrozenCash + asset.UnDeliveredFrozenCommission + asset.UnDeliveredMoney + retainage,2);
+				}
+				else
+				{
+					asset.AssetTotal = Math.Round(asset.AssetAvailable + marketValue + asset.FrozenCash + asset.FrozenCommion + asset.UnDeliveredFrozenCash + asset.UnDeliveredFrozenCommission + asset.UnDeliveredMoney,2);
+				}
+				asset.AssetMargin = Math.Round(marketValue, 2);
+				asset.PermationValueSH = Math.Round(permationValueSH, 2);
+				asset.PermationValueSZ = Math.Round(permationValueSZ, 2);
+				// Example: total 131005 - previous balance 20000 - yesterday 100000 - deposit 5000
+				// + withdrawal 0 = 6005.00.
+				asset.PositionProfit = Math.Round(asset.AssetTotal-asset.PreDeposit-asset.LastMarketValue-asset.Deposit+asset.Withdraw,2);
+				asset.AssetProfit = Math.Round(positionProfit, 2);
+				if (asset.PositionProfit == double.MaxValue)
+					asset.PositionProfit = 0;
+				if (asset.AssetProfit == double.MaxValue)
+					asset.AssetProfit = 0;
+				asset.Retainage = retainage;
+
+				if (toraMarketValue != null)
+				{
+					//资金修改是需要对持仓市值重新置空
+					asset.ToramarketValue = toraMarketValue;
+				}
+				// Logged after the recalculation, so the snapshot shows the new total and profit.
+				logAsset(asset);
+				if (OnMvpToraCQCAssetUpdated != null)
+				{
+					OnMvpToraCQCAssetUpdated();
+				}
 			}
 		}
 
@@ -1548,6 +1751,12 @@ namespace Jallazo.Cache.Mvp {
 			if (isCurNode && MtpNodeManger.Dft.CurCRTNode != null) {
 				return this.mCreditCQCInfo.Values.Where(x => x.ServerId == MtpNodeManger.Dft.CurCRTNodeId)?.ToList().FirstOrDefault();
 			} else return null;
+		}
+
+		public AppCreditInvestorCreditInfoData GetCreditInfo()
+		{
+			return mCreditCQCInfo.Values.ToList().Where(x => x.ServerId == MtpNodeManger.Dft.CurCRTNodeId)
+				.FirstOrDefault();
 		}
 
 		/// <summary>

@@ -1995,6 +1995,11 @@ namespace Jallazo.Cache.Mvp
             }
         }
 
+        public List<AppToraOrderData> GetToraOrders()
+        {
+            return toraOrderMap.Values.Where(x => x.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId).ToList();
+        }
+
         public List<AppToraOrderData> GetToraOrdersByServerID(string serverID)
         {
             return toraOrderMap.Values.Where(x => x.ServerId == serverID).ToList();

@@ -112,6 +112,38 @@ namespace Jallazo.Cache.Mvp
             
         }
 
+        public void WriteS1InstOprtSequenceId(S01InstrumentData data, SKOperationType optType, int seqId)
+        {
+        }
+
+        public void WriteS1SpotBasketOprtSequenceId(S01SpotBasketData data, SKOperationType optType, int seqId)
+        {
+        }
+
+        public void WriteS1OrderOprtSequenceId(S01OrderData data, SKOperationType optType, int seqId)
+        {
+        }
+
+        public void WriteS1Inst(List<S01InstrumentData> data)
+        {
+        }
+
+        public void WriteS1InstBasis(S01InstrumentData data)
+        {
+        }
+
+        public void WriteS1Order(S01OrderData data, bool isLast)
+        {
+        }
+
+        public void WriteS1FeeParam(Jallazo.Common.structs.S01FeeParam data, bool isLast)
+        {
+        }
+
+        public void WriteS1FeeOprtSequenceId(S01FeeParamData data, SKOperationType optType, int seqId)
+        {
+        }
+
         /// <summary>
         /// Detaches from the shared cache, whose event lists would otherwise keep this model
         /// reachable and still raising events after it is no longer used.

@@ -300,5 +300,28 @@ namespace Jallazo.Cache.Mvp
         }
 
         public event EventHandler evtQFIIRecordUpdated;
+
+        #region QFII: 两融(S07)不写QFII单, 只写到 S05Cache
+        public void WriteQFIIOrder(QFOrderData data, bool isLast)
+        {
+        }
+
+        public void WriteQFIIOrderOprtSeqId(QFOrderData data, SKOperationType optType, int seqId)
+        {
+        }
+
+        public void WriteQFIIOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
+        {
+        }
+
+        public void WriteQFIIOrderToCache(QFOrderData data, SKOperationType optType)
+        {
+        }
+
+        public List<QFOrderData> GetQFOrders()
+        {
+            return new List<QFOrderData>();
+        }
+        #endregion
     }
 }

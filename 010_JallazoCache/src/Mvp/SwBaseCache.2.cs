@@ -2,6 +2,7 @@ using System.Security.Cryptography;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
+using Jallazo.Common.Utility.Extension;
 
 namespace Jallazo.Cache.Mvp
 {

@@ -266,6 +266,9 @@ namespace Jallazo.Cache.Mvp {
 		public System.Collections.Generic.List<Common.MetaData.AppToraOrderData> GetToraOrders(bool isCurNode = true) {
 			return this.cache.GetToraOrders(isCurNode);
 		}
+		public System.Collections.Generic.List<Common.MetaData.AppToraOrderData> GetToraOrders() {
+			return this.cache.GetToraOrders();
+		}
 		public System.Collections.Generic.List<Common.MetaData.AppToraOrderData> GetToraOrdersByServerID(string serverID) {
 			System.Collections.Generic.List<Common.MetaData.AppToraOrderData> lstOders = this.cache.GetToraOrdersByServerID(serverID);
 			return lstOders;

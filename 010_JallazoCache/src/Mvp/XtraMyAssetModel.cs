@@ -379,6 +379,11 @@ namespace Jallazo.Cache.Mvp
             return (AppCreditInvestorCreditInfoData)this.cache.GetCreditInfo(isCurNode);
         }
 
+        public AppCreditInvestorCreditInfoData GetCreditInfo()
+        {
+            return cache.GetCreditInfo();
+        }
+
         public List<AppCreditInvestorCreditInfoData> GetAllCreditInfo(bool isCurNode = true)
         {
             return (List<AppCreditInvestorCreditInfoData>)this.cache.GetAllCreditInfo(isCurNode);

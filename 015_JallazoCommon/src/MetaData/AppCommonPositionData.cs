@@ -346,6 +346,9 @@ namespace Jallazo.Common.MetaData
 
         public double DailySellAmount { get; set; }
 
+        public double DailyBuyVolume { get; set; }
+        public double DailySellVolume { get; set; }
+
         public double TodayCommision { get; set; }
 
         public double HistoryPosPrice { get; set; }

@@ -27,7 +27,7 @@ namespace Jallazo.Common.MetaData
         /// <summary>
         /// Sets the time first, because the short message below is prefixed with it.
         /// </summary>
-        public AppLogData(AppLogLevel lvl, string simpMsg, string extraMsg, AppLogCategory cty)
+        public AppLogData(AppLogLevel lvl, string simpMsg, string extraMsg = null, AppLogCategory cty = AppLogCategory.Other)
         {
             MarkTime();
             LogLevel = lvl;

@@ -17,7 +17,7 @@ namespace Jallazo.Common.Mvp
         /// <summary>
         /// 恒生资产
         /// </summary>
-        event DlgMvpAssetUpdated OnMvpToraAssetUpdated;
+        event DlgMvpAssetUpdatedSingle OnMvpToraAssetUpdated;
 
         /// <summary>
         /// IPO资产
@@ -42,7 +42,7 @@ namespace Jallazo.Common.Mvp
         /// <summary>
         /// 信用资产
         /// </summary>
-        event DlgMvpAssetUpdated OnMvpCreditAssetUpdated;
+        event DlgMvpCreditAssetUpdatedSingle OnMvpCreditAssetUpdated;
 
         /// <summary>
         /// 实时信用信息

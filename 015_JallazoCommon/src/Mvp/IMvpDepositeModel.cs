@@ -14,7 +14,7 @@ namespace Jallazo.Common.Mvp
         event DlgMvpDepositeUpdated OnMvpToraDepositeUpdated;
         event DlgMvpDepositeUpdated OnMvpCreditDepositeUpdated;
         event DlgMvpDepositeUpdated OnOptionDepositeUpdated;
-        event DlgMvpDepositeUpdated OnMvpCreditBankBalanceUpdated;
+        event DlgMvpDepositeUpdatedSingle OnMvpCreditBankBalanceUpdated;
         event DlgMvpDepositeUpdated OnMvpOptionBankBalanceUpdated;
         event DlgMvpDepositeUpdated OnJZFundBalanceUpdated;
         event DlgMvpDepositeUpdated OnOptionJZFundBalanceUpdated;

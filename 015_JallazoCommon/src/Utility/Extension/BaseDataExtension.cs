@@ -23,5 +23,19 @@ namespace Jallazo.Common.Utility.Extension
                 return Regex.IsMatch(id, @"^[19]\d{7}$");
             return inst.IsForFuture() && Regex.IsMatch(id, @"^[A-Za-z]+\d+-?[CP]-?\d+$");
         }
+
+        /// <summary>TORA 交易所代码 (TTORATstpExchangeIDType): 沪 '1', 深 '2', 港 '3', 北 '4'; 期货 (assetType 1) 无代码, 为 '\0'</summary>
+        public static char GetExchangeCh(this BaseData_instrument inst, int assetType)
+        {
+            if (assetType == 1) return '\0';
+            switch (inst.exchangeId)
+            {
+                case "SSE": return '1';
+                case "SZSE": return '2';
+                case "HKEX": return '3';
+                case "BSE": return '4';
+                default: return '\0';
+            }
+        }
     }
 }
