@@ -1,12 +1,7 @@
 using Jallazo.Common;
-using Jallazo.Common.EnumDefined;
-using Jallazo.Common.ExtendComponent;
-using Jallazo.Common.Foundation.Stat;
-using Jallazo.Common.Helper;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.Structure;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using System;
@@ -1998,6 +1993,11 @@ namespace Jallazo.Cache.Mvp
             {
                 return toraOrderMap.Values.ToList();
             }
+        }
+
+        public List<AppToraOrderData> GetToraOrders()
+        {
+            return toraOrderMap.Values.Where(x => x.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId).ToList();
         }
 
         public List<AppToraOrderData> GetToraOrdersByServerID(string serverID)

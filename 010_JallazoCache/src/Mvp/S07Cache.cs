@@ -290,6 +290,38 @@ namespace Jallazo.Cache.Mvp
             evtDeepOrderUpdated?.Invoke(data, deeporderOprt, msg, isLast);
         }
 
+        /// <summary>
+        /// Passes deep order records straight to listeners. A query reply is tagged GetDeepOrder,
+        /// anything else AddS05Comb.
+        /// </summary>
+        public void WriteDeepOrder(BasketDeepOrderRecordData data, bool isQry, string msg, bool isLast)
+        {
+            this.evtDeepOrderUpdated?.Invoke(data, isQry ? SKOperationType.GetDeepOrder : SKOperationType.AddS05Comb, msg, isLast);
+        }
+
         public event EventHandler evtQFIIRecordUpdated;
+
+        #region QFII: 两融(S07)不写QFII单, 只写到 S05Cache
+        public void WriteQFIIOrder(QFOrderData data, bool isLast)
+        {
+        }
+
+        public void WriteQFIIOrderOprtSeqId(QFOrderData data, SKOperationType optType, int seqId)
+        {
+        }
+
+        public void WriteQFIIOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
+        {
+        }
+
+        public void WriteQFIIOrderToCache(QFOrderData data, SKOperationType optType)
+        {
+        }
+
+        public List<QFOrderData> GetQFOrders()
+        {
+            return new List<QFOrderData>();
+        }
+        #endregion
     }
 }
