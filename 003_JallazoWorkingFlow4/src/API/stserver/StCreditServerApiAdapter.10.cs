@@ -12,11 +12,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
     internal partial class StCreditServerApiAdapter : IDisposable
     {
-        /// <summary>
-        /// This supplies the default stock and credit nodes and tracks pending credit-init queries.
-        /// It must be set before any method here runs.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler;
 
         #region 两融-网格交易
         /// <summary>

@@ -6,7 +6,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
     partial class StCreditServerApiAdapter : IDisposable
     {
-        private StCreditServerEventHandler skywayHandler;
 
         public void QryStockCondOrderLimit()
         {

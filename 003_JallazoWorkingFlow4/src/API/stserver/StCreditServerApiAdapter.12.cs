@@ -15,20 +15,8 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// </summary>
     internal partial class StCreditServerApiAdapter : IDisposable
     {
-        private StServerCallbacks skCallbacks;
-        private StCreditServerEventHandler skywayHandler;
 
-        /// <summary>
-        /// Starts false on each new adapter, so the basket query counts as not yet run.
-        /// </summary>
-        private bool b_HasGBasketQryDone = false;
 
-        private int MonitorCnt;
-        /// <summary>
-        /// Starts true, unlike the basket flag, so a new adapter counts as within login time until
-        /// this is cleared.
-        /// </summary>
-        private bool timeLoginedFlag = true;
 
         /// <summary>
         /// Sets nothing, so both handler fields stay null and the monitor count starts at zero.

@@ -15,10 +15,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
     partial class StCreditServerApiAdapter: IDisposable
     {
-        /// <summary>
-        /// Supplies the default node whenever an order arrives with a blank szNode.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler;
 
         /// <summary>
         /// Announces the operation, fills missing account fields, then sends the request chosen by

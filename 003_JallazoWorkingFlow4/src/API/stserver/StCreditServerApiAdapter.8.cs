@@ -15,7 +15,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// </summary>
     partial class StCreditServerApiAdapter : IDisposable
     {
-        private StCreditServerEventHandler skywayHandler;
 
         #region 通用
 

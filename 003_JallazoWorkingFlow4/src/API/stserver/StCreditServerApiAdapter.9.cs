@@ -12,7 +12,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
     internal partial class StCreditServerApiAdapter : IDisposable
     {
-        private StCreditServerEventHandler skywayHandler;
 
         /// <summary>
         /// 现货仓位管理策略请求

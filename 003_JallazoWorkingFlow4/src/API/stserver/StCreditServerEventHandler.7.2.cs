@@ -56,38 +56,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
         #region  Contractual Response
         /// <summary>
-        /// Add-and-run reports as FlowCreditSingleAdd, the same flow type as a plain add, so
-        /// listeners cannot tell the two apart by flow type.
-        /// </summary>
-        public void RspSK_S28_AddAndRunAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditSingleAdd, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S28_AddAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditSingleAdd, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S28_UptAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditUpdateDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S28_DelAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditSingleDel, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S28_QryAutoDebt(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            this.RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.FlowCreditQueryDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S28_RunAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditStartDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S28_EndAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditStopDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        /// <summary>
         /// Same handling as the S21 status push, but the payload is read as stAutoDebt2;
         /// AutoDebtData accepts this struct too.
         /// </summary>
@@ -107,54 +75,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
         #endregion
 
         #region  Contractual Response
-        /// <summary>
-        /// S29 maps each operation to the same flow types as S21 and S28, including add-and-run
-        /// reported as a single add.
-        /// </summary>
-        public void RspSK_S29_AddAndRunAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditSingleAdd, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S29_AddAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditSingleAdd, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S29_UptAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditUpdateDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S29_DelAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditSingleDel, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S29_QryAutoDebt(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            this.RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.FlowCreditQueryDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S29_RunAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditStartDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        public void RspSK_S29_EndAutoDebt(string id, bool success, int sequenceid, string msg)
-        {
-            this.RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.FlowCreditStopDebt, AppWorkingFlowEventType.FlowEventManageSkAPIResponse);
-        }
-        /// <summary>
-        /// S29 status push reads stAutoDebt3 and publishes it under the same S21 response type and
-        /// query flow.
-        /// </summary>
-        public void RtnSK_S29_RTNAutoDebtStatus(IntPtr para)
-        {
-            var dsRsp = APIMarshalHelper.DePackageApiStruct<stAutoDebt3>(para);
-            AutoDebtData orderData = null;
-            if (dsRsp != null) {
-                orderData = new AutoDebtData(dsRsp.Value);
-            }
-
-            var rsp = new Jallazo.Common.RequestResponse.ManageSkS21Response(AppWorkingFlowType.FlowCreditQueryDebt);
-            rsp.mOrderData = orderData;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.FlowEventManageSkAPIResponse, rsp);
-        }
         #endregion
 
         #region  Contractual Request

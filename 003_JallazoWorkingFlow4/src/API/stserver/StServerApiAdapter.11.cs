@@ -20,22 +20,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
 	partial class StServerApiAdapter : IDisposable
 	{
-		/// <summary>
-		/// Starts true, so the adapter counts as logged in from construction until something clears
-		/// it.
-		/// </summary>
-		bool timeLoginedFlag = true;
 
-		StServerCallbacks skCallbacks;
-		StServerEventHandler skywayHandler;
-		/// <summary>
-		/// Starts false; only a completed basket query should set it to true.
-		/// </summary>
-		bool b_HasGBasketQryDone = false;
-		/// <summary>
-		/// Monitor counter; starts at zero for each new adapter.
-		/// </summary>
-		int MonitorCnt=0;
 
 		public StServerApiAdapter()
 		{

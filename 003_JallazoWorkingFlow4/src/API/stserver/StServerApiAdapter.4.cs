@@ -15,11 +15,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
     partial class StServerApiAdapter : IDisposable
     {
-        /// <summary>
-        /// Supplies CurSkStkNodeTx, the default node for orders without one and the target of every
-        /// Query. Must be set before any method here runs, or those reads throw.
-        /// </summary>
-        private StServerEventHandler skywayHandler;
 
         #region 通过条件单发送指令
 

@@ -14,10 +14,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
     partial class StServerApiAdapter : IDisposable
     {
 
-        /// <summary>
-        /// Supplies the current node for orders that arrive without one. It is null until assigned.
-        /// </summary>
-        StServerEventHandler skywayHandler = null;
 
         /// <summary>
         /// Sends one operation on a margin-account algorithmic order to the strategy server. The

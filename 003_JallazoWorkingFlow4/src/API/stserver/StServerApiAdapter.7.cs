@@ -13,10 +13,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// </summary>
     internal partial class StServerApiAdapter : IDisposable
     {
-        /// <summary>
-        /// Supplies the current stock and credit node strings used when an order carries no node.
-        /// </summary>
-        private StServerEventHandler skywayHandler;
 
         /// <summary>
         /// 算法下单时查询量详情

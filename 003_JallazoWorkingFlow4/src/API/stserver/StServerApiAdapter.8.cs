@@ -13,11 +13,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
     partial class StServerApiAdapter : IDisposable
     {
-        /// <summary>
-        /// Every request path below reads nodes or query tracking from this handler without a null
-        /// check, so it must be set before any of these methods is called.
-        /// </summary>
-        private StServerEventHandler skywayHandler;
 
         #region 网格交易
         /// <summary>

@@ -14,7 +14,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// </summary>
     class StServerApiAdapter : IDisposable
     {
-        private StServerEventHandler skywayHandler;
 
         #region 查询接口
 

@@ -15,10 +15,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 {
     internal partial class StServerApiAdapter : IDisposable
     {
-        /// <summary>
-        /// Supplies the default stock and credit nodes used when an order has no szNode.
-        /// </summary>
-        private StServerEventHandler skywayHandler;
 
         /// <summary>
         ///     现货仓位管理单：创建、修改、运行

@@ -435,84 +435,15 @@ namespace Jallazo.WorkingFlow4.API.stserver
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22UptTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
         }
 
-        public void RspSK_S22_DelTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22DelTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RspSK_S22_QryTPOVOrder(System.IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            // This uses the S223TPOVOrder layout, the same one RtnSK_S22_RTNTPOVOrderStatus uses,
-            // and tags the reply with the shared S22 TWAP status type.
-            var odr = APIMarshalHelper.DePackageApiStruct<S223TPOVOrder>(comborder);
-            S05CombOrderData od = null;
-            if (odr.HasValue)
-            {
-                od = new S05CombOrderData(odr.Value);
-            }
-            var rsps5 = new ManageSkS05Response(AppWorkingFlowType.S22RTNTWAPOrderStatus);
-            rsps5.mOrderData = od;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.ManageS05TWAPOrder, rsps5);
-        }
 
-        public void RspSK_S22_RunTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22RunTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RspSK_S22_StopTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22StopTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RspSK_S22_EndTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22EndTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RtnSK_S22_RTNTPOVOrderStatus(System.IntPtr para)
-        {
-            var odr = APIMarshalHelper.DePackageApiStruct<S223TPOVOrder>(para);
-            S05CombOrderData od = null;
-            if (odr.HasValue)
-            {
-                od = new S05CombOrderData(odr.Value);
-            }
-            var rsps5 = new ManageSkS05Response(AppWorkingFlowType.S22RTNTWAPOrderStatus);
-            rsps5.mOrderData = od;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.ManageS05TWAPOrder, rsps5);
-        }
 
-        //S22VWAP
-        public void RspSK_S22_AddAndRunVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            var rsps05 = new ManageSkS05Response(AppWorkingFlowType.S22AddTWAPOrder);
-            rsps05.OprtSequenceId = sequenceid;
-            rsps05.OprtSuccess = success;
-            rsps05.OprtErrMsg = msg;
-            rsps05.Id = id;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.ManageS05TWAPOrder, rsps05);
-        }
 
-        public void RspSK_S22_AddVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            var rsps05 = new ManageSkS05Response(AppWorkingFlowType.S22AddTWAPOrder);
-            rsps05.OprtSequenceId = sequenceid;
-            rsps05.OprtSuccess = success;
-            rsps05.OprtErrMsg = msg;
-            rsps05.Id = id;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.ManageS05TWAPOrder, rsps05);
-        }
 
-        public void RspSK_S22_UptVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22UptTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RspSK_S22_DelVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22DelTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
         public void RspSK_S22_QryVWAPOrder(System.IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
@@ -521,20 +452,8 @@ namespace Jallazo.WorkingFlow4.API.stserver
             RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.S22RTNTWAPOrderStatus, AppWorkingFlowEventType.ManageS05TWAPOrder);
         }
 
-        public void RspSK_S22_RunVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22RunTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RspSK_S22_StopVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22StopTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RspSK_S22_EndVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22EndTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
         public void RtnSK_S22_RTNVWAPOrderStatus(System.IntPtr para)
         {
@@ -564,24 +483,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             AppProxy.Instance.SendEvent(AppWorkingFlowEventType.ManageS05TWAPOrder, rsps05);
         }
 
-        public void RspSK_S22_AddICEOrder(string id, bool success, int sequenceid, string msg)
-        {
-            var rsps05 = new ManageSkS05Response(AppWorkingFlowType.S22AddTWAPOrder);
-            rsps05.OprtSequenceId = sequenceid;
-            rsps05.OprtSuccess = success;
-            rsps05.OprtErrMsg = msg;
-            rsps05.Id = id;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.ManageS05TWAPOrder, rsps05);
-        }
 
-        public void RspSK_S22_UptICEOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22UptTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
 
-        public void RspSK_S22_DelICEOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S22DelTWAPOrder, AppWorkingFlowEventType.ManageS05TWAPOrder);
-        }
     }
 }

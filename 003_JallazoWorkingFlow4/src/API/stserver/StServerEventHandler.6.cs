@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {
-    internal class StServerEventHandler
+    internal partial class StServerEventHandler
     {
         int lastStockDeepOperateQryTick;
 

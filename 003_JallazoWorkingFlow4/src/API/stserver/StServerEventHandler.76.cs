@@ -127,15 +127,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.OprtDelVWAPOrder, AppWorkingFlowEventType.EventSK_S22_OPRTORDER);
         }
 
-        /// <summary>
-        /// A null id is passed to the shared helper, whereas the per-order operations pass the id
-        /// they receive.
-        /// </summary>
-        public void RspSK_S22_QryVWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            // 查询vwap订单
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.OprtQryVWAPCombOrder, AppWorkingFlowEventType.EventSK_S22_OPRTORDER);
-        }
 
         public void RspSK_S22_RunVWAPOrder(string id, bool success, int sequenceid, string msg)
         {
@@ -152,37 +143,11 @@ namespace Jallazo.WorkingFlow4.API.stserver
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.OprtEndVWAPOrder, AppWorkingFlowEventType.EventSK_S22_OPRTORDER);
         }
 
-        public void RtnSK_S22_RTNVWAPOrderStatus(IntPtr para)
-        {
-            // 订单状态推送
-            S223VWAPOrder? order = APIMarshalHelper.DePackageApiStruct<S223VWAPOrder>(para);
-
-            S05CombOrderData d = null;
-            if (order != null) d = new S05CombOrderData(order.Value);
-
-            ManageSkS05Response r = new ManageSkS05Response(AppWorkingFlowType.OprtQryVWAPCombOrder);
-            r.mOrderData = d;
-
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventSK_S22_OPRTORDER, r);
-        }
 
         #endregion
 
         #region ICE
 
-        /// <summary>
-        /// ICE add-and-run is reported exactly like the VWAP add: OprtAddVWAPOrder on the S22
-        /// event, built inline with ManageSkS05Response.
-        /// </summary>
-        public void RspSK_S22_AddAndRunICEOrder(string id, bool success, int sequenceid, string msg)
-        {
-            ManageSkS05Response r = new ManageSkS05Response(AppWorkingFlowType.OprtAddVWAPOrder);
-            r.OprtSequenceId = sequenceid;
-            r.OprtSuccess = success;
-            r.OprtErrMsg = msg;
-            r.Id = id;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventSK_S22_OPRTORDER, r);
-        }
 
         /// <summary>
         /// Plain ICE add shares OprtAddVWAPOrder with add-and-run and with both VWAP add replies.

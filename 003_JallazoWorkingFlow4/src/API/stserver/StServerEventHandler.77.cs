@@ -277,56 +277,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
             }
         }
 
-        /// <summary>
-        /// Builds a comb conditional order from at least 21 '|'-separated fields. Field 0 is
-        /// "securityId.exchange", and field 4 is a three-character command made of price type,
-        /// volume condition and time condition.
-        /// </summary>
-        private AppCombCondOrderData MakeupSkCombCondOrder(string[] defMsg)
-        {
-            AppCombCondOrderData mQOrder = new AppCombCondOrderData();
-            // Any parse or index failure ends filling early and is swallowed. The caller then gets
-            // a partly filled order, with every field after the failing one left at its default.
-            // For example, if field 13 is not a number, PriceTick, the indicator parameters,
-            // RunTime and UserId all stay unset.
-            try
-            {
-                string[] arrSid = defMsg[0].Split('.');//证券ID.交易所代码
-                string szSecurityId = arrSid[0];
-                // Only the first character after the dot is used as the exchange ID.
-                char cExchangeId = arrSid[1][0];
-                char[] arrCommand = defMsg[4].ToCharArray();
-                mQOrder.SecurityID = szSecurityId;
-                mQOrder.ExchangeID = cExchangeId;
-                mQOrder.InvestorID = defMsg[1];//账户ID
-                mQOrder.ShareholderID = defMsg[2];//股东账户
-                mQOrder.Direction = defMsg[3][0];
-                mQOrder.OrderPriceType = arrCommand[0];
-                mQOrder.VolumeCondition = arrCommand[1];
-                mQOrder.TimeCondition = arrCommand[2];
-                mQOrder.LimitPrice = Double.Parse(defMsg[5]);
-                mQOrder.VolumeTotalOriginal = Int32.Parse(defMsg[6]);//委托总量
-                mQOrder.CondParam = defMsg[7];//条件参数
-                mQOrder.CondLogic = defMsg[8];//条件运算符 >&|
-                mQOrder.Status = defMsg[9][0]; //状态
-                mQOrder.NodeId = defMsg[10];//策略服务器节点
-                mQOrder.InsertDate = defMsg[11];//最后一次请求日期
-                mQOrder.InsertTime = defMsg[12];
-                mQOrder.PriceTick = Double.Parse(defMsg[13]);
-                mQOrder.MACDParam = defMsg[14];
-                mQOrder.KDJParam = defMsg[15];
-                mQOrder.ProductId = defMsg[16][0];//证券类型
-                mQOrder.TriggerOrderPriceType = defMsg[17][0];//触发时委托类型
-                mQOrder.PriceTicks = Int32.Parse(defMsg[18]);//价格Tick
-                mQOrder.RunTime = defMsg[19];//条件单生效时间
-                mQOrder.UserId = defMsg[20]; //用户唯一标识
-            }
-            catch
-            {
-            }
-
-            return mQOrder;
-        }
 
         public void RspSK_S24_AddAndRunTWAPOrder(string id, bool success, int sequenceid, string msg)
         {
@@ -636,15 +586,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
                 AppWorkingFlowEventType.AutoReturn);
         }
 
-        /// <summary>
-        /// The query reply ignores the returned record. Records reach the UI only through the
-        /// status pushes below.
-        /// </summary>
-        public void RspSK_S21_QryAutoDebt(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.SK_21RspS21_QryOrder,
-                AppWorkingFlowEventType.AutoReturn);
-        }
 
         public void RspSK_S21_RunAutoDebt(string id, bool success, int sequenceid, string msg)
         {

@@ -56,32 +56,9 @@ namespace Jallazo.WorkingFlow4.API.stserver
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13UptTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
         }
 
-        public void RspSK_S13_DelTWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13DelTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        /// <summary>
-        /// Query results pass null as the id. Handlers keyed on the id must allow for null here.
-        /// </summary>
-        public void RspSK_S13_QryTWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13QryTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_RunTWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13RunTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_StopTWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13StopTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
-        public void RspSK_S13_EndTWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13EndTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
         /// <summary>
         /// Time-weighted status push. A record that fails to unpack still raises the event, with
@@ -127,29 +104,9 @@ namespace Jallazo.WorkingFlow4.API.stserver
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13UptTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
         }
 
-        public void RspSK_S13_DelTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13DelTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_QryTPOVOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13QryTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_RunTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13RunTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_StopTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13StopTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
-        public void RspSK_S13_EndTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13EndTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
         /// <summary>
         /// Volume-participation status push. The record converts into the same S05CombOrderData as
@@ -184,30 +141,10 @@ namespace Jallazo.WorkingFlow4.API.stserver
             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent, respones);
 
         }
-        public void RspSK_S13_UptVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13UptTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_DelVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13DelTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_QryVWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
-        {
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13QryTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_RunVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13RunTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
 
-        public void RspSK_S13_StopVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13StopTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);
-        }
         public void RspSK_S13_EndVWAPOrder(string id, bool success, int sequenceid, string msg)
         {
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.eRegApiS13EndTWAPOrder, AppWorkingFlowEventType.eRspRegApiS13TPOVOrderEvent);

@@ -899,47 +899,9 @@ namespace Jallazo.WorkingFlow4.API.stserver
             RspOperateS12PosManOrder(id, success, sequenceid, msg, AppWorkingFlowType.S12_ADD_POSMAN);
         }
 
-        /// <summary>
-        /// 策略状态变化回报
-        /// </summary>
-        /// <param name="para"></param>
-        public void RtnSK_S27_RTNPosManStatus(IntPtr para)
-        {
-            // S27 pushes unpack stPosMan2 and are converted into S12PosManData, matching what S12
-            // pushes deliver.
-            stPosMan2? nullable = APIMarshalHelper.DePackageApiStruct<stPosMan2>(para);
-            S12PosManData creditPosMan = null;
-            if (nullable != null)
-            {
-                creditPosMan = new S12PosManData(nullable.GetValueOrDefault());
-            }
-            ManageSkS12Response response = new ManageSkS12Response(AppWorkingFlowType.S12_QRY_POSMAN);
-            response.CreditPosMan = creditPosMan;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.CreditPosManOprt, response);
-        }
         #endregion S27
 
         #region S13
-        /// <summary>
-        /// TWAP, TPOV and VWAP orders share the S13 flow types and the S13OptTPOVOrderEvent event,
-        /// so the client cannot tell the algorithm from the response. The add response is built
-        /// directly rather than through RspOperateS07TPOVOrder. Only the sequence id, outcome and
-        /// message are filled in.
-        /// </summary>
-        public void RspSK_S13_AddTWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            ManageSkS05Response response = new ManageSkS05Response(AppWorkingFlowType.S13_ADD_ORDER);
-            response.OprtSequenceId = sequenceid;
-            response.OprtSuccess = success;
-            response.OprtErrMsg = msg;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.S13OptTPOVOrderEvent, response);
-        }
-        public void RspSK_S13_UptTWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            // The remaining TWAP operations pass the S13 flow type and event through
-            // RspOperateS07TPOVOrder.
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S13_UPDATE_ORDER, AppWorkingFlowEventType.S13OptTPOVOrderEvent);
-        }
         public void RspSK_S13_DelTWAPOrder(string id, bool success, int sequenceid, string msg)
         {
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S13_DELETE_ORDER, AppWorkingFlowEventType.S13OptTPOVOrderEvent);
@@ -962,38 +924,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
         {
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S13_END_ORDER, AppWorkingFlowEventType.S13OptTPOVOrderEvent);
         }
-        /// <summary>
-        /// TWAP status pushes are sent as S13_QUERY_ORDER, with the record converted to
-        /// S05CombOrderData. An unreadable payload still sends the event, with null order data.
-        /// </summary>
-        public void RtnSK_S13_RTNTWAPOrderStatus(IntPtr para)
-        {
-            S134TWAPOrder? nullable = APIMarshalHelper.DePackageApiStruct<S134TWAPOrder>(para);
-            S05CombOrderData S13CombOrder = null;
-            if (nullable != null)
-            {
-                S13CombOrder = new S05CombOrderData(nullable.GetValueOrDefault());
-            }
-            ManageSkS05Response response = new ManageSkS05Response(AppWorkingFlowType.S13_QUERY_ORDER);
-            response.mOrderData = S13CombOrder;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.S13OptTPOVOrderEvent, response);
-        }
-        /// <summary>
-        /// This is built the same way as the TWAP add. It uses the same flow type and event, so the
-        /// response does not identify the TPOV algorithm.
-        /// </summary>
-        public void RspSK_S13_AddTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            ManageSkS05Response response = new ManageSkS05Response(AppWorkingFlowType.S13_ADD_ORDER);
-            response.OprtSequenceId = sequenceid;
-            response.OprtSuccess = success;
-            response.OprtErrMsg = msg;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.S13OptTPOVOrderEvent, response);
-        }
-        public void RspSK_S13_UptTPOVOrder(string id, bool success, int sequenceid, string msg)
-        {
-            RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S13_UPDATE_ORDER, AppWorkingFlowEventType.S13OptTPOVOrderEvent);
-        }
         public void RspSK_S13_DelTPOVOrder(string id, bool success, int sequenceid, string msg)
         {
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S13_DELETE_ORDER, AppWorkingFlowEventType.S13OptTPOVOrderEvent);
@@ -1013,34 +943,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
         public void RspSK_S13_EndTPOVOrder(string id, bool success, int sequenceid, string msg)
         {
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.S13_END_ORDER, AppWorkingFlowEventType.S13OptTPOVOrderEvent);
-        }
-        /// <summary>
-        /// This matches the TWAP push but unpacks S134TPOVOrder. Both kinds of push arrive at the
-        /// client under one flow type and event.
-        /// </summary>
-        public void RtnSK_S13_RTNTPOVOrderStatus(IntPtr para)
-        {
-            S134TPOVOrder? nullable = APIMarshalHelper.DePackageApiStruct<S134TPOVOrder>(para);
-            S05CombOrderData S13CombOrder = null;
-            if (nullable != null)
-            {
-                S13CombOrder = new S05CombOrderData(nullable.GetValueOrDefault());
-            }
-            ManageSkS05Response response = new ManageSkS05Response(AppWorkingFlowType.S13_QUERY_ORDER);
-            response.mOrderData = S13CombOrder;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.S13OptTPOVOrderEvent, response);
-        }
-        /// <summary>
-        /// This is built the same way as the TWAP and TPOV adds, with the same S13 flow type and
-        /// event.
-        /// </summary>
-        public void RspSK_S13_AddVWAPOrder(string id, bool success, int sequenceid, string msg)
-        {
-            ManageSkS05Response response = new ManageSkS05Response(AppWorkingFlowType.S13_ADD_ORDER);
-            response.OprtSequenceId = sequenceid;
-            response.OprtSuccess = success;
-            response.OprtErrMsg = msg;
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.S13OptTPOVOrderEvent, response);
         }
         public void RspSK_S13_UptVWAPOrder(string id, bool success, int sequenceid, string msg)
         {

@@ -13,20 +13,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
     internal partial class StCreditServerEventHandler
     {
-        /// <summary>
-        /// A null from unpacking still sends the event, with null mOrderData. Listeners must accept
-        /// an empty payload.
-        /// </summary>
-        public void RtnSK_S21_RTNAutoDebtStatus(IntPtr para)            {            stAutoDebt? atuoDebt = APIMarshalHelper.DePackageApiStruct<stAutoDebt>(para);
-            AutoDebtData autoDebtData = null;
-            if (atuoDebt.HasValue)
-            {
-                autoDebtData = new AutoDebtData(atuoDebt.Value);
-            }
-            var response = new ManageSkS21Response(AppWorkingFlowType.stGetAutoDebtData);
-            response.mOrderData = autoDebtData;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.FeatureOperate, response);
-        }
         public void RspSK_S28_AddAndRunAutoDebt(string id, bool success, int sequenceid, string msg)
         {
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.CloudGridTaskAddAndRun, AppWorkingFlowEventType.FeatureOperate);
@@ -64,22 +50,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
         }
 
         #endregion
-        /// <summary>
-        /// Same flow as the S21 push, but unpacks stAutoDebt2 into the same AutoDebtData and flow
-        /// type.
-        /// </summary>
-        public void RtnSK_S28_RTNAutoDebtStatus(IntPtr para)
-        {
-            stAutoDebt2? atuoDebt = APIMarshalHelper.DePackageApiStruct<stAutoDebt2>(para);
-            AutoDebtData autoDebtData = null;
-            if (atuoDebt.HasValue)
-            {
-                autoDebtData = new AutoDebtData(atuoDebt.Value);
-            }
-            var response = new ManageSkS21Response(AppWorkingFlowType.stGetAutoDebtData);
-            response.mOrderData = autoDebtData;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.FeatureOperate, response);
-        }
 
         #region 信用交易api1.54
 
@@ -137,22 +107,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
             AppProxy.Instance.SendEvent(AppWorkingFlowEventType.FeatureOperate, response);
         }
 
-        /// <summary>
-        /// Error messages go out on EroMsgPush rather than FeatureOperate. A null from unpacking
-        /// still sends the event with null msgData.
-        /// </summary>
-        public void RtnSK_RtnErrMsg(IntPtr para)
-        {
-            stRtnErrMsg? data = APIMarshalHelper.DePackageApiStruct<stRtnErrMsg>(para);
-            SKErroMsgData eroMsgData = null;
-            if (data.HasValue)
-            {
-                eroMsgData = new SKErroMsgData(data.Value);
-            }
-            var response = new ManageSkEroMsgResponse(AppWorkingFlowType.stErrorMessage);
-            response.msgData = eroMsgData;
-            AppProxy.Instance.SendEvent(AppWorkingFlowEventType.EroMsgPush, response);
-        }
     }
 
     /// <summary>

@@ -36,22 +36,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     partial class StCreditServerApiAdapterV2 : IDisposable
     {
-        private StServerCallbacks skCallbacks;
-        private StCreditServerEventHandler skywayHandler;
-        /// <summary>
-        /// Starts false, so a new adapter treats the basket query as not yet run.
-        /// </summary>
-        private bool b_HasGBasketQryDone = false;
-        /// <summary>
-        /// Starts at zero for each adapter instance.
-        /// </summary>
-        private  int MonitorCnt = 0;
 
-        /// <summary>
-        /// Starts true, unlike the basket-query flag, so a new adapter begins with the login flag
-        /// already set.
-        /// </summary>
-        private bool timeLoginedFlag = true; //登录控制
 
 
         /// <summary>

@@ -17,11 +17,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     //不承载任何数据信息，只做按照api文档做跳转工作
     internal partial class StCreditServerApiAdapterV2 : IDisposable
     {
-        /// <summary>
-        /// This handler supplies CurSkCrtNodeTx, which is stamped onto every order passing through
-        /// this method.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler;
 
         /// <summary>
         /// 新组合两融算法下单。

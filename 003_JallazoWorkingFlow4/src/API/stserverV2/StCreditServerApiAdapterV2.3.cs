@@ -11,10 +11,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     internal partial class StCreditServerApiAdapterV2 : IDisposable
     {
-        /// <summary>
-        /// Supplies CurSkStkNodeTx, the node stamped onto every order in SKS05OperateCombOrder.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler;
 
 
         /// <summary>

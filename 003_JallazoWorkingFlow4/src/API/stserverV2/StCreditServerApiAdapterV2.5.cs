@@ -18,11 +18,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 
 
 
-        /// <summary>
-        /// Must be assigned before the S09, S10 or S11 calls, since they read the current node from
-        /// it without a null check.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler = null;
 
 
         /// <summary>

@@ -8,11 +8,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     partial class StCreditServerApiAdapterV2 : IDisposable
     {
-        /// <summary>
-        /// Source of the current credit and stock server nodes. Every request here goes to the node
-        /// read from it at call time.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler;
 
         /// <summary>
         /// Handles margin position-management strategies. It fills empty account fields from the

@@ -13,7 +13,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     internal class StCreditServerApiAdapterV2 : IDisposable
     {
-        private StCreditServerEventHandler skywayHandler;
 
         private void TrySkS21OperateStockAutoDebtOrders(AutoDebtData orderData, SKOperationType operationType, int seqId)
         {

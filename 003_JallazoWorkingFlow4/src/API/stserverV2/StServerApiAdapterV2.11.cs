@@ -18,27 +18,13 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     {
         #region Initialize
 
-        /// <summary>
-        /// Null until assigned.
-        /// </summary>
-        private StServerCallbacks skCallbacks;
-        private StServerEventHandler skywayHandler;
 
         /// <summary>
         /// 是否时间有效。
         /// </summary>
 
-        private bool timeLoginedFlag = true;
 
-        /// <summary>
-        /// 会员篮框初始化完成标志
-        /// </summary>
-        private bool b_HasGBasketQryDone;
 
-        /// <summary>
-        /// Starts at zero, the default for an int field.
-        /// </summary>
-        int MonitorCnt;
 
         /// <summary>
         /// The constructor sets nothing, so the callbacks and handler stay null until assigned

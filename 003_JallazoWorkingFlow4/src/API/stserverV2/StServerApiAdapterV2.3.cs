@@ -12,10 +12,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
    internal partial class StServerApiAdapterV2 : IDisposable
     {
        #region 私有成员
-       /// <summary>
-       /// This handler supplies the node written into every order before it is sent.
-       /// </summary>
-       private StServerEventHandler skywayHandler;
 
        /// <summary>
        /// Announces the order to the application, fills in missing account fields, then sends the

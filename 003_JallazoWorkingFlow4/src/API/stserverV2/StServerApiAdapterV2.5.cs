@@ -15,10 +15,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 
     internal partial class StServerApiAdapterV2 : IDisposable
     {
-        /// <summary>
-        /// Supplies the node stamped on every order before the application is notified.
-        /// </summary>
-        private StServerEventHandler skywayHandler;
 
         //请求下单
         public void S07OperateCombOrder(S05CombOrderData pOrder, SKOperationType pOptType)

@@ -16,7 +16,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     /// </summary>
     internal partial class StServerApiAdapterV2 : IDisposable
     {
-        private StServerEventHandler skywayHandler = null;
 
         #region 订单查量
         /// <summary>

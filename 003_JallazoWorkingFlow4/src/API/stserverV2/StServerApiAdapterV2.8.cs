@@ -14,7 +14,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     partial class StServerApiAdapterV2 : IDisposable
     {
-        private StServerEventHandler skywayHandler;
         /// <summary>
         /// Second and final attempt, made only after the first send in
         /// SkS21OperateStockAutoDebtOrders fails. It runs the same dispatch with the same seqId and

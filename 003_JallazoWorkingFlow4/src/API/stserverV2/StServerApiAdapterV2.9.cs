@@ -13,7 +13,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     partial class StServerApiAdapterV2 : IDisposable
     {
-        private StServerEventHandler skywayHandler;
 
         /// <summary>
         /// Starts a credit position-management order: fills in missing account fields, announces

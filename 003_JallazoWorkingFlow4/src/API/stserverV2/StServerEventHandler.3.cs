@@ -13,7 +13,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     /// on SketOpt05ManageEvent, S14 on SketOpt06ManageEvent, S15 on S15SketOpt07ManageEvent and S16
     /// on S16SketOpt07ManageEvent.
     /// </summary>
-    internal class StServerEventHandler
+    internal partial class StServerEventHandler
     {
         #region S13-合约订单
 
