@@ -20,7 +20,6 @@ using Jallazo.Common;
 using Jallazo.WorkingFlow4.Models;
 using Jallazo.WorkingFlow4.API.credit;
 using Jallazo.WorkingFlow4.API.option;
-using Jallazo.WorkingFlow4.ThirdParty;
 using System.Threading.Tasks;
 using System.IO;
 using Jallazo.WorkingFlow4.API.Apex;

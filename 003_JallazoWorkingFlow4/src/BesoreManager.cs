@@ -2,7 +2,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
-using Jallazo.Research;
 using Jallazo.WorkingFlow4.API.stserver;
 using System.Collections.Generic;
 

@@ -4,10 +4,7 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.Configuration;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Envelope;
-using Jallazo.Common.Envelope.Biz;
 using Jallazo.Common.Utility.Network;
 using Jallazo.Common.Utility.Network.Fields;
 

@@ -1,7 +1,6 @@
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
-using Jallazo.Helpers;
 
 namespace Jallazo.WorkingFlow4.Models
 {

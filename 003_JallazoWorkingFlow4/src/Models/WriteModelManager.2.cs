@@ -1,5 +1,4 @@
 using Jallazo.Cache;
-using Jallazo.Cache.DataBase;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;

@@ -2,7 +2,6 @@ namespace Jallazo.WorkingFlow4.API.Apex
 {
     using Jallazo.Cache.Mvp;
     using Jallazo.Common;
-    using Jallazo.Common.IO;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.RequestResponse;
     using Jallazo.Common.structs;

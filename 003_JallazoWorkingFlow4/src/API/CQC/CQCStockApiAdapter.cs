@@ -1,14 +1,7 @@
 using Jallazo.Common.structs;
-using Jallazo.Common.StarStruct.BSModuleTrade;
-using Jallazo.Common.StarStruct.SSPDetail;
-using QCStockTraderAPIStru;
-using QCStockTradeAPI;
 using System.Collections.Generic;
 using Jallazo.Common;
 using PELBELIX;
-using Jallazo.Common.Const;
-using Jallazo.Common.Const.BSModuleTrade;
-using Jallazo.Cache.redis;
 
 namespace Jallazo.WorkingFlow4.API.CQC
 {

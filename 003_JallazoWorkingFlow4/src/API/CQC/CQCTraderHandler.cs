@@ -1,11 +1,9 @@
 using Newtonsoft.Json;
 using PELBELIX;
 using Jallazo.Common;
-using Jallazo.Common.Foundation;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
-using Jallazo.Common.WorkingFlow;
 using Jallazo.WorkingFlow4;
 using Jallazo.WorkingFlow4.API;
 using System;

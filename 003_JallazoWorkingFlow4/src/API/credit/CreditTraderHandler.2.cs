@@ -9,7 +9,6 @@ using Jallazo.WorkingFlow4.API.downloaddll;
 using System;
 using System.Linq;
 using System.Text;
-using TradeTimePresenter;
 using TSTP_CreditTraderApi;
 
 namespace Jallazo.WorkingFlow4.API.credit

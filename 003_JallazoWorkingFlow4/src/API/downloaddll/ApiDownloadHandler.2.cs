@@ -8,7 +8,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
-using Jallazo.WorkingFlow4.API.toraapi4;
 
 namespace Jallazo.WorkingFlow4.API.downloaddll
 {

@@ -3,7 +3,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Utility.Setting;
 using System;
 using System.IO;
 using System.Threading;

@@ -1,6 +1,5 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common4.MetaData;
 
 namespace Jallazo.WorkingFlow4.API.spread
 {

@@ -1,5 +1,4 @@
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Struct;
 using Jallazo.Common.Utility;
 using System.Linq;
 using System.Net;

@@ -1,6 +1,5 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common4.MetaData;
 using Jallazo.Common.RequestResponse;
 using System;
 

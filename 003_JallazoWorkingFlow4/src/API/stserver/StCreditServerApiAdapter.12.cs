@@ -1,11 +1,5 @@
 using System;
-using SharedClass;
-using SharedClassDE;
-using SharedClassDLL;
-using CommonFuncLib;
 using Newtonsoft.Json;
-using JallazoCache;
-using JallazoOrderCache;
 
 
 namespace Jallazo.WorkingFlow4.API.stserver

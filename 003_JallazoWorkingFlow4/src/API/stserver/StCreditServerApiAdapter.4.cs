@@ -6,10 +6,6 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.Skyway.DataBuilder;
-using Jallazo.WorkingFlow4.Skyway.Handler;
-using Jallazo.WorkingFlow4.Skyway.Handler.CreditServer;
-using Jallazo.WorkingFlow4.Skyway.Util;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {

@@ -1,12 +1,6 @@
 using Newtonsoft.Json;
-using Jallazo.Cache.Queue.MemoryV2;
 using Jallazo.Common;
-using Jallazo.Common.Api.RpcAnalyse;
-using Jallazo.Common.Api.WebSocket;
-using Jallazo.Common.Configs;
-using Jallazo.Common.impl;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Model;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;

@@ -1,12 +1,10 @@
 using System;
 using System.Web;
 using Jallazo.Common;
-using Jallazo.Common.Application;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Common4.API;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {

@@ -5,11 +5,8 @@ using Newtonsoft.Json.Converters;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Cache;
-using Jallazo.Common.EventArgs;
 using Jallazo.Common.structs;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.DataForSaving;
-using Jallazo.Common.Proto;
 using System.Collections.Concurrent;
 
 namespace Jallazo.WorkingFlow4.API.stserver

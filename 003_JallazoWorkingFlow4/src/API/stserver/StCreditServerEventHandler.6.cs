@@ -1,8 +1,6 @@
-using MyLog;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.RequestResponse.Requests;
 using Jallazo.Common.structs;
 using System;
 

@@ -1,7 +1,5 @@
 using System;
-using StServer.Porter;
 using Jallazo.Common;
-using Jallazo.Common.external.StServer;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;

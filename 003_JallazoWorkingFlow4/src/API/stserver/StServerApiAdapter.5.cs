@@ -1,19 +1,10 @@
 using System;
-using Jallazo.LiveSetting.Common;
-using Jallazo.Message.Common.RequestResponse.StructAdapter;
-using Jallazo.StateLibrary;
 using Jallazo.Common.Utility;
-using Jallazo.WorkingFlowInstruct.Ctp;
 using System.Collections.Concurrent;
-using Jallazo.BusinessProcessFramework.Common;
-using Jallazo.BusinessLoop.Trading;
 using CtpApiAdapter = Jallazo.Ctp.CtpAdapter;
-using Jallazo.Common.CommonStruct;
 using Jallazo.Common;
-using Jallazo.Common.Business;
 using Jallazo.Common4;
 using Jallazo.Common.structs;
-using ProtoBuf;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {

@@ -1,4 +1,3 @@
-using SKCOMLib;
 using System;
 
 namespace Jallazo.WorkingFlow4.API.stserver

@@ -1,5 +1,4 @@
 using Jallazo.Common;
-using Jallazo.Common.log;
 using System;
 
 
@@ -7,10 +6,7 @@ using Newtonsoft.Json;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 
-using Jallazo.Common.Response;
-using Jallazo.Global.AppCache;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Misc;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {

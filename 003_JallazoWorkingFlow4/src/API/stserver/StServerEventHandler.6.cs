@@ -1,7 +1,6 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.TradeObject;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Web.Script.Serialization;
 using Jallazo.Cache;
 using Jallazo.Common;
-using Jallazo.Common.ListenMachineClient;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;

@@ -1,6 +1,5 @@
 using System;
 using Jallazo.Common;
-using Jallazo.Common.APIInterface;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Jallazo.Common.structs;
 using Jallazo.Common;
-using Jallazo.Common.APIStruct;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.MetaData;
 

@@ -1,5 +1,4 @@
 using Jallazo.Common;
-using Jallazo.Common.enums;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;

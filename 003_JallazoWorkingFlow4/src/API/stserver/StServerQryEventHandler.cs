@@ -1,8 +1,5 @@
 using System;
-using Jallazo.Common.enums;
-using Jallazo.Common.Exceptions;
 using Jallazo.Common.structs;
-using Jallazo.Common.Trader.API;
 using Jallazo.Common.Utility;
 using Jallazo.Cache;
 using Jallazo.Common.MetaData;

@@ -3,10 +3,8 @@ using System.Windows;
 using Jallazo.Common;
 using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
-using Jallazo.Common4.RawDataEngine;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.LocalManager;
 using Jallazo.Common4;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2

@@ -4,8 +4,6 @@ using Jallazo.Common4;
 using Jallazo.Common.Utility;
 using System.Collections.Concurrent;
 using Jallazo.Common;
-using Jallazo.WorkingFlow4.flow;
-using Jallazo.Common.config;
 
 
 

@@ -5,10 +5,7 @@ using Jallazo.Common;
 using Jallazo.Common.structs;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.log;
 using Jallazo.Common.Utility;
-using Jallazo.Logger;
-using Jallazo.Common.config;
 using static Jallazo.Common.API.stservice.StkServerHandler;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2

@@ -1,16 +1,6 @@
 using System;
 
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.Callbacks;
-using Jallazo.WorkingFlow4.Common;
-using Jallazo.WorkingFlow4.EventHandler;
-using Jallazo.WorkingFlow4.EventHandler.Callbacks;
-using Jallazo.WorkingFlow4.WFBasket;
-using Jallazo.WFMessage4;
-using Jallazo.WFMessage4.CEP;
-using Jallazo.WFMessage4.Master;
-using Jallazo.WFMessage4.Product;
-using Jallazo.WFMessage4.Store;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
 {

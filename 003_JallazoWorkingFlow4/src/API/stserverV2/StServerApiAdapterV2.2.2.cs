@@ -1,7 +1,4 @@
 using System;
-using Jallazo.Def;
-using StkServerAPI_Shelther;
-using Jallazo.Logger;
 using Jallazo.Cache;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2

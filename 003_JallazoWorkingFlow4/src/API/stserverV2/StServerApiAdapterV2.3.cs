@@ -1,7 +1,6 @@
 using System;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.APIAdapter;
 using Jallazo.Common.Utility;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common;

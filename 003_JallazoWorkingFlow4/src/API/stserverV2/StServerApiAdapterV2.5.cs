@@ -8,10 +8,8 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     using Jallazo.Cache.Mvp;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.Utility;
-    using Skyway.Common;
     using Jallazo.Common.RequestResponse;
     using Jallazo.Common.structs;
-    using Skyway.Common.type;
 
     internal partial class StServerApiAdapterV2 : IDisposable
     {

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Apis;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;

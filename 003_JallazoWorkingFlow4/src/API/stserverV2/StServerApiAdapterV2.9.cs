@@ -6,7 +6,6 @@ using Jallazo.Common.structs;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using System.Threading;
-using Jallazo.Common4.MetaData;
 
 
 namespace Jallazo.WorkingFlow4.API.stserverV2

@@ -5,9 +5,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.WorkingFlow4.API.stserver;
 using System;
-using Jallazo.Common.MetaData.JLWorkingFlow;
-using Jallazo.Common.MetaData.NewWFlow;
-using Jallazo.Common.MetaData.ContingentRule;
 using System.Globalization;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
