@@ -1,7 +1,6 @@
 using System;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.APIAdapter;
 using Jallazo.Common.Utility;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common;
@@ -12,10 +11,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
    internal partial class StServerApiAdapterV2 : IDisposable
     {
        #region 私有成员
-       /// <summary>
-       /// This handler supplies the node written into every order before it is sent.
-       /// </summary>
-       private StServerEventHandler skywayHandler;
 
        /// <summary>
        /// Announces the order to the application, fills in missing account fields, then sends the

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Apis;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
@@ -16,7 +15,6 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     /// </summary>
     internal partial class StServerApiAdapterV2 : IDisposable
     {
-        private StServerEventHandler skywayHandler = null;
 
         #region 订单查量
         /// <summary>
