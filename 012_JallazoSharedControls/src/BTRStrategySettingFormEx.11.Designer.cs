@@ -7,208 +7,31 @@ namespace Jallazo.SharedControls
 {
     public partial class BTRStrategySettingFormEx : DevExpress.XtraEditors.XtraForm
     {
-        private DevExpress.XtraBars.Navigation.TabPane sfTabPanel;
-        private DevExpress.XtraBars.Navigation.TabNavigationPage tpovPage;
-        private DevExpress.XtraEditors.SpinEdit spinTWAPFreq;
-        private DevExpress.XtraEditors.TimeEdit timeTWAPEnd;
-        private DevExpress.XtraEditors.TimeEdit timeTWAPStart;
-        private DevExpress.XtraBars.Navigation.TabNavigationPage vwapPage;
-        private DevExpress.XtraEditors.TimeEdit timeTWAPPLUSStart;
-        private DevExpress.XtraEditors.TimeEdit timeTWAPPLUSEnd;
-        private DevExpress.XtraEditors.SpinEdit spinTWAPPLUSFreq;
-        private DevExpress.XtraEditors.TimeEdit timeVWAPPLUSStart;
-        private DevExpress.XtraEditors.SpinEdit spinVWAPPLUSFreq;
-        private DevExpress.XtraEditors.TimeEdit timeVWAPPLUSEnd;
-        private DevExpress.XtraEditors.DateEdit dateVWAPPLUSStart;
-        private DevExpress.XtraEditors.DateEdit dateVWAPPLUSEnd;
-        private DevExpress.XtraBars.Navigation.TabNavigationPage ICEPage;
-        private DevExpress.XtraBars.Navigation.TabNavigationPage NormalTradePage;
-        private DevExpress.XtraEditors.RadioGroup rg_Direction;
-        private DevExpress.XtraBars.Navigation.TabNavigationPage TWAPAddPage;
 
         #region TPOV
-        private DevExpress.XtraEditors.SpinEdit spinTPOVFreq;
-        private DevExpress.XtraEditors.SpinEdit spinTPOVRatio;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTPOVDepth;
-        private DevExpress.XtraEditors.SpinEdit spTPOVRatio;
 
-        private DevExpress.XtraEditors.SpinEdit spinTPOVFreq_Sell;
-        private DevExpress.XtraEditors.SpinEdit spinTPOVRatio_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTPOVDepth_Sell;
-        private DevExpress.XtraEditors.SpinEdit spTPOVRatio_Sell;
         #endregion
 
         #region TWAP
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTwapErroTryType;
-        private DevExpress.XtraEditors.ComboBoxEdit cbVolumeType;
-        private DevExpress.XtraEditors.ComboBoxEdit cbeTwapPriceType;
-        private DevExpress.XtraEditors.TimeEdit timeNTWAPStart;
-        private DevExpress.XtraEditors.TimeEdit timeNTWAPEnd;
-        private DevExpress.XtraEditors.SpinEdit spinNTWAPFreq;
-        private DevExpress.XtraEditors.SpinEdit spTWAPErroNum;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTwapRadioType;
-        private DevExpress.XtraEditors.SpinEdit spTWAPRatio;
 
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTwapErroTryType_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbVolumeType_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbeTwapPriceType_Sell;
-        private DevExpress.XtraEditors.TimeEdit timeNTWAPStart_Sell;
-        private DevExpress.XtraEditors.TimeEdit timeNTWAPEnd_Sell;
-        private DevExpress.XtraEditors.SpinEdit spinNTWAPFreq_Sell;
-        private DevExpress.XtraEditors.SpinEdit spTWAPErroNum_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTwapRadioType_Sell;
-        private DevExpress.XtraEditors.SpinEdit spTWAPRatio_Sell;
         #endregion
 
         #region TWAPAdd
-        private DevExpress.XtraEditors.TimeEdit timeTWAPAddStart;
-        private DevExpress.XtraEditors.TimeEdit timeTWAPAddEnd;
-        private DevExpress.XtraEditors.SpinEdit spinTWAPAddFreq;
-        private DevExpress.XtraEditors.ComboBoxEdit cbTwapAddPriceType;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTwapAddRadioType;
-        private DevExpress.XtraEditors.SpinEdit spTWAPAddRatio;
-        private DevExpress.XtraEditors.ComboBoxEdit cbeTwapAddLeftVolTradeType;
-        private DevExpress.XtraEditors.ComboBoxEdit cbTwapAddVolumeType;
 
-        private DevExpress.XtraEditors.TimeEdit timeTWAPAddStart_Sell;
-        private DevExpress.XtraEditors.TimeEdit timeTWAPAddEnd_Sell;
-        private DevExpress.XtraEditors.SpinEdit spinTWAPAddFreq_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbTwapAddPriceType_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbTwapAddRadioType_Sell;
-        private DevExpress.XtraEditors.SpinEdit spTWAPAddRatio_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbeTwapAddLeftVolTradeType_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbTwapAddVolumeType_Sell;
         #endregion
 
         #region VWAP
-        private DevExpress.XtraEditors.ComboBoxEdit cmbVwapTryErroType;
-        private DevExpress.XtraEditors.DateEdit dateVWAPEnd;
-        private DevExpress.XtraEditors.DateEdit dateVWAPStart;
-        private DevExpress.XtraEditors.TimeEdit timeVWAPEnd;
-        private DevExpress.XtraEditors.TimeEdit timeVWAPStart;
-        private DevExpress.XtraEditors.SpinEdit spinVWAPFreq;
-        private DevExpress.XtraEditors.ComboBoxEdit cbVWAPPriceType;
-        private DevExpress.XtraEditors.ComboBoxEdit cbVWAPVolumeType;
-        private DevExpress.XtraEditors.SpinEdit spVWAPErroNum;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbVwapRadioType;
-        private DevExpress.XtraEditors.SpinEdit spVWAPRatio;
 
-        private DevExpress.XtraEditors.ComboBoxEdit cmbVwapTryErroType_Sell;
-        private DevExpress.XtraEditors.DateEdit dateVWAPEnd_Sell;
-        private DevExpress.XtraEditors.DateEdit dateVWAPStart_Sell;
-        private DevExpress.XtraEditors.TimeEdit timeVWAPEnd_Sell;
-        private DevExpress.XtraEditors.TimeEdit timeVWAPStart_Sell;
-        private DevExpress.XtraEditors.SpinEdit spinVWAPFreq_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbVWAPPriceType_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbVWAPVolumeType_Sell;
-        private DevExpress.XtraEditors.SpinEdit spVWAPErroNum_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbVwapRadioType_Sell;
-        private DevExpress.XtraEditors.SpinEdit spVWAPRatio_Sell;
         #endregion
 
         #region ICE
-        private DevExpress.XtraEditors.SpinEdit spinICEPriceTick;
 
-        private DevExpress.XtraEditors.SpinEdit spinICEMaxVolume;
-        private DevExpress.XtraEditors.RadioGroup rg_ICEVolumeType;
-        private DevExpress.XtraEditors.RadioGroup rg_ICEInterTimeType;
 
-        private DevExpress.XtraEditors.TimeEdit timeICEStart;
-        private DevExpress.XtraEditors.TimeEdit timeICEEnd;
-        private DevExpress.XtraEditors.SpinEdit spinICEFreq;
-        private DevExpress.XtraEditors.ComboBoxEdit cbICEPriceType;
-        private DevExpress.XtraEditors.ComboBoxEdit cbICEVolumeType;
-        private DevExpress.XtraEditors.SpinEdit spinICEMinVolume;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbIceRadioType;
 
-        private DevExpress.XtraEditors.SpinEdit spinICEPriceTick_Sell;
-        private DevExpress.XtraEditors.SpinEdit spinICEMaxVolume_Sell;
-        private DevExpress.XtraEditors.RadioGroup rg_ICEVolumeType_Sell;
-        private DevExpress.XtraEditors.RadioGroup rg_ICEInterTimeType_Sell;
 
-        private DevExpress.XtraEditors.TimeEdit timeICEStart_Sell;
-        private DevExpress.XtraEditors.TimeEdit timeICEEnd_Sell;
-        private DevExpress.XtraEditors.SpinEdit spinICEFreq_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbICEPriceType_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cbICEVolumeType_Sell;
-        private DevExpress.XtraEditors.SpinEdit spinICEMinVolume_Sell;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbIceRadioType_Sell;
         #endregion
 
-        private DevExpress.XtraEditors.ComboBoxEdit cbeNormalPriceType;
-        private DevExpress.XtraEditors.ComboBoxEdit cbeNormalPriceType_Sell;
 
-        private Enum[] priceTypes = new Enum[] {
-            MonitorPriceType.BasePrice,
-            MonitorPriceType.OppositePrice,
-            MonitorPriceType.SamePrice,
-            MonitorPriceType.MidPrice,
-            MonitorPriceType.PrePrice,
-            MonitorPriceType.QueuePriceFirst,
-            MonitorPriceType.QueuePriceSecond,
-            MonitorPriceType.QueuePriceThird,
-            MonitorPriceType.QueuePriceFour,
-            MonitorPriceType.QueuePriceFive,
-            MonitorPriceType.OppositQueuePriceFirst,
-            MonitorPriceType.OppositQueuelePriceSecond,
-            MonitorPriceType.OppositQueuelePriceThird,
-            MonitorPriceType.OppositQueuelePriceFour,
-            MonitorPriceType.OppositQueuelePriceFive,
-            MonitorPriceType.BasePricePlusTick,
-            MonitorPriceType.OppositePricePlusTick,
-            MonitorPriceType.SamePricePlusTick,
-            MonitorPriceType.MidPricePlusTick,
-            MonitorPriceType.PrePricePlusTick,
-            MonitorPriceType.QueuePriceFirstPlusTick,
-            MonitorPriceType.QueuePriceSecondPlusTick,
-            MonitorPriceType.QueuePriceThirdPlusTick,
-            MonitorPriceType.QueuePriceFourPlusTick,
-            MonitorPriceType.QueuePriceFivePlusTick,
-            MonitorPriceType.LimitBuyPricePlusTick,
-            MonitorPriceType.LimitSellPricePlusTick,
-            MonitorPriceType.OppositQueuePriceFirstPlusTick,
-            MonitorPriceType.OppositQueuePriceSecondPlusTick,
-            MonitorPriceType.OppositQueuePriceThirdPlusTick,
-            MonitorPriceType.OppositQueuePriceFourPlusTick,
-            MonitorPriceType.OppositQueuePriceFivePlusTick,
-            MonitorPriceType.BasePriceMinusTick,
-            MonitorPriceType.OppositePriceMinusTick,
-            MonitorPriceType.SamePriceMinusTick,
-            MonitorPriceType.MidPriceMinusTick,
-            MonitorPriceType.PrePriceMinusTick,
-            MonitorPriceType.QueuePriceFirstMinusTick,
-            MonitorPriceType.QueuePriceSecondMinusTick,
-            MonitorPriceType.QueuePriceThirdMinusTick,
-            MonitorPriceType.QueuePriceFourMinusTick,
-            MonitorPriceType.QueuePriceFiveMinusTick,
-            MonitorPriceType.OppositQueuePriceFirstMinusTick,
-            MonitorPriceType.OppositQueuePriceSecondMinusTick,
-            MonitorPriceType.OppositQueuePriceThirdMinusTick,
-            MonitorPriceType.OppositQueuePriceFourMinusTick,
-            MonitorPriceType.OppositQueuePriceFiveMinusTick,
-            MonitorPriceType.RestrictPrice,
-            MonitorPriceType.OppositeRestrictPirce,
-            MonitorPriceType.BuyBidcheckPrice,
-            MonitorPriceType.SellBidCheckPrice,
-            MonitorPriceType.LimitPricePlusTick,
-            MonitorPriceType.LimitPriceMinusTick,
-            MonitorPriceType.LastPrice,
-            MonitorPriceType.NoThing
-
-};
-        private Enum[] suanfaPriceType = new Enum[]
-        {
-            S05OrderPriceType.BasePrice,
-            S05OrderPriceType.PopPrice,
-            S05OrderPriceType.MidlePrice,
-            S05OrderPriceType.QueuePriceFirst,
-            S05OrderPriceType.QueuePriceSecond,
-            S05OrderPriceType.QueuePriceThird,
-            S05OrderPriceType.QueuePriceFour,
-            S05OrderPriceType.QueuePriceFive
-
-        };
-        private double PriceTick = 0;
 
         private void SetAllStrategySetting(BTRStrategySetting setting, char direction)
         {

@@ -605,6 +605,21 @@ namespace Jallazo.SharedControls
                 }
             }
         }
+        public void setCancleTimeVsn(bool vsb)
+        {
+            // Does nothing until the order grid columns exist.
+            if (orderColumns == null)
+            {
+                return;
+            }
+            foreach (var colitem in orderColumns)
+            {
+                if (colitem.FieldName == "CancleTime")
+                {
+                    colitem.Visible = vsb;
+                }
+            }
+        }
         private void JsonHelper_OnCustomConfigUpdated(object sender, EventArgs e)
         {
             // The grid refresh is posted to the UI thread only once a handle exists. The

@@ -1351,6 +1351,11 @@ namespace Jallazo.SharedControls
             OrderInputSubmited?.Invoke(this, e);
         }
 
+        private void MtShareholder_InvestorChanged(object sender, EventArgs e)
+        {
+            InvestorChanged?.Invoke(this, e);
+        }
+
         private void CbePriceType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The date row and CrsDate are active only for cross-day ("跨日") price types.
@@ -1754,6 +1759,10 @@ namespace Jallazo.SharedControls
             catch
             {
             }
+        }
+
+        public void UpdateExchangeForMtShareholder(ToraExchangeType exchangeType)
+        {
         }
 
         public void UpdateDirection(TTORATstpDirectionType tstpDirectionType, string text = "")
