@@ -3,21 +3,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
-using Jallazo.Common.Controls;
 using Jallazo.Common.structs;
-using Jallazo.Common.Pool;
-using Jallazo.Logger;
 using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.Dlg;
 using Jallazo.Common.MetaData;
-using Jallazo.DomainApi;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Jallazo.SharedControls.SignalCalculate;
-using Jallazo.Common.ApplicationSettings;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
-using Jallazo.SharedControls.BTR.I2;
 using DevExpress.XtraLayout.Utils;
 
 namespace Jallazo.SharedControls

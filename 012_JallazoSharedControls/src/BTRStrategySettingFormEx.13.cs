@@ -1,12 +1,10 @@
 namespace Jallazo.SharedControls
 {
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using Jallazo.BizAdapter;
     using Jallazo.Common;
-    using Jallazo.Common.BizDefine;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.structs;
     using System;

@@ -1,4 +1,3 @@
-using BizAdapter.Middle.RecordData;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -7,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Navigation;
 using Jallazo.Common;
 namespace Jallazo.SharedControls

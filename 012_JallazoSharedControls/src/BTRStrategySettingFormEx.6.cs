@@ -1,10 +1,7 @@
 using DevExpress.XtraEditors;
 using System;
-using Jallazo.Common.OrderRouting;
-using Jallazo.Common.UIControls;
 using Jallazo.Common;
 using DevExpress.XtraGrid.Columns;
-using Jallazo.Common.Data;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Jallazo.SharedControls

@@ -3,7 +3,6 @@ using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 using Jallazo.Common;
 using Jallazo.Common.Utility;

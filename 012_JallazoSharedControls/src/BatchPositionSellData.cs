@@ -1,4 +1,3 @@
-using Jallazo.Common.Messages.StrategyKit;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.SharedControls

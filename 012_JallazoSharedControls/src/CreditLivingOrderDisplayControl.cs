@@ -1,12 +1,8 @@
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.DbProviderFromTableDao;
-using Jallazo.Common.ITEMGRID;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Thm;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Utility.EasyAccess;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,7 +11,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -24,7 +19,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.HitInfo;
 
 namespace Jallazo.SharedControls
 {

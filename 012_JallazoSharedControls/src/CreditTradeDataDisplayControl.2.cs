@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using System.Timers;
-using Jallazo.Common.MetaData.F10;
 
 namespace Jallazo.SharedControls
 {

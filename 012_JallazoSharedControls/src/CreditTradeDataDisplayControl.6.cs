@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Jallazo.SharedControls
 {

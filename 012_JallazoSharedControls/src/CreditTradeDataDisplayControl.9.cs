@@ -9,18 +9,14 @@ namespace Jallazo.SharedControls
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Views.Base.Handler;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraLayout;
     using Jallazo.BizAdapter;
     using Jallazo.Common;
-    using Jallazo.Common.Manager;
     using Jallazo.Common.Mvp;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.Utility;
-    using Jallazo.SharedControls.Utility;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

@@ -14,18 +14,13 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using Jallazo.BizAdapter;
 using System.IO;
-using Jallazo.Common.Config;
-using Jallazo.Common.Utility.Helper;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Card;
 using DevExpress.XtraTab;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using Jallazo.Common.Utility.Trace;
-using Jallazo.Common.Progress;
 using System.Data.Common;
 
 namespace Jallazo.SharedControls

@@ -5,7 +5,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;using Jallazo.Common;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout.Customization;
 using Jallazo.Common.MetaData;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;

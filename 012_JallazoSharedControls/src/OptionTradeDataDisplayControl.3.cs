@@ -5,23 +5,16 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.Utils;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.WinExplorer;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraLayout.ViewInfo;
 
 using Jallazo.SharedControls;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
-using Jallazo.BizAdapter.Config;
-using Jallazo.SharedControls.DevExpTheme;
-using Jallazo.BizAdapter.Pack.Option;
 
 namespace Jallazo.SharedControls
 {

@@ -11,8 +11,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Common.AppUtility;
-using Jallazo.Common.Log;
 
 namespace Jallazo.SharedControls
 {

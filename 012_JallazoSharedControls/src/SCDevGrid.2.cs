@@ -21,7 +21,6 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using Jallazo.Common;
-using Jallazo.Common.Aop;
 
 namespace Jallazo.SharedControls
 {

@@ -1,7 +1,5 @@
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Util;
-using Jallazo.SharedControls.DGTCControls;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

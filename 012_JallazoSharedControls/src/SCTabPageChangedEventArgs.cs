@@ -5,7 +5,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Jallazo.Common;
-using Jallazo.Common.BLClassText;
 
 namespace Jallazo.SharedControls
 {

@@ -1,12 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Jallazo.Common;
-using Jallazo.SharedControls.SCPictureEditClass;
-using Jallazo.Common.Gadget;
-using Jallazo.BizAdapter.BaseItemClass;
-using Jallazo.Common.InstaLog;
-using Jallazo.Common.BLClassText;
-using static Jallazo.SharedControls.SCLabel;
 using System.CodeDom;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;

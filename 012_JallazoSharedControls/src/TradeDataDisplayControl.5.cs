@@ -7,8 +7,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Remoting;
-using Jallazo.Common.Unity;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;
