@@ -17,8 +17,6 @@ using System.IO;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraTab;
-using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.WinForms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using System.Data.Common;
