@@ -13,11 +13,11 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, RightCenter, TopLeft, TopRight, BottomCenter }
+    public enum ImageLocation { Default, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter }
     public enum Alignment { Default, Near, Center, Far, Left, Right, Top, Bottom }
     public enum CheckMode { Multiple, Single }
-    public enum PopupWidthMode { Default, ContentWidth, UseEditorWidth }
+    public enum PopupWidthMode { Default, ContentWidth }
     public enum PopupFilterMode { Default, StartsWith, Contains }
     public enum RadioGroupItemsLayout { Default, Column, Flow, Columns }
     public enum RadioItemVertAlignment { Default, Top, Center, Bottom }
@@ -80,12 +80,10 @@ namespace DevExpress.XtraEditors
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public DefaultBoolean AllowFormGlass { get; set; }
-        public FormShowMode FormShowMode { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+        public string HtmlText { get => Text; set => Text = Regex.Replace(value ?? "", "<[^>]*>", ""); }
     }
 
-    public enum FormShowMode { Default, AfterInitialization }
+    public enum FormShowMode { Default }
 
     public class FormIconOptions
     {
@@ -105,12 +103,10 @@ namespace DevExpress.XtraEditors
     {
         public static Font DefaultFont { get; set; } = Control.DefaultFont;
         public static void EnableFormSkins() { }
-        public static void SetDPIAware() { }
     }
 
     public static class XtraMessageBox
     {
-        public static bool AllowCustomLookAndFeel { get; set; }
         public static DialogResult Show(string text) => MessageBox.Show(text);
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
@@ -171,12 +167,10 @@ namespace DevExpress.XtraEditors
         public bool LineVisible { get; set; }
         public LabelLineOrientation LineOrientation { get; set; }
         public LineLocation LineLocation { get; set; }
+        public Color LineColor { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
 
         public new LabelAutoSizeMode AutoSizeMode
@@ -229,7 +223,6 @@ namespace DevExpress.XtraEditors
         Image image;
         public new Image Image { get => image; set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public ImageLocation Location { get; set; }
-        public int ImageToTextIndent { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
         public object ImageList { get; set; }
     }
@@ -252,13 +245,10 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public PaintStyles PaintStyle { get; set; }
         public BorderStyles ButtonStyle { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
         public bool AllowGlyphSkinning { get; set; }
         public bool AllowHtmlDraw { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public string ToolTipTitle { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -313,7 +303,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTextEdit Properties => properties;
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.Set(this, value); } }
-        public SuperToolTip SuperTip { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
@@ -331,9 +320,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        public bool EnterMoveNextControl { get; set; }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
+        }
         public bool IsModified { get; set; }
-        public bool IsEditorActive => Focused;
-        public void DoValidate() { }
         public void SelectAll(bool all) { SelectAll(); }
 
         protected virtual void OnEditValueChanged()
@@ -474,7 +467,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void ClosePopup() { dropDown?.Close(); }
-        public void CancelPopup() { ClosePopup(); }
     }
 
     public class SpinEdit : NumericUpDown, BaseEdit, ISupportInitialize
@@ -509,6 +501,13 @@ namespace DevExpress.XtraEditors
         }
 
         public object EditValue { get => Value; set => Value = Tips.ToDecimal(value); }
+        public void SelectAll() { Select(0, Text.Length); }
+        public bool EnterMoveNextControl { get; set; }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
+        }
 
         protected override void OnValueChanged(EventArgs e)
         {
@@ -539,7 +538,7 @@ namespace DevExpress.XtraEditors
             ReadOnly = p.ReadOnly;
             p.Appearance.ApplyTo(this);
             var h = p.Appearance.TextOptions.HAlignment;
-            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Near ? HorizontalAlignment.Left : HorizontalAlignment.Right;
+            TextAlign = h == HorzAlignment.Center ? HorizontalAlignment.Center : h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
             applying--;
         }
 
@@ -662,6 +661,13 @@ namespace DevExpress.XtraEditors
         public void ShowPopup() { DroppedDown = true; }
         public void ClosePopup() { DroppedDown = false; }
         public bool IsPopupOpen => DroppedDown;
+        public object MenuManager { get; set; }
+        public bool EnterMoveNextControl { get; set; }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !e.Handled) Parent?.SelectNextControl(this, true, true, true, true);
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -783,6 +789,8 @@ namespace DevExpress.XtraEditors
 
         public void ShowPopup() { DroppedDown = true; }
         public void ClosePopup() { DroppedDown = false; }
+        public void DeselectAll() { SelectionLength = 0; }
+        public void RefreshEditValue() { SelectByValue(); }
         public void BeginInit() { }
         public void EndInit() { ApplyProperties(); }
     }
@@ -798,6 +806,7 @@ namespace DevExpress.XtraEditors
     {
         public GridLookUpEdit() { Attach(Properties); }
         public RepositoryItemGridLookUpEdit Properties { get; } = new RepositoryItemGridLookUpEdit();
+        public event CustomDisplayTextEventHandler CustomDisplayText;
         internal override RepositoryItemLookUpEditBase LookUpProperties => Properties;
     }
 
@@ -1031,6 +1040,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event EventHandler SelectedIndexChanged;
         public event ChangingEventHandler EditValueChanging;
+        public object MenuManager { get; set; }
 
         public int SelectedIndex
         {
@@ -1148,33 +1158,33 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         public int ItemCount => Items.Count;
-        public object GetItem(int index) => Items[index];
-        public string GetItemText(int index) => GetItemText(Items[index]);
-        public object GetItemValue(int index) => Items[index];
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    public class ImageListBoxItemCollection
+    public class ImageListBoxItemCollection : CollectionBase
     {
         readonly ListBox.ObjectCollection items;
         internal ImageListBoxItemCollection(ListBox.ObjectCollection items) { this.items = items; }
         public ImageListBoxItem this[int index] => (ImageListBoxItem)items[index];
-        public int Count => items.Count;
+        public new int Count => items.Count;
+        protected override void OnClear() { items.Clear(); }
+        public void Insert(int index, ImageListBoxItem item) { items.Insert(index, item); }
         public int Add(ImageListBoxItem item) => items.Add(item);
         public int Add(object value) => items.Add(value as ImageListBoxItem ?? new ImageListBoxItem(value));
         public int Add(object value, int imageIndex) => items.Add(new ImageListBoxItem(value, imageIndex));
         public void AddRange(ImageListBoxItem[] list) { items.AddRange(list); }
-        public void Clear() { items.Clear(); }
-        public void RemoveAt(int index) { items.RemoveAt(index); }
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        public new void Clear() { items.Clear(); }
+        public new void RemoveAt(int index) { items.RemoveAt(index); }
+        public new IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
     public class ImageListBoxControl : ListBoxControl
     {
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Attach(this); } }
         public new ImageListBoxItemCollection Items => new ImageListBoxItemCollection(base.Items);
         public object ImageList { get; set; }
-        public new object GetItemValue(int index) => Items[index].Value;
     }
 
     public class CheckedListBoxItemCollection : IEnumerable
@@ -1228,6 +1238,7 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         public CheckMode CheckMode { get; set; }
+        public bool ShowFocusRect { get; set; }
         public new event Controls.ItemCheckEventHandler ItemCheck;
         public event System.Windows.Forms.ItemCheckEventHandler ItemChecking;
 
@@ -1259,12 +1270,7 @@ namespace DevExpress.XtraEditors
 
         public new List<int> CheckedIndices { get { var list = new List<int>(); foreach (int i in base.CheckedIndices) list.Add(i); return list; } }
 
-        public object GetItemValue(int index) => ((CheckedListBoxItem)base.Items[index]).Value;
-        public string GetItemText(int index) => base.Items[index].ToString();
-        public object GetItem(int index) => base.Items[index];
-        public new CheckState GetItemCheckState(int index) => base.GetItemCheckState(index);
         public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, false); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1278,14 +1284,13 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
         public GroupStyle GroupStyle { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
         public ButtonsPanelControl.BaseButtonCollection CustomHeaderButtons { get; } = new ButtonsPanelControl.BaseButtonCollection();
-        public event XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
-        public event GroupCaptionCustomDrawEventHandler CustomDrawCaption;
+        public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
+        public bool ShowBorder { get; set; } = true;
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1306,54 +1311,73 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    public class SplitGroupPanel : Panel
     {
-        int pendingPosition = -1;
-        SplitPanelVisibility panelVisibility;
-        SplitFixedPanel fixedPanel;
-
-        public SplitContainerControl() { Orientation = Orientation.Vertical; }
-
-        public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-
-        public int SplitterPosition
+        BorderStyles borderStyle;
+        public new BorderStyles BorderStyle
         {
-            get => pendingPosition >= 0 ? pendingPosition : SplitterDistance;
-            set
-            {
-                pendingPosition = value;
-                TryApply();
-            }
+            get => borderStyle;
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-
-        void TryApply()
-        {
-            if (pendingPosition < 0) return;
-            int room = Orientation == Orientation.Vertical ? Width : Height;
-            if (pendingPosition > Panel1MinSize && pendingPosition < room - Panel2MinSize - SplitterWidth)
-            {
-                try { SplitterDistance = pendingPosition; pendingPosition = -1; } catch (Exception) { }
-            }
-        }
-
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); TryApply(); }
-
-        public SplitPanelVisibility PanelVisibility
-        {
-            get => panelVisibility;
-            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
-        }
-
-        public new SplitFixedPanel FixedPanel
-        {
-            get => fixedPanel;
-            set { fixedPanel = value; base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
-        }
-
-        public bool Collapsed { get => Panel1Collapsed || Panel2Collapsed; set { if (!value) PanelVisibility = SplitPanelVisibility.Both; } }
+        public bool ShowCaption { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    // Two docked panels with a Splitter between; SplitterPosition is the size of the fixed panel.
+    public class SplitContainerControl : Control, ISupportInitialize
+    {
+        readonly Splitter splitter = new Splitter { Width = 5, Height = 5 };
+        bool horizontal = true;
+        int position = 100;
+        SplitPanelVisibility panelVisibility;
+        SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
+
+        public SplitContainerControl()
+        {
+            Panel1.Name = "Panel1"; Panel2.Name = "Panel2";
+            Controls.Add(Panel2);
+            Controls.Add(splitter);
+            Controls.Add(Panel1);
+            splitter.SplitterMoved += (s, e) => position = Fixed == null ? position : (horizontal ? Fixed.Width : Fixed.Height);
+            Arrange();
+        }
+
+        public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
+        public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
+        public bool Horizontal { get => horizontal; set { horizontal = value; Arrange(); } }
+        public int SplitterPosition { get => position; set { position = value; Arrange(); } }
+        public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value == SplitFixedPanel.None ? SplitFixedPanel.Panel1 : value; Arrange(); } }
+        public SplitPanelVisibility PanelVisibility { get => panelVisibility; set { panelVisibility = value; Arrange(); } }
+        public bool Collapsed { get => panelVisibility != SplitPanelVisibility.Both; set { if (!value) PanelVisibility = SplitPanelVisibility.Both; } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int ScrollBarSmallChange { get; set; }
+        public event EventHandler SplitterPositionChanged;
+
+        SplitGroupPanel Fixed => fixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
+
+        void Arrange()
+        {
+            SuspendLayout();
+            var fixedOne = Fixed;
+            var other = fixedOne == Panel1 ? Panel2 : Panel1;
+            bool far = fixedOne == Panel2;
+            fixedOne.Dock = horizontal ? (far ? DockStyle.Right : DockStyle.Left) : (far ? DockStyle.Bottom : DockStyle.Top);
+            splitter.Dock = fixedOne.Dock;
+            other.Dock = DockStyle.Fill;
+            if (horizontal) fixedOne.Width = position; else fixedOne.Height = position;
+            Controls.SetChildIndex(other, 0);
+            Controls.SetChildIndex(splitter, 1);
+            Controls.SetChildIndex(fixedOne, 2);
+            Panel1.Visible = panelVisibility != SplitPanelVisibility.Panel2;
+            Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
+            splitter.Visible = panelVisibility == SplitPanelVisibility.Both;
+            if (panelVisibility != SplitPanelVisibility.Both) (panelVisibility == SplitPanelVisibility.Panel1 ? Panel1 : Panel2).Dock = DockStyle.Fill;
+            ResumeLayout();
+            SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public void BeginInit() { }
-        public void EndInit() { TryApply(); }
+        public void EndInit() { Arrange(); }
     }
 
     public class GroupCaptionCustomDrawEventArgs : EventArgs
@@ -1377,7 +1401,6 @@ namespace DevExpress.XtraEditors
         public Utils.Drawing.GraphicsCache Cache => new Utils.Drawing.GraphicsCache(Graphics);
     }
 
-    public delegate void GroupBackgroundCustomDrawEventHandler(object sender, GroupBackgroundCustomDrawEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Popup
@@ -1395,8 +1418,19 @@ namespace DevExpress.XtraEditors.Container
 
 namespace DevExpress.XtraEditors.ButtonPanel
 {
+    public class BaseButtonProperties
+    {
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public bool Checked { get; set; }
+        public string ToolTip { get; set; }
+    }
+
     public interface IBaseButton
     {
+        BaseButtonProperties Properties { get; }
         string Caption { get; set; }
         bool Visible { get; set; }
         object Tag { get; set; }
@@ -1414,13 +1448,14 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
         {
             Caption = caption; ImageOptions = imageOptions; Style = style; ToolTip = toolTip; Enabled = enabled; Visible = visible; Checked = isChecked; Tag = tag; GroupIndex = groupIndex;
         }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public bool Checked { get; set; }
-        public object Tag { get; set; }
+        public ButtonPanel.BaseButtonProperties Properties { get; } = new ButtonPanel.BaseButtonProperties();
+        public string Caption { get => Properties.Caption; set => Properties.Caption = value; }
+        public bool Visible { get => Properties.Visible; set => Properties.Visible = value; }
+        public bool Enabled { get => Properties.Enabled; set => Properties.Enabled = value; }
+        public bool Checked { get => Properties.Checked; set => Properties.Checked = value; }
+        public object Tag { get => Properties.Tag; set => Properties.Tag = value; }
         public int GroupIndex { get; set; }
-        public string ToolTip { get; set; }
+        public string ToolTip { get => Properties.ToolTip; set => Properties.ToolTip = value; }
         public XtraBars.Docking2010.ButtonStyle Style { get; set; }
         public ButtonImageOptions ImageOptions { get; set; }
     }
