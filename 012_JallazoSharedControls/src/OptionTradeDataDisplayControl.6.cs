@@ -11,8 +11,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Common.AppUtility;
-using Jallazo.Common.Log;
 
 namespace Jallazo.SharedControls
 {
@@ -602,6 +600,21 @@ namespace Jallazo.SharedControls
                 if (gc.FieldName == "InvestorID")
                 {
                     gc.Visible = vsb;
+                }
+            }
+        }
+        public void setCancleTimeVsn(bool vsb)
+        {
+            // Does nothing until the order grid columns exist.
+            if (orderColumns == null)
+            {
+                return;
+            }
+            foreach (var colitem in orderColumns)
+            {
+                if (colitem.FieldName == "CancleTime")
+                {
+                    colitem.Visible = vsb;
                 }
             }
         }
