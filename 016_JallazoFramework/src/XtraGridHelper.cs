@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.SharedControls.CefHtmlSupport;
 using System;
 using System.Collections.Generic;
 using System.Linq;

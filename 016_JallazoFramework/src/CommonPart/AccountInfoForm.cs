@@ -20,8 +20,6 @@ using System.Text;
 using System.Threading.Tasks;
 using Jallazo.Common.CrossDllMessage;
 using System.Runtime.InteropServices;
-using Jallazo.Common.MarketFramework;
-using Jallazo.Common.Caches;
 using Jallazo.Cache;
 using Jallazo.Common.Utility;
 

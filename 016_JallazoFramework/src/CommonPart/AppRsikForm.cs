@@ -1,7 +1,6 @@
 using DevExpress.Utils.Frames;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
-using Jallazo.Common.Controller;
 using Jallazo.Common.Utility;
 using System;
 using System.Windows.Forms;

@@ -4,13 +4,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using SkFormSkinDark;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Mvp.BizOper;
 using Jallazo.Cache;
 using Jallazo.Common;
-using Jallazo.Common.ConstDefine;
-using Jallazo.Common.Serialize;
 
 namespace Jallazo.Framework.CommonPart
 {

@@ -12,12 +12,10 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using Jallazo.Common;
-using Jallazo.Common.MarketData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.BizAdapter;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.Grid;
 using System.Collections.Concurrent;
 using AppProxy = Jallazo.Common.AppProxy;
 

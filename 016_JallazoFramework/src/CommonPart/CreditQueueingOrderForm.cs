@@ -11,7 +11,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.SharedControls.CommonPart;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,13 +1,10 @@
 using System;
 using System.Text;
 using DevExpress.XtraEditors;
-using Jallazo.Framework.Framework;
 using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Cache;
 using Jallazo.Common.Utility;
-using Jallazo.BizAdapter.Business;
-using Jallazo.Common.BizLog;
 using Jallazo.BizAdapter.Mvp;
 
 namespace Jallazo.Framework.CommonPart

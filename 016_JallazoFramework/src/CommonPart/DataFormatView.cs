@@ -7,8 +7,6 @@ namespace Jallazo.Framework.CommonPart
 {
     public partial class DataFormatView : DevExpress.XtraEditors.XtraUserControl
     {
-        private DataFormateType DataType;
-        private AppAssetType assetType;
         private HelpWebForm webFrm;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup Root;

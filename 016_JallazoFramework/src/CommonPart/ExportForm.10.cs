@@ -7,12 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.Common.Code;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Data;
-using Operation;
-using Jallazo.Common.ENV;
-using Jallazo.Common.App;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.Framework.CommonPart {

@@ -1,6 +1,4 @@
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Const;
-using Jallazo.BizAdapter.DataStructure;
 using Jallazo.Cache;
 using System.Windows.Forms;
 

@@ -4,8 +4,6 @@ using Jallazo.BizAdapter;
 using Jallazo.Cache;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.Credit;
-using Jallazo.Common.Platform;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Concurrent;

@@ -3,7 +3,6 @@ using Jallazo.Cache;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.Framework.TradePart;
 using System;
 using System.Data;
 using System.IO;

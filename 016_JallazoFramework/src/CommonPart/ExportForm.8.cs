@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.SharedControls.Controls;
 using System;
 using System.Data;
 using System.IO;

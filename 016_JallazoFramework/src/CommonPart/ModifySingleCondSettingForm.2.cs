@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.Common;
-using Jallazo.Common.Config;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;

@@ -4,12 +4,10 @@ using DevExpress.XtraLayout;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.BizAdapter.Enum;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using Jallazo.BizAdapter.Mvp;
 using System.Threading;
-using Jallazo.BizAdapter.Mvp.View;
 using DevExpress.XtraEditors.Controls;
 
 namespace Jallazo.Framework.CommonPart

@@ -1,30 +1,18 @@
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Abstract;
-using Jallazo.BizAdapter.Instruments;
 using Jallazo.Common4;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.Logger;
-using Jallazo.SharedControls.MetaData;
-using Jallazo.SharedControls.UserControls;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Jallazo.Common.Interface;
-using Jallazo.Common.Logger;
 
 namespace Jallazo.Framework.CommonPart
 {
     public partial class ModifySingleCondSettingForm : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Static, so all instances of this form share one lock.
-        /// </summary>
-        static readonly object updateTipLock = new object();
-
         /// <summary>
         /// Exact, case-sensitive comparison of the radio item's description with the order's
         /// direction.

@@ -1,22 +1,16 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.Utils;
-using Jallazo.BizAdapter.Manager;
 using Jallazo.Common;
-using Jallazo.Common.SecurityBasic;
 using Jallazo.Common.Utility;
-using Jallazo.Cookie;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Jallazo.Common.UI;
-using Jallazo.Common.Handler;
 using Jallazo.Common.MetaData;
 using Jallazo.Common4;
 using System.Threading;
 using Jallazo.Cache;
-using Jallazo.Common.UI.PubForm;
 namespace Jallazo.Framework.CommonPart
 {
     /// <summary>

@@ -12,7 +12,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Service.Mvp.Market;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.Framework.CommonPart

@@ -12,14 +12,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;
 using Jallazo.BizAdapter;
-using Jallazo.Cache.Assets;
-using Jallazo.Cache.End;
-using Jallazo.Cache.MarketData;
 using Jallazo.Common;
-using Jallazo.Common.EXStrateg;
 using Jallazo.Framework;
-using Jallazo.Framework.Common;
-using Jallazo.Framework.Service;
 using Jallazo.SharedControls;
 using MessageBox = DevExpress.XtraEditors.XtraMessageBox;
 

@@ -1,36 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.Common.NetTools.Message;
-using Jallazo.Common.NetTools.Message.RemoteNotification;
-using Jallazo.Common.NetTools.Message.Trade;
-using Jallazo.Common.Tools;
-using Jallazo.Common.Tools.AccessData;
-using Jallazo.Common.Tools.AntiDoubleClick;
-using Jallazo.Common.Tools.B2BInteractive.AdvancedSetting;
-using Jallazo.Common.Tools.BindSimpleEdit;
-using Jallazo.Common.Tools.CustomerAssetComponent;
-using Jallazo.Common.Tools.DropDownEdit;
-using Jallazo.Framework.LoginV2.OrderSend.Controls;
-using Jallazo.SharedControls.MessageBox;
-using Jallazo.SharedControls.ModelHelp;
-using Jallazo.SharedControls.Trade.CSrac.Draft;
-using Jallazo.SharedControls.Trade.CSrac.ModelToOperation;
-using Jallazo.SharedControls.XtraGrid;
-using Jallazo.Common.EventProcess;
-using Jallazo.Common.NetTools.Login;
-using Jallazo.Framework.LoginV2.ConfigChangeProcess;
-using Jallazo.Framework.LoginV2.MsgBaseProcess;
-using Jallazo.Framework.LoginV2.BaseControl;
-using Jallazo.SharedControls.Market;
-using Jallazo.SharedControls.Position.UC;
-using Jallazo.Framework.LoginV2.Controls;
-using Jallazo.SharedControls.ModelHelp.Converter;
-using Jallazo.Framework.LoginV2.HoldAllCloseProcess;
-using Jallazo.Framework.LoginV2.NodeReplaceProcess;
-using Jallazo.Framework.LoginV2.OrderCancelProcess;
-using Jallazo.SharedControls.RelationComb;
-using Jallazo.Common.NetTools.FuturesReturn;
 
 namespace Jallazo.Framework.LoginV2
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraLayout.Customization;
-using Jallazo.SharedControls.Control;
 using DevExpress.XtraLayout;
 
 namespace Jallazo.Framework.LoginV2

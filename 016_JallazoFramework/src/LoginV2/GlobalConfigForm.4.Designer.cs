@@ -18,9 +18,6 @@ namespace Jallazo.Framework.LoginV2
   using DevExpress.XtraLayout;
   using DevExpress.XtraTreeList;
   using Jallazo.Common;
-  using Jallazo.SharedControls.Enum;
-  using Jallazo.SharedControls.Events;
-  using Jallazo.SharedControls.Tools;
 
   public partial class GlobalConfigForm : DevExpress.XtraEditors.XtraForm
   {

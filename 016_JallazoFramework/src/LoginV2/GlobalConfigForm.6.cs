@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.Common.CommType;
 using Jallazo.Common.MetaData;
 using System.Windows.Forms;
 

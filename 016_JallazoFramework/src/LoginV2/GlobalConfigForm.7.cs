@@ -4,15 +4,11 @@ using Jallazo.BizAdapter;
 using Jallazo.Cache;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Framework.Assert;
-using Jallazo.Framework.Customer.Version;
 using Jallazo.Framework.Properties;
-using Jallazo.Framework.UserControl.IndexSetup;
 using System;
 using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
-using CommonTools;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.SharedControls;
 

@@ -6,25 +6,9 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Jallazo.BizAdapter.UIBridge;
 using Jallazo.Common;
-using Jallazo.Framework.Core;
-using Jallazo.SharedControls.Common;
-using Jallazo.SharedControls.UIBridge;
-using Jallazo.Cache.Basics;
 using StockConst = Jallazo.BizAdapter.UIBridge.ConstStockBiz;
 using DevExpress.XtraTreeList.Nodes;
-using Jallazo.Common.BizModel;
-using Jallazo.Common.BizModel.Account.Stock;
-using Jallazo.Common.BizModel.Trade;
-using Jallazo.Common.BizModel.Trade.UIBridgeV2;
-using Jallazo.Common.BizModel.Trade.Option;
-using OrderPriceEntry.UIBridge;
-using Jallazo.Framework.SpeechReader.UIBridge;
-using Jallazo.Common.Enum.Trade.OrderTradeCancle;
-using Jallazo.BizAdapter.UIBridge.Trade;
-using Jallazo.Common.BizModel.Trade.Credit;
-using Jallazo.Common.BizModel.Trade.Future;
 
 namespace Jallazo.Framework.LoginV2
 {

@@ -1,12 +1,9 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;
-using Jallazo.Common.Common;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
-using Jallazo.Common.Model.Systems;
-using Jallazo.Common.Model.Trade;
 
 namespace Jallazo.Framework.LoginV2
 {

@@ -1,10 +1,8 @@
 using MarketDll;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.Db;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.ProxyService;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
