@@ -27,7 +27,7 @@ namespace Jallazo.Framework
         private LoginV2Form loginFrm = null;
         private NewsForm newsForm = null;
         private SuggestionForm suggestionFrm = null;
-        private ClientRepairForm clientRestoreForm = null;
+        private ClientRepairFormV2 clientRestoreForm = null;
 
         public override void AddService()
         {
@@ -303,7 +303,7 @@ namespace Jallazo.Framework
                     // Unlike the menu entry, this uses the asset type carried by the message. It
                     // is not marshalled through BeginInvoke, and the handler returns only after
                     // the dialog closes.
-                    MdfyPassForm mdfyFm = new MdfyPassForm(msg.mAssetType);
+                    XtraMdfyPassForm mdfyFm = new XtraMdfyPassForm(msg.mAssetType);
                     mdfyFm.ShowDialog();
                     break;
                 case CrossDllMessageType.Login:
@@ -595,7 +595,7 @@ namespace Jallazo.Framework
             // it is closed.
             if (clientRestoreForm == null || clientRestoreForm.IsDisposed)
             {
-                clientRestoreForm = new ClientRepairForm();
+                clientRestoreForm = new ClientRepairFormV2();
 
             }
 
@@ -630,7 +630,7 @@ namespace Jallazo.Framework
             
             // The menu entry always uses the common asset type. TopMost keeps the dialog above the
             // other windows.
-            MdfyPassForm mdfyForm = new MdfyPassForm(AppAssetType.AppCommon);
+            XtraMdfyPassForm mdfyForm = new XtraMdfyPassForm(AppAssetType.AppCommon);
 
             mdfyForm.TopMost = true;
             mdfyForm.ShowDialog();

@@ -17,7 +17,7 @@ namespace Jallazo.Framework
     /// <summary>
     /// 这里封装一些gridcontrol的快捷方法
     /// </summary>
-    public class XtraGridHelper
+    public static class XtraGridHelper
     {
         /// <summary>
         /// 获取当前选中的数据 泛型T代表数据结构体 注意DataSource是系统的BindingResource
@@ -205,7 +205,7 @@ namespace Jallazo.Framework
         /// <summary>
         /// 确保界面更新不报错
         /// </summary>
-        public static void UpdateGuiByInvoker(Form form,MethodInvoker mi)
+        public static void UpdateGuiByInvoker(this Form form,MethodInvoker mi)
         {
             if (form == null || form.IsDisposed)
                 return;
@@ -223,7 +223,7 @@ namespace Jallazo.Framework
             }
         }
 
-        public static void UpdateGuiByInvoker(UserControl form, MethodInvoker mi)
+        public static void UpdateGuiByInvoker(this UserControl form, MethodInvoker mi)
         {
             // A null or disposed control means mi is silently not run.
             if (form == null || form.IsDisposed)
