@@ -13,12 +13,12 @@ namespace Jallazo.Market
     /// </summary>
     public class MarketViewController : AppModuleController
     {
-        H5MarketView marketView;
+        H5MarketView_v2 marketView;
         public override void AddService()
         {
             // marketView is created here, and all handlers below use it. None of them may fire
             // before AddService has run.
-            marketView = new H5MarketView(this.AppLayoutManager);
+            marketView = new H5MarketView_v2(this.AppLayoutManager);
             // The tab caption "全市场" must match the UserControlCaption of each menu item and the
             // text checked in the page change handler.
             AppLayoutManager.AddPageView("全市场", marketView);

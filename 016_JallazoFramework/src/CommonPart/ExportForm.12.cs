@@ -6,9 +6,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
-using BalaceDetail = Jallazo.Framework.AssetManager.BalaceDetail;
-using CssQuoteHelper = Jallazo.Framework.CssQuote.CssQuoteHelper;
-using CssQuoteInfo = Jallazo.Framework.CssQuote.CssQuoteInfo;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using Jallazo.Framework;
 using DevExpress.XtraGrid.Views.WinExplorer.ViewInfo;
-using Product = JallazoCommon.Data.Product;
 using DevExpress.XtraGrid.Views.WinExplorer;
 
 namespace Jallazo.Framework.LoginV2

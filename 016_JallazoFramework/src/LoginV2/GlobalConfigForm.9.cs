@@ -7,7 +7,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
-using StockConst = Jallazo.BizAdapter.UIBridge.ConstStockBiz;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace Jallazo.Framework.LoginV2
