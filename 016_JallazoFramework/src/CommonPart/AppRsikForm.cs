@@ -1,4 +1,3 @@
-using DevExpress.Utils.Frames;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.Utility;

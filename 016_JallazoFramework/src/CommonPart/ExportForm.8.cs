@@ -1,4 +1,3 @@
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Jallazo.Common;

@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Docking2010.Views;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter;
 using Jallazo.Common4;

@@ -1,9 +1,7 @@
 using DevExpress.Utils;
-using DevExpress.XtraBars.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;

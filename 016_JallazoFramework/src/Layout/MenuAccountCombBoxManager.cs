@@ -7,6 +7,7 @@ using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
+using RequestResponse = Jallazo.Common.RequestResponse;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

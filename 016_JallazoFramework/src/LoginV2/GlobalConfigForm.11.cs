@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using Jallazo.Framework;
-using DevExpress.XtraGrid.Views.WinExplorer.ViewInfo;
-using DevExpress.XtraGrid.Views.WinExplorer;
 
 namespace Jallazo.Framework.LoginV2
 {

@@ -6,8 +6,6 @@ using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
 using System.Resources;
-using DevExpress.XtraBars.Alerter;
 using System.Security.Cryptography;
 using System.Collections.Concurrent;
 

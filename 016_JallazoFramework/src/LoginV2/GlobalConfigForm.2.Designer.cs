@@ -1,4 +1,3 @@
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout;
 
 namespace Jallazo.Framework.LoginV2

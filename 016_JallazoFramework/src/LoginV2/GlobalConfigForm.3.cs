@@ -1,8 +1,6 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ButtonPanel;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jallazo.Cache;
@@ -10,8 +8,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;
 using System;
-using System.Web.UI.WebControls;
-using DevExpress.XtraBars.Alerter;
 using System.Windows.Forms;
 
 namespace Jallazo.Framework.LoginV2

@@ -6,15 +6,12 @@ namespace Jallazo.Framework.LoginV2
   using System.Drawing;
   using System.Windows.Forms;
   using DevExpress.Utils;
-  using DevExpress.Utils.Menu;
   using DevExpress.XtraEditors;
   using DevExpress.XtraEditors.Mask;
   using DevExpress.XtraEditors.Repository;
   using DevExpress.XtraGrid;
   using DevExpress.XtraGrid.Columns;
   using DevExpress.XtraGrid.Views.BandedGrid;
-  using DevExpress.XtraGrid.Views.Layout;
-  using DevExpress.XtraGrid.Views.Tile;
   using DevExpress.XtraLayout;
   using DevExpress.XtraTreeList;
   using Jallazo.Common;

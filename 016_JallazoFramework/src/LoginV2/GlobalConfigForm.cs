@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 
