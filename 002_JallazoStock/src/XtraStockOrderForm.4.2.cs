@@ -81,12 +81,8 @@ namespace Jallazo.Stock
             }
 
         }
+
         #endregion
-
-        protected void CheckTradeRight(String securityID, String exchangeID)
-        {
-
-        }
 
         //撤单跟改单
         private void repositoryItemButtonEdit2_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -160,34 +156,6 @@ namespace Jallazo.Stock
         }
 
 
-
-        protected StockOrderPriceTypeCombination GetUsingCombination(string name)
-        {
-            return stockOPTHelper.UsingCombination.Find(x => x.SOPT_Name == name);
-        }
-
-        /// <summary>
-        /// Replaces the security lookup source with the given list, minus convertible bonds and
-        /// options. A null list leaves the current source untouched.
-        /// </summary>
-        public void UpdateSecurity(List<AppInstrumentData> data)
-        {
-            if (data == null)
-            {
-                return;
-            }
-            // Cleared first, so repeated calls replace the entries rather than piling them up.
-            this.stockInstSrc.Clear();
-            data.ForEach(x =>
-            {
-                if (x.ToraSecurityType != TTORATstpSecurityTypeType.CBOND && x.ToraSecurityType != TTORATstpSecurityTypeType.OPTION)
-                {
-                    stockInstSrc.Add(x);
-                }
-            });
-            this.UpdateSecurityLookupSource();
-        }
-
         /// <summary>
         /// Returns false only when the user declines a risk warning for this security. If there is
         /// no cached market data, or no warning is needed, it returns true without a prompt.
@@ -226,63 +194,10 @@ namespace Jallazo.Stock
 
 
         }
-        //一键搬仓
-        private void Btn_smartMovePosition_Click(object sender, EventArgs e)
-        {
-            //显示
-            var msg = new CrossDllMessage(CrossDllMessageType.ShowTabStockMovePostion);
-            msg.showType = CmdtShowType.Normal;
-            CrossDllMessageHandler.Instance.SendMessage(msg);
-        }
+
         #region 手动刷新持仓
-        private void Btn_reloadPosition_MouseClick(object sender, MouseEventArgs e)
-        {
-            // Starts the position refresh from a worker thread.
-            Task.Run(QryToraPostion);
-        }
-        private void QryToraPostion()
-        {
-            // The body runs on the UI thread through BeginInvoke, because it enables and disables
-            // the button. While the query is sent the button stays disabled, which stops repeated
-            // clicks.
-            MethodInvoker mi = new MethodInvoker(() =>
-            {
-                this.btn_reloadPosition.Enabled = false;
-
-                var request = new ManageQueryPositionRequest(AppWorkingFlowType.QryPostion);
-                // Asks for positions only, not a full query of all data.
-                request.IsQryAll = false;
-                AppProxyHandler.Instance.ManageQueryPosition(request);
-                Thread.Sleep(2000);
-                this.btn_reloadPosition.Enabled = true;
-
-            });
-            this.BeginInvoke(mi);
-        }
         #endregion
         #region 显示统计
-        /// <summary>
-        /// Expects a List&lt;int&gt; of cancel counts in the order Shanghai, Shenzhen, Beijing,
-        /// with at least three items. A null value shows all zeros.
-        /// </summary>
-        public void UpdateOrderActionCount(object data)
-        {
-
-            MethodInvoker mi = new MethodInvoker(() =>
-            {
-                if (data == null)
-                {
-                    lbl_orderActionCount.Text = "撤单数 0：沪 0    深 0   京 0   ";
-                    return;
-                }
-                var arr = (List<int>)data;
-                var total = arr.Sum();
-                // Each count is padded to four characters so the label keeps its width as values
-                // change. For example, [3,1,0] shows "撤单数 4：沪 3    深 1    京 0   ".
-                lbl_orderActionCount.Text = string.Format("撤单数 {0}：沪 {1} 深 {2} 京 {3}", total, arr[0].ToString().PadRight(4), arr[1].ToString().PadRight(4), arr[2].ToString().PadRight(4));
-            });
-            this.BeginInvoke(mi);
-        }
         private void doRefreshOrderActCount()
         {
             this.presenter.ReqQryStockOrderActionCount();
@@ -301,72 +216,6 @@ namespace Jallazo.Stock
             lbl_orderCount.Text = string.Format("委托数 {0}：沪 {1} 深 {2} 京 {3}", total, cnt_sh.ToString().PadRight(4), cnt_sz.ToString().PadRight(4), cnt_bj.ToString().PadRight(4));
         }
 
-        private void doRefreshTradeCount(List<AppCommonFillData> tradeLst)
-        {
-            int cnt_sh = 0;
-            int cnt_sz = 0;
-            int cnt_bj = 0;
-            double tot_sh = 0d, tot_sz = 0d, tot_bj = 0d;
-            if (tradeLst != null)
-            {
-                for (int i = tradeLst.Count - 1; i >= 0; i--)
-                {
-                    var one = tradeLst[i];
-                    var money = one.TradeMoney;
-                    // Groups each fill by exchange. Fills from other exchanges are not counted.
-                    switch ((TTORATstpExchangeIDType)one.ExchangeId) 
-                    {
-                        case TTORATstpExchangeIDType.DE:
-                            cnt_sz++;
-                            tot_sz += money;
-                            break;
-                        case TTORATstpExchangeIDType.SH:
-                            cnt_sh++;
-                            tot_sh += money;
-                            break;
-                        case TTORATstpExchangeIDType.BJ:
-                            cnt_bj++;
-                            tot_bj += money;
-                            break;
-                    }
-                }
-            }
-
-
-        }
-
-        private void doRefreshPostionCount(List<AppCommonPositionData> tradeLst)
-        {
-            int cnt_sh = 0;
-            int cnt_sz = 0;
-            int cnt_bj = 0;
-            double tot_sh = 0d, tot_sz = 0d, tot_bj = 0d;
-            if (tradeLst != null)
-            {
-                for (int i = tradeLst.Count - 1; i >= 0; i--)
-                {
-                    var one = tradeLst[i];
-                    var money = one.MarketValue;;
-                    switch ((TTORATstpExchangeIDType)one.ExchangeId)
-                    {
-                        case TTORATstpExchangeIDType.DE:
-                            cnt_sz++;
-                            tot_sz += money;
-                            break;
-                        case TTORATstpExchangeIDType.SH:
-                            cnt_sh++;
-                            tot_sh += money;
-                            break;
-                        case TTORATstpExchangeIDType.BJ:
-                            cnt_bj++;
-                            tot_bj += money;
-                            break;
-                    }
-                }
-            }
-
-
-        }
         #endregion
 
         private void repositoryItemCheckEdit1_CheckedChanged(object sender, EventArgs e)
@@ -380,62 +229,8 @@ namespace Jallazo.Stock
                 DoChangeCKEStatus();
             }
         }
+
         #region 持仓双击
-
-        /// <summary>
-        /// Sets the select-all boxes from the selection state of every holding in the data source.
-        /// </summary>
-        private void DoChangeCKEStatus()
-        {
-            // The handlers are taken off while the boxes are set in code, so these changes do not
-            // run the user select-all logic. They must be put back at the end.
-            this.ck_CloseAll.CheckedChanged -= ck_CloseAll_CheckedChanged;
-            this.ck_ClosePart.CheckedChanged -= ck_ClosePart_CheckedChanged;
-            //1、数据源类型是动态获取的，那无法通过表格自身的方法，获取所有行的FocusedRowHandle，然后传入		对应的gridView.GetRow(rowHandle);方法；正确的做法是将dataSource数据源也作为属性获取出来；
-            AppCommonPositionData[] array = (appCommonPositionDataBindingSource.DataSource as List<AppCommonPositionData>).ToArray();
-            int iTotalRows = 0;
-            int iSelRows = 0;
-            int iUnSelRows = 0;
-            foreach (AppCommonPositionData one in array)
-            {
-                iTotalRows++;
-                if (one.IsSelected)
-                {
-                    iSelRows++;
-                }
-                else
-                {
-                    iUnSelRows++;
-                }
-            }
-            // The three checks run in order and a later match overrides an earlier one. With an
-            // empty list both the all-selected and the none-selected checks match, so the box ends
-            // up unchecked and is_position_AllSelected is false.
-            if (iSelRows > 0 && iUnSelRows > 0)
-            {
-                this.ck_CloseAll.Checked = true;
-                this.ck_CloseAll.Properties.Appearance.ForeColor = Color.Gray;
-                is_position_AllSelected = false;
-
-            }
-            if (iSelRows == iTotalRows)
-            {
-                this.ck_CloseAll.Checked = true;
-                this.ck_ClosePart.Checked = false;
-                this.ck_CloseAll.Properties.Appearance.ForeColor = Color.Gold;
-                is_position_AllSelected = true;
-
-            }
-            if (iUnSelRows == iTotalRows)
-            {
-                this.ck_CloseAll.Checked = false;
-                this.ck_CloseAll.Properties.Appearance.ForeColor = Color.Gold;
-                is_position_AllSelected = false;
-
-            }
-            this.ck_CloseAll.CheckedChanged += ck_CloseAll_CheckedChanged;
-            this.ck_ClosePart.CheckedChanged += ck_ClosePart_CheckedChanged;
-        }
         #endregion
         #region 当委双击后状态修改
         private void repositoryItemCheckEdit2_CheckedChanged(object sender, EventArgs e)
@@ -448,89 +243,9 @@ namespace Jallazo.Stock
                 DoChangeOrderCKEStatus();
             }
         }
-        /// <summary>
-        /// Same as DoChangeCKEStatus, but it counts only orders that can still be cancelled, taken
-        /// from the grid's visible rows.
-        /// </summary>
-        private void DoChangeOrderCKEStatus()
-        {
-            this.ck_Sel_All.CheckedChanged -= ck_Sel_All_CheckedChanged;
-            this.ck_Sel_FX.CheckedChanged -= ck_Sel_FX_CheckedChanged;
-            //1、数据源类型是动态获取的，那无法通过表格自身的方法，获取所有行的FocusedRowHandle，然后传入		对应的gridView.GetRow(rowHandle);方法；正确的做法是将dataSource数据源也作为属性获取出来；
-            List<AppToraOrderData> withfilter = new List<AppToraOrderData>();
-            int iRows = this.gridViewLiveOrder.RowCount;
-            for (int i = 0; i < iRows; i++)
-            {
-                AppToraOrderData lis = (AppToraOrderData)gridViewLiveOrder.GetRow(i);
-                if (lis.Cancellable())
-                {
-                    withfilter.Add(lis);
-                }
-            }
-            // When no order can be cancelled, the boxes keep their state. The handlers are still
-            // put back before returning, otherwise the boxes would stay inert.
-            if (withfilter.Count <= 0)
-            {
-                this.ck_Sel_All.CheckedChanged += ck_Sel_All_CheckedChanged;
-                this.ck_Sel_FX.CheckedChanged += ck_Sel_FX_CheckedChanged;
-                return;
-            }
-            int iTotalRows = 0;
-            int iSelRows = 0;
-            int iUnSelRows = 0;
-            for (int i = 0; i < withfilter.Count; i++)
-            {
-                iTotalRows++;
-                if (withfilter[i].IsSelected)
-                {
-                    iSelRows++;
-                }
-                else
-                {
-                    iUnSelRows++;
-                }
-            }
-            // liveOrder_SelectedType records "part", "all" or "none" for the select-all handlers.
-            // Later checks override earlier ones.
-            if (iSelRows > 0 && iUnSelRows > 0)
-            {
-                this.ck_Sel_All.Checked = true;
-                this.ck_Sel_All.Properties.Appearance.ForeColor = Color.Gray;
-                liveOrder_SelectedType = "part";
 
-            }
-            if (iSelRows == iTotalRows)
-            {
-                this.ck_Sel_All.Checked = true;
-                this.ck_Sel_FX.Checked = false;
-                this.ck_Sel_All.Properties.Appearance.ForeColor = Color.Gold;
-                liveOrder_SelectedType = "all";
-
-            }
-            if (iUnSelRows == iTotalRows)
-            {
-                this.ck_Sel_All.Checked = false;
-                this.ck_Sel_All.Properties.Appearance.ForeColor = Color.Gold;
-                liveOrder_SelectedType = "none";
-
-            }
-            this.ck_Sel_All.CheckedChanged += ck_Sel_All_CheckedChanged;
-            this.ck_Sel_FX.CheckedChanged += ck_Sel_FX_CheckedChanged;
-        }
         #endregion
         #region 委托排队
-        private void BtnStockQue_MouseClick(object sender, MouseEventArgs e)
-        {            //没有委托不要显示
-            var orders = appLiveToraOrderDataBindingSource.DataSource as List<AppToraOrderData>;
-            // The queue view is opened only when there is at least one live order.
-            if (orders == null || orders.Count <= 0)
-            {
-                MessageBox.Show("没有未成交的有效委托"); return;
-            }
-            CrossDllMessage msg = new CrossDllMessage(CrossDllMessageType.QueueOrderMsg);
-            msg.queueType = QueueOrderType.STOCK;
-            CrossDllMessageHandler.Instance.SendMessage(msg);
-        }
         #endregion
         #region 资产隐藏
        
@@ -575,21 +290,7 @@ namespace Jallazo.Stock
                 UserCustomConifgHelper.Instance.SaveUserCustomConifg(config);
             }
         }
-        /// <summary>
-        /// Applies the saved per-user preference without saving it again.
-        /// </summary>
-        private void ChangeAssetDisplay()
-        {
-            UserCustomConifg config = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Stock, Global.LoginedStockUserIdAll);
-            ChangeAssetDisplay(!config.IsShowAssetDetail, false);
-        }
 
-        private void Instance_OnUserCustomConfigUpdated(object sender, UserCustomUpdatedEventArgs e)
-        {
-            // Only stock-asset config updates affect this form.
-            if (e.assetType != AppAssetType.Stock) { return; }
-            ChangeAssetDisplay(!e.userConfig.IsShowAssetDetail, false);
-        }
         #endregion
         #region 持仓右侧的编辑按钮点击后却迟迟未打开持仓窗口
 
@@ -601,64 +302,13 @@ namespace Jallazo.Stock
         {
 
         }
+
         #endregion
         #region 隐藏证券资金账号
-        internal void TryHideAssetLink()
-        {
-            if (Global.LoginApexSys)
-            {
-                this.lc_mt_asset5.Appearance.Font = new System.Drawing.Font(new FontFamily("Tahoma"), 12);
-                this.lc_mt_asset6.Appearance.Font = new System.Drawing.Font(new FontFamily("Tahoma"), 12);
-            }
-        }
-
         #endregion
         #region 港股通
-
-        /// <summary>
-        /// 切换至港股通
-        /// </summary>
-        internal void UpdateGangGuTong()
-        {
-            // Selects the first Hong Kong Connect security in the lookup source. If there is none,
-            // the input view keeps its current security.
-            var security = stockInstSrc.FirstOrDefault(m => m.IsHKStock());
-            if (security != null)
-            {
-                this.stockOrderInputVw.UpdateSecurity(security.PrmKey, security);
-            }
-
-        }
         #endregion
-
         #region 盘后定价交易
-        /// <summary>
-        /// 切换至盘后定价交易
-        /// </summary>
-        internal void UpdatePanHouDingJiaJiaoYi()
-        {
-            // Selects the first STAR or ChiNext security, if any. The price type is set to
-            // after-hours fixed-price either way.
-            var security = stockInstSrc.FirstOrDefault(m => m.IsKCOrCY);//科创板或创业板
-            if (security != null)
-            {
-                this.stockOrderInputVw.UpdateSecurity(security.PrmKey, security);
-            }
-            this.stockOrderInputVw.UpdatePriceType("盘后定价交易");
-        }
         #endregion
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

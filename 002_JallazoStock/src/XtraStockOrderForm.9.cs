@@ -27,12 +27,9 @@ namespace Jallazo.Stock
     public partial class XtraStockOrderForm : XtraForm, IStockOrderView<StockOrderPresenter>, IViewDisposeGuiDataSource
     {
 
-
         #region Constructors
-
         #endregion
         #region A member
-        protected AppInstrumentData monitorSecurity;//监控合约
         #endregion
 
 

@@ -36,7 +36,7 @@ namespace Jallazo.Stock.Basket
         private DevExpress.XtraLayout.LayoutControlItem lci_lb_link;
         private DevExpress.XtraLayout.LayoutControlItem lcBtnDefault;
         private DevExpress.XtraLayout.LayoutControlItem LCTWAPAddTip1;
-        private System.Enum[] suanfaPriceType;
+
 
         private void cbTwapAddPriceType_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -18,16 +18,7 @@ namespace Jallazo.Stock.Basket
 {
     public partial class BTRStrategySettingForm : XtraForm
     {
-        public int DefultRadio
-        {
-            get {
-                // Returns 1 when IsHandleBuyDiection is true and -1 otherwise, so callers can
-                // multiply by it to get a signed quantity, e.g. a volume of 100 becomes -100 on
-                // the sell side.
-                return IsHandleBuyDiection ? 1 : -1;
-            }
-            
-        }
+
 
         /// <summary>
         /// priceTypes and priceType hold the same entries in the same order. Indexes found in one

@@ -16,16 +16,8 @@ namespace Jallazo.Stock.Basket
 {
     public partial class BTRStrategySettingFormEx : XtraForm
     {
+
         #region 属性参数
-        /// <summary>
-        /// Chooses which page initSettingForStandBasketCreation leaves untouched; it is read only
-        /// when MixType is false.
-        /// </summary>
-        private TradeMethodType MethodType;//交易策略类型
-        /// <summary>
-        /// When true, the chosen method type is ignored and every page's boxes are ticked.
-        /// </summary>
-        public bool MixType = false;//联合交易
 
         #endregion
         /// <summary>

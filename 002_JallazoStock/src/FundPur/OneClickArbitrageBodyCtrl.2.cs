@@ -325,11 +325,6 @@ namespace Jallazo.Stock.FundPur
             return orderCheckPresenter.CheckClosePositionMarketOrderType(productId);
         }
 
-        BindingSource bsExecuteLog;
-        GridView gridViewExecuteLog;
-        GridColumn operateCol;
-        RepositoryItemButtonEdit operateBtnEdt;
-        RepositoryItemButtonEdit operateBtnEdtInvisible;
         /// <summary>
         /// Builds the execution log grid. The fixed columns bind read-only to log fields, and the
         /// last column exists only to host the skip button.
@@ -503,9 +498,6 @@ namespace Jallazo.Stock.FundPur
             }
         }
 
-        BindingSource bsETFBasket;
-        BandedGridColumn bgcETFBasketCheckSelect;
-        GridBand gbETFBasketCheckSelect;
         /// <summary>
         /// Builds the basket-member grid. A fixed selection band comes first, then the bands and
         /// columns from FundHedgeAction_BandedGridCfg.

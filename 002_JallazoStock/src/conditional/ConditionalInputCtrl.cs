@@ -140,8 +140,6 @@ namespace Jallazo.Stock.conditional
 		ConditionalBasketTradeForm basketForm = null;
 
 		#region 设计器控件
-
-		private System.ComponentModel.IContainer components;
 		private LayoutControl layoutControl2;
 		private TimeEdit teTriggerTime;
 		private ComboBoxEdit cbeTriggerPriceType;
