@@ -9,10 +9,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Google.Protobuf.Collections;
-using Google.Protobuf.Protocol.CTP;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
-using Jallazo.Common.AppInterface;
 using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;
 #endregion

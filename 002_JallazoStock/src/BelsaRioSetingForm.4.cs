@@ -3,10 +3,8 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.NetService;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.PublicControl.CustomControl;
 using Jallazo.SharedControls;
 
 namespace Jallazo.Stock

@@ -5,7 +5,6 @@ using Google.Protobuf.WellKnownTypes;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Bases;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
@@ -16,7 +15,6 @@ using System.Text;
 using System.Windows.Forms;
 using Jallazo.Common4;
 using DevExpress.XtraGrid.Views.Base;
-using Jallazo.BizAdapter.Entities;
 
 namespace Jallazo.Stock
 {

@@ -9,7 +9,6 @@ using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
-using Jallazo.BizAdapter.Tora;
 using Jallazo.Common.RequestResponse;
 
 namespace Jallazo.Stock

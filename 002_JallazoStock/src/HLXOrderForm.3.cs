@@ -20,8 +20,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.WebServices;
-using Jallazo.Logger;
 
 using Google.Protobuf;
 using Jallazo.Framework.CommonPart;

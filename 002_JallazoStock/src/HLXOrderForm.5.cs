@@ -9,26 +9,14 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Handlers;
 using Jallazo.Common;
-using Jallazo.Common.ConstString;
-using Jallazo.Common.ExceptionHelper;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Common.StockDataService.V1;
-using Jallazo.Common.LoggerHelper;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.DataStructure;
-using Jallazo.Common.DataStructure.SU.StockAdv;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.UIComponents;
 using Jallazo.Framework;
-using Jallazo.Common.Auth;
-using Jallazo.Common.Utility.Sound;
-using Jallazo.FUQuery.Control;
 using DevExpress.XtraCharts;
 using Jallazo.Framework.CommonPart;
-using Jallazo.SharedControls.ThemeManager;
 
 namespace Jallazo.Stock
 {

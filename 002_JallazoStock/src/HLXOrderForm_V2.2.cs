@@ -8,16 +8,13 @@ using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.ToraLvl2Sdk;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using JallaZo.Utility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Jallazo.Stock.Config.Aszt;
 using DevExpress.XtraTab;
 using DevExpress.XtraCharts;
 namespace Jallazo.Stock

@@ -5,8 +5,6 @@ using DevExpress.XtraGrid;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.BizInterface;
-using Jallazo.Common.DataStruct;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;

@@ -12,7 +12,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Resource;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.SharedControls;
@@ -23,12 +22,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Jallazo.BizAdapter.RpcInvoke;
-using Jallazo.Common.Extensions;
-using XYFrame.Dialogs.Mvp;
-using XYFrame.MVP.Mvp;
 using Google.Protobuf;
-using Jallazo.Common.Baofei.proto;
 using DevExpress.XtraCharts;
 
 namespace Jallazo.Stock

@@ -19,10 +19,8 @@ using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.FileIni;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Utils;
 
 namespace Jallazo.Stock
 {

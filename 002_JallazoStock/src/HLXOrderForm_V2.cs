@@ -14,13 +14,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.LookAndFeel;
 using Jallazo.Framework.Layout;
 using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.Framework.LogModule;
 using Jallazo.Framework;
 using DevExpress.XtraGrid.Columns;
-using Jallazo.Stock.stockDetail;
-using Jallazo.Stock.overlook;
-using Jallazo.Common.Logging;
-using Jallazo.Stock.stockCalculater;
 using Jallazo.Stock.conditional;
 using Jallazo.SharedControls;
 #pragma warning disable CS0108

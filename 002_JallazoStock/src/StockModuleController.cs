@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Jallazo.TORATypes;
 using Jallazo.ModuleController;
 using Jallazo.Common;
 using Jallazo.Framework.Layout;
@@ -9,7 +8,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Framework.OrderManage.ToraDll;
 using Jallazo.Framework;
 using Jallazo.Stock.OrderManage;
 using Jallazo.Stock.Basket;

@@ -9,7 +9,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.Framework;
-using Jallazo.Framework.AppViewSetting;
 using Jallazo.Framework.CommonPart;
 using System;
 using System.Collections.Generic;

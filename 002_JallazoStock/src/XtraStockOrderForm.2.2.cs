@@ -7,10 +7,8 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Logic;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.Tora;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using System;
@@ -20,12 +18,9 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
 using System.Linq;
-using ATPClient;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.Common4;
 using DevExpress.XtraGrid.Columns;
-using L2Idx.QD2.ATP.TraderApi;
-using Jallazo.Common.MetaData.Tora.Service;
 
 namespace Jallazo.Stock
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Frameworks.Event;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
@@ -21,7 +20,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Jallazo.Common4;
-using Jallazo.Common.Helper;
 
 #endregion
 

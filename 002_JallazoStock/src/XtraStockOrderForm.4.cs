@@ -5,7 +5,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.SpFileUtile;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.Framework;

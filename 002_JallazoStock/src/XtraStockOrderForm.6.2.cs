@@ -3,8 +3,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.ExternalCommon;
-using Jallazo.Framework.Message;
 using Jallazo.SharedControls;
 using System.Windows.Forms;
 

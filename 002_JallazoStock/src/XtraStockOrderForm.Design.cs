@@ -13,7 +13,6 @@ namespace Jallazo.Stock
     using DevExpress.XtraEditors;
     using System.Windows.Forms;
     using DevExpress.XtraSplashScreen;
-    using Jallazo.BizAdapter.Ext;
     using System;
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common.Mvp;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common4;
-using Jallazo.BizAdapter.TradingAPI;
 
 namespace Jallazo.Stock.Automatic
 {

@@ -1,4 +1,3 @@
-using start.trade.commonData.calc;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;

@@ -5,13 +5,10 @@ namespace Jallazo.Stock.Basket
     using System.Windows.Forms;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
-    using Jallazo.BizAdapter.Basket;
-    using Jallazo.BizAdapter.common;
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.structs;
-    using Jallazo.SharedControls.Attributes;
     public partial class BTRStrategySettingForm : XtraForm
     {
         /// <summary>

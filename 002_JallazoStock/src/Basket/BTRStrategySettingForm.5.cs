@@ -1,11 +1,9 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.Common;
-using Jallazo.Common.dict;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.SharedControls.Common;
 using System;
 using System.Linq;
 using System.Collections.Generic;

@@ -8,8 +8,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Stock.Obj;
-using StockStrategySetting;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.Messages.Models;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.Stock.Basket

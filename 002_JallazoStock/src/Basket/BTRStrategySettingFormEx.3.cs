@@ -1,15 +1,8 @@
 using DevExpress.XtraEditors;
-using Jallazo.Framework.BTRStrategy;
 using Jallazo.BizAdapter;
-using AutoX.BTR.API.BizModel;
 using DevExpress.XtraCharts;
 using Jallazo.Common;
 using DevExpress.XtraEditors.DXErrorProvider;
-using AutoX.Data.Service;
-using Jallazo.BizAdapter.Models;
-using Jallazo.Common.Protocols;
-using Jallazo.Common.Forms;
-using Jallazo.Common.Model;
 
 
 namespace Jallazo.Stock.Basket

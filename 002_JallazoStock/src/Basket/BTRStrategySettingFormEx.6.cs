@@ -8,9 +8,7 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.MetaData;
 using System.Globalization;
 using Jallazo.Common.Utility;
-using Jallazo.Common.GlobalDefine;
 using Jallazo.Common.structs;
-using Jallazo.BizAdapter.ChangeMonitor;
 
 namespace Jallazo.Stock.Basket
 {

@@ -5,10 +5,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Jallazo.Common.MetaData;
-using Jallazo.FileHelper;
 using Jallazo.Common;
-using Jallazo.BizAdapter.Publish;
-using Jallazo.Helper;
 namespace Jallazo.Stock.Basket
 {
     public partial class BTRStrategySettingFormEx : XtraForm

@@ -2,19 +2,11 @@ using System;
 using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Common.structs;
-using Jallazo.Stock.Basket.DetailForms;
-using Jallazo.Stock.Basket.BTR;
-using Jallazo.Stock.Basket.Settings;
-using Jallazo.Common.Enum;
 using DevExpress.XtraCharts;
 using DevExpress.XtraLayout.Utils;
 using System.Diagnostics;
-using Jallazo.Common.Services.Infrastructure.AccountPool;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Services;
-using Jallazo.SharedControls.Extensions;
 using Jallazo.SharedControls;
-using Jallazo.Common.Protocol;
 
 namespace Jallazo.Stock.Basket
 {

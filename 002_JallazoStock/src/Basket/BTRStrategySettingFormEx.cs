@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
-using Jallazo.Code;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Formulars;
 using Jallazo.Framework;
 using System;
 using System.Collections.Generic;

@@ -19,7 +19,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.TradingControls;
 using Jallazo.SharedControls;
 
 namespace Jallazo.Stock.Basket

@@ -19,16 +19,13 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Mvp.PotModel;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework;
 using Jallazo.Framework.Layout;
-using Jallazo.Framework.Log;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Contract.Client;
 
 
 

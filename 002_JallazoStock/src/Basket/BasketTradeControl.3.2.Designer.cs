@@ -1,21 +1,11 @@
 using Jallazo.BizAdapter;
-using Jallazo.SharedControls.Utility;
 using System.ComponentModel;
 using System.Windows.Forms;
 
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Framework.Dto;
 using DevExpress.XtraEditors;
 using System;
-using Jallazo.BizAdapter.StockAdapter;
-using Jallazo.BizAdapter.StockAdapter.BaseClass;
-using Jallazo.Framework.Dto.Stock;
-using Jallazo.Framework.Dto.Stock.Data;
-using Jallazo.Framework.Util;
-using Jallazo.Framework.Settings;
-using Jallazo.Framework.Proxy.Tcp;
-using Jallazo.BizAdapter.StockAdapter.TdxApiParam;
 using DevExpress.XtraGrid;
 using DevExpress.Data;
 

@@ -3,7 +3,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Mvp.Frame;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.SharedControls;

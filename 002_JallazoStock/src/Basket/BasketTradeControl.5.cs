@@ -17,7 +17,6 @@ using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Mvp.Tora.Driver;
 using Jallazo.Common;
 using System.Globalization;
 using Jallazo.Common.Utility;

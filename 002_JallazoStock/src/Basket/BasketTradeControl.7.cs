@@ -3,15 +3,12 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.Common;
-using Jallazo.Common.Model;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.BizAdapter;
-using Jallazo.SharedControls.Converter;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Jallazo.Common.Defines;
 using Jallazo.Common.Mvp;
 
 #endregion

@@ -1,11 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using Jallazo.Common.MetaClass;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.DataCenter.Stock.Stock;
-using JallazoApp.Common;
-using JallazoApp.Common.Action;
 using System.Windows.Forms;
 
 namespace Jallazo.Stock.BelsaRio

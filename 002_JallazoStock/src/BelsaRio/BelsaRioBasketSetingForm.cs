@@ -8,7 +8,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.Common.MetaItem;
 using Jallazo.Common.Mvp;
 
 namespace Jallazo.Stock.BelsaRio

@@ -1,5 +1,4 @@
 using Jallazo.Common;
-using Jallazo.Framework.MessageBus;
 
 namespace Jallazo.Stock.FundPur
 {

@@ -2,10 +2,6 @@ namespace Jallazo.Stock.FundPur
 {
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common;
-    using Jallazo.Common.OFs;
-    using Jallazo.Common.OFu.Grid;
-    using Jallazo.Common.OFu.UI;
-    using Jallazo.Common.OFu.UIs;
     using Jallazo.Framework;
     using System;
     using System.Collections.Generic;

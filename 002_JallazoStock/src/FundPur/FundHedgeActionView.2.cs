@@ -12,11 +12,9 @@ using DevExpress.XtraEditors.Controls;
 using Jallazo.Common.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.AppToraOrderEx;
 using Jallazo.Common.Utility;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility.Network;
-using Jallazo.Common.RequestResponse.ToraApi;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
 

@@ -12,7 +12,6 @@ using System.Drawing;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Framework.Common;
 
 using Jallazo.SharedControls;
 using DevExpress.XtraEditors.DXErrorProvider;

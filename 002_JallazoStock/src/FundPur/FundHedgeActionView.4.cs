@@ -10,17 +10,13 @@ using Jallazo.Common.Utility;
 using DevExpress.XtraLayout;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Framework.Common;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
-using Jallazo.Stock.QuoteDisp;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Jallazo.Common.LogInfo;
-using Jallazo.Common.Trade;
 using static Jallazo.Common.MetaData.PrivateSettingConfig;
 using BandedGrid = DevExpress.XtraGrid.Views.BandedGrid;
 

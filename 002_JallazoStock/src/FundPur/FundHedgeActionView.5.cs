@@ -8,7 +8,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.SharedControls.Mvp;
 using System;
 using System.Collections.Generic;
 using System.Linq;

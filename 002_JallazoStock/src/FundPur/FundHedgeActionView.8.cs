@@ -13,7 +13,6 @@ using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.SharedControls;
-using Jallazo.BizAdapter.Model;
 
 namespace Jallazo.Stock.FundPur {
     /// <summary>

@@ -19,11 +19,8 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.MetaData;
-using Jallazo.BizAdapter.CacheReaders;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.HelperClasses;
-using Jallazo.BizAdapter.ModelReader;
 
 namespace Jallazo.Stock.FundPur
 {

@@ -1,4 +1,3 @@
-using Jallazo.Common.ViewModel;
 using System.Windows.Forms;
 
 namespace Jallazo.Stock.FundPur

@@ -5,10 +5,6 @@ namespace Jallazo.Stock.FundPur
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common;
     using Jallazo.Common.Mvp;
-    using Jallazo.Common.OFs;
-    using Jallazo.Common.OFu.Grid;
-    using Jallazo.Common.OFu.UI;
-    using Jallazo.Common.OFu.UIs;
     using Jallazo.Framework;
     using System.Drawing;
     using System.Windows.Forms;

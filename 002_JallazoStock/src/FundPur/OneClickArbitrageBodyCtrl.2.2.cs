@@ -21,11 +21,7 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.BizAdapter;
-using Jallazo.AppBase.TransportClient;
-using Jallazo.BizAdapter.BizData;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.ViewModel;
-using Jallazo.Framework.DockFormControl;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
 namespace Jallazo.Stock.FundPur

@@ -9,8 +9,6 @@ using Jallazo.BizAdapter;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.Grammar;
-using Jallazo.Common.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

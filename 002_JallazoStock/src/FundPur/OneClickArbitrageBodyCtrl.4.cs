@@ -1,7 +1,6 @@
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.ODS;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using System;
@@ -13,16 +12,11 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.SharedControls;
-using ST.Framework;
 using System.Data.SqlTypes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using Jallazo.Common.MetaData.PrivateSettingConfigManager;
 using DevExpress.XtraCharts;
 using System.Drawing.Imaging;
-using ST.Framework.MetaData;
-using ST.Framework.Mvp;
-using ST.Framework.Pub.TableMgr;
 using Google.Protobuf.WellKnownTypes;
 using Google.Protobuf.Reflection;
 

@@ -22,7 +22,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.Data;
 using DevExpress.Data.Summary;
 using System.Reflection;
-using Jallazo.BizAdapter.Helper;
 
 namespace Jallazo.Stock.FundPur
 {

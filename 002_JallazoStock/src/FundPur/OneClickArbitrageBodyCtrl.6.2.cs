@@ -4,17 +4,10 @@ using System.Collections.Concurrent;
 using System.Timers;
 using System.Windows.Forms;
 using Jallazo.BizAdapter;
-using Jallazo.ClientApp.BizMessage;
-using Jallazo.ClientApp.DataCache;
-using Jallazo.ClientApp.FunctionDebug;
-using Jallazo.ClientApp.UserSession;
 using Jallazo.Common;
-using Jallazo.Common.Enum;
 using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;
-using Jallazo.Stock.Properties;
 using static System.String;
-using static Jallazo.Common.BaseConstants.Utility;
 using static Jallazo.Common.Utility.DoubleHelper;
 using static Jallazo.Stock.FundPur.ExchargeMembers;
 

@@ -1,5 +1,4 @@
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Meta;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;

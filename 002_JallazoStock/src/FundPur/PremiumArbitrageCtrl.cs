@@ -6,7 +6,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter;
 using Jallazo.Common.Utility;
-using Jallazo.BizAdapter.Model;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.SharedControls;
 

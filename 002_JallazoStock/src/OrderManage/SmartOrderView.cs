@@ -7,7 +7,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
-using Jallazo.SharedControls.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

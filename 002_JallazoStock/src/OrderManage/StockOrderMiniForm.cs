@@ -7,7 +7,6 @@ using Jallazo.Common;
 using Jallazo.Framework;
 using Jallazo.BizAdapter;
 using Jallazo.SharedControls;
-using Jallazo.Stock.T0Manage;
 
 namespace Jallazo.Stock.OrderManage
 {

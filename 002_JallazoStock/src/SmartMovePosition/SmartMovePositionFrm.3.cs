@@ -22,7 +22,6 @@ using DevExpress.XtraBars.Docking2010.Views.Widget;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.JsonExConvert;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 

@@ -11,7 +11,6 @@ using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Protobuf;
 using Jallazo.Common.Utility;
 using Jallazo.SharedControls;
 using System;

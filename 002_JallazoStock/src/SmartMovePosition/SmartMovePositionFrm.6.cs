@@ -5,14 +5,9 @@ namespace Jallazo.Stock.SmartMovePosition
     using DevExpress.XtraPrinting;
     using Google.Protobuf.Collections;
     using Jallazo.BizAdapter;
-    using Jallazo.CommentEntrust;
     using Jallazo.Common;
-    using Jallazo.Common.ConfigData;
     using Jallazo.Common.Mvp;
-    using Jallazo.Controls;
-    using Jallazo.DockInfo;
     using Jallazo.Framework;
-    using Jallazo.Stock.Dialogue;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;

@@ -19,14 +19,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Grid;
 using Jallazo.Common;
-using Jallazo.Common.Json;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
-using Jallazo.Protocal;
 using Jallazo.SharedControls;
 
 namespace Jallazo.Stock.SmartMovePosition

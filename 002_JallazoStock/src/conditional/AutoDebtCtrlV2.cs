@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Jallazo.Common.EF;
 
 namespace Jallazo.Stock.conditional
 {

@@ -6,7 +6,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.Shared;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Services;
 using Jallazo.SharedControls;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;

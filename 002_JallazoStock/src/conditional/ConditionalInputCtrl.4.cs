@@ -3,16 +3,12 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using Google.Protobuf.Collections;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Controls;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Proto;
-using Jallazo.Common.TradeDefine;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.Framework;
-using Jallazo.TradeFacade;
 using System;
 using System.Linq;
 using System.Windows.Forms;

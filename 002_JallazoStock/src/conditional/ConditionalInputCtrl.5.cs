@@ -1,18 +1,11 @@
 using Jallazo.BizAdapter;
 using Jallazo.Common;
-using Jallazo.SharedControls.Common;
 using System.Windows.Forms;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
-using Jallazo.Framework.Dao;
-using Jallazo.Framework.Public;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.Common;
-using Jallazo.Message;
 using Jallazo.Framework;
 using DevExpress.XtraEditors;
-using Jallazo.BizServerActor.datamanage.search;
-using Jallazo.Framework.fastdaotemplate;
 
 namespace Jallazo.Stock.conditional {
     public partial class ConditionalInputCtrl : UserControl {

@@ -13,7 +13,6 @@ namespace Jallazo.Stock.conditional
 	using Jallazo.Common.Utility;
 	using Jallazo.Common4;
 	using Jallazo.SharedControls;
-	using StockTradeDll;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;

@@ -7,20 +7,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.SharedControls;
-using Jallazo.PositionAgent;
-using Jallazo.ClientAgent;
-using Jallazo.ListenerAgent;
 using Jallazo.Common;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Addin_Dics;
 
 using System.Drawing.Drawing2D;
 using Google.Protobuf.Collections;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using Jallazo.ClientAgent.pb;
 using Config = Jallazo.SharedControls.Config;
 
 namespace Jallazo.Stock.conditional

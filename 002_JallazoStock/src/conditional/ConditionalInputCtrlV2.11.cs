@@ -1,23 +1,11 @@
 using DevExpress.XtraEditors;
-using Jallazo.StockRuntime;
 using Jallazo.SharedControls;
-using Jallazo.Stock.Common.Basket;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Ntfs;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.Remoting;
-using Jallazo.Stock.Views.Widgets;
-using Jallazo.Stock.Views.Com;
-using Com.Jallazo.CmpExtensions;
-using Jallazo.Stock.Common.Base;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.Common.Ctp4;
-using Jallazo.Framework.Logging;
-using Jallazo.Common.Ntfs;
 using System.Windows.Forms;
-using Jallazo.Stock.Dialogs;
 using DevExpress.XtraGrid.Columns;
 
 namespace Jallazo.Stock.conditional

@@ -9,17 +9,13 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.NotifyQueryStrategy;
-using Jallazo.BizAdapter.UseCaseImpl;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.ProtoBufImpl.Condition;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.Stock.ConditionalQuery;
 
 namespace Jallazo.Stock.conditional
 {

@@ -14,29 +14,14 @@ using System.Text;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Misc;
-using Jallazo.Common2;
-using Jallazo.Common2.K3.FieldGroup;
-using Jallazo.Common3;
 using Jallazo.Common4;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.BizAdapter;
-using Jallazo.SharedControls.UserControls;
-using Jallazo.SharedControls.Dialogs;
-using Jallazo.SharedControls.Utility;
-using Jallazo.SharedControls.ExcelAssist;
-using Jallazo.Framework.MVP.EventArgs;
-using Jallazo.Common.Config;
-using Jallazo.Framework.Logs;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraCharts;
-using Jallazo.SharedControls.Forms;
-using Jallazo.BizAdapter.Extensions;
 using Jallazo.SharedControls;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Jallazo.Stock.Misc;
-using Jallazo.SharedControls.UserControls.Kline;
 
 namespace Jallazo.Stock.conditional
 {

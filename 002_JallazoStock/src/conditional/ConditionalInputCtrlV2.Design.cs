@@ -11,7 +11,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
-using Jallazo.StockBizAdapter;
 using Jallazo.Common.CrossDllMessage;
 
 namespace Jallazo.Stock.conditional

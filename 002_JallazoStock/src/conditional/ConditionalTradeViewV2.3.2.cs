@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Jallazo.BizAdapter.Data;
 using System.Globalization;
 using Jallazo.Common.MetaData;
 using DevExpress.Data;
@@ -14,14 +13,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.FixComplex;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Mvp.Interface;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
-using Jallazo.Common.Proto;
 namespace Jallazo.Stock.conditional {
   public partial class ConditionalTradeViewV2 : UserControl, IStockConditionalTradeView<StockConditionalTradePresenter> {
 

@@ -13,7 +13,6 @@ using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.SharedControls;
-using Jallazo.Stock.authorize;
 using System;
 using System.Collections.Generic;
 using System.Data;

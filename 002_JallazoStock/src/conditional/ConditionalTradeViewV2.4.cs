@@ -9,16 +9,11 @@ using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.OrderInputControl;
 using System.Threading.Tasks;
 using System.Threading;
-using Jallazo.Common.export;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common2.Views.Query.BasicInteractive.SKTradeDataDisplay.EntrustQueryInfo;
-using Jallazo.Messaging.Transmitter;
 using System.Globalization;
-using Jallazo.Common.Scheme2;
 
 namespace Jallazo.Stock.conditional
 {

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors;
 using Jallazo.Common.structs;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
-using Jallazo.Common.extension;
 using Jallazo.Common4;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;

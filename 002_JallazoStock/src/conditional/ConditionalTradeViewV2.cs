@@ -18,19 +18,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Mgr;
-using Jallazo.BizAdapter.MTL;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Event;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.MTL;
 using Jallazo.Common.Utility;
-using Jallazo.Common.UtilityModels;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.CommonPart.Pack;
-using Jallazo.Framework.Utility;
 using Jallazo.SharedControls;
 
 using CD_OC = Jallazo.Common.AppOperationConstant;

@@ -8,8 +8,6 @@ using DevExpress.XtraLayout.Utils;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.Collection;
-using Jallazo.Stock.NewUIHelp;
 
 namespace Jallazo.Stock.conditional
 {

@@ -8,8 +8,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
-using Jallazo.BizAdapter.BlobFile;
-using Jallazo.BizAdapter.TradeFile;
 
 namespace Jallazo.Stock.etf
 {

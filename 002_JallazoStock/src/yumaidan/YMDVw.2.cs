@@ -37,7 +37,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 
 
-using Jallazo.SharedControls.Util;
 
 namespace Jallazo.Stock.yumaidan
 {

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors.Repository;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Framework.ViewModelAdapter;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
