@@ -1,31 +1,16 @@
 using DevExpress.XtraEditors;
-using Jallazo.Framework.BTRStrategy;
 using Jallazo.BizAdapter;
-using AutoX.BTR.API.BizModel;
 using DevExpress.XtraCharts;
 using Jallazo.Common;
 using DevExpress.XtraEditors.DXErrorProvider;
-using AutoX.Data.Service;
-using Jallazo.BizAdapter.Models;
-using Jallazo.Common.Protocols;
-using Jallazo.Common.Forms;
-using Jallazo.Common.Model;
 
 
 namespace Jallazo.Stock.Basket
 {
     public partial class BTRStrategySettingFormEx : XtraForm
     {
+
         #region 属性参数
-        /// <summary>
-        /// Chooses which page initSettingForStandBasketCreation leaves untouched; it is read only
-        /// when MixType is false.
-        /// </summary>
-        private TradeMethodType MethodType;//交易策略类型
-        /// <summary>
-        /// When true, the chosen method type is ignored and every page's boxes are ticked.
-        /// </summary>
-        public bool MixType = false;//联合交易
 
         #endregion
         /// <summary>

@@ -10,12 +10,8 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Google.Protobuf.Collections;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Mvp.Models;
 using Jallazo.Common;
-using Jallazo.Common.Facility.ADO;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.Map;
-using Jallazo.Common.UserAuthInfoData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.Framework;
@@ -325,11 +321,6 @@ namespace Jallazo.Stock.FundPur
             return orderCheckPresenter.CheckClosePositionMarketOrderType(productId);
         }
 
-        BindingSource bsExecuteLog;
-        GridView gridViewExecuteLog;
-        GridColumn operateCol;
-        RepositoryItemButtonEdit operateBtnEdt;
-        RepositoryItemButtonEdit operateBtnEdtInvisible;
         /// <summary>
         /// Builds the execution log grid. The fixed columns bind read-only to log fields, and the
         /// last column exists only to host the skip button.
@@ -503,9 +494,6 @@ namespace Jallazo.Stock.FundPur
             }
         }
 
-        BindingSource bsETFBasket;
-        BandedGridColumn bgcETFBasketCheckSelect;
-        GridBand gbETFBasketCheckSelect;
         /// <summary>
         /// Builds the basket-member grid. A fixed selection band comes first, then the bands and
         /// columns from FundHedgeAction_BandedGridCfg.
