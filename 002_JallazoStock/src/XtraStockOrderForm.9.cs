@@ -11,11 +11,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;
-using Jallazo.Common.Bdb3;
-using Jallazo.Common.NetAdapters;
-using Jallazo.BizAdapter.Adapters;
-using Jallazo.Common.Core.Interfaces;
-using static Jallazo.Framework.DebugLogger.Exports;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using static Jallazo.Common.Util;
@@ -27,12 +22,9 @@ namespace Jallazo.Stock
     public partial class XtraStockOrderForm : XtraForm, IStockOrderView<StockOrderPresenter>, IViewDisposeGuiDataSource
     {
 
-
         #region Constructors
-
         #endregion
         #region A member
-        protected AppInstrumentData monitorSecurity;//监控合约
         #endregion
 
 

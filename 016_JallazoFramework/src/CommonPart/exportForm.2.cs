@@ -1,14 +1,9 @@
 using DevExpress.Utils;
-using DevExpress.XtraBars.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using Jallazo.BizAdapter.MarketData;
-using Jallazo.Cache.CacheTable;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Framework.SharedControls.Properties;
 using Jallazo.SharedControls;
 using System.Collections.Generic;
 using System.ComponentModel;

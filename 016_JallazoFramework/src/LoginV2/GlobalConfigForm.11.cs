@@ -1,22 +1,9 @@
-using CefSharp.DevTools.Page;
 using DevExpress.XtraEditors;
-using JallazoCommon;
-using JallazoCommon.Data;
-using JallazoCommon.Extentions;
-using JallazoCommon.XtraForm;
-using JallazoCore.Constant;
-using JallazoCore.Initialization;
-using JallazoCore.Utils;
-using Jallazo.SharedControls.Picker;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using Jallazo.Framework;
-using JallazoBase.Constant;
-using DevExpress.XtraGrid.Views.WinExplorer.ViewInfo;
-using Product = JallazoCommon.Data.Product;
-using DevExpress.XtraGrid.Views.WinExplorer;
 
 namespace Jallazo.Framework.LoginV2
 {

@@ -8,17 +8,11 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     using Jallazo.Cache.Mvp;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.Utility;
-    using Skyway.Common;
     using Jallazo.Common.RequestResponse;
     using Jallazo.Common.structs;
-    using Skyway.Common.type;
 
     internal partial class StServerApiAdapterV2 : IDisposable
     {
-        /// <summary>
-        /// Supplies the node stamped on every order before the application is notified.
-        /// </summary>
-        private StServerEventHandler skywayHandler;
 
         //请求下单
         public void S07OperateCombOrder(S05CombOrderData pOrder, SKOperationType pOptType)
