@@ -514,6 +514,18 @@ namespace Jallazo.BizAdapter
 
 
         /// <summary>
+        /// 当前信用节点的SK是否已初始化
+        /// </summary>
+        /// <returns></returns>
+        public bool IsSKCreditInit()
+        {
+            // Reads the flag of the current credit node at call time, so the answer follows node
+            // switches.
+            bool bSkInit=MtpNodeManger.Dft.CurCRTNode.isSKInit;
+            return bSkInit;
+        }
+
+        /// <summary>
         /// 当前gt初始化是否完毕 之前用于判断是否认证，现在去掉，用于判断当前gt是否初始化完毕
         /// </summary>
         /// <param name="serverId"></param>

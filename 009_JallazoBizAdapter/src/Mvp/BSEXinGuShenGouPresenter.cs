@@ -123,6 +123,31 @@ namespace Jallazo.BizAdapter.Mvp
         #endregion
         #region 申购新股
         /// <summary>
+        /// Places a limit-price subscription order with direction '4'; the result arrives through
+        /// the trade response and order-update events.
+        /// </summary>
+        public void ShenGouXinGu(string pSecurityId, char pExchangeId, int pVolume, double pPrice, string inversorId, string shareHolderId)
+
+        {
+            CTORATstpInputOrderField mOrderInsertField = new CTORATstpInputOrderField {
+                SecurityID = pSecurityId,
+                ExchangeID = pExchangeId,
+                VolumeTotalOriginal = pVolume,
+                LimitPrice = pPrice,
+                Direction = '4',
+                OrderPriceType = DefGlobal.CHAR_ORDERPRICETYPE_LIMITPRICE,
+                Operway = '3',
+                VolumeCondition = DefGlobal.CHAR_ORDERRVOLUMECONDITION_ANYVOLUME,
+                InvestorID = inversorId,
+                ShareholderID = shareHolderId
+            };
+
+            OrderInsertTemplatePresenter.Default.
+               RequestOrderInsert(mOrderInsertField, AppWorkingFlowType.StockInsOrder4, null);
+
+        }
+
+        /// <summary>
         /// 申购新股
         /// </summary>
         /// <param name="pSecurityId"></param>

@@ -135,6 +135,21 @@ namespace Jallazo.BizAdapter.Mvp
             mEtfTarget = data; 
         }
         
+        /// <summary>
+        /// async void: an exception inside the task cannot be awaited by the caller. View updates
+        /// run on a pool thread, so the view must marshal to its UI thread.
+        /// </summary>
+        public async void InitStockAssetView()
+        {   
+            await Task.Run(() =>
+            {
+                AppStockInvestorData investorData = userModel.StockInvestorInfo;
+                etfView?.UpdateInvestorInfo(investorData);
+                AppAssetData toraAsset = assetModel.GetToraAsset();
+                etfView?.UpdateStockAsset(toraAsset);
+            });
+        }
+
         public async void InitEtfLkSecurity()
         {
             // The query runs on a thread-pool thread, so the view's update method is called off

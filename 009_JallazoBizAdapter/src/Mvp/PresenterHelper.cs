@@ -1214,6 +1214,60 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
+        /// 按默认股东过滤持仓
+        /// </summary>
+        /// <param name="inverstorId"></param>
+        /// <returns></returns>
+        public static AppCommonPositionData[] GetSmartStockPositions(string inverstorId)
+        {
+            #region 防止出现无主持仓
+            var posmodel = new Cache.Mvp.PositionModel();
+            List<AppCommonPositionData> trdList = posmodel.GetToraPositions(inverstorId, true).ToList();
+
+            List<AppCommonPositionData> SmartPosList = new List<AppCommonPositionData>();
+
+            string userId = Global.LoginedStockUserId;
+            string nodeId = MtpNodeManger.Dft.CurSTKNode.nodeId;
+            // Default shareholder keys have the form "asset_user_investor_node_n". The suffix is 1
+            // for Shanghai, 2 for Shenzhen and 4 for Beijing. An exchange with no configured
+            // default matches only positions whose shareholder ID is empty.
+            string shKey = string.Format("{0}_{1}_{2}_{3}_1", AppAssetType.STK, userId, inverstorId, nodeId);
+            string szKey = string.Format("{0}_{1}_{2}_{3}_2", AppAssetType.STK, userId, inverstorId, nodeId);
+            string bjKey = string.Format("{0}_{1}_{2}_{3}_4", AppAssetType.STK, userId, inverstorId, nodeId);
+
+            string shShareholde = "";
+            if (PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict.ContainsKey(shKey))
+            {
+                shShareholde = PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict[shKey];
+            }
+
+            string szShareholde = "";
+            if (PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict.ContainsKey(szKey))
+            {
+                szShareholde = PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict[szKey];
+            }
+
+            string bjShareholde = "";
+            if (PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict.ContainsKey(bjKey))
+            {
+                bjShareholde = PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict[bjKey];
+            }
+
+            List<AppCommonPositionData> sh_pos = trdList.FindAll(x => x.ShareHolderID == shShareholde && x.ExchangeId == (char)ToraExchangeType.SSE);
+            List<AppCommonPositionData> sz_pos = trdList.FindAll(x => x.ShareHolderID == szShareholde && x.ExchangeId == (char)ToraExchangeType.SZSE);
+            List<AppCommonPositionData> bj_pos = trdList.FindAll(x => x.ShareHolderID == bjShareholde && x.ExchangeId == (char)ToraExchangeType.BSE);
+
+            SmartPosList.AddRange(sh_pos);
+            SmartPosList.AddRange(sz_pos);
+            SmartPosList.AddRange(bj_pos);
+
+            return SmartPosList.ToArray();
+
+
+            #endregion end 防止出现无主持仓
+        }
+
+        /// <summary>
         /// 获取某投资者账户，某服务器节点下聪明下单相关持仓（上交所+深交所+北交所的持仓)
         /// </summary>
         /// <param name="inverstorId"></param>

@@ -129,6 +129,11 @@ namespace Jallazo.BizAdapter.Mvp
                 mView?.UpdateAsset(asData);
         }
 
+        public AppAssetData LoadAsset()
+        {
+            return assetModel.GetToraAsset();
+        }
+
         public AppAssetData LoadAsset(string serverId)
         {
             return this.assetModel.GetToraAssetByServerID(serverId);

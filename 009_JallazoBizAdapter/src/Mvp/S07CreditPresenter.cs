@@ -223,6 +223,11 @@ namespace Jallazo.BizAdapter.Mvp
         {
         }
 
+        public AppCreditTradingAccountData LoadAsset()
+        {
+            return assetModel.GetCreditAsset();
+        }
+
         public AppCreditTradingAccountData LoadAsset(string serverId)
         {
             return assetModel.GetCreditAssetByServerID(serverId);

@@ -187,6 +187,14 @@ namespace Jallazo.BizAdapter.Mvp
             }
         }
 
+        /// <summary>
+        /// 不指定投资者与股东的申购(新债申购)
+        /// </summary>
+        public void ShenGouXinGu(string pSecurityId, char pExchangeId, int pVolume, double pPrice, bool isCredit)
+        {
+            ShenGouXinGu(pSecurityId, pExchangeId, pVolume, pPrice, null, null, isCredit);
+        }
+
         private void Instance_RtnManageTrade(AppResponse rsp)
         {
             var response = rsp as ManageTradeResponse;
