@@ -538,6 +538,16 @@ namespace Jallazo.BizAdapter
             return instModel.GetToraInstrumentName(symbol);
         }
         /// <summary>
+        /// 依据投资者代码查询资金
+        /// </summary>
+        /// <param name="inverstorId"></param>
+        /// <returns></returns>
+        public AppAssetData LoadAssetBuyInverstorId(string inverstorId)
+        {
+            return assetModel.GetAllToraAsset(inverstorId, true).Find(x => x.AccountId.Contains(inverstorId));
+        }
+
+        /// <summary>
         /// 加载指定投资者资金调仓
         /// </summary>
         /// <param name="inverstorId"></param>
@@ -575,6 +585,12 @@ namespace Jallazo.BizAdapter
             req.mCombOrderToOprt = data;
             AppProxyHandler.Instance.ManageSkS05(req);
         }
+        public AppCommonPositionData CalculateHuanQuanKeYong(string key,string invsertId)
+        {
+            AppCommonPositionData record = m_PositionSrc.Find(x => x!=null&&x.DispPrmKey == key&&x.InvestorID==invsertId);
+            return record;
+        }
+
         public AppCommonPositionData CalculateHuanQuanKeYong(string key, string invsertId,string serverId)
         {
             // Reads the positive-position cache filled by UpdatePositions. Returns the first match
@@ -583,6 +599,13 @@ namespace Jallazo.BizAdapter
 
             return data;
         }
+        public int CalculateHuanQuanKeYongVol(string key)
+        {
+            AppCommonPositionData record = m_PositionSrc.Find(x => x != null && x.DispPrmKey == key);
+            if (record == null) return 0;
+            return record.AvailablePosition;
+        }
+
         public int CalculateHuanQuanKeYongVol(string key, string serverId)
         {
             // Matches on key and server only, so the first investor found wins, and no match gives
@@ -2096,6 +2119,11 @@ namespace Jallazo.BizAdapter
                 Thread.Sleep(500);
             }
         }
+        public bool IsSKStockInit()
+        {
+            return MtpNodeManger.Dft.CurSTKNode.isSKInit;
+        }
+
         /// <summary>
         /// 桌面端现货是否已经初始化
         /// </summary>

@@ -239,6 +239,23 @@ namespace Jallazo.BizAdapter
             targetView.UpdateStockOrders(fhOrders);
         }
 
+        public AppCommonPositionData FindStockPosition(string investorID, string securityID, string exchangeID)
+        {
+            List<AppCommonPositionData> positions = null;
+
+            // With no investor ID the search runs across all investors; the first match is
+            // returned, or null when nothing matches.
+            if (string.IsNullOrEmpty(investorID))
+                positions = positionModel.FindPositions(securityID, exchangeID);
+            else
+                positions = positionModel.FindPositions(investorID, securityID, exchangeID);
+
+            if (positions != null && positions.Count > 0)
+                return positions[0];
+
+            return null;
+        }
+
         /// <summary>
         /// With no investor ID the lookup is by security, exchange and server only. Returns the
         /// first match, or null.
@@ -253,6 +270,11 @@ namespace Jallazo.BizAdapter
             if (pos != null && pos.Count > 0)
                 return pos.First();
             return null;
+        }
+
+        public double GetGetToraAsset()
+        {
+            return assetModel.GetToraAsset().AssetAvailable;
         }
 
         /// <summary>

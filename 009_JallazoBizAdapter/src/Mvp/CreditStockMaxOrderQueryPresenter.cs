@@ -62,6 +62,31 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
+        /// 查询委托上限
+        /// </summary>
+        public void QueryOrderMaxVolume(APPToraMaxOrderFiledData orderData)
+        {
+            CTORATstpReqInquiryMaxOrderVolumeField maxOrder = new CTORATstpReqInquiryMaxOrderVolumeField();
+            maxOrder.ExchangeID = orderData.ExchangeID;
+            maxOrder.SecurityID = orderData.SecurityID;
+            maxOrder.Direction = orderData.Direction;
+            maxOrder.OrderPriceType = orderData.OrderPriceType;
+            maxOrder.LimitPrice = orderData.LimitPrice;
+            maxOrder.InvestorID = Global.LoginedCreditInvestorID;
+            // The shareholder is looked up under the CreditFund asset type for the credit
+            // investor, per exchange.
+            maxOrder.ShareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.CreditFund,Global.LoginedCreditInvestorID, (ToraExchangeType)orderData.ExchangeID);
+            maxOrder.TimeCondition = orderData.TimeCondition;
+            maxOrder.VolumeCondition = orderData.VolumeCondition;
+
+            // The request goes out as Credit_InsertMaxOrder; the reply arrives as
+            // Credit_QueryMaxOrderVolume and reads maxCreditOrderFiledData.
+            var request = new ManageOrderRequest(AppWorkingFlowType.Credit_InsertMaxOrder);
+            request.CreditMaxOrder = maxOrder;
+            AppProxy.Instance.ManageOrder(request);
+        }
+
+        /// <summary>
         /// Unlike the normal-account presenter, serverId has no default. It always selects the
         /// shareholder and is always set as the request's nodeId.
         /// </summary>

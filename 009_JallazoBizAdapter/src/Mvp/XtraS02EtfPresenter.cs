@@ -48,6 +48,11 @@ namespace Jallazo.BizAdapter.Mvp
 
         #region Gateway-AccountId-AssetInfo
 
+        public AppAssetData GetAsset()
+        {
+            return assetModel.GetToraAsset();
+        }
+
         public Jallazo.Common.MetaData.AppAssetData GetAsset(string serverId)
         {
             return assetModel.GetToraAssetByServerID(serverId);
