@@ -18,9 +18,18 @@ namespace Jallazo.Common.MetaData
         public int brokerType { get; set; }
         public string brokerCode { get; set; }
         public string mobileNo { get; set; }
+        /// <summary>柜员号 (经纪商类型 6 起的账户带柜员号)</summary>
+        public string guiyuan { get; set; }
 
         public JallazoApiAccountData()
         {
+        }
+
+        /// <summary>本地保存的账户: 账号与经纪商类型</summary>
+        public JallazoApiAccountData(string pAccount, int pBrokerType)
+        {
+            account = pAccount;
+            brokerType = pBrokerType;
         }
 
         /// <summary>由牌照中心的终端账户生成某一资产类型的本地账户, 终端账户 id 记在 mobileNo 处</summary>
