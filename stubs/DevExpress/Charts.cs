@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms suite (DevExpress.XtraCharts): plain holders that keep what is set and draw only the titles.
+// Stand-in for the DevExpress WinForms suite (DevExpress.XtraCharts), written from the project's callers: plain holders that keep what is set and draw only the title.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -200,7 +200,6 @@ namespace DevExpress.XtraEditors
         public Color ActiveLinkColor { get; set; }
         public Color VisitedLinkColor { get; set; }
 
-        public override string Text { get => base.Text; set => base.Text = value; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
