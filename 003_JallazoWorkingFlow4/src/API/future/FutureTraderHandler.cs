@@ -10,6 +10,14 @@ using System.Web;
 using FTDC_MdApi;
 using FTDC_TraderApi;
 using System.Collections.Concurrent;
+using CThostFtdcInputOrderField = FTDC_TraderApi.CThostFtdcInputOrderField;
+using CThostFtdcInputOrderActionField = FTDC_TraderApi.CThostFtdcInputOrderActionField;
+using CThostFtdcReqQueryAccountField = FTDC_TraderApi.CThostFtdcReqQueryAccountField;
+using CThostFtdcReqTransferField = FTDC_TraderApi.CThostFtdcReqTransferField;
+using CThostFtdcReqUserLoginField = FTDC_TraderApi.CThostFtdcReqUserLoginField;
+using CThostFtdcReqAuthenticateField = FTDC_TraderApi.CThostFtdcReqAuthenticateField;
+using CThostFtdcRspInfoField = FTDC_TraderApi.CThostFtdcRspInfoField;
+using CThostFtdcRspUserLoginField = FTDC_TraderApi.CThostFtdcRspUserLoginField;
 
 namespace Jallazo.WorkingFlow4.API.future
 {

@@ -13,6 +13,14 @@ namespace Jallazo.WorkingFlow4.API.stock
     using System.Threading.Tasks;
 
     using TSTP_TraderAPI;
+    using CTORATstpInputOrderField = Jallazo.Common.structs.CTORATstpInputOrderField;
+    using CTORATstpInputOrderActionField = Jallazo.Common.structs.CTORATstpInputOrderActionField;
+    using CTORATstpInputCondOrderField = Jallazo.Common.structs.CTORATstpInputCondOrderField;
+    using CTORATstpInputCondOrderActionField = Jallazo.Common.structs.CTORATstpInputCondOrderActionField;
+    using CTORATstpReqInquiryMaxOrderVolumeField = Jallazo.Common.structs.CTORATstpReqInquiryMaxOrderVolumeField;
+    using CTORATstpInputTransferFundField = TSTP_TraderAPI.CTORATstpInputTransferFundField;
+    using CTORATstpInputTransferPositionField = TSTP_TraderAPI.CTORATstpInputTransferPositionField;
+    using CTORATstpReqInquiryBankAccountFundField = TSTP_TraderAPI.CTORATstpReqInquiryBankAccountFundField;
 
     /// <summary>
     /// Holds one market-data handler per exchange and a trader manager that routes trading requests

@@ -1718,5 +1718,67 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void RtnSK_S12_RTNPosManStatus(IntPtr para);
+    
+
+        // Deep_M/Deep_S 母单与交易日、证券代码查询的回调类型 (回调结构体中的槽位)
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_InsertOrder(bool success, int sequenceid, string body);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_OperateOrder(bool success, int sequenceid, string body);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_QryOrder(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_QryChildOrder(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_QryPermission(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_QryPerformanceTZero(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_QryPerformanceTwap(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_QryParentOrderFinalVerified(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_M_ParentOrderModify(bool success, int sequenceid, string body);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_InsertOrder(bool success, int sequenceid, string body);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_OperateOrder(bool success, int sequenceid, string body);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_QryOrder(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_QryChildOrder(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_QryPermission(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_QryPerformanceTZero(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_QryPerformanceTwap(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_QryParentOrderFinalVerified(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_Deep_S_ParentOrderModify(bool success, int sequenceid, string body);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_MOM_GetTradeDate(string body, bool success, int sequenceid, string msg, int last);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RspSK_MOM_QueryZQDMInfoEx(string body, bool success, int sequenceid, string msg, int last);
     }
 }

@@ -13,7 +13,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// client event bus through AppProxyHandler.Instance.SendEvent. Every callback builds a new
     /// response object, so no state carries over between callbacks.
     /// </summary>
-    class StCreditServerEventHandler
+    partial class StCreditServerEventHandler
     {
         public void SkRtnRequestMap(IntPtr ptr)
         {

@@ -8,8 +8,7 @@ using ManageSkS05Response = Jallazo.Common.RequestResponse.ManageSkS05Response;
 using S05CombOrderData = Jallazo.Common.MetaData.S05CombOrderData;
 using S05OrderVolumeDetail = Jallazo.Common.structs.S05OrderVolumeDetail;
 using S05OrderVolumeData = Jallazo.Common.MetaData.S05OrderVolumeData;
-using StapiClient = Jallazo.Common.StapiClient;
-using AMarshalHelper = Jallazo.WorkingFlow4.API.stserver.APIMarshalHelper;
+using AMarshalHelper = Jallazo.WorkingFlow4.API.APIMarshalHelper;
 namespace Jallazo.WorkingFlow4.API.stserver
 {
     partial class StCreditServerEventHandler

@@ -1,7 +1,6 @@
 using System;
 using Jallazo.Common.Utility;
 using System.Collections.Concurrent;
-using CtpApiAdapter = Jallazo.Ctp.CtpAdapter;
 using Jallazo.Common;
 using Jallazo.Common4;
 using Jallazo.Common.structs;

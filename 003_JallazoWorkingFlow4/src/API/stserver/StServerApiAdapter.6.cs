@@ -4,7 +4,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.API.@base;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common.structs;
 

@@ -12,7 +12,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// Sends algorithmic order requests to the brokerage server. Requests that expect a matching
     /// response are registered in a pending table under their sequence id before they are sent.
     /// </summary>
-    class StServerApiAdapter : IDisposable
+    partial class StServerApiAdapter : IDisposable
     {
 
         #region 查询接口

@@ -2127,5 +2127,122 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
 		public delegate void RtnSK_S33_RTNCondOrderStatus(IntPtr para);
+	
+
+		// 快速登录与 S32/S33 快速条件单的回调类型 (签名同所接的处理函数)
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_LoginStock_Fast(bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_LoginMargin_Fast(bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_IsStockInit_Fast(bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_IsMarginInit_Fast(bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S32_AddCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S32_UptCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S32_CancelCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S32_DelCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S32_QryCondOrder_Fast(IntPtr comborder, bool success, int sequenceid, string msg, bool last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RtnSK_S32_RTNCondOrderStatus_Fast(IntPtr para);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S32_QryStockCondOrderLimit_Fast(IntPtr limitparam, bool success, int sequenceid, string msg, bool last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S32_QryStockRapidCondOrderLimit_Fast(IntPtr limitparam, bool success, int sequenceid, string msg, bool last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S33_AddCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S33_UptCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S33_CancelCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S33_DelCondOrder_Fast(string id, bool success, int sequenceid, string msg);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S33_QryCondOrder_Fast(IntPtr comborder, bool success, int sequenceid, string msg, bool last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RtnSK_S33_RTNCondOrderStatus_Fast(IntPtr para);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S33_QryMarginCondOrderLimit_Fast(IntPtr limitparam, bool success, int sequenceid, string msg, bool last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_S33_QryMarginRapidCondOrderLimit_Fast(IntPtr limitparam, bool success, int sequenceid, string msg, bool last);
+
+		// Deep_M/Deep_S 母单接口的回调类型
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_InsertOrder(bool success, int sequenceid, string body);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_OperateOrder(bool success, int sequenceid, string body);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_QryOrder(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_QryChildOrder(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_QryPermission(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_QryPerformanceTZero(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_QryPerformanceTwap(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_QryParentOrderFinalVerified(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_M_ParentOrderModify(bool success, int sequenceid, string body);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_InsertOrder(bool success, int sequenceid, string body);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_OperateOrder(bool success, int sequenceid, string body);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_QryOrder(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_QryChildOrder(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_QryPermission(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_QryPerformanceTZero(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_QryPerformanceTwap(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_QryParentOrderFinalVerified(string body, bool success, int sequenceid, string msg, int last);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		public delegate void RspSK_Deep_S_ParentOrderModify(bool success, int sequenceid, string body);
 	}
 }

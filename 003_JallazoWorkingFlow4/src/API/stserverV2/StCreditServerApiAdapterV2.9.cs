@@ -11,7 +11,7 @@ using System.Linq;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
 {
-    internal class StCreditServerApiAdapterV2 : IDisposable
+    internal partial class StCreditServerApiAdapterV2 : IDisposable
     {
 
         private void TrySkS21OperateStockAutoDebtOrders(AutoDebtData orderData, SKOperationType operationType, int seqId)

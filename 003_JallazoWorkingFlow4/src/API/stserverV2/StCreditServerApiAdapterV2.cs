@@ -229,7 +229,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         /// <param name="loginEnvironment">0：Rehearsal，1:Production</param>
         /// <param name="skServer"></param>
         /// <param name="para">此为ucg服登录时返回的对象</param>
-        public void SkLoginStock(AppLoginEnvironment loginEnvironment, SkywayServerAddressData skServer, StandardAuthResponse.MarketItem.SelectedMarketItem para)
+        public void SkLoginStock(AppLoginEnvironment loginEnvironment, SkywayServerAddressData skServer, StandardAuthResponse_MarketItem_SelectedMarketItem para)
         {
             // Init comes before preparing the login. When the credit path is already connected,
             // this call does nothing, and the stock login runs over the same connection.
@@ -243,7 +243,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         /// <param name="loginEnvironment">0：Rehearsal，1:Production</param>
         /// <param name="skServer"></param>
         /// <param name="para">此为ucg服登录时返回的对象</param>
-        public void SkLoginCredit(AppLoginEnvironment loginEnvironment, SkywayServerAddressData skServer, StandardAuthResponse.MarketItem.SelectedMarketItem para)
+        public void SkLoginCredit(AppLoginEnvironment loginEnvironment, SkywayServerAddressData skServer, StandardAuthResponse_MarketItem_SelectedMarketItem para)
         {
             // Same order as the stock login. Init is a no-op if the stock path already opened the
             // connection.

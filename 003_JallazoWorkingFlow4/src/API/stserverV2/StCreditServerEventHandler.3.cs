@@ -6,7 +6,6 @@ using Jallazo.Common.structs;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using static Jallazo.Common.API.stservice.StkServerHandler;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
 {

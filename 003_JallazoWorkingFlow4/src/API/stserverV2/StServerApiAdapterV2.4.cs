@@ -5,8 +5,6 @@ using Jallazo.Common.Utility;
 using Jallazo.Cache;
 using Jallazo.Common4;
 using System.Web;
-using static Jallazo.Common.Utility.ErrorUtility;
-using static Jallazo.Common.structs.Constants.Constant;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
 {

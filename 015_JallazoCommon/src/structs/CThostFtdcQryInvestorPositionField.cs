@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace Jallazo.Common.structs
+{
+    /// <summary>
+    /// 期货持仓查询 (StructBuilder 填经纪商与投资者)。
+    /// </summary>
+    public struct CThostFtdcQryInvestorPositionField
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 11)]
+        public string BrokerID;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 13)]
+        public string InvestorID;
+    }
+}
