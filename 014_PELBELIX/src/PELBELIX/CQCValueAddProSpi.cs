@@ -580,6 +580,412 @@ public class CQCValueAddProSpi : IDisposable {
       pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryCreditShareholderAccount(swigCPtr, CQCVDCreditShareholderAccountField.getCPtr(pShareholderAccount), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
   }
 
+  public virtual void OnRspInquiryRegionCodeListData(CQCVDRegionCodeListDataField pRegionCodeListData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryRegionCodeListData", swigMethodTypes77))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryRegionCodeListDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRegionCodeListDataField.getCPtr(pRegionCodeListData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryRegionCodeListData(swigCPtr, CQCVDRegionCodeListDataField.getCPtr(pRegionCodeListData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspInquiryRegionData(CQCVDRegionDataField pRegionData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryRegionData", swigMethodTypes78))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryRegionDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRegionDataField.getCPtr(pRegionData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryRegionData(swigCPtr, CQCVDRegionDataField.getCPtr(pRegionData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspInquiryRegionConstituentsData(CQCVDRegionConstituentsDataField pRegionConstituentsInfo, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryRegionConstituentsData", swigMethodTypes79))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryRegionConstituentsDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRegionConstituentsDataField.getCPtr(pRegionConstituentsInfo), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryRegionConstituentsData(swigCPtr, CQCVDRegionConstituentsDataField.getCPtr(pRegionConstituentsInfo), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspSubRegionIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubRegionIndexData", swigMethodTypes80))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubRegionIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubRegionIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubRegionIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubRegionIndexData", swigMethodTypes81))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubRegionIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubRegionIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRtnRegionIndexData(CQCVDRegionIndexDataField pRegionIndexData) {
+    if (SwigDerivedClassHasMethod("OnRtnRegionIndexData", swigMethodTypes82))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnRegionIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRegionIndexDataField.getCPtr(pRegionIndexData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnRegionIndexData(swigCPtr, CQCVDRegionIndexDataField.getCPtr(pRegionIndexData));
+  }
+
+  public virtual void OnRspInquiryConceptionCodeListData(CQCVDConceptionCodeListDataField pConceptionCodeListData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryConceptionCodeListData", swigMethodTypes83))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryConceptionCodeListDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDConceptionCodeListDataField.getCPtr(pConceptionCodeListData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryConceptionCodeListData(swigCPtr, CQCVDConceptionCodeListDataField.getCPtr(pConceptionCodeListData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspInquiryConceptionData(CQCVDConceptionDataField pConceptionData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryConceptionData", swigMethodTypes84))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryConceptionDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDConceptionDataField.getCPtr(pConceptionData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryConceptionData(swigCPtr, CQCVDConceptionDataField.getCPtr(pConceptionData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspInquiryConceptionConstituentsData(CQCVDConceptionConstituentsDataField pConceptionConstituentsData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryConceptionConstituentsData", swigMethodTypes85))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryConceptionConstituentsDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDConceptionConstituentsDataField.getCPtr(pConceptionConstituentsData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryConceptionConstituentsData(swigCPtr, CQCVDConceptionConstituentsDataField.getCPtr(pConceptionConstituentsData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspSubConceptionIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexData", swigMethodTypes86))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubConceptionIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexData", swigMethodTypes87))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRtnConceptionIndexData(CQCVDConceptionIndexDataField pConceptionIndexData) {
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexData", swigMethodTypes88))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDConceptionIndexDataField.getCPtr(pConceptionIndexData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexData(swigCPtr, CQCVDConceptionIndexDataField.getCPtr(pConceptionIndexData));
+  }
+
+  public virtual void OnRspInquiryIndustryCodeListData(CQCVDIndustryCodeListDataField pIndustryCodeListData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryIndustryCodeListData", swigMethodTypes89))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryIndustryCodeListDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndustryCodeListDataField.getCPtr(pIndustryCodeListData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryIndustryCodeListData(swigCPtr, CQCVDIndustryCodeListDataField.getCPtr(pIndustryCodeListData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspInquiryIndustryData(CQCVDIndustryDataField pIndustryData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryIndustryData", swigMethodTypes90))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryIndustryDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndustryDataField.getCPtr(pIndustryData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryIndustryData(swigCPtr, CQCVDIndustryDataField.getCPtr(pIndustryData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspInquiryIndustryConstituentsData(CQCVDIndustryConstituentsDataField pIndustryConstituentsData, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryIndustryConstituentsData", swigMethodTypes91))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryIndustryConstituentsDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndustryConstituentsDataField.getCPtr(pIndustryConstituentsData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryIndustryConstituentsData(swigCPtr, CQCVDIndustryConstituentsDataField.getCPtr(pIndustryConstituentsData), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspSubIndustryIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexData", swigMethodTypes92))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubIndustryIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexData", swigMethodTypes93))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRtnIndustryIndexData(CQCVDIndustryIndexDataField pIndustryIndexData) {
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexData", swigMethodTypes94))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndustryIndexDataField.getCPtr(pIndustryIndexData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexData(swigCPtr, CQCVDIndustryIndexDataField.getCPtr(pIndustryIndexData));
+  }
+
+  public virtual void OnRspSubStockHeaderData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubStockHeaderData", swigMethodTypes95))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubStockHeaderDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubStockHeaderData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubStockHeaderData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubStockHeaderData", swigMethodTypes96))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubStockHeaderDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubStockHeaderData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRtnStockHeaderData(CQCVDStockHeaderDataField pStockHeaderData) {
+    if (SwigDerivedClassHasMethod("OnRtnStockHeaderData", swigMethodTypes97))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnStockHeaderDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDStockHeaderDataField.getCPtr(pStockHeaderData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnStockHeaderData(swigCPtr, CQCVDStockHeaderDataField.getCPtr(pStockHeaderData));
+  }
+
+  public virtual void OnRspQryIndustryIndexUpTopNData(CQCVDIndexUpDownTopNDataField pIndexUpDownTopNDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexUpTopNData", swigMethodTypes98))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexUpTopNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexUpTopNData(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspQryIndustryIndexDownTopNData(CQCVDIndexUpDownTopNDataField pIndexUpDownTopNDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexDownTopNData", swigMethodTypes99))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexDownTopNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexDownTopNData(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspQryConceptionIndexUpTopNData(CQCVDIndexUpDownTopNDataField pIndexUpDownTopNDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexUpTopNData", swigMethodTypes100))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexUpTopNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexUpTopNData(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspQryConceptionIndexDownTopNData(CQCVDIndexUpDownTopNDataField pIndexUpDownTopNDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexDownTopNData", swigMethodTypes101))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexDownTopNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexDownTopNData(swigCPtr, CQCVDIndexUpDownTopNDataField.getCPtr(pIndexUpDownTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspQryIndustryIndexHottestTopNData(CQCVDIndexHottestTopNDataField pIndexHottestTopNDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexHottestTopNData", swigMethodTypes102))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexHottestTopNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexHottestTopNDataField.getCPtr(pIndexHottestTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexHottestTopNData(swigCPtr, CQCVDIndexHottestTopNDataField.getCPtr(pIndexHottestTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspQryConceptionIndexHottestTopNData(CQCVDIndexHottestTopNDataField pIndexHottestTopNDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexHottestTopNData", swigMethodTypes103))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexHottestTopNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexHottestTopNDataField.getCPtr(pIndexHottestTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexHottestTopNData(swigCPtr, CQCVDIndexHottestTopNDataField.getCPtr(pIndexHottestTopNDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspQryWINDIndexDayQuotation(CQCVDIndexDayQuotationField pIndexDayQuotationField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryWINDIndexDayQuotation", swigMethodTypes104))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryWINDIndexDayQuotationSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexDayQuotationField.getCPtr(pIndexDayQuotationField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryWINDIndexDayQuotation(swigCPtr, CQCVDIndexDayQuotationField.getCPtr(pIndexDayQuotationField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspQryIndustryIndexMinKData(CQCVDIndustryIndexMinKDataField pIndustryIndexMinKDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexMinKData", swigMethodTypes105))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexMinKDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndustryIndexMinKDataField.getCPtr(pIndustryIndexMinKDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryIndustryIndexMinKData(swigCPtr, CQCVDIndustryIndexMinKDataField.getCPtr(pIndustryIndexMinKDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspQryConceptionIndexMinKData(CQCVDConceptionIndexMinKDataField pConceptionIndexMinKDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexMinKData", swigMethodTypes106))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexMinKDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDConceptionIndexMinKDataField.getCPtr(pConceptionIndexMinKDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryConceptionIndexMinKData(swigCPtr, CQCVDConceptionIndexMinKDataField.getCPtr(pConceptionIndexMinKDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspSubIndustryIndexUpRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexUpRankNData", swigMethodTypes107))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexUpRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexUpRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubIndustryIndexUpRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexUpRankNData", swigMethodTypes108))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexUpRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexUpRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspSubConceptionIndexUpRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexUpRankNData", swigMethodTypes109))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexUpRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexUpRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubConceptionIndexUpRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexUpRankNData", swigMethodTypes110))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexUpRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexUpRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspSubIndustryIndexDownRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexDownRankNData", swigMethodTypes111))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexDownRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexDownRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubIndustryIndexDownRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexDownRankNData", swigMethodTypes112))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexDownRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexDownRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspSubConceptionIndexDownRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexDownRankNData", swigMethodTypes113))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexDownRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexDownRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubConceptionIndexDownRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexDownRankNData", swigMethodTypes114))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexDownRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexDownRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspSubIndustryIndexUpperLimitRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexUpperLimitRankNData", swigMethodTypes115))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexUpperLimitRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubIndustryIndexUpperLimitRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubIndustryIndexUpperLimitRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexUpperLimitRankNData", swigMethodTypes116))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexUpperLimitRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubIndustryIndexUpperLimitRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspSubConceptionIndexUpperLimitRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexUpperLimitRankNData", swigMethodTypes117))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexUpperLimitRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubConceptionIndexUpperLimitRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubConceptionIndexUpperLimitRankNData(CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexUpperLimitRankNData", swigMethodTypes118))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexUpperLimitRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubConceptionIndexUpperLimitRankNData(swigCPtr, CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRtnIndustryIndexUpRankNData(CQCVDIndexRankNDataField pIndexRankNData) {
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexUpRankNData", swigMethodTypes119))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexUpRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexUpRankNData(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+  }
+
+  public virtual void OnRtnConceptionIndexUpRankNData(CQCVDIndexRankNDataField pIndexRankNData) {
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexUpRankNData", swigMethodTypes120))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexUpRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexUpRankNData(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+  }
+
+  public virtual void OnRtnIndustryIndexDownRankNData(CQCVDIndexRankNDataField pIndexRankNData) {
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexDownRankNData", swigMethodTypes121))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexDownRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexDownRankNData(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+  }
+
+  public virtual void OnRtnConceptionIndexDownRankNData(CQCVDIndexRankNDataField pIndexRankNData) {
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexDownRankNData", swigMethodTypes122))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexDownRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexDownRankNData(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+  }
+
+  public virtual void OnRtnIndustryIndexUpperLimitRankNData(CQCVDIndexRankNDataField pIndexRankNData) {
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexUpperLimitRankNData", swigMethodTypes123))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexUpperLimitRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnIndustryIndexUpperLimitRankNData(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+  }
+
+  public virtual void OnRtnConceptionIndexUpperLimitRankNData(CQCVDIndexRankNDataField pIndexRankNData) {
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexUpperLimitRankNData", swigMethodTypes124))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexUpperLimitRankNDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnConceptionIndexUpperLimitRankNData(swigCPtr, CQCVDIndexRankNDataField.getCPtr(pIndexRankNData));
+  }
+
+  public virtual void OnRspSubStockIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspSubStockIndexData", swigMethodTypes125))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubStockIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspSubStockIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspUnSubStockIndexData(CQCVDSpecificSecurityField pSpecificSecurity, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspUnSubStockIndexData", swigMethodTypes126))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubStockIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspUnSubStockIndexData(swigCPtr, CQCVDSpecificSecurityField.getCPtr(pSpecificSecurity), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRtnStockIndexData(CQCVDStockIndexDataField pStockIndexData) {
+    if (SwigDerivedClassHasMethod("OnRtnStockIndexData", swigMethodTypes127))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnStockIndexDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDStockIndexDataField.getCPtr(pStockIndexData));
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRtnStockIndexData(swigCPtr, CQCVDStockIndexDataField.getCPtr(pStockIndexData));
+  }
+
+  public virtual void OnRspQryStockIndexMinKData(CQCVDStockIndexMinKDataField pStockIndexMinKDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryStockIndexMinKData", swigMethodTypes128))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryStockIndexMinKDataSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDStockIndexMinKDataField.getCPtr(pStockIndexMinKDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryStockIndexMinKData(swigCPtr, CQCVDStockIndexMinKDataField.getCPtr(pStockIndexMinKDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspQryAHRelatedSecurities(CQCVDAHRelatedSecuritiesField pAHRelatedSecuritiesField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryAHRelatedSecurities", swigMethodTypes129))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryAHRelatedSecuritiesSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDAHRelatedSecuritiesField.getCPtr(pAHRelatedSecuritiesField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryAHRelatedSecurities(swigCPtr, CQCVDAHRelatedSecuritiesField.getCPtr(pAHRelatedSecuritiesField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspQryChinaMutualFundTrackingIndex(CQCVDChinaMutualFundTrackingIndexField pChinaMutualFundTrackingIndexField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryChinaMutualFundTrackingIndex", swigMethodTypes130))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryChinaMutualFundTrackingIndexSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDChinaMutualFundTrackingIndexField.getCPtr(pChinaMutualFundTrackingIndexField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryChinaMutualFundTrackingIndex(swigCPtr, CQCVDChinaMutualFundTrackingIndexField.getCPtr(pChinaMutualFundTrackingIndexField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspQryAShareMDStat(CQCVDAShareMDStatField pAShareMDStat, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryAShareMDStat", swigMethodTypes131))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryAShareMDStatSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDAShareMDStatField.getCPtr(pAShareMDStat), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryAShareMDStat(swigCPtr, CQCVDAShareMDStatField.getCPtr(pAShareMDStat), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspQryAShareByUpDownSection(CQCVDAShareByUpDownSectionField pAShareByUpDownSection, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryAShareByUpDownSection", swigMethodTypes132))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryAShareByUpDownSectionSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDAShareByUpDownSectionField.getCPtr(pAShareByUpDownSection), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryAShareByUpDownSection(swigCPtr, CQCVDAShareByUpDownSectionField.getCPtr(pAShareByUpDownSection), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsLast);
+  }
+
+  public virtual void OnRspInquiryStockDayQuotation(CQCVDStockDayQuotationField pStockDayQuotationDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspInquiryStockDayQuotation", swigMethodTypes133))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryStockDayQuotationSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDStockDayQuotationField.getCPtr(pStockDayQuotationDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspInquiryStockDayQuotation(swigCPtr, CQCVDStockDayQuotationField.getCPtr(pStockDayQuotationDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  public virtual void OnRspQryChinaClosedFund(CQCVDChinaClosedFundField pChinaClosedFundDataField, CQCVDRspInfoField pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    if (SwigDerivedClassHasMethod("OnRspQryChinaClosedFund", swigMethodTypes134))
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryChinaClosedFundSwigExplicitCQCValueAddProSpi(swigCPtr, CQCVDChinaClosedFundField.getCPtr(pChinaClosedFundDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+    else
+      pelbelixPINVOKE.CQCValueAddProSpi_OnRspQryChinaClosedFund(swigCPtr, CQCVDChinaClosedFundField.getCPtr(pChinaClosedFundDataField), CQCVDRspInfoField.getCPtr(pRspInfo), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
   public CQCValueAddProSpi() : this(pelbelixPINVOKE.new_CQCValueAddProSpi(), true) {
     SwigDirectorConnect();
   }
@@ -739,7 +1145,123 @@ public class CQCValueAddProSpi : IDisposable {
       swigDelegate75 = new SwigDelegateCQCValueAddProSpi_75(SwigDirectorMethodOnFrontDisconnected);
     if (SwigDerivedClassHasMethod("OnRspQryCreditShareholderAccount", swigMethodTypes76))
       swigDelegate76 = new SwigDelegateCQCValueAddProSpi_76(SwigDirectorMethodOnRspQryCreditShareholderAccount);
-    pelbelixPINVOKE.CQCValueAddProSpi_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3, swigDelegate4, swigDelegate5, swigDelegate6, swigDelegate7, swigDelegate8, swigDelegate9, swigDelegate10, swigDelegate11, swigDelegate12, swigDelegate13, swigDelegate14, swigDelegate15, swigDelegate16, swigDelegate17, swigDelegate18, swigDelegate19, swigDelegate20, swigDelegate21, swigDelegate22, swigDelegate23, swigDelegate24, swigDelegate25, swigDelegate26, swigDelegate27, swigDelegate28, swigDelegate29, swigDelegate30, swigDelegate31, swigDelegate32, swigDelegate33, swigDelegate34, swigDelegate35, swigDelegate36, swigDelegate37, swigDelegate38, swigDelegate39, swigDelegate40, swigDelegate41, swigDelegate42, swigDelegate43, swigDelegate44, swigDelegate45, swigDelegate46, swigDelegate47, swigDelegate48, swigDelegate49, swigDelegate50, swigDelegate51, swigDelegate52, swigDelegate53, swigDelegate54, swigDelegate55, swigDelegate56, swigDelegate57, swigDelegate58, swigDelegate59, swigDelegate60, swigDelegate61, swigDelegate62, swigDelegate63, swigDelegate64, swigDelegate65, swigDelegate66, swigDelegate67, swigDelegate68, swigDelegate69, swigDelegate70, swigDelegate71, swigDelegate72, swigDelegate73, swigDelegate74, swigDelegate75, swigDelegate76);
+    if (SwigDerivedClassHasMethod("OnRspInquiryRegionCodeListData", swigMethodTypes77))
+      swigDelegate77 = new SwigDelegateCQCValueAddProSpi_77(SwigDirectorMethodOnRspInquiryRegionCodeListData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryRegionData", swigMethodTypes78))
+      swigDelegate78 = new SwigDelegateCQCValueAddProSpi_78(SwigDirectorMethodOnRspInquiryRegionData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryRegionConstituentsData", swigMethodTypes79))
+      swigDelegate79 = new SwigDelegateCQCValueAddProSpi_79(SwigDirectorMethodOnRspInquiryRegionConstituentsData);
+    if (SwigDerivedClassHasMethod("OnRspSubRegionIndexData", swigMethodTypes80))
+      swigDelegate80 = new SwigDelegateCQCValueAddProSpi_80(SwigDirectorMethodOnRspSubRegionIndexData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubRegionIndexData", swigMethodTypes81))
+      swigDelegate81 = new SwigDelegateCQCValueAddProSpi_81(SwigDirectorMethodOnRspUnSubRegionIndexData);
+    if (SwigDerivedClassHasMethod("OnRtnRegionIndexData", swigMethodTypes82))
+      swigDelegate82 = new SwigDelegateCQCValueAddProSpi_82(SwigDirectorMethodOnRtnRegionIndexData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryConceptionCodeListData", swigMethodTypes83))
+      swigDelegate83 = new SwigDelegateCQCValueAddProSpi_83(SwigDirectorMethodOnRspInquiryConceptionCodeListData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryConceptionData", swigMethodTypes84))
+      swigDelegate84 = new SwigDelegateCQCValueAddProSpi_84(SwigDirectorMethodOnRspInquiryConceptionData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryConceptionConstituentsData", swigMethodTypes85))
+      swigDelegate85 = new SwigDelegateCQCValueAddProSpi_85(SwigDirectorMethodOnRspInquiryConceptionConstituentsData);
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexData", swigMethodTypes86))
+      swigDelegate86 = new SwigDelegateCQCValueAddProSpi_86(SwigDirectorMethodOnRspSubConceptionIndexData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexData", swigMethodTypes87))
+      swigDelegate87 = new SwigDelegateCQCValueAddProSpi_87(SwigDirectorMethodOnRspUnSubConceptionIndexData);
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexData", swigMethodTypes88))
+      swigDelegate88 = new SwigDelegateCQCValueAddProSpi_88(SwigDirectorMethodOnRtnConceptionIndexData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryIndustryCodeListData", swigMethodTypes89))
+      swigDelegate89 = new SwigDelegateCQCValueAddProSpi_89(SwigDirectorMethodOnRspInquiryIndustryCodeListData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryIndustryData", swigMethodTypes90))
+      swigDelegate90 = new SwigDelegateCQCValueAddProSpi_90(SwigDirectorMethodOnRspInquiryIndustryData);
+    if (SwigDerivedClassHasMethod("OnRspInquiryIndustryConstituentsData", swigMethodTypes91))
+      swigDelegate91 = new SwigDelegateCQCValueAddProSpi_91(SwigDirectorMethodOnRspInquiryIndustryConstituentsData);
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexData", swigMethodTypes92))
+      swigDelegate92 = new SwigDelegateCQCValueAddProSpi_92(SwigDirectorMethodOnRspSubIndustryIndexData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexData", swigMethodTypes93))
+      swigDelegate93 = new SwigDelegateCQCValueAddProSpi_93(SwigDirectorMethodOnRspUnSubIndustryIndexData);
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexData", swigMethodTypes94))
+      swigDelegate94 = new SwigDelegateCQCValueAddProSpi_94(SwigDirectorMethodOnRtnIndustryIndexData);
+    if (SwigDerivedClassHasMethod("OnRspSubStockHeaderData", swigMethodTypes95))
+      swigDelegate95 = new SwigDelegateCQCValueAddProSpi_95(SwigDirectorMethodOnRspSubStockHeaderData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubStockHeaderData", swigMethodTypes96))
+      swigDelegate96 = new SwigDelegateCQCValueAddProSpi_96(SwigDirectorMethodOnRspUnSubStockHeaderData);
+    if (SwigDerivedClassHasMethod("OnRtnStockHeaderData", swigMethodTypes97))
+      swigDelegate97 = new SwigDelegateCQCValueAddProSpi_97(SwigDirectorMethodOnRtnStockHeaderData);
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexUpTopNData", swigMethodTypes98))
+      swigDelegate98 = new SwigDelegateCQCValueAddProSpi_98(SwigDirectorMethodOnRspQryIndustryIndexUpTopNData);
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexDownTopNData", swigMethodTypes99))
+      swigDelegate99 = new SwigDelegateCQCValueAddProSpi_99(SwigDirectorMethodOnRspQryIndustryIndexDownTopNData);
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexUpTopNData", swigMethodTypes100))
+      swigDelegate100 = new SwigDelegateCQCValueAddProSpi_100(SwigDirectorMethodOnRspQryConceptionIndexUpTopNData);
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexDownTopNData", swigMethodTypes101))
+      swigDelegate101 = new SwigDelegateCQCValueAddProSpi_101(SwigDirectorMethodOnRspQryConceptionIndexDownTopNData);
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexHottestTopNData", swigMethodTypes102))
+      swigDelegate102 = new SwigDelegateCQCValueAddProSpi_102(SwigDirectorMethodOnRspQryIndustryIndexHottestTopNData);
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexHottestTopNData", swigMethodTypes103))
+      swigDelegate103 = new SwigDelegateCQCValueAddProSpi_103(SwigDirectorMethodOnRspQryConceptionIndexHottestTopNData);
+    if (SwigDerivedClassHasMethod("OnRspQryWINDIndexDayQuotation", swigMethodTypes104))
+      swigDelegate104 = new SwigDelegateCQCValueAddProSpi_104(SwigDirectorMethodOnRspQryWINDIndexDayQuotation);
+    if (SwigDerivedClassHasMethod("OnRspQryIndustryIndexMinKData", swigMethodTypes105))
+      swigDelegate105 = new SwigDelegateCQCValueAddProSpi_105(SwigDirectorMethodOnRspQryIndustryIndexMinKData);
+    if (SwigDerivedClassHasMethod("OnRspQryConceptionIndexMinKData", swigMethodTypes106))
+      swigDelegate106 = new SwigDelegateCQCValueAddProSpi_106(SwigDirectorMethodOnRspQryConceptionIndexMinKData);
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexUpRankNData", swigMethodTypes107))
+      swigDelegate107 = new SwigDelegateCQCValueAddProSpi_107(SwigDirectorMethodOnRspSubIndustryIndexUpRankNData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexUpRankNData", swigMethodTypes108))
+      swigDelegate108 = new SwigDelegateCQCValueAddProSpi_108(SwigDirectorMethodOnRspUnSubIndustryIndexUpRankNData);
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexUpRankNData", swigMethodTypes109))
+      swigDelegate109 = new SwigDelegateCQCValueAddProSpi_109(SwigDirectorMethodOnRspSubConceptionIndexUpRankNData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexUpRankNData", swigMethodTypes110))
+      swigDelegate110 = new SwigDelegateCQCValueAddProSpi_110(SwigDirectorMethodOnRspUnSubConceptionIndexUpRankNData);
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexDownRankNData", swigMethodTypes111))
+      swigDelegate111 = new SwigDelegateCQCValueAddProSpi_111(SwigDirectorMethodOnRspSubIndustryIndexDownRankNData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexDownRankNData", swigMethodTypes112))
+      swigDelegate112 = new SwigDelegateCQCValueAddProSpi_112(SwigDirectorMethodOnRspUnSubIndustryIndexDownRankNData);
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexDownRankNData", swigMethodTypes113))
+      swigDelegate113 = new SwigDelegateCQCValueAddProSpi_113(SwigDirectorMethodOnRspSubConceptionIndexDownRankNData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexDownRankNData", swigMethodTypes114))
+      swigDelegate114 = new SwigDelegateCQCValueAddProSpi_114(SwigDirectorMethodOnRspUnSubConceptionIndexDownRankNData);
+    if (SwigDerivedClassHasMethod("OnRspSubIndustryIndexUpperLimitRankNData", swigMethodTypes115))
+      swigDelegate115 = new SwigDelegateCQCValueAddProSpi_115(SwigDirectorMethodOnRspSubIndustryIndexUpperLimitRankNData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubIndustryIndexUpperLimitRankNData", swigMethodTypes116))
+      swigDelegate116 = new SwigDelegateCQCValueAddProSpi_116(SwigDirectorMethodOnRspUnSubIndustryIndexUpperLimitRankNData);
+    if (SwigDerivedClassHasMethod("OnRspSubConceptionIndexUpperLimitRankNData", swigMethodTypes117))
+      swigDelegate117 = new SwigDelegateCQCValueAddProSpi_117(SwigDirectorMethodOnRspSubConceptionIndexUpperLimitRankNData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubConceptionIndexUpperLimitRankNData", swigMethodTypes118))
+      swigDelegate118 = new SwigDelegateCQCValueAddProSpi_118(SwigDirectorMethodOnRspUnSubConceptionIndexUpperLimitRankNData);
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexUpRankNData", swigMethodTypes119))
+      swigDelegate119 = new SwigDelegateCQCValueAddProSpi_119(SwigDirectorMethodOnRtnIndustryIndexUpRankNData);
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexUpRankNData", swigMethodTypes120))
+      swigDelegate120 = new SwigDelegateCQCValueAddProSpi_120(SwigDirectorMethodOnRtnConceptionIndexUpRankNData);
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexDownRankNData", swigMethodTypes121))
+      swigDelegate121 = new SwigDelegateCQCValueAddProSpi_121(SwigDirectorMethodOnRtnIndustryIndexDownRankNData);
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexDownRankNData", swigMethodTypes122))
+      swigDelegate122 = new SwigDelegateCQCValueAddProSpi_122(SwigDirectorMethodOnRtnConceptionIndexDownRankNData);
+    if (SwigDerivedClassHasMethod("OnRtnIndustryIndexUpperLimitRankNData", swigMethodTypes123))
+      swigDelegate123 = new SwigDelegateCQCValueAddProSpi_123(SwigDirectorMethodOnRtnIndustryIndexUpperLimitRankNData);
+    if (SwigDerivedClassHasMethod("OnRtnConceptionIndexUpperLimitRankNData", swigMethodTypes124))
+      swigDelegate124 = new SwigDelegateCQCValueAddProSpi_124(SwigDirectorMethodOnRtnConceptionIndexUpperLimitRankNData);
+    if (SwigDerivedClassHasMethod("OnRspSubStockIndexData", swigMethodTypes125))
+      swigDelegate125 = new SwigDelegateCQCValueAddProSpi_125(SwigDirectorMethodOnRspSubStockIndexData);
+    if (SwigDerivedClassHasMethod("OnRspUnSubStockIndexData", swigMethodTypes126))
+      swigDelegate126 = new SwigDelegateCQCValueAddProSpi_126(SwigDirectorMethodOnRspUnSubStockIndexData);
+    if (SwigDerivedClassHasMethod("OnRtnStockIndexData", swigMethodTypes127))
+      swigDelegate127 = new SwigDelegateCQCValueAddProSpi_127(SwigDirectorMethodOnRtnStockIndexData);
+    if (SwigDerivedClassHasMethod("OnRspQryStockIndexMinKData", swigMethodTypes128))
+      swigDelegate128 = new SwigDelegateCQCValueAddProSpi_128(SwigDirectorMethodOnRspQryStockIndexMinKData);
+    if (SwigDerivedClassHasMethod("OnRspQryAHRelatedSecurities", swigMethodTypes129))
+      swigDelegate129 = new SwigDelegateCQCValueAddProSpi_129(SwigDirectorMethodOnRspQryAHRelatedSecurities);
+    if (SwigDerivedClassHasMethod("OnRspQryChinaMutualFundTrackingIndex", swigMethodTypes130))
+      swigDelegate130 = new SwigDelegateCQCValueAddProSpi_130(SwigDirectorMethodOnRspQryChinaMutualFundTrackingIndex);
+    if (SwigDerivedClassHasMethod("OnRspQryAShareMDStat", swigMethodTypes131))
+      swigDelegate131 = new SwigDelegateCQCValueAddProSpi_131(SwigDirectorMethodOnRspQryAShareMDStat);
+    if (SwigDerivedClassHasMethod("OnRspQryAShareByUpDownSection", swigMethodTypes132))
+      swigDelegate132 = new SwigDelegateCQCValueAddProSpi_132(SwigDirectorMethodOnRspQryAShareByUpDownSection);
+    if (SwigDerivedClassHasMethod("OnRspInquiryStockDayQuotation", swigMethodTypes133))
+      swigDelegate133 = new SwigDelegateCQCValueAddProSpi_133(SwigDirectorMethodOnRspInquiryStockDayQuotation);
+    if (SwigDerivedClassHasMethod("OnRspQryChinaClosedFund", swigMethodTypes134))
+      swigDelegate134 = new SwigDelegateCQCValueAddProSpi_134(SwigDirectorMethodOnRspQryChinaClosedFund);
+    pelbelixPINVOKE.CQCValueAddProSpi_director_connect(swigCPtr, swigDelegate0, swigDelegate1, swigDelegate2, swigDelegate3, swigDelegate4, swigDelegate5, swigDelegate6, swigDelegate7, swigDelegate8, swigDelegate9, swigDelegate10, swigDelegate11, swigDelegate12, swigDelegate13, swigDelegate14, swigDelegate15, swigDelegate16, swigDelegate17, swigDelegate18, swigDelegate19, swigDelegate20, swigDelegate21, swigDelegate22, swigDelegate23, swigDelegate24, swigDelegate25, swigDelegate26, swigDelegate27, swigDelegate28, swigDelegate29, swigDelegate30, swigDelegate31, swigDelegate32, swigDelegate33, swigDelegate34, swigDelegate35, swigDelegate36, swigDelegate37, swigDelegate38, swigDelegate39, swigDelegate40, swigDelegate41, swigDelegate42, swigDelegate43, swigDelegate44, swigDelegate45, swigDelegate46, swigDelegate47, swigDelegate48, swigDelegate49, swigDelegate50, swigDelegate51, swigDelegate52, swigDelegate53, swigDelegate54, swigDelegate55, swigDelegate56, swigDelegate57, swigDelegate58, swigDelegate59, swigDelegate60, swigDelegate61, swigDelegate62, swigDelegate63, swigDelegate64, swigDelegate65, swigDelegate66, swigDelegate67, swigDelegate68, swigDelegate69, swigDelegate70, swigDelegate71, swigDelegate72, swigDelegate73, swigDelegate74, swigDelegate75, swigDelegate76, swigDelegate77, swigDelegate78, swigDelegate79, swigDelegate80, swigDelegate81, swigDelegate82, swigDelegate83, swigDelegate84, swigDelegate85, swigDelegate86, swigDelegate87, swigDelegate88, swigDelegate89, swigDelegate90, swigDelegate91, swigDelegate92, swigDelegate93, swigDelegate94, swigDelegate95, swigDelegate96, swigDelegate97, swigDelegate98, swigDelegate99, swigDelegate100, swigDelegate101, swigDelegate102, swigDelegate103, swigDelegate104, swigDelegate105, swigDelegate106, swigDelegate107, swigDelegate108, swigDelegate109, swigDelegate110, swigDelegate111, swigDelegate112, swigDelegate113, swigDelegate114, swigDelegate115, swigDelegate116, swigDelegate117, swigDelegate118, swigDelegate119, swigDelegate120, swigDelegate121, swigDelegate122, swigDelegate123, swigDelegate124, swigDelegate125, swigDelegate126, swigDelegate127, swigDelegate128, swigDelegate129, swigDelegate130, swigDelegate131, swigDelegate132, swigDelegate133, swigDelegate134);
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -1083,6 +1605,238 @@ public class CQCValueAddProSpi : IDisposable {
     OnRspQryCreditShareholderAccount((pShareholderAccount == IntPtr.Zero) ? null : new CQCVDCreditShareholderAccountField(pShareholderAccount, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
   }
 
+  private void SwigDirectorMethodOnRspInquiryRegionCodeListData(IntPtr pRegionCodeListData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryRegionCodeListData((pRegionCodeListData == IntPtr.Zero) ? null : new CQCVDRegionCodeListDataField(pRegionCodeListData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspInquiryRegionData(IntPtr pRegionData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryRegionData((pRegionData == IntPtr.Zero) ? null : new CQCVDRegionDataField(pRegionData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspInquiryRegionConstituentsData(IntPtr pRegionConstituentsInfo, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryRegionConstituentsData((pRegionConstituentsInfo == IntPtr.Zero) ? null : new CQCVDRegionConstituentsDataField(pRegionConstituentsInfo, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubRegionIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubRegionIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubRegionIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubRegionIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRtnRegionIndexData(IntPtr pRegionIndexData) {
+    OnRtnRegionIndexData((pRegionIndexData == IntPtr.Zero) ? null : new CQCVDRegionIndexDataField(pRegionIndexData, false));
+  }
+
+  private void SwigDirectorMethodOnRspInquiryConceptionCodeListData(IntPtr pConceptionCodeListData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryConceptionCodeListData((pConceptionCodeListData == IntPtr.Zero) ? null : new CQCVDConceptionCodeListDataField(pConceptionCodeListData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspInquiryConceptionData(IntPtr pConceptionData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryConceptionData((pConceptionData == IntPtr.Zero) ? null : new CQCVDConceptionDataField(pConceptionData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspInquiryConceptionConstituentsData(IntPtr pConceptionConstituentsData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryConceptionConstituentsData((pConceptionConstituentsData == IntPtr.Zero) ? null : new CQCVDConceptionConstituentsDataField(pConceptionConstituentsData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubConceptionIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubConceptionIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubConceptionIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubConceptionIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRtnConceptionIndexData(IntPtr pConceptionIndexData) {
+    OnRtnConceptionIndexData((pConceptionIndexData == IntPtr.Zero) ? null : new CQCVDConceptionIndexDataField(pConceptionIndexData, false));
+  }
+
+  private void SwigDirectorMethodOnRspInquiryIndustryCodeListData(IntPtr pIndustryCodeListData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryIndustryCodeListData((pIndustryCodeListData == IntPtr.Zero) ? null : new CQCVDIndustryCodeListDataField(pIndustryCodeListData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspInquiryIndustryData(IntPtr pIndustryData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryIndustryData((pIndustryData == IntPtr.Zero) ? null : new CQCVDIndustryDataField(pIndustryData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspInquiryIndustryConstituentsData(IntPtr pIndustryConstituentsData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryIndustryConstituentsData((pIndustryConstituentsData == IntPtr.Zero) ? null : new CQCVDIndustryConstituentsDataField(pIndustryConstituentsData, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubIndustryIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubIndustryIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubIndustryIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubIndustryIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRtnIndustryIndexData(IntPtr pIndustryIndexData) {
+    OnRtnIndustryIndexData((pIndustryIndexData == IntPtr.Zero) ? null : new CQCVDIndustryIndexDataField(pIndustryIndexData, false));
+  }
+
+  private void SwigDirectorMethodOnRspSubStockHeaderData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubStockHeaderData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubStockHeaderData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubStockHeaderData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRtnStockHeaderData(IntPtr pStockHeaderData) {
+    OnRtnStockHeaderData((pStockHeaderData == IntPtr.Zero) ? null : new CQCVDStockHeaderDataField(pStockHeaderData, false));
+  }
+
+  private void SwigDirectorMethodOnRspQryIndustryIndexUpTopNData(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryIndustryIndexUpTopNData((pIndexUpDownTopNDataField == IntPtr.Zero) ? null : new CQCVDIndexUpDownTopNDataField(pIndexUpDownTopNDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryIndustryIndexDownTopNData(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryIndustryIndexDownTopNData((pIndexUpDownTopNDataField == IntPtr.Zero) ? null : new CQCVDIndexUpDownTopNDataField(pIndexUpDownTopNDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryConceptionIndexUpTopNData(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryConceptionIndexUpTopNData((pIndexUpDownTopNDataField == IntPtr.Zero) ? null : new CQCVDIndexUpDownTopNDataField(pIndexUpDownTopNDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryConceptionIndexDownTopNData(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryConceptionIndexDownTopNData((pIndexUpDownTopNDataField == IntPtr.Zero) ? null : new CQCVDIndexUpDownTopNDataField(pIndexUpDownTopNDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryIndustryIndexHottestTopNData(IntPtr pIndexHottestTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryIndustryIndexHottestTopNData((pIndexHottestTopNDataField == IntPtr.Zero) ? null : new CQCVDIndexHottestTopNDataField(pIndexHottestTopNDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryConceptionIndexHottestTopNData(IntPtr pIndexHottestTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryConceptionIndexHottestTopNData((pIndexHottestTopNDataField == IntPtr.Zero) ? null : new CQCVDIndexHottestTopNDataField(pIndexHottestTopNDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryWINDIndexDayQuotation(IntPtr pIndexDayQuotationField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspQryWINDIndexDayQuotation((pIndexDayQuotationField == IntPtr.Zero) ? null : new CQCVDIndexDayQuotationField(pIndexDayQuotationField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryIndustryIndexMinKData(IntPtr pIndustryIndexMinKDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspQryIndustryIndexMinKData((pIndustryIndexMinKDataField == IntPtr.Zero) ? null : new CQCVDIndustryIndexMinKDataField(pIndustryIndexMinKDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryConceptionIndexMinKData(IntPtr pConceptionIndexMinKDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspQryConceptionIndexMinKData((pConceptionIndexMinKDataField == IntPtr.Zero) ? null : new CQCVDConceptionIndexMinKDataField(pConceptionIndexMinKDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubIndustryIndexUpRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubIndustryIndexUpRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubIndustryIndexUpRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubIndustryIndexUpRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubConceptionIndexUpRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubConceptionIndexUpRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubConceptionIndexUpRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubConceptionIndexUpRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubIndustryIndexDownRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubIndustryIndexDownRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubIndustryIndexDownRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubIndustryIndexDownRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubConceptionIndexDownRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubConceptionIndexDownRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubConceptionIndexDownRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubConceptionIndexDownRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubIndustryIndexUpperLimitRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubIndustryIndexUpperLimitRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubIndustryIndexUpperLimitRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubIndustryIndexUpperLimitRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspSubConceptionIndexUpperLimitRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubConceptionIndexUpperLimitRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubConceptionIndexUpperLimitRankNData(IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubConceptionIndexUpperLimitRankNData((pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRtnIndustryIndexUpRankNData(IntPtr pIndexRankNData) {
+    OnRtnIndustryIndexUpRankNData((pIndexRankNData == IntPtr.Zero) ? null : new CQCVDIndexRankNDataField(pIndexRankNData, false));
+  }
+
+  private void SwigDirectorMethodOnRtnConceptionIndexUpRankNData(IntPtr pIndexRankNData) {
+    OnRtnConceptionIndexUpRankNData((pIndexRankNData == IntPtr.Zero) ? null : new CQCVDIndexRankNDataField(pIndexRankNData, false));
+  }
+
+  private void SwigDirectorMethodOnRtnIndustryIndexDownRankNData(IntPtr pIndexRankNData) {
+    OnRtnIndustryIndexDownRankNData((pIndexRankNData == IntPtr.Zero) ? null : new CQCVDIndexRankNDataField(pIndexRankNData, false));
+  }
+
+  private void SwigDirectorMethodOnRtnConceptionIndexDownRankNData(IntPtr pIndexRankNData) {
+    OnRtnConceptionIndexDownRankNData((pIndexRankNData == IntPtr.Zero) ? null : new CQCVDIndexRankNDataField(pIndexRankNData, false));
+  }
+
+  private void SwigDirectorMethodOnRtnIndustryIndexUpperLimitRankNData(IntPtr pIndexRankNData) {
+    OnRtnIndustryIndexUpperLimitRankNData((pIndexRankNData == IntPtr.Zero) ? null : new CQCVDIndexRankNDataField(pIndexRankNData, false));
+  }
+
+  private void SwigDirectorMethodOnRtnConceptionIndexUpperLimitRankNData(IntPtr pIndexRankNData) {
+    OnRtnConceptionIndexUpperLimitRankNData((pIndexRankNData == IntPtr.Zero) ? null : new CQCVDIndexRankNDataField(pIndexRankNData, false));
+  }
+
+  private void SwigDirectorMethodOnRspSubStockIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspSubStockIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspUnSubStockIndexData(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspUnSubStockIndexData((pSpecificSecurity == IntPtr.Zero) ? null : new CQCVDSpecificSecurityField(pSpecificSecurity, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRtnStockIndexData(IntPtr pStockIndexData) {
+    OnRtnStockIndexData((pStockIndexData == IntPtr.Zero) ? null : new CQCVDStockIndexDataField(pStockIndexData, false));
+  }
+
+  private void SwigDirectorMethodOnRspQryStockIndexMinKData(IntPtr pStockIndexMinKDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspQryStockIndexMinKData((pStockIndexMinKDataField == IntPtr.Zero) ? null : new CQCVDStockIndexMinKDataField(pStockIndexMinKDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryAHRelatedSecurities(IntPtr pAHRelatedSecuritiesField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspQryAHRelatedSecurities((pAHRelatedSecuritiesField == IntPtr.Zero) ? null : new CQCVDAHRelatedSecuritiesField(pAHRelatedSecuritiesField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryChinaMutualFundTrackingIndex(IntPtr pChinaMutualFundTrackingIndexField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspQryChinaMutualFundTrackingIndex((pChinaMutualFundTrackingIndexField == IntPtr.Zero) ? null : new CQCVDChinaMutualFundTrackingIndexField(pChinaMutualFundTrackingIndexField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryAShareMDStat(IntPtr pAShareMDStat, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryAShareMDStat((pAShareMDStat == IntPtr.Zero) ? null : new CQCVDAShareMDStatField(pAShareMDStat, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryAShareByUpDownSection(IntPtr pAShareByUpDownSection, IntPtr pRspInfo, int nRequestID, bool bIsLast) {
+    OnRspQryAShareByUpDownSection((pAShareByUpDownSection == IntPtr.Zero) ? null : new CQCVDAShareByUpDownSectionField(pAShareByUpDownSection, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsLast);
+  }
+
+  private void SwigDirectorMethodOnRspInquiryStockDayQuotation(IntPtr pStockDayQuotationDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspInquiryStockDayQuotation((pStockDayQuotationDataField == IntPtr.Zero) ? null : new CQCVDStockDayQuotationField(pStockDayQuotationDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
+  private void SwigDirectorMethodOnRspQryChinaClosedFund(IntPtr pChinaClosedFundDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast) {
+    OnRspQryChinaClosedFund((pChinaClosedFundDataField == IntPtr.Zero) ? null : new CQCVDChinaClosedFundField(pChinaClosedFundDataField, false), (pRspInfo == IntPtr.Zero) ? null : new CQCVDRspInfoField(pRspInfo, false), nRequestID, bIsPageLast, bIsTotalLast);
+  }
+
   public delegate void SwigDelegateCQCValueAddProSpi_0();
   public delegate void SwigDelegateCQCValueAddProSpi_1(IntPtr pRspUserLoginField, IntPtr pRspInfo, int nRequestID, bool bIsLast);
   public delegate void SwigDelegateCQCValueAddProSpi_2(IntPtr pTradingAccount, IntPtr pRspInfo, int nRequestID, bool bIsLast);
@@ -1160,6 +1914,64 @@ public class CQCValueAddProSpi : IDisposable {
   public delegate void SwigDelegateCQCValueAddProSpi_74(IntPtr pETFCalculation, IntPtr pRspInfo, int nRequestID, bool bIsLast);
   public delegate void SwigDelegateCQCValueAddProSpi_75(int nReason);
   public delegate void SwigDelegateCQCValueAddProSpi_76(IntPtr pShareholderAccount, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_77(IntPtr pRegionCodeListData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_78(IntPtr pRegionData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_79(IntPtr pRegionConstituentsInfo, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_80(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_81(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_82(IntPtr pRegionIndexData);
+  public delegate void SwigDelegateCQCValueAddProSpi_83(IntPtr pConceptionCodeListData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_84(IntPtr pConceptionData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_85(IntPtr pConceptionConstituentsData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_86(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_87(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_88(IntPtr pConceptionIndexData);
+  public delegate void SwigDelegateCQCValueAddProSpi_89(IntPtr pIndustryCodeListData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_90(IntPtr pIndustryData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_91(IntPtr pIndustryConstituentsData, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_92(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_93(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_94(IntPtr pIndustryIndexData);
+  public delegate void SwigDelegateCQCValueAddProSpi_95(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_96(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_97(IntPtr pStockHeaderData);
+  public delegate void SwigDelegateCQCValueAddProSpi_98(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_99(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_100(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_101(IntPtr pIndexUpDownTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_102(IntPtr pIndexHottestTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_103(IntPtr pIndexHottestTopNDataField, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_104(IntPtr pIndexDayQuotationField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_105(IntPtr pIndustryIndexMinKDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_106(IntPtr pConceptionIndexMinKDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_107(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_108(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_109(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_110(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_111(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_112(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_113(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_114(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_115(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_116(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_117(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_118(IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_119(IntPtr pIndexRankNData);
+  public delegate void SwigDelegateCQCValueAddProSpi_120(IntPtr pIndexRankNData);
+  public delegate void SwigDelegateCQCValueAddProSpi_121(IntPtr pIndexRankNData);
+  public delegate void SwigDelegateCQCValueAddProSpi_122(IntPtr pIndexRankNData);
+  public delegate void SwigDelegateCQCValueAddProSpi_123(IntPtr pIndexRankNData);
+  public delegate void SwigDelegateCQCValueAddProSpi_124(IntPtr pIndexRankNData);
+  public delegate void SwigDelegateCQCValueAddProSpi_125(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_126(IntPtr pSpecificSecurity, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_127(IntPtr pStockIndexData);
+  public delegate void SwigDelegateCQCValueAddProSpi_128(IntPtr pStockIndexMinKDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_129(IntPtr pAHRelatedSecuritiesField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_130(IntPtr pChinaMutualFundTrackingIndexField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_131(IntPtr pAShareMDStat, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_132(IntPtr pAShareByUpDownSection, IntPtr pRspInfo, int nRequestID, bool bIsLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_133(IntPtr pStockDayQuotationDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
+  public delegate void SwigDelegateCQCValueAddProSpi_134(IntPtr pChinaClosedFundDataField, IntPtr pRspInfo, int nRequestID, bool bIsPageLast, bool bIsTotalLast);
 
   private SwigDelegateCQCValueAddProSpi_0 swigDelegate0;
   private SwigDelegateCQCValueAddProSpi_1 swigDelegate1;
@@ -1238,6 +2050,64 @@ public class CQCValueAddProSpi : IDisposable {
   private SwigDelegateCQCValueAddProSpi_74 swigDelegate74;
   private SwigDelegateCQCValueAddProSpi_75 swigDelegate75;
   private SwigDelegateCQCValueAddProSpi_76 swigDelegate76;
+  private SwigDelegateCQCValueAddProSpi_77 swigDelegate77;
+  private SwigDelegateCQCValueAddProSpi_78 swigDelegate78;
+  private SwigDelegateCQCValueAddProSpi_79 swigDelegate79;
+  private SwigDelegateCQCValueAddProSpi_80 swigDelegate80;
+  private SwigDelegateCQCValueAddProSpi_81 swigDelegate81;
+  private SwigDelegateCQCValueAddProSpi_82 swigDelegate82;
+  private SwigDelegateCQCValueAddProSpi_83 swigDelegate83;
+  private SwigDelegateCQCValueAddProSpi_84 swigDelegate84;
+  private SwigDelegateCQCValueAddProSpi_85 swigDelegate85;
+  private SwigDelegateCQCValueAddProSpi_86 swigDelegate86;
+  private SwigDelegateCQCValueAddProSpi_87 swigDelegate87;
+  private SwigDelegateCQCValueAddProSpi_88 swigDelegate88;
+  private SwigDelegateCQCValueAddProSpi_89 swigDelegate89;
+  private SwigDelegateCQCValueAddProSpi_90 swigDelegate90;
+  private SwigDelegateCQCValueAddProSpi_91 swigDelegate91;
+  private SwigDelegateCQCValueAddProSpi_92 swigDelegate92;
+  private SwigDelegateCQCValueAddProSpi_93 swigDelegate93;
+  private SwigDelegateCQCValueAddProSpi_94 swigDelegate94;
+  private SwigDelegateCQCValueAddProSpi_95 swigDelegate95;
+  private SwigDelegateCQCValueAddProSpi_96 swigDelegate96;
+  private SwigDelegateCQCValueAddProSpi_97 swigDelegate97;
+  private SwigDelegateCQCValueAddProSpi_98 swigDelegate98;
+  private SwigDelegateCQCValueAddProSpi_99 swigDelegate99;
+  private SwigDelegateCQCValueAddProSpi_100 swigDelegate100;
+  private SwigDelegateCQCValueAddProSpi_101 swigDelegate101;
+  private SwigDelegateCQCValueAddProSpi_102 swigDelegate102;
+  private SwigDelegateCQCValueAddProSpi_103 swigDelegate103;
+  private SwigDelegateCQCValueAddProSpi_104 swigDelegate104;
+  private SwigDelegateCQCValueAddProSpi_105 swigDelegate105;
+  private SwigDelegateCQCValueAddProSpi_106 swigDelegate106;
+  private SwigDelegateCQCValueAddProSpi_107 swigDelegate107;
+  private SwigDelegateCQCValueAddProSpi_108 swigDelegate108;
+  private SwigDelegateCQCValueAddProSpi_109 swigDelegate109;
+  private SwigDelegateCQCValueAddProSpi_110 swigDelegate110;
+  private SwigDelegateCQCValueAddProSpi_111 swigDelegate111;
+  private SwigDelegateCQCValueAddProSpi_112 swigDelegate112;
+  private SwigDelegateCQCValueAddProSpi_113 swigDelegate113;
+  private SwigDelegateCQCValueAddProSpi_114 swigDelegate114;
+  private SwigDelegateCQCValueAddProSpi_115 swigDelegate115;
+  private SwigDelegateCQCValueAddProSpi_116 swigDelegate116;
+  private SwigDelegateCQCValueAddProSpi_117 swigDelegate117;
+  private SwigDelegateCQCValueAddProSpi_118 swigDelegate118;
+  private SwigDelegateCQCValueAddProSpi_119 swigDelegate119;
+  private SwigDelegateCQCValueAddProSpi_120 swigDelegate120;
+  private SwigDelegateCQCValueAddProSpi_121 swigDelegate121;
+  private SwigDelegateCQCValueAddProSpi_122 swigDelegate122;
+  private SwigDelegateCQCValueAddProSpi_123 swigDelegate123;
+  private SwigDelegateCQCValueAddProSpi_124 swigDelegate124;
+  private SwigDelegateCQCValueAddProSpi_125 swigDelegate125;
+  private SwigDelegateCQCValueAddProSpi_126 swigDelegate126;
+  private SwigDelegateCQCValueAddProSpi_127 swigDelegate127;
+  private SwigDelegateCQCValueAddProSpi_128 swigDelegate128;
+  private SwigDelegateCQCValueAddProSpi_129 swigDelegate129;
+  private SwigDelegateCQCValueAddProSpi_130 swigDelegate130;
+  private SwigDelegateCQCValueAddProSpi_131 swigDelegate131;
+  private SwigDelegateCQCValueAddProSpi_132 swigDelegate132;
+  private SwigDelegateCQCValueAddProSpi_133 swigDelegate133;
+  private SwigDelegateCQCValueAddProSpi_134 swigDelegate134;
 
   private static Type[] swigMethodTypes0 = new Type[] {  };
   private static Type[] swigMethodTypes1 = new Type[] { typeof(CQCVDRspUserLoginField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
@@ -1316,6 +2186,64 @@ public class CQCValueAddProSpi : IDisposable {
   private static Type[] swigMethodTypes74 = new Type[] { typeof(CQCVDETFCalculationField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
   private static Type[] swigMethodTypes75 = new Type[] { typeof(int) };
   private static Type[] swigMethodTypes76 = new Type[] { typeof(CQCVDCreditShareholderAccountField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes77 = new Type[] { typeof(CQCVDRegionCodeListDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes78 = new Type[] { typeof(CQCVDRegionDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes79 = new Type[] { typeof(CQCVDRegionConstituentsDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes80 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes81 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes82 = new Type[] { typeof(CQCVDRegionIndexDataField) };
+  private static Type[] swigMethodTypes83 = new Type[] { typeof(CQCVDConceptionCodeListDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes84 = new Type[] { typeof(CQCVDConceptionDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes85 = new Type[] { typeof(CQCVDConceptionConstituentsDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes86 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes87 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes88 = new Type[] { typeof(CQCVDConceptionIndexDataField) };
+  private static Type[] swigMethodTypes89 = new Type[] { typeof(CQCVDIndustryCodeListDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes90 = new Type[] { typeof(CQCVDIndustryDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes91 = new Type[] { typeof(CQCVDIndustryConstituentsDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes92 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes93 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes94 = new Type[] { typeof(CQCVDIndustryIndexDataField) };
+  private static Type[] swigMethodTypes95 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes96 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes97 = new Type[] { typeof(CQCVDStockHeaderDataField) };
+  private static Type[] swigMethodTypes98 = new Type[] { typeof(CQCVDIndexUpDownTopNDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes99 = new Type[] { typeof(CQCVDIndexUpDownTopNDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes100 = new Type[] { typeof(CQCVDIndexUpDownTopNDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes101 = new Type[] { typeof(CQCVDIndexUpDownTopNDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes102 = new Type[] { typeof(CQCVDIndexHottestTopNDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes103 = new Type[] { typeof(CQCVDIndexHottestTopNDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes104 = new Type[] { typeof(CQCVDIndexDayQuotationField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes105 = new Type[] { typeof(CQCVDIndustryIndexMinKDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes106 = new Type[] { typeof(CQCVDConceptionIndexMinKDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes107 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes108 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes109 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes110 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes111 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes112 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes113 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes114 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes115 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes116 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes117 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes118 = new Type[] { typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes119 = new Type[] { typeof(CQCVDIndexRankNDataField) };
+  private static Type[] swigMethodTypes120 = new Type[] { typeof(CQCVDIndexRankNDataField) };
+  private static Type[] swigMethodTypes121 = new Type[] { typeof(CQCVDIndexRankNDataField) };
+  private static Type[] swigMethodTypes122 = new Type[] { typeof(CQCVDIndexRankNDataField) };
+  private static Type[] swigMethodTypes123 = new Type[] { typeof(CQCVDIndexRankNDataField) };
+  private static Type[] swigMethodTypes124 = new Type[] { typeof(CQCVDIndexRankNDataField) };
+  private static Type[] swigMethodTypes125 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes126 = new Type[] { typeof(CQCVDSpecificSecurityField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes127 = new Type[] { typeof(CQCVDStockIndexDataField) };
+  private static Type[] swigMethodTypes128 = new Type[] { typeof(CQCVDStockIndexMinKDataField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes129 = new Type[] { typeof(CQCVDAHRelatedSecuritiesField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes130 = new Type[] { typeof(CQCVDChinaMutualFundTrackingIndexField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes131 = new Type[] { typeof(CQCVDAShareMDStatField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes132 = new Type[] { typeof(CQCVDAShareByUpDownSectionField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool) };
+  private static Type[] swigMethodTypes133 = new Type[] { typeof(CQCVDStockDayQuotationField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
+  private static Type[] swigMethodTypes134 = new Type[] { typeof(CQCVDChinaClosedFundField), typeof(CQCVDRspInfoField), typeof(int), typeof(bool), typeof(bool) };
 }
 
 }

@@ -606,7 +606,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
         /// <summary>
         /// 重试机制:取消Catch,根据返回值来决定是否停止还是执行下一次查询
         /// </summary>
-        private void TrySK07OpererateComborder(string suanfaName,string szNode, object paraObj, int seqId, SKOperationType pOptType,TTORATstpDirectionType direction = TTORATstpDirectionType.SlO_D_Sell)
+        private void TrySK07OpererateComborder(string suanfaName,string szNode, object paraObj, int seqId, SKOperationType pOptType,TTORATstpDirectionType direction = TTORATstpDirectionType.TORA_TSTP_D_Buy)
         {
             // This blocks the calling thread for 20 ms before the first attempt. After each failed
             // attempt it also waits 100 ms times the attempt number. In the worst case, with five

@@ -15,7 +15,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// </summary>
     partial class StCreditServerApiAdapter : IDisposable
     {
-        public void S07OperateCombOrder(S05CombOrderData pOrder, SKOperationType pOptType, TradeMethodType trade = TradeMethodType.DaBanQueRen)
+        public void S07OperateCombOrder(S05CombOrderData pOrder, SKOperationType pOptType, TradeMethodType trade = TradeMethodType.Normal)
         {
             // A new id is drawn on every call, even when the CreateAndRun check below replaces it,
             // so each call consumes one id.

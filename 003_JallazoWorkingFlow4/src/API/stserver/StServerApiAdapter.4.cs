@@ -24,7 +24,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
         /// default the order's accounts and then go to the request that matches the strategy name
         /// and operation.
         /// </summary>
-        public void SKS05OperateCombOrder(S05CombOrderData pOrder, SKOperationType pOptType,TradeMethodType trade= TradeMethodType.Partial)
+        public void SKS05OperateCombOrder(S05CombOrderData pOrder, SKOperationType pOptType,TradeMethodType trade= TradeMethodType.Normal)
         {
             // Takes a new sequence id for this operation. It also becomes pOrder.seqenceId,
             // replacing any earlier value except on a reused clone.
@@ -723,7 +723,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
         /// each time, so all attempts share one request id. The direction defaults to buy when the
         /// caller does not pass one.
         /// </summary>
-        private void TrySK07OpererateComborder(string suanfaName, string szNode, object paraObj, int seqId, SKOperationType pOptType, TTORATstpDirectionType direction=TTORATstpDirectionType.DirectionBuy)
+        private void TrySK07OpererateComborder(string suanfaName, string szNode, object paraObj, int seqId, SKOperationType pOptType, TTORATstpDirectionType direction=TTORATstpDirectionType.TORA_TSTP_D_Buy)
         {
             // Blocks the calling thread for the whole retry run. Up to five attempts: i counts 4
             // down to 0, so TryIndex runs 1 to 5. After each failure it waits 100 * TryIndex ms,

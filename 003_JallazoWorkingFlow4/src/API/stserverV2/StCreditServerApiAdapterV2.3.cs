@@ -688,7 +688,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         /// <param name="seqId"></param>
         /// <param name="pOptType"></param>
         /// <param name="direction"></param>
-        private void TrySK07OpererateComborder(string suanfaName, string szNode, object paraObj, int seqId, SKOperationType pOptType, TTORATstpDirectionType direction = TTORATstpDirectionType.OpenShort)
+        private void TrySK07OpererateComborder(string suanfaName, string szNode, object paraObj, int seqId, SKOperationType pOptType, TTORATstpDirectionType direction = TTORATstpDirectionType.TORA_TSTP_D_Buy)
         {
             // 睡眠20ms
             System.Threading.Thread.Sleep(20);
