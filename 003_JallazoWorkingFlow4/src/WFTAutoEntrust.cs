@@ -1,0 +1,107 @@
+using Jallazo.Common;
+
+namespace Jallazo.WorkingFlow4
+{
+    /// <summary>
+    /// 策略服务器算法单请求的流程类型: 取值同旧版分派 (AppProxyAdapter.2) 按名判断的 AppWorkingFlowType,
+    /// 请求按 int 与之比较; Deep 母单的查询与改单为新增流程, 另取不与 AppWorkingFlowType 重合的值。
+    /// </summary>
+    enum WFTAutoEntrust
+    {
+        SK_S03_INSTRUMENT_ADD = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_添加,
+        SK_S03_INSTRUMENT_MOD = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_修改,
+        SK_S03_INSTRUMENT_ADD_DATACACHE = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_添加DC,
+        SK_S03_INSTRUMENT_DEL_DATACACHE = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_删除DC,
+        SK_S03_COMBORDER_ADD = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_期货订单_添加,
+        SK_S03_COMBORDER_MOD = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_期货订单_修改,
+        SK_S03_COMBORDER_STAT = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_期货订单_冻结,
+        SK_S03_COMBORDER_STOP = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_期货订单_完成,
+        SK_S03_COMBORDER_REFRESH = (int)AppWorkingFlowType.SKS03_指数ETF篮子合约_期货订单_删除,
+        SK_S01_INSTRUMENT_ADD = (int)AppWorkingFlowType.SKS01_合约_添加,
+        SK_S01_INSTRUMENT_MOD = (int)AppWorkingFlowType.SKS01_合约_修改,
+        SK_S01_SPOTBASKET_ADD = (int)AppWorkingFlowType.SKS01_现货篮子_添加,
+        SK_S01_SPOTBASKET_DEL = (int)AppWorkingFlowType.SKS01_现货篮子_修改,
+        SK_S01_INSTRUMENT_ADD_DATACACHE = (int)AppWorkingFlowType.SKS01_DC_添加合约,
+        SK_S01_INSTRUMENT_DEL_DATACACHE = (int)AppWorkingFlowType.SKS01_DC_删除合约,
+        SK_S01_COMBORDER_ADD = (int)AppWorkingFlowType.SKS01_订单_添加,
+        SK_S01_COMBORDER_MOD = (int)AppWorkingFlowType.SKS01_订单_修改,
+        SK_S01_COMBORDER_STAT = (int)AppWorkingFlowType.SKS01_订单_冻结,
+        SK_S01_COMBORDER_STOP = (int)AppWorkingFlowType.SKS01_订单_完成,
+        SK_S01_COMBORDER_REFRESH = (int)AppWorkingFlowType.SKS01_订单_删除,
+        SK_S01_FEE_ADD = (int)AppWorkingFlowType.SKS01_费率_添加,
+        SK_S01_FEE_MOD = (int)AppWorkingFlowType.SKS01_费率_删除,
+        SK_S01_FEE_UPT_DC = (int)AppWorkingFlowType.SKS01_费率_更新DC费率,
+        SK_S06_INSTRUMENT_ADD = (int)AppWorkingFlowType.SKS06_合约_添加,
+        SK_S06_INSTRUMENT_MOD = (int)AppWorkingFlowType.SKS06_合约_修改,
+        SK_S06_SPOTBASKET_ADD = (int)AppWorkingFlowType.SKS06_现货篮子_添加,
+        SK_S06_SPOTBASKET_DEL = (int)AppWorkingFlowType.SKS06_现货篮子_修改,
+        SK_S06_INSTRUMENT_ADD_DATACACHE = (int)AppWorkingFlowType.SKS06_DC_添加合约,
+        SK_S06_INSTRUMENT_DEL_DATACACHE = (int)AppWorkingFlowType.SKS06_DC_删除合约,
+        SK_S06_COMBORDER_ADD = (int)AppWorkingFlowType.SKS06_订单_添加,
+        SK_S06_COMBORDER_MOD = (int)AppWorkingFlowType.SKS06_订单_修改,
+        SK_S06_COMBORDER_STAT = (int)AppWorkingFlowType.SKS06_订单_冻结,
+        SK_S06_COMBORDER_STOP = (int)AppWorkingFlowType.SKS06_订单_完成,
+        SK_S06_COMBORDER_REFRESH = (int)AppWorkingFlowType.SKS06_订单_删除,
+        SK_S06_FEE_ADD = (int)AppWorkingFlowType.SKS06_费率_添加,
+        SK_S06_FEE_MOD = (int)AppWorkingFlowType.SKS06_费率_删除,
+        SK_S06_FEE_UPT_DC = (int)AppWorkingFlowType.SKS06_费率_更新DC费率,
+        SK_S02_INSTRUMENT_ADD = (int)AppWorkingFlowType.SKS02_指数ETF篮子合约_添加,
+        SK_S02_INSTRUMENT_MOD = (int)AppWorkingFlowType.SKS02_指数ETF篮子合约_修改,
+        SK_S02_INSTRUMENT_ADD_DATACACHE = (int)AppWorkingFlowType.SKS02_指数ETF篮子合约_添加DC,
+        SK_S02_INSTRUMENT_DEL_DATACACHE = (int)AppWorkingFlowType.SKS02_指数ETF篮子合约_修改DC,
+        SK_S02_COMBORDER_REFRESH = (int)AppWorkingFlowType.SKS02_指数ETF篮子订单_删除,
+        SK_S04_BASKET_ADD = (int)AppWorkingFlowType.SKS04_手工单_自主选腿_添加,
+        SK_S04_BASKET_MOD = (int)AppWorkingFlowType.SKS04_手工单_自主选腿_修改,
+        SK_S04_COMBORDER_ADD = (int)AppWorkingFlowType.SKS04_手工单_级差执行_添加,
+        SK_S04_COMBORDER_MOD = (int)AppWorkingFlowType.SKS04_手工单_级差执行_修改,
+        SK_S04_COMBORDER_STAT = (int)AppWorkingFlowType.SKS04_手工单_级差执行_冻结,
+        SK_S04_COMBORDER_STOP = (int)AppWorkingFlowType.SKS04_手工单_级差执行_完成,
+        SK_S04_COMBORDER_DEL = (int)AppWorkingFlowType.SKS04_手工单_级差执行_删除,
+        SK_S05_QF_COMBORDER_ADD = (int)AppWorkingFlowType.SKS05_组合委托_执行策略_添加,
+        SK_S05_QF_COMBORDER_MOD = (int)AppWorkingFlowType.SKS05_组合委托_执行策略_修改,
+        SK_S05_QF_COMBORDER_DEL = (int)AppWorkingFlowType.SKS05_组合委托_执行策略_删除,
+        SK_S05_QF_COMBORDER_RESTORE = (int)AppWorkingFlowType.SKS05_组合委托_执行策略_正常,
+        SK_S05_QF_COMBORDER_TPOV_ADD = (int)AppWorkingFlowType.SKS05_订阅MOM组合MV填价,
+        SK_S05_QF_COMBORDER_STAT = (int)AppWorkingFlowType.SKS05_组合委托_执行策略_冻结,
+        SK_S05_QF_COMBORDER_STOP = (int)AppWorkingFlowType.SKS05_组合委托_执行策略_完成,
+        SK_S05_QF_COMBORDER_CANCELORDER = (int)AppWorkingFlowType.SKS05_组合委托_执行策略_强平,
+        SK_S05_QF_COMBORDER_QRY_VOLUME = (int)AppWorkingFlowType.SKS05_查询拆分单,
+        SK_S05_COMBORDER_QRY_VOLUME = (int)AppWorkingFlowType.SKS05_组合委托_更新合约,
+        SK_S05_TPOV_COMBORDER_QRY_VOLUME = (int)AppWorkingFlowType.SKS05_特殊单_修改状态,
+        SK_S05_TWAP_UPDATE_VOLUME = (int)AppWorkingFlowType.MateData_更新TWAP算法数据,
+        SK_S05_QUICK_SUBMIT_ORDER = (int)AppWorkingFlowType.SKS05_特殊单_OperateCommand,
+        SK_S05_QUICK_MODIFY_ORDER = (int)AppWorkingFlowType.SKS05_特殊单_删除,
+        SK_S05_QUICK_QRY_ORDER = (int)AppWorkingFlowType.SKS05_特殊单_COMMIT,
+        SK_S07_COMBORDER_RESTORE = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_正常,
+        SK_S07_COMBORDER_ADD = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_添加,
+        SK_S07_COMBORDER_MOD = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_修改,
+        SK_S07_COMBORDER_DEEP_START = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_区间下单,
+        SK_S07_COMBORDER_DEEP_STOP = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_急速下单,
+        SK_S07_COMBORDER_DEEP_STOP_CANCEL = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_Squicky交易,
+        SK_S07_COMBORDER_DEEP_CANCEL = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_撤单,
+        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERMISSION = 100001,
+        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERFORMANCE_TZERO = 100002,
+        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERFORMANCE_TWAP = 100003,
+        SK_S07_COMBORDER_DEEP_QRY_PARENT_ORDER_FINAL_VERIFIED = 100004,
+        SK_S07_COMBORDER_DEEP_MOD_PARENT_ORDER = 100005,
+        SK_S07_COMBORDER_STAT = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_冻结,
+        SK_S07_COMBORDER_STOP = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_激活,
+        SK_S07_COMBORDER_CANCELORDER = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_强平,
+        SK_S07_COMBORDER_QRY = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_MOM组合数据,
+        SK_S07_COMBORDER_DEL = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_删除,
+        SK_S07_COMBORDER_QRY_VOLUME = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_查询拆分单,
+        SK_S07_QF_COMBORDER_QRY_VOLUME = (int)AppWorkingFlowType.SK_信用账户_组合委托_更新合约
+    }
+
+    /// <summary>
+    /// 账户改密请求的流程类型, 取值同旧版分派按名判断的 AppWorkingFlowType
+    /// </summary>
+    enum WFTAccountManagement
+    {
+        CTP_PASSWD_UPDATE = (int)AppWorkingFlowType.账户_修改期货交易密码,
+        TORA_PASSWD_UPDATE = (int)AppWorkingFlowType.账户_修改股票交易密码,
+        CREDIT_PASSWD_UPDATE = (int)AppWorkingFlowType.账户_修改信用交易密码,
+        CTP_MONEY_TRADING_PASSWD_UPD = (int)AppWorkingFlowType.账户_修改期货存取金密码,
+        OPTION_PASSWD_UPDATE = (int)AppWorkingFlowType.账户_修改期权交易密码
+    }
+}
