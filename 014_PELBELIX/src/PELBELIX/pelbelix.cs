@@ -1773,6 +1773,51 @@ public partial class pelbelix {
   /// stay in step with the native library.
   /// </summary>
   public static readonly int CONST_FIRSTLEVELVOLUMEARRAYSIZE = pelbelixPINVOKE.CONST_FIRSTLEVELVOLUMEARRAYSIZE_get();
+
+  /// <summary>
+  /// Reply/push ids of the sector-data callbacks (QCVD_RA_*), the keys CQCMarketSectorHandler passes on.
+  /// </summary>
+  public static readonly int QCVD_RA_RspConceptionIndexMinK = pelbelixPINVOKE.QCVD_RA_RspConceptionIndexMinK_get();
+  public static readonly int QCVD_RA_RspIndustryIndexMinK = pelbelixPINVOKE.QCVD_RA_RspIndustryIndexMinK_get();
+  public static readonly int QCVD_RA_RspInquiryConceptionCodeList = pelbelixPINVOKE.QCVD_RA_RspInquiryConceptionCodeList_get();
+  public static readonly int QCVD_RA_RspInquiryConceptionConstituents = pelbelixPINVOKE.QCVD_RA_RspInquiryConceptionConstituents_get();
+  public static readonly int QCVD_RA_RspInquiryConceptionData = pelbelixPINVOKE.QCVD_RA_RspInquiryConceptionData_get();
+  public static readonly int QCVD_RA_RspInquiryIndustryCodeList = pelbelixPINVOKE.QCVD_RA_RspInquiryIndustryCodeList_get();
+  public static readonly int QCVD_RA_RspInquiryIndustryConstituents = pelbelixPINVOKE.QCVD_RA_RspInquiryIndustryConstituents_get();
+  public static readonly int QCVD_RA_RspInquiryIndustryInfo = pelbelixPINVOKE.QCVD_RA_RspInquiryIndustryInfo_get();
+  public static readonly int QCVD_RA_RspInquiryRegionCodeList = pelbelixPINVOKE.QCVD_RA_RspInquiryRegionCodeList_get();
+  public static readonly int QCVD_RA_RspInquiryRegionConstituents = pelbelixPINVOKE.QCVD_RA_RspInquiryRegionConstituents_get();
+  public static readonly int QCVD_RA_RspInquiryRegionInfo = pelbelixPINVOKE.QCVD_RA_RspInquiryRegionInfo_get();
+  public static readonly int QCVD_RA_RspInquiryStockDayQuotation = pelbelixPINVOKE.QCVD_RA_RspInquiryStockDayQuotation_get();
+  public static readonly int QCVD_RA_RspQryAHRelatedSecurities = pelbelixPINVOKE.QCVD_RA_RspQryAHRelatedSecurities_get();
+  public static readonly int QCVD_RA_RspQryAShareByUpDownSection = pelbelixPINVOKE.QCVD_RA_RspQryAShareByUpDownSection_get();
+  public static readonly int QCVD_RA_RspQryAShareMDStat = pelbelixPINVOKE.QCVD_RA_RspQryAShareMDStat_get();
+  public static readonly int QCVD_RA_RspQryChinaClosedFund = pelbelixPINVOKE.QCVD_RA_RspQryChinaClosedFund_get();
+  public static readonly int QCVD_RA_RspQryChinaMutualFundTrackingIndex = pelbelixPINVOKE.QCVD_RA_RspQryChinaMutualFundTrackingIndex_get();
+  public static readonly int QCVD_RA_RspQryConceptionIndexDownTopNData = pelbelixPINVOKE.QCVD_RA_RspQryConceptionIndexDownTopNData_get();
+  public static readonly int QCVD_RA_RspQryConceptionIndexHottestTopNData = pelbelixPINVOKE.QCVD_RA_RspQryConceptionIndexHottestTopNData_get();
+  public static readonly int QCVD_RA_RspQryConceptionIndexUpTopNData = pelbelixPINVOKE.QCVD_RA_RspQryConceptionIndexUpTopNData_get();
+  public static readonly int QCVD_RA_RspQryIndustryIndexDownTopNData = pelbelixPINVOKE.QCVD_RA_RspQryIndustryIndexDownTopNData_get();
+  public static readonly int QCVD_RA_RspQryIndustryIndexHottestTopNData = pelbelixPINVOKE.QCVD_RA_RspQryIndustryIndexHottestTopNData_get();
+  public static readonly int QCVD_RA_RspQryIndustryIndexUpTopNData = pelbelixPINVOKE.QCVD_RA_RspQryIndustryIndexUpTopNData_get();
+  public static readonly int QCVD_RA_RspQryStockIndexMinKData = pelbelixPINVOKE.QCVD_RA_RspQryStockIndexMinKData_get();
+  public static readonly int QCVD_RA_RspQryWINDIndexDayQuotation = pelbelixPINVOKE.QCVD_RA_RspQryWINDIndexDayQuotation_get();
+  public static readonly int QCVD_RA_RspSubConceptionIndexData = pelbelixPINVOKE.QCVD_RA_RspSubConceptionIndexData_get();
+  public static readonly int QCVD_RA_RspSubIndustryIndexData = pelbelixPINVOKE.QCVD_RA_RspSubIndustryIndexData_get();
+  public static readonly int QCVD_RA_RspSubRegionIndexData = pelbelixPINVOKE.QCVD_RA_RspSubRegionIndexData_get();
+  public static readonly int QCVD_RA_RspSubStockHeaderData = pelbelixPINVOKE.QCVD_RA_RspSubStockHeaderData_get();
+  public static readonly int QCVD_RA_RspUnSubConceptionIndexData = pelbelixPINVOKE.QCVD_RA_RspUnSubConceptionIndexData_get();
+  public static readonly int QCVD_RA_RspUnSubIndustryIndexData = pelbelixPINVOKE.QCVD_RA_RspUnSubIndustryIndexData_get();
+  public static readonly int QCVD_RA_RspUnSubRegionIndexData = pelbelixPINVOKE.QCVD_RA_RspUnSubRegionIndexData_get();
+  public static readonly int QCVD_RA_RspUnSubStockHeaderData = pelbelixPINVOKE.QCVD_RA_RspUnSubStockHeaderData_get();
+  public static readonly int QCVD_RA_RspUserLogin = pelbelixPINVOKE.QCVD_RA_RspUserLogin_get();
+  public static readonly int QCVD_RA_RtnConceptionIndexDownRankNData = pelbelixPINVOKE.QCVD_RA_RtnConceptionIndexDownRankNData_get();
+  public static readonly int QCVD_RA_RtnConceptionIndexUpRankNData = pelbelixPINVOKE.QCVD_RA_RtnConceptionIndexUpRankNData_get();
+  public static readonly int QCVD_RA_RtnConceptionIndexUpperLimitRankNData = pelbelixPINVOKE.QCVD_RA_RtnConceptionIndexUpperLimitRankNData_get();
+  public static readonly int QCVD_RA_RtnIndustryIndexDownRankNData = pelbelixPINVOKE.QCVD_RA_RtnIndustryIndexDownRankNData_get();
+  public static readonly int QCVD_RA_RtnIndustryIndexUpRankNData = pelbelixPINVOKE.QCVD_RA_RtnIndustryIndexUpRankNData_get();
+  public static readonly int QCVD_RA_RtnIndustryIndexUpperLimitRankNData = pelbelixPINVOKE.QCVD_RA_RtnIndustryIndexUpperLimitRankNData_get();
+  public static readonly int QCVD_RA_RtnStockIndexData = pelbelixPINVOKE.QCVD_RA_RtnStockIndexData_get();
 }
 
 }

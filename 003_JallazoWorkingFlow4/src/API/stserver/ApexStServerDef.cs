@@ -1718,7 +1718,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void RtnSK_S12_RTNPosManStatus(IntPtr para);
-    
+
 
         // Deep_M/Deep_S 母单与交易日、证券代码查询的回调类型 (回调结构体中的槽位)
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]

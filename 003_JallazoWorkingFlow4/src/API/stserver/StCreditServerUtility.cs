@@ -4587,5 +4587,66 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
 
         #endregion
+        #region 快速登录与 S32/S33 快速条件单、Deep 母单 (调用方所用的导出)
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_InsertOrder", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_InsertOrder(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_OperateOrder", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_OperateOrder(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_QryOrder", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_QryOrder(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_QryChildOrder", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_QryChildOrder(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_QryPermission", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_QryPermission(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_QryPerformanceTZero", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_QryPerformanceTZero(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_QryPerformanceTwap", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_QryPerformanceTwap(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_QryParentOrderFinalVerified", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_QryParentOrderFinalVerified(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_Deep_M_ParentOrderModify", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_Deep_M_ParentOrderModify(string node, string body, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_ISMARGININIT_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_ISMARGININIT_Fast(int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S32_AddCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S32_AddCondOrder_Fast(string node, stCondOrder2 para, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S32_CancelCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S32_CancelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S32_DelCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S32_DelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S32_QryCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S32_QryCondOrder_Fast(string node, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S32_QryStockRapidCondOrderLimit_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S32_QryStockRapidCondOrderLimit_Fast(string node, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S33_AddCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S33_AddCondOrder_Fast(string node, stCondOrder2 para, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S33_CancelCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S33_CancelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S33_DelCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S33_DelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S33_QryCondOrder_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S33_QryCondOrder_Fast(string node, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_S33_QryMarginRapidCondOrderLimit_Fast", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_S33_QryMarginRapidCondOrderLimit_Fast(string node, int sequenceid);
+        #endregion
     }
 }

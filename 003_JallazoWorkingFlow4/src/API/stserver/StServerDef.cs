@@ -2127,7 +2127,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
 		public delegate void RtnSK_S33_RTNCondOrderStatus(IntPtr para);
-	
+
 
 		// 快速登录与 S32/S33 快速条件单的回调类型 (签名同所接的处理函数)
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]

@@ -1701,6 +1701,67 @@ namespace Jallazo.WorkingFlow4.API.stserver
         [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
         public extern static int ReqSK_S33_QryMarginRapidCondOrderLimit(string node, int sequenceid);
         #endregion
+        #region 快速登录与 S32/S33 快速条件单、Deep 母单 (调用方所用的导出)
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_InsertOrder(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_OperateOrder(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_QryOrder(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_QryChildOrder(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_QryPermission(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_QryPerformanceTZero(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_QryPerformanceTwap(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_QryParentOrderFinalVerified(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_Deep_S_ParentOrderModify(string node, string body, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_ISSTOCKINIT_Fast(int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S32_AddCondOrder_Fast(string node, stCondOrder2 para, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S32_CancelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S32_DelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S32_QryCondOrder_Fast(string node, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S32_QryStockRapidCondOrderLimit_Fast(string node, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S33_AddCondOrder_Fast(string node, stCondOrder2 para, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S33_CancelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S33_DelCondOrder_Fast(string node, string id, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S33_QryCondOrder_Fast(string node, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_S33_QryMarginRapidCondOrderLimit_Fast(string node, int sequenceid);
+        #endregion
     }
 
 }
