@@ -619,9 +619,6 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("投机")]
         TORA_TSTP_SP_HF_Speculation = 49,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        TORA_TSTP_SPHF_Covered = TORA_TSTP_SP_HF_Covered
     }
 
 
@@ -917,9 +914,6 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("用户代码")]
         TORA_TSTP_SP_LACT_UserID = 48,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        TORA_TSTP_LACT_UserID = TORA_TSTP_SP_LACT_UserID
     }
 
     /// <summary>
@@ -1409,13 +1403,6 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("核心已处理")]
         TORA_TSTP_SP_OST_Handled = 48,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        TORA_TSTP_SPOST_AllTraded = TORA_TSTP_SP_OST_AllTraded,
-        TORA_TSTP_SPOST_Cancel = TORA_TSTP_SP_OST_Failed,
-        TORA_TSTP_SPOST_Canceled = TORA_TSTP_SP_OST_Cancelled,
-        TORA_TSTP_SPOST_NoTradeQueueing = TORA_TSTP_SP_OST_Accepted,
-        TORA_TSTP_SPOST_PartTradedNotQueueing = TORA_TSTP_SP_OST_PartTradedCancelled
     }
 
 

@@ -307,10 +307,6 @@ namespace Jallazo.Common
         /// without renumbering would collide with 109.
         /// </summary>
         cmdt_StLogin = 109, //登录股交中心
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        LoginStockOk = cmdt_Stock_Login,
-        OnAccountQueryOver = cmdt_MyAsset
     }
 
     /// <summary>

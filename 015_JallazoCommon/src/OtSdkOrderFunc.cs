@@ -50,10 +50,7 @@ namespace Jallazo.Common
         None,
         Empty,
         // 篮子信用交易记录按 YMD 一样显示价格类型
-        LMD,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        QFOrder = Normal
+        LMD
     }
 
 
@@ -70,22 +67,7 @@ namespace Jallazo.Common
         /// <summary>
         /// 报单回显
         /// </summary>
-        FromRspQryOrder = 1,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        TOST_ALL = FromRspQryOrder,
-        Credit = FromRspQryOrder,
-        Api = FromRspQryOrder,
-        Tora = FromRspQryOrder,
-        FromQry = FromRspQryOrder,
-        PageQueryOrder = FromRspQryOrder,
-        QRY = FromRspQryOrder,
-        Local = FromRtnOrder,
-        ForOrderManageWf = FromRtnOrder,
-        FromRtnTrade = FromRtnOrder,
-        Push = FromRtnOrder,
-        RT = FromRtnOrder,
-        RtnOrder = FromRtnOrder
+        FromRspQryOrder = 1
     }
 
 

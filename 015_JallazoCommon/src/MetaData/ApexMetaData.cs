@@ -968,10 +968,7 @@ namespace Jallazo.Common
         /// Members are numbered 0 to 8 in declaration order. None is last, so it is not the default
         /// value.
         /// </summary>
-        Skyway, SkFuture, SkStock, SkCredit, Tora, ToraOption, CTP, Credit,None,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        CTPTrader = CTP
+        Skyway, SkFuture, SkStock, SkCredit, Tora, ToraOption, CTP, Credit,None
     }
     public enum APPHelpType
     {
@@ -1086,67 +1083,7 @@ namespace Jallazo.Common
 
         Jallazo, None,All,
         MOMTest,MOM,
-        CQCStockDisConnect,CQCCreditDisConnect,CQCOptionDisConnect,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        CQCAccountLoginOk = ToraTd,
-        CQCLogin = ToraCQCTd,
-        CQCOption = OptionCQCTd,
-        CQCQryCommon = ToraCQCTd,
-        CQCQuitLogin = CQCStockDisConnect,
-        CQCReconnect = ToraCQCTd,
-        CQCStock = ToraCQCTd,
-        CQCStockFast = ToraCQCTd,
-        CQCUserRequestLogin = ToraCQCTd,
-        CQC_CREDIT = CreditCQCTd,
-        CQC_ComUser = ToraCQCTd,
-        CQC_FacManager = None,
-        CQC_ISOPTION = OptionCQCTd,
-        CQC_STOCK = ToraCQCTd,
-        CQC_Tora_Credit = CreditCQCTd,
-        CQC_Tora_Credit_Disconnected = CQCCreditDisConnect,
-        CQC_Tora_Option = OptionCQCTd,
-        CQC_Tora_Option_Disconnected = CQCOptionDisConnect,
-        CQC_Tora_Stock = ToraCQCTd,
-        CQC_Tora_Stock_Disconnected = CQCStockDisConnect,
-        CTPTrader = CtpTd,
-        Common = None,
-        CreditApiLogin = CreditTd,
-        CreditConnectFail = CreditTDDisConnect,
-        CreditLoginMiss = CreditTDConnectTimeout,
-        CreditQryAssetData = CreditTd,
-        FAST = SkV2Stock,
-        FOCUS = None,
-        Future = CtpTd,
-        FutureMarketLogin = CtpMd,
-        FutureTd = CtpTd,
-        JiuZiJin2 = ToraTd,
-        MOMALGO_USER_INIT = MOM,
-        MOM_DISCONNECT = MOM,
-        OPTION = OptionTd,
-        OPTIONDISCONN = OptionTDDisConnect,
-        OPTIONLOGIN = OptionTd,
-        OPTIONLOGINED = OptionTd,
-        QUICK_LOGIN = SkV2Stock,
-        RECONNET = None,
-        RT_MOM = MOM,
-        SKYWAY = Skyway,
-        SK_ApiLoginType = Skyway,
-        SK_CREDIT = SkCredit,
-        SK_STOCK = SkStock,
-        SaoDanAndQry = None,
-        SkS01Login = SkStock,
-        SkS02Login = SkStock,
-        SkS03Login = SkStock,
-        SkyWayLoginType = Skyway,
-        SkywayStock = SkStock,
-        SkywayStockFast = SkV2Stock,
-        ToraCreditTraderAndMD = CreditTd,
-        ToraOptionTraderAndMD = OptionTd,
-        ToraStockTraderAndMD = ToraTd,
-        UP_Credit = CreditCQCTd,
-        UP_Option = OptionCQCTd,
-        UP_Stock = ToraCQCTd
+        CQCStockDisConnect,CQCCreditDisConnect,CQCOptionDisConnect
     }
 
     /// <summary>
@@ -1274,61 +1211,7 @@ namespace Jallazo.Common
         /// later value, but reordering members or inserting among the implicit ones does.
         /// </summary>
         AssetType_None = 9, AssetType_StockCQC, AssetType_CreditCQC, AssetType_OptionCQC, AssetType_All,
-        AssetType_Stock_IPO,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        Stock = AssetType_Stock,
-        STOCK = AssetType_Stock,
-        STK = AssetType_Stock,
-        SECURITY = AssetType_Stock,
-        SECURITIES = AssetType_Stock,
-        Securities = AssetType_Stock,
-        SecuritiesTrading = AssetType_Stock,
-        StockTrade = AssetType_Stock,
-        TORA_STOCK = AssetType_Stock,
-        Tora = AssetType_Stock,
-        TORA = AssetType_Stock,
-        证券 = AssetType_Stock,
-        GuAsset = AssetType_Stock,
-        RIGHT_STOCK = AssetType_Stock,
-        STUCK = AssetType_Stock,
-        MarketStock = AssetType_Stock,
-        EQS = AssetType_Stock,
-        XTSK = AssetType_Stock,
-        StockSub = AssetType_Stock,
-        QSDB = AssetType_Stock,
-        StockCombCondOrder = AssetType_Stock,
-        ELM_TYPE_S09 = AssetType_Stock,
-        Cash = AssetType_Stock,
-        Credit = AssetType_Credit,
-        CREDIT = AssetType_Credit,
-        CreditStock = AssetType_Credit,
-        ASSET_CREDIT = AssetType_Credit,
-        STCRT = AssetType_Credit,
-        CreditTrade = AssetType_Credit,
-        CREDIT_TRADING = AssetType_Credit,
-        信用 = AssetType_Credit,
-        SS_CREDIT_TRADING_ACCOUNT = AssetType_Credit,
-        KSGOLD_CREDIT = AssetType_Credit,
-        CreditSub = AssetType_Credit,
-        CreditAccount = AssetType_Credit,
-        CrdtStock = AssetType_Credit,
-        CREDIT_STOCK = AssetType_Credit,
-        CreditCombCondOrder = AssetType_Credit,
-        ELM_TYPE_S10 = AssetType_Credit,
-        STOCKOPTION = AssetType_Option,
-        OPTION = AssetType_Option,
-        Option = AssetType_Option,
-        Future = AssetType_Future,
-        FUTURE = AssetType_Future,
-        期货 = AssetType_Future,
-        MarketFutures = AssetType_Future,
-        CQC_Stock = AssetType_StockCQC,
-        CQC_Credit = AssetType_CreditCQC,
-        CQC_Option = AssetType_OptionCQC,
-        AllAsset = AssetType_All,
-        ETFTrading = AssetType_StockETF,
-        FundsTrading = AssetType_None
+        AssetType_Stock_IPO
     }
 
  
@@ -1384,21 +1267,7 @@ namespace Jallazo.Common
         /// <summary>
         /// None is last (2), so an unset environment reads as NSight, not None.
         /// </summary>
-        None,
-        //测试/仿真环境 (策略服务器以 'S' 模式连接)
-        Test,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        TEST = Test,
-        Simulation = Test,
-        SimConnectToSim = Test,
-        Rehearsal = Test,
-        证券普通期货普通 = Test,
-        APEX = Production,
-        Product = Production,
-        ProfessionalFormalEnvironment = Production,
-        证券生产期货生产 = Production,
-        NULL = None
+        None
     }
 
     /// <summary>

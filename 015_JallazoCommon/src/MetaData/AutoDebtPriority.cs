@@ -12,15 +12,5 @@ namespace Jallazo.Common.MetaData
 
         [FieldDescription("利率优先")]
         InterestRatePriority = 1,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        S21 = TradePriority,
-        TIME_DIFR = TradePriority,
-        lowtree = TradePriority,
-        PriorityPrice = TradePriority,
-        S28 = InterestRatePriority,
-        AMOUNT_FIRST = InterestRatePriority,
-        lowfour = InterestRatePriority,
-        PriorityVolume = InterestRatePriority
     }
 }

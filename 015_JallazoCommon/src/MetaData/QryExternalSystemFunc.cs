@@ -13,29 +13,5 @@ namespace Jallazo.Common.MetaData
         QrySkCreditCombCondOrder,
         QrySkStockRapidCondOrderLimit,
         QrySkCreditRapidCondOrderLimit,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        CondOrderLimit = QryToraStockCondOrderLimit,
-        CreditCondOrderLimitQry = QrySkCreditCondOrderLimit,
-        CreditRapidCondOrderLimitQry = QrySkCreditRapidCondOrderLimit,
-        QryCreditCombOrderLimit = QrySkCreditCombCondOrder,
-        QryCreditCondOrderLimit = QrySkCreditCondOrderLimit,
-        QryCreditRapidCondOrderLimit = QrySkCreditRapidCondOrderLimit,
-        QryCreditStockCondOrder = QrySkCreditCombCondOrder,
-        QryCreditStockCondOrderAndLimit = QrySkCreditCondOrderLimit,
-        QryStockCombOrderLimit = QrySkStockCombCondOrder,
-        QryStockCondOrder = QrySkStockCombCondOrder,
-        QryStockCondOrderAndLimit = QrySkStockCondOrderLimit,
-        QryStockCondOrderLimit = QrySkStockCondOrderLimit,
-        QryStockRapidCondOrderLimit = QrySkStockRapidCondOrderLimit,
-        SecQryCondOrderLimit = QrySkStockCondOrderLimit,
-        StockCondOrderLimitQry = QrySkStockCondOrderLimit,
-        StockRapidCondOrderLimitQry = QrySkStockRapidCondOrderLimit,
-        ToraQryConOrderLimit = QryToraStockCondOrderLimit,
-        ToraQryCreditOrderLimit = QryToraCreditCondOrderLimit,
-        QRY_EXTERNAL_S09_MARKET = QrySkStockCondOrderLimit,
-        QRY_EXTERNAL_S09_SIGNAL = QrySkStockCombCondOrder,
-        QRY_EXTERNAL_S10_MARKET = QrySkCreditCondOrderLimit,
-        QRY_EXTERNAL_S10_SIGNAL = QrySkCreditCombCondOrder
     }
 }

@@ -124,12 +124,6 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("失败")]
         Const_PosMan_Failed = (int)'F',//intvar=70,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        CLL_ORD_CRT = Const_PosMan_Create,
-        Pending = Const_PosMan_INIT,
-        StartUp = Const_PosMan_RUN,
-        Stopped = Const_PosMan_STOP
     }
 
     /// <summary>

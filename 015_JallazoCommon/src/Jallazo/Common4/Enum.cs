@@ -218,16 +218,7 @@ namespace Jallazo.Common4
 		/// retyping it as a number, so it still matches what the gateway sends.
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("智能买入")]
-		SmartBuy = '+',
-
-		// 同一值的其他名称 (WorkingFlow4 所用)
-		APPLETTSTFTD_D_Buy = TORA_TSTP_D_Buy,
-		Buy = TORA_TSTP_D_Buy,
-		Direction_IPO = TORA_TSTP_D_IPO,
-		Direction_Purchase = TORA_TSTP_D_ETFPur,
-		FASIT_FTDC_D_Borrow = TORA_TSTP_D_CreditBuy,
-		TORA_TSTP_D_Credit = TORA_TSTP_D_CreditBuy,
-		XOTSTI_DirMarginCredit = TORA_TSTP_D_CreditBuy
+		SmartBuy = '+'
 	};
 
 
@@ -854,9 +845,6 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("统一用户代码")]
 		TORA_TSTP_LACT_UnifiedUserID = '9',
-
-		// 同一值的其他名称 (WorkingFlow4 所用)
-		AccountType_SECURITY = TORA_TSTP_LACT_UserID
 	}
 
 
@@ -1383,18 +1371,6 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("撤单未成")]
 		TORA_TSTP_OST_CancleFailed = 'S',
-
-		// 同一值的其他名称 (WorkingFlow4 所用)
-		AllTraded = TORA_TSTP_OST_AllTraded,
-		Cancelled = TORA_TSTP_OST_AllCanceled,
-		PartTradedEnqueued = TORA_TSTP_OST_PartTraded,
-		PartTradedNotQueued = TORA_TSTP_OST_PartTradeCanceled,
-		Rejected = TORA_TSTP_OST_Rejected,
-		Reported = TORA_TSTP_OST_Accepted,
-		TORA_TSTP_OST_Canceled = TORA_TSTP_OST_AllCanceled,
-		TORA_TSTP_OST_Fail = TORA_TSTP_OST_Rejected,
-		TORA_TSTP_OST_PartTradedNotQueueing = TORA_TSTP_OST_PartTradeCanceled,
-		TORA_TSTP_OST_PartTradedQueueing = TORA_TSTP_OST_PartTraded
 	};
 	/// <summary>
 	/// Submit states for new orders ('0' and '1') and for cancels ('2' to '5') share one enum. The

@@ -51,9 +51,6 @@ namespace Jallazo.Common.Utility.Network
         S03 = 2,
         S05 = 3,
         S07 = 4,
-
-        // 同一值的其他名称 (WorkingFlow4 所用)
-        Telnet = Market
     }
 
     /// <summary>
