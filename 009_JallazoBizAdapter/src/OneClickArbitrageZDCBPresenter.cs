@@ -165,22 +165,22 @@ namespace Jallazo.BizAdapter
                     {
                         // Direction '0' is taken as buy; every other value is treated as sell.
                         var _direction = orderData.Direction == '0' ?
-                                ApiToraDirectionTypeConst.Buy : ApiToraDirectionTypeConst.Sell;
+                                ApiToraDirectionType.atdt_Buy : ApiToraDirectionType.atdt_Sell;
                         var current_market = PresenterHelper.FindCacheMarket(orderData.SecurityID, orderData.ExchangeIDStr, true);
                         if (current_market != null)
                         {
-                            var _price = _direction == ApiToraDirectionTypeConst.Buy ?
+                            var _price = _direction == ApiToraDirectionType.atdt_Buy ?
                                GetOrderPriceByType(current_market, true) :
                                GetOrderPriceByType(current_market, false);
 
                             OrderInsertTemplatePresenter.Default.RequestOrderInsert(orderData.SecurityID,
                                 orderData.ExchangeIDStr,
                                 _direction,
-                                MonitorPriceTypeConst.LimitPrice,
-                                ApiStockTimeConditionTypeConst.Immediately,
-                                ApiStockVolumeConditionTypeConst.Any,
+                                MonitorPriceType.LimitPrice,
+                                ApiStockTimeConditionType.IOC,
+                                ApiStockVolumeConditionType.AV,
                                 orderData.VolumeTotal,
-                                _price, orderData.SInfo, -1, orderData.IInfo, "", "", "", TTORATstpLotTypeTypeConst.Common);
+                                _price, orderData.SInfo, -1, orderData.IInfo, "", "", "", TTORATstpLotTypeType.TORA_TSTP_LT_RoundLot);
                             DoDischangeOrderCountBack();
                         }
                     }

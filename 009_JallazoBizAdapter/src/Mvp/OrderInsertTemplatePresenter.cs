@@ -3048,6 +3048,27 @@ oldOrder.ShareholderID, iinfo, oldOrder.CreditDebtID);
 			}
 		}
 
+        /// <summary>
+        /// 创建撤单请求
+        /// </summary>
+        /// <param name="oldOrder"></param>
+        public void RequestOrderCancel(AppToraOrderData oldOrder)
+        {
+            var action = MakeupOrderCancelField(oldOrder);
+            var request = MakeupOrderCancelRequest(action);
+            // The cancel is flagged as an ETF cancel for direction '3' on every login. When logged
+            // in to the Apex system, direction '2' is flagged as well.
+            if (Global.LoginApexSys==true && (oldOrder.Direction =='2' || oldOrder.Direction=='3'))
+            {
+                request.IsETFCancle = true;
+            }
+            else if(oldOrder.Direction == '3')
+            {
+                request.IsETFCancle = true;
+            }
+            OrderInsertRequest(request);
+        }
+
 		/// <summary>	Request order cancel. </summary>
 		/// <param name="oldOrder">	The old order. </param>
 		public void RequestOrderCancelV2(AppToraOrderData oldOrder)
