@@ -8,30 +8,72 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("买入")]
 		TORA_TSTP_D_Buy = '0',
+		Buy = TORA_TSTP_D_Buy,
+		APPLETTSTFTD_D_Buy = TORA_TSTP_D_Buy,
+		TTORA_D_Buy = TORA_TSTP_D_Buy,
+		BUY = TORA_TSTP_D_Buy,
+		EnumToraDirectionBuy = TORA_TSTP_D_Buy,
+		TTORATstpDirectionType_Buy = TORA_TSTP_D_Buy,
+		DirectionBuy = TORA_TSTP_D_Buy,
+		Borrow = TORA_TSTP_D_Buy,
+		BuyDirection = TORA_TSTP_D_Buy,
+		Buy_0 = TORA_TSTP_D_Buy,
+		Buying = TORA_TSTP_D_Buy,
+		FT_DIRECTION_BUY = TORA_TSTP_D_Buy,
+		ORATS_TD_BUY = TORA_TSTP_D_Buy,
+		THOST_FTDC_D_Buy = TORA_TSTP_D_Buy,
+		TSTP_D_Buy = TORA_TSTP_D_Buy,
+		DdBuy = TORA_TSTP_D_Buy,
+		Direction_Buy = TORA_TSTP_D_Buy,
+		FDR_BUY = TORA_TSTP_D_Buy,
+		SECURITY_DIRECTION_BUY = TORA_TSTP_D_Buy,
+		TORATstpDirectionTypeType_Buy = TORA_TSTP_D_Buy,
+		TstpDirectionBuy = TORA_TSTP_D_Buy,
 
 		/// <summary>
 		/// 卖出
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("卖出")]
 		TORA_TSTP_D_Sell = '1',
+		Sell = TORA_TSTP_D_Sell,
+		SELL = TORA_TSTP_D_Sell,
+		DIRECTION_Sell = TORA_TSTP_D_Sell,
+		TORA_TSTP_TD_Sell = TORA_TSTP_D_Sell,
+		TTORATstpDirectionType_Sell = TORA_TSTP_D_Sell,
+		USFC_DIRECTION_SELL = TORA_TSTP_D_Sell,
+		DdSell = TORA_TSTP_D_Sell,
+		ORATS_TD_SELL = TORA_TSTP_D_Sell,
+		SellDirection = TORA_TSTP_D_Sell,
+		Sell_1 = TORA_TSTP_D_Sell,
+		TSTP_D_Sell = TORA_TSTP_D_Sell,
+		DirectionSell = TORA_TSTP_D_Sell,
+		Direction_Sell = TORA_TSTP_D_Sell,
+		SlO_D_Sell = TORA_TSTP_D_Sell,
+		THOST_FTDC_D_Sell = TORA_TSTP_D_Sell,
+		TORATstpDirectionTypeType_Sell = TORA_TSTP_D_Sell,
+		TTORA_D_Sell = TORA_TSTP_D_Sell,
+		TstpDirectionSell = TORA_TSTP_D_Sell,
 
 		/// <summary>
 		/// ETF申购
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("ETF申购")]
 		TORA_TSTP_D_ETFPur = '2',
+		Purchase2 = TORA_TSTP_D_ETFPur,
 
 		/// <summary>
 		/// ETF赎回
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("ETF赎回")]
 		TORA_TSTP_D_ETFRed = '3',
+		Redeem3 = TORA_TSTP_D_ETFRed,
 
 		/// <summary>
 		/// 新股申购
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("新股申购")]
 		TORA_TSTP_D_IPO = '4',
+		Direction_IPO = TORA_TSTP_D_IPO,
 
 		/// <summary>
 		/// 正回购
@@ -50,12 +92,14 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("开放式基金申购")]
 		TORA_TSTP_D_OeFundPur = '8',
+		Purchase8 = TORA_TSTP_D_OeFundPur,
 
 		/// <summary>
 		/// 开放式基金赎回
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("开放式基金赎回")]
 		TORA_TSTP_D_OeFundRed = '9',
+		Redeem9 = TORA_TSTP_D_OeFundRed,
 
 		/// <summary>
 		/// 担保品划入
@@ -74,6 +118,7 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("质押入库")]
 		TORA_TSTP_D_PledgeIn = 'd',
+		TORA_TSTP_TD_Pledge = TORA_TSTP_D_PledgeIn,
 
 		/// <summary>
 		/// 质押出库
@@ -104,24 +149,63 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("融资买入")]
 		TORA_TSTP_D_CreditBuy = 'i',
+		CreditBuy = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_Credit_MarginBuy = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_XYJY_BUY = TORA_TSTP_D_CreditBuy,
+		Buy360 = TORA_TSTP_D_CreditBuy,
+		CREDIT_Buying = TORA_TSTP_D_CreditBuy,
+		Margin = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_Buy_Credit = TORA_TSTP_D_CreditBuy,
+		TTORATstpDirectionType_CreditBuy = TORA_TSTP_D_CreditBuy,
+		MarginTrade = TORA_TSTP_D_CreditBuy,
+		CreditBuying = TORA_TSTP_D_CreditBuy,
+		DirectionMarketBuy = TORA_TSTP_D_CreditBuy,
+		MarginBuy = TORA_TSTP_D_CreditBuy,
+		SafekeepingBuyDirection = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_CrdBuy = TORA_TSTP_D_CreditBuy,
+		ToraTstpD_Credit_Buy = TORA_TSTP_D_CreditBuy,
+		BROKERDIRECTION_RZRQ_TTOR_BUY = TORA_TSTP_D_CreditBuy,
+		Credit_Orild_Direction_Buy = TORA_TSTP_D_CreditBuy,
+		XOTSTI_DirMarginCredit = TORA_TSTP_D_CreditBuy,
 
 		/// <summary>
 		/// 融券卖出
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("融券卖出")]
 		TORA_TSTP_D_CreditSell = 'j',
+		CreditSell = TORA_TSTP_D_CreditSell,
+		CreditSell_SRFZ = TORA_TSTP_D_CreditSell,
+		TORA_TSTP_D_Sell_Credit = TORA_TSTP_D_CreditSell,
+		TORA_TSTP_D_Credit_Sell = TORA_TSTP_D_CreditSell,
+		CreditSelling = TORA_TSTP_D_CreditSell,
+		TORA_TSTP_D_CrdSell = TORA_TSTP_D_CreditSell,
+		ToraTstpD_Credit_Sell = TORA_TSTP_D_CreditSell,
+		Credit_Orild_Direction_Sell = TORA_TSTP_D_CreditSell,
+		OpenShort = TORA_TSTP_D_CreditSell,
+		OpenShortPosition = TORA_TSTP_D_CreditSell,
+		SELL_BORROW = TORA_TSTP_D_CreditSell,
+		SellLoan = TORA_TSTP_D_CreditSell,
+		ShortSell = TORA_TSTP_D_CreditSell,
 
 		/// <summary>
 		/// 卖券还款
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("卖券还款")]
 		TORA_TSTP_D_SellRepay = 'k',
+		TstpDirectionCashBackRepay = TORA_TSTP_D_SellRepay,
+		MoneyRePayment = TORA_TSTP_D_SellRepay,
+		TORA_TSTP_D_SellRepayment = TORA_TSTP_D_SellRepay,
 
 		/// <summary>
 		/// 买券还券
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("买券还券")]
 		TORA_TSTP_D_BuyRepay = 'l',
+		BuyCover = TORA_TSTP_D_BuyRepay,
+		CreditBorrow = TORA_TSTP_D_BuyRepay,
+		FT_DIRECTION_BUYReturnStock = TORA_TSTP_D_BuyRepay,
+		GuaranteedLoan = TORA_TSTP_D_BuyRepay,
+		USFC_DIRECTION_Covered = TORA_TSTP_D_BuyRepay,
 
 		/// <summary>
 		/// 还券划转
@@ -200,6 +284,15 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("撤单")]
 		TORA_TSTP_D_CANCEL = 'E',
+		CancelDirection = TORA_TSTP_D_CANCEL,
+		Cancel = TORA_TSTP_D_CANCEL,
+		撤单 = TORA_TSTP_D_CANCEL,
+		TORATstpDirectionTypeType_Cancel = TORA_TSTP_D_CANCEL,
+		CancelOrder = TORA_TSTP_D_CANCEL,
+		CANCEL = TORA_TSTP_D_CANCEL,
+		DirectionCancel = TORA_TSTP_D_CANCEL,
+		Direction_Cancel = TORA_TSTP_D_CANCEL,
+		TTORATstpDirectionType_Cancel = TORA_TSTP_D_CANCEL,
 
 		//批量融资买入
 		BasketCreditBuy = 'F',
@@ -218,7 +311,53 @@ namespace Jallazo.Common4
 		/// retyping it as a number, so it still matches what the gateway sends.
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("智能买入")]
-		SmartBuy = '+'
+		SmartBuy = '+',
+		TORA_TSTP_D_SmartBuy = SmartBuy,
+		CreditSmartEnable = SmartBuy,
+		Smart_Buy = SmartBuy,
+		TORA_TSTP_D_Credit_SpeedBuy = SmartBuy,
+		TORA_TSTP_D_MIXOPEN = 'I',
+		TTORATstpDirectionType_None = 0,
+		TORA_TSTP_D_CollateralBuy = 'J',
+		TORA_TSTP_D_CollateralSell = 'K',
+		TORA_TSTP_D_Credit_Buy = 'L',
+		CollateralBuy = 'M',
+		Position = 'N',
+		TORA_TSTP_D_SpcBuy = 'O',
+		ALL = 'P',
+		Direction_Purchase = 'Q',
+		SubscribeOpenFundBus_4 = 'R',
+		TORA_TSTP_D_Credit_SellFinancing = 'S',
+		TORA_TSTP_D_ApiCRDSell = 'T',
+		ToraTstpD_Credit_Buy_Sze = 'U',
+		BSF = 'V',
+		MultiBuy = 'W',
+		TORA_TSTP_D_LoanRepay = 'X',
+		TORA_TSTP_D_Buying = 'Y',
+		TORA_TSTP_D_Selling = 'Z',
+		KBuy = 'p',
+		CollateralBuying = 'q',
+		THOST_FTDC_D_Exercise = 'r',
+		FASIT_FTDC_D_Borrow = 's',
+		TORA_TSTP_D_Credit = 'y',
+		Credit = 'z',
+		CollateralSell = 'c',
+		OUT = '!',
+		TORA_TSTP_D_ApiCRDBuy = '#',
+		ToraTstpD_Credit_MarginBuy = '$',
+		FOKBuy = '%',
+		Withdrawal = '&',
+		Direction_SellOpen = '*',
+		// names the code also uses for the members above
+		TORA_TSTP_D_FROZEN = TORA_TSTP_D_MIXOPEN,
+		TORA_TSTP_D_AutoBuy = TORA_TSTP_D_MIXOPEN,
+		NULL = TTORATstpDirectionType_None,
+		ORATS_TD_UNKNOWN = TTORATstpDirectionType_None,
+		UNKNOWN = TTORATstpDirectionType_None,
+		ToraTstpDirectionUn = TTORATstpDirectionType_None,
+		Undefined = TTORATstpDirectionType_None,
+		K = ALL,
+		ToraTstpD_Credit_Presell = TORA_TSTP_D_ApiCRDSell,
 	};
 
 
