@@ -1334,7 +1334,34 @@ namespace Jallazo.Common
     /// </summary>
     public enum ApiStockVolumeConditionType
     {
-        AV='1', MV, CV
+        AV='1', MV, CV,
+        Cpk49 = 52,
+        // names the code also uses for the members above
+        Any = AV,
+        AnyVolume = AV,
+        任何数量 = AV,
+        AnyNumber = AV,
+        Api_Normal_Stock = AV,
+        OPT_ANY_VOLUME = AV,
+        TORA_TSTP_VC_AV = AV,
+        THOST_FTDC_VC_AV = AV,
+        ANY = AV,
+        API_TORA_TSTP_VC_AV = AV,
+        AnyVol = AV,
+        TORA_TSTP_OPT_AnyVolume = AV,
+        VC_AV = AV,
+        ApiStockVolumeConditionTypeAny = AV,
+        TTORA_VC_AV = AV,
+        VolumeCondition_Any = AV,
+        Enum_AV = AV,
+        StockVolumeConditionType_Any = AV,
+        VolumeCondition_AV = AV,
+        ANY_VOLUME = AV,
+        Any_49 = AV,
+        ApiStockVolumeConditionAny = AV,
+        COMMON = AV,
+        ApiStockVolumeConditionType_ApiSV_Any = AV,
+        CompleteVolume = CV,
     }
 
     /// <summary>
