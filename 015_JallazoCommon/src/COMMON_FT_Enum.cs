@@ -456,6 +456,12 @@ namespace Jallazo.Common
         [ChineseDescription("深圳交易所")]
         [FieldDescription("SZSE")]
         TORA_TSTP_SP_EXD_SZSE = 50,
+        SZE = TORA_TSTP_SP_EXD_SZSE,
+        TORA_TSTP_EXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        SZSE = TORA_TSTP_SP_EXD_SZSE,
+        TORA_SP_EXID_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        TORA_TSTP_SPEXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        TORA_TSTP_SP_EXD_SZ_OPT = TORA_TSTP_SP_EXD_SZSE,
         /// <summary>
         /// SSE
         ///上海交易所
@@ -463,6 +469,11 @@ namespace Jallazo.Common
         [FieldDescription("SSE")]
         [ChineseDescription("上海交易所")]
         TORA_TSTP_SP_EXD_SSE = 49,
+        SSE = TORA_TSTP_SP_EXD_SSE,
+        TORA_SP_EXID_SSE = TORA_TSTP_SP_EXD_SSE,
+        TORA_TSTP_EXD_SSE = TORA_TSTP_SP_EXD_SSE,
+        TORA_TSTP_SPEXD_SSE = TORA_TSTP_SP_EXD_SSE,
+        TSE = TORA_TSTP_SP_EXD_SSE,
         /// <summary>
         /// COMM
         ///通用(内部使用)
@@ -474,6 +485,7 @@ namespace Jallazo.Common
         /// </summary>
         [ChineseDescription("空")]
         TORA_TSTP_SP_EXD_NONE = 122,
+        TORA_TSTP_SP_EXD_SH_OPT = 123,
     }
 
 
@@ -1027,11 +1039,13 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("深圳A股")]
         TORA_TSTP_SP_MKD_SZA = 50,
+        SZSE = TORA_TSTP_SP_MKD_SZA,
         /// <summary>
         ///上海A股
         /// </summary>
         [FieldDescription("上海A股")]
         TORA_TSTP_SP_MKD_SHA = 49,
+        SSE = TORA_TSTP_SP_MKD_SHA,
         /// <summary>
         ///通用(内部使用)
         /// </summary>

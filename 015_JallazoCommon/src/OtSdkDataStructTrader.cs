@@ -13,6 +13,17 @@ namespace Jallazo.Common
         [ChineseDescription("上交所")]
         [FieldDescription("SSE")]
         EXD_SSE = '1',
+        SH = EXD_SSE,
+        SSE = EXD_SSE,
+        EXCHANGE_SSE = EXD_SSE,
+        ShangHai = EXD_SSE,
+        ToraExchange_SH = EXD_SSE,
+        ExchangeSH = EXD_SSE,
+        SH_A = EXD_SSE,
+        TORA_TSTP_EXD_SH = EXD_SSE,
+        ToraExchange_V_SH = EXD_SSE,
+        ToraSH = EXD_SSE,
+        上交所 = EXD_SSE,
 
       
         /// <summary>
@@ -21,6 +32,13 @@ namespace Jallazo.Common
         [ChineseDescription("深交所")]
         [FieldDescription("SZSE")]
         EXD_SZSE = '2',
+        SZ = EXD_SZSE,
+        SZSE = EXD_SZSE,
+        EXCHANGE_SZA = EXD_SZSE,
+        ExchangeSZ = EXD_SZSE,
+        ShenZhen = EXD_SZSE,
+        ToraExchange_SZ = EXD_SZSE,
+        ToraSZ = EXD_SZSE,
 
       
         /// <summary>
@@ -29,6 +47,9 @@ namespace Jallazo.Common
         [ChineseDescription("港交所")]
         [FieldDescription("HK")]
         EXD_HK = '3',
+        ExchangeHK = EXD_HK,
+        HK = EXD_HK,
+        HongKong = EXD_HK,
 
       
         /// <summary>
@@ -37,12 +58,27 @@ namespace Jallazo.Common
         [ChineseDescription("北交所")]
         [FieldDescription("BSE")]
         EXD_BSE = '4',
+        BSE = EXD_BSE,
+        BeiJing = EXD_BSE,
+        ExchangeBJ = EXD_BSE,
+        ToraExchange_BSE = EXD_BSE,
 
         /// <summary>
         /// 空
         /// </summary>
         [FieldDescription("空")]
         EXD_None = '5',
+        ALL = EXD_None,
+        All = EXD_None,
+        None = EXD_None,
+        UNKNOWN = EXD_None,
+        NULL = EXD_None,
+        TORA_TSTP_EXD_COMM = EXD_None,
+        ExchangeUnknown = EXD_None,
+        Init = EXD_None,
+        NotInit = EXD_None,
+        ToraExchangeTypeNone = EXD_None,
+        Unknown = EXD_None,
 
 
         /// <summary>
@@ -58,6 +94,7 @@ namespace Jallazo.Common
         [ChineseDescription("上期所")]
         [FieldDescription("SHFE")]
         EXD_SHFE = '7',
+        SHFE = EXD_SHFE,
 
         /// <summary>
         /// 大商所
@@ -92,7 +129,15 @@ namespace Jallazo.Common
         /// </summary>
         [ChineseDescription("广期所")]
         [FieldDescription("GFEX")]
-        EXD_GFEX = '<'
+        EXD_GFEX = '<',
+        Unkonw = 61,
+        ALLEXCHANGE = 62,
+        MANUAL = 63,
+        Pmm = 64,
+        全部 = 65,
+        ToraExchange_V_FundPur = 66,
+        EX_T = 67,
+        ToraGDSH = 68,
     };
 
 

@@ -399,6 +399,17 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.ChineseDescription("上交所")]
 		[Jallazo.Common.Utility.FieldDescription("SSE")]
 		TORA_TSTP_EXD_SSE = '1',
+		SH = TORA_TSTP_EXD_SSE,
+		Sse = TORA_TSTP_EXD_SSE,
+		SSE = TORA_TSTP_EXD_SSE,
+		TORA_TSTP_EXID_SSE = TORA_TSTP_EXD_SSE,
+		TTORA_TSTP_EXD_SSE = TORA_TSTP_EXD_SSE,
+		EnumToraExchangeIDSSE = TORA_TSTP_EXD_SSE,
+		ExchangeIDType_SSE = TORA_TSTP_EXD_SSE,
+		Shanghai = TORA_TSTP_EXD_SSE,
+		SseExchangeIdU = TORA_TSTP_EXD_SSE,
+		TORATstpExchangeIDType_SSE = TORA_TSTP_EXD_SSE,
+		TSTP_EI_SSE = TORA_TSTP_EXD_SSE,
 
 		/// <summary>
 		/// 深圳交易所
@@ -407,6 +418,16 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.ChineseDescription("深交所")]
 		[Jallazo.Common.Utility.FieldDescription("SZSE")]
 		TORA_TSTP_EXD_SZSE = '2',
+		Szse = TORA_TSTP_EXD_SZSE,
+		SZ = TORA_TSTP_EXD_SZSE,
+		TTORA_TSTP_EXD_SZSE = TORA_TSTP_EXD_SZSE,
+		TORA_TSTP_EXID_SZSE = TORA_TSTP_EXD_SZSE,
+		SZSE = TORA_TSTP_EXD_SZSE,
+		EnumToraExchangeIDSZSE = TORA_TSTP_EXD_SZSE,
+		ExchangeIDType_SZE = TORA_TSTP_EXD_SZSE,
+		Shenzhen = TORA_TSTP_EXD_SZSE,
+		SzseExchangeIdU = TORA_TSTP_EXD_SZSE,
+		TSTP_EI_SZSE = TORA_TSTP_EXD_SZSE,
 
 		/// <summary>
 		/// 香港交易所
@@ -415,6 +436,7 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.ChineseDescription("港交所")]
 		[Jallazo.Common.Utility.FieldDescription("HK")]
 		TORA_TSTP_EXD_HK = '3',
+		HkExSExchangeIdU = TORA_TSTP_EXD_HK,
 
 		/// <summary>
 		/// 北京交易所
@@ -422,7 +444,21 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.HTMLDescription("BJ")]
 		[Jallazo.Common.Utility.ChineseDescription("北交所")]
 		[Jallazo.Common.Utility.FieldDescription("BSE")]
-		TORA_TSTP_EXD_BSE = '4'
+		TORA_TSTP_EXD_BSE = '4',
+		BJ = TORA_TSTP_EXD_BSE,
+		TORA_TSTP_EXID_BSE = TORA_TSTP_EXD_BSE,
+		TTORA_TSTP_EXD_BSE = TORA_TSTP_EXD_BSE,
+		BJE = TORA_TSTP_EXD_BSE,
+		BSE = TORA_TSTP_EXD_BSE,
+		Beijing = TORA_TSTP_EXD_BSE,
+		EnumToraExchangeIDBSE = TORA_TSTP_EXD_BSE,
+		NQ = TORA_TSTP_EXD_BSE,
+		TORA_TSTP_EXD_SECOM = TORA_TSTP_EXD_BSE,
+		TORATstpExchangeIDType_BSE = TORA_TSTP_EXD_BSE,
+		DE = 53,
+		TORA_TSTP_EXD_NQ = 54,
+		TORA_TSTP_EXD_FUND = 55,
+		TSTP_EI_Unkown = 56,
 	};
 
 
@@ -1144,12 +1180,14 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("上海A股")]
 		TORA_TSTP_MKD_SHA = '1',
+		SSE = TORA_TSTP_MKD_SHA,
 
 		/// <summary>
 		/// 深圳A股
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("深圳A股")]
 		TORA_TSTP_MKD_SZA = '2',
+		SZSE = TORA_TSTP_MKD_SZA,
 
 		/// <summary>
 		/// 上海B股
@@ -1186,12 +1224,14 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("深圳港股通市场")]
 		TORA_TSTP_MKD_SZHK = '8',
+		SZHK = TORA_TSTP_MKD_SZHK,
 
 		/// <summary>
 		/// 上海港股通市场
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("上海港股通市场")]
 		TORA_TSTP_MKD_SHHK = '9',
+		SHHK = TORA_TSTP_MKD_SHHK,
 
 		//北京主板
 		[Jallazo.Common.Utility.FieldDescription("北京主板")]
