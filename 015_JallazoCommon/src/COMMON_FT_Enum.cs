@@ -596,6 +596,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("非强平")]
         TORA_TSTP_SP_FCC_NotForceClose = 48,
+        TORA_TSTP_SP_FCR_NotForceClose = TORA_TSTP_SP_FCC_NotForceClose,
     }
 
 
@@ -616,11 +617,14 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("备兑")]
         TORA_TSTP_SP_HF_Covered = 52,
+        TORA_TSTP_SPHF_Covered = TORA_TSTP_SP_HF_Covered,
+        CoveredHedge = TORA_TSTP_SP_HF_Covered,
         /// <summary>
         ///套保
         /// </summary>
         [FieldDescription("套保")]
         TORA_TSTP_SP_HF_Hedge = 51,
+        Hedge = TORA_TSTP_SP_HF_Hedge,
         /// <summary>
         ///套利
         /// </summary>
@@ -631,6 +635,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("投机")]
         TORA_TSTP_SP_HF_Speculation = 49,
+        Speculation = TORA_TSTP_SP_HF_Speculation,
+        TORA_TSTP_SPHF_Speculation = TORA_TSTP_SP_HF_Speculation,
     }
 
 
@@ -1310,6 +1316,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("本方最优")]
         TORA_TSTP_SP_OPT_HomeBestPrice = 97,
+        TORA_TSTP_SP_OPT_BestPriceThis = TORA_TSTP_SP_OPT_HomeBestPrice,
         /// <summary>
         ///五档价
         /// </summary>
@@ -1350,6 +1357,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("任意价")]
         TORA_TSTP_SP_OPT_AnyPrice = 49,
+        TORA_TSTP_SP_OPT_RapidPrice = 98,
+        Jam = 99,
     }
 
 
@@ -1392,6 +1401,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("全撤")]
         TORA_TSTP_SP_OST_Cancelled = 53,
+        TORA_TSTP_SPOST_Cancel = TORA_TSTP_SP_OST_Cancelled,
         /// <summary>
         ///部撤
         /// </summary>
@@ -1402,6 +1412,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("全部成交")]
         TORA_TSTP_SP_OST_AllTraded = 51,
+        TORA_TSTP_SPOST_AllTraded = TORA_TSTP_SP_OST_AllTraded,
         /// <summary>
         ///部分成交
         /// </summary>
@@ -1417,6 +1428,9 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("核心已处理")]
         TORA_TSTP_SP_OST_Handled = 48,
+        TORA_TSTP_SPOST_NoTradeQueueing = 98,
+        TORA_TSTP_SPOST_PartTradedNotQueueing = 99,
+        TORA_TSTP_SPOST_Canceled = 100,
     }
 
 

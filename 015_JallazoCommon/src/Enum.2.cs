@@ -857,6 +857,59 @@ namespace Jallazo.Common
 
         [FieldDescription("篮子交易")]
         BasketTrade,
+        BeiDianTeHuiTrade = 10,
+        Basket = 11,
+        CreditGTade = 12,
+        GTade = 13,
+        MtAccount = 14,
+        BaseModle = 15,
+        JRRLProtect = 16,
+        JRRLDeposite = 17,
+        Deposite = 18,
+        JRRLRongzi = 19,
+        OrderNew = 20,
+        AutoTrade_Basket = 21,
+        CreditNormalHS = 22,
+        Auto_ETFPur = 23,
+        跨式交易_ETF = 24,
+        Stock = 25,
+        FundHedge = 26,
+        LOF_申赎 = 27,
+        AUTO_IN = 28,
+        OneClickArbitrage = 29,
+        CustomerArbitrage = 30,
+        AT_StockCondOrder = 31,
+        STOCK_TRADE = 32,
+        AT_Ymd = 33,
+        STKYMD = 34,
+        StockArbitrage = 35,
+        OptionMsg = 36,
+        IPOConvertibleMsg = 37,
+        IPOMsg = 38,
+        StkIPOMsg = 39,
+        CrdIPOMsg = 40,
+        OptionExpired = 41,
+        AllotmentMsg = 42,
+        AutoIPOMsg = 43,
+        NewIPOMsg = 44,
+        CreditNewIPOMsg = 45,
+        NetTrade = 46,
+        CreditYmd = 47,
+        CREDIT = 48,
+        Strategy = 49,
+        信服AI = 50,
+        MtOrder = 51,
+        BinfoOrder = 52,
+        AutoTradeType_Stock = 53,
+        RapidTrading = 54,
+        JK = 55,
+        PreSignVertifyTrade = 56,
+        // names the code also uses for the members above
+        OptionOneAcount = BeiDianTeHuiTrade,
+        CreditGridTrade = CreditGTade,
+        StockGridTrade = GTade,
+        智能算法 = MtAccount,
+        CustomTrade = BaseModle,
     }
 
     /// <summary>
@@ -878,7 +931,34 @@ namespace Jallazo.Common
         None,
         FirstBuy,
         FirstCreditBuy,
-        NoneSetting
+        NoneSetting,
+        CommonCredit = 4,
+        NormalSell = 5,
+        SmartBuySell = 6,
+        Normal = 7,
+        UnifiedTrade = 8,
+        ExcuteCreditMarketOrder = 9,
+        BUY = 10,
+        SELL = 11,
+        Hide = 12,
+        ShowAll = 13,
+        SmartBasketV1 = 14,
+        SmartV2 = 15,
+        UnableSmart = 16,
+        Buy = 17,
+        Supply_Sell = 18,
+        Strategy = 19,
+        OneStarSB = 20,
+        TwoStarSB = 21,
+        StBalanceAssetsBasketSmartBuy = 22,
+        StBalnaceAssetBasketSmartBuy = 23,
+        BuyPlusMoneyOfCredit = 24,
+        CoverSmartTrading = 25,
+        PosSmartTrading = 26,
+        // names the code also uses for the members above
+        none = None,
+        ExcuteNormalOrder = CommonCredit,
+        ExcuteMarketOrder = NormalSell,
     }
 
     /// <summary>
@@ -1166,7 +1246,19 @@ namespace Jallazo.Common
         /// 结束
         /// </summary>
         [FieldDescription("结束")]
-        End
+        End,
+        tradeStatus_WaitRun = 3,
+        HasBeenInsert = 4,
+        ONTEST = 5,
+        // names the code also uses for the members above
+        Created = New,
+        INIT = New,
+        DataInitialized = New,
+        新建 = New,
+        BTRDS_Created = New,
+        Initialized = New,
+        NEW = New,
+        Start = Execute,
     }
 
 
@@ -3045,16 +3137,20 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("新建")]
         INIT = 'I',
+        Ready = INIT,
         /// <summary>
         /// 运行
         /// </summary>
         [FieldDescription("运行")]
         RUN = 'R',
+        GTEFFECTIVE = RUN,
+        GTT_Having = RUN,
         /// <summary>
         /// 暂停
         /// </summary>
         [FieldDescription("暂停")]
         STOP = 'S',
+        gtsSuspended = STOP,
         /// <summary>
         /// 终止
         /// </summary>
@@ -3071,7 +3167,8 @@ namespace Jallazo.Common
         /// 失败
         /// </summary>
         [FieldDescription("失败")]
-        Faild = 'F'
+        Faild = 'F',
+        已成交 = 84,
     }
 
     /// <summary>
@@ -3102,17 +3199,66 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("普通网格")]
         Noral = 0,
+        Normal = Noral,
+        普通网格交易 = Noral,
+        SupportMoneyReverse = Noral,
+        普通网格 = Noral,
+        BelsaRioTypeNormal = Noral,
+        NORMAL = Noral,
 
         /// <summary>
         /// 排单网格
         /// </summary>
         [FieldDescription("排单网格")]
         Paidan = 1,
+        GTT_Mount = Paidan,
+        PD = Paidan,
+        盘口跟单 = Paidan,
+        BelsaRio = Paidan,
+        BaseOnLimitPirce = Paidan,
+        NGTSglPaidanTrade = Paidan,
+        Order = Paidan,
+        SinglePaiDan = Paidan,
+        Time = Paidan,
+        排单网格 = Paidan,
 
         /// <summary>
         /// Covers both types, for example as a filter. It is not a grid type of its own.
         /// </summary>
         All = 2,
+        不限 = All,
+        Grid = 3,
+        GT = 4,
+        PairTrade = 5,
+        S16 = 6,
+        FutrGT = 7,
+        Iceberg = 8,
+        ConsignSell = 9,
+        GridPulan = 10,
+        Basket = 11,
+        WT = 12,
+        Stock = 13,
+        Commodity = 14,
+        ETFGT = 15,
+        SecurityBasket = 16,
+        Security = 17,
+        股票篮子交易 = 18,
+        Trend_GT = 19,
+        GT_Btach_buy = 20,
+        SaleCredit = 21,
+        自由篮子交易 = 22,
+        eTW锁定价格 = 23,
+        GTT_Both = 24,
+        // names the code also uses for the members above
+        BaseOnPrice = Grid,
+        ConditionalBuySell = Grid,
+        Price = Grid,
+        GTT_Parm = GT,
+        网格交易 = GT,
+        Task = PairTrade,
+        StkGT = S16,
+        S20 = FutrGT,
+        MarketBuySell = Iceberg,
     }
 
     /// <summary>
@@ -3146,16 +3292,32 @@ namespace Jallazo.Common
         /// 专题版
         /// </summary>
         ZT = 0,
+        ZTCJ = ZT,
+        ZTB = ZT,
+        LimitUpYes = ZT,
+        ZTBNorTrade = ZT,
 
         /// <summary>
         /// 低头版
         /// </summary>
         DT = 1,
+        DTB = DT,
+        DTBNorTrade = DT,
+        LimitDownYes = DT,
 
         /// <summary>
         /// 2 means no type, while default(HLXTradeType) is ZT.
         /// </summary>
-        None = 2
+        None = 2,
+        NullType = None,
+        NorTrade = None,
+        Normal = None,
+        Sale = 3,
+        ZR = 4,
+        HLX = 5,
+        PreSalel = 6,
+        XJCJ = 7,
+        BuyToken = 8,
     }
 
     /// <summary>监控价格类型
@@ -3393,7 +3555,15 @@ namespace Jallazo.Common
         [FieldDescription("普通")]
         Normal = 0,
         [FieldDescription("开盘")]
-        OpenQuotation
+        OpenQuotation,
+        PriceRange = 2,
+        Once = 3,
+        Automatic = 4,
+        PMT_MARKET = 5,
+        PMT_LIMITPRICE = 6,
+        Time = 7,
+        // names the code also uses for the members above
+        Open = OpenQuotation,
     }
 
     /// <summary>
@@ -3564,6 +3734,8 @@ namespace Jallazo.Common
         /// Character codes '1' and '2'. default(S02OrderType) matches neither.
         /// </summary>
         S02OrderType_YiJia = '1',
-        S02OrderType_ZheJia = '2'
+        YiJiaTaoLi = S02OrderType_YiJia,
+        S02OrderType_ZheJia = '2',
+        ZheJiaTaoLi = S02OrderType_ZheJia,
     }
 }

@@ -276,6 +276,7 @@ namespace Jallazo.Common
         TORA_TSTP_COST_Cancel = 0x33,
         [FieldDescription("错误")]
         TORA_TSTP_COST_Failed = 0x34,
+        Rejected = TORA_TSTP_COST_Failed,
         /// <summary>
         /// Create uses 0x50, the same value as StServerS13CombOrderStatus.Create, but it belongs to
         /// a different type.
@@ -463,7 +464,22 @@ namespace Jallazo.Common
         [FieldDescription("结束")]
         FINISHED = Finished,
         [FieldDescription("失败")]
-        FAILED = Failed
+        FAILED = Failed,
+        S13OStatusRunning = 85,
+        S13OStatusStopped = 86,
+        P = 87,
+        S13OStatusRuningReq = 88,
+        S13OStatusTrading = 89,
+        S13OStatusFinished = 90,
+        S13OStatusInit = 91,
+        S13OStatusPauseing = 92,
+        F = 93,
+        RELS = 94,
+        RunedAdded = 95,
+        tshExecutingFromHand = 96,
+        S13OStatusStopFailed = 97,
+        ACTIVED = 98,
+        C = 99,
     }
 
 

@@ -82,6 +82,19 @@ namespace Jallazo.Common
         None,
         ReplceOrder,
         ZhuiDanOrder,
+        Stock = 3,
+        BasketOrder = 4,
+        Ke = 5,
+        Basket = 6,
+        Manual = 7,
+        // names the code also uses for the members above
+        Common = None,
+        General = None,
+        ChangePrice = ReplceOrder,
+        TROT_Modify = ReplceOrder,
+        Repeat = ZhuiDanOrder,
+        ReOrder = ZhuiDanOrder,
+        Reorder = ZhuiDanOrder,
     }
 
 }

@@ -1219,7 +1219,20 @@ namespace Jallazo.Common
     public enum ApiCreditQuotaType
     {
         [FieldDescription("普通")] Normal = '0',
-        [FieldDescription("专项")] Special = '1'
+        CashRepay = Normal,
+        Enum_Common = Normal,
+        Common_48 = Normal,
+        [FieldDescription("专项")] Special = '1',
+        Project = Special,
+        DebtRepay = Special,
+        Enum_Special = Special,
+        Special_49 = Special,
+        CreditQuotaType_GuaRongZhaiWu = 50,
+        CreditQuotaType_GuaQuanZhaiQuan = 51,
+        担保品还款卖出 = 52,
+        直接还款卖出 = 53,
+        KeHuanXinYongMaiChu = 54,
+        RongQuanMaiChu = 55,
     }
 
     public enum ApiLoginType
@@ -1825,7 +1838,21 @@ namespace Jallazo.Common
         /// SkS05Log is not a member. Other is numbered 5, after SkS06Log.
         /// </summary>
         SkS01Log, SkS02Log, SkS03Log, SkS04Log, SkS06Log,
-        Other
+        Other,
+        // names the code also uses for the members above
+        Sk01 = SkS01Log,
+        StateMachine01 = SkS01Log,
+        SK02 = SkS02Log,
+        SK = SkS02Log,
+        SkCombinedStrategy02 = SkS02Log,
+        QuoteSketonS03 = SkS03Log,
+        S03LegSpread = SkS03Log,
+        S3Oprt = SkS03Log,
+        QuoteSketonS04 = SkS04Log,
+        S04Basket = SkS04Log,
+        S4Oprt = SkS04Log,
+        Strategy = SkS06Log,
+        Arbitrage = SkS06Log,
     }
 
     /// <summary>
@@ -1838,7 +1865,16 @@ namespace Jallazo.Common
         /// </summary>
         Information,
         Error,
-        Warnning        
+        Warnning,
+        // names the code also uses for the members above
+        Info = Information,
+        INFO = Information,
+        LOG_INFO = Information,
+        ERROR = Error,
+        LOG_ERROR = Error,
+        LOG_WARN = Warnning,
+        WARN = Warnning,
+        Warning = Warnning,
     }
 
 
@@ -1854,7 +1890,46 @@ namespace Jallazo.Common
         /// <summary>
         /// None is last (2), so an unset environment reads as NSight, not None.
         /// </summary>
-        None
+        None,
+        Sim = 3,
+        Simulation = 4,
+        Simulate = 5,
+        Test = 6,
+        AllEnvironment = 7,
+        TEST = 8,
+        APEX = 9,
+        AppLoginEnvironment_Debug = 10,
+        Rehearsal = 11,
+        AppLogin_Play = 12,
+        证券普通期货普通 = 13,
+        skywayev = 14,
+        Serivce = 15,
+        FangZhen = 16,
+        kPrivateEnv = 17,
+        TestProduction = 18,
+        AL_TAOBAO = 19,
+        TTS = 20,
+        Emulate = 21,
+        EMU = 22,
+        Emulation = 23,
+        eSimulate = 24,
+        // names the code also uses for the members above
+        NSightEnvironment = NSight,
+        Prd = Production,
+        Product = Production,
+        Real = Production,
+        RealTrade = Production,
+        EnterpriseProduction = Production,
+        SimConnectToSim = Production,
+        Standard = Production,
+        kOfficialEnv = Production,
+        AppLoginEnvironment_Formal = Production,
+        AppLogin_Product = Production,
+        ProfessionalFormalEnvironment = Production,
+        eProductive = Production,
+        证券生产期货生产 = Production,
+        NULL = None,
+        Unknow = None,
     }
 
     /// <summary>

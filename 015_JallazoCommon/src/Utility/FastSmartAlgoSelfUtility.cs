@@ -11,8 +11,14 @@ namespace Jallazo.Common.Utility
   public enum eSysType
   {
       eStock = 1,
+      eTora = eStock,
+      STK_TS = eStock,
       eCtp = 2,
+      eCTP = eCtp,
+      FTD_TS = eCtp,
       eCredit = 3,
+      RZR_TS = eCredit,
       eOption = 4,
+      OPT_TS = eOption,
   }
 }

@@ -55,7 +55,9 @@ namespace Jallazo.Common.structs
     public enum eStockQueryFun : int
     {
         eStock_ReqQryPosition = 0,
+        eQuerPosition = eStock_ReqQryPosition,
         eStock_ReqQryTradingAccount = 1,
+        eQuerTradingAccount = eStock_ReqQryTradingAccount,
 
     }
 

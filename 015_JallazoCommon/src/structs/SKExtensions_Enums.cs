@@ -315,26 +315,36 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("对手价一")]
         Const_ST_PriceType_CounterPart1 = (int)'1',//intvar=49,
+        Depth1 = Const_ST_PriceType_CounterPart1,
+        OP_BEST_PRICE = Const_ST_PriceType_CounterPart1,
         /// <summary>
         /// 市价对手价五档  对手价2
         /// </summary>
         [FieldDescription("对手价二")]
         Const_ST_PriceType_CounterPart2 = (int)'2',//intvar=50,
+        Depth2 = Const_ST_PriceType_CounterPart2,
+        OP_SECOND_BEST_PRICE = Const_ST_PriceType_CounterPart2,
         /// <summary>
         /// 市价对手价五档  对手价3
         /// </summary>
         [FieldDescription("对手价三")]
         Const_ST_PriceType_CounterPart3 = (int)'3',//intvar=51,
+        Depth3 = Const_ST_PriceType_CounterPart3,
+        OP_THIRD_BEST_PRICE = Const_ST_PriceType_CounterPart3,
         /// <summary>
         /// 市价对手价五档  对手价4
         /// </summary>
         [FieldDescription("对手价四")]
         Const_ST_PriceType_CounterPart4 = (int)'4',//intvar=52,
+        Depth4 = Const_ST_PriceType_CounterPart4,
+        OP_FORTH_BEST_PRICE = Const_ST_PriceType_CounterPart4,
         /// <summary>
         /// 市价对手价五档  对手价5
         /// </summary>
         [FieldDescription("对手价五")]
         Const_ST_PriceType_CounterPart5 = (int)'5',//intvar=53,
+        Depth5 = Const_ST_PriceType_CounterPart5,
+        OP_FIFTH_BEST_PRICE = Const_ST_PriceType_CounterPart5,
 
 
         #region 市场信息
@@ -344,11 +354,15 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("五档转撤销")]
         Const_ST_PriceType_FiveAndCancel = (int)'a',//intvar=97,
+        Dep10T04 = Const_ST_PriceType_FiveAndCancel,
+        OP_QT_OK5P_CAN = Const_ST_PriceType_FiveAndCancel,
         /// <summary>
         /// 市场信息  五档转限价
         /// </summary>
         [FieldDescription("五档转限价")]
         Const_ST_PriceType_FiveAndLimit = (int)'d',//intvar=100,
+        Dep10T06 = Const_ST_PriceType_FiveAndLimit,
+        OP_QT_OK5P_LMT = Const_ST_PriceType_FiveAndLimit,
         /// <summary>
         /// 市场信息  指定价
         /// </summary>
@@ -364,26 +378,36 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("本方价一")]
         Const_ST_PriceType_ownPart1 = (int)'6',//intvar=54,
+        AdversePriceA1 = Const_ST_PriceType_ownPart1,
+        OP_BEST_PRICE_ = Const_ST_PriceType_ownPart1,
         /// <summary>
         /// 市价本方价五档 本方价2
         /// </summary>
         [FieldDescription("本方价二")]
         Const_ST_PriceType_ownPart2 = (int)'7',//intvar=55,
+        AdversePriceA2 = Const_ST_PriceType_ownPart2,
+        OP_SECOND_BEST_PRICE_ = Const_ST_PriceType_ownPart2,
         /// <summary>
         /// 市价本方价五档 本方价3
         /// </summary>
         [FieldDescription("本方价三")]
         Const_ST_PriceType_ownPart3 = (int)'8',//intvar=56,
+        AdversePriceA3 = Const_ST_PriceType_ownPart3,
+        OP_THIRD_BEST_PRICE_ = Const_ST_PriceType_ownPart3,
         /// <summary>
         /// 市价本方价五档 本方价4
         /// </summary>
         [FieldDescription("本方价四")]
         Const_ST_PriceType_ownPart4 = (int)'9',//intvar=57,
+        AdversePriceA4 = Const_ST_PriceType_ownPart4,
+        OP_FORTH_BEST_PRICE_ = Const_ST_PriceType_ownPart4,
         /// <summary>
         /// 市价本方价五档 本方价5
         /// </summary>
         [FieldDescription("本方价五")]
         Const_ST_PriceType_ownPart5 = (int)'0',//intvar=48,
+        AdversePriceA5 = Const_ST_PriceType_ownPart5,
+        OP_FIFTH_BEST_PRICE_ = Const_ST_PriceType_ownPart5,
         #endregion
         #region 市价最新价和昨收盘
         //市价最新价和昨收盘
@@ -392,6 +416,8 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("最新价")]
         Const_ST_PriceType_LastPrice = (int)'b',//intvar=98,
+        Last = Const_ST_PriceType_LastPrice,
+        OP_CLOSE_QUOTATION = Const_ST_PriceType_LastPrice,
         #endregion
 
         #region 上交所竞价专用
@@ -401,12 +427,19 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("本方最优")]
         Const_ST_PriceType_HomeBestPrice = (int)'f',//intvar=102,
+        OP_BEST_PRICE_SAME = Const_ST_PriceType_HomeBestPrice,
+        OwnSideBest = Const_ST_PriceType_HomeBestPrice,
         /// <summary>
         /// 上交所竞价专用  对手方最优
         /// </summary>
         [FieldDescription("对手方最优")]
         Const_ST_PriceType_BestPrice = (int)'e',//intvar=101,
+        OP_BEST_PRICE_AGAINST = Const_ST_PriceType_BestPrice,
+        OpSideBest = Const_ST_PriceType_BestPrice,
         #endregion
+        O3 = 'I',
+        O10 = 'J',
+        O9 = 'K',
     }
     #endregion
 }

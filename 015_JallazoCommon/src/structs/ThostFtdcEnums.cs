@@ -37,6 +37,7 @@ namespace Jallazo.Common.structs
         /// Only '0' and '3' are named; any other code casts without error to an unnamed value.
         /// </summary>
         Delete = (byte)'0',
+        THOST_FTDC_AF_Delete = Delete,
         Modify = (byte)'3',
     }
 

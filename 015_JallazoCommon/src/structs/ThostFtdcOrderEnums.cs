@@ -12,17 +12,22 @@ namespace Jallazo.Common.structs
     public enum TThostFtdcOffsetFlagType : byte
     {
         Open = (byte)'0',
+        THOST_FTDC_OF_Open = Open,
         Close = (byte)'1',
+        THOST_FTDC_OF_Close = Close,
         ForceClose = (byte)'2',
         CloseToday = (byte)'3',
+        THOST_FTDC_OF_CloseToday = CloseToday,
         CloseYesterday = (byte)'4',
     }
 
     public enum TThostFtdcHedgeFlagType : byte
     {
         Speculation = (byte)'1',
+        HedgeFlag_Speculation = Speculation,
         Arbitrage = (byte)'2',
         Hedge = (byte)'3',
+        HedgeFlag_Hedge = Hedge,
     }
 
     public enum TThostFtdcOrderPriceTypeType : byte
@@ -50,11 +55,14 @@ namespace Jallazo.Common.structs
     public enum TThostFtdcOrderStatusType : byte
     {
         AllTraded = (byte)'0',
+        THOST_FTDC_OST_AllTraded = AllTraded,
         PartTradedQueueing = (byte)'1',
         PartTradedNotQueueing = (byte)'2',
         NoTradeQueueing = (byte)'3',
+        THOST_FTDC_OST_NoTradeQueueing = NoTradeQueueing,
         NoTradeNotQueueing = (byte)'4',
         Canceled = (byte)'5',
+        THOST_FTDC_OST_Canceled = Canceled,
         Unknown = (byte)'a',
     }
 }

@@ -629,12 +629,17 @@ namespace Jallazo.Common4
         TORA_TSTP_CTS_SendOffer = 50,
         [Common.Utility.FieldDescription("交易所已接收")]
         TORA_TSTP_CTS_Accepted = 51,
+        AllOK = TORA_TSTP_CTS_Accepted,
         [Common.Utility.FieldDescription("全撤")]
         TORA_TSTP_CTS_Cancelled = 52,
         [Common.Utility.FieldDescription("废单")]
         TORA_TSTP_CTS_Failed = 53,
+        AllFail = TORA_TSTP_CTS_Failed,
         [Common.Utility.FieldDescription("冲正现货失败")]
         TORA_TSTP_CTS_RepealStockFail = 54,
+        Transfer = 55,
+        PartFail = 56,
+        NoTransfer = 57,
     }
     /// <summary>
     /// The display text is a short currency label, used as is.

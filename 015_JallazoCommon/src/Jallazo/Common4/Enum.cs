@@ -936,6 +936,7 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("简体中文")]
 		TORA_TSTP_LGT_ZHCN = '0',
+		TORA_TSTP_LGT_Chinese = TORA_TSTP_LGT_ZHCN,
 
 		/// <summary>
 		/// 中文香港
@@ -1068,6 +1069,18 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("整手订单")]
 		TORA_TSTP_LT_RoundLot = '1',
+		TORA_TSTP_LT_NormalLot = TORA_TSTP_LT_RoundLot,
+		LOT_NORMAL = TORA_TSTP_LT_RoundLot,
+		RT_LaT_Normal = 50,
+		RT_LaT_Odd = 51,
+		UN = 52,
+		COMMON = 53,
+		LotType_PT = 54,
+		TORA_TSTP_LOT_CashBuy = 55,
+		TORA_TSTP_LOT_LotOdd = 56,
+		TORA_TSTP_LT_Odd = 57,
+		PT_LotTypeNormal = 58,
+		Even = 59,
 	}
 
 
@@ -1453,12 +1466,17 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("限价")]
 		TORA_TSTP_OPT_LimitPrice = '2',
+		LimitPrice = TORA_TSTP_OPT_LimitPrice,
+		ORDERPRICETYPETYPE_LimitPrice = TORA_TSTP_OPT_LimitPrice,
+		TORATstpOrderPriceTypeType_LimitPrice = TORA_TSTP_OPT_LimitPrice,
 
 		/// <summary>
 		/// 最优价
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("最优价")]
 		TORA_TSTP_OPT_BestPrice = '3',
+		BestPrice = TORA_TSTP_OPT_BestPrice,
+		ORDERPRICETYPETYPE_BestPrice = TORA_TSTP_OPT_BestPrice,
 
 		/// <summary>
 		/// 盘后定价
@@ -1508,36 +1526,49 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("交易所已接收")]
 		TORA_TSTP_OST_Accepted = '2',
+		Reported = TORA_TSTP_OST_Accepted,
+		TORATstpOS_Submitted = TORA_TSTP_OST_Accepted,
 
 		/// <summary>
 		/// 部分成交
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("部分成交")]
 		TORA_TSTP_OST_PartTraded = '3',
+		PartTradedEnqueued = TORA_TSTP_OST_PartTraded,
+		TORA_TSTP_OST_PartTradedQueueing = TORA_TSTP_OST_PartTraded,
 
 		/// <summary>
 		/// 全部成交
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("全部成交")]
 		TORA_TSTP_OST_AllTraded = '4',
+		AllTraded = TORA_TSTP_OST_AllTraded,
+		TORATstpOS_AllTraded = TORA_TSTP_OST_AllTraded,
 
 		/// <summary>
 		/// 部成部撤
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("部成部撤")]
 		TORA_TSTP_OST_PartTradeCanceled = '5',
+		TORATstpOS_PartCanceled = TORA_TSTP_OST_PartTradeCanceled,
 
 		/// <summary>
 		/// 全部撤单
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("全部撤单")]
 		TORA_TSTP_OST_AllCanceled = '6',
+		Cancelled = TORA_TSTP_OST_AllCanceled,
+		TORATstpOS_Canceled = TORA_TSTP_OST_AllCanceled,
+		TORA_TSTP_OST_Canceled = TORA_TSTP_OST_AllCanceled,
 
 		/// <summary>
 		/// 交易所已拒绝
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("交易所已拒绝")]
 		TORA_TSTP_OST_Rejected = '7',
+		Rejected = TORA_TSTP_OST_Rejected,
+		TORATstpOS_OrderFail = TORA_TSTP_OST_Rejected,
+		TORA_TSTP_OST_Fail = TORA_TSTP_OST_Rejected,
 
 		/// <summary>
 		/// 发往交易核心
@@ -1550,6 +1581,9 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("撤单未成")]
 		TORA_TSTP_OST_CancleFailed = 'S',
+		NotTouched = 84,
+		TORA_TSTP_OST_PartTradedNotQueueing = 85,
+		PartTradedNotQueued = 86,
 	};
 	/// <summary>
 	/// Submit states for new orders ('0' and '1') and for cancels ('2' to '5') share one enum. The

@@ -66,6 +66,7 @@ namespace Jallazo.Common4
         [ChineseDescription("银行转两融")]
         [FieldDescription("银行转证券")]
         TORA_TSTP_TRNSD_BankToStock = '7',
+        TTORATstpTransferDirection_OutBankToCP = TORA_TSTP_TRNSD_BankToStock,
 
         /// <summary>
         /// 从外部节点转入
@@ -94,5 +95,7 @@ namespace Jallazo.Common4
         [ChineseDescription("直接还息")]
         [FieldDescription("直接还息(内部使用)")]
         TORA_TSTP_TRNSD_CashRepayInterestFee = 'g',
+        TTORATstpTransferDirection_CPToOutBank = 104,
+        undef = 105,
     }
 }
