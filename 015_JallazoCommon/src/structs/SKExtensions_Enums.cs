@@ -37,11 +37,13 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("创建")]
         Create = (int)'P',//intvar=80,
+        Wait = Create,
         /// <summary>
         /// 运行
         /// </summary>
         [FieldDescription("运行")]
         RUN = (int)'R',//intvar=82,
+        SCOS_Runnig_82 = RUN,
         /// <summary>
         /// 撤消
         /// </summary>
@@ -52,6 +54,8 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("错误")]
         Error = (int)'4',//intvar=52,
+        SKCondOrder_Err = Error,
+        SK_STATUS_ERROR = Error,
         /// <summary>
         /// 到日
         /// </summary>
@@ -124,6 +128,28 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("失败")]
         Const_PosMan_Failed = (int)'F',//intvar=70,
+        Pending = 84,
+        CLL_ORD_CRT = 85,
+        PosManOrder_Status_Delete = 86,
+        ST_BACKUP = 87,
+        SK_POS_MAN_STATUS_TERMINATED = 88,
+        SPMS_ING = 89,
+        Change = 90,
+        Created = 91,
+        CONDITIONING = 92,
+        SK_POS_MAN_ORDER_STATUS_DEFAULT = 93,
+        Stopped = 94,
+        SKTASK_STATUS_P = 95,
+        NOT_USED = 96,
+        StartUp = 97,
+        E_TempEditted = 98,
+        SKPosManOrder_Status_Tmp = 99,
+        SK_POS_MAN_STATUS_NEWCREATED = 100,
+        SKPosManOrder_Creating = 101,
+        PosManOrderStatus_Closed = 102,
+        SK_POM_FINISHED = 103,
+        CancelOrder = 104,
+        COMPLETE = 105,
     }
 
     /// <summary>
