@@ -88,21 +88,30 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("创建")]
         Const_PosMan_Create = (int)'P',//intvar=80,
+        CLL_ORD_CRT = Const_PosMan_Create,
+        Created = Const_PosMan_Create,
+        SKPosManOrder_Creating = Const_PosMan_Create,
+        SK_POS_MAN_STATUS_NEWCREATED = Const_PosMan_Create,
         /// <summary>
         /// 初始
         /// </summary>
         [FieldDescription("初始")]
         Const_PosMan_INIT = (int)'I',//intvar=73,
+        SK_POS_MAN_ORDER_STATUS_DEFAULT = Const_PosMan_INIT,
         /// <summary>
         /// 运行中
         /// </summary>
         [FieldDescription("运行中")]
         Const_PosMan_RUN = (int)'R',//intvar=82,
+        SPMS_ING = Const_PosMan_RUN,
+        StartUp = Const_PosMan_RUN,
         /// <summary>
         /// 已停止
         /// </summary>
         [FieldDescription("已停止")]
         Const_PosMan_STOP = (int)'S',//intvar=83,
+        SK_POS_MAN_STATUS_TERMINATED = Const_PosMan_STOP,
+        Stopped = Const_PosMan_STOP,
         /// <summary>
         /// 下单阶段
         /// </summary>
@@ -123,33 +132,24 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("已结束")]
         Const_PosMan_END = (int)'E',//intvar=69,
+        COMPLETE = Const_PosMan_END,
+        PosManOrderStatus_Closed = Const_PosMan_END,
+        SK_POM_FINISHED = Const_PosMan_END,
         /// <summary>
         /// 失败
         /// </summary>
         [FieldDescription("失败")]
         Const_PosMan_Failed = (int)'F',//intvar=70,
         Pending = 84,
-        CLL_ORD_CRT = 85,
-        PosManOrder_Status_Delete = 86,
-        ST_BACKUP = 87,
-        SK_POS_MAN_STATUS_TERMINATED = 88,
-        SPMS_ING = 89,
-        Change = 90,
-        Created = 91,
-        CONDITIONING = 92,
-        SK_POS_MAN_ORDER_STATUS_DEFAULT = 93,
-        Stopped = 94,
-        SKTASK_STATUS_P = 95,
-        NOT_USED = 96,
-        StartUp = 97,
-        E_TempEditted = 98,
-        SKPosManOrder_Status_Tmp = 99,
-        SK_POS_MAN_STATUS_NEWCREATED = 100,
-        SKPosManOrder_Creating = 101,
-        PosManOrderStatus_Closed = 102,
-        SK_POM_FINISHED = 103,
-        CancelOrder = 104,
-        COMPLETE = 105,
+        PosManOrder_Status_Delete = 85,
+        ST_BACKUP = 86,
+        Change = 87,
+        CONDITIONING = 88,
+        SKTASK_STATUS_P = 89,
+        NOT_USED = 90,
+        E_TempEditted = 91,
+        SKPosManOrder_Status_Tmp = 92,
+        CancelOrder = 93,
     }
 
     /// <summary>
