@@ -426,18 +426,22 @@ namespace Jallazo.Common
     {
         [FieldDescription("新建")]
         Create = 0x50,
+        S13OStatusInit = Create,
         [FieldDescription("发送中")]
         Sending = 0x43,
         [FieldDescription("未执行")]
         UnTrigger = 0x49,
         [FieldDescription("运行")]
         Running = 0x52,
+        S13OStatusRunning = Running,
         [FieldDescription("暂停")]
         Stopped = 0x53,
+        S13OStatusStopped = Stopped,
         [FieldDescription("触发")]
         Triggered = 0x54,
         [FieldDescription("结束")]
         Finished = 0x45,
+        S13OStatusFinished = Finished,
         [FieldDescription("手工单")]
         Mannual = 0x4D,
         [FieldDescription("失败")]
@@ -465,21 +469,17 @@ namespace Jallazo.Common
         FINISHED = Finished,
         [FieldDescription("失败")]
         FAILED = Failed,
-        S13OStatusRunning = 85,
-        S13OStatusStopped = 86,
-        P = 87,
-        S13OStatusRuningReq = 88,
-        S13OStatusTrading = 89,
-        S13OStatusFinished = 90,
-        S13OStatusInit = 91,
-        S13OStatusPauseing = 92,
-        F = 93,
-        RELS = 94,
-        RunedAdded = 95,
-        tshExecutingFromHand = 96,
-        S13OStatusStopFailed = 97,
-        ACTIVED = 98,
-        C = 99,
+        P = 85,
+        S13OStatusRuningReq = 86,
+        S13OStatusTrading = 87,
+        S13OStatusPauseing = 88,
+        F = 89,
+        RELS = 90,
+        RunedAdded = 91,
+        tshExecutingFromHand = 92,
+        S13OStatusStopFailed = 93,
+        ACTIVED = 94,
+        C = 95,
     }
 
 
