@@ -8,30 +8,72 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("买入")]
 		TORA_TSTP_D_Buy = '0',
+		Buy = TORA_TSTP_D_Buy,
+		APPLETTSTFTD_D_Buy = TORA_TSTP_D_Buy,
+		TTORA_D_Buy = TORA_TSTP_D_Buy,
+		BUY = TORA_TSTP_D_Buy,
+		EnumToraDirectionBuy = TORA_TSTP_D_Buy,
+		TTORATstpDirectionType_Buy = TORA_TSTP_D_Buy,
+		DirectionBuy = TORA_TSTP_D_Buy,
+		Borrow = TORA_TSTP_D_Buy,
+		BuyDirection = TORA_TSTP_D_Buy,
+		Buy_0 = TORA_TSTP_D_Buy,
+		Buying = TORA_TSTP_D_Buy,
+		FT_DIRECTION_BUY = TORA_TSTP_D_Buy,
+		ORATS_TD_BUY = TORA_TSTP_D_Buy,
+		THOST_FTDC_D_Buy = TORA_TSTP_D_Buy,
+		TSTP_D_Buy = TORA_TSTP_D_Buy,
+		DdBuy = TORA_TSTP_D_Buy,
+		Direction_Buy = TORA_TSTP_D_Buy,
+		FDR_BUY = TORA_TSTP_D_Buy,
+		SECURITY_DIRECTION_BUY = TORA_TSTP_D_Buy,
+		TORATstpDirectionTypeType_Buy = TORA_TSTP_D_Buy,
+		TstpDirectionBuy = TORA_TSTP_D_Buy,
 
 		/// <summary>
 		/// 卖出
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("卖出")]
 		TORA_TSTP_D_Sell = '1',
+		Sell = TORA_TSTP_D_Sell,
+		SELL = TORA_TSTP_D_Sell,
+		DIRECTION_Sell = TORA_TSTP_D_Sell,
+		TORA_TSTP_TD_Sell = TORA_TSTP_D_Sell,
+		TTORATstpDirectionType_Sell = TORA_TSTP_D_Sell,
+		USFC_DIRECTION_SELL = TORA_TSTP_D_Sell,
+		DdSell = TORA_TSTP_D_Sell,
+		ORATS_TD_SELL = TORA_TSTP_D_Sell,
+		SellDirection = TORA_TSTP_D_Sell,
+		Sell_1 = TORA_TSTP_D_Sell,
+		TSTP_D_Sell = TORA_TSTP_D_Sell,
+		DirectionSell = TORA_TSTP_D_Sell,
+		Direction_Sell = TORA_TSTP_D_Sell,
+		SlO_D_Sell = TORA_TSTP_D_Sell,
+		THOST_FTDC_D_Sell = TORA_TSTP_D_Sell,
+		TORATstpDirectionTypeType_Sell = TORA_TSTP_D_Sell,
+		TTORA_D_Sell = TORA_TSTP_D_Sell,
+		TstpDirectionSell = TORA_TSTP_D_Sell,
 
 		/// <summary>
 		/// ETF申购
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("ETF申购")]
 		TORA_TSTP_D_ETFPur = '2',
+		Purchase2 = TORA_TSTP_D_ETFPur,
 
 		/// <summary>
 		/// ETF赎回
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("ETF赎回")]
 		TORA_TSTP_D_ETFRed = '3',
+		Redeem3 = TORA_TSTP_D_ETFRed,
 
 		/// <summary>
 		/// 新股申购
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("新股申购")]
 		TORA_TSTP_D_IPO = '4',
+		Direction_IPO = TORA_TSTP_D_IPO,
 
 		/// <summary>
 		/// 正回购
@@ -50,12 +92,14 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("开放式基金申购")]
 		TORA_TSTP_D_OeFundPur = '8',
+		Purchase8 = TORA_TSTP_D_OeFundPur,
 
 		/// <summary>
 		/// 开放式基金赎回
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("开放式基金赎回")]
 		TORA_TSTP_D_OeFundRed = '9',
+		Redeem9 = TORA_TSTP_D_OeFundRed,
 
 		/// <summary>
 		/// 担保品划入
@@ -74,6 +118,7 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("质押入库")]
 		TORA_TSTP_D_PledgeIn = 'd',
+		TORA_TSTP_TD_Pledge = TORA_TSTP_D_PledgeIn,
 
 		/// <summary>
 		/// 质押出库
@@ -104,24 +149,63 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("融资买入")]
 		TORA_TSTP_D_CreditBuy = 'i',
+		CreditBuy = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_Credit_MarginBuy = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_XYJY_BUY = TORA_TSTP_D_CreditBuy,
+		Buy360 = TORA_TSTP_D_CreditBuy,
+		CREDIT_Buying = TORA_TSTP_D_CreditBuy,
+		Margin = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_Buy_Credit = TORA_TSTP_D_CreditBuy,
+		TTORATstpDirectionType_CreditBuy = TORA_TSTP_D_CreditBuy,
+		MarginTrade = TORA_TSTP_D_CreditBuy,
+		CreditBuying = TORA_TSTP_D_CreditBuy,
+		DirectionMarketBuy = TORA_TSTP_D_CreditBuy,
+		MarginBuy = TORA_TSTP_D_CreditBuy,
+		SafekeepingBuyDirection = TORA_TSTP_D_CreditBuy,
+		TORA_TSTP_D_CrdBuy = TORA_TSTP_D_CreditBuy,
+		ToraTstpD_Credit_Buy = TORA_TSTP_D_CreditBuy,
+		BROKERDIRECTION_RZRQ_TTOR_BUY = TORA_TSTP_D_CreditBuy,
+		Credit_Orild_Direction_Buy = TORA_TSTP_D_CreditBuy,
+		XOTSTI_DirMarginCredit = TORA_TSTP_D_CreditBuy,
 
 		/// <summary>
 		/// 融券卖出
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("融券卖出")]
 		TORA_TSTP_D_CreditSell = 'j',
+		CreditSell = TORA_TSTP_D_CreditSell,
+		CreditSell_SRFZ = TORA_TSTP_D_CreditSell,
+		TORA_TSTP_D_Sell_Credit = TORA_TSTP_D_CreditSell,
+		TORA_TSTP_D_Credit_Sell = TORA_TSTP_D_CreditSell,
+		CreditSelling = TORA_TSTP_D_CreditSell,
+		TORA_TSTP_D_CrdSell = TORA_TSTP_D_CreditSell,
+		ToraTstpD_Credit_Sell = TORA_TSTP_D_CreditSell,
+		Credit_Orild_Direction_Sell = TORA_TSTP_D_CreditSell,
+		OpenShort = TORA_TSTP_D_CreditSell,
+		OpenShortPosition = TORA_TSTP_D_CreditSell,
+		SELL_BORROW = TORA_TSTP_D_CreditSell,
+		SellLoan = TORA_TSTP_D_CreditSell,
+		ShortSell = TORA_TSTP_D_CreditSell,
 
 		/// <summary>
 		/// 卖券还款
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("卖券还款")]
 		TORA_TSTP_D_SellRepay = 'k',
+		TstpDirectionCashBackRepay = TORA_TSTP_D_SellRepay,
+		MoneyRePayment = TORA_TSTP_D_SellRepay,
+		TORA_TSTP_D_SellRepayment = TORA_TSTP_D_SellRepay,
 
 		/// <summary>
 		/// 买券还券
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("买券还券")]
 		TORA_TSTP_D_BuyRepay = 'l',
+		BuyCover = TORA_TSTP_D_BuyRepay,
+		CreditBorrow = TORA_TSTP_D_BuyRepay,
+		FT_DIRECTION_BUYReturnStock = TORA_TSTP_D_BuyRepay,
+		GuaranteedLoan = TORA_TSTP_D_BuyRepay,
+		USFC_DIRECTION_Covered = TORA_TSTP_D_BuyRepay,
 
 		/// <summary>
 		/// 还券划转
@@ -200,6 +284,15 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("撤单")]
 		TORA_TSTP_D_CANCEL = 'E',
+		CancelDirection = TORA_TSTP_D_CANCEL,
+		Cancel = TORA_TSTP_D_CANCEL,
+		撤单 = TORA_TSTP_D_CANCEL,
+		TORATstpDirectionTypeType_Cancel = TORA_TSTP_D_CANCEL,
+		CancelOrder = TORA_TSTP_D_CANCEL,
+		CANCEL = TORA_TSTP_D_CANCEL,
+		DirectionCancel = TORA_TSTP_D_CANCEL,
+		Direction_Cancel = TORA_TSTP_D_CANCEL,
+		TTORATstpDirectionType_Cancel = TORA_TSTP_D_CANCEL,
 
 		//批量融资买入
 		BasketCreditBuy = 'F',
@@ -218,7 +311,53 @@ namespace Jallazo.Common4
 		/// retyping it as a number, so it still matches what the gateway sends.
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("智能买入")]
-		SmartBuy = '+'
+		SmartBuy = '+',
+		TORA_TSTP_D_SmartBuy = SmartBuy,
+		CreditSmartEnable = SmartBuy,
+		Smart_Buy = SmartBuy,
+		TORA_TSTP_D_Credit_SpeedBuy = SmartBuy,
+		TORA_TSTP_D_MIXOPEN = 'I',
+		TTORATstpDirectionType_None = 0,
+		TORA_TSTP_D_CollateralBuy = 'J',
+		TORA_TSTP_D_CollateralSell = 'K',
+		TORA_TSTP_D_Credit_Buy = 'L',
+		CollateralBuy = 'M',
+		Position = 'N',
+		TORA_TSTP_D_SpcBuy = 'O',
+		ALL = 'P',
+		Direction_Purchase = 'Q',
+		SubscribeOpenFundBus_4 = 'R',
+		TORA_TSTP_D_Credit_SellFinancing = 'S',
+		TORA_TSTP_D_ApiCRDSell = 'T',
+		ToraTstpD_Credit_Buy_Sze = 'U',
+		BSF = 'V',
+		MultiBuy = 'W',
+		TORA_TSTP_D_LoanRepay = 'X',
+		TORA_TSTP_D_Buying = 'Y',
+		TORA_TSTP_D_Selling = 'Z',
+		KBuy = 'p',
+		CollateralBuying = 'q',
+		THOST_FTDC_D_Exercise = 'r',
+		FASIT_FTDC_D_Borrow = 's',
+		TORA_TSTP_D_Credit = 'y',
+		Credit = 'z',
+		CollateralSell = 'c',
+		OUT = '!',
+		TORA_TSTP_D_ApiCRDBuy = '#',
+		ToraTstpD_Credit_MarginBuy = '$',
+		FOKBuy = '%',
+		Withdrawal = '&',
+		Direction_SellOpen = '*',
+		// names the code also uses for the members above
+		TORA_TSTP_D_FROZEN = TORA_TSTP_D_MIXOPEN,
+		TORA_TSTP_D_AutoBuy = TORA_TSTP_D_MIXOPEN,
+		NULL = TTORATstpDirectionType_None,
+		ORATS_TD_UNKNOWN = TTORATstpDirectionType_None,
+		UNKNOWN = TTORATstpDirectionType_None,
+		ToraTstpDirectionUn = TTORATstpDirectionType_None,
+		Undefined = TTORATstpDirectionType_None,
+		K = ALL,
+		ToraTstpD_Credit_Presell = TORA_TSTP_D_ApiCRDSell,
 	};
 
 
@@ -260,6 +399,17 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.ChineseDescription("上交所")]
 		[Jallazo.Common.Utility.FieldDescription("SSE")]
 		TORA_TSTP_EXD_SSE = '1',
+		SH = TORA_TSTP_EXD_SSE,
+		Sse = TORA_TSTP_EXD_SSE,
+		SSE = TORA_TSTP_EXD_SSE,
+		TORA_TSTP_EXID_SSE = TORA_TSTP_EXD_SSE,
+		TTORA_TSTP_EXD_SSE = TORA_TSTP_EXD_SSE,
+		EnumToraExchangeIDSSE = TORA_TSTP_EXD_SSE,
+		ExchangeIDType_SSE = TORA_TSTP_EXD_SSE,
+		Shanghai = TORA_TSTP_EXD_SSE,
+		SseExchangeIdU = TORA_TSTP_EXD_SSE,
+		TORATstpExchangeIDType_SSE = TORA_TSTP_EXD_SSE,
+		TSTP_EI_SSE = TORA_TSTP_EXD_SSE,
 
 		/// <summary>
 		/// 深圳交易所
@@ -268,6 +418,16 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.ChineseDescription("深交所")]
 		[Jallazo.Common.Utility.FieldDescription("SZSE")]
 		TORA_TSTP_EXD_SZSE = '2',
+		Szse = TORA_TSTP_EXD_SZSE,
+		SZ = TORA_TSTP_EXD_SZSE,
+		TTORA_TSTP_EXD_SZSE = TORA_TSTP_EXD_SZSE,
+		TORA_TSTP_EXID_SZSE = TORA_TSTP_EXD_SZSE,
+		SZSE = TORA_TSTP_EXD_SZSE,
+		EnumToraExchangeIDSZSE = TORA_TSTP_EXD_SZSE,
+		ExchangeIDType_SZE = TORA_TSTP_EXD_SZSE,
+		Shenzhen = TORA_TSTP_EXD_SZSE,
+		SzseExchangeIdU = TORA_TSTP_EXD_SZSE,
+		TSTP_EI_SZSE = TORA_TSTP_EXD_SZSE,
 
 		/// <summary>
 		/// 香港交易所
@@ -276,6 +436,7 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.ChineseDescription("港交所")]
 		[Jallazo.Common.Utility.FieldDescription("HK")]
 		TORA_TSTP_EXD_HK = '3',
+		HkExSExchangeIdU = TORA_TSTP_EXD_HK,
 
 		/// <summary>
 		/// 北京交易所
@@ -283,7 +444,21 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.HTMLDescription("BJ")]
 		[Jallazo.Common.Utility.ChineseDescription("北交所")]
 		[Jallazo.Common.Utility.FieldDescription("BSE")]
-		TORA_TSTP_EXD_BSE = '4'
+		TORA_TSTP_EXD_BSE = '4',
+		BJ = TORA_TSTP_EXD_BSE,
+		TORA_TSTP_EXID_BSE = TORA_TSTP_EXD_BSE,
+		TTORA_TSTP_EXD_BSE = TORA_TSTP_EXD_BSE,
+		BJE = TORA_TSTP_EXD_BSE,
+		BSE = TORA_TSTP_EXD_BSE,
+		Beijing = TORA_TSTP_EXD_BSE,
+		EnumToraExchangeIDBSE = TORA_TSTP_EXD_BSE,
+		NQ = TORA_TSTP_EXD_BSE,
+		TORA_TSTP_EXD_SECOM = TORA_TSTP_EXD_BSE,
+		TORATstpExchangeIDType_BSE = TORA_TSTP_EXD_BSE,
+		DE = 53,
+		TORA_TSTP_EXD_NQ = 54,
+		TORA_TSTP_EXD_FUND = 55,
+		TSTP_EI_Unkown = 56,
 	};
 
 
@@ -761,6 +936,7 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("简体中文")]
 		TORA_TSTP_LGT_ZHCN = '0',
+		TORA_TSTP_LGT_Chinese = TORA_TSTP_LGT_ZHCN,
 
 		/// <summary>
 		/// 中文香港
@@ -893,6 +1069,18 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("整手订单")]
 		TORA_TSTP_LT_RoundLot = '1',
+		TORA_TSTP_LT_NormalLot = TORA_TSTP_LT_RoundLot,
+		LOT_NORMAL = TORA_TSTP_LT_RoundLot,
+		RT_LaT_Normal = 50,
+		RT_LaT_Odd = 51,
+		UN = 52,
+		COMMON = 53,
+		LotType_PT = 54,
+		TORA_TSTP_LOT_CashBuy = 55,
+		TORA_TSTP_LOT_LotOdd = 56,
+		TORA_TSTP_LT_Odd = 57,
+		PT_LotTypeNormal = 58,
+		Even = 59,
 	}
 
 
@@ -1005,12 +1193,14 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("上海A股")]
 		TORA_TSTP_MKD_SHA = '1',
+		SSE = TORA_TSTP_MKD_SHA,
 
 		/// <summary>
 		/// 深圳A股
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("深圳A股")]
 		TORA_TSTP_MKD_SZA = '2',
+		SZSE = TORA_TSTP_MKD_SZA,
 
 		/// <summary>
 		/// 上海B股
@@ -1047,12 +1237,14 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("深圳港股通市场")]
 		TORA_TSTP_MKD_SZHK = '8',
+		SZHK = TORA_TSTP_MKD_SZHK,
 
 		/// <summary>
 		/// 上海港股通市场
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("上海港股通市场")]
 		TORA_TSTP_MKD_SHHK = '9',
+		SHHK = TORA_TSTP_MKD_SHHK,
 
 		//北京主板
 		[Jallazo.Common.Utility.FieldDescription("北京主板")]
@@ -1274,12 +1466,17 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("限价")]
 		TORA_TSTP_OPT_LimitPrice = '2',
+		LimitPrice = TORA_TSTP_OPT_LimitPrice,
+		ORDERPRICETYPETYPE_LimitPrice = TORA_TSTP_OPT_LimitPrice,
+		TORATstpOrderPriceTypeType_LimitPrice = TORA_TSTP_OPT_LimitPrice,
 
 		/// <summary>
 		/// 最优价
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("最优价")]
 		TORA_TSTP_OPT_BestPrice = '3',
+		BestPrice = TORA_TSTP_OPT_BestPrice,
+		ORDERPRICETYPETYPE_BestPrice = TORA_TSTP_OPT_BestPrice,
 
 		/// <summary>
 		/// 盘后定价
@@ -1329,36 +1526,49 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("交易所已接收")]
 		TORA_TSTP_OST_Accepted = '2',
+		Reported = TORA_TSTP_OST_Accepted,
+		TORATstpOS_Submitted = TORA_TSTP_OST_Accepted,
 
 		/// <summary>
 		/// 部分成交
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("部分成交")]
 		TORA_TSTP_OST_PartTraded = '3',
+		PartTradedEnqueued = TORA_TSTP_OST_PartTraded,
+		TORA_TSTP_OST_PartTradedQueueing = TORA_TSTP_OST_PartTraded,
 
 		/// <summary>
 		/// 全部成交
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("全部成交")]
 		TORA_TSTP_OST_AllTraded = '4',
+		AllTraded = TORA_TSTP_OST_AllTraded,
+		TORATstpOS_AllTraded = TORA_TSTP_OST_AllTraded,
 
 		/// <summary>
 		/// 部成部撤
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("部成部撤")]
 		TORA_TSTP_OST_PartTradeCanceled = '5',
+		TORATstpOS_PartCanceled = TORA_TSTP_OST_PartTradeCanceled,
 
 		/// <summary>
 		/// 全部撤单
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("全部撤单")]
 		TORA_TSTP_OST_AllCanceled = '6',
+		Cancelled = TORA_TSTP_OST_AllCanceled,
+		TORATstpOS_Canceled = TORA_TSTP_OST_AllCanceled,
+		TORA_TSTP_OST_Canceled = TORA_TSTP_OST_AllCanceled,
 
 		/// <summary>
 		/// 交易所已拒绝
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("交易所已拒绝")]
 		TORA_TSTP_OST_Rejected = '7',
+		Rejected = TORA_TSTP_OST_Rejected,
+		TORATstpOS_OrderFail = TORA_TSTP_OST_Rejected,
+		TORA_TSTP_OST_Fail = TORA_TSTP_OST_Rejected,
 
 		/// <summary>
 		/// 发往交易核心
@@ -1371,6 +1581,9 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("撤单未成")]
 		TORA_TSTP_OST_CancleFailed = 'S',
+		NotTouched = 84,
+		TORA_TSTP_OST_PartTradedNotQueueing = 85,
+		PartTradedNotQueued = 86,
 	};
 	/// <summary>
 	/// Submit states for new orders ('0' and '1') and for cancels ('2' to '5') share one enum. The
