@@ -210,7 +210,7 @@ namespace Jallazo.BizAdapter.Mvp
             string skey = pSecurityId + "." + pExchangeId;
             // When no quote is cached, a subscription is sent and null is still returned; each
             // such call sends another subscription until a quote is cached.
-            AppMarketData md = marketModel.GetMarketByInst(skey);
+            AppMarketData md = marketModel.GetMarketByInst(skey, false);
             if (md == null)
             {
                 //订阅行情
