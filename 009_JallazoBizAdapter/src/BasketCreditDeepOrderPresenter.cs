@@ -201,7 +201,7 @@ namespace Jallazo.BizAdapter
                     for (int i = 1; i <= 2; i++)
                     {
                         ManageSkS07Request skReq = new ManageSkS07Request(AppWorkingFlowType.QryDeepOrder);
-                        skReq.mDeepOrder = BasketDeepOrderRecordData.ParentQuery(Global.LoginedCreditAccountId, i);
+                        skReq.mDeepOrder = BasketDeepOrderRecordData.ParentQuery(Global.LoginedCreditAccountId, i, null, 0);
                         skReq.DeepOrderAssetType = AppAssetType.Credit;
                         AppProxyHandler.Instance.ManageSkS07(skReq);
                     }

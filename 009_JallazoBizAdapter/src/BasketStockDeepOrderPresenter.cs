@@ -183,7 +183,7 @@ namespace Jallazo.BizAdapter
                     for (int n = 1; n <= 2; n++)
                     {
                         ManageSkS07Request qryRequest = new ManageSkS07Request(AppWorkingFlowType.HkStockQryDeepOrder);
-                        qryRequest.mDeepOrder = BasketDeepOrderRecordData.ParentQuery(Global.LoginedStockAccountId, n);
+                        qryRequest.mDeepOrder = BasketDeepOrderRecordData.ParentQuery(Global.LoginedStockAccountId, n, null, 0);
                         qryRequest.DeepOrderAssetType = AppAssetType.HKStock;
                         AppProxyHandler.Instance.ManageSkS07(qryRequest);
                     }
