@@ -6,6 +6,7 @@ using System.Threading;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
+using Jallazo.Common4;
 
 namespace Jallazo.BizAdapter.Mvp
 {
