@@ -59,7 +59,7 @@ namespace Jallazo.Common.Utility
             stMarketServer serverConfig,
             stGlobalSetting setting,
             stConfig mkCfg,
-            BaseData baseData,
+            Jallazo.Common.MetaData.BaseData baseData,
             Rtn_ClickPrice evtRtnClickPrice,
             Rtn_CancelOrder evtCancelOrder, Rtn_ChangeOrder evtChangeOrder,
             Rtn_KeyDown evtKeyDown, Rtn_Setting evtSetting, Rtn_CancelOrderAll evtCancelOrderAll,
@@ -677,10 +677,10 @@ namespace Jallazo.Common.Utility
                 // A future logout sends exactly one node with an empty id. Stock, credit and
                 // option instead send one logout per node known to MtpNodeManger.Dft.
                 case AppAssetType.AssetType_Future:
-                    stSysNode node;
-                    node = new stSysNode();
+                    MarketDll.stSysNode node;
+                    node = new MarketDll.stSysNode();
                     node.node = string.Empty;
-                    node.sys = eSysType.FTD_TS;
+                    node.sys = MarketDll.eSysType.FTD_TS;
                     marketHandler.LogOutSysNode(node);
                     break;
                 case AppAssetType.AssetType_Stock:  
@@ -690,9 +690,9 @@ namespace Jallazo.Common.Utility
                     {
                         foreach (var n in MtpNodeManger.Dft.StkNodes)
                         {
-                            stSysNode _node;
-                            _node = new stSysNode();
-                            _node.sys = eSysType.STK_TS;
+                            MarketDll.stSysNode _node;
+                            _node = new MarketDll.stSysNode();
+                            _node.sys = MarketDll.eSysType.STK_TS;
                             _node.node = n.nodeId;
                             marketHandler.LogOutSysNode(_node);
                         }
@@ -704,9 +704,9 @@ namespace Jallazo.Common.Utility
                     {
                         foreach (var n in MtpNodeManger.Dft.CrtNodes)
                         {
-                            stSysNode _node;
-                            _node = new stSysNode();
-                            _node.sys = eSysType.RZR_TS;
+                            MarketDll.stSysNode _node;
+                            _node = new MarketDll.stSysNode();
+                            _node.sys = MarketDll.eSysType.RZR_TS;
                             _node.node = n.nodeId;
                             marketHandler.LogOutSysNode(_node);
                         }
@@ -717,9 +717,9 @@ namespace Jallazo.Common.Utility
                     {
                         foreach (var n in MtpNodeManger.Dft.OPTNodes)
                         {
-                            stSysNode _node;
-                            _node = new stSysNode();
-                            _node.sys = eSysType.OPT_TS;
+                            MarketDll.stSysNode _node;
+                            _node = new MarketDll.stSysNode();
+                            _node.sys = MarketDll.eSysType.OPT_TS;
                             _node.node = n.nodeId;
                             marketHandler.LogOutSysNode(_node);
                         }
@@ -747,15 +747,15 @@ namespace Jallazo.Common.Utility
             switch (e.AccountType)
             {
                 case AppAssetType.AssetType_Stock:
-                    uv.sys = eSysType.STK_TS;
+                    uv.sys = MarketDll.eSysType.STK_TS;
                     uv.node = MtpNodeManger.Dft.CurSTKNodeId;
                     break;
                 case AppAssetType.AssetType_Credit:
-                    uv.sys = eSysType.RZR_TS;
+                    uv.sys = MarketDll.eSysType.RZR_TS;
                     uv.node = MtpNodeManger.Dft.CurCRTNodeId;
                     break;
                 case AppAssetType.AssetType_Future:
-                    uv.sys = eSysType.FTD_TS;
+                    uv.sys = MarketDll.eSysType.FTD_TS;
                     // The future system always uses an empty node id, the same as the future
                     // branch of Sys_Logout, so the library matches the two by system type alone.
                     uv.node = string.Empty;
@@ -809,7 +809,7 @@ namespace Jallazo.Common.Utility
                     // cloned into the list. All others are dropped, and an input with no match
                     // yields an empty list. The credit overload below filters the same way on
                     // SecurityType characters; keep the two in step.
-                    if (x.ToraSecurityType == 105 || x.ToraSecurityType == 71 || x.ToraSecurityType == 74 || x.ToraSecurityType == 55)
+                    if ((int)x.ToraSecurityType == 105 || (int)x.ToraSecurityType == 71 || (int)x.ToraSecurityType == 74 || (int)x.ToraSecurityType == 55)
                     {
                         SWData.t_security.Add(Jallazo.Common.MetaData.SWToraSecurity.CloneSWToraSecurity(x));
                     }
@@ -863,7 +863,7 @@ namespace Jallazo.Common.Utility
                 SWData.t_security = new List<MarketDll.Tora_Security>();
                 dataList.ForEach(x =>
                 {
-                    if (x.ToraSecurityType == 105 || x.ToraSecurityType == 71 || x.ToraSecurityType == 74 || x.ToraSecurityType == 55)
+                    if ((int)x.ToraSecurityType == 105 || (int)x.ToraSecurityType == 71 || (int)x.ToraSecurityType == 74 || (int)x.ToraSecurityType == 55)
                     {
                         SWData.t_security.Add(Jallazo.Common.MetaData.SWToraSecurity.CloneSWToraSecurity(x));
                     }
