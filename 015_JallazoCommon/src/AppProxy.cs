@@ -14,6 +14,11 @@ namespace Jallazo.Common
     /// </summary>
     public abstract class AppProxy : IDisposable
     {
+        /// <summary>
+        /// 应用层使用的代理, 即 AppProxyHandler.Instance
+        /// </summary>
+        public static AppProxy Instance => AppProxyHandler.Instance;
+
         #region 重要的数据结构
 
        //特性是Core replay到消息队列，前端是join到这个队列

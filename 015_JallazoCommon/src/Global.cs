@@ -12,6 +12,16 @@ namespace Jallazo.Common
     /// </summary>
     public class Global
     {
+        /// <summary>
+        /// TORA 交易所代码: 上交所 '1', 深交所 '2', 北交所 '4'
+        /// </summary>
+        public const char TSTPEXCH_SSE = '1';
+        public const char TSTPEXCH_SZSE = '2';
+        public const char TSTPEXCH_BJSE = '4';
+        /// <summary>
+        /// 期货柜台的经纪公司代码
+        /// </summary>
+        public const string VelsaToBrokerId = AppConstantString.VelsaToBrokerId;
         public static string SwUserID { get; set; } = null;
         /// <summary>
         /// -1 means no user id has been set.

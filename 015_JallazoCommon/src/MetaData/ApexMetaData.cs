@@ -76,6 +76,14 @@ namespace Jallazo.Common.MetaData
     {
         public MomCusReqInfo cusReqInfo { set; get; }
         public int ly { set; get; }
+        // 分页查询: 排序方式、起始定位串(上一页最后一行的 BrowIndex, 首页 0)、每页行数
+        public int sorttype { set; get; }
+        public long browindex { set; get; }
+        public int rowcount { set; get; }
+        // 单只证券查询: 股东号、交易所、证券代码
+        public string gdh { set; get; }
+        public string jys { set; get; }
+        public string zqdm { set; get; }
     }
     /// <summary>
     /// The fund code travels next to the customer info.
