@@ -25,6 +25,10 @@ namespace Jallazo.Common.MetaData
         public string MarketTx;
         public string ExchangeStr { get; set; }
         public string ExchangeChn { get; set; }
+        /// <summary>
+        /// 所属委托的功能类型(由当日委托带来)
+        /// </summary>
+        public string OrderFuncType { get; set; }
 
         public char ExchangeId { get; set; }
         public double actualBrokerage { get; set; }
