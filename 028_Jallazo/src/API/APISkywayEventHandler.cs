@@ -8,6 +8,8 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.MetaData;
 using Jallazo.WorkingFlow;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
+using structs = Jallazo.Common.structs;
 
 namespace Jallazo.API
 {

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
 
 namespace Jallazo.API
 {

@@ -10,6 +10,7 @@ using Jallazo.Common.Utility;
 using Jallazo.Cache.Mvp;
 using System.Diagnostics;
 using System.Text;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
 
 namespace Jallazo.API
 {

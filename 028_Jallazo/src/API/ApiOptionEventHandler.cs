@@ -17,6 +17,7 @@ using Jallazo.Common.Utility;
 using System.IO;
 using Jallazo.Cache.Mvp;
 using System.Linq;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
 
 namespace Jallazo.API
 {

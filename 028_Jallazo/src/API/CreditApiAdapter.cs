@@ -6,6 +6,7 @@ using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.WorkingFlow;
 using System;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
 
 namespace Jallazo.API
 {

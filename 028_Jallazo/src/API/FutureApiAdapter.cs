@@ -7,6 +7,7 @@ using Jallazo.WorkingFlow;
 using System;
 using Jallazo.Common.RequestResponse;
 using System.Threading;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
 
 namespace Jallazo.API
 {

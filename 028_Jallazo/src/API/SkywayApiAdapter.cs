@@ -9,6 +9,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using Jallazo.WorkingFlow;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
 
 namespace Jallazo.API
 {

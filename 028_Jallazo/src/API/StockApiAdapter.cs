@@ -5,6 +5,7 @@ using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Common.RequestResponse;
 using Jallazo.WorkingFlow;
+using AppProxyHandler = Jallazo.WorkingFlow.AppProxyHandler;
 
 namespace Jallazo.API
 {

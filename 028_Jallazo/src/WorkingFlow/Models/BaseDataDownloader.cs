@@ -44,7 +44,7 @@ namespace Jallazo.WorkingFlow.Models
             {
                 if (!String.IsNullOrEmpty(swBaseDataCfg.SwBaseDataUrl))
                 {
-                    if (SwBaseDataHelper.CheckVersion(swBaseDataCfg.SwBaseDataUrl,swBaseDataCfg.SWBaseDataUrlBack,swBaseDataCfg.LastZipVersion))
+                    if (SwBaseDataHelper.CheckVersion(swBaseDataCfg.SwBaseDataUrl,swBaseDataCfg.LastZipVersion))
                     {
                         ret = true;
                     }
@@ -58,7 +58,7 @@ namespace Jallazo.WorkingFlow.Models
         }
         public Boolean DownloadFromNet()
         {
-            SwDownloadUrlRsp rsp = SwBaseDataHelper.GetDownloadInfo(swBaseDataCfg.SwBaseDataUrl, swBaseDataCfg.SWBaseDataUrlBack); 
+            SwDownloadUrlRsp rsp = SwBaseDataHelper.GetDownloadInfo(swBaseDataCfg.SwBaseDataUrl); 
             if (rsp == null) return false;
 
             // The new version is stored in the config before the download, so a failed download
@@ -94,7 +94,7 @@ namespace Jallazo.WorkingFlow.Models
 
         public Boolean LoadBaseData()
         {
-            swBaseData = SwBaseDataHelper.GetLocalBaseDataNew(swBaseDataCfg.LastZipVersion);
+            swBaseData = SwBaseDataHelper.GetLocalBaseDataNew();
             return swBaseData!=null;
         }
 

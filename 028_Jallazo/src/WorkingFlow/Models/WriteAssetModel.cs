@@ -78,7 +78,7 @@ namespace Jallazo.WorkingFlow.Models
         /// </summary>
         public void WriteToraAsset(double marketValue, double positionProfit, double todayProfit, string accuntId)
         {
-            cache.WriteToraAsset(marketValue, positionProfit, todayProfit, accuntId);
+            cache.WriteToraAsset(marketValue, positionProfit, todayProfit, accuntId, 0, 0);
         }
         /// <summary>
         /// 写入飞创信用账户
@@ -127,5 +127,35 @@ namespace Jallazo.WorkingFlow.Models
         {
             cache.WriteOptionAsset(data, isLast);
         }
-    }
+    
+        public void WriteCQCToraAsset(AppAssetData data, bool islast)
+        {
+            cache.WriteCQCToraAsset(data, islast);
+        }
+
+        public void WriteToraAsset(AppZJDepositeData data)
+        {
+            cache.WriteToraAsset(data);
+        }
+
+        public void WriteCQCToraAsset(double marketValue, double positionProfit, double todayProfit, double retainage, string serverId, double perSh, double perSz, AppToraMarketValue toramarketVa = null)
+        {
+            cache.WriteCQCToraAsset(marketValue, positionProfit, todayProfit, retainage, serverId, perSh, perSz, toramarketVa);
+        }
+
+        public void WriteLastTotalAsset(double lastTotalAsset, string serverId, AppToraMarketValue toramarketValue = null)
+        {
+            cache.WriteLastTotalAsset(lastTotalAsset, serverId, toramarketValue);
+        }
+
+        public void WriteOptionAssetProfit(double totProfit, double totRoyalty, double totMarketValue)
+        {
+            cache.WriteOptionAssetProfit(totProfit, totRoyalty, totMarketValue);
+        }
+
+        public void WriteOptionAsset(AppZJDepositeData data)
+        {
+            cache.WriteOptionAsset(data);
+        }
+}
 }

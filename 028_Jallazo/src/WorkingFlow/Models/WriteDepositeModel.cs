@@ -21,19 +21,19 @@ namespace Jallazo.WorkingFlow.Models
             this.depositeCache = AppCacheFactory.GetCacheInstance("MvpDepositeCache") as MvpDepositeCache;            
         }
 
-        public void WriteCtpDeposite(AppDepositeData data, bool islast)
+        public void WriteCtpDeposite(AppDepositeData data, bool islast, AppWorkingFlowType type)
         {
-            this.depositeCache.WriteCtpDeposite(data, islast);
+            this.depositeCache.WriteCtpDeposite(data, islast, type);
         }
 
-        public void WriteToraDeposite(AppDepositeData data, bool islast)
+        public void WriteToraDeposite(AppDepositeData data, bool islast, AppWorkingFlowType type = AppWorkingFlowType.ToraRspTransferFund)
         {
-            this.depositeCache.WriteToraDeposite(data, islast);
+            this.depositeCache.WriteToraDeposite(data, islast, type);
         }
 
-        public void WriteCreditDeposite(AppDepositeData data, bool islast)
+        public void WriteCreditDeposite(AppDepositeData data, bool islast, AppWorkingFlowType type = AppWorkingFlowType.CreditRspTransferFund)
         {
-            this.depositeCache.WriteCreditDeposite(data, islast);
+            this.depositeCache.WriteCreditDeposite(data, islast, type);
         }
 
         public void AddCtpBankInfo(string bnkId, string bnkAcct, string currencyId, bool islast)
@@ -49,9 +49,9 @@ namespace Jallazo.WorkingFlow.Models
             this.depositeCache.UpdateCtpBankBalance(bankAccountId, balance, islast);
         }
 
-        public void UpdateToraBankBalance(string bankAccountId, double balance, bool islast)
+        public void UpdateToraBankBalance(AppDepositeData data, bool islast)
         {
-            this.depositeCache.UpdateToraBankBalance(bankAccountId, balance, islast);
+            this.depositeCache.UpdateToraBankBalance(data, islast);
         }
 
         /// <summary>
@@ -69,8 +69,23 @@ namespace Jallazo.WorkingFlow.Models
             }
         }
 
-        public void UpdateCreditBankBalance(string bankAccountId, double balance)
+        public void UpdateCreditBankBalance(AppDepositeData data, bool islast)
         {
         }
-    }
+    
+        public void WriteOptionDeposite(AppOptionDepositeData data, bool islast, AppWorkingFlowType type = AppWorkingFlowType.RtnOptionFundTransfer)
+        {
+            this.depositeCache.WriteOptionDeposite(data, islast, type);
+        }
+
+        public void UpdateOptionBankBalance(AppOptionDepositeData data, bool islast)
+        {
+            this.depositeCache.UpdateOptionBankBalance(data, islast);
+        }
+
+        public void UpdateOptionJZFundBalance(AppZJDepositeData appZJDepositeData)
+        {
+            this.depositeCache.UpdateOptionJZFundBalance(appZJDepositeData);
+        }
+}
 }

@@ -41,5 +41,20 @@ namespace Jallazo.WorkingFlow.Models
             cache.WriteOptionDepthMarket(data);
         }
 
-    }
+    
+        public void WriteETFIOPV(List<AppSKETFIOPV> data)
+        {
+            cache.WriteETFIOPV(data);
+        }
+
+        public void WrCQCETFCalc(List<JxETFCalculationData> data)
+        {
+            cache.WrCQCETFCalc(data);
+        }
+
+        public void WrCQCMinETFCalc(AppMinETFCalcData data, bool IsLast)
+        {
+            cache.WrCQCMinETFCalc(data, IsLast);
+        }
+}
 }

@@ -13,9 +13,14 @@ namespace Jallazo.WorkingFlow.Models
     {
         private IWriteGBasketModel cache;
 
-        public void WriteGBaskets(Dictionary<string, List<GBasketItemData>> data)
+        public WriteGBasketModel()
         {
-            this.cache.WriteGBaskets(data);
+            cache = AppCacheFactory.GetCacheInstance("GBasketCache") as IWriteGBasketModel;
+        }
+
+        public void WriteGBaskets(Dictionary<string, List<GBasketItemData>> data, bool DelAll)
+        {
+            this.cache.WriteGBaskets(data, DelAll);
         }
 
         /// <summary>
@@ -31,5 +36,16 @@ namespace Jallazo.WorkingFlow.Models
         {
             this.cache.WriteGBasketOprtSeqID(data, optType, seqID);
         }
-    }
+    
+        public event System.EventHandler qryBasketEvt
+        {
+            add { this.cache.qryBasketEvt += value; }
+            remove { this.cache.qryBasketEvt -= value; }
+        }
+
+        public void WriteGBasketOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
+        {
+            this.cache.WriteGBasketOprtRsp(seqId, success, errMsg, optType);
+        }
+}
 }

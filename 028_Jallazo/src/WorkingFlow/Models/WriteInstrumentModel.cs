@@ -120,5 +120,30 @@ namespace Jallazo.WorkingFlow.Models
         {
             cache.WriteCreditBondPutbackInfo(data);
         }
-    }
+    
+        public void WriteCreditBrokerSecuritySrc(List<AppCreditBrokerCreditSecurity> data)
+        {
+            cache.WriteCreditBrokerSecuritySrc(data);
+        }
+
+        public void WriteToraEtfBasketDiff(List<AppETFBasketDiffData> data)
+        {
+            cache.WriteToraEtfBasketDiff(data);
+        }
+
+        public void WriteOptionSecurity(List<AppOptionSecurityData> data)
+        {
+            cache.WriteOptionSecurity(data);
+        }
+
+        public void WriteOptionCombSecurity(AppOptionCombSecurityData data, bool isLast)
+        {
+            cache.WriteOptionCombSecurity(data, isLast);
+        }
+
+        public void WriteOptionCombSecurity(List<AppOptionCombSecurityData> data)
+        {
+            cache.WriteOptionCombSecurity(data);
+        }
+}
 }

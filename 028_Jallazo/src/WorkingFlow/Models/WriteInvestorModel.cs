@@ -12,6 +12,11 @@ namespace Jallazo.WorkingFlow.Models
     {
         private IWriteInvestorModel cache;
 
+        public WriteInvestorModel()
+        {
+            cache = AppCacheFactory.GetCacheInstance("UserCache") as IWriteInvestorModel;
+        }
+
         public void WriteStockInvestor(AppStockInvestorData data)
         {
             this.cache.WriteStockInvestor(data);
@@ -45,5 +50,30 @@ namespace Jallazo.WorkingFlow.Models
         {
             this.cache.WriteOptionAccLoginData(data);
         }
-    }
+    
+        public void WriteCreditInvestor(AppStockInvestorData data)
+        {
+            this.cache.WriteCreditInvestor(data);
+        }
+
+        public void WriteTradingFee(AppToraTradingFeeData data, bool isLast)
+        {
+            this.cache.WriteTradingFee(data, isLast);
+        }
+
+        public void WriteCreditTradingFee(AppToraTradingFeeData data, bool isLast)
+        {
+            this.cache.WriteCreditTradingFee(data, isLast);
+        }
+
+        public void WriteInvestorTradingFee(AppToraInvestorTradingFeeData data, bool isLast)
+        {
+            this.cache.WriteInvestorTradingFee(data, isLast);
+        }
+
+        public void WriteCreditInvestorTradingFee(AppToraInvestorTradingFeeData data, bool isLast)
+        {
+            this.cache.WriteCreditInvestorTradingFee(data, isLast);
+        }
+}
 }

@@ -120,20 +120,20 @@ namespace Jallazo.WorkingFlow.Models
                     writeSkS12Model.WriteS12PosManOrderOprtSeqId(r.CreditPosMan, r.OprtType, r.OprtSequenceId);
                     break;
                 case AppWorkingFlowType.AWFT_SKS12_POSMAN_INPUTRETURN: //添加 
-                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_ADD);
+                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_ADD);
                     break;
                 case AppWorkingFlowType.AWFT_SKS12_POSMAN_INPUTQRYRETURN:// 查询
-                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_QUERY);
+                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_QUERY);
                     break;
                 case AppWorkingFlowType.AWFT_SKS12_POSMAN_QRYRETURN: //导入
-                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_IMPORT);
+                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_IMPORT);
                     break;
                 case AppWorkingFlowType.AWFT_SKS12_POSMAN_UPDATERETURN:// 更新
-                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_UPDATE);
+                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_UPDATE);
 
                     break;
                 case AppWorkingFlowType.AWFT_SKS12_POSMAN_REVOCATERETURN: //撤单
-                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_REVOKE);
+                    writeSkS12Model.WriteS12PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_REVOKE);
                     break;
                 default:
                     break;
@@ -152,19 +152,19 @@ namespace Jallazo.WorkingFlow.Models
                     writeSkS11Model.WriteS11PosManOrderOprtSeqId(r.StockPosMan, r.OprtType, r.OprtSequenceId);
                     break;
                 case AppWorkingFlowType.AWFT_SKS11_POSMAN_INPUTRETURN:
-                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_ADD);
+                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_ADD);
                     break;
                 case AppWorkingFlowType.AWFT_SKS11_POSMAN_INPUTQRYRETURN:
-                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_QUERY);
+                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_QUERY);
                     break;
                 case AppWorkingFlowType.AWFT_SKS11_POSMAN_QRYRETURN:
-                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_IMPORT);
+                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_IMPORT);
                     break;
                 case AppWorkingFlowType.AWFT_SKS11_POSMAN_UPDATERETURN:
-                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_UPDATE);
+                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_UPDATE);
                     break;
                 case AppWorkingFlowType.AWFT_SKS11_POSMAN_REVOCATERETURN:
-                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_REVOKE);
+                    writeSkS11Model.WriteS11PosManOrderOprtRsp(r.OprtId, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_REVOKE);
                     break;
                 default:
                     break;
@@ -239,7 +239,7 @@ namespace Jallazo.WorkingFlow.Models
             switch (r.workingFlowType)
             {
                 case AppWorkingFlowType.AWFT_STOCK_GBASKET_ADD_DEL_MODIFY_RSP:
-                    this.writeGBasketModel.WriteGBaskets(r.mGBasketMap);
+                    this.writeGBasketModel.WriteGBaskets(r.mGBasketMap, r.DelAllBasket);
                     break;
                 case AppWorkingFlowType.AWFT_STOCK_GBASKET_ADD_DEL_MODIFY_OPRT_SEQ_ID_RSP:
                     this.writeGBasketModel.WriteGBasketOprtSeqID(r.mTargetGBasket, r.oprtType, r.oprtSeqID);
@@ -281,23 +281,23 @@ namespace Jallazo.WorkingFlow.Models
                     break;
                 case AppWorkingFlowType.AWFT_SIMULATOR_XTP_MARGIN_ADD_MANUAL_ORDER_MEMBER_ORDER:
                 case AppWorkingFlowType.AWFT_SIMULATOR_FTDC_MARGIN_ADD_MANUAL_ORDER_MEMBER_ORDER:
-                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_ADD);
+                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_ADD);
                     break;
                 case AppWorkingFlowType.AWFT_SIMULATOR_XTP_MARGIN_ADD_MANUAL_COMBINE_ORDER:
                 case AppWorkingFlowType.AWFT_SIMULATOR_FTDC_MARGIN_ADD_MANUAL_COMBINE_ORDER:
-                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_IMPORT);
+                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_IMPORT);
                     break;
                 case AppWorkingFlowType.AWFT_SIMULATOR_XTP_MARGIN_INIT_MARGIN_RECORD_RSP:
                 case AppWorkingFlowType.AWFT_SIMULATOR_FTDC_MARGIN_INIT_MARGIN_RECORD_RSP:
-                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_QUERY);
+                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_QUERY);
                     break;
                 case AppWorkingFlowType.AWFT_SIMULATOR_XTP_MARGIN_UPDATE_MARGIN_RECORD_RSP:
                 case AppWorkingFlowType.AWFT_SIMULATOR_FTDC_MARGIN_UPDATE_MARGIN_RECORD_RSP:
-                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_UPDATE);
+                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_UPDATE);
                     break;
                 case AppWorkingFlowType.AWFT_SIMULATOR_XTP_MARGIN_CANCEL_MARGIN_RECORD_RSP:
                 case AppWorkingFlowType.AWFT_SIMULATOR_FTDC_MARGIN_CANCEL_MARGIN_RECORD_RSP:
-                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_REVOKE);
+                    this.writeSkS7Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,  SKOperationType.SKOT_REVOKE);
                     break;
                 default:
                     break;
@@ -332,23 +332,23 @@ namespace Jallazo.WorkingFlow.Models
                     break;
                 case AppWorkingFlowType.AWFT_XTP_MARGIN_ADD_MANUAL_ORDER_MEMBER_ORDER:
                 case AppWorkingFlowType.AWFT_FTDC_MARGIN_ADD_MANUAL_ORDER_MEMBER_ORDER:
-                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,SKOperationType.SKOT_ADD);
+                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg,SKOperationType.SKOT_ADD);
                     break;
                 case AppWorkingFlowType.AWFT_XTP_MARGIN_ADD_MANUAL_COMBINE_ORDER_QFII:
                 case AppWorkingFlowType.AWFT_FTDC_MARGIN_ADD_MANUAL_COMBINE_ORDER:
-                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_IMPORT);
+                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_IMPORT);
                     break;
                 case AppWorkingFlowType.AWFT_XTP_MARGIN_INIT_MARGIN_RECORD_RSP:
                 case AppWorkingFlowType.AWFT_FTDC_MARGIN_INIT_MARGIN_RECORD_RSP:
-                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_QUERY);
+                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_QUERY);
                     break;
                 case AppWorkingFlowType.AWFT_XTP_MARGIN_UPDATE_MARGIN_RECORD_RSP:
                 case AppWorkingFlowType.AWFT_FTDC_MARGIN_UPDATE_MARGIN_RECORD_RSP:
-                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_UPDATE);
+                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_UPDATE);
                     break;
                 case AppWorkingFlowType.AWFT_XTP_MARGIN_CANCEL_MARGIN_RECORD_RSP:
                 case AppWorkingFlowType.AWFT_FTDC_MARGIN_CANCEL_MARGIN_RECORD_RSP:
-                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_REVOKE);
+                    this.writeSkS5Model.WriteS5CombOrderOprtRsp(r.Id, r.OprtSequenceId, r.OprtSuccess, r.OprtErrMsg, SKOperationType.SKOT_REVOKE);
                     break;
                 default:
                     break;
@@ -618,13 +618,13 @@ namespace Jallazo.WorkingFlow.Models
                     this.writeTradeModel.WriteCtpOrder(r.ctpOrder);
                     break;
                 case AppWorkingFlowType.AWFT_TORA_ORDER_INS_RTN:
-                    this.writeTradeModel.WriteToraOrder(r.toraOrder);
+                    this.writeTradeModel.WriteToraOrder(r.toraOrder, r.IsLast);
                     break;
                 case AppWorkingFlowType.AWFT_CTP_TRADE_DATA_RTN:
                     this.writeTradeModel.WriteCtpTrade(r.ctpTrade);
                     break;
                 case AppWorkingFlowType.AWFT_TORA_TRADE_DATA_RTN:
-                    this.writeTradeModel.WriteToraTrade(r.toraTrade);
+                    this.writeTradeModel.WriteToraTrade(r.toraTrade, r.IsLast);
                     break;
                 case AppWorkingFlowType.AWFT_SKYWAY_REQUEST_MAP_RTN:
                     this.writeTradeModel.WriteSkywayRequestMap(r.requestMap);
@@ -793,7 +793,7 @@ namespace Jallazo.WorkingFlow.Models
                 case AppWorkingFlowType.AWFT_SKW_CTP_BANK_RTN:
                 case AppWorkingFlowType.AWFT_SKW_CTP_FUTURE_RTN:
                 case AppWorkingFlowType.AWFT_SKW_CTP_ALL_RTN:
-                    this.writeDepositeModel.WriteCtpDeposite(r.ctpTransfer, r.isLast);
+                    this.writeDepositeModel.WriteCtpDeposite(r.ctpTransfer, r.isLast, r.workingFlowType);
                     break;
                 case AppWorkingFlowType.AWFT_SKW_TORA_BANK_RTN:
                 case AppWorkingFlowType.AWFT_SKW_TORA_SECURITY_RTN:
@@ -813,11 +813,11 @@ namespace Jallazo.WorkingFlow.Models
                     break;
                 case AppWorkingFlowType.AWFT_SKW_TORA_BALANCE_RTN:
                     if (r.toraTransfer != null)
-                        this.writeDepositeModel.UpdateToraBankBalance(r.toraTransfer.BankAccountId, r.toraTransfer.BankBalance, r.isLast);
+                        this.writeDepositeModel.UpdateToraBankBalance(r.toraTransfer, r.isLast);
                     break;
                 case AppWorkingFlowType.AWFT_SKW_TORA_CREDIT_BALANCE_RTN:
                     if (r.toraTransfer != null)
-                        this.writeDepositeModel.UpdateCreditBankBalance(r.toraTransfer.BankAccountId, r.toraTransfer.BankBalance);
+                        this.writeDepositeModel.UpdateCreditBankBalance(r.toraTransfer, r.isLast);
                     break;
                 case AppWorkingFlowType.AWFT_SKW_TORA_CREDIT_BANK_RTN:
                 case AppWorkingFlowType.AWFT_SKW_TORA_CREDIT_SECURITY_RTN:

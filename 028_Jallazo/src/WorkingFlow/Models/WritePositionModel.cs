@@ -73,5 +73,60 @@ namespace Jallazo.WorkingFlow.Models
         {
             cache.WriteOptionPosition(data, isLast);
         }
-    }
+    
+        public void WriteCQCToraPosition(AppCommonPositionData data, bool isLast)
+        {
+            cache.WriteCQCToraPosition(data, isLast);
+        }
+
+        public void WriteToraOrderFundDetail(AppToraOrderFundDetailData data, bool isLast)
+        {
+            cache.WriteToraOrderFundDetail(data, isLast);
+        }
+
+        public void WriteCreditOrderFundDetail(AppCreditOrderFundDetailData data, bool isLast)
+        {
+            cache.WriteCreditOrderFundDetail(data, isLast);
+        }
+
+        public void WriteToraPositionTransferDetail(AppPositionTransferDetail data, bool isLast)
+        {
+            cache.WriteToraPositionTransferDetail(data, isLast);
+        }
+
+        public void WriteCreditPositionTransferDetail(AppPositionTransferDetail data, bool isLast)
+        {
+            cache.WriteCreditPositionTransferDetail(data, isLast);
+        }
+
+        public void WriteCreditRepaymentData(AppCreditRepaymentData data, bool isLast)
+        {
+            cache.WriteCreditRepaymentData(data, isLast);
+        }
+
+        public void WriteOptionOrderFundDetail(AppOptionOrderFundDetailData data, bool isLast)
+        {
+            cache.WriteOptionOrderFundDetail(data, isLast);
+        }
+
+        public void WriteOptionLockPosition(AppOptionLockPositionData data, bool isLast)
+        {
+            cache.WriteOptionLockPosition(data, isLast);
+        }
+
+        public void WriteOptionCombPosition(AppOptionCombPositionData data, bool isLast)
+        {
+            cache.WriteOptionCombPosition(data, isLast);
+        }
+
+        public void WriteOptionCombPositionDetail(AppOptionCombPositionDetailData data, bool isLast)
+        {
+            cache.WriteOptionCombPositionDetail(data, isLast);
+        }
+
+        public void WriteIPOInfo(object data, bool isLast)
+        {
+            cache.WriteIPOInfo(data, isLast);
+        }
+}
 }

@@ -13,6 +13,11 @@ namespace Jallazo.WorkingFlow.Models
     {
         private IWriteS09Model cache;
 
+        public WriteS09Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S09Cache") as IWriteS09Model;
+        }
+
         public void WriteS09CondOrder(S09CondOrderData data, bool isLast)
         {
             this.cache.WriteS09CondOrder(data,isLast);

@@ -13,6 +13,11 @@ namespace Jallazo.WorkingFlow.Models
     {
         private IWriteS10Model cache;
 
+        public WriteS10Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S10Cache") as IWriteS10Model;
+        }
+
         public void WriteS10CondOrder(S10CondOrderData data, bool isLast)
         {
             this.cache.WriteS10CondOrder(data,isLast);

@@ -13,6 +13,11 @@ namespace Jallazo.WorkingFlow.Models
     {
         private IWriteS11Model cache;
 
+        public WriteS11Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S11Cache") as IWriteS11Model;
+        }
+
         public void WriteS11PosManOrder(S11PosManData data, bool isLast)
         {
             this.cache.WriteS11PosManOrder(data, isLast);
@@ -26,9 +31,9 @@ namespace Jallazo.WorkingFlow.Models
         /// <summary>
         /// A response is identified only by seqId and carries no order data.
         /// </summary>
-        public void WriteS11PosManOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
+        public void WriteS11PosManOrderOprtRsp(string id, int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            this.cache.WriteS11PosManOrderOprtRsp(seqId, success, errMsg, optType);
+            this.cache.WriteS11PosManOrderOprtRsp(id, seqId, success, errMsg, optType);
         }
     }
 }

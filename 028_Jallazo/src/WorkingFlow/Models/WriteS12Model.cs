@@ -13,6 +13,11 @@ namespace Jallazo.WorkingFlow.Models
     {
         private IWriteS12Model cache;
 
+        public WriteS12Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S12Cache") as IWriteS12Model;
+        }
+
         public void WriteS12PosManOrder(S12PosManData data, bool isLast)
         {
             this.cache.WriteS12PosManOrder(data, isLast);
@@ -26,9 +31,9 @@ namespace Jallazo.WorkingFlow.Models
         /// <summary>
         /// A response is identified only by seqId and carries no order data.
         /// </summary>
-        public void WriteS12PosManOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
+        public void WriteS12PosManOrderOprtRsp(string id, int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            this.cache.WriteS12PosManOrderOprtRsp(seqId, success, errMsg, optType);
+            this.cache.WriteS12PosManOrderOprtRsp(id, seqId, success, errMsg, optType);
         }
     }
 }

@@ -13,6 +13,11 @@ namespace Jallazo.WorkingFlow.Models
     {
         private IWriteSkS05Model cache;
 
+        public WriteSkS05Model(bool isS05)
+        {
+            cache = AppCacheFactory.GetCacheInstance(isS05 ? "S05Cache" : "S07Cache") as IWriteSkS05Model;
+        }
+
         public void WriteS5CombOrder(S05CombOrderData data, bool isLast)
         {
             this.cache.WriteS5CombOrder(data, isLast);
@@ -47,9 +52,14 @@ namespace Jallazo.WorkingFlow.Models
             this.cache.WriteQFIIOrder(data, isLast);
         }
 
-        public void WriteS5CombOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
+        public void WriteS5CombOrderOprtRsp(string id, int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            this.cache.WriteS5CombOrderOprtRsp(seqId, success, errMsg, optType);
+            this.cache.WriteS5CombOrderOprtRsp(id, seqId, success, errMsg, optType);
         }
-    }
+    
+        public void WriteDeepOrder(BasketDeepOrderRecordData data, bool isQry, string msg, bool isLast)
+        {
+            this.cache.WriteDeepOrder(data, isQry, msg, isLast);
+        }
+}
 }

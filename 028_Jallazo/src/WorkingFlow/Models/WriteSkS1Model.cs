@@ -8,12 +8,16 @@ using System.Collections.Generic;
 namespace Jallazo.WorkingFlow.Models
 {
     /// <summary>
-    /// Forwards each call to the IWriteSkS01Model held in the cache field, which nothing in this
-    /// class assigns, so every call depends on it being set elsewhere.
+    /// Forwards each call to the IWriteSkS01Model held in the cache field (the S01 or S06 cache).
     /// </summary>
     class WriteSkS1Model : IWriteSkS01Model
     {
         private IWriteSkS01Model cache;
+
+        public WriteSkS1Model(bool isS01)
+        {
+            cache = Jallazo.Cache.Mvp.AppCacheFactory.GetCacheInstance(isS01 ? "MvpS01Cache" : "S06Cache") as IWriteSkS01Model;
+        }
 
         /// <summary>
         /// 将插入标的序列保存到缓存

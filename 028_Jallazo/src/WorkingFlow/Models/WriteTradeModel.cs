@@ -29,9 +29,9 @@ namespace Jallazo.WorkingFlow.Models
         /// <summary>
         /// 写入Tora报单数据
         /// </summary>
-        public void WriteToraOrder(AppToraOrderData data)
+        public void WriteToraOrder(AppToraOrderData data, bool isLast)
         {
-            cache.WriteToraOrder(data);
+            cache.WriteToraOrder(data, isLast);
         }
 
         /// <summary>
@@ -45,9 +45,9 @@ namespace Jallazo.WorkingFlow.Models
         /// <summary>
         /// 写入Tora成交数据
         /// </summary>
-        public void WriteToraTrade(AppCommonFillData data)
+        public void WriteToraTrade(AppCommonFillData data, bool isLast)
         {
-            cache.WriteToraTrade(data);
+            cache.WriteToraTrade(data, isLast);
         }
 
         /// <summary>
@@ -120,5 +120,20 @@ namespace Jallazo.WorkingFlow.Models
         {
             cache.WriteOptionTrade(data);
         }
-    }
+    
+        public void WriteOptionExercise(AppOptionExerciseData data)
+        {
+            cache.WriteOptionExercise(data);
+        }
+
+        public void WriteOptionLock(AppOptionLockData data)
+        {
+            cache.WriteOptionLock(data);
+        }
+
+        public void WriteOptionCombOrder(AppOptionCombOrderData data)
+        {
+            cache.WriteOptionCombOrder(data);
+        }
+}
 }
