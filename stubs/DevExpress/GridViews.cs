@@ -103,7 +103,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public enum ScrollVisibility { Never, Always, Auto }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -210,12 +210,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DetailHeight { get; set; } = 350;
         public string ViewCaption { get; set; }
         public int ViewCaptionHeight { get; set; }
-        public BaseView ParentView => null;
-        public BaseView SourceView => null;
-        public bool IsDetailView => false;
-        public LevelAppearances AppearancePrint { get; } = new LevelAppearances();
-        public virtual object DataSource => gridControl?.DataSource;
-        internal DataGridView Grid => gridControl?.grid;
+        public virtual object DataSource => gridControl?.MainView == this ? gridControl.DataSource : null;
+        internal DataGridView Grid => gridControl?.MainView == this ? gridControl.grid : null;
 
         public event EventHandler Click;
         public event EventHandler DoubleClick;
@@ -224,8 +220,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseMove;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         public event EventHandler Layout;
         public event EventHandler DataSourceChanged;
 
@@ -250,19 +244,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SaveLayoutToXml(Stream stream) { }
         public void RestoreLayoutFromXml(string path) { }
         public void RestoreLayoutFromXml(Stream stream) { }
-        public void SaveLayoutToStream(Stream stream) { }
-        public void RestoreLayoutFromStream(Stream stream) { }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
-        public bool IsFocusedView => true;
         public void Focus() { gridControl?.Focus(); }
         public void Invalidate() { Grid?.Invalidate(); }
         public void BeginUpdate() { initializing++; }
         public void EndUpdate() { if (initializing > 0) initializing--; if (initializing == 0) RefreshData(); }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); }
-        public void BeginSort() { BeginUpdate(); }
-        public void EndSort() { EndUpdate(); }
         public virtual void BeginInit() { initializing++; }
         public virtual void EndInit() { if (initializing > 0) initializing--; if (initializing == 0) RefreshData(); }
     }
@@ -308,9 +293,6 @@ namespace DevExpress.XtraGrid.Views.Base
             get { var list = new List<GridColumn>(); foreach (var c in Columns) if (c.SortOrder != ColumnSortOrder.None) list.Add(c); return new ReadOnlyGridColumns(list); }
         }
         public string ActiveFilterString { get; set; } = "";
-        public bool ActiveFilterEnabled { get; set; } = true;
-        public ViewFilter ActiveFilter { get; } = new ViewFilter();
-        public string FindFilterText { get; set; }
         public object EditingValue { get; set; }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -330,7 +312,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler RowCountChanged;
 
         public override int RowCount => rows.Count;
-        public int DataRowCount => rows.Count;
 
         // --- data ---
         internal void OnDataSourceChanged()
@@ -373,10 +354,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var g = Grid;
             if (g != null)
             {
-                if (g.RowCount != rows.Count)
-                {
-                    g.RowCount = rows.Count;
-                }
+                SetRowCount(g, rows.Count);
                 g.Invalidate();
             }
             if (lastRowCount != rows.Count) { lastRowCount = rows.Count; RowCountChanged?.Invoke(this, EventArgs.Empty); }
@@ -457,16 +435,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
-        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
-        public object GetFocusedRow() => GetRow(focusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(focusedRowHandle);
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle >= 0 && rowHandle < sourceIndex.Count ? sourceIndex[rowHandle] : GridControl.InvalidRowHandle;
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(focusedRowHandle);
         public int GetRowHandle(int dataSourceIndex) { int i = sourceIndex.IndexOf(dataSourceIndex); return i >= 0 ? i : GridControl.InvalidRowHandle; }
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
-        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex >= 0 && visibleIndex < rows.Count ? visibleIndex : GridControl.InvalidRowHandle;
 
         GridColumn Column(string fieldName) => Columns.ColumnByFieldName(fieldName);
 
@@ -474,9 +446,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRowCellValue(int rowHandle, string fieldName) => DataRows.Field(GetRow(rowHandle), fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
-        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => source != null && listSourceRowIndex >= 0 && listSourceRowIndex < source.Count ? DataRows.Field(source[listSourceRowIndex], fieldName) : null;
-        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => GetListSourceRowCellValue(listSourceRowIndex, column?.FieldName);
-        public object FocusedValue => GetFocusedRowCellValue(focusedColumn);
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
@@ -496,13 +465,9 @@ namespace DevExpress.XtraGrid.Views.Base
             else { DataRows.SetField(GetRow(rowHandle), fieldName, value); InvalidateRow(rowHandle); }
         }
 
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focusedRowHandle, fieldName, value); }
-        public void SetFocusedValue(object value) { SetRowCellValue(focusedRowHandle, focusedColumn, value); }
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? "" : DisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
         public string GetRowCellDisplayText(int rowHandle, string fieldName) { var c = Column(fieldName); return c != null ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName)); }
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(focusedRowHandle, focusedColumn);
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
 
@@ -611,29 +576,22 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = Grid;
             var list = new List<int>();
-            if (g != null) foreach (DataGridViewRow r in g.SelectedRows) list.Add(r.Index);
-            if (list.Count == 0 && g != null) foreach (DataGridViewCell c in g.SelectedCells) if (!list.Contains(c.RowIndex)) list.Add(c.RowIndex);
-            if (list.Count == 0 && focusedRowHandle >= 0 && g == null) list.Add(focusedRowHandle);
+            if (g != null && MultiSelectEnabled)
+            {
+                foreach (DataGridViewRow r in g.SelectedRows) list.Add(r.Index);
+                if (list.Count == 0) foreach (DataGridViewCell c in g.SelectedCells) if (!list.Contains(c.RowIndex)) list.Add(c.RowIndex);
+            }
+            if (list.Count == 0 && focusedRowHandle >= 0 && focusedRowHandle < rows.Count) list.Add(focusedRowHandle);
             list.Sort();
             return list.ToArray();
         }
 
         public int SelectedRowsCount => GetSelectedRows().Length;
-        public bool IsRowSelected(int rowHandle) => Array.IndexOf(GetSelectedRows(), rowHandle) >= 0;
         public void SelectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.Rows[rowHandle].Selected = true; }
         public void UnselectRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.Rows[rowHandle].Selected = false; }
-        public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { SelectRows(startRowHandle, endRowHandle); }
-        public void ClearSelection() { Grid?.ClearSelection(); }
         public void SelectAll() { Grid?.SelectAll(); }
         public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
         public void MoveNext() { FocusedRowHandle = focusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = Math.Max(0, focusedRowHandle - 1); }
-        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, focusedRowHandle + delta); }
-        public void DeleteRow(int rowHandle) { var row = GetRow(rowHandle); if (row != null && source != null && !source.IsReadOnly && !source.IsFixedSize) { source.Remove(row); RefreshData(); } }
-        public void DeleteSelectedRows() { var rs = GetSelectedRows(); var objs = new List<object>(); foreach (var h in rs) objs.Add(GetRow(h)); foreach (var o in objs) if (source != null && !source.IsFixedSize) source.Remove(o); RefreshData(); }
 
         public override int TopRowIndex
         {
@@ -641,8 +599,6 @@ namespace DevExpress.XtraGrid.Views.Base
             set { var g = Grid; if (g != null && value >= 0 && value < g.RowCount) try { g.FirstDisplayedScrollingRowIndex = value; } catch (InvalidOperationException) { } }
         }
 
-        public void MakeRowVisible(int rowHandle) { MakeRowVisible(rowHandle, false); }
-        public void MakeRowVisible(int rowHandle, bool invalidate) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount && !g.Rows[rowHandle].Displayed) TopRowIndex = rowHandle; }
 
         // --- editing ---
         public BaseEdit ActiveEditor => Grid?.EditingControl as BaseEdit;
@@ -650,13 +606,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsEditorFocused => IsEditing;
         public void ShowEditor() { Grid?.BeginEdit(true); }
         public void CloseEditor() { Grid?.EndEdit(); }
-        public void HideEditor() { Grid?.CancelEdit(); }
         public bool PostEditor() { return Grid?.EndEdit() ?? true; }
-        public bool UpdateCurrentRow() => true;
         public void InvalidateRow(int rowHandle) { var g = Grid; if (g != null && rowHandle >= 0 && rowHandle < g.RowCount) g.InvalidateRow(rowHandle); }
-        public void RefreshRow(int rowHandle) { InvalidateRow(rowHandle); }
         public void RefreshRowCell(int rowHandle, GridColumn column) { InvalidateRow(rowHandle); }
-        public void InvalidateRowCell(int rowHandle, GridColumn column) { InvalidateRow(rowHandle); }
         public override void LayoutChanged() { ColumnsChanged(); Grid?.Invalidate(); }
 
         internal virtual bool Editable => true;
@@ -701,6 +653,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var type = DataRows.FieldType(row, col.FieldName);
             if (col.ColumnEdit is RepositoryItemCheckEdit ce) value = value is bool b && b ? ce.ValueChecked : ce.ValueUnchecked;
             if (type != null) value = DataRows.Convert(value, type);
+            if (Equals(value, DataRows.Field(row, col.FieldName))) return;
             EditingValue = value;
             SetRowCellValue(e.RowIndex, col, value);
             if (col.ColumnEdit is RepositoryItemCheckEdit check)
@@ -752,6 +705,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (g == null || initializing > 0) return;
             columnsDirty = false;
             g.SuspendLayout();
+            try { g.CurrentCell = null; } catch (Exception) { }
+            g.Rows.Clear();
             g.Columns.Clear();
             foreach (var col in VisibleColumns)
             {
@@ -766,7 +721,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.MinimumWidth = Math.Max(2, Math.Min(col.MinWidth, dc.Width));
                 dc.FillWeight = Math.Max(1, col.Width);
                 dc.ReadOnly = !Editable || !col.OptionsColumn.AllowEdit || col.OptionsColumn.ReadOnly || col.ColumnEdit?.ReadOnly == true;
-                dc.SortMode = col.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                dc.SortMode = col.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
                 dc.Resizable = col.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (col.Fixed == FixedStyle.Left) dc.Frozen = true;
                 var h = col.AppearanceCell.TextOptions.HAlignment;
@@ -777,12 +732,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Add(dc);
             }
             ApplyViewOptions(g);
-            if (g.RowCount != rows.Count) g.RowCount = rows.Count;
+            SetRowCount(g, rows.Count);
             g.ResumeLayout();
             g.Invalidate();
         }
 
         internal virtual void ApplyViewOptions(DataGridView g) { }
+        internal virtual bool MultiSelectEnabled => false;
+
+        // Grows or shrinks the virtual rows one batch at a time (Mono's RowCount setter fails on growth).
+        static void SetRowCount(DataGridView g, int n)
+        {
+            int cur = g.Rows.Count;
+            if (g.ColumnCount == 0 || n == cur) return;
+            if (n > cur) g.Rows.Add(n - cur);
+            else if (n == 0 || cur - n > n) { g.Rows.Clear(); if (n > 0) g.Rows.Add(n); }
+            else for (int i = cur - 1; i >= n; i--) g.Rows.RemoveAt(i);
+        }
 
         internal void ExportToText(string path)
         {

@@ -11,7 +11,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders }
     public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }
 
     public class TabPageChangedEventArgs : EventArgs
@@ -35,8 +35,6 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -47,15 +45,13 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
         public bool PageVisible { get => pageVisible; set { pageVisible = value; owner?.SyncPages(); } }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public DefaultBoolean ShowCloseButton { get; set; }
         public PageAppearance Appearance { get; } = new PageAppearance();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public string Tooltip { get; set; }
-        public int TabPageWidth { get; set; }
     }
 
-    public class XtraTabPageCollection : IEnumerable
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
     {
         readonly XtraTabControl owner;
         internal readonly List<XtraTabPage> all = new List<XtraTabPage>();
@@ -71,7 +67,8 @@ namespace DevExpress.XtraTab
         public void Clear() { all.Clear(); owner.SyncPages(); }
         public int IndexOf(XtraTabPage page) => all.IndexOf(page);
         public bool Contains(XtraTabPage page) => all.Contains(page);
-        public IEnumerator GetEnumerator() => all.GetEnumerator();
+        public IEnumerator<XtraTabPage> GetEnumerator() => all.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => all.GetEnumerator();
     }
 
     // A TabControl whose hidden pages (PageVisible false) are taken out of the strip and put back in order.
@@ -86,11 +83,11 @@ namespace DevExpress.XtraTab
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabButtons HeaderButtons { get; set; }
-        public TabButtons HeaderButtonsShowMode { get; set; }
         public DefaultBoolean ShowTabHeader { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
-        public int TabPageWidth { get; set; }
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public string PaintStyleName { get; set; }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
         public ViewInfo.CustomHeaderButtonCollection CustomHeaderButtons { get; } = new ViewInfo.CustomHeaderButtonCollection();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -173,21 +170,12 @@ namespace DevExpress.XtraTab
 
 namespace DevExpress.XtraTab.Buttons
 {
-    public class CustomHeaderButton : XtraEditors.ButtonPanel.IBaseButton
+    public class CustomHeaderButton : XtraEditors.Controls.EditorButton
     {
         public CustomHeaderButton() { }
-        public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind) { Kind = kind; }
+        public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind) : base(kind) { }
         public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind, string caption, int width, bool enabled, bool visible, XtraEditors.ImageLocation imageLocation, Image image, SerializableAppearanceObject appearance, string toolTip, object tag, object superTip, bool isLeft)
-        {
-            Kind = kind; Caption = caption; Enabled = enabled; Visible = visible; Image = image; ToolTip = toolTip; Tag = tag;
-        }
-        public XtraEditors.Controls.ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
-        public string ToolTip { get; set; }
-        public Image Image { get; set; }
+            : base(kind, caption, width, enabled, visible, isLeft, imageLocation, image, KeyShortcut.Empty, appearance, toolTip, tag, superTip, ToolTipAnchor.Default) { }
     }
 }
 

@@ -8,7 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraWizard
 {
-    public enum WizardStyle { Wizard97, WizardAero }
+    public enum WizardStyle { WizardAero }
 
     public class BaseWizardPage : Panel
     {
@@ -16,7 +16,6 @@ namespace DevExpress.XtraWizard
         public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
         public bool AllowFinish { get; set; } = true;
-        public bool AllowCancel { get; set; } = true;
     }
 
     public class WizardPage : BaseWizardPage { }
@@ -36,6 +35,7 @@ namespace DevExpress.XtraWizard
     {
         internal readonly Button button;
         internal WizardButton(Button b) { button = b; }
+        public XtraEditors.SimpleButton Button => button as XtraEditors.SimpleButton;
         public string Text { get => button.Text; set => button.Text = value; }
         public bool Visible { get => button.Visible; set => button.Visible = value; }
         public bool Enabled { get => button.Enabled; set => button.Enabled = value; }
@@ -61,14 +61,12 @@ namespace DevExpress.XtraWizard
     {
         public AppearanceObject Page { get; } = new AppearanceObject();
         public AppearanceObject PageTitle { get; } = new AppearanceObject();
-        public AppearanceObject ExteriorPage { get; } = new AppearanceObject();
-        public AppearanceObject AeroWizardTitle { get; } = new AppearanceObject();
     }
 
     // Shows one page at a time with Back / Next / Finish / Cancel buttons along the bottom.
     public class WizardControl : Control, ISupportInitialize
     {
-        internal readonly Button prev = new Button { Text = "< 上一步" }, next = new Button { Text = "下一步 >" }, finish = new Button { Text = "完成" }, cancel = new Button { Text = "取消" };
+        internal readonly Button prev = new XtraEditors.SimpleButton { Text = "< 上一步" }, next = new XtraEditors.SimpleButton { Text = "下一步 >" }, finish = new XtraEditors.SimpleButton { Text = "完成" }, cancel = new XtraEditors.SimpleButton { Text = "取消" };
         readonly Panel bar = new Panel { Height = 40 };
         BaseWizardPage selected;
 
@@ -90,7 +88,6 @@ namespace DevExpress.XtraWizard
         public string FinishText { get => finish.Text; set => finish.Text = value; }
         public string CancelText { get => cancel.Text; set => cancel.Text = value; }
         public Image Image { get; set; }
-        public Image TitleImage { get; set; }
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
         public event CancelEventHandler FinishClick;
@@ -156,7 +153,5 @@ namespace DevExpress.XtraDataLayout
     public class DataLayoutControl : XtraLayout.LayoutControl
     {
         public object DataSource { get; set; }
-        public bool AutoRetrieveFields { get; set; }
-        public void RetrieveFields() { }
     }
 }

@@ -13,7 +13,6 @@ namespace Jallazo.Stock.conditional
 	using Jallazo.Common.Utility;
 	using Jallazo.Common4;
 	using Jallazo.SharedControls;
-	using StockTradeDll;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;
@@ -140,8 +139,6 @@ namespace Jallazo.Stock.conditional
 		ConditionalBasketTradeForm basketForm = null;
 
 		#region 设计器控件
-
-		private System.ComponentModel.IContainer components;
 		private LayoutControl layoutControl2;
 		private TimeEdit teTriggerTime;
 		private ComboBoxEdit cbeTriggerPriceType;

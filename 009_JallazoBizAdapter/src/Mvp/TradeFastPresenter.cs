@@ -1,4 +1,3 @@
-using ApiInterface;
 using Jallazo.WorkingFlow4;
 using Jallazo.Cache;
 using Jallazo.Cache.Mvp;
@@ -17,13 +16,10 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Linq;
-using static ApiInterface.SharedWorkflowType2;
 
 namespace Jallazo.BizAdapter.Mvp
 {
     public delegate void AddHLXOrderCallBack();
-    public delegate void ShowRightStatusDelegate(LoginResult status);
-    public delegate void HLXCallBackDelegate(HLXFastTradeCallBack callBackData);
     /// <summary>
     ///     专门用于交易订单快速下单展示用Presenter层
     /// </summary>

@@ -4,21 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Jallazo.App339.BusinessCore;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Manager;
 using Jallazo.Common;
-using Jallazo.Common.Config;
-using Jallazo.Common.Helper;
-using Jallazo.Common.Security;
-using Jallazo.Framework.AtomicTradingPreparing;
-using Jallazo.Framework.CefUtil;
-using Jallazo.Framework.CssQuote;
-using Jallazo.Framework.DebtManager;
-using Jallazo.Framework.ExportUtils;
-using BalaceDetail = Jallazo.Framework.AssetManager.BalaceDetail;
-using CssQuoteHelper = Jallazo.Framework.CssQuote.CssQuoteHelper;
-using CssQuoteInfo = Jallazo.Framework.CssQuote.CssQuoteInfo;
 
 #endregion
 

@@ -1,10 +1,7 @@
-using DevExpress.XtraBars.FluentDesignSystem;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.Common;
-using Jallazo.Common.Log;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Trade;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.Properties;
 using Jallazo.SharedControls;

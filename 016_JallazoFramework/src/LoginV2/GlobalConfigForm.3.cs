@@ -1,27 +1,13 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ButtonPanel;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using sk.platformSet;
-using Jallazo.BizAdapter.Trade;
 using Jallazo.Cache;
 using Jallazo.Common;
-using Jallazo.Common.Language;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Protocol;
-using Jallazo.Common.Trade;
-using Jallazo.Framework.BasicInfo;
-using Jallazo.Framework.Loggin;
-using Jallazo.Framework.LoginV2.Manage;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.ARPard;
-using Jallazo.SharedControls.SelMultGrp;
 using System;
-using System.Web.UI.WebControls;
-using DevExpress.XtraBars.Alerter;
 using System.Windows.Forms;
 
 namespace Jallazo.Framework.LoginV2

@@ -6,21 +6,15 @@ namespace Jallazo.Framework.LoginV2
   using System.Drawing;
   using System.Windows.Forms;
   using DevExpress.Utils;
-  using DevExpress.Utils.Menu;
   using DevExpress.XtraEditors;
   using DevExpress.XtraEditors.Mask;
   using DevExpress.XtraEditors.Repository;
   using DevExpress.XtraGrid;
   using DevExpress.XtraGrid.Columns;
   using DevExpress.XtraGrid.Views.BandedGrid;
-  using DevExpress.XtraGrid.Views.Layout;
-  using DevExpress.XtraGrid.Views.Tile;
   using DevExpress.XtraLayout;
   using DevExpress.XtraTreeList;
   using Jallazo.Common;
-  using Jallazo.SharedControls.Enum;
-  using Jallazo.SharedControls.Events;
-  using Jallazo.SharedControls.Tools;
 
   public partial class GlobalConfigForm : DevExpress.XtraEditors.XtraForm
   {

@@ -6,19 +6,11 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.Skyway.DataBuilder;
-using Jallazo.WorkingFlow4.Skyway.Handler;
-using Jallazo.WorkingFlow4.Skyway.Handler.CreditServer;
-using Jallazo.WorkingFlow4.Skyway.Util;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {
     partial class StCreditServerApiAdapter: IDisposable
     {
-        /// <summary>
-        /// Supplies the default node whenever an order arrives with a blank szNode.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler;
 
         /// <summary>
         /// Announces the operation, fills missing account fields, then sends the request chosen by

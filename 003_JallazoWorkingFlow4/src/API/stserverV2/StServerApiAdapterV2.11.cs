@@ -1,16 +1,6 @@
 using System;
 
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.Callbacks;
-using Jallazo.WorkingFlow4.Common;
-using Jallazo.WorkingFlow4.EventHandler;
-using Jallazo.WorkingFlow4.EventHandler.Callbacks;
-using Jallazo.WorkingFlow4.WFBasket;
-using Jallazo.WFMessage4;
-using Jallazo.WFMessage4.CEP;
-using Jallazo.WFMessage4.Master;
-using Jallazo.WFMessage4.Product;
-using Jallazo.WFMessage4.Store;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
 {
@@ -18,27 +8,13 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
     {
         #region Initialize
 
-        /// <summary>
-        /// Null until assigned.
-        /// </summary>
-        private StServerCallbacks skCallbacks;
-        private StServerEventHandler skywayHandler;
 
         /// <summary>
         /// 是否时间有效。
         /// </summary>
 
-        private bool timeLoginedFlag = true;
 
-        /// <summary>
-        /// 会员篮框初始化完成标志
-        /// </summary>
-        private bool b_HasGBasketQryDone;
 
-        /// <summary>
-        /// Starts at zero, the default for an int field.
-        /// </summary>
-        int MonitorCnt;
 
         /// <summary>
         /// The constructor sets nothing, so the callbacks and handler stay null until assigned
