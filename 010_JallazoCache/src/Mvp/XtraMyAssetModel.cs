@@ -344,6 +344,11 @@ namespace Jallazo.Cache.Mvp
             return (AppCreditTradingAccountData)this.cache.GetCreditAssetByInvestorIDServerID(inverstorId, serverId);
         }
 
+        public AppCreditTradingAccountData GetCreditAssetByInverstroID(string inverstorId)
+        {
+            return cache.GetCreditAssetByInverstroID(inverstorId);
+        }
+
         public AppIpoQuotaData GetIpoQuota(bool isCredit = false)
         {
             return (AppIpoQuotaData)this.cache.GetIpoQuota(isCredit);
