@@ -1,3 +1,4 @@
+using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
@@ -38,7 +39,7 @@ namespace Jallazo.SharedControls
             if (setting == null) return;
             switch (setting.TradeMethod)
             {
-                case TradeMethodType.TPOV:
+                case TradeMethodType.POV:
                     if (direction == '1')
                     {
                         cmbTPOVDepth_Sell.SelectedIndex = setting.TriggerDepth - 1;
@@ -55,7 +56,7 @@ namespace Jallazo.SharedControls
                     }
                     sfTabPanel.SelectedPage = tpovPage;
                     break;
-                case TradeMethodType.NTWAP:
+                case TradeMethodType.TWAP:
                     if (direction == '1')
                     {
                         timeNTWAPStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -146,7 +147,7 @@ namespace Jallazo.SharedControls
                         }
                     }
                     break;
-                case TradeMethodType.TWAPPLUS:
+                case TradeMethodType.TWAPAdd:
                     if (direction == '1')
                     {
                         timeTWAPAddStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -314,14 +315,14 @@ namespace Jallazo.SharedControls
                     }
                     sfTabPanel.SelectedPage = vwapPage;
                     break;
-                case TradeMethodType.VWAPPLUS:
+                case TradeMethodType.TWAPPLUS:
                     timeTWAPPLUSStart.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss",
                             System.Globalization.CultureInfo.CurrentCulture);
                     timeTWAPPLUSEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime, ":"), "HHmmss",
                         System.Globalization.CultureInfo.CurrentCulture);
                     spinTWAPPLUSFreq.Value = setting.OrderInsertFreq;
                     break;
-                case TradeMethodType.VWAPPLUS2:
+                case TradeMethodType.VWAPPLUS:
                     spinVWAPPLUSFreq.Value = setting.OrderInsertFreq;
                     dateVWAPPLUSStart.DateTime = DateTime.ParseExact(GetStandTimeStr(setting.StartDate, "/"),
                         "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
@@ -332,7 +333,7 @@ namespace Jallazo.SharedControls
                     timeVWAPPLUSEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime, ":"),
                         "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                     break;
-                case TradeMethodType.ICEBERG:
+                case TradeMethodType.ICE:
                     if (direction == '1')
                     {
                         timeICEStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"),
@@ -476,7 +477,7 @@ namespace Jallazo.SharedControls
                     }
                     sfTabPanel.SelectedPage = ICEPage;
                     break;
-                case TradeMethodType.Default: //普通交易时的设置。
+                case TradeMethodType.Normal: //普通交易时的设置。
                     if (direction == '1')
                     {
                         cbeNormalPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LastPrice);
@@ -488,7 +489,7 @@ namespace Jallazo.SharedControls
                     }
                     else
                     {
-                        cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LimitPriceMinusTick);
+                        cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LimitPrice);
                         if (cbeNormalPriceType.SelectedIndex == -1)
                         {
                             cbeNormalPriceType.SelectedIndex = 6;

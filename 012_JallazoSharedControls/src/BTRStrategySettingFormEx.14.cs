@@ -46,11 +46,11 @@ namespace Jallazo.SharedControls
 				bool enabled = this.cbeNormalPriceType_Sell.Enabled;
 				if (enabled)
 				{
-					bTRStrategySetting.PriceTypeEnum = (this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
+					bTRStrategySetting.PriceTypeEnum = (MonitorPriceType)(this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
 				}
 				else
 				{
-					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitedPrice;
+					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitPrice;
 				}
 				// Tick is taken only when its row is visible and the spinner is enabled. Otherwise
 				// TickChanged is false, so Tick 0 is not read as a chosen value.
@@ -95,16 +95,16 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.Direction = '1';
 				break;
 			}
-			case TradeMethodType.Trigger:
+			case TradeMethodType.YMD:
 			{
 				bool enabled4 = this.cbeNormalPriceType_Sell.Enabled;
 				if (enabled4)
 				{
-					bTRStrategySetting.PriceTypeEnum = (this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
+					bTRStrategySetting.PriceTypeEnum = (MonitorPriceType)(this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
 				}
 				else
 				{
-					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitedPrice;
+					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitPrice;
 				}
 				bool flag3 = this.lcTip_Sell.Visibility == LayoutVisibility.Always && this.spTick_Sell.Enabled;
 				if (flag3)
@@ -157,7 +157,7 @@ namespace Jallazo.SharedControls
 				break;
 			}
 
-			case TradeMethodType.TWAP:
+			case TradeMethodType.POV:
 			{
 				bTRStrategySetting.PriceType = 'a';
 				bTRStrategySetting.Priority = 'a';
@@ -188,7 +188,7 @@ namespace Jallazo.SharedControls
 				break;
 			}
 
-			case TradeMethodType.TWAP_Opitimal:
+			case TradeMethodType.TWAP:
 			{
 				bTRStrategySetting.OrderType = 'a';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
@@ -229,7 +229,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.OrderInsertFreq = (int)this.spinNTWAPFreq_Sell.Value;
 				}
 
-				bTRStrategySetting.PriceType = (char)this.suanfaPriceType[this.cbeTwapPriceType_Sell.SelectedIndex];
+				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbeTwapPriceType_Sell.SelectedIndex];
 				// Only indexes 0 and 1 set Priority. Any other index leaves Priority at the value
 				// BTRStrategySetting starts with.
 				int selectedIndex = this.cbVolumeType_Sell.SelectedIndex;
@@ -303,7 +303,7 @@ namespace Jallazo.SharedControls
 				break;
 			}
 
-			case TradeMethodType.TWAP_Dynamic:
+			case TradeMethodType.TWAPAdd:
 			{
 				bTRStrategySetting.OrderType = 'a';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
@@ -360,7 +360,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.OrderInsertFreq = (int)this.spinTWAPAddFreq_Sell.Value;
 				}
 
-				bTRStrategySetting.PriceType = (char)this.suanfaPriceType[this.cbTwapAddPriceType_Sell.SelectedIndex];
+				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapAddPriceType_Sell.SelectedIndex];
 				int selectedIndex2 = this.cbTwapAddVolumeType_Sell.SelectedIndex;
 				if (selectedIndex2 != 0)
 				{
@@ -488,7 +488,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.OrderInsertFreq = (int)this.spinVWAPFreq_Sell.Value;
 				}
 
-				bTRStrategySetting.PriceType = (char)this.suanfaPriceType[this.cbVWAPPriceType_Sell.SelectedIndex];
+				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbVWAPPriceType_Sell.SelectedIndex];
 				int selectedIndex3 = this.cbVWAPVolumeType_Sell.SelectedIndex;
 				if (selectedIndex3 != 0)
 				{
@@ -555,7 +555,7 @@ namespace Jallazo.SharedControls
 
 				break;
 			}
-			case TradeMethodType.Ice:
+			case TradeMethodType.ICE:
 			{
 				bTRStrategySetting.OrderType = 'd';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
@@ -796,12 +796,12 @@ namespace Jallazo.SharedControls
 			bool result;
 			switch (priceType)
 			{
-			case S05OrderPriceType.OPP_RivalPrice:
+			case S05OrderPriceType.Const_ST_PriceType_CounterPart1:
 				result = false;
 				break;
-			case S05OrderPriceType.OPP_BestPrice:
-			case S05OrderPriceType.OPP_LimitPrice:
-			case S05OrderPriceType.OPP_FiveLevelPrice:
+			case S05OrderPriceType.BestPrice:
+			case S05OrderPriceType.Const_STYOrder_FiveAndLimit:
+			case S05OrderPriceType.Const_ST_PriceType_FiveAndCancel:
 				result = false;
 				break;
 			default:
@@ -954,7 +954,7 @@ namespace Jallazo.SharedControls
 		{
 			MonitorPriceType monitorPriceType = (MonitorPriceType)this.priceType[this.cbeNormalPriceType.SelectedIndex];
 			MonitorPriceType monitorPriceType2 = monitorPriceType;
-			if (monitorPriceType2 == MonitorPriceType.BetterPrice || monitorPriceType2 == MonitorPriceType.BestPrice || monitorPriceType2 == MonitorPriceType.DiscretionPeg)
+			if (monitorPriceType2 == MonitorPriceType.BidPrice1 || monitorPriceType2 == MonitorPriceType.AskPrice1 || monitorPriceType2 == MonitorPriceType.LastPrice)
 			{
 				// lcTip1 shows only when PriceTick is nonzero. lcTip and LcTip2 show for all three
 				// of these price types.
@@ -974,7 +974,7 @@ namespace Jallazo.SharedControls
 			}
 
 			// The custom price rows are shown only for SpecificPrice.
-			bool flag2 = monitorPriceType == MonitorPriceType.SpecificPrice;
+			bool flag2 = monitorPriceType == MonitorPriceType.CustomPrice;
 			if (flag2)
 			{
 				this.lciPrice.Visibility = LayoutVisibility.Always;

@@ -205,7 +205,7 @@ namespace Jallazo.SharedControls
 
                     TWAPAddPage.PageVisible = false;
                     break;
-                case TradeMethodType.TWAPN:
+                case TradeMethodType.TWAP:
                     tpovPage.PageVisible = false;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = false;
@@ -292,7 +292,7 @@ namespace Jallazo.SharedControls
 
                     TWAPAddPage.PageVisible = false;
                     break;
-                case TradeMethodType.NormalTrade:
+                case TradeMethodType.Normal:
                     tpovPage.PageVisible = false;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = false;
@@ -317,7 +317,7 @@ namespace Jallazo.SharedControls
                     lciTriggerTime.Visibility = LayoutVisibility.Never;
                     lciTriggerTimeTip.Visibility = LayoutVisibility.Never;
                     break;
-                case TradeMethodType.NormalTradeOrderCache:
+                case TradeMethodType.YMD:
                     tpovPage.PageVisible = false;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = false;
@@ -339,7 +339,7 @@ namespace Jallazo.SharedControls
                     lciTriggerTime.Visibility = LayoutVisibility.Always;
                     lciTriggerTimeTip.Visibility = LayoutVisibility.Always;
                     break;
-                case TradeMethodType.TWAP:
+                case TradeMethodType.Suanfa:
                     tpovPage.PageVisible = true;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = true;
@@ -383,10 +383,10 @@ namespace Jallazo.SharedControls
             var methodPages =
                 new Dictionary<TradeMethodType, TabNavigationPage> {
                     {TradeMethodType.POV, tpovPage},
-                    {TradeMethodType.TWAPN, TWAPNPage},
+                    {TradeMethodType.TWAP, TWAPNPage},
                     {TradeMethodType.VWAP, vwapPage},
                     {TradeMethodType.ICE, ICEPage},
-                    {TradeMethodType.NormalTrade, NormalTradePage}
+                    {TradeMethodType.Normal, NormalTradePage}
                 };
             foreach (var methodPage in methodPages)
             {
@@ -423,10 +423,10 @@ namespace Jallazo.SharedControls
             var methodPages =
                 new Dictionary<TradeMethodType, TabNavigationPage> {
                     {TradeMethodType.POV, tpovPage},
-                    {TradeMethodType.TWAPN, TWAPNPage},
+                    {TradeMethodType.TWAP, TWAPNPage},
                     {TradeMethodType.VWAP, vwapPage},
                     {TradeMethodType.ICE, ICEPage},
-                    {TradeMethodType.NormalTrade, NormalTradePage},
+                    {TradeMethodType.Normal, NormalTradePage},
                     {TradeMethodType.TWAPAdd, TWAPAddPage}
                 };
             foreach (var methodPage in methodPages)
@@ -459,7 +459,7 @@ namespace Jallazo.SharedControls
             var methodPages =
                 new Dictionary<TradeMethodType, TabNavigationPage> {
                     {TradeMethodType.POV, tpovPage},
-                    {TradeMethodType.TWAPN, TWAPNPage},
+                    {TradeMethodType.TWAP, TWAPNPage},
                     {TradeMethodType.VWAP, vwapPage},
                     {TradeMethodType.ICE, ICEPage},
                     {TradeMethodType.TWAPAdd, TWAPAddPage}
@@ -518,7 +518,7 @@ namespace Jallazo.SharedControls
                         }
 
                         break;
-                    case TradeMethodType.TWAPN:
+                    case TradeMethodType.TWAP:
                         TWAPNPage.PageVisible = true;
                         sfTabPanel.SelectedPage = TWAPNPage;
                         if (setting.Direction == '0' || setting.Direction == 'i')
@@ -644,12 +644,12 @@ namespace Jallazo.SharedControls
                 || "cbeTwapPriceType_Sell".Equals(cbe.Name))
             {
                 cbe.SelectedIndex = DescriptionHelper.FindIndex(values,
-                    S05OrderPriceType.B);
+                    S05OrderPriceType.BestPrice);
             }
             else
             {
                 cbe.SelectedIndex = DescriptionHelper.FindIndex(values,
-                    S05OrderPriceType.Q);
+                    S05OrderPriceType.HomeBestPrice);
             }
         }
     }

@@ -1,5 +1,6 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using structs = Jallazo.Common.structs;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -128,7 +129,7 @@ namespace Jallazo.SharedControls
             setting.TradeMethod = methodType;
             switch (methodType)
             {
-                case TradeMethodType.正常委托:
+                case TradeMethodType.Normal:
                     if(cbeNormalPriceType.Enabled)
                     {
                         // Basket dialogs index into priceTypes, the others into priceType, so the
@@ -137,7 +138,7 @@ namespace Jallazo.SharedControls
                     }
                     else
                     {
-                        setting.PriceTypeEnum = MonitorPriceType.合理价格_调仓用;
+                        setting.PriceTypeEnum = MonitorPriceType.LimitPrice;
                     }
                     
                     // The tick counts only when its layout item is shown and the editor is
@@ -179,14 +180,14 @@ namespace Jallazo.SharedControls
                         setting.Price = 0;
                     }
                     break;
-                case TradeMethodType.条件委托:
+                case TradeMethodType.YMD:
                     if (cbeNormalPriceType.Enabled)
                     {
                         setting.PriceTypeEnum = BasketType ? (MonitorPriceType)priceTypes[cbeNormalPriceType.SelectedIndex] : (MonitorPriceType)priceType[cbeNormalPriceType.SelectedIndex];
                     }
                     else
                     {
-                        setting.PriceTypeEnum = MonitorPriceType.合理价格_调仓用;
+                        setting.PriceTypeEnum = MonitorPriceType.LimitPrice;
                     }
 
                     if (lcTip.Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Always && spTick.Enabled == true)
@@ -307,7 +308,7 @@ namespace Jallazo.SharedControls
                         setting.iErrorNumber = (int)spVWAPErroNum.Value;
                     }
                     break;
-                case TradeMethodType.Ice:
+                case TradeMethodType.ICE:
                     setting.StartTime = ((DateTime)timeICEStart.EditValue).ToString("HHmmss");
                     setting.EndTime = ((DateTime)timeICEEnd.EditValue).ToString("HHmmss");
 

@@ -39,7 +39,7 @@ namespace Jallazo.SharedControls
             // without a case leaves the controls and the selected page as they were.
             switch (setting.TradeMethod)
             {
-                case TradeMethodType.TPOV://合同类型：TPOV
+                case TradeMethodType.POV://合同类型：TPOV
                       // TriggerDepth is 1-based while the combo is 0-based, so depth 1 selects the
                       // first entry; a depth of 0 gives index -1, which clears the selection.
                       cmbTPOVDepth.SelectedIndex = setting.TriggerDepth - 1;
@@ -198,7 +198,7 @@ namespace Jallazo.SharedControls
 
                       sfTabPanel.SelectedPage = TWAPNPage;
                     break;
-                case TradeMethodType.TWAPADD://合同类型：TWAPADD
+                case TradeMethodType.TWAPAdd://合同类型：TWAPADD
                       timeTWAPAddStart.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                       timeTWAPAddEnd.EditValue = DateTime.ParseExact(
@@ -422,7 +422,7 @@ namespace Jallazo.SharedControls
                       timeVWAPPLUSEnd.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.EndTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                     break;
-                case TradeMethodType.ICEBERG://合同类型：ICEBERG
+                case TradeMethodType.ICE://合同类型：ICEBERG
                     //冰山
                       timeICEStart.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -480,13 +480,13 @@ namespace Jallazo.SharedControls
                       // other price type keeps the old selection.
                       switch (setting.PriceType)
                       {
-                          case (char)S05OrderPriceType.MK:
+                          case (char)S05OrderPriceType.Const_ST_PriceType_LastPrice:
                               cbICEPriceType.SelectedIndex = 0;
                               break;
-                          case (char)S05OrderPriceType.LMT:
+                          case (char)S05OrderPriceType.Const_ST_PriceType_CounterPart1:
                               cbICEPriceType.SelectedIndex = 1;
                               break;
-                          case (char)S05OrderPriceType.Opt:
+                          case (char)S05OrderPriceType.BestPrice:
                               cbICEPriceType.SelectedIndex = 2;
                               break;
                       }
@@ -554,13 +554,13 @@ namespace Jallazo.SharedControls
 
                       switch (setting.PriceType)
                       {
-                          case (char)S05OrderPriceType.MK:
+                          case (char)S05OrderPriceType.Const_ST_PriceType_LastPrice:
                               cbICEPriceType_Sell.SelectedIndex = 0;
                               break;
-                          case (char)S05OrderPriceType.LMT:
+                          case (char)S05OrderPriceType.Const_ST_PriceType_CounterPart1:
                               cbICEPriceType_Sell.SelectedIndex = 1;
                               break;
-                          case (char)S05OrderPriceType.Opt:
+                          case (char)S05OrderPriceType.BestPrice:
                               cbICEPriceType_Sell.SelectedIndex = 2;
                               break;
                       }
@@ -578,9 +578,9 @@ namespace Jallazo.SharedControls
                     break;
                 // The NORMAL case ignores the saved setting and always selects price type C for
                 // buying and Hold for selling.
-                case TradeMethodType.NORMAL://合同类型：NORMAL
+                case TradeMethodType.Normal://合同类型：NORMAL
                       cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, 
-                          MonitorPriceType.C);
+                          MonitorPriceType.RivalPrice);
                       // If the default price type is not in priceTypes, the combo falls back to
                       // index 6, which requires the list to have at least seven entries.
                       if (cbeNormalPriceType.SelectedIndex == -1)
@@ -588,7 +588,7 @@ namespace Jallazo.SharedControls
                           cbeNormalPriceType.SelectedIndex = 6;
                       }
                       cbeNormalPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(priceTypes,
-                          MonitorPriceType.Hold);
+                          MonitorPriceType.LastPrice);
                       if (cbeNormalPriceType_Sell.SelectedIndex == -1)
                       {
                           cbeNormalPriceType_Sell.SelectedIndex = 6;
@@ -598,15 +598,15 @@ namespace Jallazo.SharedControls
             }
 
             //最后这些要通用的地方提高一个等级来源
-            if (setting.Direction == (char)DirectionType.BUY)
+            if (setting.Direction == (char)ApiCreditDirectionType.Buy)
             {
                 rg_Direction.SelectedIndex = 0;
             }
-            else if (setting.Direction == (char)DirectionType.SELL)
+            else if (setting.Direction == (char)ApiCreditDirectionType.Sell)
             {
                 rg_Direction.SelectedIndex = 1;
             }
-            else if (setting.Direction == (char)DirectionType.MarginBuying)
+            else if (setting.Direction == (char)ApiCreditDirectionType.CreditBuy)
             {
                 // The radio group starts with two columns for buy and sell; the margin-buy item is
                 // added only while it still has two, so loading margin settings again does not add

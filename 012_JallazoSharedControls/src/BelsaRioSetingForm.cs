@@ -267,8 +267,8 @@ namespace Jallazo.SharedControls
         }
         private void InitInvestors()
         {
-            List<string> allInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.Stock, true);
-            continsMoreShareHolder = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.Stock);
+            List<string> allInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.AssetType_Stock, true);
+            continsMoreShareHolder = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Stock);
             // The investor row is shown only when more than one investor exists. With one or none,
             // the logged-in stock investor is used and the row is hidden.
             if (allInvestors != null && allInvestors.Count > 1)
@@ -279,7 +279,7 @@ namespace Jallazo.SharedControls
                 this.cbeInvestors.Properties.EndUpdate();
                 // The current investor is preselected only when the active account is a stock
                 // account; otherwise the stored stock login is used.
-                if (LoginAccountManager.Default.CurrentAccountAsset == AppAssetType.Stock)
+                if (LoginAccountManager.Default.CurrentAccountAsset == AppAssetType.AssetType_Stock)
                 {
                     this.cbeInvestors.Text = LoginAccountManager.Default.CurrentInvestorID;
                 }
@@ -310,7 +310,7 @@ namespace Jallazo.SharedControls
             {
                 return;
             }
-            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholder(AppAssetType.Stock, inverId);
+            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholder(AppAssetType.AssetType_Stock, inverId);
             this.cbeShareholders.Properties.BeginUpdate();
             this.cbeShareholders.Properties.Items.Clear();
             this.cbeShareholders.Properties.Items.AddRange(shareHolders);
@@ -329,13 +329,13 @@ namespace Jallazo.SharedControls
             {
                 return;
             }
-            if(exchangeType==ToraExchangeType.All)
+            if(exchangeType==ToraExchangeType.EXD_None)
             {
                 InitShareHolderByInvertId(inverId);
                 return;
             }
             //shareholder by invest+exchange
-            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Stock, inverId,(char)exchangeType);
+            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.AssetType_Stock, inverId,(char)exchangeType);
         
             this.cbeShareholders.Properties.BeginUpdate();
             this.cbeShareholders.Properties.Items.Clear();
@@ -392,7 +392,7 @@ namespace Jallazo.SharedControls
             if (curSecurity == null) return;
             MoiterInstrmentData = curSecurity;
             //chg shareholders by code+ inverstors
-            ToraExchangeType exchangeType = ToraExchangeType.All;
+            ToraExchangeType exchangeType = ToraExchangeType.EXD_None;
             // exchangeId is cast straight to the enum, so it is never All here unless the data
             // holds that value.
             exchangeType = (ToraExchangeType)curSecurity.exchangeId;
@@ -417,8 +417,8 @@ namespace Jallazo.SharedControls
                 // security's tick.
                 speBasePrice.Value = (decimal)marketData.PreClosePrice;
                 belsaRioPriceParmControl1.UpdateMaxAndMinPrice(marketData.UpperLimitPrice, marketData.LowerLimitPrice, marketData.PreClosePrice);
-                belsaRioPriceParmControl1.UpdatePriceTick(marketData.PriceTick, true);
-                belsaRioPriceParmControl1.UpdatePriceTick(marketData.PriceTick, false);
+                belsaRioPriceParmControl1.UpdatePriceTick((double)marketData.PriceTick, true);
+                belsaRioPriceParmControl1.UpdatePriceTick((double)marketData.PriceTick, false);
                 // The order volume starts at the larger of the buy unit and the minimum order
                 // volume, for example unit 100 and minimum 200 give 200, and that value also
                 // becomes the spin minimum.

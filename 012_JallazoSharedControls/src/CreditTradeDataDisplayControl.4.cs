@@ -16,6 +16,7 @@ using Jallazo.Common.MetaData;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
+using DevExpress.Utils.Extensions;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace Jallazo.SharedControls
@@ -488,7 +489,7 @@ namespace Jallazo.SharedControls
             {
                 // One flag is shared by all nodes, so toggling any node saves a value that every
                 // node uses on the next load.
-                var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Credit, Global.LoginedCreditUserIdAll);
+                var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Credit, Global.LoginedCreditUserIdAll);
                 uconfig.IsShowAssetDetail = !currentVisible;
                 UserCustomConifgHelper.Instance.SaveUserCustomConifg(uconfig);
             }
@@ -500,7 +501,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void ChangeAssetDisplay()
         {
-            var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Credit, Global.LoginedCreditUserIdAll);
+            var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Credit, Global.LoginedCreditUserIdAll);
             if (Global.IsCRTMultiNode)
             {
                 // Nodes are numbered from 1 to match the tags. Nodes past the fifth have no layout
@@ -519,7 +520,7 @@ namespace Jallazo.SharedControls
 
         private void LcSXED_Click(object sender, EventArgs e)
         {
-            NtfyDepositeFormMsg msg = new NtfyDepositeFormMsg(CrossDllMessageType.ntfyDepositeForm);
+            NtfyDepositeFormMsg msg = new NtfyDepositeFormMsg(CrossDllMessageType.cmdt_Credit_ShowSXEDForm);
             CrossDllMessageHandler.Instance.SendMessage(msg);
         }
 

@@ -128,6 +128,8 @@ namespace Jallazo.SharedControls
         private DevExpress.XtraEditors.LabelControl labelControl512;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup500;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem501;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem502;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem503;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem504;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem505;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem506;
@@ -137,6 +139,7 @@ namespace Jallazo.SharedControls
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem510;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem511;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem512;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem513;
         private DevExpress.XtraEditors.LabelControl lcHideAsset513;
     }
 }

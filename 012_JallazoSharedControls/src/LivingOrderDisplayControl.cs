@@ -150,7 +150,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void Default_OnNodeChanged(object sender, AccountNodeChangedEventArgs e)
         {
-            if (e.AccountType != AppAssetType.StockTrading)
+            if (e.AccountType != AppAssetType.AssetType_Stock)
             {
                 return;
             }
@@ -171,7 +171,7 @@ namespace Jallazo.SharedControls
         private void setupAssetDisplay()
         {
 
-            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.StockTrading);
+            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Stock);
             if (isMtAccount == false)
             {
                 setInvestorVsn(false);
@@ -700,7 +700,7 @@ namespace Jallazo.SharedControls
                     return;
                 }
 
-                CrossDllMessage message = new CrossDllMessage(CrossDllMessageType.OpenStockMbqOrderDetailView);
+                CrossDllMessage message = new CrossDllMessage(CrossDllMessageType.cmdt_Stock_QueueOrder);
                 CrossDllMessageHandler.Instance.SendMessage(message);
             }
         }

@@ -52,7 +52,7 @@ namespace Jallazo.SharedControls
 
         public event EventHandler InvestorChanged;
 
-        private AppAssetType assetType = AppAssetType.Unknown;
+        private AppAssetType assetType = AppAssetType.AssetType_None;
         public MultiShareholderCtrl()
         {
             InitializeComponent();
@@ -158,25 +158,25 @@ namespace Jallazo.SharedControls
             string str = "";
             switch (assetType)
             {
-                case AppAssetType.Stock:
+                case AppAssetType.AssetType_Stock:
                     {
                         str = LoginAccountManager.Default.CurrentInvestorID;
                         break;
                     }
 
-                case AppAssetType.Credit:
+                case AppAssetType.AssetType_Credit:
                     {
                         str = LoginAccountManager.Default.CurrentCreditInverstorId;
                         break;
                     }
 
-                case AppAssetType.Future:
+                case AppAssetType.AssetType_Future:
                     {
                         str = LoginAccountManager.Default.CurrentFutureInvesotrID;
                         break;
                     }
 
-                case AppAssetType.Option:
+                case AppAssetType.AssetType_Option:
                     {
                         str = LoginAccountManager.Default.CurrentOptionInvesotrID;
                         break;

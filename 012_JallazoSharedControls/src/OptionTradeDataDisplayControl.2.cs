@@ -51,10 +51,10 @@ namespace Jallazo.SharedControls
                         // Orders from any other exchange are counted in neither.
                         switch (item.ExchangeIDType)
                         {
-                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SH_OPT:
+                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SSE:
                             totalOrderCount += 1;
                     break;
-                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SZ_OPT:
+                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SZSE:
                             totalOrderActCount += 1;
                     break;
                     }

@@ -1353,5 +1353,15 @@ namespace Jallazo.Common
 
 
         #endregion
+
+        /// <summary>
+        /// Tags of the position grid's condition buttons (TradeDataDisplayControl): 价格条件, 涨停撤板 (buy), 跌停撤板 (sell).
+        /// </summary>
+        public enum StockPositionActionButtonTag
+        {
+            CondOrder = 3,
+            SmartOrder = 4,
+            LimitPrice = 5,
+        }
     }
 }

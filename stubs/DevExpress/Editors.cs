@@ -888,6 +888,8 @@ namespace DevExpress.XtraEditors
 
         public DateTime Time { get => Value; set => Value = Normalize(value); }
         public DateTime DateTime { get => Value; set => Value = Normalize(value); }
+        // A picker has no text selection: the caller's part of the time gets the focus.
+        public void Select(int start, int length) { Focus(); }
 
         public virtual object EditValue
         {

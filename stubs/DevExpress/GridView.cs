@@ -444,6 +444,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandMasterRow(int rowHandle) { }
         public void ExpandMasterRow(int rowHandle, int relationIndex) { }
         public void CollapseMasterRow(int rowHandle) { }
+        public void CollapseMasterRow(int rowHandle, int relationIndex) { }
         public bool IsMasterRowEmpty(int rowHandle) => true;
         public bool IsMasterRowEmptyEx(int rowHandle, int relationIndex) => true;
         public int GetRelationIndex(int rowHandle, string relationName) => 0;
@@ -487,7 +488,36 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         readonly Grid.GridView view;
         internal GridViewInfo(Grid.GridView view) { this.view = view; }
         public Rectangle Bounds => view.GridControl?.ClientRectangle ?? Rectangle.Empty;
-        public Rectangle ViewRects => Bounds;
+        public GridViewRects ViewRects => new GridViewRects(this);
+        public GridRowInfoCollection RowsInfo => new GridRowInfoCollection(view);
+    }
+
+    public class GridViewRects
+    {
+        internal GridViewRects(GridViewInfo viewInfo) { ViewInfo = viewInfo; }
+        public GridViewInfo ViewInfo { get; }
+    }
+
+    public class GridRowInfoCollection
+    {
+        readonly Grid.GridView view;
+        internal GridRowInfoCollection(Grid.GridView view) { this.view = view; }
+        // The row's rectangle in the grid control, while the row is on screen.
+        public GridRowInfo GetInfoByHandle(int rowHandle)
+        {
+            var g = view.Grid;
+            if (g == null || rowHandle < 0 || rowHandle >= g.RowCount) return null;
+            var r = g.GetRowDisplayRectangle(rowHandle, false);
+            if (r.IsEmpty) return null;
+            r.Offset(g.Location);
+            return new GridRowInfo { RowHandle = rowHandle, DataBounds = r };
+        }
+    }
+
+    public class GridRowInfo
+    {
+        public int RowHandle { get; internal set; }
+        public Rectangle DataBounds { get; internal set; }
     }
 }
 

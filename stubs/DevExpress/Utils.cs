@@ -377,3 +377,14 @@ namespace DevExpress.Utils.Win
         Control PopupWindow { get; }
     }
 }
+
+namespace DevExpress.Utils.Extensions
+{
+    public static class CollectionExtensions
+    {
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (T item in source) action(item);
+        }
+    }
+}

@@ -280,6 +280,11 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public int OrderInsertType = 0;
 
+        /// <summary>
+        /// 延时开始时间 yyyyMMddHHmmss, set by the strategy form's start-time box (SharedControls).
+        /// </summary>
+        public string DelayStartTime { get; set; }
+
 
         public int _TimeDelay = 0;
         /// <summary>

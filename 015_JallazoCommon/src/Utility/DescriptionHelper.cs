@@ -90,6 +90,24 @@ namespace Jallazo.Common.Utility
         }
 
         /// <summary>
+        /// The same three descriptions for a char code, read as member of T (callers keep codes in char fields).
+        /// </summary>
+        public static string GetEnumFieldDescription<T>(this char value) where T : Enum
+        {
+            return ((Enum)Enum.ToObject(typeof(T), (int)value)).GetEnumFieldDescription();
+        }
+
+        public static string GetEnumFieldChineseDescription<T>(this char value) where T : Enum
+        {
+            return ((Enum)Enum.ToObject(typeof(T), (int)value)).GetEnumFieldChineseDescription();
+        }
+
+        public static string GetEnumFieldHTMLDescription<T>(this char value) where T : Enum
+        {
+            return ((Enum)Enum.ToObject(typeof(T), (int)value)).GetEnumFieldHTMLDescription();
+        }
+
+        /// <summary>
         /// Compares with the first FieldDescriptionAttribute of each field, case-sensitively. With
         /// no match it returns default(T), which cannot be told apart from a member whose value is
         /// zero.
