@@ -4,15 +4,10 @@ using System.IO;
 using System.Net;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.StruSocket;
 using Jallazo.Common.Utility;
 
 namespace Jallazo.BizAdapter.Mvp
 {
-    /// <summary>
-    /// orders is null when the query or its parsing failed.
-    /// </summary>
-    public delegate void StockOrderDelgate(string stockName, List<OrdersItem> orders);
     /// <summary>
     /// 股票Level2分析
     /// </summary>

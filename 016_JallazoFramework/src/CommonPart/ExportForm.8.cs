@@ -1,10 +1,8 @@
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.SharedControls.Controls;
 using System;
 using System.Data;
 using System.IO;

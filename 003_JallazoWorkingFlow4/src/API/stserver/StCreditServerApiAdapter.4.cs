@@ -6,19 +6,11 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.Skyway.DataBuilder;
-using Jallazo.WorkingFlow4.Skyway.Handler;
-using Jallazo.WorkingFlow4.Skyway.Handler.CreditServer;
-using Jallazo.WorkingFlow4.Skyway.Util;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {
     partial class StCreditServerApiAdapter: IDisposable
     {
-        /// <summary>
-        /// Supplies the default node whenever an order arrives with a blank szNode.
-        /// </summary>
-        private StCreditServerEventHandler skywayHandler;
 
         /// <summary>
         /// Announces the operation, fills missing account fields, then sends the request chosen by
@@ -614,7 +606,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
         /// <summary>
         /// 重试机制:取消Catch,根据返回值来决定是否停止还是执行下一次查询
         /// </summary>
-        private void TrySK07OpererateComborder(string suanfaName,string szNode, object paraObj, int seqId, SKOperationType pOptType,TTORATstpDirectionType direction = TTORATstpDirectionType.SlO_D_Sell)
+        private void TrySK07OpererateComborder(string suanfaName,string szNode, object paraObj, int seqId, SKOperationType pOptType,TTORATstpDirectionType direction = TTORATstpDirectionType.TORA_TSTP_D_Buy)
         {
             // This blocks the calling thread for 20 ms before the first attempt. After each failed
             // attempt it also waits 100 ms times the attempt number. In the worst case, with five

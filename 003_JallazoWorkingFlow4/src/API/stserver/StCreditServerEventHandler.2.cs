@@ -1,12 +1,10 @@
 using System;
 using System.Web;
 using Jallazo.Common;
-using Jallazo.Common.Application;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
-using Jallazo.Common4.API;
 
 namespace Jallazo.WorkingFlow4.API.stserver
 {
@@ -15,7 +13,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
     /// client event bus through AppProxyHandler.Instance.SendEvent. Every callback builds a new
     /// response object, so no state carries over between callbacks.
     /// </summary>
-    class StCreditServerEventHandler
+    partial class StCreditServerEventHandler
     {
         public void SkRtnRequestMap(IntPtr ptr)
         {

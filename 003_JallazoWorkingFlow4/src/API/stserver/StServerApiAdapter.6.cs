@@ -4,7 +4,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.WorkingFlow4.API.@base;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common.structs;
 
@@ -14,10 +13,6 @@ namespace Jallazo.WorkingFlow4.API.stserver
     partial class StServerApiAdapter : IDisposable
     {
 
-        /// <summary>
-        /// Supplies the current node for orders that arrive without one. It is null until assigned.
-        /// </summary>
-        StServerEventHandler skywayHandler = null;
 
         /// <summary>
         /// Sends one operation on a margin-account algorithmic order to the strategy server. The

@@ -11,9 +11,8 @@ using System.Linq;
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
 {
-    internal class StCreditServerApiAdapterV2 : IDisposable
+    internal partial class StCreditServerApiAdapterV2 : IDisposable
     {
-        private StCreditServerEventHandler skywayHandler;
 
         private void TrySkS21OperateStockAutoDebtOrders(AutoDebtData orderData, SKOperationType operationType, int seqId)
         {
