@@ -49,7 +49,7 @@ namespace Jallazo.SharedControls
 
             switch (setting.TradeMethod)
             {
-                case TradeMethodType.POV:
+                case TradeMethodType.时间加权TPOV:
                     // TriggerDepth counts from 1 and the combo counts from 0, so a depth of 1
                     // selects index 0.
                     this.cmbTPOVDepth.SelectedIndex = myBTRSetting.TriggerDepth-1;
@@ -71,7 +71,7 @@ namespace Jallazo.SharedControls
 
                     sfTabPanel.SelectedPage = tpovPage;
                     break;
-                case TradeMethodType.TWAP:
+                case TradeMethodType.时间加权TWAP固定时间:
                     // An empty StartTime or EndTime leaves the time editor showing its current
                     // value. A non-empty value must be six digits once colons are removed, or
                     // ParseExact throws.
@@ -227,7 +227,7 @@ namespace Jallazo.SharedControls
                     }
                     sfTabPanel.SelectedPage = TWAPNPage;
                     break;
-                case TradeMethodType.TWAPAdd:
+                case TradeMethodType.时间加权TWAP自定义时点:
                     if (!string.IsNullOrEmpty(myBTRSetting.StartTime))
                     {
                         this.timeTWAPAddStart.EditValue = DateTime.ParseExact(GetStandTimeStr(myBTRSetting.StartTime), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -330,7 +330,7 @@ namespace Jallazo.SharedControls
 
                     sfTabPanel.SelectedPage = TWAPAddPage;
                     break;
-                case TradeMethodType.VWAP:
+                case TradeMethodType.成交量加权VWAP固定时间:
                     this.spinVWAPFreq.Value = (decimal)myBTRSetting.OrderInsertFreq;
                     // Missing dates default to a window from five days ago to today. These are
                     // built as yyyyMMdd without slashes, so GetStandTimeStr leaves them unchanged.
@@ -465,7 +465,7 @@ namespace Jallazo.SharedControls
 
                     sfTabPanel.SelectedPage = vwapPage;
                     break;
-                case TradeMethodType.TWAPPLUS:
+                case TradeMethodType.时间加权TWAP滚动时间:
 
                     // This branch parses StartTime and EndTime with no empty check, so both must
                     // be set and six digits after colons are removed. Otherwise ParseExact throws.
@@ -474,7 +474,7 @@ namespace Jallazo.SharedControls
                     this.spinTWAPPLUSFreq.Value = (decimal)setting.OrderInsertFreq;
 
                     break;
-                case TradeMethodType.VWAPPLUS:
+                case TradeMethodType.成交量加权VWAP滚动时间:
                     this.spinVWAPPLUSFreq.Value = (decimal)setting.OrderInsertFreq;
                     // StartDate and EndDate must be present here and must read as yyyyMMdd once
                     // slashes are removed.
@@ -486,7 +486,7 @@ namespace Jallazo.SharedControls
                     this.timeVWAPPLUSEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
 
                     break;
-                case TradeMethodType.ICE:
+                case TradeMethodType.冰山:
                     if (!string.IsNullOrEmpty(myBTRSetting.StartTime))
                     {
                         this.timeICEStart.EditValue = DateTime.ParseExact(GetStandTimeStr(myBTRSetting.StartTime), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -647,7 +647,7 @@ namespace Jallazo.SharedControls
 
                     sfTabPanel.SelectedPage = ICEPage;
                     break;
-                case TradeMethodType.Normal:
+                case TradeMethodType.普通委托:
                     // When the stored price type is not in priceTypes, FindIndex gives -1 and the
                     // combo falls back to index 6.
                     cbeNormalPriceType.SelectedIndex = (int)DescriptionHelper.FindIndex<System.Enum>(priceTypes, setting.PriceTypeEnum);

@@ -39,7 +39,7 @@ namespace Jallazo.SharedControls
             if (setting == null) return;
             switch (setting.TradeMethod)
             {
-                case TradeMethodType.POV:
+                case TradeMethodType.TPOV:
                     if (direction == '1')
                     {
                         cmbTPOVDepth_Sell.SelectedIndex = setting.TriggerDepth - 1;
@@ -56,7 +56,7 @@ namespace Jallazo.SharedControls
                     }
                     sfTabPanel.SelectedPage = tpovPage;
                     break;
-                case TradeMethodType.TWAP:
+                case TradeMethodType.NTWAP:
                     if (direction == '1')
                     {
                         timeNTWAPStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -322,7 +322,7 @@ namespace Jallazo.SharedControls
                         System.Globalization.CultureInfo.CurrentCulture);
                     spinTWAPPLUSFreq.Value = setting.OrderInsertFreq;
                     break;
-                case TradeMethodType.VWAPPLUS:
+                case TradeMethodType.VWAPPLUS2:
                     spinVWAPPLUSFreq.Value = setting.OrderInsertFreq;
                     dateVWAPPLUSStart.DateTime = DateTime.ParseExact(GetStandTimeStr(setting.StartDate, "/"),
                         "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
@@ -333,7 +333,7 @@ namespace Jallazo.SharedControls
                     timeVWAPPLUSEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime, ":"),
                         "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                     break;
-                case TradeMethodType.ICE:
+                case TradeMethodType.ICEBERG:
                     if (direction == '1')
                     {
                         timeICEStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"),
@@ -477,7 +477,7 @@ namespace Jallazo.SharedControls
                     }
                     sfTabPanel.SelectedPage = ICEPage;
                     break;
-                case TradeMethodType.Normal: //普通交易时的设置。
+                case TradeMethodType.Default: //普通交易时的设置。
                     if (direction == '1')
                     {
                         cbeNormalPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LastPrice);
@@ -489,7 +489,7 @@ namespace Jallazo.SharedControls
                     }
                     else
                     {
-                        cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LimitPrice);
+                        cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LimitPriceMinusTick);
                         if (cbeNormalPriceType.SelectedIndex == -1)
                         {
                             cbeNormalPriceType.SelectedIndex = 6;

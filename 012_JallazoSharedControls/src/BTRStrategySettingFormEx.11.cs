@@ -34,7 +34,7 @@ namespace Jallazo.SharedControls
             {
                 // Direction '0' or 'i' takes the buy-side controls and '1' takes the sell-side
                 // controls. Any other direction value leaves the method fields unchanged.
-                case TradeMethodType.Normal:
+                case TradeMethodType.Normalorder:
 
                     // The buy branch is shared by two direction codes, so both get the same
                     // parameters.
@@ -106,7 +106,7 @@ namespace Jallazo.SharedControls
                     break;
                 // Trigger orders have no buy or sell split. They always read the buy-side
                 // controls, whatever the direction.
-                case TradeMethodType.YMD:
+                case TradeMethodType.Triggerorder:
                     #region 设置“点击执行”监控参数
                     // The price type, ticks and volume come from the same controls as buy-side
                     // plain orders, so editing those controls affects both methods.
@@ -134,7 +134,7 @@ namespace Jallazo.SharedControls
                     break;
                 // POV keeps separate buy and sell control sets, chosen by direction in the same
                 // way as plain orders.
-                case TradeMethodType.POV:
+                case TradeMethodType.POVOrder:
                     if (setting.Direction == '0'
                         || setting.Direction == 'i')
                     {
@@ -182,7 +182,7 @@ namespace Jallazo.SharedControls
                     break;
                 // TWAP writes times as six-digit strings, so a time of 09:30:00 is stored as
                 // "093000".
-                case TradeMethodType.TWAP:
+                case TradeMethodType.TWAPOrder:
                     #region 设置【买入】TWAP策略监控参数
                     if (setting.Direction == '0'
                         || setting.Direction == 'i')
@@ -339,7 +339,7 @@ namespace Jallazo.SharedControls
                     break;
                 // TWAPA repeats the TWAP fields and adds leftover-volume handling and automatic
                 // volume selection.
-                case TradeMethodType.TWAPAdd:
+                case TradeMethodType.TWAPA:
                     #region 设置【买入】TWAPA策略监控参数 
                     if (setting.Direction == '0'
                         || setting.Direction == 'i')

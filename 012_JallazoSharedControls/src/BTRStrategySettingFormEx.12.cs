@@ -36,7 +36,7 @@ namespace Jallazo.SharedControls
                     }					
 					
 					//若当前报价类型为高价则 tick设置为0
-					if (setting.PriceTypeEnum == Common.MonitorPriceType.UpperLimitPrice)
+					if (setting.PriceTypeEnum == Common.MonitorPriceType.UPPER_LIMIT)
 					{
 						setting.Tick = 0;
 						setting.TickChanged = true;
@@ -66,7 +66,7 @@ namespace Jallazo.SharedControls
                     }
 					
 					//若当前报价类型为高价则 tick设置为0	
-					if (setting_Sell != null && setting_Sell.PriceTypeEnum == Common.MonitorPriceType.UpperLimitPrice)
+					if (setting_Sell != null && setting_Sell.PriceTypeEnum == Common.MonitorPriceType.UPPER_LIMIT)
 					{
 						setting_Sell.Tick = 0;
 						setting_Sell.TickChanged = true;
@@ -82,7 +82,7 @@ namespace Jallazo.SharedControls
 
                     break;
 
-				case Common.TradeMethodType.YMD:
+				case Common.TradeMethodType.EP:
 
                     if (this.ck_Nml_PriceType.Checked)
                     {
@@ -352,7 +352,7 @@ namespace Jallazo.SharedControls
 
                    
                     break;
-                case Common.TradeMethodType.TWAPAdd:
+                case Common.TradeMethodType.AlgoPack:
                     if (this.ck_TWAPAdd_BeginTime.Checked)
                     {
                         setting.StartTime = ((DateTime)this.timeTWAPAddStart.EditValue).ToString("HHmmss");
@@ -696,7 +696,7 @@ namespace Jallazo.SharedControls
 
                     break;
 
-                case Common.TradeMethodType.ICE:
+                case Common.TradeMethodType.ICEBERG:
                     if (this.ck_Ice_BeginTime.Checked)
                     {
                         setting.StartTime = ((DateTime)this.timeICEStart.EditValue).ToString("HHmmss");
@@ -720,13 +720,13 @@ namespace Jallazo.SharedControls
                         switch (this.cbICEPriceType.SelectedIndex)
                         {
                             case 0:
-                                setting.PriceType = (char)Common.structs.S05OrderPriceType.Const_ST_PriceType_LastPrice;
+                                setting.PriceType = (char)Common.structs.S05OrderPriceType.LAST;
                                 break;
                             case 1:
-                                setting.PriceType = (char)Common.structs.S05OrderPriceType.Const_ST_PriceType_CounterPart1;
+                                setting.PriceType = (char)Common.structs.S05OrderPriceType.COUNTER;
                                 break;
                             case 2:
-                                setting.PriceType = (char)Common.structs.S05OrderPriceType.BestPrice;
+                                setting.PriceType = (char)Common.structs.S05OrderPriceType.AGAINST;
                                 break;
                         }
                     }
@@ -816,13 +816,13 @@ namespace Jallazo.SharedControls
                         switch (this.cbICEPriceType_Sell.SelectedIndex)
                         {
                             case 0:
-                                setting_Sell.PriceType = (char)Common.structs.S05OrderPriceType.Const_ST_PriceType_LastPrice;
+                                setting_Sell.PriceType = (char)Common.structs.S05OrderPriceType.LAST;
                                 break;
                             case 1:
-                                setting_Sell.PriceType = (char)Common.structs.S05OrderPriceType.Const_ST_PriceType_CounterPart1;
+                                setting_Sell.PriceType = (char)Common.structs.S05OrderPriceType.COUNTER;
                                 break;
                             case 2:
-                                setting_Sell.PriceType = (char)Common.structs.S05OrderPriceType.BestPrice;
+                                setting_Sell.PriceType = (char)Common.structs.S05OrderPriceType.AGAINST;
                                 break;
                         }
                     }

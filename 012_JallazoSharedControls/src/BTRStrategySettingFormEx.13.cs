@@ -27,7 +27,7 @@ namespace Jallazo.SharedControls
             };
             switch (methodType)
             {
-                case TradeMethodType.Normal:
+                case TradeMethodType.nmlMethodParam:
                     {
                         // The normal method requires only the price-type tick. Every check in this
                         // method counts ticked boxes against the array length, so every box in the
@@ -49,7 +49,7 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            setting1.PriceTypeEnum = Jallazo.Common.MonitorPriceType.LimitPrice;
+                            setting1.PriceTypeEnum = Jallazo.Common.MonitorPriceType.SetPMonitorPriceTypeNO;
                         }
                         // Tick is read only when its row is shown and enabled. TickChanged tells
                         // downstream whether Tick was set on purpose or is just a zero default.
@@ -105,7 +105,7 @@ namespace Jallazo.SharedControls
                         }
                         break;
                     }
-                case TradeMethodType.YMD:
+                case TradeMethodType.mtmMethodParam:
                     {
                         // The timed method repeats the normal field rules but does not require any
                         // ticked box.
@@ -115,7 +115,7 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            setting1.PriceTypeEnum = Jallazo.Common.MonitorPriceType.LimitPrice;
+                            setting1.PriceTypeEnum = Jallazo.Common.MonitorPriceType.SetPMonitorPriceTypeNO;
                         }
                         if ((this.lcTip.Visibility == LayoutVisibility.Always) && this.spTick.Enabled)
                         {
@@ -160,7 +160,7 @@ namespace Jallazo.SharedControls
                         }
                         break;
                     }
-                case TradeMethodType.POV:
+                case TradeMethodType.povMethodParam:
                     {
                         // The participation strategy fixes its price type, priority and order
                         // type. Note that price type 'a' also triggers the float reset at the end.
@@ -184,7 +184,7 @@ namespace Jallazo.SharedControls
                         setting1.OrderInsertFreq = (int) this.spinTPOVFreq.Value;
                         break;
                     }
-                case TradeMethodType.TWAP:
+                case TradeMethodType.NTWAPMethodParam:
                     {
                         setting1.OrderType = 'a';
                         setting1.VipType = this.IsStock ? 'S' : 'M';
@@ -275,7 +275,7 @@ namespace Jallazo.SharedControls
                         }
                         break;
                     }
-                case TradeMethodType.TWAPAdd:
+                case TradeMethodType.MTWAPMethodParam:
                     {
                         setting1.OrderType = 'a';
                         setting1.VipType = this.IsStock ? 'S' : 'M';
@@ -352,7 +352,7 @@ namespace Jallazo.SharedControls
                         setting1.FinalTrade = (this.cbeTwapAddLeftVolTradeType.SelectedIndex == 1) ? 'a' : 'b';
                         break;
                     }
-                case TradeMethodType.VWAP:
+                case TradeMethodType.HA_VWAPMethodParam:
                     {
                         setting1.OrderType = 'b';
                         setting1.VipType = this.IsStock ? 'S' : 'M';
@@ -431,7 +431,7 @@ namespace Jallazo.SharedControls
                         }
                         break;
                     }
-                case TradeMethodType.ICE:
+                case TradeMethodType.nice:
                     {
                         setting1.OrderType = 'd';
                         setting1.VipType = this.IsStock ? 'S' : 'M';

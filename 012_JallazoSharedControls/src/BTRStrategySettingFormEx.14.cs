@@ -50,7 +50,7 @@ namespace Jallazo.SharedControls
 				}
 				else
 				{
-					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitPrice;
+					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitedPrice;
 				}
 				// Tick is taken only when its row is visible and the spinner is enabled. Otherwise
 				// TickChanged is false, so Tick 0 is not read as a chosen value.
@@ -95,7 +95,7 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.Direction = '1';
 				break;
 			}
-			case TradeMethodType.YMD:
+			case TradeMethodType.Trigger:
 			{
 				bool enabled4 = this.cbeNormalPriceType_Sell.Enabled;
 				if (enabled4)
@@ -104,7 +104,7 @@ namespace Jallazo.SharedControls
 				}
 				else
 				{
-					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitPrice;
+					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitedPrice;
 				}
 				bool flag3 = this.lcTip_Sell.Visibility == LayoutVisibility.Always && this.spTick_Sell.Enabled;
 				if (flag3)
@@ -188,7 +188,7 @@ namespace Jallazo.SharedControls
 				break;
 			}
 
-			case TradeMethodType.TWAP:
+			case TradeMethodType.TWAP_Opitimal:
 			{
 				bTRStrategySetting.OrderType = 'a';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
@@ -303,7 +303,7 @@ namespace Jallazo.SharedControls
 				break;
 			}
 
-			case TradeMethodType.TWAPAdd:
+			case TradeMethodType.TWAP_Dynamic:
 			{
 				bTRStrategySetting.OrderType = 'a';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
@@ -555,7 +555,7 @@ namespace Jallazo.SharedControls
 
 				break;
 			}
-			case TradeMethodType.ICE:
+			case TradeMethodType.Ice:
 			{
 				bTRStrategySetting.OrderType = 'd';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
@@ -796,12 +796,12 @@ namespace Jallazo.SharedControls
 			bool result;
 			switch (priceType)
 			{
-			case S05OrderPriceType.Const_ST_PriceType_CounterPart1:
+			case S05OrderPriceType.OPP_RivalPrice:
 				result = false;
 				break;
-			case S05OrderPriceType.BestPrice:
-			case S05OrderPriceType.Const_STYOrder_FiveAndLimit:
-			case S05OrderPriceType.Const_ST_PriceType_FiveAndCancel:
+			case S05OrderPriceType.OPP_BestPrice:
+			case S05OrderPriceType.OPP_LimitPrice:
+			case S05OrderPriceType.OPP_FiveLevelPrice:
 				result = false;
 				break;
 			default:
@@ -954,7 +954,7 @@ namespace Jallazo.SharedControls
 		{
 			MonitorPriceType monitorPriceType = (MonitorPriceType)this.priceType[this.cbeNormalPriceType.SelectedIndex];
 			MonitorPriceType monitorPriceType2 = monitorPriceType;
-			if (monitorPriceType2 == MonitorPriceType.BidPrice1 || monitorPriceType2 == MonitorPriceType.AskPrice1 || monitorPriceType2 == MonitorPriceType.LastPrice)
+			if (monitorPriceType2 == MonitorPriceType.BetterPrice || monitorPriceType2 == MonitorPriceType.BestPrice || monitorPriceType2 == MonitorPriceType.DiscretionPeg)
 			{
 				// lcTip1 shows only when PriceTick is nonzero. lcTip and LcTip2 show for all three
 				// of these price types.
@@ -974,7 +974,7 @@ namespace Jallazo.SharedControls
 			}
 
 			// The custom price rows are shown only for SpecificPrice.
-			bool flag2 = monitorPriceType == MonitorPriceType.CustomPrice;
+			bool flag2 = monitorPriceType == MonitorPriceType.SpecificPrice;
 			if (flag2)
 			{
 				this.lciPrice.Visibility = LayoutVisibility.Always;

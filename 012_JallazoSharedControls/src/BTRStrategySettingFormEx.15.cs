@@ -19,9 +19,9 @@ namespace Jallazo.SharedControls
             // would fail this lookup.
             MonitorPriceType PriceType = (MonitorPriceType)priceType[cbeNormalPriceType_Sell.SelectedIndex];
             //上涨或下跌  shc买入价时
-            if (PriceType == MonitorPriceType.AskPrice1 ||
-                PriceType == MonitorPriceType.BidPrice1 ||
-                PriceType == MonitorPriceType.LastPrice)
+            if (PriceType == MonitorPriceType.PriceFloatUp ||
+                PriceType == MonitorPriceType.PriceFloatDown ||
+                PriceType == MonitorPriceType.ShcBuyPrice)
             {
                 lcTip_Sell.Visibility = LayoutVisibility.Always;
                 LcTip2_Sell.Visibility = LayoutVisibility.Always;
@@ -33,7 +33,7 @@ namespace Jallazo.SharedControls
             }
 
             //固定价格时 显示价格选项
-            if (PriceType == MonitorPriceType.CustomPrice)
+            if (PriceType == MonitorPriceType.刚定价手)
             {
                 lciPrice_Sell.Visibility = LayoutVisibility.Always;
                 lciPrice2_Sell.Visibility = LayoutVisibility.Always;

@@ -29,23 +29,23 @@ namespace Jallazo.SharedControls
         private int BuyCnt = 0;
         private int SellCnt = 0;
         private int MinCheckVol = 0;
-        public BasketPostionExcuteType ExcuteVolumeType = BasketPostionExcuteType.Order_ByVolume;
+        public BasketPostionExcuteType ExcuteVolumeType = BasketPostionExcuteType.成交比例;
         private double PriceTick = 0.0;
         public bool IsStock = true;
         public bool MixType = false;
         public Dictionary<TradeMethodType, BTRStrategySetting> mySettings = null;
         public Dictionary<string, BTRStrategySetting> mySettingsV2 = null;
-        private TradeMethodType StandPriceType = TradeMethodType.Normal;
-        private Enum[] priceTypes = new Enum[] { MonitorPriceType.AskPrice1, MonitorPriceType.BidPrice1, MonitorPriceType.LastPrice, MonitorPriceType.LastPrice, MonitorPriceType.AskPrice1, MonitorPriceType.RivalPrice, MonitorPriceType.AskPrice1, MonitorPriceType.BidPrice1, MonitorPriceType.PreClosePrice, MonitorPriceType.PreClosePrice, MonitorPriceType.BidPrice1, MonitorPriceType.PreClosePrice };
-        private Enum[] priceType = new Enum[] { MonitorPriceType.AskPrice1, MonitorPriceType.BidPrice1, MonitorPriceType.LastPrice, MonitorPriceType.LastPrice, MonitorPriceType.AskPrice1, MonitorPriceType.RivalPrice, MonitorPriceType.AskPrice1, MonitorPriceType.BidPrice1, MonitorPriceType.PreClosePrice, MonitorPriceType.PreClosePrice, MonitorPriceType.BidPrice1, MonitorPriceType.PreClosePrice };
-        private Enum[] suanfaPriceType = new Enum[] { S05OrderPriceType.Const_ST_PriceType_CounterPart1, S05OrderPriceType.BestPrice, S05OrderPriceType.HomeBestPrice, S05OrderPriceType.Const_ST_PriceType_LastPrice };
+        private TradeMethodType StandPriceType = TradeMethodType.满足成交量的档位价;
+        private Enum[] priceTypes = new Enum[] { MonitorPriceType.今卖价, MonitorPriceType.买一价, MonitorPriceType.中间价, MonitorPriceType.最新价, MonitorPriceType.卖一价, MonitorPriceType.对手价, MonitorPriceType.叫卖价, MonitorPriceType.叫买价, MonitorPriceType.昨买价, MonitorPriceType.昨卖价, MonitorPriceType.今买价, MonitorPriceType.昨收价 };
+        private Enum[] priceType = new Enum[] { MonitorPriceType.今卖价, MonitorPriceType.买一价, MonitorPriceType.中间价, MonitorPriceType.最新价, MonitorPriceType.卖一价, MonitorPriceType.对手价, MonitorPriceType.叫卖价, MonitorPriceType.叫买价, MonitorPriceType.昨买价, MonitorPriceType.昨卖价, MonitorPriceType.今买价, MonitorPriceType.昨收价 };
+        private Enum[] suanfaPriceType = new Enum[] { S05OrderPriceType.delayOpen集合竞价时段委托买入指令, S05OrderPriceType.对手方最优, S05OrderPriceType.本方最优, S05OrderPriceType.最新价 };
 
         /// <summary>
         /// Opens the dialog for a single order or a basket. Direction is a char: '0' selects index
         /// 0, '1' index 1, 'i' adds a third radio item (融资买入) and selects it, and any other value,
         /// including the default '\0', falls back to index 0.
         /// </summary>
-        public BTRStrategySettingFormEx(TradeMethodType methodType, bool showNoramalPage, bool isBasket = false, double price = 0.0, int volume = 0, char direction = '\0', MonitorPriceType CurpriceType = MonitorPriceType.LastPrice)
+        public BTRStrategySettingFormEx(TradeMethodType methodType, bool showNoramalPage, bool isBasket = false, double price = 0.0, int volume = 0, char direction = '\0', MonitorPriceType CurpriceType = MonitorPriceType.中间价)
         {
             this.MethodType = methodType;
             this.BasketType = isBasket;
@@ -117,7 +117,7 @@ namespace Jallazo.SharedControls
             // An unknown CurpriceType gives -1 from FindIndex, which is mapped to 0 so
             // SelectedIndex is never set out of range. The index is looked up in priceTypes but
             // applied to the buy combo, which works because both arrays share one order.
-            if (methodType == TradeMethodType.Normal)
+            if (methodType == TradeMethodType.自定义规则)
             {
                 int num = DescriptionHelper.FindIndex<Enum>(this.priceTypes, CurpriceType);
                 num = (num == -1) ? 0 : num;
@@ -243,7 +243,7 @@ namespace Jallazo.SharedControls
         /// With a null setting the layout is built from methodType, but MethodType itself is left
         /// unset; SetStrategySetting is still called with that null.
         /// </summary>
-        public BTRStrategySettingFormEx(BTRStrategySetting setting, string code = "", bool isAllowEidt = true, string msg = "修改", TradeMethodType methodType = TradeMethodType.ICE, bool isParentRecod = false, bool showNoram = true)
+        public BTRStrategySettingFormEx(BTRStrategySetting setting, string code = "", bool isAllowEidt = true, string msg = "修改", TradeMethodType methodType = TradeMethodType.Iceberg, bool isParentRecod = false, bool showNoram = true)
         {
             this.InitializeComponent();
             if (setting != null)
@@ -362,7 +362,7 @@ namespace Jallazo.SharedControls
         public void InitExcuteVolumeType(BasketPostionExcuteType type)
         {
             this.ExcuteVolumeType = type;
-            if (this.ExcuteVolumeType == BasketPostionExcuteType.Order_ByPostion)
+            if (this.ExcuteVolumeType == BasketPostionExcuteType.实际成交比例)
             {
                 this.lc_DirectionTip1.Visibility = this.lc_DirectionTip2.Visibility = LayoutVisibility.Never;
                 this.cbePostionExcuteType.SelectedIndex = 1;
@@ -423,7 +423,7 @@ namespace Jallazo.SharedControls
             this.StandPriceType = type;
             switch (type)
             {
-                case TradeMethodType.TWAP:
+                case TradeMethodType.TwapNormal:
                     this.cbeTwapPriceType.SelectedIndex = 3;
                     this.cbVWAPPriceType.SelectedIndex = 1;
                     this.cbICEPriceType.SelectedIndex = 1;
@@ -433,24 +433,24 @@ namespace Jallazo.SharedControls
                     this.spinICEPriceTick.Value = this.DefultRadio;
                     break;
 
-                case TradeMethodType.VWAPPLUS:
+                case TradeMethodType.VwapAdd:
                     this.cbVWAPPriceType.SelectedIndex = 1;
                     this.cbICEPriceType.SelectedIndex = 1;
                     this.spVWAPRatio.Value = this.DefultRadio;
                     this.spinICEPriceTick.Value = this.DefultRadio;
                     break;
 
-                case TradeMethodType.Normal:
+                case TradeMethodType.固定价格:
                     break;
 
-                case TradeMethodType.VWAP:
+                case TradeMethodType.Vwap:
                     this.cbeTwapPriceType.SelectedIndex = 3;
                     this.cbICEPriceType.SelectedIndex = 1;
                     this.spTWAPRatio.Value = this.DefultRadio;
                     this.spinICEPriceTick.Value = this.DefultRadio;
                     break;
 
-                case TradeMethodType.TWAPAdd:
+                case TradeMethodType.TwapAdd:
                     this.cbeTwapPriceType.SelectedIndex = 3;
                     this.cbVWAPPriceType.SelectedIndex = 1;
                     this.spTWAPRatio.Value = this.DefultRadio;

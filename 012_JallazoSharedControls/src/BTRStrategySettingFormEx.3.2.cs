@@ -78,27 +78,27 @@ namespace Jallazo.SharedControls
             {
                 // Each case ticks only buy-side boxes; the _Sell boxes are set only by
                 // InitSettingBaskeRecordCreation.
-                case TradeMethodType.POV:
+                case TradeMethodType.kPov:
                     foreach (var ck in new[] { ck_POV_Depth, ck_POV_Radio, ck_POV_Inter })
                         ck.Checked = true;
                     break;
-                case TradeMethodType.TWAP:
+                case TradeMethodType.kTwBorder:
                     foreach (var ck in new[] { ck_TWAP_BeginTime,ck_TWAP_EndTime,ck_TWAP_Inter,ck_TWAP_PriceType,ck_TWAP_PriceFloatTick,ck_TWAP_VolumeType,ck_TWAP_ErrNum})
                         ck.Checked = true;
                     break;
-                case TradeMethodType.TWAPAdd:
+                case TradeMethodType.kTwafinalAdd:
                     // Unlike the plain TWAP case, this list also ticks the final-trade and auto
                     // volume-type boxes.
                     foreach (var ck in new[] { ck_TWAPAdd_BeginTime, ck_TWAPAdd_EndTime, ck_TWAPAdd_Inter, ck_TWAPAdd_PriceType, ck_TWAPAdd_PriceFloatTick, ck_TWAPAdd_VolumeType,
                         ck_TWAPAdd_FinalTrade,ck_TwapAddAutoVolType})
                         ck.Checked = true;
                     break;
-                case TradeMethodType.VWAP:
+                case TradeMethodType.kVwBorder:
                     // VWAP is the only algorithm here that also ticks begin and end date boxes.
                     foreach (var ck in new[] { ck_VWAP_BeginDate,ck_VWAP_EndDate,ck_VWAP_BeginTime, ck_VWAP_EndTime, ck_VWAP_Inter, ck_VWAP_PriceType, ck_VWAP_PriceFloatTick, ck_VWAP_VolumeType, ck_VWAP_ErrNum })
                         ck.Checked = true;
                     break;
-                case TradeMethodType.ICE://冰山算法
+                case TradeMethodType.kTwabco1://冰山算法
                     foreach (var ck in new[] { ck_Ice_BeginTime,ck_Ice_EndTime,ck_Ice_CancelType,ck_Ice_PriceType,ck_Ice_PriceFloatType, ck_Ice_VolumeType, ck_Ice_MinVol,ck_Ice_MaxVol,ck_Ice_OrderType })
                         ck.Checked = true;
                     break;
@@ -178,7 +178,7 @@ namespace Jallazo.SharedControls
                 // case's own algorithm (e.g. POV under kPov) is left unticked.
                 switch (MethodType)
                 {
-                    case TradeMethodType.POV:
+                    case TradeMethodType.kPov:
                         // The CheckMinVol boxes are ticked here but not in the mixed-basket branch
                         // or in initSettingForCreation.
                         foreach (var ck in new[] { ck_TWAP_BeginTime, ck_TWAP_EndTime, ck_TWAP_Inter, ck_TWAP_PriceType, ck_TWAP_PriceFloatTick, ck_TWAP_VolumeType, ck_TWAP_ErrNum,ck_TWAP_CheckMinVol })
@@ -193,7 +193,7 @@ namespace Jallazo.SharedControls
                         foreach (var ck in new[] { ck_Nml_PriceType })
                             ck.Checked = true;
                         break;
-                    case TradeMethodType.TWAP:
+                    case TradeMethodType.kTwBorder:
                         foreach (var ck in new[] { ck_POV_Depth, ck_POV_Radio, ck_POV_Inter })
                             ck.Checked = true;
                         foreach (var ck in new[] {  ck_TWAPAdd_BeginTime, ck_TWAPAdd_EndTime, ck_TWAPAdd_Inter, ck_TWAPAdd_PriceType, ck_TWAPAdd_PriceFloatTick, ck_TWAPAdd_VolumeType,
@@ -206,7 +206,7 @@ namespace Jallazo.SharedControls
                         foreach (var ck in new[] { ck_Nml_PriceType })
                             ck.Checked = true;
                         break;
-                    case TradeMethodType.ICE:
+                    case TradeMethodType.kTwabco1:
                         foreach (var ck in new[] { ck_TWAP_BeginTime, ck_TWAP_EndTime, ck_TWAP_Inter, ck_TWAP_PriceType, ck_TWAP_PriceFloatTick, ck_TWAP_VolumeType, ck_TWAP_ErrNum, ck_TWAP_CheckMinVol })
                             ck.Checked = true;
                         foreach (var ck in new[] { ck_TWAPAdd_BeginTime, ck_TWAPAdd_EndTime, ck_TWAPAdd_Inter, ck_TWAPAdd_PriceType, ck_TWAPAdd_PriceFloatTick, ck_TWAPAdd_VolumeType,
@@ -219,7 +219,7 @@ namespace Jallazo.SharedControls
                         foreach (var ck in new[] { ck_Nml_PriceType })
                             ck.Checked = true;
                         break;
-                    case TradeMethodType.VWAP:
+                    case TradeMethodType.kVwBorder:
                         foreach (var ck in new[] { ck_TWAP_BeginTime, ck_TWAP_EndTime, ck_TWAP_Inter, ck_TWAP_PriceType, ck_TWAP_PriceFloatTick, ck_TWAP_VolumeType, ck_TWAP_ErrNum ,ck_TWAP_CheckMinVol })
                             ck.Checked = true;
                         foreach (var ck in new[] { ck_TWAPAdd_BeginTime, ck_TWAPAdd_EndTime, ck_TWAPAdd_Inter, ck_TWAPAdd_PriceType, ck_TWAPAdd_PriceFloatTick, ck_TWAPAdd_VolumeType,
@@ -234,7 +234,7 @@ namespace Jallazo.SharedControls
                         break;
                     // kNormal is the only case that also ticks ckTwapAddRunVol, and it leaves
                     // ck_Nml_PriceType unticked because it is this case's own algorithm.
-                    case TradeMethodType.Normal:
+                    case TradeMethodType.kNormal:
                         foreach (var ck in new[] { ck_TWAP_BeginTime, ck_TWAP_EndTime, ck_TWAP_Inter, ck_TWAP_PriceType, ck_TWAP_PriceFloatTick, ck_TWAP_VolumeType, ck_TWAP_ErrNum, ck_TWAP_CheckMinVol })
                             ck.Checked = true;
                         foreach (var ck in new[] { ck_TWAPAdd_BeginTime, ck_TWAPAdd_EndTime, ck_TWAPAdd_Inter, ck_TWAPAdd_PriceType, ck_TWAPAdd_PriceFloatTick, ck_TWAPAdd_VolumeType,
@@ -247,7 +247,7 @@ namespace Jallazo.SharedControls
                         foreach (var ck in new[] { ck_Ice_BeginTime,ck_Ice_EndTime,ck_Ice_CancelType,ck_Ice_PriceType,ck_Ice_PriceFloatType, ck_Ice_VolumeType, ck_Ice_MinVol,ck_Ice_MaxVol,ck_Ice_OrderType })
                             ck.Checked = true;
                         break;
-                    case TradeMethodType.TWAPAdd:
+                    case TradeMethodType.kTwafinalAdd:
                         foreach (var ck in new[] { ck_POV_Depth, ck_POV_Radio, ck_POV_Inter })
                             ck.Checked = true;
                         foreach (var ck in new[] { ck_TWAP_BeginTime, ck_TWAP_EndTime, ck_TWAP_Inter, ck_TWAP_PriceType, ck_TWAP_PriceFloatTick, ck_TWAP_VolumeType, ck_TWAP_ErrNum, ck_TWAP_CheckMinVol })

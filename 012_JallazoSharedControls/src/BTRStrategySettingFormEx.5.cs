@@ -205,7 +205,7 @@ namespace Jallazo.SharedControls
 
                     TWAPAddPage.PageVisible = false;
                     break;
-                case TradeMethodType.TWAP:
+                case TradeMethodType.TWAPN:
                     tpovPage.PageVisible = false;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = false;
@@ -292,7 +292,7 @@ namespace Jallazo.SharedControls
 
                     TWAPAddPage.PageVisible = false;
                     break;
-                case TradeMethodType.Normal:
+                case TradeMethodType.NormalTrade:
                     tpovPage.PageVisible = false;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = false;
@@ -317,7 +317,7 @@ namespace Jallazo.SharedControls
                     lciTriggerTime.Visibility = LayoutVisibility.Never;
                     lciTriggerTimeTip.Visibility = LayoutVisibility.Never;
                     break;
-                case TradeMethodType.YMD:
+                case TradeMethodType.NormalTradeOrderCache:
                     tpovPage.PageVisible = false;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = false;
@@ -383,10 +383,10 @@ namespace Jallazo.SharedControls
             var methodPages =
                 new Dictionary<TradeMethodType, TabNavigationPage> {
                     {TradeMethodType.POV, tpovPage},
-                    {TradeMethodType.TWAP, TWAPNPage},
+                    {TradeMethodType.TWAPN, TWAPNPage},
                     {TradeMethodType.VWAP, vwapPage},
                     {TradeMethodType.ICE, ICEPage},
-                    {TradeMethodType.Normal, NormalTradePage}
+                    {TradeMethodType.NormalTrade, NormalTradePage}
                 };
             foreach (var methodPage in methodPages)
             {
@@ -423,10 +423,10 @@ namespace Jallazo.SharedControls
             var methodPages =
                 new Dictionary<TradeMethodType, TabNavigationPage> {
                     {TradeMethodType.POV, tpovPage},
-                    {TradeMethodType.TWAP, TWAPNPage},
+                    {TradeMethodType.TWAPN, TWAPNPage},
                     {TradeMethodType.VWAP, vwapPage},
                     {TradeMethodType.ICE, ICEPage},
-                    {TradeMethodType.Normal, NormalTradePage},
+                    {TradeMethodType.NormalTrade, NormalTradePage},
                     {TradeMethodType.TWAPAdd, TWAPAddPage}
                 };
             foreach (var methodPage in methodPages)
@@ -459,7 +459,7 @@ namespace Jallazo.SharedControls
             var methodPages =
                 new Dictionary<TradeMethodType, TabNavigationPage> {
                     {TradeMethodType.POV, tpovPage},
-                    {TradeMethodType.TWAP, TWAPNPage},
+                    {TradeMethodType.TWAPN, TWAPNPage},
                     {TradeMethodType.VWAP, vwapPage},
                     {TradeMethodType.ICE, ICEPage},
                     {TradeMethodType.TWAPAdd, TWAPAddPage}
@@ -518,7 +518,7 @@ namespace Jallazo.SharedControls
                         }
 
                         break;
-                    case TradeMethodType.TWAP:
+                    case TradeMethodType.TWAPN:
                         TWAPNPage.PageVisible = true;
                         sfTabPanel.SelectedPage = TWAPNPage;
                         if (setting.Direction == '0' || setting.Direction == 'i')
@@ -644,12 +644,12 @@ namespace Jallazo.SharedControls
                 || "cbeTwapPriceType_Sell".Equals(cbe.Name))
             {
                 cbe.SelectedIndex = DescriptionHelper.FindIndex(values,
-                    S05OrderPriceType.BestPrice);
+                    S05OrderPriceType.B);
             }
             else
             {
                 cbe.SelectedIndex = DescriptionHelper.FindIndex(values,
-                    S05OrderPriceType.HomeBestPrice);
+                    S05OrderPriceType.Q);
             }
         }
     }

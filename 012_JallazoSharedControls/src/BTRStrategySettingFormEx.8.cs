@@ -129,7 +129,7 @@ namespace Jallazo.SharedControls
             setting.TradeMethod = methodType;
             switch (methodType)
             {
-                case TradeMethodType.Normal:
+                case TradeMethodType.正常委托:
                     if(cbeNormalPriceType.Enabled)
                     {
                         // Basket dialogs index into priceTypes, the others into priceType, so the
@@ -138,7 +138,7 @@ namespace Jallazo.SharedControls
                     }
                     else
                     {
-                        setting.PriceTypeEnum = MonitorPriceType.LimitPrice;
+                        setting.PriceTypeEnum = MonitorPriceType.合理价格_调仓用;
                     }
                     
                     // The tick counts only when its layout item is shown and the editor is
@@ -180,14 +180,14 @@ namespace Jallazo.SharedControls
                         setting.Price = 0;
                     }
                     break;
-                case TradeMethodType.YMD:
+                case TradeMethodType.条件委托:
                     if (cbeNormalPriceType.Enabled)
                     {
                         setting.PriceTypeEnum = BasketType ? (MonitorPriceType)priceTypes[cbeNormalPriceType.SelectedIndex] : (MonitorPriceType)priceType[cbeNormalPriceType.SelectedIndex];
                     }
                     else
                     {
-                        setting.PriceTypeEnum = MonitorPriceType.LimitPrice;
+                        setting.PriceTypeEnum = MonitorPriceType.合理价格_调仓用;
                     }
 
                     if (lcTip.Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Always && spTick.Enabled == true)
@@ -308,7 +308,7 @@ namespace Jallazo.SharedControls
                         setting.iErrorNumber = (int)spVWAPErroNum.Value;
                     }
                     break;
-                case TradeMethodType.ICE:
+                case TradeMethodType.Ice:
                     setting.StartTime = ((DateTime)timeICEStart.EditValue).ToString("HHmmss");
                     setting.EndTime = ((DateTime)timeICEEnd.EditValue).ToString("HHmmss");
 

@@ -39,7 +39,7 @@ namespace Jallazo.SharedControls
             // without a case leaves the controls and the selected page as they were.
             switch (setting.TradeMethod)
             {
-                case TradeMethodType.POV://合同类型：TPOV
+                case TradeMethodType.TPOV://合同类型：TPOV
                       // TriggerDepth is 1-based while the combo is 0-based, so depth 1 selects the
                       // first entry; a depth of 0 gives index -1, which clears the selection.
                       cmbTPOVDepth.SelectedIndex = setting.TriggerDepth - 1;
@@ -198,7 +198,7 @@ namespace Jallazo.SharedControls
 
                       sfTabPanel.SelectedPage = TWAPNPage;
                     break;
-                case TradeMethodType.TWAPAdd://合同类型：TWAPADD
+                case TradeMethodType.TWAPADD://合同类型：TWAPADD
                       timeTWAPAddStart.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                       timeTWAPAddEnd.EditValue = DateTime.ParseExact(
@@ -422,7 +422,7 @@ namespace Jallazo.SharedControls
                       timeVWAPPLUSEnd.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.EndTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                     break;
-                case TradeMethodType.ICE://合同类型：ICEBERG
+                case TradeMethodType.ICEBERG://合同类型：ICEBERG
                     //冰山
                       timeICEStart.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -480,13 +480,13 @@ namespace Jallazo.SharedControls
                       // other price type keeps the old selection.
                       switch (setting.PriceType)
                       {
-                          case (char)S05OrderPriceType.Const_ST_PriceType_LastPrice:
+                          case (char)S05OrderPriceType.MK:
                               cbICEPriceType.SelectedIndex = 0;
                               break;
-                          case (char)S05OrderPriceType.Const_ST_PriceType_CounterPart1:
+                          case (char)S05OrderPriceType.LMT:
                               cbICEPriceType.SelectedIndex = 1;
                               break;
-                          case (char)S05OrderPriceType.BestPrice:
+                          case (char)S05OrderPriceType.Opt:
                               cbICEPriceType.SelectedIndex = 2;
                               break;
                       }
@@ -554,13 +554,13 @@ namespace Jallazo.SharedControls
 
                       switch (setting.PriceType)
                       {
-                          case (char)S05OrderPriceType.Const_ST_PriceType_LastPrice:
+                          case (char)S05OrderPriceType.MK:
                               cbICEPriceType_Sell.SelectedIndex = 0;
                               break;
-                          case (char)S05OrderPriceType.Const_ST_PriceType_CounterPart1:
+                          case (char)S05OrderPriceType.LMT:
                               cbICEPriceType_Sell.SelectedIndex = 1;
                               break;
-                          case (char)S05OrderPriceType.BestPrice:
+                          case (char)S05OrderPriceType.Opt:
                               cbICEPriceType_Sell.SelectedIndex = 2;
                               break;
                       }
@@ -578,9 +578,9 @@ namespace Jallazo.SharedControls
                     break;
                 // The NORMAL case ignores the saved setting and always selects price type C for
                 // buying and Hold for selling.
-                case TradeMethodType.Normal://合同类型：NORMAL
+                case TradeMethodType.NORMAL://合同类型：NORMAL
                       cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, 
-                          MonitorPriceType.RivalPrice);
+                          MonitorPriceType.C);
                       // If the default price type is not in priceTypes, the combo falls back to
                       // index 6, which requires the list to have at least seven entries.
                       if (cbeNormalPriceType.SelectedIndex == -1)
@@ -588,7 +588,7 @@ namespace Jallazo.SharedControls
                           cbeNormalPriceType.SelectedIndex = 6;
                       }
                       cbeNormalPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(priceTypes,
-                          MonitorPriceType.LastPrice);
+                          MonitorPriceType.Hold);
                       if (cbeNormalPriceType_Sell.SelectedIndex == -1)
                       {
                           cbeNormalPriceType_Sell.SelectedIndex = 6;

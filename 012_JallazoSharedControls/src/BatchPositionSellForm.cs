@@ -22,7 +22,7 @@ namespace Jallazo.SharedControls
     {
         private Thread uptPriceTimer;
         private bool isDisposed = false;
-        private AppAssetType assetType = AppAssetType.AssetType_Stock;
+        private AppAssetType assetType = AppAssetType.AT_Stock;
 
         private DevExpress.XtraGrid.Columns.GridColumn colIsSelected;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit;
@@ -35,12 +35,12 @@ namespace Jallazo.SharedControls
         /// </summary>
         private Enum[] priceTypes = new Enum[]
              {
-                  MonitorPriceType.LastPrice
-                 ,MonitorPriceType.BidPrice1
-                 ,MonitorPriceType.AskPrice1
-                 ,MonitorPriceType.UpperLimitPrice
-                 ,MonitorPriceType.LowerLimitPrice
-                 ,MonitorPriceType.WudangjiaToCancle
+                  MonitorPriceType.NEW_OPTION
+                 ,MonitorPriceType.BUY_OPTION
+                 ,MonitorPriceType.SALE_OPTION
+                 ,MonitorPriceType.UP_OPTION
+                 ,MonitorPriceType.DOWN_OPTION
+                 ,MonitorPriceType.REVERSE_OPTION
              };
 
         #region "MVP视图属性"
@@ -55,7 +55,7 @@ namespace Jallazo.SharedControls
                 var index = rg_priceType.SelectedIndex;
                 // A negative index, as before the items are loaded, or an index out of range falls
                 // back to the latest price.
-                if (index < 0 || index >= priceTypes.Length) return MonitorPriceType.LastPrice;
+                if (index < 0 || index >= priceTypes.Length) return MonitorPriceType.NEW_OPTION;
                 return (MonitorPriceType)priceTypes[index];
             }
         }
@@ -281,7 +281,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void ApplyPriceTypeUiState()
         {
-            var isReverse = (PriceType == MonitorPriceType.WudangjiaToCancle);
+            var isReverse = (PriceType == MonitorPriceType.REVERSE_OPTION);
             var showTickUi = !isReverse;
 
             if (isReverse)
@@ -310,7 +310,7 @@ namespace Jallazo.SharedControls
         {
             if (this.lbPriceFormula == null) return;
 
-            if (PriceType == MonitorPriceType.WudangjiaToCancle)
+            if (PriceType == MonitorPriceType.REVERSE_OPTION)
             {
                 this.lbPriceFormula.Text = "卖出价格=五档转撤销";
                 return;
@@ -624,7 +624,7 @@ namespace Jallazo.SharedControls
 
                     // 根据证券类型计算调整额
                     double priceAdjust = 0;
-                    if (assetType == AppAssetType.AssetType_Stock)
+                    if (assetType == AppAssetType.AT_Stock)
                     {
                         var secKey = item.SecurityID + "." + item.ExchangeIDStr;
                         if (stockInstDict.ContainsKey(secKey))
@@ -636,7 +636,7 @@ namespace Jallazo.SharedControls
                             priceAdjust = (double)stockInstDict[secKey].PriceTick * this.PriceTick;
                         }
                     }
-                    else if (assetType == AppAssetType.AssetType_Credit)
+                    else if (assetType == AppAssetType.AT_Credit)
                     {
                         var secKey = item.SecurityID + "." + item.ExchangeIDStr;
                         if (creditInstDict.ContainsKey(secKey))
@@ -649,8 +649,8 @@ namespace Jallazo.SharedControls
                     double sellPrice = 0;
                     switch (PriceType)
                     {
-                        case MonitorPriceType.LastPrice:
-                            item.UpdatePriceType(MonitorPriceType.LastPrice);
+                        case MonitorPriceType.NEW_OPTION:
+                            item.UpdatePriceType(MonitorPriceType.NEW_OPTION);
                             if (marketData != null)
                             {
                                 // When there is no market data, ExePrice keeps its previous value
@@ -659,36 +659,36 @@ namespace Jallazo.SharedControls
                                 item.ExePrice = sellPrice = marketData.LastPrice + priceAdjust;
                             }
                             break;
-                        case MonitorPriceType.AskPrice1:
-                            item.UpdatePriceType(MonitorPriceType.AskPrice1);
+                        case MonitorPriceType.SALE_OPTION:
+                            item.UpdatePriceType(MonitorPriceType.SALE_OPTION);
                             if (marketData != null)
                             {
                                 item.ExePrice = sellPrice = marketData.AskPrice1 + priceAdjust;
                             }
                             break;
-                        case MonitorPriceType.BidPrice1:
-                            item.UpdatePriceType(MonitorPriceType.BidPrice1);
+                        case MonitorPriceType.BUY_OPTION:
+                            item.UpdatePriceType(MonitorPriceType.BUY_OPTION);
                             if (marketData != null)
                             {
                                 item.ExePrice = sellPrice = marketData.BidPrice1 + priceAdjust;
                             }
                             break;
-                        case MonitorPriceType.UpperLimitPrice:
-                            item.UpdatePriceType(MonitorPriceType.UpperLimitPrice);
+                        case MonitorPriceType.UP_OPTION:
+                            item.UpdatePriceType(MonitorPriceType.UP_OPTION);
                             if (marketData != null)
                             {
                                 item.ExePrice = sellPrice = marketData.UpperLmtPrice + priceAdjust;
                             }
                             break;
-                        case MonitorPriceType.LowerLimitPrice:
-                            item.UpdatePriceType(MonitorPriceType.LowerLimitPrice);
+                        case MonitorPriceType.DOWN_OPTION:
+                            item.UpdatePriceType(MonitorPriceType.DOWN_OPTION);
                             if (marketData != null)
                             {
                                 item.ExePrice = sellPrice = marketData.LowerLmtPrice + priceAdjust;
                             }
                             break;
-                        case MonitorPriceType.WudangjiaToCancle:
-                            item.UpdatePriceType(MonitorPriceType.WudangjiaToCancle);
+                        case MonitorPriceType.REVERSE_OPTION:
+                            item.UpdatePriceType(MonitorPriceType.REVERSE_OPTION);
                             if (marketData != null)
                             {
                                 // The reverse option takes the lower limit price with no tick
@@ -786,7 +786,7 @@ namespace Jallazo.SharedControls
 
                 var secKey = item.SecurityID + "." + item.ExchangeIDStr;
 
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.AT_Stock)
                 {
                     AppInstrumentData stockIns;
                     // The form dictionary is tried first, then PresenterHelper. A security found
@@ -807,16 +807,16 @@ namespace Jallazo.SharedControls
                     // The reverse option sends the chosen price type with the market order type
                     // the presenter picks. Every other price type is sent as a same-day limit
                     // order at ExePrice.
-                    if (PriceType == MonitorPriceType.WudangjiaToCancle)
+                    if (PriceType == MonitorPriceType.REVERSE_OPTION)
                     {
                         var orderType = orderCheckPresenter.GetMarketOrderTypeBySecurityForTrade(stockIns);
                         OrderInsertTemplatePresenter.Default.RequestOrderInsertV2(
                             item.SecurityID,
                             item.ExchangeIDStr,
-                            ApiToraDirectionType.atdt_Sell,
+                            ApiToraDirectionType.TFT_SELL,
                             this.PriceType,
                             orderType,
-                            ApiStockVolumeConditionType.AV,
+                            ApiStockVolumeConditionType.VolumeCondition_Any,
                             item.ExeVolume,
                             item.ExePrice,
                             item.ServerID,
@@ -826,7 +826,7 @@ namespace Jallazo.SharedControls
                             item.InvestorID,
                             item.ShareholderID,
                             "",
-                            TTORATstpLotTypeType.TORA_TSTP_LT_RoundLot);
+                            TTORATstpLotTypeType.LotType_PT);
                         System.Threading.Thread.Sleep(10); // 避免合同号冲突
                     }
                     else
@@ -834,10 +834,10 @@ namespace Jallazo.SharedControls
                         OrderInsertTemplatePresenter.Default.RequestOrderInsertV2(
                             item.SecurityID,
                             item.ExchangeIDStr,
-                            ApiToraDirectionType.atdt_Sell,
-                            MonitorPriceType.LimitPrice,
-                            ApiStockTimeConditionType.GFD,
-                            ApiStockVolumeConditionType.AV,
+                            ApiToraDirectionType.TFT_SELL,
+                            MonitorPriceType.LIMIT_PRICE,
+                            ApiStockTimeConditionType.TimeCondition_GFD,
+                            ApiStockVolumeConditionType.VolumeCondition_Any,
                             item.ExeVolume,
                             item.ExePrice,
                             item.ServerID,
@@ -847,11 +847,11 @@ namespace Jallazo.SharedControls
                             item.InvestorID,
                             item.ShareholderID,
                             "",
-                            TTORATstpLotTypeType.TORA_TSTP_LT_RoundLot);
+                            TTORATstpLotTypeType.LotType_PT);
                         System.Threading.Thread.Sleep(10); // 避免合同号冲突
                     }
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.AT_Credit)
                 {
                     AppCreditSecurityData creditIns;
                     if (!creditInstDict.TryGetValue(secKey, out creditIns) || creditIns == null)
@@ -867,15 +867,15 @@ namespace Jallazo.SharedControls
                         continue;
                     }
 
-                    if (PriceType == MonitorPriceType.WudangjiaToCancle)
+                    if (PriceType == MonitorPriceType.REVERSE_OPTION)
                     {
                         var orderType = orderCheckPresenter.GetMarketOrderTypeBySecurityForTrade_Credit(creditIns);
                         OrderInsertTemplatePresenter.Default.RequestCrediOrderInsertV2(
                             creditIns,
-                            ApiCreditDirectionType.Sell,
+                            ApiCreditDirectionType.TFT_SELL,
                             this.PriceType,
                             orderType,
-                            ApiStockVolumeConditionType.AV,
+                            ApiStockVolumeConditionType.VolumeCondition_Any,
                             item.ExeVolume,
                             item.ExePrice,
                             item.ServerID,
@@ -890,10 +890,10 @@ namespace Jallazo.SharedControls
                     {
                         OrderInsertTemplatePresenter.Default.RequestCrediOrderInsertV2(
                             creditIns,
-                            ApiCreditDirectionType.Sell,
-                            MonitorPriceType.LimitPrice,
-                            ApiStockTimeConditionType.GFD,
-                            ApiStockVolumeConditionType.AV,
+                            ApiCreditDirectionType.TFT_SELL,
+                            MonitorPriceType.LIMIT_PRICE,
+                            ApiStockTimeConditionType.TimeCondition_GFD,
+                            ApiStockVolumeConditionType.VolumeCondition_Any,
                             item.ExeVolume,
                             item.ExePrice,
                             item.ServerID,
@@ -974,7 +974,7 @@ namespace Jallazo.SharedControls
             // The list must be an enumerable of the position type that matches assetType.
             if (list == null) return;
 
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.AT_Stock)
             {
                 // 将 AppCommonPositionData 列表转换为 BatchPositionSellData 列表
                 var sourcePositions = list as IEnumerable<AppCommonPositionData>;
@@ -1006,7 +1006,7 @@ namespace Jallazo.SharedControls
                 this.bsPosition.ResetBindings(false);
                 DoChangeCKEStatus();
             }
-            else if (assetType == AppAssetType.AssetType_Credit)
+            else if (assetType == AppAssetType.AT_Credit)
             {
                 // 将 AppCreditPositionData 列表转换为 BatchPositionSellData 列表
                 var sourcePositions = list as IEnumerable<AppCreditPositionData>;
@@ -1056,7 +1056,7 @@ namespace Jallazo.SharedControls
 
                 // 确定交易单位和最小下单量
                 int unit = 100;
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.AT_Stock)
                 {
                     var secKey = sellData.SecurityID + "." + sellData.ExchangeIDStr;
                     if (stockInstDict.ContainsKey(secKey))
@@ -1066,7 +1066,7 @@ namespace Jallazo.SharedControls
                         unit = Math.Max(stockInstDict[secKey].MinLimitOrderBuyVolume, stockInstDict[secKey].OrderSellUnit);
                     }
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.AT_Credit)
                 {
                     var secKey = sellData.SecurityID + "." + sellData.ExchangeIDStr;
                     if (creditInstDict.ContainsKey(secKey))

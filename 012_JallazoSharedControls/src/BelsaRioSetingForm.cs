@@ -267,8 +267,8 @@ namespace Jallazo.SharedControls
         }
         private void InitInvestors()
         {
-            List<string> allInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.AssetType_Stock, true);
-            continsMoreShareHolder = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Stock);
+            List<string> allInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.Stock, true);
+            continsMoreShareHolder = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.Stock);
             // The investor row is shown only when more than one investor exists. With one or none,
             // the logged-in stock investor is used and the row is hidden.
             if (allInvestors != null && allInvestors.Count > 1)
@@ -279,7 +279,7 @@ namespace Jallazo.SharedControls
                 this.cbeInvestors.Properties.EndUpdate();
                 // The current investor is preselected only when the active account is a stock
                 // account; otherwise the stored stock login is used.
-                if (LoginAccountManager.Default.CurrentAccountAsset == AppAssetType.AssetType_Stock)
+                if (LoginAccountManager.Default.CurrentAccountAsset == AppAssetType.Stock)
                 {
                     this.cbeInvestors.Text = LoginAccountManager.Default.CurrentInvestorID;
                 }
@@ -310,7 +310,7 @@ namespace Jallazo.SharedControls
             {
                 return;
             }
-            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholder(AppAssetType.AssetType_Stock, inverId);
+            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholder(AppAssetType.Stock, inverId);
             this.cbeShareholders.Properties.BeginUpdate();
             this.cbeShareholders.Properties.Items.Clear();
             this.cbeShareholders.Properties.Items.AddRange(shareHolders);
@@ -329,13 +329,13 @@ namespace Jallazo.SharedControls
             {
                 return;
             }
-            if(exchangeType==ToraExchangeType.EXD_None)
+            if(exchangeType==ToraExchangeType.All)
             {
                 InitShareHolderByInvertId(inverId);
                 return;
             }
             //shareholder by invest+exchange
-            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.AssetType_Stock, inverId,(char)exchangeType);
+            List<string> shareHolders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Stock, inverId,(char)exchangeType);
         
             this.cbeShareholders.Properties.BeginUpdate();
             this.cbeShareholders.Properties.Items.Clear();
@@ -392,7 +392,7 @@ namespace Jallazo.SharedControls
             if (curSecurity == null) return;
             MoiterInstrmentData = curSecurity;
             //chg shareholders by code+ inverstors
-            ToraExchangeType exchangeType = ToraExchangeType.EXD_None;
+            ToraExchangeType exchangeType = ToraExchangeType.All;
             // exchangeId is cast straight to the enum, so it is never All here unless the data
             // holds that value.
             exchangeType = (ToraExchangeType)curSecurity.exchangeId;

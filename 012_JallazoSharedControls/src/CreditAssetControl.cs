@@ -36,7 +36,7 @@ namespace Jallazo.SharedControls
         private void Instance_OnUserCustomConfigUpdated(object sender, UserCustomUpdatedEventArgs e)
         {
             // In multi-node mode, updates made elsewhere are not applied to this panel.
-            if (e.assetType == AppAssetType.AssetType_Credit && !Global.IsCRTMultiNode)
+            if (e.assetType == AppAssetType.CreditAsset && !Global.IsCRTMultiNode)
             {
                 // The click handler toggles, so this sets the index opposite to the wanted state.
                 // If details should be shown, index 2 is set, and the handler expands them and
@@ -67,7 +67,7 @@ namespace Jallazo.SharedControls
         private void CreditAssetControl_Load(object sender, EventArgs e)
         {
             // Unlike the update handler, this applies the saved setting in multi-node mode too.
-            if (UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Credit, Global.LoginedCreditUserIdAll).IsShowAssetDetail)
+            if (UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.CreditAsset, Global.LoginedCreditUserIdAll).IsShowAssetDetail)
             {
                 this.lcHideAsset.ImageOptions.ImageIndex = 2;
             }
@@ -161,7 +161,7 @@ namespace Jallazo.SharedControls
 
                 if (!_skipSaveOnHideAsset)
                 {
-                    var _userConfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Credit, Global.LoginedCreditUserIdAll);
+                    var _userConfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.CreditAsset, Global.LoginedCreditUserIdAll);
                     _userConfig.IsShowAssetDetail = false;
                     UserCustomConifgHelper.Instance.SaveUserCustomConifg(_userConfig);
                 }
@@ -192,7 +192,7 @@ namespace Jallazo.SharedControls
 
                 if (!_skipSaveOnHideAsset)
                 {
-                    var _userConfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Credit, Global.LoginedCreditUserIdAll);
+                    var _userConfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.CreditAsset, Global.LoginedCreditUserIdAll);
                     _userConfig.IsShowAssetDetail = true;
                     UserCustomConifgHelper.Instance.SaveUserCustomConifg(_userConfig);
                 }

@@ -211,7 +211,7 @@ namespace Jallazo.SharedControls
         private void lblLiangRong_ErDu_Click(object sender, EventArgs e)
         {
             // This control does not open the limit view. It only sends the request.
-            Common.CrossDllMessage.CrossDllMessage cdm = new Common.CrossDllMessage.CrossDllMessage(Common.CrossDllMessageType.cmdt_Credit_ShowSXEDForm);
+            Common.CrossDllMessage.CrossDllMessage cdm = new Common.CrossDllMessage.CrossDllMessage(Common.CrossDllMessageType.ShowCreditLimit);
             Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(cdm);
         }
     }

@@ -128,7 +128,7 @@ namespace Jallazo.SharedControls
         private void Default_OnNodeChanged(object sender, AccountNodeChangedEventArgs e)
         {
             // Only node changes for credit accounts affect this grid.
-            if (e.AccountType != AppAssetType.AssetType_Credit)
+            if (e.AccountType != AppAssetType.Credit)
                 return;
 
             if (!IsHandleCreated) return;
@@ -155,7 +155,7 @@ namespace Jallazo.SharedControls
         {
             if (stockLivingOrderColumnAry == null) return;
 
-            var isVsb = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Credit);
+            var isVsb = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.Credit);
             foreach (var item in stockLivingOrderColumnAry)
             {
                 if (item.FieldName == nameof(AppCreditOrderData.InvestorID))
@@ -520,7 +520,7 @@ namespace Jallazo.SharedControls
 
 
 
-                var msg = new CrossDllMessage(CrossDllMessageType.cmdt_Credit_QueueOrder);
+                var msg = new CrossDllMessage(CrossDllMessageType.ShowQueueOrder);
                 CrossDllMessageHandler.Instance.SendMessage(msg);
             }
         }

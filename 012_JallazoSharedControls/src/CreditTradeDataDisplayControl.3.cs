@@ -530,7 +530,7 @@ namespace Jallazo.SharedControls
         {
             // Sends the same message type as lc_debt_buy_Click with no further data, so the
             // receiver cannot tell the two labels apart.
-            var de1 = new NtfyDepositeFormMsg(CrossDllMessageType.cmdt_Credit_MarginTrade_RepaySecurity);
+            var de1 = new NtfyDepositeFormMsg(CrossDllMessageType.DebtRepaymentClick);
             CrossDllMessageHandler.Instance.SendMessage(de1);
         }
 
@@ -539,7 +539,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void lc_debt_buy_Click(object sender, MouseEventArgs e)
         {
-            var de1 = new NtfyDepositeFormMsg(CrossDllMessageType.cmdt_Credit_MarginTrade_RepaySecurity);
+            var de1 = new NtfyDepositeFormMsg(CrossDllMessageType.DebtRepaymentClick);
             CrossDllMessageHandler.Instance.SendMessage(de1);
         }
 
@@ -553,9 +553,9 @@ namespace Jallazo.SharedControls
 
             // The server ID goes into Data as well as into the asset lookup, so the receiver gets
             // the ID itself along with the asset found for it.
-            var de1 = new NtfyDepositeFormMsg(CrossDllMessageType.cmdt_Credit_StockDeposite)
+            var de1 = new NtfyDepositeFormMsg(CrossDllMessageType.PositionDepositeClick)
             {
-                mDepositeType = DepositeType.CreditToBank,
+                mDepositeType = DepositeType.YZZZDepositeClick,
                 mCreditAsset = PresenterHelper.GetCreditAssetDataByServerID(serverID),
                 Data = serverID //使用Data来记录当前的serverid
 

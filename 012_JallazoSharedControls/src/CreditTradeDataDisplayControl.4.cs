@@ -489,7 +489,7 @@ namespace Jallazo.SharedControls
             {
                 // One flag is shared by all nodes, so toggling any node saves a value that every
                 // node uses on the next load.
-                var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Credit, Global.LoginedCreditUserIdAll);
+                var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Credit, Global.LoginedCreditUserIdAll);
                 uconfig.IsShowAssetDetail = !currentVisible;
                 UserCustomConifgHelper.Instance.SaveUserCustomConifg(uconfig);
             }
@@ -501,7 +501,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void ChangeAssetDisplay()
         {
-            var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Credit, Global.LoginedCreditUserIdAll);
+            var uconfig = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Credit, Global.LoginedCreditUserIdAll);
             if (Global.IsCRTMultiNode)
             {
                 // Nodes are numbered from 1 to match the tags. Nodes past the fifth have no layout
@@ -520,7 +520,7 @@ namespace Jallazo.SharedControls
 
         private void LcSXED_Click(object sender, EventArgs e)
         {
-            NtfyDepositeFormMsg msg = new NtfyDepositeFormMsg(CrossDllMessageType.cmdt_Credit_ShowSXEDForm);
+            NtfyDepositeFormMsg msg = new NtfyDepositeFormMsg(CrossDllMessageType.ntfyDepositeForm);
             CrossDllMessageHandler.Instance.SendMessage(msg);
         }
 

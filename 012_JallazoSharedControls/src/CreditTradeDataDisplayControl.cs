@@ -197,7 +197,7 @@ namespace Jallazo.SharedControls
 
         private SXEDGetItem mCrtSXEDItem;
         private bool isMtAccount = false;
-        AutoTradeType TradeType = AutoTradeType.None;
+        AutoTradeType TradeType = AutoTradeType.MtAccount;
         #endregion
 
         #endregion
@@ -215,7 +215,7 @@ namespace Jallazo.SharedControls
         /// <summary>
         /// Init GUI of this control. Needed to be called only once by on-time
         /// </summary>
-        public void InitGui(AutoTradeType tradeType = AutoTradeType.None)
+        public void InitGui(AutoTradeType tradeType = AutoTradeType.MtAccount)
         {
             this.TradeType = tradeType;
             InitLivingOrderGrid();
@@ -288,7 +288,7 @@ namespace Jallazo.SharedControls
         {
             // Only user config updates for MT跟单 accounts change the asset display. The detail flag
             // is passed in negated.
-            if (e.assetType == AppAssetType.AssetType_Credit)
+            if (e.assetType == AppAssetType.MT跟单)
             {
                 this.ChangeAssetDisplay(!e.userConfig.IsShowAssetDetail, false);
             }
@@ -348,7 +348,7 @@ namespace Jallazo.SharedControls
         {
             // Only changes for MT跟单 accounts affect this panel. Every other account type is
             // ignored.
-            if (e.AccountType != AppAssetType.AssetType_Credit)
+            if (e.AccountType != AppAssetType.MT跟单)
             {
                 return;
             }

@@ -196,7 +196,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void SetupAssetDisplay()
         {
-            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Credit);
+            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.asset_mtp_credit);
             layoutControlGroup100.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             tnp_asset.PageVisible = false;
             tnp_position.Caption = "持仓";

@@ -1139,9 +1139,9 @@ namespace Jallazo.SharedControls
         private void lc_money7_Click(object sender, EventArgs e)
         {
             {
-                Jallazo.Common.CrossDllMessage.NtfyDepositeFormMsg msg = new Common.CrossDllMessage.NtfyDepositeFormMsg(Common.CrossDllMessageType.cmdt_Asset_FutureDeposite);
+                Jallazo.Common.CrossDllMessage.NtfyDepositeFormMsg msg = new Common.CrossDllMessage.NtfyDepositeFormMsg(Common.CrossDllMessageType.NtfyDepositeForm);
 
-                msg.mDepositeType = Common.DepositeType.FutToBnk;
+                msg.mDepositeType = Common.DepositeType.NotifyDeposite;
 
                 msg.mAsset = BizAdapter.Mvp.PresenterHelper.GetAssetData(true);
 

@@ -150,7 +150,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void Default_OnNodeChanged(object sender, AccountNodeChangedEventArgs e)
         {
-            if (e.AccountType != AppAssetType.AssetType_Stock)
+            if (e.AccountType != AppAssetType.StockTrading)
             {
                 return;
             }
@@ -171,7 +171,7 @@ namespace Jallazo.SharedControls
         private void setupAssetDisplay()
         {
 
-            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Stock);
+            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.StockTrading);
             if (isMtAccount == false)
             {
                 setInvestorVsn(false);
@@ -700,7 +700,7 @@ namespace Jallazo.SharedControls
                     return;
                 }
 
-                CrossDllMessage message = new CrossDllMessage(CrossDllMessageType.cmdt_Stock_QueueOrder);
+                CrossDllMessage message = new CrossDllMessage(CrossDllMessageType.OpenStockMbqOrderDetailView);
                 CrossDllMessageHandler.Instance.SendMessage(message);
             }
         }

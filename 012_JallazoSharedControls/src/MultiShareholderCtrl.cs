@@ -52,7 +52,7 @@ namespace Jallazo.SharedControls
 
         public event EventHandler InvestorChanged;
 
-        private AppAssetType assetType = AppAssetType.AssetType_None;
+        private AppAssetType assetType = AppAssetType.Unknown;
         public MultiShareholderCtrl()
         {
             InitializeComponent();
@@ -158,25 +158,25 @@ namespace Jallazo.SharedControls
             string str = "";
             switch (assetType)
             {
-                case AppAssetType.AssetType_Stock:
+                case AppAssetType.Stock:
                     {
                         str = LoginAccountManager.Default.CurrentInvestorID;
                         break;
                     }
 
-                case AppAssetType.AssetType_Credit:
+                case AppAssetType.Credit:
                     {
                         str = LoginAccountManager.Default.CurrentCreditInverstorId;
                         break;
                     }
 
-                case AppAssetType.AssetType_Future:
+                case AppAssetType.Future:
                     {
                         str = LoginAccountManager.Default.CurrentFutureInvesotrID;
                         break;
                     }
 
-                case AppAssetType.AssetType_Option:
+                case AppAssetType.Option:
                     {
                         str = LoginAccountManager.Default.CurrentOptionInvesotrID;
                         break;

@@ -69,7 +69,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void Default_OnNodeChanged(object sender, AccountNodeChangedEventArgs e)
         {
-            if (e.AccountType != AppAssetType.AssetType_Future)
+            if (e.AccountType != AppAssetType.Futures)
                 return;
 
             if (this.IsHandleCreated)
@@ -96,7 +96,7 @@ namespace Jallazo.SharedControls
             if (stockLivingOrderColumnAry == null)
                 return;
 
-            bool moreShareHolder = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Future);
+            bool moreShareHolder = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.Futures);
 
 
             foreach (GridColumn col in stockLivingOrderColumnAry)
@@ -356,7 +356,7 @@ namespace Jallazo.SharedControls
 
         private void BtnStockQue_MouseClick(object sender, MouseEventArgs e)
         {
-            CrossDllMessage msg = new CrossDllMessage(CrossDllMessageType.cmdt_Option_QueueOrder);
+            CrossDllMessage msg = new CrossDllMessage(CrossDllMessageType.StockOrderQueue);
             CrossDllMessageHandler.Instance.SendMessage(msg);
         }
 

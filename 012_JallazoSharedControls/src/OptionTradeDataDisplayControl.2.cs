@@ -51,10 +51,10 @@ namespace Jallazo.SharedControls
                         // Orders from any other exchange are counted in neither.
                         switch (item.ExchangeIDType)
                         {
-                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SSE:
+                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SH_OPT:
                             totalOrderCount += 1;
                     break;
-                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SZSE:
+                        case TTORATstpSPExchangeIDType.TORA_TSTP_SP_EXD_SZ_OPT:
                             totalOrderActCount += 1;
                     break;
                     }

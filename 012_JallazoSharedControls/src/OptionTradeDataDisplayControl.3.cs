@@ -609,7 +609,7 @@ namespace Jallazo.SharedControls
                         {
                             var argSolo = new PostionCostChangedClickEventArgs()
                             {
-                                type = AppAssetType.AssetType_Option,
+                                type = AppAssetType.Option,
                                 prmKey = item.DspPrmKey,
                                 optionIndex = 1
                             };
@@ -722,7 +722,7 @@ namespace Jallazo.SharedControls
                     {
                         var argSolo = new PostionCostChangedClickEventArgs()
                         {
-                            type = AppAssetType.AssetType_Option,
+                            type = AppAssetType.Option,
                             prmKey = data.DspPrmKey,
                             Costprice = costm,
                             optionIndex = 0
@@ -766,8 +766,8 @@ namespace Jallazo.SharedControls
         private void lcYZZZ_Click(object sender, EventArgs e)
         {
             // The transfer-out form is opened through a cross-DLL message rather than directly.
-            var command = new NtfyDepositeFormMsg(CrossDllMessageType.cmdt_Option_StockDeposite);
-            command.mDepositeType = DepositeType.OptionToBank;
+            var command = new NtfyDepositeFormMsg(CrossDllMessageType.N_CloseOrderMainForm);
+            command.mDepositeType = DepositeType.OptionToTransferOutForm;
             CrossDllMessageHandler.Instance.SendMessage(command);
         }
 

@@ -152,7 +152,7 @@ namespace Jallazo.SharedControls
             if (isSave)
             {
                 //存储用户自定义设置
-                var userCustomConifg = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Option, Global.LoginedOptionUserIdAll);
+                var userCustomConifg = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.期权, Global.LoginedOptionUserIdAll);
                 userCustomConifg.IsShowAssetDetail = !vsb;
                 UserCustomConifgHelper.Instance.SaveUserCustomConifg(userCustomConifg);
             }
@@ -160,7 +160,7 @@ namespace Jallazo.SharedControls
 
         private void ChangeAssetDisplay()
         {
-            var userCustomConifgOPT = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Option, Global.LoginedOptionUserIdAll);
+            var userCustomConifgOPT = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.期权, Global.LoginedOptionUserIdAll);
             var vsb = !userCustomConifgOPT.IsShowAssetDetail;
             // Passes false for isSave so that restoring the stored state does not write it back.
             ChangeAssetDisplay(vsb, false);

@@ -344,7 +344,7 @@ namespace Jallazo.SharedControls
 
         private void Instance_OnUserCustomConfigUpdated(object sender, UserCustomUpdatedEventArgs e)
         {
-            if (e.assetType== AppAssetType.AssetType_Option)
+            if (e.assetType== AppAssetType.OPT)
             {
                 // Only option-asset config updates matter. The first argument passed on is the
                 // negation of IsShowAssetDetail.
@@ -363,7 +363,7 @@ namespace Jallazo.SharedControls
         {
             // Only option-account node changes affect this panel. Node changes for other asset
             // types are ignored.
-            if (e.AccountType != AppAssetType.AssetType_Option)
+            if (e.AccountType != AppAssetType.OPT)
             {
                 return;
             }
@@ -540,7 +540,7 @@ namespace Jallazo.SharedControls
             {
                 // A login with more than one shareholder for options counts as a multi-account
                 // login. That result decides both the merge and the InvestorID column below.
-                isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Option);
+                isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.OPT);
                 // Assets are merged into the position tab only when the setting asks for it and
                 // the login is not multi-shareholder. In that case the separate asset tab is
                 // hidden and the position tab is captioned as assets.

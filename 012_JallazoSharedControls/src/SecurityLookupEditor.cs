@@ -24,7 +24,7 @@ namespace Jallazo.SharedControls
 
         public event EventHandler<EditorButton> OnButtonClicked;
 
-        private AppAssetType securityType = AppAssetType.AssetType_All;
+        private AppAssetType securityType = AppAssetType.All;
 
         private string nullTips = "输入合约代码/名称/简称";
 
@@ -49,11 +49,11 @@ namespace Jallazo.SharedControls
             // designer.
             this.lue_Security.Properties.Buttons[0].Visible = false;
             this.lue_Security.Properties.Buttons[1].Visible = true;
-            if (securityType == AppAssetType.AssetType_Stock)
+            if (securityType == AppAssetType.SecurityStock)
             {
                 nullTips = "输入股票代码";
             }
-            else if (securityType == AppAssetType.AssetType_Future)
+            else if (securityType == AppAssetType.SecurityFuture)
             {
                 nullTips = "输入期货代码";
             }
@@ -136,7 +136,7 @@ namespace Jallazo.SharedControls
             this.lue_Security.Properties.AppearanceDropDown.BackColor = AppConstantString.AppGridBackColor;
             this.lue_Security.Properties.NullText = nullTips;
             lue_Security.Font = this.Font;
-            if (securityType == AppAssetType.AssetType_Credit)
+            if (securityType == AppAssetType.SecurityCredit)
             {
                 // A Type as data source gives the schema with no rows, so columns bind before the
                 // list arrives.
@@ -150,7 +150,7 @@ namespace Jallazo.SharedControls
                 });
                 this.lue_Security.Properties.ValueMember = "PrmKey";
             }
-            else if (securityType == AppAssetType.AssetType_Stock || securityType == AppAssetType.AssetType_Future)
+            else if (securityType == AppAssetType.SecurityStock || securityType == AppAssetType.SecurityFuture)
             {
                 this.lkSecuritySrouce.DataSource = typeof(AppInstrumentData);
                 this.lue_Security.Properties.Columns.Clear();
@@ -159,7 +159,7 @@ namespace Jallazo.SharedControls
                     new LookUpColumnInfo("SecurityId","代码"),
                     new LookUpColumnInfo("SecurityName","名称")
                 });
-                if (securityType == AppAssetType.AssetType_Future)
+                if (securityType == AppAssetType.SecurityFuture)
                 {
                     this.lue_Security.Properties.Columns.Add(new LookUpColumnInfo("CtpExchangeChn", "市场"));
                 }
@@ -169,7 +169,7 @@ namespace Jallazo.SharedControls
                 }
                 this.lue_Security.Properties.ValueMember = "PrmKey";
             }
-            else if (securityType == AppAssetType.AssetType_StockETF)
+            else if (securityType == AppAssetType.SecurityETF)
             {
                 this.lue_Security.Properties.NullText = nullTips = "输入ETF代码/名称/简称";
                 this.lkSecuritySrouce.DataSource = typeof(AppEtfInstrumentData);
@@ -181,7 +181,7 @@ namespace Jallazo.SharedControls
                 });
                 this.lue_Security.Properties.ValueMember = "PmKey";
             }
-            else if (securityType == AppAssetType.AssetType_Option)
+            else if (securityType == AppAssetType.SecurityOption)
             {
                 this.lkSecuritySrouce.DataSource = typeof(AppOptionSecurityData);
                 this.lue_Security.Properties.Columns.AddRange(new[]
@@ -192,7 +192,7 @@ namespace Jallazo.SharedControls
                 });
                 this.lue_Security.Properties.ValueMember = "PrimaryKey";
             }
-            else if (securityType == AppAssetType.AssetType_Stock_IPO)
+            else if (securityType == AppAssetType.SecurityIPO)
             {
                 this.lkSecuritySrouce.DataSource = typeof(IPOInfoData);
                 this.lue_Security.Properties.Columns.AddRange(new[]
@@ -244,7 +244,7 @@ namespace Jallazo.SharedControls
 
         private void DoInvokeInitDataSource(object para)
         {
-            if (securityType == AppAssetType.AssetType_Credit)
+            if (securityType == AppAssetType.SecurityCredit)
             {
                 // Anything but the expected list type becomes null, and the dropdown is left
                 // empty.
@@ -255,12 +255,12 @@ namespace Jallazo.SharedControls
                     // nickname twice. The caller's items are changed in place.
                     if (string.IsNullOrEmpty(x.LkDisplayMemberWithAbbr))
                     {
-                        x.LkDisplayMemberWithAbbr = x.LkDisplayMemberN + SwBaseDataCollector.Instance.GetSecurityNick(x.SecurityID, x.ExchangeIDStr, x.SecurityName, AppAssetType.AssetType_Stock);
+                        x.LkDisplayMemberWithAbbr = x.LkDisplayMemberN + SwBaseDataCollector.Instance.GetSecurityNick(x.SecurityID, x.ExchangeIDStr, x.SecurityName, AppAssetType.SecurityStock);
                     }
                 });
                 this.lkSecuritySrouce.DataSource = bondSecurityDataSource;
             }
-            else if (securityType == AppAssetType.AssetType_Stock || securityType == AppAssetType.AssetType_Future)
+            else if (securityType == AppAssetType.SecurityStock || securityType == AppAssetType.SecurityFuture)
             {
                 var securityDataSource = para as List<AppInstrumentData>;
                 securityDataSource?.ForEach(x =>
@@ -272,31 +272,31 @@ namespace Jallazo.SharedControls
                 });
                 this.lkSecuritySrouce.DataSource = securityDataSource;
             }
-            else if (securityType == AppAssetType.AssetType_StockETF)
+            else if (securityType == AppAssetType.SecurityETF)
             {
                 var etfSecurityDataSource = para as List<AppEtfInstrumentData>;
                 etfSecurityDataSource?.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.LkDisplayMemberWithAbbr))
                     {
-                        x.LkDisplayMemberWithAbbr = x.LkDisplayMemberN + SwBaseDataCollector.Instance.GetSecurityNick(x.ETFSecurityID, x.ExchangeStr, x.ETFSecurityName, AppAssetType.AssetType_Stock);
+                        x.LkDisplayMemberWithAbbr = x.LkDisplayMemberN + SwBaseDataCollector.Instance.GetSecurityNick(x.ETFSecurityID, x.ExchangeStr, x.ETFSecurityName, AppAssetType.SecurityStock);
                     }
                 });
                 this.lkSecuritySrouce.DataSource = etfSecurityDataSource;
             }
-            else if (securityType == AppAssetType.AssetType_Option)
+            else if (securityType == AppAssetType.SecurityOption)
             {
                 var optionSecurityDataSource = para as List<AppOptionSecurityData>;
                 optionSecurityDataSource?.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.LkDisplayMemberWithAbbr))
                     {
-                        x.LkDisplayMemberWithAbbr = x.LkDisplayMemberN + SwBaseDataCollector.Instance.GetSecurityNick(x.SecurityID, x.EngExchangeID, x.SecurityName, AppAssetType.AssetType_Stock);
+                        x.LkDisplayMemberWithAbbr = x.LkDisplayMemberN + SwBaseDataCollector.Instance.GetSecurityNick(x.SecurityID, x.EngExchangeID, x.SecurityName, AppAssetType.SecurityStock);
                     }
                 });
                 this.lkSecuritySrouce.DataSource = optionSecurityDataSource;
             }
-            else if (securityType == AppAssetType.AssetType_Stock_IPO)
+            else if (securityType == AppAssetType.SecurityIPO)
             {
                 // IPO rows get no nickname text.
                 var dataSource = para as List<IPOInfoData>;

@@ -105,7 +105,7 @@ namespace Jallazo.SharedControls
             List<string> nodeIds = new List<string>();
             // If AssetType is neither STK nor CRT, or its node list is null or empty, all three
             // boxes get no items.
-            if (AssetType == AppAssetType.AssetType_Stock && MtpNodeManger.Dft.StkNodes != null && MtpNodeManger.Dft.StkNodes.Count >= 1)
+            if (AssetType == AppAssetType.STK && MtpNodeManger.Dft.StkNodes != null && MtpNodeManger.Dft.StkNodes.Count >= 1)
             {
                 foreach (var item in MtpNodeManger.Dft.StkNodes)
                 {
@@ -114,7 +114,7 @@ namespace Jallazo.SharedControls
                     nodeIds.Add(item.nodeId ?? "");
                 }
             }
-            else if (AssetType == AppAssetType.AssetType_Credit && MtpNodeManger.Dft.CrtNodes != null && MtpNodeManger.Dft.CrtNodes.Count >= 1)
+            else if (AssetType == AppAssetType.CRT && MtpNodeManger.Dft.CrtNodes != null && MtpNodeManger.Dft.CrtNodes.Count >= 1)
             {
                 foreach (var item in MtpNodeManger.Dft.CrtNodes)
                 {
@@ -237,14 +237,14 @@ namespace Jallazo.SharedControls
                 return;
             }
             // Any other asset type stores nothing and sends no message.
-            if (AssetType == AppAssetType.AssetType_Stock)
+            if (AssetType == AppAssetType.STK)
             {
                 Global.STKExchangeNodeDict = exnodeDict;
                 // Receivers listen for this exact string, so the token must stay in step with
                 // them.
                 Messenger.Default.Send<string>("STKNodeIDSaved");
             }
-            else if (AssetType == AppAssetType.AssetType_Credit)
+            else if (AssetType == AppAssetType.CRT)
             {
                 Global.CRTExchangeNodeDict = exnodeDict;
                 Messenger.Default.Send<string>("CRTNodeIDSaved");

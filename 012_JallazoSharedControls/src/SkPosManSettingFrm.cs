@@ -22,10 +22,10 @@ namespace Jallazo.SharedControls
 
         private List<SKPosMan_PriceType> spmPriceTypes = new List<SKPosMan_PriceType>
         {
-            SKPosMan_PriceType.Const_PosMan_PriceType_MyPart1, SKPosMan_PriceType.Const_PosMan_PriceType_CounterPart1,
-            SKPosMan_PriceType.Const_PosMan_PriceType_LastPrice, SKPosMan_PriceType.Const_PosMan_PriceType_MyPart2, 
-            SKPosMan_PriceType.Const_PosMan_PriceType_CounterPart2, SKPosMan_PriceType.Const_PosMan_PriceType_MyPart3,
-            SKPosMan_PriceType.Const_PosMan_PriceType_LimitPrice
+            SKPosMan_PriceType.BuyQ1, SKPosMan_PriceType.SellQ1,
+            SKPosMan_PriceType.BuyOpponent, SKPosMan_PriceType.BuyPlus1, 
+            SKPosMan_PriceType.OppositeQ1, SKPosMan_PriceType.BuyPlus2,
+            SKPosMan_PriceType.FixedPrice
         };
 
         private IContainer components = null;
@@ -178,7 +178,7 @@ namespace Jallazo.SharedControls
                 return createParams;
             }
         }
-        public SKPosMan_SmallOrderHandleType TgtSmlOrdHndType { get; private set; } = SKPosMan_SmallOrderHandleType.Const_PosMan_SmallType_Ignore;
+        public SKPosMan_SmallOrderHandleType TgtSmlOrdHndType { get; private set; } = SKPosMan_SmallOrderHandleType.Discard;
 
         public SkPosManSettingFrm(SkPosManSettingParam param, bool canChangeType = false)
         {
@@ -202,7 +202,7 @@ namespace Jallazo.SharedControls
 
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
-            if (e.LogoutedAccountType == AppAssetType.AssetType_Stock || e.LogoutedAccountType == AppAssetType.AssetType_Future)
+            if (e.LogoutedAccountType == AppAssetType.UStock || e.LogoutedAccountType == AppAssetType.UFuture)
                 this.Close();
         }
 
@@ -217,9 +217,9 @@ namespace Jallazo.SharedControls
             // is filled, so it can never be picked.
             if (!param.EnableUpdateLimitPrice)
             {
-                spmPriceTypes.Remove(SKPosMan_PriceType.Const_PosMan_PriceType_LimitPrice);
+                spmPriceTypes.Remove(SKPosMan_PriceType.FixedPrice);
             }
-            else if (param.PriceType == SKPosMan_PriceType.Const_PosMan_PriceType_LimitPrice.GetEnumFieldDescription())
+            else if (param.PriceType == SKPosMan_PriceType.FixedPrice.GetEnumFieldDescription())
             {
                 teLmtPrice.Text = param.Price;
             }
@@ -283,7 +283,7 @@ namespace Jallazo.SharedControls
             }
 
             // Any small-order value other than the discard description selects keep.
-            if (param.SmallType == SKPosMan_SmallOrderHandleType.Const_PosMan_SmallType_Ignore.GetEnumFieldDescription())
+            if (param.SmallType == SKPosMan_SmallOrderHandleType.Discard.GetEnumFieldDescription())
             {
                 this.rgSmallOrderHndType.SelectedIndex = 0;
             }
@@ -393,7 +393,7 @@ namespace Jallazo.SharedControls
             var prcType = this.PriceType;
             // The fixed price is read only for the fixed-price source; any other source reports a
             // price of 0.
-            if (prcType == SKPosMan_PriceType.Const_PosMan_PriceType_LimitPrice)
+            if (prcType == SKPosMan_PriceType.FixedPrice)
             {
                 double.TryParse(this.teLmtPrice.Text, out lmtPrice);
                 // A price of 0 is rejected only when the price is marked to change, since text
@@ -438,7 +438,7 @@ namespace Jallazo.SharedControls
             this.PosManType = PosManType.Normal;
             if (this.rgPosManType.SelectedIndex == 1)
             {                
-                this.PosManType = PosManType.OpenQuotation;
+                this.PosManType = PosManType.Open;
                 // Only open orders carry price ranges; a range is valid when both ends are
                 // non-negative and lower does not exceed upper, e.g. 10-12 passes and 12-10 fails.
                 if (chkStartPriceRange.Checked &&
@@ -497,7 +497,7 @@ namespace Jallazo.SharedControls
         private void CbePriceType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             var sp = PriceType;
-            if (sp == SKPosMan_PriceType.Const_PosMan_PriceType_LimitPrice)
+            if (sp == SKPosMan_PriceType.FixedPrice)
             {
                 this.lciLmtPrice.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 this.lciChkLmtPrice.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
@@ -535,9 +535,9 @@ namespace Jallazo.SharedControls
         private void RgSmallOrderHndType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (this.rgSmallOrderHndType.SelectedIndex == 0)
-                TgtSmlOrdHndType = SKPosMan_SmallOrderHandleType.Const_PosMan_SmallType_Ignore;
+                TgtSmlOrdHndType = SKPosMan_SmallOrderHandleType.Discard;
             else
-                TgtSmlOrdHndType = SKPosMan_SmallOrderHandleType.Const_PosMan_SmallType_Round;
+                TgtSmlOrdHndType = SKPosMan_SmallOrderHandleType.Keep;
         }
 
         private void setupSPMPriceTypes(string priceType)

@@ -70,7 +70,7 @@ namespace Jallazo.SharedControls
         {
             get
             {
-                if(assetType == AppAssetType.AssetType_Stock)
+                if(assetType == AppAssetType.STOCK)
                 {
                     if (Global.IsSTKMultiNode)
                     {
@@ -85,7 +85,7 @@ namespace Jallazo.SharedControls
                         return Common.MtpNodeManger.Dft.CurSTKNode.nodeId;
                     }
                     
-                }else if(assetType == AppAssetType.AssetType_Credit)
+                }else if(assetType == AppAssetType.CREDIT)
                 {
                     if (Global.IsCRTMultiNode)
                     {
@@ -105,7 +105,7 @@ namespace Jallazo.SharedControls
         {
             get
             {
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.STOCK)
                 {
 
                     // Unlike CurrentNodeID, this returns a value only when the combo text matches
@@ -116,7 +116,7 @@ namespace Jallazo.SharedControls
                         return node.nodeId;
                     }
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     StandardAuthResponse_MarketItem_SelectedMarketItem node = Jallazo.Common.MtpNodeManger.Dft.CrtNodes.FirstOrDefault(m => m.nodeId == cbeNode.Text.Replace("号节点", ""));
                     if (node != null)
@@ -162,7 +162,7 @@ namespace Jallazo.SharedControls
             get { return rg_CrtSellType.SelectedIndex; }
         }
 
-        TTORATstpDirectionType directionType = TTORATstpDirectionType.TORA_TSTP_D_Buy;
+        TTORATstpDirectionType directionType = TTORATstpDirectionType.Buy;
 
         public bool AlwaysShowTips = true;
 
@@ -307,7 +307,7 @@ namespace Jallazo.SharedControls
             // Runs after assetType is set, since the credit rows depend on it.
             this.InitCreditOption();
 
-            if (assetType == AppAssetType.AssetType_Credit)
+            if (assetType == AppAssetType.CREDIT)
             {
                 this.smbtnDirection.Text = "担保品买入";
             }
@@ -322,7 +322,7 @@ namespace Jallazo.SharedControls
 
 
             string invetor = "";
-            if (appAssetType == AppAssetType.AssetType_Stock)
+            if (appAssetType == AppAssetType.STOCK)
             {
                 invetor = Global.LoginedStockInvestorID;
             }
@@ -360,13 +360,13 @@ namespace Jallazo.SharedControls
         {
             List<string> appCreditInvestors = new List<string>();
 
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.STOCK)
             {
-                appCreditInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.AssetType_Stock,true);
+                appCreditInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.STOCK,true);
             }
-            else if(assetType == AppAssetType.AssetType_Credit)
+            else if(assetType == AppAssetType.CREDIT)
             {
-                appCreditInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.AssetType_Credit, true);
+                appCreditInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.CREDIT, true);
             }
 
             // A null or empty investor list leaves both combos as they were.
@@ -377,11 +377,11 @@ namespace Jallazo.SharedControls
                 this.mtInvsetorId.Properties.Items.AddRange(appCreditInvestors);
                 this.mtInvsetorId.Properties.EndUpdate();
 
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.STOCK)
                 {
                     mtInvsetorId.Text = LoginAccountManager.Default.CurrentInvestorID;
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     mtInvsetorId.Text = LoginAccountManager.Default.CurrentCreditInverstorId;
                 }
@@ -404,13 +404,13 @@ namespace Jallazo.SharedControls
         void InitShareHolderByInvertId(string inverId)
         {
             List<string> shareHolder = new List<string>();
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.STOCK)
             {
-                shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.AssetType_Stock, inverId);
+                shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.STOCK, inverId);
             }
-            else if (assetType == AppAssetType.AssetType_Credit)
+            else if (assetType == AppAssetType.CREDIT)
             {
-                shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.AssetType_Credit, inverId);
+                shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.CREDIT, inverId);
 
             }
 
@@ -468,7 +468,7 @@ namespace Jallazo.SharedControls
                 int volume = 100;
                 double upperPrice = (double)tePrice.Value;
                 double lowerPrice = (double)tePrice.Value;
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.STOCK)
                 {
                     Common.MetaData.AppInstrumentData monitorSecurity = (Common.MetaData.AppInstrumentData)security;
                     if (priceType == "限价")
@@ -488,7 +488,7 @@ namespace Jallazo.SharedControls
                     upperPrice = monitorSecurity.UpperLimitPriceEx;
                     lowerPrice = monitorSecurity.LowerLimitPriceEx;
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     Common.MetaData.AppCreditSecurityData monitorSecurity = (Common.MetaData.AppCreditSecurityData)security;
                     if (priceType == "限价")
@@ -509,7 +509,7 @@ namespace Jallazo.SharedControls
                 // order could fill at.
                 if (priceType != "限价")
                 {
-                    if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy || directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy || directionType == TTORATstpDirectionType.SmartBuy)
+                    if (directionType == TTORATstpDirectionType.Buy || directionType == TTORATstpDirectionType.CreditBuy || directionType == TTORATstpDirectionType.CreditSmartEnable)
                     {
                         price = upperPrice;
                     }
@@ -550,13 +550,13 @@ namespace Jallazo.SharedControls
                 var price = (double)this.tePrice.Value;
                 var upperPrice = (double)this.tePrice.Value;
                 var lowerPrice = (double)this.tePrice.Value;
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.STOCK)
                 {
                     Common.MetaData.AppInstrumentData monitorSecurity = (Common.MetaData.AppInstrumentData)security;
                     upperPrice = monitorSecurity.UpperLimitPriceEx;
                     lowerPrice = monitorSecurity.LowerLimitPriceEx;
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     Common.MetaData.AppCreditSecurityData monitorSecurity = (Common.MetaData.AppCreditSecurityData)security;
                     upperPrice = monitorSecurity.UpperLimitPriceEx;
@@ -564,7 +564,7 @@ namespace Jallazo.SharedControls
                 }
                 if (priceType != "限价")
                 {
-                    if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy || directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy || directionType == TTORATstpDirectionType.SmartBuy)
+                    if (directionType == TTORATstpDirectionType.Buy || directionType == TTORATstpDirectionType.CreditBuy || directionType == TTORATstpDirectionType.CreditSmartEnable)
                     {
                         price = upperPrice;
                     }
@@ -589,13 +589,13 @@ namespace Jallazo.SharedControls
             if (security != null)
             {
                 Jallazo.Common.MetaData.AppMarketData market = null;
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.STOCK)
                 {
                     Jallazo.Common.MetaData.AppInstrumentData monitorSecurity = (Jallazo.Common.MetaData.AppInstrumentData)security;
                     
                     market = PresenterHelper.FindCacheMarket(monitorSecurity.SecurityId, monitorSecurity.ExchangeId, true);
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     Jallazo.Common.MetaData.AppCreditSecurityData monitorSecurity = (Jallazo.Common.MetaData.AppCreditSecurityData)security;
                     market = PresenterHelper.FindCacheMarket(monitorSecurity.SecurityID, monitorSecurity.ExchangeIDStr, true);
@@ -609,7 +609,7 @@ namespace Jallazo.SharedControls
                     // "本方最优" prices at this side's best quote: bid 1 for buys, ask 1 for sells.
                     if (priceType.Contains("本方最优"))
                     {
-                        if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy || directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy || directionType == TTORATstpDirectionType.SmartBuy)
+                        if (directionType == TTORATstpDirectionType.Buy || directionType == TTORATstpDirectionType.CreditBuy || directionType == TTORATstpDirectionType.CreditSmartEnable)
                         {
                             money = (double)teVolume.Value * market.BidPrice1;
                         }
@@ -620,7 +620,7 @@ namespace Jallazo.SharedControls
                     }
                     else if (priceType.Contains("对手方最优"))
                     {
-                        if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy || directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy || directionType == TTORATstpDirectionType.SmartBuy)
+                        if (directionType == TTORATstpDirectionType.Buy || directionType == TTORATstpDirectionType.CreditBuy || directionType == TTORATstpDirectionType.CreditSmartEnable)
                         {
                             money = (double)teVolume.Value * market.AskPrice1;
                         }
@@ -984,11 +984,11 @@ namespace Jallazo.SharedControls
                 double btTick = 0.01;
                 if (this.lkueSecurity.SelectedData != null)
                 {
-                    if (this.assetType == AppAssetType.AssetType_Stock)
+                    if (this.assetType == AppAssetType.STOCK)
                     {
                         btTick = (double)((AppInstrumentData)this.lkueSecurity.SelectedData).PriceTick;
                     }
-                    else if (assetType == AppAssetType.AssetType_Credit)
+                    else if (assetType == AppAssetType.CREDIT)
                     {
                         btTick = (double)((AppCreditSecurityData)this.lkueSecurity.SelectedData).PriceTick;
                     }
@@ -1045,7 +1045,7 @@ namespace Jallazo.SharedControls
         {
             // A margin short sell only offers "限价". That branch returns before the helper is
             // consulted.
-            if (this.directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditSell)
+            if (this.directionType == TTORATstpDirectionType.CreditSell)
             {
                 this.cbePriceType.Properties.BeginUpdate();
                 this.cbePriceType.Properties.Items.Clear();
@@ -1064,7 +1064,7 @@ namespace Jallazo.SharedControls
                 this.cbePriceType.Properties.BeginUpdate();
                 this.cbePriceType.Properties.Items.Clear();
                 // "盘后定价交易" is dropped from the list for margin buys.
-                if (this.directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy)
+                if (this.directionType == TTORATstpDirectionType.CreditBuy)
                 {
                     this.cbePriceType.Properties.Items.AddRange(priceTypes.FindAll(x => x != "盘后定价交易"));
                 }
@@ -1083,7 +1083,7 @@ namespace Jallazo.SharedControls
         {
             switch (this.assetType)
             {
-                case AppAssetType.AssetType_Stock:
+                case AppAssetType.STOCK:
                     int v = 0;
                     object sc = lkueSecurity.SelectedData;
                     if (sc == null)
@@ -1103,7 +1103,7 @@ namespace Jallazo.SharedControls
                     bool isLimitPrice = usingCombination.SOPT_OrderPriceType == MonitorPriceType.LimitPrice;
                     // The hint is computed only when splitting is enabled for this direction.
                     // Otherwise it is hidden.
-                    if (this.directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy && PrivateSettingConfigManager.PrivateSetting.StockCD_Buy.IsRun)
+                    if (this.directionType == TTORATstpDirectionType.Buy && PrivateSettingConfigManager.PrivateSetting.StockCD_Buy.IsRun)
                     {
                         cfgV = isLimitPrice ? curSc.MaxLimitOrderBuyVolume : curSc.MaxMarketOrderBuyVolume;
                         // With CDVolume 1 and a non-negative StandVolume, the threshold is
@@ -1118,7 +1118,7 @@ namespace Jallazo.SharedControls
                             v = cfgV;
                         }
                     }
-                    else if (this.directionType == TTORATstpDirectionType.TORA_TSTP_D_Sell && PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.IsRun)
+                    else if (this.directionType == TTORATstpDirectionType.Sell && PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.IsRun)
                     {
                         cfgV = isLimitPrice ? curSc.MaxLimitOrderSellVolume : curSc.MaxMarketOrderSellVolume;
                         if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.CDVolume == 1 && PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.StandVolume >= 0)
@@ -1147,7 +1147,7 @@ namespace Jallazo.SharedControls
                         this.lcSpitVolumeTip.Visibility = LayoutVisibility.Never;
                     }
                     break;
-                case AppAssetType.AssetType_Credit:
+                case AppAssetType.CREDIT:
                     int xv = 0;
                     object xc = lkueSecurity.SelectedData;
                     if (xc == null)
@@ -1167,18 +1167,18 @@ namespace Jallazo.SharedControls
                     TTORATstpDirectionType tempDirectionType = this.directionType;
                     // Smart buy is measured against cash-buy or margin-buy limits, depending on
                     // the smart-buy setting.
-                    if (this.directionType == TTORATstpDirectionType.SmartBuy)
+                    if (this.directionType == TTORATstpDirectionType.CreditSmartEnable)
                     {
                         if (CreditSmartBuyConfig.Cfg.SmartBuyType == 0)
                         {
-                            tempDirectionType = TTORATstpDirectionType.TORA_TSTP_D_Buy;
+                            tempDirectionType = TTORATstpDirectionType.Buy;
                         }
                         else
                         {
-                            tempDirectionType = TTORATstpDirectionType.TORA_TSTP_D_CreditBuy;
+                            tempDirectionType = TTORATstpDirectionType.CreditBuy;
                         }
                     }
-                    if ((tempDirectionType == TTORATstpDirectionType.TORA_TSTP_D_Buy || tempDirectionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy) && PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.IsRun)
+                    if ((tempDirectionType == TTORATstpDirectionType.Buy || tempDirectionType == TTORATstpDirectionType.CreditBuy) && PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.IsRun)
                     {
                         ccgV = aa ? curCc.MaxLimitOrderBuyVolume : curCc.MaxMarketOrderBuyVolume;
                         if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.CDVolume == 1 && PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.StandVolume >= 0)
@@ -1190,7 +1190,7 @@ namespace Jallazo.SharedControls
                             xv = ccgV;
                         }
                     }
-                    else if ((this.directionType == TTORATstpDirectionType.TORA_TSTP_D_Sell || this.directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditSell) && PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsRun)
+                    else if ((this.directionType == TTORATstpDirectionType.Sell || this.directionType == TTORATstpDirectionType.CreditSell) && PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsRun)
                     {
                         ccgV = aa ? curCc.MaxLimitOrderSellVolume : curCc.MaxMarketOrderSellVolume;
                         if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.CDVolume == 1 && PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume >= 0)
@@ -1245,7 +1245,7 @@ namespace Jallazo.SharedControls
         {
             // The credit order-form link row is always hidden here.
             this.lcCredit.Visibility = LayoutVisibility.Never;
-            if (this.assetType != AppAssetType.AssetType_Credit)
+            if (this.assetType != AppAssetType.CREDIT)
             {
                 this.lciCreditBuyRate.Visibility = LayoutVisibility.Never;
                 this.lciCrtSellType.Visibility = LayoutVisibility.Never;
@@ -1253,12 +1253,12 @@ namespace Jallazo.SharedControls
             }
             // Both credit-buy directions show the rate row. Only margin short sell also shows the
             // quota-type radio group.
-            if (directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy || directionType==TTORATstpDirectionType.SmartBuy)
+            if (directionType == TTORATstpDirectionType.CreditBuy || directionType==TTORATstpDirectionType.CreditSmartEnable)
             {
                 this.lciCreditBuyRate.Visibility = LayoutVisibility.Always;
                 this.lciCrtSellType.Visibility = LayoutVisibility.Never;
             }
-            else if (directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditSell)
+            else if (directionType == TTORATstpDirectionType.CreditSell)
             {
                 this.lciCreditBuyRate.Visibility = LayoutVisibility.Always;
                 this.lciCrtSellType.Visibility = LayoutVisibility.Always;
@@ -1294,7 +1294,7 @@ namespace Jallazo.SharedControls
 
         private void InitHKPriceTick(object data)
         {
-            if (assetType != AppAssetType.AssetType_Stock)
+            if (assetType != AppAssetType.STOCK)
             {
                 return;
             }
@@ -1388,7 +1388,7 @@ namespace Jallazo.SharedControls
             double upperLimitPrice = 0;
             double lowerLimitPice = 0;
             // Without a quote this stays SH and all prices stay 0.
-            ToraExchangeType exchangeType = ToraExchangeType.EXD_SSE;
+            ToraExchangeType exchangeType = ToraExchangeType.ToraExchange_SH;
             if(market != null)
             {
                 lastPrice = market.LastPrice;
@@ -1407,11 +1407,11 @@ namespace Jallazo.SharedControls
             }
             switch (exchangeType)
             {
-                case ToraExchangeType.EXD_SSE:
-                case ToraExchangeType.EXD_BSE:
+                case ToraExchangeType.ToraExchange_SH:
+                case ToraExchangeType.ToraExchange_BSE:
                     // With protection on SH or BSE, buys default to the upper limit and sells to
                     // the lower limit. Only Buy and CreditBuy count as buys here.
-                    if (((TTORATstpDirectionType.TORA_TSTP_D_Buy == this.directionType)||(TTORATstpDirectionType.TORA_TSTP_D_CreditBuy == this.directionType)))
+                    if (((TTORATstpDirectionType.Buy == this.directionType)||(TTORATstpDirectionType.CreditBuy == this.directionType)))
                     {
                         tePrice.Value = (decimal)upperLimitPrice;
                     }
@@ -1422,10 +1422,10 @@ namespace Jallazo.SharedControls
                     int position = 0;
                     switch (assetType)
                     {
-                        case AppAssetType.AssetType_Stock:
+                        case AppAssetType.STOCK:
                             position = PrivateSettingConfigManager.PrivateSetting.Stock.ProtectionPriceInputType;
                             break;
-                        case AppAssetType.AssetType_Credit:
+                        case AppAssetType.CREDIT:
                             position = PrivateSettingConfigManager.PrivateSetting.Credit.ProtectionPriceInputType;
                             break;
                         default:
@@ -1443,7 +1443,7 @@ namespace Jallazo.SharedControls
                     }
                     break;
                 // For SZ the price box is hidden whenever protection is on.
-                case ToraExchangeType.EXD_SZSE:
+                case ToraExchangeType.ToraExchange_SZ:
                     this.lciPrice.Visibility = LayoutVisibility.Never;
                     break;
                 default:
@@ -1599,7 +1599,7 @@ namespace Jallazo.SharedControls
                 return;
             }
 
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.STOCK)
             {
                 AppInstrumentData instrument = (AppInstrumentData)sc;
                 double newPrice;
@@ -1623,7 +1623,7 @@ namespace Jallazo.SharedControls
                     }
                 }
             }
-            else if (assetType == AppAssetType.AssetType_Credit)
+            else if (assetType == AppAssetType.CREDIT)
             {
                 AppCreditSecurityData instrument = (AppCreditSecurityData)sc;
                 double newPrice;
@@ -1664,11 +1664,11 @@ namespace Jallazo.SharedControls
                         secPrmKey = security.PrmKey;
                         // The order form opens only when the broker marks the direction with "是".
                         // Other directions never open it.
-                        if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy)
+                        if (directionType == TTORATstpDirectionType.Buy)
                         {
                             canOpenOrderForm = temp.CreditBuyBoolStr.Equals("是");
                         }
-                        else if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Sell)
+                        else if (directionType == TTORATstpDirectionType.Sell)
                         {
                             canOpenOrderForm = temp.CreditSellBoolStr.Equals("是");
                         }
@@ -1677,7 +1677,7 @@ namespace Jallazo.SharedControls
             }
             if (canOpenOrderForm)
             {
-                NtfyOrderFormMsg ntfyOrderFormMsg = new NtfyOrderFormMsg(CrossDllMessageType.cmdt_Credit_ShowForm);
+                NtfyOrderFormMsg ntfyOrderFormMsg = new NtfyOrderFormMsg(CrossDllMessageType.NtfyOrderForm);
                 ntfyOrderFormMsg.secPrmKey = secPrmKey;
                 ntfyOrderFormMsg.directionType = directionType;
                 CrossDllMessageHandler.Instance.SendMessage(ntfyOrderFormMsg);
@@ -1700,7 +1700,7 @@ namespace Jallazo.SharedControls
             }
             try
             {
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.STOCK)
                 {
 
                     AppInstrumentData monitorSecurity = (AppInstrumentData)data;
@@ -1732,7 +1732,7 @@ namespace Jallazo.SharedControls
                     // Rebuilds the price-type list for the new security.
                     ReInitPriceType(monitorSecurity);
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     AppCreditSecurityData monitorSecurity = (AppCreditSecurityData)data;
                     MyCreditsecurity = monitorSecurity;
@@ -1777,8 +1777,8 @@ namespace Jallazo.SharedControls
                 {
 
 
-                    case TTORATstpDirectionType.TORA_TSTP_D_Buy:
-                        if (assetType == AppAssetType.AssetType_Stock)
+                    case TTORATstpDirectionType.Buy:
+                        if (assetType == AppAssetType.STOCK)
                         {
                             // A non-empty caption overrides the default button text.
                             smbtnDirection.Text = "" != text ? text : "买入";
@@ -1791,8 +1791,8 @@ namespace Jallazo.SharedControls
                         lciMaxVolume.Text = "可买";
                         TeVolume_EditValueChanged(null, null);
                         break;
-                    case TTORATstpDirectionType.TORA_TSTP_D_Sell:
-                        if (assetType == AppAssetType.AssetType_Stock)
+                    case TTORATstpDirectionType.Sell:
+                        if (assetType == AppAssetType.STOCK)
                         {
                             smbtnDirection.Text = "" != text ? text : "卖出";
                         }
@@ -1804,21 +1804,21 @@ namespace Jallazo.SharedControls
                         lciMaxVolume.Text = "可卖";
                         TeVolume_EditValueChanged(null, null);
                         break;
-                    case TTORATstpDirectionType.TORA_TSTP_D_CreditBuy:
+                    case TTORATstpDirectionType.CreditBuy:
                         smbtnDirection.Appearance.BackColor = AppConstantString.AppGridMarketUpForeColor;
                         smbtnDirection.Text = "" != text ? text : "融资买入";
                         lciMaxVolume.Text = "可买";
                         TeVolume_EditValueChanged(null, null);
                         UpdateRate();
                         break;
-                    case TTORATstpDirectionType.TORA_TSTP_D_CreditSell:
+                    case TTORATstpDirectionType.CreditSell:
                         smbtnDirection.Appearance.BackColor = AppConstantString.AppGridMarketDownForeColor;
                         smbtnDirection.Text = "" != text ? text : "融券卖出";
                         lciMaxVolume.Text = "可卖";
                         TeVolume_EditValueChanged(null, null);
                         UpdateRate();
                         break;
-                    case TTORATstpDirectionType.SmartBuy:
+                    case TTORATstpDirectionType.CreditSmartEnable:
                         smbtnDirection.Appearance.BackColor = AppConstantString.AppGridMarketUpForeColor;
                         smbtnDirection.Text = "" != text ? text : "智能买入";
                         lciMaxVolume.Text = "可买";
@@ -1831,7 +1831,7 @@ namespace Jallazo.SharedControls
                 // Credit rows, the credit price types and the lock-price config all depend on
                 // direction, so they are refreshed after it changes.
                 this.InitCreditOption();
-                if (this.lkueSecurity.SelectedData != null&& assetType == AppAssetType.AssetType_Credit)
+                if (this.lkueSecurity.SelectedData != null&& assetType == AppAssetType.CREDIT)
                 {
                     this.ReInitPriceType((AppCreditSecurityData)this.lkueSecurity.SelectedData, true); 
                 }
@@ -1925,7 +1925,7 @@ namespace Jallazo.SharedControls
             {
                 return;
             }
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.STOCK)
             {
                 AppInstrumentData monitorSecurity = (AppInstrumentData)sc;
                 if (monitorSecurity.IsSpecialUnit())
@@ -1933,7 +1933,7 @@ namespace Jallazo.SharedControls
                     unitTx = "张";
                 }
             }
-            else if (assetType == AppAssetType.AssetType_Credit)
+            else if (assetType == AppAssetType.CREDIT)
             {
                 AppCreditSecurityData monitorSecurity = (AppCreditSecurityData)sc;
                 if (monitorSecurity.IsSpecialUnit())
@@ -1944,15 +1944,15 @@ namespace Jallazo.SharedControls
             TTORATstpDirectionType temp = this.directionType;
             // Smart buy reports its maximum under cash-buy or margin-buy, depending on the
             // setting. It is compared under that direction.
-            if (this.directionType == TTORATstpDirectionType.SmartBuy)
+            if (this.directionType == TTORATstpDirectionType.CreditSmartEnable)
             {
                 if (CreditSmartBuyConfig.Cfg.SmartBuyType == 0)
                 {
-                    temp = TTORATstpDirectionType.TORA_TSTP_D_Buy;
+                    temp = TTORATstpDirectionType.Buy;
                 }
                 else
                 {
-                    temp = TTORATstpDirectionType.TORA_TSTP_D_CreditBuy;
+                    temp = TTORATstpDirectionType.CreditBuy;
                 }
             }
             // Updates for another direction, or with an unchanged maximum, are ignored.
@@ -1994,7 +1994,7 @@ namespace Jallazo.SharedControls
             {
                 return;
             }
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.STOCK)
             {
                 AppInstrumentData monitorSecurity = (AppInstrumentData)sc;
                 if (monitorSecurity.IsSpecialUnit())
@@ -2002,7 +2002,7 @@ namespace Jallazo.SharedControls
                     unitTx = "张";
                 }
             }
-            else if (assetType == AppAssetType.AssetType_Credit)
+            else if (assetType == AppAssetType.CREDIT)
             {
                 AppCreditSecurityData monitorSecurity = (AppCreditSecurityData)sc;
                 if (monitorSecurity.IsSpecialUnit())
@@ -2023,7 +2023,7 @@ namespace Jallazo.SharedControls
                     lbMaxVolume.Text = string.Format("{0}", maxVolume) + "  " + unitTx;
                     // On sells a position click resets the volume, to the locked fraction of the
                     // new holding or to 0.
-                    if (this.directionType == TTORATstpDirectionType.TORA_TSTP_D_Sell || this.directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditSell)
+                    if (this.directionType == TTORATstpDirectionType.Sell || this.directionType == TTORATstpDirectionType.CreditSell)
                     {
                         if (isPercentLocked && lockedPercentDivider != -1)
                         {
@@ -2051,11 +2051,11 @@ namespace Jallazo.SharedControls
 
             object sc = null;
             ApiCreditQuotaType creditQuotaType = ApiCreditQuotaType.Normal;
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.STOCK)
             {
                 sc = this.GetUsingCombination(this.cbePriceType.Text);
             }
-            else if (assetType == AppAssetType.AssetType_Credit)
+            else if (assetType == AppAssetType.CREDIT)
             {
                 sc = this.GetCreditUsingCombination(this.cbePriceType.Text);
                 // Only credit orders read the radio group. Index 1 selects the special quota;
@@ -2157,7 +2157,7 @@ namespace Jallazo.SharedControls
         {
             // Smart buy shows the margin-buy rate. Directions other than credit buy and credit
             // sell leave the label as it was.
-            if (directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy || directionType == TTORATstpDirectionType.SmartBuy)
+            if (directionType == TTORATstpDirectionType.CreditBuy || directionType == TTORATstpDirectionType.CreditSmartEnable)
             {
                 lciCreditBuyRate.Text = "融资利率";
                 if (mCreditRate != null)
@@ -2171,7 +2171,7 @@ namespace Jallazo.SharedControls
                     lcCreditBuyRate.Text = "0.00%";
                 }
             }
-            else if (directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditSell)
+            else if (directionType == TTORATstpDirectionType.CreditSell)
             {
                 lciCreditBuyRate.Text = "融券利率";
                 if (mCreditRate != null)
@@ -2214,11 +2214,11 @@ namespace Jallazo.SharedControls
             double btTick = 0.01;
             if (this.lkueSecurity.SelectedData != null)
             {
-                if (this.assetType == AppAssetType.AssetType_Stock)
+                if (this.assetType == AppAssetType.STOCK)
                 {
                     btTick = (double)((AppInstrumentData)this.lkueSecurity.SelectedData).PriceTick;
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     btTick = (double)((AppCreditSecurityData)this.lkueSecurity.SelectedData).PriceTick;
                 }
@@ -2261,12 +2261,12 @@ namespace Jallazo.SharedControls
             this.InitInvestors();
             if (this.lkueSecurity.SelectedData != null)
             {
-                if (assetType == AppAssetType.AssetType_Stock)
+                if (assetType == AppAssetType.STOCK)
                 {
                     AppInstrumentData monitorSecurity = (AppInstrumentData)this.lkueSecurity.SelectedData;
                     this.UpdateShareholder(monitorSecurity);
                 }
-                else if (assetType == AppAssetType.AssetType_Credit)
+                else if (assetType == AppAssetType.CREDIT)
                 {
                     AppCreditSecurityData monitorSecurity = (AppCreditSecurityData)this.lkueSecurity.SelectedData;
                     this.UpdateShareholder(monitorSecurity);
@@ -2288,7 +2288,7 @@ namespace Jallazo.SharedControls
             string userid = string.Empty;
             string nodeid = string.Empty;
             char exchangid = ' ';
-            if (assetType == AppAssetType.AssetType_Stock && sc != null)
+            if (assetType == AppAssetType.STOCK && sc != null)
             {
                 AppInstrumentData instrument = sc as AppInstrumentData;
                 if (instrument != null)
@@ -2298,7 +2298,7 @@ namespace Jallazo.SharedControls
                     exchangid = instrument.exchangeId;
                 }
             }
-            else if (assetType == AppAssetType.AssetType_Credit && sc != null)
+            else if (assetType == AppAssetType.CREDIT && sc != null)
             {
                 var instrument = sc as AppCreditSecurityData;
                 if (instrument != null)
@@ -2419,7 +2419,7 @@ namespace Jallazo.SharedControls
             }
             // On a cash sell, "all", or holdings smaller than one lot, the exact available volume
             // is used. This lets an odd lot be sold in full.
-            if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Sell)
+            if (directionType == TTORATstpDirectionType.Sell)
             {
                 if (maxVolume < buyUnitVol || divider == 1)
                 {
@@ -2434,14 +2434,14 @@ namespace Jallazo.SharedControls
                 // undersized order.
                 if (Mysecurity.IsBSE || Mysecurity.IsSHKC)
                 {
-                    if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy || directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy)
+                    if (directionType == TTORATstpDirectionType.Buy || directionType == TTORATstpDirectionType.CreditBuy)
                     {
                         if (vol < Mysecurity.MinLimitOrderBuyVolume)
                         {
                             vol = 0;
                         }
                     }
-                    if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Sell)
+                    if (directionType == TTORATstpDirectionType.Sell)
                     {
                         if (vol < Mysecurity.MinLimitOrderSellVolume)
                         {
@@ -2454,14 +2454,14 @@ namespace Jallazo.SharedControls
             {
                 if (MyCreditsecurity.IsBSE() || MyCreditsecurity.IsSHKC)
                 {
-                    if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Buy || directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy)
+                    if (directionType == TTORATstpDirectionType.Buy || directionType == TTORATstpDirectionType.CreditBuy)
                     {
                         if (vol < MyCreditsecurity.MinLimitOrderBuyVolume)
                         {
                             vol = 0;
                         }
                     }
-                    if (directionType == TTORATstpDirectionType.TORA_TSTP_D_Sell || directionType == TTORATstpDirectionType.TORA_TSTP_D_CreditSell)
+                    if (directionType == TTORATstpDirectionType.Sell || directionType == TTORATstpDirectionType.CreditSell)
                     {
                         if (vol < MyCreditsecurity.MinLimitOrderSellVolume)
                         {
@@ -2513,7 +2513,7 @@ namespace Jallazo.SharedControls
         public void SetNodeVisibility(bool isVisible = false)
         {
             // Shown when forced or when the account has several nodes.
-            if (isVisible ||( (this.assetType == AppAssetType.AssetType_Stock && Global.IsSTKMultiNode)|| (this.assetType == AppAssetType.AssetType_Credit && Global.IsCRTMultiNode)))
+            if (isVisible ||( (this.assetType == AppAssetType.STOCK && Global.IsSTKMultiNode)|| (this.assetType == AppAssetType.CREDIT && Global.IsCRTMultiNode)))
             {
                 lciNode.Visibility = LayoutVisibility.Always;
                 lciNodeSetting.Visibility = LayoutVisibility.Always;
@@ -2540,7 +2540,7 @@ namespace Jallazo.SharedControls
         /// <param name="serverId"></param>
         public void SetNodeValue(string serverId)
         {
-            if (this.assetType == AppAssetType.AssetType_Stock)
+            if (this.assetType == AppAssetType.STOCK)
             {
                 // An empty ID clears the selection.
                 if (string.IsNullOrEmpty(serverId))
@@ -2558,7 +2558,7 @@ namespace Jallazo.SharedControls
                         this.cbeNode.SelectedIndex = index;
                 }
             }
-            else if (this.assetType == AppAssetType.AssetType_Credit)
+            else if (this.assetType == AppAssetType.CREDIT)
             {
                 if (string.IsNullOrEmpty(serverId))
                 {
@@ -2581,7 +2581,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         public void SetNodeValueBySecurity()
         {
-            if (assetType == AppAssetType.AssetType_Stock)
+            if (assetType == AppAssetType.STOCK)
             {
                 if (Jallazo.Common.Global.IsSTKMultiNode)
                 {
@@ -2612,7 +2612,7 @@ namespace Jallazo.SharedControls
                     cbeNode.SelectedIndex = 0;
                 }
             }
-            else if (assetType == AppAssetType.AssetType_Credit)
+            else if (assetType == AppAssetType.CREDIT)
             {
                 if (Jallazo.Common.MtpNodeManger.Dft.CrtNodes != null)
                 {

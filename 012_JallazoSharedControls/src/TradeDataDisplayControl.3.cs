@@ -299,7 +299,7 @@ namespace Jallazo.SharedControls
 
             // Stock trading replaces the whole column set. It adds strategy number and round
             // columns and drops the source column.
-            if (this.TradeType == AutoTradeType.Strategy)
+            if (this.TradeType == AutoTradeType.AutoTradeType_Stock)
             {
                 // 创建要显示的列数组
                 columnsData = new[]

@@ -350,7 +350,7 @@ namespace Jallazo.SharedControls
 
         private void LblGuozhai_Click(object sender, EventArgs e)
         {
-            NtfyOrderFormMsg msg = new NtfyOrderFormMsg(CrossDllMessageType.cmdt_Stock_GuoZhaiForm);
+            NtfyOrderFormMsg msg = new NtfyOrderFormMsg(CrossDllMessageType.CRDM_NTFY_REPO_FORM);
             msg.Data = GetServerIDByClickedLabel(sender);
             CrossDllMessageHandler.Instance.SendMessage(msg);
         }
@@ -358,10 +358,10 @@ namespace Jallazo.SharedControls
         private void LcYZZZ_Click(object sender, EventArgs e)
         {
             var serverId = GetServerIDByClickedLabel(sender);
-            NtfyDepositeFormMsg msg = new NtfyDepositeFormMsg(CrossDllMessageType.cmdt_Asset_StockDeposite)
+            NtfyDepositeFormMsg msg = new NtfyDepositeFormMsg(CrossDllMessageType.CRDM_NTFY_DEPOSITE_FORM)
             {
                 Data = serverId,
-                mDepositeType = DepositeType.StkToBnk,
+                mDepositeType = DepositeType.INL,
                 mAsset = PresenterHelper.GetAssetDataByServerID(false, serverId)
             };
 

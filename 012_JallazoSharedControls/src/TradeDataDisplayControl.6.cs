@@ -234,7 +234,7 @@ namespace Jallazo.SharedControls
             // written back on load.
             if (isSave)
             {
-                var userCustomConifg = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Stock, Global.LoginedStockUserIdAll);
+                var userCustomConifg = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Stock, Global.LoginedStockUserIdAll);
                 // currentVisible is the old state, so its negation is the state just applied.
                 // There is one flag for every node panel. It is stored under the stock asset type
                 // and LoginedStockUserIdAll.
@@ -251,7 +251,7 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void ChangeAssetDisplay()
         {
-            var userCustomConifg = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Stock, Global.LoginedStockUserIdAll);
+            var userCustomConifg = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Stock, Global.LoginedStockUserIdAll);
 
             if (Global.IsSTKMultiNode)
             {

@@ -94,7 +94,7 @@ namespace Jallazo.SharedControls
         /// <summary>
         /// This stays CustomTrade until InitGui supplies another type.
         /// </summary>
-        AutoTradeType TradeType = AutoTradeType.None;
+        AutoTradeType TradeType = AutoTradeType.CustomTrade;
 
         /// <summary>
         /// Orders are keyed by string and the order list properties read them as snapshots.
@@ -333,7 +333,7 @@ namespace Jallazo.SharedControls
         /// Call this once after construction and before the control loads. Each call adds every
         /// handler again, so a second call doubles all events, including the Load handler.
         /// </summary>
-        public void InitGui(AutoTradeType tradeType = AutoTradeType.None)
+        public void InitGui(AutoTradeType tradeType = AutoTradeType.CustomTrade)
         {
             TradeType = tradeType;
 
@@ -400,7 +400,7 @@ namespace Jallazo.SharedControls
             // Only stock settings apply, and only in single-node mode, where group100 is the only
             // asset panel. ChangeAssetDisplay receives the opposite of IsShowAssetDetail as its
             // first argument.
-            if ((e.assetType == AppAssetType.AssetType_Stock) && (!Global.IsSTKMultiNode))
+            if ((e.assetType == AppAssetType.Stock) && (!Global.IsSTKMultiNode))
             {
                 ChangeAssetDisplay(!e.userConfig.IsShowAssetDetail, false, 1);
             }
@@ -456,7 +456,7 @@ namespace Jallazo.SharedControls
         private void Default_OnNodeChanged(object sender, AccountNodeChangedEventArgs e)
         {
             // Node changes for other asset types do not affect this control's stock panels.
-            if (e.AccountType != AppAssetType.AssetType_Stock)
+            if (e.AccountType != AppAssetType.Stock)
                 return;
             // The same handle check applies here: BeginInvoke throws without a handle, and Load
             // covers the initial layout.
@@ -478,7 +478,7 @@ namespace Jallazo.SharedControls
         {
             // isMtAccount is read again on every call, so a node or account change shows up here
             // and in SetInvestorVsn below.
-            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.AssetType_Stock);
+            isMtAccount = LoginAccountManager.Default.ContinsMoreShareHolder(AppAssetType.Stock);
 
             // In merged mode the asset summary lives in group100 above the positions grid. The
             // separate asset tab is hidden and the positions tab is relabelled to match.

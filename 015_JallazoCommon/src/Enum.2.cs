@@ -379,13 +379,6 @@ namespace Jallazo.Common
 
         [FieldDescription("篮子交易")]
         BasketTrade,
-
-        // Modes of the shared trade views (SharedControls): strategy columns, order page first,
-        // node column and select-all hidden.
-        Strategy,
-        MtOrder,
-        JK,
-        BeiDianTeHuiTrade,
     }
 
     /// <summary>
