@@ -340,6 +340,8 @@ namespace DevExpress.XtraEditors
         public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
         public int SelectionLength { get => Box?.SelectionLength ?? 0; set { if (Box != null) Box.SelectionLength = value; } }
         public virtual void SelectAll() { Box?.SelectAll(); }
+        // Selects part of the text; in an editor hosting a picker or spinner the editor gets the focus.
+        public void Select(int start, int length) { if (Box != null) Box.Select(start, length); else box.Focus(); }
         public void ScrollToCaret() { Box?.ScrollToCaret(); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
         protected override void Select(bool directed, bool forward) { box.Select(); }
