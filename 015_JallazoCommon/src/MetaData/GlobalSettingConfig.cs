@@ -92,6 +92,10 @@ namespace Jallazo.Common.MetaData
     /// 最近一次退出后主窗口位置序列
     /// </summary>
     public string Sys_MainForm_LastPosition { get; set; }
+    /// <summary>
+    /// 登录后自动展示「我的资产」(未设置时视为开启)
+    /// </summary>
+    public bool? Sys_ShowMyAssetAfterLogin { get; set; }
 
     /// <summary>
     /// zz_ 闲置锁 1102
