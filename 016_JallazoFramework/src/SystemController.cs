@@ -609,7 +609,7 @@ namespace Jallazo.Framework
         private void MenuCommand_Help()
         {
             // A new help form opens on every click, so several can be open at once.
-            APPHelpForm helpForm = new APPHelpForm(APPHelpType.ALL);
+            APPHelpForm helpForm = new APPHelpForm(APPHelpType.APP_HELP);
 
             helpForm.Show();
         }

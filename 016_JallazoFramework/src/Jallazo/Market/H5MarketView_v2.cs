@@ -1,4 +1,5 @@
 using MarketDll;
+using BaseData = Jallazo.Common.MetaData.BaseData;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.Mvp;
