@@ -6,14 +6,12 @@ using Jallazo.Common.structs;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using System.Threading;
-using Jallazo.Common4.MetaData;
 
 
 namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     partial class StServerApiAdapterV2 : IDisposable
     {
-        private StServerEventHandler skywayHandler;
 
         /// <summary>
         /// Starts a credit position-management order: fills in missing account fields, announces
