@@ -276,6 +276,7 @@ namespace Jallazo.Common
         TORA_TSTP_COST_Cancel = 0x33,
         [FieldDescription("错误")]
         TORA_TSTP_COST_Failed = 0x34,
+        Rejected = TORA_TSTP_COST_Failed,
         /// <summary>
         /// Create uses 0x50, the same value as StServerS13CombOrderStatus.Create, but it belongs to
         /// a different type.
@@ -425,18 +426,22 @@ namespace Jallazo.Common
     {
         [FieldDescription("新建")]
         Create = 0x50,
+        S13OStatusInit = Create,
         [FieldDescription("发送中")]
         Sending = 0x43,
         [FieldDescription("未执行")]
         UnTrigger = 0x49,
         [FieldDescription("运行")]
         Running = 0x52,
+        S13OStatusRunning = Running,
         [FieldDescription("暂停")]
         Stopped = 0x53,
+        S13OStatusStopped = Stopped,
         [FieldDescription("触发")]
         Triggered = 0x54,
         [FieldDescription("结束")]
         Finished = 0x45,
+        S13OStatusFinished = Finished,
         [FieldDescription("手工单")]
         Mannual = 0x4D,
         [FieldDescription("失败")]
@@ -463,7 +468,18 @@ namespace Jallazo.Common
         [FieldDescription("结束")]
         FINISHED = Finished,
         [FieldDescription("失败")]
-        FAILED = Failed
+        FAILED = Failed,
+        P = 85,
+        S13OStatusRuningReq = 86,
+        S13OStatusTrading = 87,
+        S13OStatusPauseing = 88,
+        F = 89,
+        RELS = 90,
+        RunedAdded = 91,
+        tshExecutingFromHand = 92,
+        S13OStatusStopFailed = 93,
+        ACTIVED = 94,
+        C = 95,
     }
 
 
