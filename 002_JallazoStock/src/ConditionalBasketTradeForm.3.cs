@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using System.Linq;
 using DevExpress.XtraEditors.Repository;

@@ -7,7 +7,6 @@ namespace Jallazo.Stock
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraTab;
     using Google.Protobuf.Collections;
 

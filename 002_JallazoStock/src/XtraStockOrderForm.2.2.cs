@@ -1,10 +1,8 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;

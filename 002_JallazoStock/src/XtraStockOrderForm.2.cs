@@ -1,6 +1,5 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using DevExpress.Utils.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -19,10 +18,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraLayout.Alignment;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraCharts;
 
 #pragma warning disable CS0612

@@ -2,7 +2,6 @@
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;

@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;

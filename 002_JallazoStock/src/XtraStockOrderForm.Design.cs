@@ -12,32 +12,21 @@ namespace Jallazo.Stock
     using DevExpress.XtraBars.Navigation;
     using DevExpress.XtraEditors;
     using System.Windows.Forms;
-    using DevExpress.XtraSplashScreen;
     using System;
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common.Mvp;
     using Jallazo.SharedControls;
     using DevExpress.Data;
-    using DevExpress.Utils.DragDrop;
     using DevExpress.XtraBars;
     using DevExpress.XtraCharts;
     using DevExpress.XtraDataLayout;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.XtraEditors.Filtering;
     using DevExpress.XtraEditors.Mask;
     using DevExpress.XtraEditors.Popup;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Views.Base.ViewInfo;
-    using DevExpress.XtraGrid.Views.BandedGrid.Drawing;
-    using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Card;
-    using DevExpress.XtraGrid.Views.Card.ViewInfo;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Printing;
-    using DevExpress.XtraLayout.HitInfo;
 
     public partial class XtraStockOrderForm : XtraForm, IStockOrderView<StockOrderPresenter>
     {

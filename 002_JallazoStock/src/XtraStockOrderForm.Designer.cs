@@ -5,7 +5,6 @@ namespace Jallazo.Stock
     using System.Drawing;
 
     using DevExpress.XtraBars;
-    using DevExpress.XtraBars.Docking;
     using DevExpress.XtraBars.Navigation;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Columns;

@@ -1,4 +1,3 @@
-using DevExpress.Data.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

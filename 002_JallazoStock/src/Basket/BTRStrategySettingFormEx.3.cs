@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using Jallazo.BizAdapter;
 using DevExpress.XtraCharts;
 using Jallazo.Common;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 
 namespace Jallazo.Stock.Basket

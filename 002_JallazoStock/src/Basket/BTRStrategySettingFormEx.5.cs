@@ -9,7 +9,6 @@ using Jallazo.Common.structs;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.Stock.Basket;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraLayout.Utils;
 
 namespace Jallazo.Stock.Basket

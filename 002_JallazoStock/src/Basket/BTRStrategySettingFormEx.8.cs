@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using System;

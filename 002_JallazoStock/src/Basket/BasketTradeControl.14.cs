@@ -1,7 +1,6 @@
 #region using
 
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -9,7 +8,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraSplashScreen;
 using Google.Protobuf.Collections;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;

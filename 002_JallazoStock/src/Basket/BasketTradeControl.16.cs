@@ -1,7 +1,6 @@
 using System.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
 using be = DevExpress.XtraBars;
 using D = System.Drawing;

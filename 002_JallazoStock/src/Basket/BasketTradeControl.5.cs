@@ -12,7 +12,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Menu;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.BizAdapter;
 using Jallazo.Common;

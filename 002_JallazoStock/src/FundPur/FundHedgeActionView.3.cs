@@ -14,7 +14,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 
 using Jallazo.SharedControls;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Jallazo.Stock.FundPur
 {

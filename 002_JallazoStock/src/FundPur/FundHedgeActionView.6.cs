@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraEditors;
 using Google.Protobuf.Collections;
 using Jallazo.BizAdapter.Mvp;

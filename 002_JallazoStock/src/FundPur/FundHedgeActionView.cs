@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
-using DevExpress.Utils.Menu;
 using DevExpress.Data;
 using System.Linq;
 

@@ -9,10 +9,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Utils.Menu;
 using Jallazo.Common.MetaData;
 using System.Drawing;
-using DevExpress.XtraLayout.Customization.Controls;
 using DevExpress.Data;
 
 namespace Jallazo.Stock.FundPur

@@ -21,7 +21,6 @@ using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jallazo.SharedControls;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraSplashScreen;
 using Jallazo.Framework.CommonPart;
 using System.Threading;
 

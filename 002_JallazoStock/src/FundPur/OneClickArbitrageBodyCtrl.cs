@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -27,7 +26,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static System.Net.Mime.MediaTypeNames;
-using static DevExpress.Utils.Drawing.Helpers.NativeMethods;
 
 namespace Jallazo.Stock.FundPur
 {

@@ -11,13 +11,11 @@ using System.Security.Permissions;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Events;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;

@@ -2,7 +2,6 @@ namespace Jallazo.Stock.SmartMovePosition
 {
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.ViewInfo;
-    using DevExpress.XtraPrinting;
     using Google.Protobuf.Collections;
     using Jallazo.BizAdapter;
     using Jallazo.Common;

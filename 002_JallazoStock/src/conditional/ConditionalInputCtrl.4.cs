@@ -1,6 +1,5 @@
 #region Using Directives
 
-using DevExpress.XtraEditors.DXErrorProvider;
 using Google.Protobuf.Collections;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;

@@ -9,8 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using Jallazo.SharedControls;
 using Jallazo.Common;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 using System.Drawing.Drawing2D;
 using Google.Protobuf.Collections;

@@ -1,5 +1,4 @@
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer.Native;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;

@@ -7,8 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.Utils;
 using System.Text;
 using Jallazo.Common;
@@ -17,11 +15,9 @@ using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.BizAdapter;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraCharts;
 using Jallazo.SharedControls;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Jallazo.Stock.conditional
 {

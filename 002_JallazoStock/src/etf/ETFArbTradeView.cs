@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using Jallazo.SharedControls;
 using System.Threading.Tasks;
-using DevExpress.XtraGrid.Views.Layout;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter.Mvp;

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.TileNavPane;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
