@@ -13,7 +13,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using static Jallazo.Common.Util;
 using DevExpress.XtraBars;
 #endregion
 

@@ -14,7 +14,6 @@ using System.Drawing.Drawing2D;
 using Google.Protobuf.Collections;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using Config = Jallazo.SharedControls.Config;
 
 namespace Jallazo.Stock.conditional
 {

@@ -26,7 +26,6 @@ using Jallazo.Common.Utility;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
 
-using CD_OC = Jallazo.Common.AppOperationConstant;
 
 
 
