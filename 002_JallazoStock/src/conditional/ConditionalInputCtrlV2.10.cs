@@ -9,14 +9,11 @@ using DevExpress.XtraEditors.Controls;
 using Jallazo.SharedControls;
 using Jallazo.Common;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 using System.Drawing.Drawing2D;
 using Google.Protobuf.Collections;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using Config = Jallazo.SharedControls.Config;
 
 namespace Jallazo.Stock.conditional
 {
