@@ -46,7 +46,7 @@ namespace Jallazo.SharedControls
 				bool enabled = this.cbeNormalPriceType_Sell.Enabled;
 				if (enabled)
 				{
-					bTRStrategySetting.PriceTypeEnum = (this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
+					bTRStrategySetting.PriceTypeEnum = (MonitorPriceType)(this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
 				}
 				else
 				{
@@ -100,7 +100,7 @@ namespace Jallazo.SharedControls
 				bool enabled4 = this.cbeNormalPriceType_Sell.Enabled;
 				if (enabled4)
 				{
-					bTRStrategySetting.PriceTypeEnum = (this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
+					bTRStrategySetting.PriceTypeEnum = (MonitorPriceType)(this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
 				}
 				else
 				{
@@ -157,7 +157,7 @@ namespace Jallazo.SharedControls
 				break;
 			}
 
-			case TradeMethodType.TWAP:
+			case TradeMethodType.POV:
 			{
 				bTRStrategySetting.PriceType = 'a';
 				bTRStrategySetting.Priority = 'a';
@@ -229,7 +229,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.OrderInsertFreq = (int)this.spinNTWAPFreq_Sell.Value;
 				}
 
-				bTRStrategySetting.PriceType = (char)this.suanfaPriceType[this.cbeTwapPriceType_Sell.SelectedIndex];
+				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbeTwapPriceType_Sell.SelectedIndex];
 				// Only indexes 0 and 1 set Priority. Any other index leaves Priority at the value
 				// BTRStrategySetting starts with.
 				int selectedIndex = this.cbVolumeType_Sell.SelectedIndex;
@@ -360,7 +360,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.OrderInsertFreq = (int)this.spinTWAPAddFreq_Sell.Value;
 				}
 
-				bTRStrategySetting.PriceType = (char)this.suanfaPriceType[this.cbTwapAddPriceType_Sell.SelectedIndex];
+				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapAddPriceType_Sell.SelectedIndex];
 				int selectedIndex2 = this.cbTwapAddVolumeType_Sell.SelectedIndex;
 				if (selectedIndex2 != 0)
 				{
@@ -488,7 +488,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.OrderInsertFreq = (int)this.spinVWAPFreq_Sell.Value;
 				}
 
-				bTRStrategySetting.PriceType = (char)this.suanfaPriceType[this.cbVWAPPriceType_Sell.SelectedIndex];
+				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbVWAPPriceType_Sell.SelectedIndex];
 				int selectedIndex3 = this.cbVWAPVolumeType_Sell.SelectedIndex;
 				if (selectedIndex3 != 0)
 				{

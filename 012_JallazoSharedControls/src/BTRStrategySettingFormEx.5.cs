@@ -339,7 +339,7 @@ namespace Jallazo.SharedControls
                     lciTriggerTime.Visibility = LayoutVisibility.Always;
                     lciTriggerTimeTip.Visibility = LayoutVisibility.Always;
                     break;
-                case TradeMethodType.TWAP:
+                case TradeMethodType.Suanfa:
                     tpovPage.PageVisible = true;
                     twapPage.PageVisible = false;
                     vwapPage.PageVisible = true;

@@ -417,8 +417,8 @@ namespace Jallazo.SharedControls
                 // security's tick.
                 speBasePrice.Value = (decimal)marketData.PreClosePrice;
                 belsaRioPriceParmControl1.UpdateMaxAndMinPrice(marketData.UpperLimitPrice, marketData.LowerLimitPrice, marketData.PreClosePrice);
-                belsaRioPriceParmControl1.UpdatePriceTick(marketData.PriceTick, true);
-                belsaRioPriceParmControl1.UpdatePriceTick(marketData.PriceTick, false);
+                belsaRioPriceParmControl1.UpdatePriceTick((double)marketData.PriceTick, true);
+                belsaRioPriceParmControl1.UpdatePriceTick((double)marketData.PriceTick, false);
                 // The order volume starts at the larger of the buy unit and the minimum order
                 // volume, for example unit 100 and minimum 200 give 200, and that value also
                 // becomes the spin minimum.
