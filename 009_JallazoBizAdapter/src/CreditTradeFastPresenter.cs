@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading;
 
 
+using Jallazo.Cache;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;

@@ -48,7 +48,7 @@ namespace Jallazo.BizAdapter.Mvp
 
         #region Gateway-AccountId-AssetInfo
 
-        public AppAssetData GetAsset()
+        public Jallazo.Common.MetaData.AppAssetData GetAsset()
         {
             return assetModel.GetToraAsset();
         }
