@@ -907,6 +907,35 @@ namespace Jallazo.Common
 
         [FieldDescription("火流星")]
         HLX = '1',
+        // states the other parts use that no member above stands for
+        Search = 0x100,
+        Running = 0x101,
+        COF_OpenAndClose = 0x102,
+        CREATE = 0x103,
+        Create = 0x104,
+        StockQuickTrade = 0x105,
+        StockOrder = 0x106,
+        FuncStockProfitLoss = 0x107,
+        Interval = 0x108,
+        TrgPrice = 0x109,
+        BasketTrg = 0x10a,
+        Add = 0x10b,
+        SignalControl = 0x10c,
+        cofBuySell = 0x10d,
+        AllFunction = 0x10e,
+        Limit = 0x10f,
+        Modify = 0x110,
+        InsertAndRun = 0x111,
+        直接下单 = 0x112,
+        Trg_Simple_sell = 0x113,
+        BtnLimitUpSell = 0x114,
+        条件买入 = 0x115,
+        BorrowingOrderOpenShortR2Q = 0x116,
+        CoveredRedeem = 0x117,
+        CoveredSubscribe = 0x118,
+        ETFBaskKSell = 0x119,
+        ETFBaskTSell = 0x11a,
+        LimitUpDownFast = 0x11b,
     }
 
     /// <summary>
@@ -1887,7 +1916,47 @@ namespace Jallazo.Common
         Shown = 1,
         Hidden = 2,
         Closed = 3,
-        None
+        None,
+        // states the other parts use that no member above stands for
+        Opening = 5,
+        FromStockMainForm = 6,
+        Float = 7,
+        Auto = 8,
+        DLGControlHost = 9,
+        TYPE_STOCK_TRADE = 10,
+        Dockform = 11,
+        DT_UPDOWNSTOCK = 12,
+        System = 13,
+        NoPartDock = 14,
+        MainFormPage = 15,
+        ContentContainer = 16,
+        Modal = 17,
+        CreditTrade = 18,
+        RELOGIN = 19,
+        TabPageHost3 = 20,
+        OrderType = 21,
+        QuickQuery = 22,
+        Single = 23,
+        Current = 24,
+        SubDisplay = 25,
+        // names the other parts use for the members above
+        Inited = Initialized,
+        Normal = Shown,
+        ShowByUser = Shown,
+        formVisible = Shown,
+        Show = Shown,
+        normal = Shown,
+        NORMAL_E = Shown,
+        Hide = Hidden,
+        Mininized = Hidden,
+        hidden = Hidden,
+        Close = Closed,
+        ControlDispose = Closed,
+        NotSetup = None,
+        UnDefine = None,
+        UNKNOW = None,
+        none = None,
+        Unknown = None,
     }
 
     /// <summary>
@@ -3012,7 +3081,21 @@ namespace Jallazo.Common
         /// 平仓
         /// </summary>
         [FieldDescription("清仓")]
-        ClearPositon
+        ClearPositon,
+        // states the other parts use that no member above stands for
+        ClearFalse = 6,
+        None = 7,
+        // names the other parts use for the members above
+        Ignore = BaseEqualsTarget,
+        DirectionEquals = BaseEqualsTarget,
+        New = NewPositon,
+        NewPosition = NewPositon,
+        Add = AddPositon,
+        AddPosition = AddPositon,
+        Sub = SubPositon,
+        SubPosition = SubPositon,
+        Clear = ClearPositon,
+        ClearPosition = ClearPositon,
     }
     /// <summary>
     /// Declared out of code order: '3', then '1', then '2'. Compare by value.

@@ -374,7 +374,36 @@ namespace Jallazo.Common
         /// <summary>
         /// 报单回显
         /// </summary>
-        FromRspQryOrder = 1
+        FromRspQryOrder = 1,
+        // states the other parts use that no member above stands for
+        CQC = 2,
+        TOST_ALL = 3,
+        Credit = 4,
+        Local = 5,
+        ForOrderManageWf = 6,
+        // names the other parts use for the members above
+        Tora = FromRtnOrder,
+        OriginalSource = FromRtnOrder,
+        FromAPI = FromRtnOrder,
+        RT = FromRtnOrder,
+        RtnOrder = FromRtnOrder,
+        Push = FromRtnOrder,
+        ToraOrder4Rtn = FromRtnOrder,
+        NewCreated = FromRtnOrder,
+        Toraq_System = FromRtnOrder,
+        Api = FromRtnOrder,
+        FromRtnTrade = FromRtnOrder,
+        PageQueryOrder = FromRspQryOrder,
+        OnLogon = FromRspQryOrder,
+        DaySource = FromRspQryOrder,
+        TodaySource = FromRspQryOrder,
+        QRY = FromRspQryOrder,
+        DanRiLiShi = FromRspQryOrder,
+        Toraq_Query = FromRspQryOrder,
+        Qry = FromRspQryOrder,
+        ToraOrderByReq = FromRspQryOrder,
+        FromQry = FromRspQryOrder,
+        Cqc = CQC,
     }
 
 
