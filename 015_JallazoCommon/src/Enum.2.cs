@@ -2965,7 +2965,24 @@ namespace Jallazo.Common
         Order = 0,
         HLX = 1,
         JX = 2,
-        GT = 3
+        GT = 3,
+        // states the other parts use that no member above stands for
+        SecureOrder = 4,
+        ALL = 5,
+        ConditionOrder = 6,
+        E5DerivativeOrder = 7,
+        SKAPI = 8,
+        SKModel = 9,
+        Stock = 10,
+        Pending = 11,
+        ZTRW = 12,
+        QueueBidOnly = 13,
+        SKOrders = 14,
+        Credit_Queue = 15,
+        // names the other parts use for the members above
+        HlxOrder = HLX,
+        CreditHLXOrderQue = HLX,
+        QueueCreditBelsaRio = GT,
     }
 
     /// <summary>

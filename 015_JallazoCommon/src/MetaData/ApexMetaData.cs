@@ -968,7 +968,38 @@ namespace Jallazo.Common
         /// Members are numbered 0 to 8 in declaration order. None is last, so it is not the default
         /// value.
         /// </summary>
-        Skyway, SkFuture, SkStock, SkCredit, Tora, ToraOption, CTP, Credit,None
+        Skyway, SkFuture, SkStock, SkCredit, Tora, ToraOption, CTP, Credit,None,
+        // states the other parts use that no member above stands for
+        kAll = 9,
+        Portfolio = 10,
+        Market = 11,
+        SKAPI_TORAOPTION = 12,
+        Jallazo = 13,
+        // names the other parts use for the members above
+        SKYWAY = Skyway,
+        SKAPI_CTP = SkFuture,
+        SKAPI_TORA = SkStock,
+        SkMargin = SkCredit,
+        CQC_TORA_TRADE = Tora,
+        kToraTd = Tora,
+        eTORA = Tora,
+        Stock_Release_API = Tora,
+        StockTraderApi = Tora,
+        ToraTraderApi = Tora,
+        CQC_TORA_OPTION_TRADE = ToraOption,
+        eTORAOption = ToraOption,
+        OptionTraderApi = ToraOption,
+        OOption = ToraOption,
+        ToraOptionApi = ToraOption,
+        CTPTrader = CTP,
+        ctp_exten = CTP,
+        kCtpTd = CTP,
+        eCTP = CTP,
+        CtpTraderApi = CTP,
+        CQC_TORA_CREDIT_TRADE = Credit,
+        eToraCreditTD = Credit,
+        CreditTraderApi = Credit,
+        Other = None,
     }
     public enum APPHelpType
     {
