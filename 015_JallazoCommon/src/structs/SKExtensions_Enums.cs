@@ -247,6 +247,12 @@ namespace Jallazo.Common.structs
         [FieldDescription("跌停价")]
         Const_PosMan_PriceType_LowerLimit = (int)'e',//intvar=101,
         #endregion
+
+        // Names SkPosManSettingFrm (SharedControls) uses for these price sources.
+        BuyQ1 = Const_PosMan_PriceType_MyPart1, SellQ1 = Const_PosMan_PriceType_CounterPart1,
+        BuyOpponent = Const_PosMan_PriceType_CounterPart1, OppositeQ1 = Const_PosMan_PriceType_CounterPart1,
+        BuyPlus1 = Const_PosMan_PriceType_CounterPart2, BuyPlus2 = Const_PosMan_PriceType_CounterPart3,
+        FixedPrice = Const_PosMan_PriceType_LimitPrice,
     }
 
     /// <summary>
