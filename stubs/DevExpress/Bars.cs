@@ -68,6 +68,7 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemClick;
 
         public void PerformClick() { OnClick(null); }
+        public void PerformClick(BarItemLink link) { OnClick(link); }
 
         internal void OnClick(BarItemLink link)
         {

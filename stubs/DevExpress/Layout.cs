@@ -93,7 +93,7 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; } = true;
-        public bool HideToCustomization { get; set; }
+        public void HideToCustomization() { Visibility = Utils.LayoutVisibility.Never; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public bool Selected { get; set; }

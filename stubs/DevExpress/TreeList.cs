@@ -311,7 +311,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNode Owner;
     }
 
-    public class TreeListNodes : IEnumerable
+    public class TreeListNodes : IEnumerable<TreeListNode>
     {
         readonly TreeList tree;
         readonly TreeListNode parent;
@@ -326,7 +326,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public void Remove(TreeListNode node) { if (list.Remove(node)) node.View.Remove(); }
         public void Clear() { list.Clear(); Views.Clear(); }
         public int IndexOf(TreeListNode node) => list.IndexOf(node);
-        public IEnumerator GetEnumerator() => list.GetEnumerator();
+        public IEnumerator<TreeListNode> GetEnumerator() => list.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }
 
     public class TreeListNode
@@ -365,6 +366,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode FirstNode => Nodes.FirstNode;
 
         public void Expand() { View.Expand(); }
+        public void Expand(bool expandChildren) { if (expandChildren) View.ExpandAll(); else View.Expand(); }
         public void Collapse() { View.Collapse(); }
 
         public object GetValue(string fieldName)

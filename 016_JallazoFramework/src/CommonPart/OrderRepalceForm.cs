@@ -1186,7 +1186,7 @@ namespace Jallazo.Framework.CommonPart
                     // TopMost is cleared while the split dialog is open so that dialog is not
                     // hidden behind this form, then restored.
                     TopMost = false;
-                    SplitApartBigOrderUty.Show(EditingOrder.SecurityID, volume, security, isLmtPrice, isBuy, price, AppAssetType.Stock, out bool drop, out List<SetOrderInfo> infos, orderIsRight: false, noOffCloseToday: false);
+                    SplitApartBigOrderUty.Show(EditingOrder.SecurityID, volume, security, isLmtPrice, isBuy, price, AppAssetType.Stock, out bool drop, out List<SetOrderInfo> infos, false, false);
                     this.BringToFront();
                     TopMost = true;
 
@@ -1320,7 +1320,7 @@ namespace Jallazo.Framework.CommonPart
                         || mCreditEditingOrder.Direction == 'j';
 
                     bool isBuy2 = isBuy || mCreditEditingOrder.Direction == 'i';
-                    SplitApartBigOrderUty.Show(mCreditEditingOrder.SecurityID, volume, security, true, isBuy2, price, AppAssetType.Credit, out bool drop, out List<SetOrderInfo> infos, orderIsRight: false, noOffCloseToday: isNoOffCloseToday);
+                    SplitApartBigOrderUty.Show(mCreditEditingOrder.SecurityID, volume, security, true, isBuy2, price, AppAssetType.Credit, out bool drop, out List<SetOrderInfo> infos, false, isNoOffCloseToday);
                     this.BringToFront();
                     TopMost = true;
 

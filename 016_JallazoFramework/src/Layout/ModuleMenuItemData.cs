@@ -23,6 +23,10 @@ namespace Jallazo.Framework.Layout
         public bool MenuItemBeginGroup { get; set; }
         public bool MenuItemVisibility { get; set; }
         /// <summary>
+        /// 菜单首次创建时的显隐(模块登记时填写)
+        /// </summary>
+        public bool FirstMenuItemVisibility { get; set; }
+        /// <summary>
         /// 点击菜单后打开的页面标题
         /// </summary>
         public string UserControlCaption { get; set; }

@@ -993,7 +993,7 @@ namespace Jallazo.Framework.LoginV2
                             {
                                 if (MessageBox.Show(this, errMsg) == DialogResult.OK)
                                 {
-                                    MdfyPassForm mdfyPass = new MdfyPassForm(AppAssetType.Futrue);
+                                    XtraMdfyPassForm mdfyPass = new XtraMdfyPassForm(AppAssetType.Futrue);
                                     mdfyPass.ErrorId = errId;
                                     mdfyPass.ShowDialog();
                                 }

@@ -59,7 +59,7 @@ namespace Jallazo.Framework.LoginV2
             var stockTypePara = ((GlobalSettingConfig) PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_Stock;
             if (stockTypePara != null)
             {
-                stockTypePara.CostType = (AppProfitCostType) rg_StkPrftCalc_Cost.SelectedIndex;
+                stockTypePara.CostType = rg_StkPrftCalc_Cost.SelectedIndex;
                 int num;
                 int.TryParse(te_profitRefFreq_Stock.Text, out num);
                 if (num < 1 || num > 10)
@@ -71,7 +71,7 @@ namespace Jallazo.Framework.LoginV2
             var ctpTypePara = ((GlobalSettingConfig) PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_CTP;
             if (ctpTypePara != null)
             {
-                ctpTypePara.CostType = (AppProfitCostType) rg_CTPPrftCalc_Cost.SelectedIndex;
+                ctpTypePara.CostType = rg_CTPPrftCalc_Cost.SelectedIndex;
             }
 
             //两融账户全局参数
@@ -79,7 +79,7 @@ namespace Jallazo.Framework.LoginV2
                 ((GlobalSettingConfig) PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_Credit;
             if (creditTypePara != null)
             {
-                creditTypePara.CostType = (AppProfitCostType) rg_CrtPrftCalc_Cost.SelectedIndex;
+                creditTypePara.CostType = rg_CrtPrftCalc_Cost.SelectedIndex;
                 int num;
                 int.TryParse(te_profitRefFreq_Credit.Text, out num);
                 if (num < 1 || num > 10)
@@ -92,7 +92,7 @@ namespace Jallazo.Framework.LoginV2
                ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_Option;
             if (optionTypePara != null)
             {
-                optionTypePara.CostType = (AppProfitCostType)rg_PrftCalc_Cost_option.SelectedIndex;
+                optionTypePara.CostType = rg_PrftCalc_Cost_option.SelectedIndex;
             }
         }
 

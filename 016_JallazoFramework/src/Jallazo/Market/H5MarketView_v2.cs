@@ -227,7 +227,7 @@ namespace Jallazo.Market
                 AppMarketData lmd = this.presenter.GetEmptyMarketBySysCode(sysCode);
                 if (lmd != null)
                 {
-                    switch (lmd.AssetType)
+                    switch (lmd.AssetType == 0 ? AppAssetType.K_ASSET_GP : lmd.AssetType == 1 ? AppAssetType.K_ASSET_QH : AppAssetType.K_ASSET_QQ)
                     {
                         case AppAssetType.K_ASSET_GP:
                             var atp = XtraGridHelper.ChoseStockAccount(dwData[1], false);
