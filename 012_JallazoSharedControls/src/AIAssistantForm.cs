@@ -1,52 +1,48 @@
 using DevExpress.XtraEditors;
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Jallazo.SharedControls
 {
     /// <summary>
-    /// AI助手窗口: 行情页登录后返回的助手地址由Login载入；关闭只隐藏。
-    /// 主界面启动时即创建本窗口，网页控件在第一次载入地址时才创建
+    /// AI助手窗口: shows the assistant page whose logged-in address the market page hands over
+    /// (Login). The shell keeps one instance for the session, so closing it only hides it.
     /// </summary>
     public class AIAssistantForm : XtraForm
     {
-        private WebBrowser webAssistant;
-        private string assistantUrl;
+        private WebBrowser webAI;
 
         public AIAssistantForm()
         {
-            InitializeComponent();
+            this.Text = "AI助手";
+            this.ClientSize = new Size(900, 700);
             this.FormClosing += AIAssistantForm_FormClosing;
         }
 
         /// <summary>
-        /// 载入助手地址(已登录的地址)
+        /// Loads the assistant page at the given (logged-in) address. The browser is built on the
+        /// first page, not with the form.
         /// </summary>
         public void Login(string url)
         {
-            if (string.IsNullOrEmpty(url) || url == assistantUrl) return;
-            assistantUrl = url;
-            if (webAssistant == null)
+            if (this.webAI == null)
             {
-                webAssistant = new WebBrowser();
-                webAssistant.Dock = DockStyle.Fill;
-                webAssistant.Name = "webAssistant";
-                webAssistant.ScriptErrorsSuppressed = true;
-                this.Controls.Add(webAssistant);
+                this.webAI = new WebBrowser { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
+                this.Controls.Add(this.webAI);
             }
-            webAssistant.Navigate(url);
+            this.webAI.Navigate(url);
         }
 
-        /// <summary>
-        /// 未显示时显示，已显示时激活到前台
-        /// </summary>
         public void ShowOrActivate()
         {
             if (!this.Visible)
+            {
                 this.Show();
+            }
             if (this.WindowState == FormWindowState.Minimized)
+            {
                 this.WindowState = FormWindowState.Normal;
+            }
             this.Activate();
         }
 
@@ -57,18 +53,6 @@ namespace Jallazo.SharedControls
                 e.Cancel = true;
                 this.Hide();
             }
-        }
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // AIAssistantForm
-            // 
-            this.ClientSize = new Size(480, 720);
-            this.Name = "AIAssistantForm";
-            this.Text = "AI助手";
-            this.ResumeLayout(false);
         }
     }
 }

@@ -598,15 +598,15 @@ namespace Jallazo.SharedControls
             }
 
             //最后这些要通用的地方提高一个等级来源
-            if (setting.Direction == (char)DirectionType.BUY)
+            if (setting.Direction == (char)ApiCreditDirectionType.Buy)
             {
                 rg_Direction.SelectedIndex = 0;
             }
-            else if (setting.Direction == (char)DirectionType.SELL)
+            else if (setting.Direction == (char)ApiCreditDirectionType.Sell)
             {
                 rg_Direction.SelectedIndex = 1;
             }
-            else if (setting.Direction == (char)DirectionType.MarginBuying)
+            else if (setting.Direction == (char)ApiCreditDirectionType.CreditBuy)
             {
                 // The radio group starts with two columns for buy and sell; the margin-buy item is
                 // added only while it still has two, so loading margin settings again does not add

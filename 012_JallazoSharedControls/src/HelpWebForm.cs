@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 namespace Jallazo.SharedControls
 {
     /// <summary>
-    /// 帮助网页窗口(各界面只保留字段)
+    /// 帮助页窗口. Its callers only keep a field of it (written from its callers).
     /// </summary>
     public class HelpWebForm : XtraForm
     {
