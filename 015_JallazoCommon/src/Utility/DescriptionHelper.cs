@@ -112,7 +112,7 @@ namespace Jallazo.Common.Utility
         /// no match it returns default(T), which cannot be told apart from a member whose value is
         /// zero.
         /// </summary>
-        public static T GetEnumByDescription<T>(string description) where T : Enum
+        public static T GetEnumByDescription<T>(this string description) where T : Enum
         {
             var fields = typeof(T).GetFields();
             foreach (var fi in fields)

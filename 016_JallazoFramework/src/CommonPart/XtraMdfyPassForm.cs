@@ -27,6 +27,11 @@ namespace Jallazo.Framework.CommonPart
 
         public MdfyPassPresenter presenter { get; set; }
 
+        /// <summary>
+        /// 打开本窗口的登录错误号(如期货登录错误140时提示修改密码)
+        /// </summary>
+        public int ErrorId { get; set; }
+
         public XtraMdfyPassForm(AppAssetType assetType)
         {
             this.assetType = assetType;

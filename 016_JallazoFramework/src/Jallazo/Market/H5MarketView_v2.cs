@@ -1,5 +1,6 @@
 using MarketDll;
 using BaseData = Jallazo.Common.MetaData.BaseData;
+using eSysType = MarketDll.eSysType;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.Mvp;
