@@ -9,6 +9,7 @@ using Jallazo.Common.Utility;
 using Jallazo.Common;
 using Jallazo.Common4;
 using Jallazo.BizAdapter.Mvp;
+using TTORATstpCTPTriggerTypeType = Jallazo.Common.CondTriggerType;
 
 namespace Jallazo.Framework.CommonPart
 {
