@@ -153,6 +153,13 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public string TrDeriveTdAddress { get; set; }
 
+        /// <summary>
+        /// 自定义条件单(VIP)服务地址与收发端口
+        /// </summary>
+        public string VipServerIp { get; set; }
+        public int VipSendPort { get; set; }
+        public int VipRecvPort { get; set; }
+
         // 2022-07-08 历史数据保留，不使用这些数据
 
         /// <summary>

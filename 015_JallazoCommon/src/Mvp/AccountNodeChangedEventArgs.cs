@@ -11,5 +11,9 @@ namespace Jallazo.Common.Mvp
         /// 帐户类型
         /// </summary>
         public AppAssetType AccountType;
+        /// <summary>
+        /// 发起切换的界面(如 "AccountInfoForm")
+        /// </summary>
+        public string Source;
     }
 }

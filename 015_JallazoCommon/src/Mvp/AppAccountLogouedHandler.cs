@@ -142,6 +142,7 @@ namespace Jallazo.Common.Mvp
             // A fresh args object is built for every call, so handlers never share one.
             AccountNodeChangedEventArgs e = new AccountNodeChangedEventArgs();
             e.AccountType = pAccountType;
+            e.Source = pSender;
             if (OnNodeChanged != null)
                 OnNodeChanged(null, e);
         }
