@@ -192,6 +192,14 @@ namespace Jallazo.Common.MetaData
         /// 成交量
         /// </summary>
         public int Volume { get; set; }
+
+        /// <summary>
+        /// 复制一份设置(修改时在副本上编辑)
+        /// </summary>
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
     }
 
     /// <summary>
