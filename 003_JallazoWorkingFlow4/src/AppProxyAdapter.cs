@@ -1156,39 +1156,39 @@ namespace Jallazo.WorkingFlow4
             // every test, and nothing is sent.
             if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_INSTRUMENT_ADD)
             {
-                stServerApiAdapter.SkS03OperateInstrument((S03svrInstrumentField)para.S3InstToOprt, SKOperationType.SKOperation_Add);
+                stServerApiAdapter.SkS03OperateInstrument(para.S3InstToOprt, SKOperationType.SKOperation_Add);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_INSTRUMENT_MOD)
             {
-                stServerApiAdapter.SkS03OperateInstrument((S03svrInstrumentField)para.S3InstToOprt, SKOperationType.SKOperation_Mod);
+                stServerApiAdapter.SkS03OperateInstrument(para.S3InstToOprt, SKOperationType.SKOperation_Mod);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_INSTRUMENT_ADD_DATACACHE)
             {
-                stServerApiAdapter.DcAddSkS03Inst((S03svrInstrumentField)para.S3InstToOprt);
+                stServerApiAdapter.DcAddSkS03Inst(para.S3InstToOprt);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_INSTRUMENT_DEL_DATACACHE)
             {
-                stServerApiAdapter.DcDelSkS03Inst((S03svrInstrumentField)para.S3InstToOprt);
+                stServerApiAdapter.DcDelSkS03Inst(para.S3InstToOprt);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_COMBORDER_ADD)
             {
-                stServerApiAdapter.SkS03OperateCombOrder((S03svrOrderField)para.S3OrderToOprt, SKOperationType.SKOperation_Add);
+                stServerApiAdapter.SkS03OperateCombOrder(para.S3OrderToOprt, SKOperationType.SKOperation_Add);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_COMBORDER_MOD)
             {
-                stServerApiAdapter.SkS03OperateCombOrder((S03svrOrderField)para.S3OrderToOprt, SKOperationType.SKOperation_Mod);
+                stServerApiAdapter.SkS03OperateCombOrder(para.S3OrderToOprt, SKOperationType.SKOperation_Mod);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_COMBORDER_STAT)
             {
-                stServerApiAdapter.SkS03OperateCombOrder((S03svrOrderField)para.S3OrderToOprt, SKOperationType.SKOperation_Start);
+                stServerApiAdapter.SkS03OperateCombOrder(para.S3OrderToOprt, SKOperationType.SKOperation_Start);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_COMBORDER_STOP)
             {
-                stServerApiAdapter.SkS03OperateCombOrder((S03svrOrderField)para.S3OrderToOprt, SKOperationType.SKOperation_Stop);
+                stServerApiAdapter.SkS03OperateCombOrder(para.S3OrderToOprt, SKOperationType.SKOperation_Stop);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S03_COMBORDER_REFRESH)
             {
-                stServerApiAdapter.SkS03OperateCombOrder((S03svrOrderField)para.S3OrderToOprt, SKOperationType.SKOperation_Refresh);
+                stServerApiAdapter.SkS03OperateCombOrder(para.S3OrderToOprt, SKOperationType.SKOperation_Refresh);
             }
         }
 
@@ -1202,11 +1202,11 @@ namespace Jallazo.WorkingFlow4
 
             if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S01_INSTRUMENT_ADD)
             {
-                stServerApiAdapter.SkOperateInstrument((S01svrInstrumentField)para.s1InstToOprt, SKOperationType.SKOperation_Add);
+                stServerApiAdapter.SkOperateInstrument(para.s1InstToOprt, SKOperationType.SKOperation_Add);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S01_INSTRUMENT_MOD)
             {
-                stServerApiAdapter.SkOperateInstrument((S01svrInstrumentField)para.s1InstToOprt, SKOperationType.SKOperation_Mod);
+                stServerApiAdapter.SkOperateInstrument(para.s1InstToOprt, SKOperationType.SKOperation_Mod);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S01_SPOTBASKET_ADD)
             {
@@ -1267,11 +1267,11 @@ namespace Jallazo.WorkingFlow4
 
             if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S06_INSTRUMENT_ADD)
             {
-                stServerApiAdapter.S06OperateInstrument((S06svrInstrumentField)para.s1InstToOprt, SKOperationType.SKOperation_Add);
+                stServerApiAdapter.S06OperateInstrument(para.s1InstToOprt, SKOperationType.SKOperation_Add);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S06_INSTRUMENT_MOD)
             {
-                stServerApiAdapter.S06OperateInstrument((S06svrInstrumentField)para.s1InstToOprt, SKOperationType.SKOperation_Mod);
+                stServerApiAdapter.S06OperateInstrument(para.s1InstToOprt, SKOperationType.SKOperation_Mod);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S06_SPOTBASKET_ADD)
             {
@@ -1406,24 +1406,24 @@ namespace Jallazo.WorkingFlow4
             //单子
             if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S02_INSTRUMENT_ADD)
             {
-                stServerApiAdapter.SkS02OperateInstrument((S02svrInstrumentField)para.S2InstToOprt, SKOperationType.SKOperation_Add);
+                stServerApiAdapter.SkS02OperateInstrument(para.S2InstToOprt, SKOperationType.SKOperation_Add);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S02_INSTRUMENT_MOD)
             {
-                stServerApiAdapter.SkS02OperateInstrument((S02svrInstrumentField)para.S2InstToOprt, SKOperationType.SKOperation_Mod);
+                stServerApiAdapter.SkS02OperateInstrument(para.S2InstToOprt, SKOperationType.SKOperation_Mod);
             }
             //数据缓存标的操作
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S02_INSTRUMENT_ADD_DATACACHE)
             {
-                stServerApiAdapter.DcOprtS02Inst((S02svrInstrumentField)para.S2InstToOprt, para.S2EtfBasketColl, para.S2Etf, SKOperationType.SKOperation_Add);
+                stServerApiAdapter.DcOprtS02Inst(para.S2InstToOprt, para.S2EtfBasketColl, para.S2Etf, SKOperationType.SKOperation_Add);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S02_INSTRUMENT_DEL_DATACACHE)
             {
-                stServerApiAdapter.DcOprtS02Inst((S02svrInstrumentField)para.S2InstToOprt, para.S2EtfBasketColl, para.S2Etf, SKOperationType.SKOperation_Mod);
+                stServerApiAdapter.DcOprtS02Inst(para.S2InstToOprt, para.S2EtfBasketColl, para.S2Etf, SKOperationType.SKOperation_Mod);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S02_COMBORDER_REFRESH)
             {
-                stServerApiAdapter.SkS02OperateOrder((S02svrOrderField)para.S2OrderToOprt, SKOperationType.SKOperation_Refresh);
+                stServerApiAdapter.SkS02OperateOrder(para.S2OrderToOprt, SKOperationType.SKOperation_Refresh);
             }
         }
 

@@ -53,7 +53,7 @@ namespace Jallazo.WorkingFlow4.API
             => new CTORATstpSPQryTradingAccountField { InvestorID = Global.LoginedOptionUserId };
 
 
-        public static CThostFtdcInputOrderField FillConstantValues(CThostFtdcInputOrderField fld)
+        public static CThostFtdcInputOrderField? FillConstantValues(CThostFtdcInputOrderField fld)
         {
             // BrokerID and InvestorID are always overwritten with the logged-in futures identity.
             // This differs from the TORA fillers below, which only fill blank fields.

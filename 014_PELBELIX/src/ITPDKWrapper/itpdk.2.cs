@@ -2841,6 +2841,12 @@ namespace ITPDKWrapper {
 
       public delegate void StructMessageCallback(string pTime, stStructMsg stMsg, int nType);
 
+      // 回调消息类型（nType）：委托确认、委托回报
+      public enum ResponeType {
+        RESPONE_TYPE_ORDER_ENTRUST = 8,
+        RESPONE_TYPE_ORDER_REPORT = 11
+      }
+
     }
 
 }
