@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
@@ -12,6 +13,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteGBasketModel:IWriteGBasketModel
     {
         private IWriteGBasketModel cache;
+
+        public WriteGBasketModel()
+        {
+            cache = AppCacheFactory.GetCacheInstance("GBasketCache") as IWriteGBasketModel;
+        }
 
         public event EventHandler qryBasketEvt;
 

@@ -1,3 +1,4 @@
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
@@ -12,6 +13,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteInvestorModel:IWriteInvestorModel
     {
         private IWriteInvestorModel cache;
+
+        public WriteInvestorModel()
+        {
+            cache = AppCacheFactory.GetCacheInstance("UserCache") as IWriteInvestorModel;
+        }
 
 
         public void WriteStockInvestor(AppStockInvestorData data)

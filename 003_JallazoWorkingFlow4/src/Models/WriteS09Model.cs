@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -11,6 +12,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteS09Model : IWriteS09Model
     {
         private IWriteS09Model cache;
+
+        public WriteS09Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S09Cache") as IWriteS09Model;
+        }
 
         public void WriteS09CondOrder(S09CondOrderData data, bool isLast)
         {

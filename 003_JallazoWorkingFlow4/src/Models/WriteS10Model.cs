@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -11,6 +12,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteS10Model : IWriteS10Model
     {
         private IWriteS10Model cache;
+
+        public WriteS10Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S10Cache") as IWriteS10Model;
+        }
 
         public void WriteS10CondOrder(S10CondOrderData data, bool isLast)
         {

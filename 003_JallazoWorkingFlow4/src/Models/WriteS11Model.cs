@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -11,6 +12,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteS11Model : IWriteS11Model
     {
         private IWriteS11Model cache;
+
+        public WriteS11Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S11Cache") as IWriteS11Model;
+        }
 
         public void WriteS11PosManOrder(S11PosManData data, bool isLast)
         {

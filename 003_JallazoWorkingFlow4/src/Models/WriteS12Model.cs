@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -11,6 +12,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteS12Model : IWriteS12Model
     {
         private IWriteS12Model cache;
+
+        public WriteS12Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S12Cache") as IWriteS12Model;
+        }
 
         public void WriteS12PosManOrder(S12PosManData data, bool isLast)
         {

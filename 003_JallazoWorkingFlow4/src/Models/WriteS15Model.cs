@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -11,6 +12,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteS15Model : IWriteS15Model
     {
         private IWriteS15Model cache;
+
+        public WriteS15Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S15Cache") as IWriteS15Model;
+        }
         public void WriteS15BelsaRio(BelsaRioRecordData data, bool isLast)
         {
             cache.WriteS15BelsaRio(data, isLast);

@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -12,6 +13,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteS16Model : IWriteS16Model
     {
         private IWriteS16Model cache;
+
+        public WriteS16Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S16Cache") as IWriteS16Model;
+        }
         public void WriteS16BelsaRio(BelsaRioRecordData data, bool isLast)
         {
             cache.WriteS16BelsaRio(data, isLast);

@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -11,6 +12,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteS21Model : IWriteS21Model
     {
         private IWriteS21Model cache;
+
+        public WriteS21Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S21Cache") as IWriteS21Model;
+        }
 
         public void WriteS21AutoDebt(AutoDebtData data, bool isLast)
         {

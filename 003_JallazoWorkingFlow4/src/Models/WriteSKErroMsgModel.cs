@@ -12,6 +12,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteSKErroMsgModel : IWriteSKErroMsgModel
     {
         private IWriteSKErroMsgModel cache;
+
+        public WriteSKErroMsgModel()
+        {
+            cache = AppCacheFactory.GetCacheInstance("SKErroMsgCache") as IWriteSKErroMsgModel;
+        }
         public event EventHandler<SKErroMsgUpdateModelEventArgs> SKErroMsgDataChanged;
         public void WriteSKErroMsg(SKErroMsgData data)
         {

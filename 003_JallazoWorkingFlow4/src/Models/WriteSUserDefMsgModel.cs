@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -10,6 +11,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteSUserDefMsgModel : IWriteSUserDefMsgModel
     {
         private IWriteSUserDefMsgModel cache;
+
+        public WriteSUserDefMsgModel()
+        {
+            cache = AppCacheFactory.GetCacheInstance("SUserDefCache") as IWriteSUserDefMsgModel;
+        }
 
         public void WriteSkUserDefMsgOprtRsp(string id, int seqId, bool success, string errMsg, SKOperationType optType)
         {

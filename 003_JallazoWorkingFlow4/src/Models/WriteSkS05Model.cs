@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 
@@ -12,6 +13,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteSkS05Model:IWriteSkS05Model
     {
         private IWriteSkS05Model cache;
+
+        public WriteSkS05Model(bool isS05)
+        {
+            cache = AppCacheFactory.GetCacheInstance(isS05 ? "S05Cache" : "S07Cache") as IWriteSkS05Model;
+        }
 
         public void WriteS5CombOrder(S05CombOrderData data, bool isLast)
         {
@@ -58,9 +64,9 @@ namespace Jallazo.WorkingFlow4.Models
         /// <summary>
         /// isQry and msg are passed through unchanged alongside the record.
         /// </summary>
-        public void WriteDeepOrder(BasketDeepOrderRecordData data, bool isQry, string msg, bool isLast)
+        public void WriteDeepOrder(BasketDeepOrderRecordData data, bool isQry, string msg = null, bool bIsLast = false)
         {
-            cache.WriteDeepOrder(data,isQry,msg, isLast);
+            cache.WriteDeepOrder(data,isQry,msg, bIsLast);
         }
     }
 }

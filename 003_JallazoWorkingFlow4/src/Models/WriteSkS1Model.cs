@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
@@ -18,6 +19,11 @@ namespace Jallazo.WorkingFlow4.Models
         /// Every method reads it without a null check.
         /// </summary>
         private IWriteSkS01Model cache;
+
+        public WriteSkS1Model(bool isS01)
+        {
+            cache = AppCacheFactory.GetCacheInstance(isS01 ? "MvpS01Cache" : "S06Cache") as IWriteSkS01Model;
+        }
         public void WriteS1InstOprtSequenceId(S01InstrumentData data, SKOperationType optType, int seqId)
         {
             cache.WriteS1InstOprtSequenceId(data, optType, seqId);

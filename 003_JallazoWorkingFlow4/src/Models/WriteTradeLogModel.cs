@@ -1,4 +1,5 @@
 using Jallazo.Common;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using System.Collections.Generic;
@@ -12,6 +13,11 @@ namespace Jallazo.WorkingFlow4.Models
     class WriteTradeLogModel : IWriteTradeLogModel
     {
         private IWriteTradeLogModel cache;
+
+        public WriteTradeLogModel()
+        {
+            cache = AppCacheFactory.GetCacheInstance("MvpTradeLogCache") as IWriteTradeLogModel;
+        }
 
         public void WriteTradeRightLog(TradeRightLog log)
         {
