@@ -976,7 +976,38 @@ namespace Jallazo.Common
         /// Members are numbered 0 to 8 in declaration order. None is last, so it is not the default
         /// value.
         /// </summary>
-        Skyway, SkFuture, SkStock, SkCredit, Tora, ToraOption, CTP, Credit,None
+        Skyway, SkFuture, SkStock, SkCredit, Tora, ToraOption, CTP, Credit,None,
+        // states the other parts use that no member above stands for
+        kAll = 9,
+        Portfolio = 10,
+        Market = 11,
+        SKAPI_TORAOPTION = 12,
+        Jallazo = 13,
+        // names the other parts use for the members above
+        SKYWAY = Skyway,
+        SKAPI_CTP = SkFuture,
+        SKAPI_TORA = SkStock,
+        SkMargin = SkCredit,
+        CQC_TORA_TRADE = Tora,
+        kToraTd = Tora,
+        eTORA = Tora,
+        Stock_Release_API = Tora,
+        StockTraderApi = Tora,
+        ToraTraderApi = Tora,
+        CQC_TORA_OPTION_TRADE = ToraOption,
+        eTORAOption = ToraOption,
+        OptionTraderApi = ToraOption,
+        OOption = ToraOption,
+        ToraOptionApi = ToraOption,
+        CTPTrader = CTP,
+        ctp_exten = CTP,
+        kCtpTd = CTP,
+        eCTP = CTP,
+        CtpTraderApi = CTP,
+        CQC_TORA_CREDIT_TRADE = Credit,
+        eToraCreditTD = Credit,
+        CreditTraderApi = Credit,
+        Other = None,
     }
     public enum APPHelpType
     {
@@ -1590,7 +1621,62 @@ namespace Jallazo.Common
     /// </summary>
     public enum ApiStockTimeConditionType
     {
-        IOC = '1', GFS, GFD, GTD, GTC, GFA
+        IOC = '1', GFS, GFD, GTD, GTC, GFA,
+        // states the other parts use that no member above stands for
+        AfterPrice = '7',
+        SpecialClose = '8',
+        ApiStockTimeConditionType_ApiST_Forex = '9',
+        // names the other parts use for the members above
+        TORA_TSTC_FIVE_RMSH_Canceled = IOC,
+        OPT_IMMEDIATE = IOC,
+        ApiIOC = IOC,
+        立即全部成交否则撤销 = IOC,
+        THOST_FTDC_TC_IOC = IOC,
+        TORA_TSTP_TC_IOC = IOC,
+        ApiStockTimeConditionIOC = IOC,
+        TC_IOC = IOC,
+        TTORA_TC_IOC = IOC,
+        TimeCondition_IOC = IOC,
+        Enum_IOC = IOC,
+        ApiStockTimeConditionTypeIOC = IOC,
+        TICT_IOC = IOC,
+        IOC_49 = IOC,
+        Ipk49 = IOC,
+        USKD_SZA_2 = IOC,
+        CancelWithinDay_49 = IOC,
+        RollbackIfPartDeal = IOC,
+        KeepSession = GFS,
+        当日有效 = GFD,
+        TORA_TSTC_DEFP = GFD,
+        OPT_DAY = GFD,
+        ApiDay = GFD,
+        TORA_TSTP_TC_GFD = GFD,
+        TimeCondition_GFD = GFD,
+        CancelOther_51 = GFD,
+        THOST_FTDC_TC_GFD = GFD,
+        TC_GFD = GFD,
+        Day = GFD,
+        TTORA_TC_GFD = GFD,
+        TORA_TSTP_OPT_TODAY_LIMIT = GFD,
+        CreditTimeConditionType_Normal = GFD,
+        ApiStockTimeConditionTypeGFD = GFD,
+        TICT_GFD = GFD,
+        API_TORA_TSTP_TC_GFD = GFD,
+        CURRENT = GFD,
+        ApiST_GFD = GFD,
+        FULL_TIME_ORDER = GFD,
+        Enum_GFD = GFD,
+        COMMON = GFD,
+        DAY = GFD,
+        AnyTime = GFD,
+        Today = GFD,
+        Canceled_51 = GFD,
+        Opk51 = GFD,
+        WuDangLimitMarketOrder = GFD,
+        ApiStockTimeConditionType_ApiST_Day = GFD,
+        AMonth = GTD,
+        UntilCanceled = GTC,
+        集合竞价有效 = GFA,
     }
 
     /// <summary>
