@@ -392,7 +392,7 @@ namespace Jallazo.BizAdapter
             {
                 // A bond with no matching instrument, or with no name of its own, falls back to
                 // showing its security id as the name.
-                var sec = securityModel.FindSecurity(itm.SecurityID + "." + itm.ExchangeID.ToExchangeCode());
+                var sec = securityModel.FindSecurity(itm.SecurityID + "." + itm.ExchangeID.GetEnumFieldDescription<Jallazo.Common4.TTORATstpExchangeIDType>());
                 if (sec != null)
                 {
                     if (string.IsNullOrEmpty(itm.SecurityName))

@@ -75,7 +75,7 @@ namespace Jallazo.BizAdapter
                 // The lookup key is the security ID and the exchange's description joined by a
                 // dot, so it depends on that description matching the key format of the instrument
                 // cache.
-                var secInfo = instModel.FindSecurity(string.Format("{0}.{1}", info.SecurityID, info.ExchangeID.GetEnumFieldDescription()));
+                var secInfo = instModel.FindSecurity(string.Format("{0}.{1}", info.SecurityID, info.ExchangeID.GetEnumFieldDescription<Jallazo.Common4.TTORATstpExchangeIDType>()));
                 if (secInfo != null)
                 {
                     if (string.IsNullOrEmpty(info.SecurityName))
@@ -184,7 +184,7 @@ namespace Jallazo.BizAdapter
             {
                 // The key is built from the credit security list, using the same dot-joined format
                 // as the cash lookup.
-                var secInfo = instModel.FindCreditSecurity(string.Format("{0}.{1}", info.SecurityID, info.ExchangeID.GetEnumFieldDescription()));
+                var secInfo = instModel.FindCreditSecurity(string.Format("{0}.{1}", info.SecurityID, info.ExchangeID.GetEnumFieldDescription<Jallazo.Common4.TTORATstpExchangeIDType>()));
                 if (secInfo != null)
                 {
                     if (string.IsNullOrEmpty(info.SecurityName))

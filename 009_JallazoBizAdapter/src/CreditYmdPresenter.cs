@@ -10,6 +10,7 @@ using Jallazo.Cache.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
+using Jallazo.BizAdapter.Mvp;
 
 namespace Jallazo.BizAdapter
 {

@@ -130,7 +130,7 @@ namespace Jallazo.BizAdapter
                     // The volume is recalculated only for buy-volume type 1, price type '2' with
                     // direction '0', and when the server's MaxVolume equals the instrument's
                     // MaxLimitOrderBuyVolume.
-                    if (Global.TradeSettingConfig.Stock.BuyVolumeType == 1)
+                    if (PrivateSettingConfigManager.PrivateSetting.Stock.BuyVolumeType == 1)
                     {
                         if (response.maxOrderFiledData != null)
                         {

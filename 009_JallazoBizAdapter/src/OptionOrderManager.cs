@@ -167,7 +167,7 @@ namespace Jallazo.BizAdapter
 
             if (string.IsNullOrEmpty(shareholderID))
             {
-                shareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.OptionStock, investorID, exchangeID);
+                shareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.OptionStock, investorID, (ToraExchangeType)exchangeID);
             }
             field.SecurityID = securityID;
             field.ExchangeID = exchangeID;  //交易所代码
@@ -230,7 +230,7 @@ namespace Jallazo.BizAdapter
 
             if (string.IsNullOrEmpty(shareholderID))
             {
-                shareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.OptionStock, investorID, exchangeID);
+                shareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.OptionStock, investorID, (ToraExchangeType)exchangeID);
             }
 
             field.SecurityID = securityID;
@@ -283,7 +283,7 @@ namespace Jallazo.BizAdapter
 
             if (string.IsNullOrEmpty(shareholderID))
             {
-                shareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.OptionStock, investorID, exchangeID);
+                shareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.OptionStock, investorID, (ToraExchangeType)exchangeID);
             }
 
             field.SecurityID = securityID;

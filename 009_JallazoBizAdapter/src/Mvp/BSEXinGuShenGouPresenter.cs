@@ -56,7 +56,7 @@ namespace Jallazo.BizAdapter.Mvp
             // nothing.
             if (isCredit)
             {
-                ManageQryTradingAccountRequest req = new ManageQryTradingAccountRequest((AppWorkingFlowType)LicaiPlatAppWorkingFlowType.ManagedCreditQryInvestoridAndShareHolderidFor_创建持仓BS87手新股配号调数);//ControlViewHelper.CanShowJiShimingGuGeng自己创建的进程类型
+                ManageQryTradingAccountRequest req = new ManageQryTradingAccountRequest((AppWorkingFlowType)AppWorkingFlowType.ManagedCreditQryInvestoridAndShareHolderidFor_创建持仓BS87手新股配号调数);//ControlViewHelper.CanShowJiShimingGuGeng自己创建的进程类型
                 AppProxyHandler.Instance.ManageQueryTradingAccount(req);
             }
             else
@@ -195,7 +195,7 @@ namespace Jallazo.BizAdapter.Mvp
             var response = rsp as ManageTradeResponse;
             switch (response.WorkingFlowType)
             {
-                case LicaiPlatAppWorkingFlowType.ManagedIPOShenGou://新股申购
+                case AppWorkingFlowType.ManagedIPOShenGou://新股申购
                     // The event is shared with other screens, so toasts are limited to this list's
                     // offering codes.
                     if (response.toraOrder != null && this.IsMyOrder(response.toraOrder.SecurityID + "." + response.toraOrder.ExchangeIDStr) != null)

@@ -103,7 +103,7 @@ namespace Jallazo.BizAdapter.Mvp
             // The credit investor ID is used, together with the ToraCreditStockNormal product
             // group.
             tmpFiled.InvestorID = Global.LoginedCreditInvestorID;
-            tmpFiled.ShareholderID = LoginAccountManager.Default.GetStockShareholder(Common.ToraProductGroupType.ToraCreditStockNormal,Global.LoginedCreditInvestorID , (ToraExchangeType)tmpFiled.ExchangeID,serverId);
+            tmpFiled.ShareholderID = LoginAccountManager.Default.GetStockShareholder(Common.AppAssetType.Credit,Global.LoginedCreditInvestorID , (ToraExchangeType)tmpFiled.ExchangeID,serverId);
 
             tmpFiled.TimeCondition = orderData.TimeCondition;
             tmpFiled.VolumeCondition = orderData.VolumeCondition;

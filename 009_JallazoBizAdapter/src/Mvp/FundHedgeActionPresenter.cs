@@ -144,9 +144,9 @@ namespace Jallazo.BizAdapter.Mvp
                     if (PrivateSettingConfigManager.PrivateSetting.Stock.BuyVolumeType == 1)
                     {
                         if (response.maxOrderFiledData != null &&
-                            response.maxOrderFiledData.OrderPriceType == '2' && response.maxOrderFiledData.Direction == TTORATstpDirectionType.Buy)
+                            response.maxOrderFiledData.OrderPriceType == '2' && response.maxOrderFiledData.Direction == (char)TTORATstpDirectionType.Buy)
                         {
-                            AppInstrumentData appInst = PresenterHelper.FindSecurity(response.maxOrderFiledData.SecurityID + "." + response.maxOrderFiledData.ExchangeID.GetEnumFieldDescription());
+                            AppInstrumentData appInst = PresenterHelper.FindSecurity(response.maxOrderFiledData.SecurityID + "." + response.maxOrderFiledData.ExchangeID.GetEnumFieldDescription<TTORATstpExchangeIDType>());
                             if (appInst != null && appInst.MaxLimitOrderBuyVolume == response.maxOrderFiledData.MaxVolume)
                             {
                                 // Example: MaxVolume 1000 at LimitPrice 3.5 gives 1000 * 3.5 * 1.1
@@ -377,7 +377,7 @@ namespace Jallazo.BizAdapter.Mvp
                 Global.SubscribeIOPVDic[key] = new HashSet<char>();
             Global.SubscribeIOPVDic[key].Add('0');
 
-            string excId = exchangeID.GetEnumFieldDescription();
+            string excId = exchangeID.GetEnumFieldDescription<TTORATstpExchangeIDType>();
             marketModel.MonitoringETFKey = string.Concat(securityID, ".", excId);
 
             ManageApiMarketSubscriptionRequest iopvRequest = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.SubscribeETFIOPV);

@@ -46,7 +46,7 @@ namespace Jallazo.BizAdapter.Mvp
 
             BasketTradeLocalPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nativ\\Basket.flow");
 
-            this.mS05Model = new S05Model(updateview:true);
+            this.mS05Model = new S05Model(isS05:true);
             this.mS05Model.evtS05CombOrderUpdated += MS05Model_evtS05CombOrderUpdated;
             this.mS05Model.evtS05CombOrderVolumeUpdated += MS05Model_evtS05CombOrderVolumeUpdated;
             this.mS05Model.OnS05CombOrderFailed += MS05Model_OnS05CombOrderFailed;
@@ -297,10 +297,10 @@ namespace Jallazo.BizAdapter.Mvp
                      ManageSkS05Request request = null;
                      switch (pOrder.SuanFaMing)
                      {
-                         case SuanfaName.TWAP:
+                         case SuanFaType.TWAP:
                              request = new ManageSkS05Request(AppWorkingFlowType.QueryTWAPOrderVolumeDetail);
                              break;
-                         case SuanfaName.VWAP:
+                         case SuanFaType.VWAP:
                              request = new ManageSkS05Request(AppWorkingFlowType.QueryVWAPOrderVolumeDetail);
                              break;
                      }

@@ -79,11 +79,11 @@ namespace Jallazo.BizAdapter.Mvp
             // node. With an empty one, the default shareholder is used and nodeId stays unset.
             if (!string.IsNullOrEmpty(serverId))
             {
-                tmpFiled.ShareholderID = LoginAccountManager.Default.GetStockShareholder(ToraProductGroupType.ToraStockNormal,tmpFiled.InvestorID , (ToraExchangeType)tmpFiled.ExchangeID,serverId);
+                tmpFiled.ShareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.Stock,tmpFiled.InvestorID , (ToraExchangeType)tmpFiled.ExchangeID,serverId);
             }
             else
             {
-                tmpFiled.ShareholderID = LoginAccountManager.Default.GetStockShareholder(ToraProductGroupType.ToraStockNormal, tmpFiled.InvestorID, (ToraExchangeType)tmpFiled.ExchangeID);
+                tmpFiled.ShareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.Stock, tmpFiled.InvestorID, (ToraExchangeType)tmpFiled.ExchangeID);
             }
            
 

@@ -157,7 +157,7 @@ namespace Jallazo.BizAdapter.Mvp
                 else if (!isCredit && market != null)
                 {
                     ciParam.SecurityName = market.SecurityName;
-                    ciParam.PriceTick = market.PriceTick;
+                    ciParam.PriceTick = (double)market.PriceTick;
                     ciParam.PreClosePrice = market.PreClosePrice;
                     // Same default as the credit branch, but only '0' counts as buy here, since
                     // 'i' is only produced for credit orders.
@@ -382,7 +382,7 @@ namespace Jallazo.BizAdapter.Mvp
                 if (market != null)
                 {
                     ciParam.SecurityName = market.SecurityName;
-                    ciParam.PriceTick = market.PriceTick;
+                    ciParam.PriceTick = (double)market.PriceTick;
                     ciParam.PreClosePrice = market.PreClosePrice;
 
                     orderTypeData = PresenterHelper.GetOrderPriceType(market, ApiToraDirectionType.Buy);

@@ -389,7 +389,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 }
                                 else
                                 {
-                                alPositionData = DefaultGMarket.mPositionModel.GetToraPositions(true).FindAll(x => x.Seat==serverId);
+                                alPositionData = DefaultGMarket.mPositionModel.GetToraPositions(true).FindAll(x => x.ServerId==serverId);
                                 }
                                 if (alPositionData != null)
                                 {
@@ -466,11 +466,11 @@ namespace Jallazo.BizAdapter.Mvp
                                     AppCreditPositionData positiondatatemp = null;
                                     if (isContinsMoreInverstor)
                                     {
-                                        positiondatatemp = alPositionData.Find(x => x.SecurityID == sId && x.ExchangeId == exId && x.InvestorID == data.InverstroId);
+                                        positiondatatemp = alPositionData.Find(x => x.SecurityID == sId && x.ExchangeID == exId && x.InvestorID == data.InverstroId);
                                     }
                                     else
                                     {
-                                        positiondatatemp = alPositionData.Find(x => x.SecurityID == sId && x.ExchangeId == exId);
+                                        positiondatatemp = alPositionData.Find(x => x.SecurityID == sId && x.ExchangeID == exId);
                                     }
                                     if (positiondatatemp != null)
                                     {

@@ -100,7 +100,7 @@ namespace Jallazo.BizAdapter.Mvp
 
                     if (oneInstrument != null)
                     {
-                        oneData.PriceTick = oneInstrument.PriceTick;
+                        oneData.PriceTick = (double)oneInstrument.PriceTick;
                     }
                     else
                     {

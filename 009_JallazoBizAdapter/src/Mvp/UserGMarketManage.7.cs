@@ -198,7 +198,7 @@ namespace Jallazo.BizAdapter.Mvp
                 if (security != null)
                 {
                     condOrderInputParam.SecurityName = security.SecurityName;
-                    condOrderInputParam.PriceTick = security.PriceTick;
+                    condOrderInputParam.PriceTick = (double)security.PriceTick;
                     condOrderInputParam.PreClosePrice = security.PreClosePrice;
                     priceType = PresenterHelper.GetOrderPriceType(security, ApiToraDirectionType.TODO_TP);
                     if (rate != double.MinValue)
@@ -742,7 +742,7 @@ namespace Jallazo.BizAdapter.Mvp
                 if (security != null)
                 {
                     condOrderInputParam.SecurityName = security.SecurityName;
-                    condOrderInputParam.PriceTick = security.PriceTick;
+                    condOrderInputParam.PriceTick = (double)security.PriceTick;
                     condOrderInputParam.PreClosePrice = security.PreClosePrice;
                     priceType = PresenterHelper.GetOrderPriceType(security, ApiToraDirectionType.TODO_TP);
                     if (rate != double.MinValue)

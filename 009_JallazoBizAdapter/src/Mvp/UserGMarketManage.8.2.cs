@@ -271,7 +271,7 @@ namespace Jallazo.BizAdapter.Mvp
                     if (security != null)
                     {
                         stCond.SecurityName = security.SecurityName;
-                        stCond.PriceTick = security.PriceTick;
+                        stCond.PriceTick = (double)security.PriceTick;
                         stCond.PreClosePrice = security.PreClosePrice;
                         if (rate != double.MinValue)
                         {

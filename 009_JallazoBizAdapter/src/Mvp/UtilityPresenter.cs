@@ -560,7 +560,7 @@ namespace Jallazo.BizAdapter.Mvp
                 data.ForEach(x => {
                     // Passing the delete status makes this a stop request. With it, the stored
                     // insert and run times are sent unchanged.
-                    stUserDefineMsg fld = MakeupUserDefMsgFld_Stk(x, (char)SCombCondOrder_Status.SCOS_DEL_51);
+                    stUserDefineMsg fld = MakeupUserDefMsgFld_Stk(x, (char)CombCondOrderStatusType.COST_Cancel);
                     ManageSKUserDefRequest req = new ManageSKUserDefRequest(AppWorkingFlowType.SkUserDef_AddTask_673);
                     req.UserMsgFld = fld;
                     AppProxyHandler.Instance.ManageSkUserDefMsg(req);
@@ -570,7 +570,7 @@ namespace Jallazo.BizAdapter.Mvp
             else if (assetType == AppAssetType.Credit)
             {
                 data.ForEach(x => {
-                    stUserDefineMsg fld = MakeupUserDefMsgFld_Crt(x, (char)SCombCondOrder_Status.SCOS_DEL_51);
+                    stUserDefineMsg fld = MakeupUserDefMsgFld_Crt(x, (char)CombCondOrderStatusType.COST_Cancel);
                     ManageSKUserDefRequest req = new ManageSKUserDefRequest(AppWorkingFlowType.SkUserDef_AddTask_673);
                     req.UserMsgFld = fld;
                     AppProxyHandler.Instance.ManageSkUserDefMsg(req);
@@ -615,10 +615,10 @@ namespace Jallazo.BizAdapter.Mvp
             string tradingDay = string.IsNullOrEmpty(Global.TradingDate) ? DateTime.Now.ToString("yyyyMMdd") : Global.TradingDate;
             // Only the run status stamps a fresh insert time. Every other status, including the
             // delete status sent when stopping, keeps the order's stored value.
-            string insertTime = status == (char)SCombCondOrder_Status.SCOS_RUN_80 ? DateTime.Now.ToString("HHmmss") : orderData.InsertTime;
+            string insertTime = status == (char)CombCondOrderStatusType.COST_Create ? DateTime.Now.ToString("HHmmss") : orderData.InsertTime;
             // Only the done status stamps a fresh run time in HHmmss form, e.g. 9:30:15 gives
             // "093015". Any other status sends the stored run time.
-            string runTime = status == (char)SCombCondOrder_Status.SCOS_Done_35 ? DateTime.Now.ToString("HHmmss") : orderData.RunTime;
+            string runTime = status == (char)CombCondOrderStatusType.COST_Initial ? DateTime.Now.ToString("HHmmss") : orderData.RunTime;
             string priceTick = orderData.PriceTick.ToString();
             string macdParam = orderData.MACDParam;
             string kdjParam = orderData.KDJParam;
@@ -663,8 +663,8 @@ namespace Jallazo.BizAdapter.Mvp
 
             string nodeID = MtpNodeManger.Dft.CurCRTNodeId;
             string tradingDay = string.IsNullOrEmpty(Global.TradingDate) ? DateTime.Now.ToString("yyyyMMdd") : Global.TradingDate;
-            string insertTime = status == (char)SCombCondOrder_Status.SCOS_RUN_80 ? DateTime.Now.ToString("HHmmss") : orderData.InsertTime;
-            string runTime = status == (char)SCombCondOrder_Status.SCOS_Done_35 ? DateTime.Now.ToString("HHmmss") : orderData.RunTime;
+            string insertTime = status == (char)CombCondOrderStatusType.COST_Create ? DateTime.Now.ToString("HHmmss") : orderData.InsertTime;
+            string runTime = status == (char)CombCondOrderStatusType.COST_Initial ? DateTime.Now.ToString("HHmmss") : orderData.RunTime;
             string priceTick = orderData.PriceTick.ToString();
             string macdParam = orderData.MACDParam;
             string kdjParam = orderData.KDJParam;

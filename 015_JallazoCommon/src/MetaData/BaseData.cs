@@ -138,6 +138,12 @@ namespace Jallazo.Common.MetaData
             volumeMultiple = BaseData.Col(c, 7);
             segment = BaseData.Col(c, 8);
         }
+
+        /// <summary>期货交易所的品种 (CTP 柜台交易)</summary>
+        public bool IsForCTP()
+        {
+            return exchangeId == "SHFE" || exchangeId == "CFFEX" || exchangeId == "DCE" || exchangeId == "CZCE" || exchangeId == "INE" || exchangeId == "GFEX";
+        }
     }
 
     /// <summary>合约 t_instrument.csv</summary>

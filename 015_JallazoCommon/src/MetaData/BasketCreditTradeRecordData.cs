@@ -25,6 +25,13 @@ namespace Jallazo.Common.MetaData
             ServerId = MtpNodeManger.Dft.CurCRTNode.nodeId;
         }
         /// <summary>
+        /// 指定节点的篮子记录
+        /// </summary>
+        public BasketCreditTradeRecordData(string serverId) : this()
+        {
+            ServerId = serverId;
+        }
+        /// <summary>
         /// 构造函数
         /// </summary>
         public BasketCreditTradeRecordData(int Id, string basket, string direction, string price, string tradePlicey, string tradeMethod, int volume, string serverID)

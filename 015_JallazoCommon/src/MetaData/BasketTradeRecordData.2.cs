@@ -853,6 +853,14 @@ namespace Jallazo.Common.MetaData
             this.ServerId = MtpNodeManger.Dft.CurSTKNode.nodeId;
         }
 
+        /// <summary>
+        /// 指定节点的篮子记录
+        /// </summary>
+        public BasketTradeRecordData(string serverId) : this()
+        {
+            this.ServerId = serverId;
+        }
+
 
         /// <summary>
         /// The ID must be an integer string, and the enum arguments must be valid member names, or

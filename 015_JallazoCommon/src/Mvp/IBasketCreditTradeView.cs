@@ -37,5 +37,6 @@ namespace Jallazo.Common.Mvp
         void UpdateCreditOrderFundDetail(List<AppCreditOrderFundDetailData> creditOrderFundDetail);
         void UpdateCreditTradingAccount(AppCreditRealTimeCreditInfoData pAsset);
         //---@---<<BasketCreditTradeCs>>---END:<<F,F,IBasketCreditTradeView,Namespace,ClassWitheBody>>---@---
+        void UpdateSXED(SXEDGetItem data);
     }
 }

@@ -34,5 +34,6 @@ namespace Jallazo.Common.Mvp
         /// /持仓更新回调
         /// </summary>
         void OnPositionUpdated();
+        void UpdateToraOrderFundDetail();
     }
 }

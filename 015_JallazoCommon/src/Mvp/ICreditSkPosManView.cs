@@ -29,5 +29,6 @@ namespace Jallazo.Common.Mvp
         /// Takes object, so the implementer must cast.
         /// </summary>
         void UpdateCreditRealTimeInfo(object data);
+        void UpdateCreditOrderFundDetail(List<AppCreditOrderFundDetailData> creditOrderFundDetail);
     }
 }

@@ -30,5 +30,7 @@ namespace Jallazo.Common.Mvp
         void UpdateMaxOrderVolume(APPCreditMaxOrderFiledData data);
 
         void UpdateYmdOrders(List<AppCreditYmdOrderData> data);
+        void UpdateCreditOrderFundDetail(List<AppCreditOrderFundDetailData> creditOrderFundDetail);
+        void UpdateSXED(SXEDGetItem data);
     }
 }

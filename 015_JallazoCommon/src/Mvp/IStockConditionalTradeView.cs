@@ -62,5 +62,6 @@ namespace Jallazo.Common.Mvp
         /// Typed as Object, so the view casts to the asset type it expects.
         /// </summary>
         void UpdateAssets(Object data);
+        void UpdateSecuritySource();
     }
 }

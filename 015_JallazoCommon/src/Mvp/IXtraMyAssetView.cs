@@ -79,5 +79,6 @@ namespace Jallazo.Common.Mvp
         void UpdateToraOrderActionCount(object data);
         void UpdateCreditOrderActionCount(object data);
         void UpdateOptionOrderActionCount(object data);
+        void UpdateJZFundByDeposite(AppAssetType assetType);
     }
 }
