@@ -192,6 +192,23 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("认购牛市价差策略")]
         TORA_TSTP_SP_CBS_CNSJC = 49,
+        // states the other parts use that no member above stands for
+        LongCalls = 57,
+        TORA_TSTP_SPC_Unknown = 58,
+        // names the other parts use for the members above
+        TSTP_SPD_COVERED = TORA_TSTP_SP_CBS_ZBD,
+        TORA_TSTP_SPC_BuyStrangle = TORA_TSTP_SP_CBS_KKS,
+        StrangleStrategy = TORA_TSTP_SP_CBS_KKS,
+        TORA_TSTP_SPC_BuyStraddle = TORA_TSTP_SP_CBS_KS,
+        StraddleStrategy = TORA_TSTP_SP_CBS_KS,
+        TORA_TSTP_SPC_PutBullSpread = TORA_TSTP_SP_CBS_PNSJC,
+        ShortPutSpreads = TORA_TSTP_SP_CBS_PNSJC,
+        TORA_TSTP_SPC_PutBearSpread = TORA_TSTP_SP_CBS_PXSJC,
+        LongPutSpreads = TORA_TSTP_SP_CBS_PXSJC,
+        TORA_TSTP_SPC_CallBearSpread = TORA_TSTP_SP_CBS_CXSJC,
+        ShortCallSpreads = TORA_TSTP_SP_CBS_CXSJC,
+        TORA_TSTP_SPC_CallBullSpread = TORA_TSTP_SP_CBS_CNSJC,
+        LongCallSpreads = TORA_TSTP_SP_CBS_CNSJC,
     }
 
 
@@ -431,6 +448,11 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("买入")]
         TORA_TSTP_SP_D_Buy = 48,
+        // names the other parts use for the members above
+        Sell = TORA_TSTP_SP_D_Sell,
+        TORA_TSTP_SPD_Sell = TORA_TSTP_SP_D_Sell,
+        Buy = TORA_TSTP_SP_D_Buy,
+        TORA_TSTP_SPD_Buy = TORA_TSTP_SP_D_Buy,
     }
 
 

@@ -389,7 +389,27 @@ namespace Jallazo.Common
         [FieldDescription("执行仓位")]
         Order_ByVolume = 0,
         [FieldDescription("目标仓位")]
-        Order_ByPostion = 1
+        Order_ByPostion = 1,
+        // states the other parts use that no member above stands for
+        成交比例 = 2,
+        实际成交比例 = 3,
+        UserSetVolume = 4,
+        指定 = 5,
+        组合委托 = 6,
+        AllVolExcute = 7,
+        hend = 8,
+        swap = 9,
+        BAT_TradeOpen = 10,
+        Range = 11,
+        Reference = 12,
+        PostionExcuteTypeMI = 13,
+        BASKET_POSTION_NONE = 14,
+        CancelOrder = 15,
+        DirectionsVolIsMarket = 16,
+        // names the other parts use for the members above
+        Volume = Order_ByVolume,
+        PostionExcuteTypeMV = Order_ByVolume,
+        TARGETVOLUME = Order_ByPostion,
     }
 
     /// <summary>

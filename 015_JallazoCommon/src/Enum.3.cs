@@ -494,7 +494,28 @@ namespace Jallazo.Common
         [FieldDescription("当日涨跌幅>=")]
         TORA_TSTP_CC_PricePencentGreaterThanPrice = 0x6F,
         [FieldDescription("当日涨跌幅<=")]
-        TORA_TSTP_CC_PricePencentLesserThanPrice = 0x70
+        TORA_TSTP_CC_PricePencentLesserThanPrice = 0x70,
+        // states the other parts use that no member above stands for
+        TORA_TSTP_FCC_StopOrder = 0x100,
+        TORA_TSTP_FCC_MarketOrder = 0x101,
+        BuyRebound = 0x102,
+        SellRebound = 0x103,
+        TSTP_CCT_CrtLossCrossTrg = 0x104,
+        TSTP_CCT_CrtProfitCrossTrg = 0x105,
+        // names the other parts use for the members above
+        TORA_TSTP_FCC_ScheduleOrder = TORA_TSTP_CREDIT_CC_TimeTouch,
+        BuyTriggerPriceHigher = TORA_TSTP_CREDIT_CC_LastPriceGreaterThanStopPrice,
+        TSTP_CCT_LastPriceGreaterEqualThan = TORA_TSTP_CREDIT_CC_LastPriceGreaterThanStopPrice,
+        BuyTriggerPriceLower = TORA_TSTP_CREDIT_CC_LastPriceLesserThanStopPrice,
+        TSTP_CCT_LastPriceLesserEqualThan = TORA_TSTP_CREDIT_CC_LastPriceLesserThanStopPrice,
+        SellPriceGreaterEqual = TORA_TSTP_CREDIT_CC_AskPriceGreaterEqualStopPrice,
+        BuyTriggerAskPrice1Higher = TORA_TSTP_CREDIT_CC_AskPriceGreaterEqualStopPrice,
+        SellPriceLesserEqual = TORA_TSTP_CREDIT_CC_AskPriceLesserEqualStopPrice,
+        BuyTriggerAskPrice1Lower = TORA_TSTP_CREDIT_CC_AskPriceLesserEqualStopPrice,
+        BuyPriceGreaterEqual = TORA_TSTP_CREDIT_CC_BidPriceGreaterEqualStopPrice,
+        SellTriggerBidPrice1Higher = TORA_TSTP_CREDIT_CC_BidPriceGreaterEqualStopPrice,
+        BuyPriceLesserEqual = TORA_TSTP_CREDIT_CC_BidPriceLesserEqualStopPrice,
+        SellTriggerBidPrice1Lower = TORA_TSTP_CREDIT_CC_BidPriceLesserEqualStopPrice,
     }
 
     /// <summary>
@@ -1284,7 +1305,14 @@ namespace Jallazo.Common
         [FieldDescription("买一价 ≥")]
         BidPriceGreaterEqualStopPrice = 0x36,
         [FieldDescription("买一价 ≤")]
-        BidPriceLesserEqualStopPrice = 0x37
+        BidPriceLesserEqualStopPrice = 0x37,
+        // names the other parts use for the members above
+        AppCCPriceGE = LastPriceGreaterEqualStopPrice,
+        AppCCPriceLE = LastPriceLesserEqualStopPrice,
+        AppCCAskPriceGE = AskPriceGreaterEqualStopPrice,
+        AppCCAskPriceLE = AskPriceLesserEqualStopPrice,
+        AppCCBidPriceGE = BidPriceGreaterEqualStopPrice,
+        AppCCBidPriceLE = BidPriceLesserEqualStopPrice,
     }
 
     /// <summary>

@@ -1609,7 +1609,14 @@ namespace Jallazo.Common
         Initialized,
         InitError,
         Logined, LoginError, Logouted, LogoutError,
-        FutureSettlementConfirmed,InstQryDone
+        FutureSettlementConfirmed,InstQryDone,
+        // states the other parts use that no member above stands for
+        SucceedWarning = 11,
+        FailWarning = 12,
+        // names the other parts use for the members above
+        None = UnConnected,
+        Succeed = Connected,
+        Fail = DisConnected,
     }
 
     /// <summary>

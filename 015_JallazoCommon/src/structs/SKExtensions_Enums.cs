@@ -238,6 +238,17 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("最小单位")]
         Const_PosMan_SmallType_Round = (int)'b',//intvar=98,
+        // names the other parts use for the members above
+        HoldAsZero = Const_PosMan_SmallType_Ignore,
+        Discard = Const_PosMan_SmallType_Ignore,
+        Escape = Const_PosMan_SmallType_Ignore,
+        Ignore = Const_PosMan_SmallType_Ignore,
+        SPM_SmallOrderHandle_AboveMiniTrdVol = Const_PosMan_SmallType_Round,
+        AsReal = Const_PosMan_SmallType_Round,
+        Force = Const_PosMan_SmallType_Round,
+        MakeItOne = Const_PosMan_SmallType_Round,
+        Keep = Const_PosMan_SmallType_Round,
+        SPM_SmallOrderHandle_MiniTrdVol = Const_PosMan_SmallType_Round,
     }
     #endregion
 

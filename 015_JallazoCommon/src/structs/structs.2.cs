@@ -542,6 +542,13 @@ namespace Jallazo.Common4
         TORA_TSTP_BC_ETFOtRed = 119,
         [Common.Utility.FieldDescription("回售撤销")]
         TORA_TSTP_BC_PutbackRelieve = 120,
+        // names the other parts use for the members above
+        Buy = TORA_TSTP_BC_Buy,
+        PT_BizSecurityTrading = TORA_TSTP_BC_Buy,
+        Sell = TORA_TSTP_BC_Sell,
+        Purchase = TORA_TSTP_BC_ETFPur,
+        Redemption = TORA_TSTP_BC_ETFRed,
+        PT_BizRepurchasingAgree = TORA_TSTP_BC_Repurchase,
     }
     public enum TTORATstpBrokerageTypeType : int
     {
