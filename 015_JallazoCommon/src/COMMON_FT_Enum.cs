@@ -1171,6 +1171,11 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("开仓")]
         TORA_TSTP_SP_OF_Open = 48,
+        // names the other parts use for the members above
+        Close = TORA_TSTP_SP_OF_Close,
+        TORA_TSTP_SPOF_Close = TORA_TSTP_SP_OF_Close,
+        Open = TORA_TSTP_SP_OF_Open,
+        TORA_TSTP_SPOF_Open = TORA_TSTP_SP_OF_Open,
     }
 
 

@@ -1232,7 +1232,20 @@ namespace Jallazo.Common
     {
         SKConditional = 0x00,
         SKStkCombCond = 0x01,
-        SKCrtCombCond = 0x02
+        SKCrtCombCond = 0x02,
+        // names the other parts use for the members above
+        SINGLE_INST = SKConditional,
+        SK_USER_DEF_COND_ORDER = SKConditional,
+        StockBuyNow = SKConditional,
+        SKTYPE_STSK = SKConditional,
+        COMB_INST_STK = SKStkCombCond,
+        SK_USER_DEF_CASH_STOCK_COMB_COND_ORDER = SKStkCombCond,
+        Stk = SKStkCombCond,
+        SKTYPE_STSKCOMB = SKStkCombCond,
+        COMB_INST_CRT = SKCrtCombCond,
+        SK_USER_DEF_CREDIT_LINE_COMB_COND_ORDER = SKCrtCombCond,
+        Crt = SKCrtCombCond,
+        SKTYPE_CRTSKCOMB = SKCrtCombCond,
     }
 
     /// <summary>

@@ -34,6 +34,19 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("允许部分")]
         AllowPart = '3',
+        // states the other parts use that no member above stands for
+        Arbitrage_Trade = 52,
+        Simple_Trade = 53,
+        MMRT_Trade = 54,
+        Crossborder_Trade = 55,
+        // names the other parts use for the members above
+        Normal = AllowAll,
+        ALL = AllowAll,
+        NONE = ForbidAll,
+        ForbidPatial = ForbidPart,
+        FP = ForbidPart,
+        AllowPatial = AllowPart,
+        AP = AllowPart,
     }
 
 

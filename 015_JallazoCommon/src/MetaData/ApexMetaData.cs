@@ -1006,7 +1006,15 @@ namespace Jallazo.Common
         /// <summary>
         /// ALL is member 0, so an unset value means ALL.
         /// </summary>
-        ALL, Login, Basket, Suanfa 
+        ALL, Login, Basket, Suanfa, 
+        // names the other parts use for the members above
+        APP_HELP = ALL,
+        BasketTradeTip = Basket,
+        Credit_Basket = Basket,
+        QMBaskets = Basket,
+        幽灵算法 = Suanfa,
+        S05 = Suanfa,
+        S07ComberOrder = Suanfa,
     }
 
     /// <summary>

@@ -502,6 +502,8 @@ namespace Jallazo.Common.structs
         /// 全部数量
         /// </summary>
         CV = (byte)'3',
+        // names the other parts use for the members above
+        THOST_FTDC_VC_AV = AV,
     }
 
     /// <summary>

@@ -7,6 +7,9 @@ namespace Jallazo.Common.structs
     {
         Buy = (byte)'0',
         Sell = (byte)'1',
+        // names the other parts use for the members above
+        THOST_FTDC_D_Buy = Buy,
+        THOST_FTDC_D_Sell = Sell,
     }
 
     public enum TThostFtdcOffsetFlagType : byte
@@ -29,17 +32,27 @@ namespace Jallazo.Common.structs
     {
         AnyPrice = (byte)'1',
         LimitPrice = (byte)'2',
+        // states the other parts use that no member above stands for
+        FiveLevelPrice = (byte)'G',
+        // names the other parts use for the members above
+        THOST_FTDC_OPT_AnyPrice = AnyPrice,
+        THOST_FTDC_OPT_LimitPrice = LimitPrice,
     }
 
     public enum TThostFtdcTimeConditionType : byte
     {
         IOC = (byte)'1',
         GFD = (byte)'3',
+        // names the other parts use for the members above
+        THOST_FTDC_TC_IOC = IOC,
+        THOST_FTDC_TC_GFD = GFD,
     }
 
     public enum TThostFtdcContingentConditionType : byte
     {
         Immediately = (byte)'1',
+        // names the other parts use for the members above
+        THOST_FTDC_CC_Immediately = Immediately,
     }
 
     public enum TThostFtdcForceCloseReasonType : byte

@@ -7,5 +7,12 @@ namespace Jallazo.Common4
     {
         Order,
         Trade,
+        // names the other parts use for the members above
+        order = Order,
+        QryOrderData = Order,
+        Orders = Order,
+        trade = Trade,
+        QryTradeData = Trade,
+        Trades = Trade,
     }
 }
