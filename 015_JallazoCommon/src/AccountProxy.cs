@@ -402,6 +402,8 @@ namespace Jallazo.Common
         AddDefault,
         UpdateDefault,
         Login,
+        // names the other parts use for the members above
+        RemoveNode = Remove,
     }
     public class NodeUpdatedEventArgs:System.EventArgs
     {

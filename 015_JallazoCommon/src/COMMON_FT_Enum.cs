@@ -124,6 +124,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("组合")]
         TORA_TSTP_SP_CBD_Combine = 48,
+        // names the other parts use for the members above
+        TSTP_SPCD_Split = TORA_TSTP_SP_CBD_Split,
     };
 
 
@@ -876,6 +878,9 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("锁定")]
         TORA_TSTP_SP_LT_Lock = 48,
+        // names the other parts use for the members above
+        SPUnlock = TORA_TSTP_SP_LT_UnLock,
+        SPLock = TORA_TSTP_SP_LT_Lock,
     }
 
 
@@ -936,6 +941,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("用户代码")]
         TORA_TSTP_SP_LACT_UserID = 48,
+        // names the other parts use for the members above
+        TORA_TSTP_LACT_UserID = TORA_TSTP_SP_LACT_UserID,
     }
 
     /// <summary>

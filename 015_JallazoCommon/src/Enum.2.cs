@@ -587,7 +587,12 @@ namespace Jallazo.Common
         /// 已删除.
         /// </summary>
         [FieldDescription("已删除")]
-        COST_Deleted = '5'
+        COST_Deleted = '5',
+        // names the other parts use for the members above
+        Trigger = COST_Touched,
+        Triggered = COST_Touched,
+        COS_TRRIGED = COST_Touched,
+        Finished = COST_Finished,
     }
 
     /// <summary>
@@ -2949,6 +2954,14 @@ namespace Jallazo.Common
         ///  一键操作6股4期、4股4期、6股1期、6股无期、4股ETF（TendEditMode=1）
         /// </summary>
         OIOM_ThreeButton,
+        // states the other parts use that no member above stands for
+        Buy = 0x100,
+        // names the other parts use for the members above
+        Regular = OIOM_Regular,
+        SECURITY_MODEL = OIOM_Regular,
+        Default = OIOM_Regular,
+        Clean = OIOM_Clean,
+        ThreeButton = OIOM_ThreeButton,
     }
 
     /// <summary>

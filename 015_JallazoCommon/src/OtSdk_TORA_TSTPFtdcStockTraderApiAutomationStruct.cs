@@ -656,7 +656,13 @@ namespace Jallazo.Common
         /// 蓝补
         /// </summary>
         [Jallazo.Common.Utility.FieldDescription("蓝补")]
-        TORA_TSTP_SP_TRNSD_In = '0'
+        TORA_TSTP_SP_TRNSD_In = '0',
+        // states the other parts use that no member above stands for
+        TORA_TSTP_SPD_StockToFeature = 56,
+        TORA_TSTP_SPD_FeatureToStock = 57,
+        // names the other parts use for the members above
+        TORA_TSTP_SPD_SecurityToBank = TORA_TSTP_SP_TRNSD_TransferOut,
+        TORA_TSTP_SPD_BankToSecurity = TORA_TSTP_SP_TRNSD_TransferIn,
     };
 
     /// <summary>

@@ -26,7 +26,14 @@ namespace Jallazo.Common
         /// 跌停价
         /// </summary>
         [FieldDescription("跌停价")]
-        LowerLimitPrice = '2'
+        LowerLimitPrice = '2',
+        // states the other parts use that no member above stands for
+        AllPrice = 51,
+        BestPrice = 52,
+        // names the other parts use for the members above
+        YourSelf = CustomPrice,
+        PriceUp = UpperLimitPrice,
+        PriceDown = LowerLimitPrice,
     };
 
 

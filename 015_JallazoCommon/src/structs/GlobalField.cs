@@ -46,6 +46,9 @@ namespace Jallazo.Common.structs
         /// </summary>
         eFuture_ReqQryInvestorPosition = 0,
         eFuture_ReqQryTradingAccount = 1,
+        // names the other parts use for the members above
+        eQuerPosition = eFuture_ReqQryInvestorPosition,
+        eQuerTradingAccount = eFuture_ReqQryTradingAccount,
 
     }
     /// <summary>

@@ -422,6 +422,8 @@ namespace Jallazo.Common4
         TORA_TSTP_AM_FingerPrint = 49,
         [Common.Utility.FieldDescription("钥匙串")]
         TORA_TSTP_AM_CertInfo = 50,
+        // names the other parts use for the members above
+        Password = TORA_TSTP_AM_Password,
     }
     /// <summary>
     /// The codes run up to 57 and then resume at 97. Adding a bank means taking the code from the

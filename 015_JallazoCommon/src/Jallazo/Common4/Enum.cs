@@ -845,6 +845,8 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("统一用户代码")]
 		TORA_TSTP_LACT_UnifiedUserID = '9',
+		// states the other parts use that no member above stands for
+		AccountType_SECURITY = 1,
 	}
 
 
@@ -1253,6 +1255,8 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("TY委托")]
 		TORA_TSTP_OPERW_TY = '4',
+		// names the other parts use for the members above
+		Client = TORA_TSTP_OPERW_PCClient,
 	};
 
 

@@ -37,6 +37,9 @@ namespace Jallazo.Common4
         /// </summary>
         [FieldDescription("今拆分合并仓")]
         TORA_TSTP_TPT_TodaySM = '4',
+        // names the other parts use for the members above
+        HistoryPosition = TORA_TSTP_TPT_History,
+        TodayPosition = TORA_TSTP_TPT_TodayBS,
 
     }
 }

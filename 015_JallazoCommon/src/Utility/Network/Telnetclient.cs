@@ -51,6 +51,13 @@ namespace Jallazo.Common.Utility.Network
         S03 = 2,
         S05 = 3,
         S07 = 4,
+        // names the other parts use for the members above
+        终端本地 = Default,
+        log = Default,
+        OneQueryPacket = Market,
+        SS_SZ = Market,
+        Telnet = Market,
+        public_subscribe = Market,
     }
 
     /// <summary>
