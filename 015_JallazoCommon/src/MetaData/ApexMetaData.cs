@@ -1014,7 +1014,15 @@ namespace Jallazo.Common
         /// <summary>
         /// ALL is member 0, so an unset value means ALL.
         /// </summary>
-        ALL, Login, Basket, Suanfa 
+        ALL, Login, Basket, Suanfa, 
+        // names the other parts use for the members above
+        APP_HELP = ALL,
+        BasketTradeTip = Basket,
+        Credit_Basket = Basket,
+        QMBaskets = Basket,
+        幽灵算法 = Suanfa,
+        S05 = Suanfa,
+        S07ComberOrder = Suanfa,
     }
 
     /// <summary>
@@ -2217,7 +2225,14 @@ namespace Jallazo.Common
         Initialized,
         InitError,
         Logined, LoginError, Logouted, LogoutError,
-        FutureSettlementConfirmed,InstQryDone
+        FutureSettlementConfirmed,InstQryDone,
+        // states the other parts use that no member above stands for
+        SucceedWarning = 11,
+        FailWarning = 12,
+        // names the other parts use for the members above
+        None = UnConnected,
+        Succeed = Connected,
+        Fail = DisConnected,
     }
 
     /// <summary>
