@@ -81,7 +81,7 @@ namespace Jallazo.Common.MetaData
         public int QryIssuedTick { get; set; }
         public bool QryChild { get; set; }
 
-        public static BasketDeepOrderRecordData ParentQuery(string accountId, int algoType, string owner, int batch, string serverId = null, int page = 1)
+        public static BasketDeepOrderRecordData ParentQuery(string accountId, int algoType, string owner = null, int batch = 0, string serverId = null, int page = 1)
         {
             // Pages are 1-based; anything below 1 is clamped to 1.
             if (page < 1)

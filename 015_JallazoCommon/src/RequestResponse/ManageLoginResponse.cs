@@ -56,6 +56,11 @@ namespace Jallazo.Common.RequestResponse
         public AppWorkingFlowType workingFlowType { get; set; }
 
         /// <summary>
+        /// 策略服务端登录、初始化应答所属的节点Id
+        /// </summary>
+        public string NodeId { get; set; }
+
+        /// <summary>
         /// CTP服务器
         /// </summary>
         public APIServerAddressData ctpServer { get; set; }

@@ -52,6 +52,18 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         [DllImport(SkywayDllName, EntryPoint = "ReqSK_LoginAll", CallingConvention = CallingConvention.Cdecl)]
         public static extern int ReqSK_LoginAll(stLoginFields loginfields, int sequenceid);
 
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_LoginStock", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_LoginStock(string node, CTORATstpReqUserLoginField fld, string pushtradeaddress, char addresstype, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_LoginMargin", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_LoginMargin(string node, CTORATstpReqUserLoginField req, string pushtradeaddress, char addresstype, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_LogoutStock", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_LogoutStock(string node, int sequenceid);
+
+        [DllImport(SkywayDllName, EntryPoint = "ReqSK_LogoutMargin", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int ReqSK_LogoutMargin(string node, int sequenceid);
+
         [DllImport(SkywayDllName, EntryPoint = "ReqSK_LogoutAll", CallingConvention = CallingConvention.Cdecl)]
         public static extern int ReqSK_LogoutAll(int sequenceid);
 

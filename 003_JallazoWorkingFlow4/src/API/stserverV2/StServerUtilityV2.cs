@@ -53,6 +53,18 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         public extern static int ReqSK_LoginAll(stLoginFields loginfields, int sequenceid);
 
         [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_LoginStock(string node, CTORATstpReqUserLoginField fld, string pushtradeaddress, char addresstype, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_LoginMargin(string node, CTORATstpReqUserLoginField req, string pushtradeaddress, char addresstype, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_LogoutStock(string node, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
+        public extern static int ReqSK_LogoutMargin(string node, int sequenceid);
+
+        [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
         public extern static int ReqSK_LogoutAll(int sequenceid);
 
         [DllImport(dllName: SkywayDllName, CallingConvention = CallingConvention.Cdecl)]
