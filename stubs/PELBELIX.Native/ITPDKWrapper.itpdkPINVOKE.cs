@@ -224,6 +224,8 @@ namespace ITPDKWrapper
         public static void ITPDK_CusReqInfo_ZHBH_set(HandleRef a0, int a1) => N.Set(a0, a1);
         public static string ITPDK_DRWT_AccountId_get(HandleRef a0) => N.Get<string>(a0);
         public static void ITPDK_DRWT_AccountId_set(HandleRef a0, string a1) => N.Set(a0, a1);
+        public static long ITPDK_DRWT_BrowIndex_get(HandleRef a0) => N.Get<long>(a0);
+        public static void ITPDK_DRWT_BrowIndex_set(HandleRef a0, long a1) => N.Set(a0, a1);
         public static long ITPDK_DRWT_CXOrderId_get(HandleRef a0) => N.Get<long>(a0);
         public static void ITPDK_DRWT_CXOrderId_set(HandleRef a0, long a1) => N.Set(a0, a1);
         public static int ITPDK_DRWT_EntrustDate_get(HandleRef a0) => N.Get<int>(a0);

@@ -210,6 +210,15 @@ public class ITPDK_DRWT : IDisposable {
     } 
   }
 
+  public long BrowIndex {
+    set {
+      itpdkPINVOKE.ITPDK_DRWT_BrowIndex_set(swigCPtr, value);
+    } 
+    get {
+      return itpdkPINVOKE.ITPDK_DRWT_BrowIndex_get(swigCPtr);
+    } 
+  }
+
   public long CXOrderId {
     set {
       itpdkPINVOKE.ITPDK_DRWT_CXOrderId_set(swigCPtr, value);

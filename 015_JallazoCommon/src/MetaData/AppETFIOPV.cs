@@ -14,6 +14,8 @@ namespace Jallazo.Common.MetaData
         /// Copies only the code, the exchange and IOPV1 out of the native struct; nothing else from
         /// it is kept.
         /// </summary>
+        public AppSKETFIOPV() { }
+
         public AppSKETFIOPV(stETFIOPV st)
         {
             SecurityID = st.sSecurityID;

@@ -62,6 +62,11 @@ namespace Jallazo.Common.MetaData
         public int HWFlag;
         public double PreCloseIOPV;
         public double IOPV;
+        /// <summary>
+        /// ETF 实时申购/赎回数量
+        /// </summary>
+        public long ETFPurVolume;
+        public long ETFRedVolume;
         
         /// <summary>
         /// 盘后volume

@@ -21,6 +21,11 @@ namespace Jallazo.Common.MetaData
 
         public ApiLoginType loginType;
 
+        /// <summary>
+        /// 认证结束后是否发送应答事件
+        /// </summary>
+        public bool isNeedRsp = true;
+
         private string systemCode = "0";
 
         private string authMode = "0";

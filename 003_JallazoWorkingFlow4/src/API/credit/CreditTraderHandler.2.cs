@@ -1658,7 +1658,7 @@ namespace Jallazo.WorkingFlow4.API.credit
             mdw.ServerId = node.nodeId;
             if (string.IsNullOrEmpty(mdw.OperateTime))
             {
-                mdw.OperateTime = TimeMange.GetCurrentTime().ToString("HH:mm:ss");
+                mdw.OperateTime = TradeTimePresenter.TimeMange.GetCurrentTime().ToString("HH:mm:ss");
             }
             rsp.ResponseStatus = isErrHappened ? AppResponseStatus.FAIL : AppResponseStatus.OK;
             rsp.ResponseMessage = errMsg;

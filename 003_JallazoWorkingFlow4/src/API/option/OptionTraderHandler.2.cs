@@ -507,8 +507,8 @@ namespace Jallazo.WorkingFlow4.API.option
                     LogInAccount = node.tradeAccount,
                     LogInAccountType = (char)TTORATstpSPLogInAccountTypeType.TORA_TSTP_LACT_UserID,
                     Password = node.passWord,
-                    AuthMode = (char)THOST_AuthModeType.THOST_FTDC_AM_Password,
-                    Lang = (char)TTORATstpLanguageType.TORA_TSTP_LGT_Chinese,
+                    AuthMode = TORA_TSTP_SP_AM_Password,
+                    Lang = TORA_TSTP_SP_LGT_ZHCN,
                     UserProductInfo = "Jallazo-PC",
                     OneTimePassword = "<ONE_TIME_PASSWORD>",
 

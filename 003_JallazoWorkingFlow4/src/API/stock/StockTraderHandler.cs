@@ -487,7 +487,7 @@ namespace Jallazo.WorkingFlow4.API.stock
                 token.LogInAccountType = (char)(TTORATstpLogInAccountTypeType.AccountType_SECURITY + 48);
                 token.Password = this.node.passWord;
                 token.AuthMode = (char)TTORATstpAuthModeType.Password;
-                token.Lang = (char)TTORATstpLanguageType.Chinese;
+                token.Lang = (char)TTORATstpLangType.TORA_TSTP_LGT_Chinese;
                 token.UserProductInfo = "Jallazo-PC";
                 token.InterfaceProductInfo = "client";
                 token.DynamicPassword = AppConfig.Instance.JX_Tora_DynamicPassword;

@@ -44,9 +44,9 @@ namespace Jallazo.WorkingFlow4.API.stock
 
         public void InitApi( )
         {
-            toraSHMdSpi = new StockMdHandler( Common.Global.TSTPEXCH_SSE, this );
-            toraSZMdSpi = new StockMdHandler( Common.Global.TSTPEXCH_SZSE, this );
-            toraBJMdSpi = new StockMdHandler( Common.Global.TSTPEXCH_BJSE, this );
+            toraSHMdSpi = new StockMdHandler( (Common4.TTORATstpExchangeIDType)Common.Global.TSTPEXCH_SSE, this );
+            toraSZMdSpi = new StockMdHandler( (Common4.TTORATstpExchangeIDType)Common.Global.TSTPEXCH_SZSE, this );
+            toraBJMdSpi = new StockMdHandler( (Common4.TTORATstpExchangeIDType)Common.Global.TSTPEXCH_BJSE, this );
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace Jallazo.WorkingFlow4.API.stock
             // connections. The existing handler for that exchange must already exist, because
             // DoRelease is called on it without a null check. SetSubMap runs before DoLogin so the
             // new handler holds the subscription maps before it logs in.
-            if (exchangeType == Common.Global.TSTPEXCH_SSE)
+            if (exchangeType == (Common4.TTORATstpExchangeIDType)Common.Global.TSTPEXCH_SSE)
             {
                 toraSHMdSpi.DoRelease();
                 toraSHMdSpi = null;
@@ -233,7 +233,7 @@ namespace Jallazo.WorkingFlow4.API.stock
                 toraSHMdSpi.SetSubMap(sub_stk, sub_opt);
                 toraSHMdSpi.DoLogin(market_address);
             }
-            if (exchangeType == Common.Global.TSTPEXCH_SZSE)
+            if (exchangeType == (Common4.TTORATstpExchangeIDType)Common.Global.TSTPEXCH_SZSE)
             {
                 toraSZMdSpi.DoRelease();
                 toraSZMdSpi = null;
@@ -241,7 +241,7 @@ namespace Jallazo.WorkingFlow4.API.stock
                 toraSZMdSpi.SetSubMap(sub_stk, sub_opt);
                 toraSZMdSpi.DoLogin(market_address);
             }
-            if (exchangeType == Common.Global.TSTPEXCH_BJSE)
+            if (exchangeType == (Common4.TTORATstpExchangeIDType)Common.Global.TSTPEXCH_BJSE)
             {
                 toraBJMdSpi.DoRelease();
                 toraBJMdSpi = null;
@@ -370,7 +370,7 @@ namespace Jallazo.WorkingFlow4.API.stock
             {
                 // With isCreate false, no trader is created here; if none exists for the node, the
                 // query is skipped.
-                this.traderManager.GetStockTrader(curNode, isCreate: false)?
+                this.traderManager.GetStockTrader(curNode, create: false)?
                                   .QueueQuery(AppWorkingFlowType.QryCondOrderLimitParam);
             }
             else

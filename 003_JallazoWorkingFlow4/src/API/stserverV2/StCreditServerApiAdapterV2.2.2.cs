@@ -126,7 +126,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
                                     // overload and once with the return code below.
                                     TraceHelper.Default.Trade(ret == 0, "星途 - 删除S13 TPOV策略");
                                     if (ret != 0)
-                                        TraceHelper.Default.Trade("星途-发送删除两融TPOV策略失败:[{0}]", ret);
+                                        TraceHelper.Default.Trade(string.Format("星途-发送删除两融TPOV策略失败:[{0}]", ret));
 
                                     if (ret != 0) break;
                                     TrySK07OpererateComborder(pOrder.SuanFaMing, pOrder.szNode, s10, sqeId, pOptType);

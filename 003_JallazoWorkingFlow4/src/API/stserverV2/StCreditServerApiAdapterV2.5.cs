@@ -14,6 +14,14 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 {
     internal partial class StCreditServerApiAdapterV2: IDisposable
     {
+        // 发送失败后的重试：最多5次，第n次失败后等待 n×100 毫秒（同其它策略的重试）
+        private const int TrySkUserDefineStockCondOrdersMaxTcout = 5;
+        private const int TrySkUserDefineStockCondOrdersTimes = 100;
+        private const int TrySkS11OperateStockPosManOrdersMaxTcout = 5;
+        private const int TrySkS11OperateStockPosManOrdersTimes = 100;
+        private const int TrySkS12OperateCreditPosManOrdersMaxTcout = 5;
+        private const int TrySkS12OperateCreditPosManOrdersTimes = 100;
+
 
 
 

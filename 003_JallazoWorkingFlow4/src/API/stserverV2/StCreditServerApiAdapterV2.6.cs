@@ -26,7 +26,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
             else
             {
                 // A fresh id is also drawn for a create whose seqId is 0 or negative.
-                seqId = Jallazo.Common.SequenceManager.Instance.NextSkId;
+                seqId = SequenceManager.Instance.NextSkId;
             }
 
             //订单节点改写为最新的服务器节点
@@ -71,7 +71,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
             // result is only logged and retried below.
             response.OprtSequenceId = seqId;
             response.CreditPosMan = orderData;
-            response.CreditPosMan.cStatus = SKPosManOrder_Status.Created;
+            response.CreditPosMan.cStatus = Jallazo.Common.structs.SKPosManOrder_Status.Created;
             response.OprtType = operationType;
             response.OprtSuccess = true;
             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.AccessCreditSkS12BackEvent, response);
@@ -315,18 +315,8 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
             if (string.IsNullOrEmpty(orderData.szShareholderID))
                 orderData.szShareholderID = shareholderCode;
 
-            int seqId = 0;
-            // Unlike the credit position-management path, here Modify reuses a positive SeqId, not
-            // Create. Every other operation takes a new id.
-            if (operationType == SKOperationType.OPRT_Modify && orderData.SeqId > 0)
-            {
-                seqId = orderData.SeqId;
-            }
-            else
-            {
-                // Also taken for a modify whose SeqId is 0 or negative.
-                seqId = Jallazo.Common.SequenceManager.Instance.NextSkId;
-            }        
+            // stGridTrade carries no sequence id, so every operation takes a new id (as S16 does).
+            int seqId = SequenceManager.Instance.NextSkId;
 
             //订单节点改写为最新的服务器节点
             orderData.szNode = skywayHandler.CurSkStkNodeTx;
@@ -514,7 +504,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
                 orderData.szShareholderID = shareholderCode;
 
             // Always a fresh id; no caller-supplied sequence number is reused on this path.
-            int seqId = Jallazo.Common.SequenceManager.Instance.NextSkId;
+            int seqId = SequenceManager.Instance.NextSkId;
 
             //订单节点改写为最新的服务器节点
             orderData.szNode = skywayHandler.CurSkStkNodeTx;
@@ -605,7 +595,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         public void SkS16GTStockGridTradeOrders(Jallazo.Common.structs.stGridTrade orderData, SKOperationType operationType)
         {
             // Always a fresh id; no caller-supplied sequence number is reused on this path.
-            int seqId = Jallazo.Common.SequenceManager.Instance.NextSkId;
+            int seqId = SequenceManager.Instance.NextSkId;
             //订单节点改写为最新的服务器节点
             orderData.szNode = skywayHandler.CurSkCrtNodeTx;
             //发送应答
@@ -687,7 +677,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         {
             // Always a fresh id, drawn before anything else. No caller-supplied sequence number is
             // reused.
-            int seqId = Jallazo.Common.SequenceManager.Instance.NextSkId;
+            int seqId = SequenceManager.Instance.NextSkId;
             //获取股东代码
             string shareholderCode = Jallazo.Common.LoginAccountManager.Default
                 .GetStockShareholder(AppAssetType.Credit, Common.Global.LoginedCreditInvestorID, (ToraExchangeType)orderData.cExchangeID);
