@@ -1,3 +1,4 @@
+using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
@@ -146,7 +147,7 @@ namespace Jallazo.SharedControls
                         }
                     }
                     break;
-                case TradeMethodType.TWAPPLUS:
+                case TradeMethodType.TWAPAdd:
                     if (direction == '1')
                     {
                         timeTWAPAddStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -314,7 +315,7 @@ namespace Jallazo.SharedControls
                     }
                     sfTabPanel.SelectedPage = vwapPage;
                     break;
-                case TradeMethodType.VWAPPLUS:
+                case TradeMethodType.TWAPPLUS:
                     timeTWAPPLUSStart.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss",
                             System.Globalization.CultureInfo.CurrentCulture);
                     timeTWAPPLUSEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime, ":"), "HHmmss",

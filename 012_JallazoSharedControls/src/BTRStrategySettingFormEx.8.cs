@@ -1,5 +1,6 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using structs = Jallazo.Common.structs;
 using System;
 using System.Linq;
 using System.Windows.Forms;

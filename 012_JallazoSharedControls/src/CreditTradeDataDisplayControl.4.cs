@@ -16,6 +16,7 @@ using Jallazo.Common.MetaData;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
+using DevExpress.Utils.Extensions;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace Jallazo.SharedControls
