@@ -20,10 +20,7 @@ using DevExpress.XtraCharts;
 using System.Windows.Forms.DataVisualization.Charting;
 using Jallazo.Common.structs;
 using DevExpress.XtraBars;
-using Jallazo.Instruction;
 
-using Jallazo.Entity;
-using Jallazo.Common.MetaData.BasketTrading;
 using System.Windows;
 
 namespace Jallazo.Credit

@@ -10,7 +10,6 @@ using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utilities;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Utils.Menu;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

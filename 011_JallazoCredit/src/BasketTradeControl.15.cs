@@ -5,10 +5,8 @@ using DevExpress.XtraEditors;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Viewer;
 using Jallazo.SharedControls;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Util;
 namespace Jallazo.Credit
 {
     public partial class BasketTradeControl : UserControl, IBasketCreditTradeView<BasketCreditTradePresenter>

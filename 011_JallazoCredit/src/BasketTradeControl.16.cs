@@ -12,7 +12,6 @@ using System.Linq;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.Common.LiteDB;
 using Jallazo.SharedControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;

@@ -7,33 +7,19 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraLayout.Customization;
-using DevExpress.XtraLayout.Customization.Controls;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.Logging;
-using Jallazo.Common.Model;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.TVA;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Resources;
 using Jallazo.Common.Utility;
 using System.Collections.Concurrent;
-using Jallazo.Credit.MessageLayout;
-using Jallazo.Common.MetaData.Protobuf;
 using Google.Protobuf;
-using Jallazo.SharedControls.resources;
 using DevExpress.XtraBars;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.CustomControls;
-using Jallazo.Framework.template;
 using System.Threading;
-using Jallazo.SharedControls.BrokerControls;
-using STD.Package;
-using Jallazo.Common.Security;
 
 namespace Jallazo.Credit
 {

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using System.Globalization;
-using Jallazo.Common.HelperUtilities;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;

@@ -12,7 +12,6 @@ namespace Jallazo.Credit
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraPrinting;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraEditors.Controls;
     using System.Drawing;
@@ -21,16 +20,10 @@ namespace Jallazo.Credit
     using Jallazo.Common;
     using Jallazo.BizAdapter;
     using Jallazo.Common.Mvp;
-    using Jallazo.BizAdapter.CreditTradeModel;
     using Jallazo.SharedControls;
-    using Jallazo.Common.Util;
-    using DisplayFormate = Jallazo.Common.Util.CoreUtility.DataFormat;
     using Jallazo.Framework;
-    using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.Utils.MVVM;
 
     using DevExpress.XtraCharts;
-    using Jallazo.Framework.XLogger;
 
     public partial class BasketTradeControl : UserControl, IBasketCreditTradeView<BasketCreditTradePresenter>
     {

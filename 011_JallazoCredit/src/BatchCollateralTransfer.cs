@@ -1,15 +1,10 @@
 using DevExpress.XtraEditors;
-using Jallazo.BizAdapter.Entity;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Common2;
-using Jallazo.Common2.Mvp;
-using Jallazo.Common3;
-using Jallazo.Common3.Stp.Protobuf;
 using Jallazo.Common4;
 using Jallazo.Framework;
 using System;

@@ -1,5 +1,4 @@
 using Jallazo.Common;
-using Jallazo.Common.AnalysisHelp;
 using Jallazo.Common.MetaData;
 using System;
 using System.Collections.Generic;

@@ -5,19 +5,12 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.Common;
-using Jallazo.Common.Interface;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.Event;
-using Jallazo.Common.MetaData.MetaMessage;
-using Jallazo.Framework.Common;
-using Jallazo.Framework.Framework.Utilities;
 using Jallazo.SharedControls;
-using Jallazo.Common.Utilities;
 using Jallazo.BizAdapter;
 
 namespace Jallazo.Credit

@@ -15,10 +15,7 @@ using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Credit.Properties;
 using Jallazo.Framework;
-using Jallazo.Framework.WinForm;
-using Jallazo.Framework.WinForm.Base;
 using Jallazo.SharedControls;
 
 namespace Jallazo.Credit

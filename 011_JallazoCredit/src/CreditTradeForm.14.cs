@@ -14,9 +14,7 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Utility.Protobuf;
 using Jallazo.Framework;
-using Jallazo.Framework.FrameworkExpand;
 using Jallazo.SharedControls;
 using System.Windows.Forms;
 

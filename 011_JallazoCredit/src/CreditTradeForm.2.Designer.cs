@@ -7,7 +7,6 @@ namespace Jallazo.Credit
     using System.Windows.Forms;
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common.Mvp;
-    using DevExpress.Accessibility;
     using DevExpress.Data;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
@@ -15,11 +14,9 @@ namespace Jallazo.Credit
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraLayout;
     using DevExpress.XtraEditors.Repository;
     using Jallazo.Common;
-    using Jallazo.Common.Controls;
 
     public partial class CreditTradeForm : XtraForm, ICreditTrdaeView<CreditTradePresenter>, IView<CreditTradePresenter>, IViewDisposeGuiDataSource
     {

@@ -7,13 +7,9 @@ using Jallazo.BizAdapter;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Common.ConfigData;
 using Jallazo.Common.MetaData;
-using DevExpress.XtraBars.Ribbon;
 using Jallazo.Framework;
-using Jallazo.BizAdapter.FastStructs;
 using System.Drawing;
-using Jallazo.DataModel;
 using Google.Protobuf;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
@@ -22,12 +18,9 @@ using Jallazo.SharedControls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraBars.Navigation;
-using Jallazo.DataModel.Interface;
 using DevExpress.Utils;
 
 namespace Jallazo.Credit

@@ -6,20 +6,15 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Log;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.DataAdapter.Proto.Ctp;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Jallazo.Common.ResidentMonit;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace Jallazo.Credit
 {

@@ -4,18 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
-using Jallazo.Framework.Common;
-using Jallazo.Common.Resource;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Framework.Mvp;
 using Jallazo.Framework.CommonPart;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.EventArgExtension;
-using Jallazo.SharedControls.Credit;
 using Jallazo.Common.Utility;
 using System.Threading;
 

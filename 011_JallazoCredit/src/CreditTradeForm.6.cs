@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using Google.Protobuf;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Utility;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;

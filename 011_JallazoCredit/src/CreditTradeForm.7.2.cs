@@ -8,19 +8,14 @@ using System.Media;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Services;
 using Jallazo.Framework;
 using Jallazo.Common.MetaData;
-using JallazoUTP.Common;
 using Jallazo.Common4;
-using JallazoUTP.JsonLib;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Columns;
 using System.Collections;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using Jallazo.Framework.DataExport;
 
 
 namespace Jallazo.Credit

@@ -11,10 +11,7 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common4;
-using static Jallazo.Common4.MetaData4;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.ProcessAdapter.SxcjgtdProcessAdapter;
-using static Jallazo.BizAdapter.ProcessAdapter.SxcjgtdProcessAdapter.SxcjgApiMessageProcessCrt;
 
 namespace Jallazo.Credit
 {

@@ -5,16 +5,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.LiteConfigs;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Api;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Framework.UI.TarWaysCombox;
-using Jallazo.ProtocolBasis;
-using Jallazo.Credit.Properties;
 
 namespace Jallazo.Credit
 {

@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
@@ -14,7 +13,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Order;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;

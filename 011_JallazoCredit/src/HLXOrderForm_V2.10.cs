@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Jallazo.Common;
-using Jallazo.CommonBusiness;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -11,7 +10,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Entity;
 
 namespace Jallazo.Credit
 {

@@ -5,8 +5,6 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
 using Jallazo.Framework;
-using Jallazo.Framework.Cta;
-using Jallazo.Framework.Livermore;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
@@ -14,7 +12,6 @@ using System.ComponentModel;
 using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
-using static Jallazo.Common.BizAdapterProtobuf;
 
 namespace Jallazo.Credit
 {

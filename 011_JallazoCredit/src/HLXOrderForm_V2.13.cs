@@ -19,38 +19,14 @@ using Jallazo.Common;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Pbtc04100;
-using Jallazo.Common.Pbtc07100;
-using Jallazo.Common.Pbtc02080;
-using Jallazo.Common.Pbtc1104;
-using Jallazo.Common.Pbtc1105;
-using Jallazo.Common.Pbtc2105;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Scene.MessageBoxMgr;
 using Jallazo.Common.Utility;
 
-using Jallazo.Common1000;
-using Jallazo.Common1037;
-using Jallazo.Common1036;
-using Jallazo.Common1038;
 using Jallazo.Framework.Layout;
-using Jallazo.BizAdapter.Parser;
 using Jallazo.Common4;
-using Jallazo.Common.CommonStruct;
-using Jallazo.Common3;
 using Jallazo.SharedControls;
 using Jallazo.Credit.conditional;
-using Jallazo.BizAdapter.Comparer;
 using System.Threading;
-using Jallazo.Common.MetaData.PushMetaData;
-using Jallazo.Common.Context.Search;
-using Jallazo.Common.Scene;
-using Jallazo.Common.pbtc0020;
-using Jallazo.Credit.xzbdkzb;
-using Jallazo.Common2;
-using Jallazo.DataProtocal121P30;
-using Jallazo.Common.Pbtc1152;
-using Jallazo.Common.Pbtc1150;
 
 namespace Jallazo.Credit
 {

@@ -13,20 +13,14 @@ using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Protobuf.PushMsg;
-using Jallazo.Common.Protobuf.ReqMsg;
-using Jallazo.Common.Protobuf.ReqMsg.TransQuery;
 using Jallazo.Framework;
-using Jallazo.Library;
 using Jallazo.SharedControls;
-using Jallazo.WinFormApp.Reference;
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using RadioGroup = DevExpress.XtraEditors.RadioGroup;
 using TextBox = DevExpress.XtraEditors.TextEdit;
-using static Jallazo.Credit.OptActionForm;
 
 namespace Jallazo.Credit
 {

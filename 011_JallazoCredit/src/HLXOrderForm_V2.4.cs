@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Trade;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;

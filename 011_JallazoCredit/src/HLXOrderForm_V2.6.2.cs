@@ -14,19 +14,15 @@ using Jallazo.Common.MetaData;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Xml.Serialization;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using Jallazo.Credit.conditional;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using Jallazo.Framework.CommonPart;
-using Jallazo.SharedControls.Trade;
 using Jallazo.Common.CrossDllMessage;
 namespace Jallazo.Credit
 {
     using System.Threading;
     using Jallazo.BizAdapter.Mvp;
-    using Jallazo.Common.Settings;
-    using Jallazo.Credit.Properties;
 
     public partial class HLXOrderForm_V2 : DevExpress.XtraEditors.XtraUserControl, ICreditHLXOrderView<CreditTradeFastPresenter>, IViewDisposeGuiDataSource
     {

@@ -18,24 +18,13 @@ using Google.Protobuf;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common4;
-using Jallazo.Credit.Protobuf;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.TradeMessageHandler;
-using Jallazo.BizAdapter.ToraTradeHandler;
-using Jallazo.Common.Logger;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Credit.Protobuf.HLXQueUpdate;
-using Jallazo.Credit.Protobuf.MSTMarketState;
-using Jallazo.Credit.Protobuf.PositionList;
-using Jallazo.Credit.Protobuf.ZDTBUpdate;
-using Jallazo.Credit.RiskProtobuf;
-using Jallazo.Framework.IoC;
 using Jallazo.SharedControls;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
-using Jallazo.Credit.Protobuf.HLXLXPosition;
 
 using System.Threading;
 

@@ -1,7 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Interface.Credit;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
@@ -11,8 +10,6 @@ using Jallazo.Common4;
 using Jallazo.Credit.conditional;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.Formula;
-using Jallazo.SharedControls.Controls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,10 +8,6 @@ using DevExpress.XtraEditors;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
-using Jallazo.SharedControls.CacheBinding;
-using Jallazo.Common.Mvp.Toast;
-using Jallazo.Common.Logger;
-using ZQ.EGP.Consts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -21,9 +17,6 @@ using Google.Protobuf.Reflection;
 using DevExpress.XtraCharts;
 using Google.Protobuf.WellKnownTypes;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.Service;
-using DevExpress.XtraGrid.Views.Layout;
-using Jallazo.Common.MetaData.Helper;
 using System.Runtime.CompilerServices;
 
 namespace Jallazo.Credit

@@ -15,14 +15,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
 using System.Drawing;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Credit.conditional;
-using DevExpress.XtraGrid.Views.Base.Handler;
 using Google.Protobuf;
-using SKYWAYSECLib;
-using DevExpress.XtraGrid.Scrolling;
 
 namespace Jallazo.Credit
 {

@@ -2,25 +2,15 @@ using System;
 using System.Collections.Generic;
 using Jallazo.Common.Mvp;
 using DevExpress.XtraEditors;
-using Jallazo.Common.Common;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.HLX;
 using Jallazo.SharedControls;
-using ToraStrategyCommon;
-using ToraTradeCommon;
 using System.Drawing;
-using JallazoCommon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using System.Windows.Forms;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
-using DevExpress.XtraGrid.Demos;
-using DevExpress.XtraEditors.DXErrorProvider;
-using Jallazo.SharedControls.FormCtrl;
-using LorsaRiaJHClientBridge;
-using Jallazo.Common.LogHelper;
 namespace Jallazo.Credit
 {
     public partial class HLXOrderForm_V2 : XtraUserControl, ICreditHLXOrderView<CreditTradeFastPresenter>, IViewDisposeGuiDataSource

@@ -8,7 +8,6 @@ using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Util;
 using Jallazo.SharedControls;
 using Jallazo.Credit;
 

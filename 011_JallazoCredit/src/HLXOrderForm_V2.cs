@@ -17,16 +17,10 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
-using Jallazo.Logic.MenuLogic;
-using Jallazo.Logic.HQData;
-using Jallazo.Logic.Global;
-using Jallazo.Logic.PersistentStores;
 using Jallazo.Framework.Layout;
 
 using Jallazo.Credit.conditional;
 using System.Security.Policy;
-using Jallazo.Logic.MetaData;
-using DevExpress.Export;
 namespace Jallazo.Credit
 {
     /// <summary>

@@ -10,21 +10,14 @@ using DevExpress.XtraLayout.Utils;
 using Global = Jallazo.Common.Global;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.Exceptions;
-using Jallazo.Common.KLineComm;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Report;
-using Jallazo.Common.ToraStp;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using ToraStp;
-using Jallazo.Common.Formatter;
-using Jallazo.Common.AsyncCallbackProc;
 
 namespace Jallazo.Credit
 {

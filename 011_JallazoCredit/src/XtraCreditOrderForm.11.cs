@@ -8,12 +8,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraLayout.Customization;
 using System.Drawing;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
@@ -22,12 +20,9 @@ using Jallazo.Common.Mvp;
 using Jallazo.Framework;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.SharedControls;
-using Jallazo.Common.AdoMd;
-using Jallazo.Common.Services;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.CrossDllMessage;
 using DevExpress.XtraGrid.Views.Base;
-using Jallazo.Credit.Conditionals.HighPrioritySplash;
 using Jallazo.Common4;
 #endregion
 

@@ -6,7 +6,6 @@ using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraEditors;
 using Jallazo.Common.MetaData;
 using System.Windows.Forms;
-using Jallazo.Common6;
 using DevExpress.XtraLayout;
 using Jallazo.Common;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,20 +15,10 @@ using DevExpress.Data;
 using Jallazo.BizAdapter;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.Common.Struct;
-using Jallazo.Common1;
 using System.Collections.Concurrent;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Drawing;
 
-using Jallazo.Common3;
 using Jallazo.Common4;
-using Jallazo.Common5;
-using Jallazo.Common2;
-using Jallazo.Common.Security;
-using Jallazo.Common7;
-using DevExpress.XtraGrid.Views.Layout.Widget;
-using Jallazo.Common.MetaData.ExchgSpecial;
 
 namespace Jallazo.Credit
 {

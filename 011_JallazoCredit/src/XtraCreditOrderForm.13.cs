@@ -6,7 +6,6 @@ using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -17,7 +16,6 @@ using DevExpress.XtraLayout;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utils;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
 

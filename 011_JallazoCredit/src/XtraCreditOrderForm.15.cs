@@ -1,18 +1,14 @@
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Tile;
 using DevExpress.XtraLayout;
 using Google.Protobuf.WellKnownTypes;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Ux;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,13 +16,9 @@ using System.Windows.Forms;
 using Jallazo.Common.MetaData;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Jallazo.BizAdapter.Biz;
 using Jallazo.BizAdapter.Mvp;
-using WindowsFormsTests;
-using Jallazo.SharedControls.Ux2023;
 using System.Data.SqlClient;
 using Jallazo.Framework;
-using Jallazo.Credit.Form.IndexSetForm;
 
 namespace Jallazo.Credit {
     public partial class XtraCreditOrderForm : DevExpress.XtraEditors.XtraForm, Jallazo.Common.Mvp.ICreditOrderView<Jallazo.BizAdapter.Mvp.CreditOrderPresenter>, Jallazo.Common.Mvp.IView<Jallazo.BizAdapter.Mvp.CreditOrderPresenter>, Jallazo.Common.Mvp.IViewDisposeGuiDataSource {

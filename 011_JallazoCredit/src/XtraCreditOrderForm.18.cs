@@ -12,13 +12,10 @@ using DevExpress.XtraLayout;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.RequestStruct;
 using Jallazo.Common;
-using Jallazo.Common.Delegates;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.StatusDefinition;
 using Jallazo.Credit.Basket;
 
 namespace Jallazo.Credit

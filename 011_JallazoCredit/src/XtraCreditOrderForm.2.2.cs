@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -4,12 +4,10 @@ using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Layout.Helpers;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -17,22 +15,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraSplashScreen;
-using Jallazo.BizAdapter.DataSource;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Mvp.Command;
-using Jallazo.Common.User;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.DataSource;
-using Jallazo.SharedControls.Dev;
-using Jallazo.SharedControls.Extension;
-using Jallazo.SharedControls.PopupMenu;
-using Jallazo.SharedControls.XtraHelper;
-using Jallazo.SharedControls.XtraStyle;
 
 namespace Jallazo.Credit
 {

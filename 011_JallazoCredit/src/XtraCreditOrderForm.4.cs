@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.ModuleInjection;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -12,16 +11,11 @@ using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.EventPara;
-using Jallazo.Common.Model;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MonitorMarket;
-using Jallazo.Common.MonitorMarket.Tick;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.SharedControls;
-using JallaZoUnitCalculator;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -33,7 +27,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Jallazo.Common.Company;
 
 namespace Jallazo.Credit
 {

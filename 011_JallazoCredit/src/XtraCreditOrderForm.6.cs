@@ -13,7 +13,6 @@ using System.Threading;
 using System.Timers;
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -33,7 +32,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Framework;
 
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Msg.ProtoBuf;
 using Google.Protobuf;
 using Jallazo.Common4;
 using System.Reflection;

@@ -16,17 +16,11 @@ using Jallazo.Common4;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Reality;
-using Jallazo.Common.Enums;
 using Jallazo.Framework.CommonPart;
 using Jallazo.Credit.Basket;
 
-using Jallazo.BizAdapter.MonitorData;
-using Jallazo.Common.Logger;
-using Jallazo.Framework.Util;
 using Jallazo.Framework;
 using Jallazo.Common.Utility;
-using static Jallazo.SharedControls.CtrlContainerVw;
 using Jallazo.SharedControls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;

@@ -13,20 +13,12 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Bitwise;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Common.Security;
-using Jallazo.BizAdapter.Dll;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.SharedControls;
 
-using Jallazo.Common.MetaData.StrategyOrder;
-using Jallazo.Common.StrategyMonitor;
-using Jallazo.Common.QuickBuyCancel;
-using Jallazo.Framework.SPSyncTree;
-using Jallazo.Common.StrategyCanceler;
 
 using Google.Protobuf;
 

@@ -18,7 +18,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.SharedControls;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.MetaData.Props;
 
 namespace Jallazo.Credit
 {

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.Controls;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.JallazoController;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using System;

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Jallazo.Credit.Core;
-using Jallazo.SharedControls.Const;
-using Jallazo.SharedControls.SFControl;
 using DevExpress.XtraBars.Navigation;
 using Jallazo.Common.MetaData;
-using Jallazo.SharedControls.Const.Grid;
 using Jallazo.Common;
 
 namespace Jallazo.Credit.Basket

@@ -2,10 +2,7 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Jallazo.Common;
-using Jallazo.Common.CallBacks;
 using Jallazo.Common.MetaData;
-using JallaZo.BizAdapter.CallBacks;
-using JallaZo.BizAdapter.Common;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1,11 +1,9 @@
 using DevExpress.XtraEditors;
 using Google.Protobuf;
-using Jallazo.BizAdapter.Helpers;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static Jallazo.BizAdapter.ProtoEnum.Definitions;
 
 namespace Jallazo.Credit.Basket
 {

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.Controls;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Basket;
 using Jallazo.Common;
 using System;
 using System.Windows.Forms;

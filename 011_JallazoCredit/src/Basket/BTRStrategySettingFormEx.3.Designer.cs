@@ -17,23 +17,16 @@ namespace Jallazo.Credit.Basket
     using global::DevExpress.Utils;
     using global::DevExpress.XtraEditors;
     using global::DevExpress.XtraEditors.Controls;
-    using global::DevExpress.Data.Filtering;
     using global::DevExpress.XtraGrid.Views.Base;
     using global::DevExpress.XtraLayout;
-    using global::DevExpress.Utils.Menu;
     using global::DevExpress.XtraCharts;
-    using global::DevExpress.XtraBars.Docking;
     using global::DevExpress.XtraEditors.Repository;
     using global::System.Threading.Tasks;
-    using global::DevExpress.XtraGrid.Menu;
     using global::DevExpress.XtraGrid.Columns;
     using global::DevExpress.XtraBars.Docking2010;
     using global::DevExpress.XtraGrid.Views.Grid;
-    using global::DevExpress.Internal;
     using global::DevExpress.XtraBars.Navigation;
     using global::Jallazo.SharedControls;
-    using global::Jallazo.Common.IOStation;
-    using global::Jallazo.Common.Comdef;
     public partial class BTRStrategySettingFormEx : XtraForm
     {
         private void InitializeComponentPart7()

@@ -9,13 +9,11 @@ using Jallazo.Common.structs;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using DevExpress.XtraBars.Navigation;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using Google.Protobuf;
-using Framework.Logger;
 using DevExpress.XtraEditors.Mask;
 #endregion
 

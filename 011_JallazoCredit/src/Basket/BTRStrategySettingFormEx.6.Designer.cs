@@ -1,4 +1,3 @@
-using Jallazo.BizAdapter.Basket.Strategy.Algo.BTR;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static Jallazo.Common.Enum.EnumBasketEntity;
 
 namespace Jallazo.Credit.Basket
 {

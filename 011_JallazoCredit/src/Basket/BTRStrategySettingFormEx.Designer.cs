@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using System.Drawing;

@@ -6,18 +6,8 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
-using Jallazo.Credit.CommonUI;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.StockTradeBiz;
-using Jallazo.Credit.CommonModel;
-using Jallazo.Framework.Log;
-using static Jallazo.Credit.CreditClientSetting;
-using ObdaBex.QuickTradeManager;
-using QTMApi = ObdaBex.QuickTradeManager.QuickTradeApi;
 using System.Diagnostics.Eventing.Reader;
-using Jallazo.Credit.Properties;
-using Jallazo.SharedControls.Custom;
-using Jallazo.Framework.Stock;
 
 namespace Jallazo.Credit.Basket
 {

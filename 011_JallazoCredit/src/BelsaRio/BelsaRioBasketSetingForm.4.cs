@@ -1,13 +1,8 @@
 using DevExpress.XtraEditors;
 using Google.Protobuf;
-using Jallazo.BizAdapter.FundAdapter;
 using Jallazo.Common;
-using Jallazo.Common.CodeValue;
-using Jallazo.Common.Fields;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework;
-using Jallazo.Framework.Fields;
-using Jallazo.Framework.Util;
 using Jallazo.SharedControls;
 using System.Collections.Concurrent;
 using System.Drawing.Drawing2D;

@@ -17,7 +17,6 @@ using Jallazo.Common.Utility;
 using Jallazo.Common.Utility.OrderMark;
 using Jallazo.Common4;
 using Jallazo.Credit.BelsaRio.settingForm;
-using Jallazo.Credit.ToraFrame;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.Framework.Layout;

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

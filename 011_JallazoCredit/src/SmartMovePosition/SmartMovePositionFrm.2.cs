@@ -1,23 +1,14 @@
 #region Using Directives
-using DevExpress.Data.Mask;
-using DevExpress.Data.Utils;
 using DevExpress.Utils;
-using DevExpress.Utils.UIAutomation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.ExMessage.ProtoBuffer;
-using Jallazo.Common.Interfaces;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.ValueObject;
 using Jallazo.Framework;
-using Jallazo.Framework.Converter;
-using Jallazo.Framework.Log;
-using Jallazo.Framework.ZipUtil;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

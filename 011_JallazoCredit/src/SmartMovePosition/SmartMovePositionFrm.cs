@@ -5,21 +5,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.CommonInterface;
-using Jallazo.BizAdapter.Dialog;
-using Jallazo.BizAdapter.DialogView;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.MD.Interface;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Mtp.Interface;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Setting;
-using Jallazo.Common.Setting.Config;
 using Jallazo.Common.Utility;
-using Jallazo.Credit.Bizservice;
-using Jallazo.Credit.Bizservice.BizWork.PickUnderlying;
-using Jallazo.Credit.Fund.Bizservice;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
 using System;
@@ -30,11 +20,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraLayout.Utils;
-using Jallazo.Common.MetaData.Enum;
 using DevExpress.XtraGrid.Views.Base;
-using Jallazo.Common.MetaData.BaseType;
-using Jallazo.BizAdapter.CommonView;
-using Jallazo.Credit.Bizservice.BizWork.PickUnderlying.Dialog;
 
 namespace Jallazo.Credit.SmartMovePosition
 {

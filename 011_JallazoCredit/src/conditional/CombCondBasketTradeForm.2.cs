@@ -17,7 +17,6 @@ using Jallazo.Common4;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.Framework.CommonPart;
 using DevExpress.XtraGrid;
-using static Jallazo.Common.MetaData.AppCreditPositionBasketData.Types;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using Jallazo.SharedControls;

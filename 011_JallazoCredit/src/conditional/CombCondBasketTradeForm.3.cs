@@ -5,24 +5,17 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using System.Linq;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
-using Jallazo.Framework.StarUICommon;
 using Jallazo.Common;
-using Jallazo.BizAdapter.MetaData;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.UserRolesManager;
 using Jallazo.Common4;
 using Jallazo.Common.Utility;
-using Jallazo.BizAdapter.Core;
 using Jallazo.Common.MetaData;
-using Jallazo.SharedControls.BaseForms;
 using DevExpress.XtraGrid;
-using Jallazo.SharedControls.Converters;
 using DevExpress.XtraCharts;
 
 namespace Jallazo.Credit.conditional

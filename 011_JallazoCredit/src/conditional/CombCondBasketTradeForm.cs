@@ -16,14 +16,11 @@ using System.Text;
 using DevExpress.Utils;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common4;
-using Jallazo.Common.BaseData;
 using Jallazo.Common.Utility;
-using DevExpress.XtraSplashScreen;
 using Jallazo.BizAdapter;
 using Jallazo.Common.Mvp;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.SharedControls;
-using Jallazo.Common4.FTdcUserApiStruct;
 
 namespace Jallazo.Credit.conditional
 {

@@ -6,7 +6,6 @@ using Jallazo.Common4;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using System.Windows.Forms;
-using DevExpress.XtraLayout.Customization;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Utility;
 

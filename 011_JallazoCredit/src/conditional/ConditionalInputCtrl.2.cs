@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Jallazo.Credit.Properties;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;

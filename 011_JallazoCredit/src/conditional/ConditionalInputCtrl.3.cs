@@ -6,13 +6,10 @@ using Jallazo.Common;
 using Jallazo.Common4;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Service;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.DataSource;
-using Jallazo.SharedControls.Interfaces;
 
 namespace Jallazo.Credit.conditional
 {

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Registrator;
 using Jallazo.SharedControls;
 
 namespace Jallazo.Credit.conditional

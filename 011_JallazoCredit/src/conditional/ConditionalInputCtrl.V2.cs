@@ -3,17 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using Jallazo.Common.Utility;
 using Jallazo.Common;
 using Jallazo.Common4;
-using Jallazo.BizAdapter.Commands;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.SharedControls;
-using Jallazo.Common.Log;
 
 namespace Jallazo.Credit.conditional
 {

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
@@ -20,8 +19,6 @@ using Jallazo.Framework;
 using Jallazo.Common4;
 using Jallazo.SharedControls;
 using DevExpress.XtraLayout.Utils;
-using static Jallazo.Common.ApiMain;
-using Jallazo.BizAdapter.ApiApp;
 using Jallazo.BizAdapter;
 
 namespace Jallazo.Credit.conditional

@@ -1,29 +1,18 @@
-using DevExpress.Utils.Layout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Ctrl;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Ui;
 using Jallazo.Common4;
 using Jallazo.Common.Utility;
-using Jallazo.Credit.invoke;
-using Jallazo.Framework.Log;
-using Jallazo.Framework.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Jallazo.Framework.Print;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.Layout;
-using Jallazo.Common.Rdo.Reply;
-using Jallazo.BizAdapter.TradePreCheck;
 
 namespace Jallazo.Credit.conditional
 {

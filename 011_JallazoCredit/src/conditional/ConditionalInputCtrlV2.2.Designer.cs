@@ -1,9 +1,7 @@
 using System;
-using Jallazo.Credit.UserControl;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Jallazo.SharedControls.Core;
 using Jallazo.Framework;
 using DevExpress.XtraEditors;
 namespace Jallazo.Credit.conditional

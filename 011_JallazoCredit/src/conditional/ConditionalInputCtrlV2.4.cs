@@ -11,7 +11,6 @@ using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraEditors;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Lookup;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.SharedControls;

@@ -4,7 +4,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.Framework.Fastcode;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,17 +7,13 @@ using System.Text;
 using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Entity;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Entity.OrderEntity;
 using Jallazo.Common.Utility;
 using Jallazo.BizAdapter;
-using Jallazo.Common.FcoLib;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
 using Jallazo.Common4;
-using Jallazo.Common.OrderServices.TnsCondition;
 
 namespace Jallazo.Credit.conditional
 {

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -9,8 +8,6 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.DataBus.Topic.QueryNewOrder;
-using Jallazo.Document.ordering;
 using Jallazo.Framework;
 using System;
 using System.Collections.Generic;
@@ -22,7 +19,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using Jallazo.Credit.processControl;
 
 namespace Jallazo.Credit.conditional
 {

@@ -7,9 +7,7 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.SharedControls;
 using BizAdapter = Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Mvp.CrTable;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Proto;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,7 +17,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Linq.Expressions;
 using Jallazo.Common4;
-using Jallazo.Common.Format;
 
 namespace Jallazo.Credit.conditional
 {

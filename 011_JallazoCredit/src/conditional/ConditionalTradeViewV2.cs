@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Szse;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;

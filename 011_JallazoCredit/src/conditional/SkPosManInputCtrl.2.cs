@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Jallazo.Framework.CommonControl.CommonForm;
-using Jallazo.SharedControls.EasyGrid;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
 using DevExpress.XtraGrid.Columns;
@@ -12,16 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using Jallazo.SharedControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
-using Jallazo.Common.Extensions;
-using Jallazo.Common.Model;
-using Jallazo.Credit.Protos;
-using Jallazo.Credit.Services.ParamList;
 using DevExpress.Utils.Extensions;
-using Jallazo.BizAdapter.CreditModule;
-using Jallazo.Common.Provider;
-using DevExpress.XtraEditors.DXErrorProvider;
-using Jallazo.Credit.Pages.Contract;
-using Jallazo.Common.MetaData.SigningContract;
 
 namespace Jallazo.Credit.conditional
 {

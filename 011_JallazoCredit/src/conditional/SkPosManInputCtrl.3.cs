@@ -3,16 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Jallazo.BizAdapter.Biz;
-using Jallazo.BizAdapter.Utils;
-using Jallazo.BizAdapter.XCache;
-using Jallazo.Common.OpConsts;
-using Jallazo.Common.SharedConsts2;
-using Jallazo.Framework.Configs;
-using Jallazo.Framework.ExtendBase.UI;
-using Jallazo.Framework.ObjectBlocks.Extend.UI;
 using Jallazo.SharedControls;
-using Jallazo.XCache.Datas.UI;
 
 namespace Jallazo.Credit.conditional
 {

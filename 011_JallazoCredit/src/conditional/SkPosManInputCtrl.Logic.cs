@@ -1,6 +1,4 @@
 using DevExpress.XtraLayout.Utils;
-using adapter.策略工具;
-using adapter.策略工具.order;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -8,7 +6,6 @@ using System.Windows.Forms;
 using Google.Protobuf.WellKnownTypes;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Net.Messages;
 using Jallazo.BizAdapter.Mvp;
 
 namespace Jallazo.Credit.conditional

@@ -4,7 +4,6 @@ using Jallazo.Common;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework;
-using Jallazo.Common.MetaData.StandardMvp;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.SharedControls;
 using DevExpress.XtraEditors;
