@@ -19,36 +19,7 @@ namespace Jallazo.Credit
 {
     public partial class CreditTradeForm : XtraForm, ICreditTrdaeView<CreditTradePresenter>, IViewDisposeGuiDataSource
     {
-        private BatchCreditRepaySecurityForm batchRepaySecurityForm;
-        private BatchCollateralForm batchColtTransferForm;
 
-        /// <summary>
-        /// Each grid has a BindingSource and a GridColumn array declared as a pair under one
-        /// suffix. For example, bsCrtPosition and gcCrtPosition go with gridCrtPosition. Keep all
-        /// three names matched when adding or renaming a grid.
-        /// </summary>
-        private BindingSource bsCrtBrokerSecurity;
-        private GridColumn[] gcCrtBrokerSecurity;
-        private BindingSource bsCrtPostQuota;
-        private GridColumn[] gcCrtPostQuota;
-        private BindingSource bsCrtRepayTransfer;
-        private GridColumn[] gcCrtRepayTransfer;
-        private BindingSource bsCrtBuyDebt;
-        private GridColumn[] gcCrtBuyDebt;
-        private BindingSource bsCrtSellDebt;
-        private GridColumn[] gcCrtSellDebt;
-        private BindingSource bsCrtPosition;
-        private GridColumn[] gcCrtPosition;
-        private BindingSource bsCrtOrder;
-        private GridColumn[] gcCrtOrder;
-        private BindingSource bsCrtLiveOrder;
-        private GridColumn[] gcCrtLiveOrder;
-        private GridColumn gcCrtLiveOrder_Action;
-        private RepositoryItemButtonEdit ribeCrtLiveOrder_Action;
-        private RepositoryItemButtonEdit ribeCrtLiveOrder_ActionTrade;
-        private GridColumn crtRepayTransferCol;
-        private RepositoryItemButtonEdit crtRepayTransferBtnEdt;
-        private RepositoryItemButtonEdit crtRepayTransferCancelBtnEdt;
 
         /// <summary>
         /// These list references start as null, not as empty lists. Reading Count or iterating
@@ -56,26 +27,6 @@ namespace Jallazo.Credit
         /// </summary>
         private List<AppCreditRealTimeCreditInfoData> m_CreditRealTimeInfo;
         private List<AppCreditInvestorCreditInfoData> m_CreditInfo;
-        /// <summary>
-        /// These single references also start as null. m_TargetDebt and m_TargetRepaySecurityDebt
-        /// are separate fields, so setting one leaves the other unchanged.
-        /// </summary>
-        private AppCreditInvestorCreditInterestRateData m_CreditRate;
-        private AppCreditSecurityData m_InterestedSecurity;
-        private AppMarketData m_InterestedMarket;
-        private AppMarketData m_TargetDebtMarket;
-        private AppCreditCreditDebtData m_TargetDebt;
-        private AppCreditCreditDebtData m_TargetRepaySecurityDebt;
-        /// <summary>
-        /// These start at 0 and 0.0 until assigned, so a freshly opened form shows zero here rather
-        /// than an empty value.
-        /// </summary>
-        private double RepayCashDisplay;
-        private double RepaySecurityCashDisplay;
-        private int RepayVolumeDisplay;
-        private bool isOldView;
-        private MarginStatisticsData magginData;
-        private CreditMarginForm CMForm;
 
         private IContainer components;
         private LayoutControl lytCreditBuy;

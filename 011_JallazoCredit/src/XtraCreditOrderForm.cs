@@ -25,11 +25,6 @@ namespace Jallazo.Credit
     {
         #region 信用状态的参数，为了跟新页面
 
-        /// <summary>
-        /// Public and writable from outside the form. Nothing here assigns it, so it starts at the
-        /// enum's default value.
-        /// </summary>
-        public FormDisplayType formDispType;
         private AppCreditPositionData mInterestedPosition;
         private AppCreditSecurityData mInterestedSecurity;
         private AppMarketData monitorMarket;
@@ -63,7 +58,6 @@ namespace Jallazo.Credit
         private System.Threading.Thread updateTradeThread;
         private System.Threading.Thread uptMarketThd;
         private System.Threading.Thread updateCreditPostionThread;
-        private bool isDisposedThread;
         private bool isStopAutoUpdtMarket;
         /// <summary>
         /// Null until an instance is assigned, as is constTypeSpinEdit below.
@@ -97,11 +91,6 @@ namespace Jallazo.Credit
         private RepositoryItemButtonEdit crtRepayTransferBtnEdt;//归还按钮
         private RepositoryItemButtonEdit crtRepayTransferCancelBtnEdt;
 
-        /// <summary>
-        /// Null until a first value is stored. Readers must handle the case where nothing has been
-        /// stored yet.
-        /// </summary>
-        private APPCreditMaxOrderFiledData lastMaxOrderFiledData;//最近一次最大委托数
 
         /// <summary>
         /// A single reference, null until a form is created, so reuse has to check for null first.
@@ -119,10 +108,6 @@ namespace Jallazo.Credit
         private bool is_brkSec_AllSelected;
         private bool is_postQta_AllSelected;
 
-        /// <summary>
-        /// Null until an item is assigned.
-        /// </summary>
-        private SXEDGetItem mCrtSXEDItem;
 
         private int befPostionCnt = 0;
 
@@ -563,13 +548,6 @@ namespace Jallazo.Credit
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup500;
 
         #region 初始化方法
-        public XtraCreditOrderForm()
-        {
-            // Apart from the BindingSources created by field initializers, every control field
-            // above is null until assigned. Code that touches controls belongs after this call,
-            // not before it.
-            InitializeComponent();
-        }
         #endregion
     }
 }

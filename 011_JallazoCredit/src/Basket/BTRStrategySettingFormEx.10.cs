@@ -374,21 +374,5 @@ namespace Jallazo.Credit.Basket
             lciVwapIntetType_Sell.Visibility = cbeVwapIntetType_Sell.SelectedIndex == 1 ? LayoutVisibility.Never : LayoutVisibility.Always;
         }
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            // components is null when the designer created no container-owned components. The
-            // check avoids a null dereference in that case.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            // The base call must run for both disposing values so the form releases its window
-            // handle.
-            base.Dispose(disposing);
-        }
     }
 }

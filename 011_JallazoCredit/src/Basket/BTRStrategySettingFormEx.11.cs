@@ -43,11 +43,6 @@ namespace Jallazo.Credit.Basket
         /// </summary>
         public BasketPostionExcuteType ExcuteVolumeType = BasketPostionExcuteType.Volume;
         #region 组件
-        /// <summary>
-        /// Container for designer components. It stays null until something assigns it, so any
-        /// disposal code has to allow for null.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup Root;
         /// <summary>

@@ -91,7 +91,6 @@ namespace Jallazo.Credit.conditional
 
         private ConditionalBasketTradeForm basketForm;
 
-        private IContainer components;
         private LayoutControl layoutControl2;
         private TimeEdit teTriggerTime;
         private SecurityLookupEditor lueSecurity;

@@ -557,7 +557,6 @@ namespace Jallazo.Credit.conditional
 
         #region 控件
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.Utils.ToolTipController toolTipCtrl;
         private DevExpress.Utils.ToolTipController toolTipController1;
         private DevExpress.Utils.ToolTipController toolTipController2;
