@@ -125,7 +125,7 @@ namespace Jallazo.Common
         [FieldDescription("组合")]
         TORA_TSTP_SP_CBD_Combine = 48,
         // names the other parts use for the members above
-        TSTP_SPCD_Split = TORA_TSTP_SP_CBD_Split,
+        [FieldDescription("拆分")] TSTP_SPCD_Split = TORA_TSTP_SP_CBD_Split,
     };
 
 
@@ -198,19 +198,19 @@ namespace Jallazo.Common
         LongCalls = 57,
         TORA_TSTP_SPC_Unknown = 58,
         // names the other parts use for the members above
-        TSTP_SPD_COVERED = TORA_TSTP_SP_CBS_ZBD,
-        TORA_TSTP_SPC_BuyStrangle = TORA_TSTP_SP_CBS_KKS,
-        StrangleStrategy = TORA_TSTP_SP_CBS_KKS,
-        TORA_TSTP_SPC_BuyStraddle = TORA_TSTP_SP_CBS_KS,
-        StraddleStrategy = TORA_TSTP_SP_CBS_KS,
-        TORA_TSTP_SPC_PutBullSpread = TORA_TSTP_SP_CBS_PNSJC,
-        ShortPutSpreads = TORA_TSTP_SP_CBS_PNSJC,
-        TORA_TSTP_SPC_PutBearSpread = TORA_TSTP_SP_CBS_PXSJC,
-        LongPutSpreads = TORA_TSTP_SP_CBS_PXSJC,
-        TORA_TSTP_SPC_CallBearSpread = TORA_TSTP_SP_CBS_CXSJC,
-        ShortCallSpreads = TORA_TSTP_SP_CBS_CXSJC,
-        TORA_TSTP_SPC_CallBullSpread = TORA_TSTP_SP_CBS_CNSJC,
-        LongCallSpreads = TORA_TSTP_SP_CBS_CNSJC,
+        [FieldDescription("保证金仓转备兑策略")] TSTP_SPD_COVERED = TORA_TSTP_SP_CBS_ZBD,
+        [FieldDescription("宽跨式空头策略")] TORA_TSTP_SPC_BuyStrangle = TORA_TSTP_SP_CBS_KKS,
+        [FieldDescription("宽跨式空头策略")] StrangleStrategy = TORA_TSTP_SP_CBS_KKS,
+        [FieldDescription("跨式空头策略")] TORA_TSTP_SPC_BuyStraddle = TORA_TSTP_SP_CBS_KS,
+        [FieldDescription("跨式空头策略")] StraddleStrategy = TORA_TSTP_SP_CBS_KS,
+        [FieldDescription("认沽牛市价差策略")] TORA_TSTP_SPC_PutBullSpread = TORA_TSTP_SP_CBS_PNSJC,
+        [FieldDescription("认沽牛市价差策略")] ShortPutSpreads = TORA_TSTP_SP_CBS_PNSJC,
+        [FieldDescription("认沽熊市价差策略")] TORA_TSTP_SPC_PutBearSpread = TORA_TSTP_SP_CBS_PXSJC,
+        [FieldDescription("认沽熊市价差策略")] LongPutSpreads = TORA_TSTP_SP_CBS_PXSJC,
+        [FieldDescription("认购熊市价差策略")] TORA_TSTP_SPC_CallBearSpread = TORA_TSTP_SP_CBS_CXSJC,
+        [FieldDescription("认购熊市价差策略")] ShortCallSpreads = TORA_TSTP_SP_CBS_CXSJC,
+        [FieldDescription("认购牛市价差策略")] TORA_TSTP_SPC_CallBullSpread = TORA_TSTP_SP_CBS_CNSJC,
+        [FieldDescription("认购牛市价差策略")] LongCallSpreads = TORA_TSTP_SP_CBS_CNSJC,
     }
 
 
@@ -451,10 +451,10 @@ namespace Jallazo.Common
         [FieldDescription("买入")]
         TORA_TSTP_SP_D_Buy = 48,
         // names the other parts use for the members above
-        Sell = TORA_TSTP_SP_D_Sell,
-        TORA_TSTP_SPD_Sell = TORA_TSTP_SP_D_Sell,
-        Buy = TORA_TSTP_SP_D_Buy,
-        TORA_TSTP_SPD_Buy = TORA_TSTP_SP_D_Buy,
+        [FieldDescription("卖出")] Sell = TORA_TSTP_SP_D_Sell,
+        [FieldDescription("卖出")] TORA_TSTP_SPD_Sell = TORA_TSTP_SP_D_Sell,
+        [FieldDescription("买入")] Buy = TORA_TSTP_SP_D_Buy,
+        [FieldDescription("买入")] TORA_TSTP_SPD_Buy = TORA_TSTP_SP_D_Buy,
     }
 
 
@@ -897,8 +897,8 @@ namespace Jallazo.Common
         [FieldDescription("锁定")]
         TORA_TSTP_SP_LT_Lock = 48,
         // names the other parts use for the members above
-        SPUnlock = TORA_TSTP_SP_LT_UnLock,
-        SPLock = TORA_TSTP_SP_LT_Lock,
+        [FieldDescription("解锁")] SPUnlock = TORA_TSTP_SP_LT_UnLock,
+        [FieldDescription("锁定")] SPLock = TORA_TSTP_SP_LT_Lock,
     }
 
 
@@ -960,7 +960,7 @@ namespace Jallazo.Common
         [FieldDescription("用户代码")]
         TORA_TSTP_SP_LACT_UserID = 48,
         // names the other parts use for the members above
-        TORA_TSTP_LACT_UserID = TORA_TSTP_SP_LACT_UserID,
+        [FieldDescription("用户代码")] TORA_TSTP_LACT_UserID = TORA_TSTP_SP_LACT_UserID,
     }
 
     /// <summary>
@@ -1199,10 +1199,10 @@ namespace Jallazo.Common
         [FieldDescription("开仓")]
         TORA_TSTP_SP_OF_Open = 48,
         // names the other parts use for the members above
-        Close = TORA_TSTP_SP_OF_Close,
-        TORA_TSTP_SPOF_Close = TORA_TSTP_SP_OF_Close,
-        Open = TORA_TSTP_SP_OF_Open,
-        TORA_TSTP_SPOF_Open = TORA_TSTP_SP_OF_Open,
+        [FieldDescription("平仓")] Close = TORA_TSTP_SP_OF_Close,
+        [FieldDescription("平仓")] TORA_TSTP_SPOF_Close = TORA_TSTP_SP_OF_Close,
+        [FieldDescription("开仓")] Open = TORA_TSTP_SP_OF_Open,
+        [FieldDescription("开仓")] TORA_TSTP_SPOF_Open = TORA_TSTP_SP_OF_Open,
     }
 
 

@@ -40,13 +40,13 @@ namespace Jallazo.Common
         MMRT_Trade = 54,
         Crossborder_Trade = 55,
         // names the other parts use for the members above
-        Normal = AllowAll,
-        ALL = AllowAll,
-        NONE = ForbidAll,
-        ForbidPatial = ForbidPart,
-        FP = ForbidPart,
-        AllowPatial = AllowPart,
-        AP = AllowPart,
+        [FieldDescription("允许全部")] Normal = AllowAll,
+        [FieldDescription("允许全部")] ALL = AllowAll,
+        [FieldDescription("禁止全部")] NONE = ForbidAll,
+        [FieldDescription("禁止部分")] ForbidPatial = ForbidPart,
+        [FieldDescription("禁止部分")] FP = ForbidPart,
+        [FieldDescription("允许部分")] AllowPatial = AllowPart,
+        [FieldDescription("允许部分")] AP = AllowPart,
     }
 
 

@@ -31,9 +31,9 @@ namespace Jallazo.Common
         AllPrice = 51,
         BestPrice = 52,
         // names the other parts use for the members above
-        YourSelf = CustomPrice,
-        PriceUp = UpperLimitPrice,
-        PriceDown = LowerLimitPrice,
+        [FieldDescription("指定价格")] YourSelf = CustomPrice,
+        [FieldDescription("涨停价")] PriceUp = UpperLimitPrice,
+        [FieldDescription("跌停价")] PriceDown = LowerLimitPrice,
     };
 
 

@@ -282,13 +282,13 @@ namespace Jallazo.Common.structs
         SPM_PriceType_ASK_1 = 0x11e,
         SPM_PriceType_BID_10 = 0x11f,
         // names the other parts use for the members above
-        Rival = Const_PosMan_PriceType_CounterPart1,
-        SPM_PriceType_LATEST_PRICE = Const_PosMan_PriceType_LastPrice,
-        SPM_PriceType_NEW_PRICE = Const_PosMan_PriceType_LastPrice,
-        SetPrice = Const_PosMan_PriceType_LimitPrice,
-        Designated = Const_PosMan_PriceType_LimitPrice,
-        Price = Const_PosMan_PriceType_LimitPrice,
-        SKPosMan_PriceType_Limit = Const_PosMan_PriceType_LimitPrice,
+        [FieldDescription("对手价1")] Rival = Const_PosMan_PriceType_CounterPart1,
+        [FieldDescription("最新价")] SPM_PriceType_LATEST_PRICE = Const_PosMan_PriceType_LastPrice,
+        [FieldDescription("最新价")] SPM_PriceType_NEW_PRICE = Const_PosMan_PriceType_LastPrice,
+        [FieldDescription("指定价格")] SetPrice = Const_PosMan_PriceType_LimitPrice,
+        [FieldDescription("指定价格")] Designated = Const_PosMan_PriceType_LimitPrice,
+        [FieldDescription("指定价格")] Price = Const_PosMan_PriceType_LimitPrice,
+        [FieldDescription("指定价格")] SKPosMan_PriceType_Limit = Const_PosMan_PriceType_LimitPrice,
     }
 
     /// <summary>
@@ -307,16 +307,16 @@ namespace Jallazo.Common.structs
         [FieldDescription("最小单位")]
         Const_PosMan_SmallType_Round = (int)'b',//intvar=98,
         // names the other parts use for the members above
-        HoldAsZero = Const_PosMan_SmallType_Ignore,
-        Discard = Const_PosMan_SmallType_Ignore,
-        Escape = Const_PosMan_SmallType_Ignore,
-        Ignore = Const_PosMan_SmallType_Ignore,
-        SPM_SmallOrderHandle_AboveMiniTrdVol = Const_PosMan_SmallType_Round,
-        AsReal = Const_PosMan_SmallType_Round,
-        Force = Const_PosMan_SmallType_Round,
-        MakeItOne = Const_PosMan_SmallType_Round,
-        Keep = Const_PosMan_SmallType_Round,
-        SPM_SmallOrderHandle_MiniTrdVol = Const_PosMan_SmallType_Round,
+        [FieldDescription("忽略碎单")] HoldAsZero = Const_PosMan_SmallType_Ignore,
+        [FieldDescription("忽略碎单")] Discard = Const_PosMan_SmallType_Ignore,
+        [FieldDescription("忽略碎单")] Escape = Const_PosMan_SmallType_Ignore,
+        [FieldDescription("忽略碎单")] Ignore = Const_PosMan_SmallType_Ignore,
+        [FieldDescription("最小单位")] SPM_SmallOrderHandle_AboveMiniTrdVol = Const_PosMan_SmallType_Round,
+        [FieldDescription("最小单位")] AsReal = Const_PosMan_SmallType_Round,
+        [FieldDescription("最小单位")] Force = Const_PosMan_SmallType_Round,
+        [FieldDescription("最小单位")] MakeItOne = Const_PosMan_SmallType_Round,
+        [FieldDescription("最小单位")] Keep = Const_PosMan_SmallType_Round,
+        [FieldDescription("最小单位")] SPM_SmallOrderHandle_MiniTrdVol = Const_PosMan_SmallType_Round,
     }
     #endregion
 

@@ -38,8 +38,8 @@ namespace Jallazo.Common4
         [FieldDescription("今拆分合并仓")]
         TORA_TSTP_TPT_TodaySM = '4',
         // names the other parts use for the members above
-        HistoryPosition = TORA_TSTP_TPT_History,
-        TodayPosition = TORA_TSTP_TPT_TodayBS,
+        [FieldDescription("昨仓")] HistoryPosition = TORA_TSTP_TPT_History,
+        [FieldDescription("今买卖仓")] TodayPosition = TORA_TSTP_TPT_TodayBS,
 
     }
 }

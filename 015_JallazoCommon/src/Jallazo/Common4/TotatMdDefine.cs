@@ -536,12 +536,12 @@ namespace Jallazo.Common4
         [FieldDescription("集合竞价有效")]
         TORA_TSTP_TC_GFA = 54,
         // names the other parts use for the members above
-        Immediately = TORA_TSTP_TC_IOC,
-        TIMECONDITIONTYPE_IOC = TORA_TSTP_TC_IOC,
-        ImmediateOrCancel = TORA_TSTP_TC_IOC,
-        ImmediateComplete = TORA_TSTP_TC_IOC,
-        GFD = TORA_TSTP_TC_GFD,
-        TIMECONDITIONTYPE_GFD = TORA_TSTP_TC_GFD,
+        [FieldDescription("立即完成，否则撤销")] Immediately = TORA_TSTP_TC_IOC,
+        [FieldDescription("立即完成，否则撤销")] TIMECONDITIONTYPE_IOC = TORA_TSTP_TC_IOC,
+        [FieldDescription("立即完成，否则撤销")] ImmediateOrCancel = TORA_TSTP_TC_IOC,
+        [FieldDescription("立即完成，否则撤销")] ImmediateComplete = TORA_TSTP_TC_IOC,
+        [FieldDescription("当日有效")] GFD = TORA_TSTP_TC_GFD,
+        [FieldDescription("当日有效")] TIMECONDITIONTYPE_GFD = TORA_TSTP_TC_GFD,
     }
     /// <summary>
     /// Nothing has 48 here either; the defined statuses are 49 to 51. Any other number cast to this
