@@ -480,12 +480,12 @@ namespace Jallazo.Common
         [ChineseDescription("深圳交易所")]
         [FieldDescription("SZSE")]
         TORA_TSTP_SP_EXD_SZSE = 50,
-        SZE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_TSTP_EXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
-        SZSE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_SP_EXID_SZSE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_TSTP_SPEXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_TSTP_SP_EXD_SZ_OPT = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]SZE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_TSTP_EXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_SP_EXID_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_TSTP_SPEXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_TSTP_SP_EXD_SZ_OPT = TORA_TSTP_SP_EXD_SZSE,
         /// <summary>
         /// SSE
         ///上海交易所
@@ -493,11 +493,11 @@ namespace Jallazo.Common
         [FieldDescription("SSE")]
         [ChineseDescription("上海交易所")]
         TORA_TSTP_SP_EXD_SSE = 49,
-        SSE = TORA_TSTP_SP_EXD_SSE,
-        TORA_SP_EXID_SSE = TORA_TSTP_SP_EXD_SSE,
-        TORA_TSTP_EXD_SSE = TORA_TSTP_SP_EXD_SSE,
-        TORA_TSTP_SPEXD_SSE = TORA_TSTP_SP_EXD_SSE,
-        TSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TORA_SP_EXID_SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TORA_TSTP_EXD_SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TORA_TSTP_SPEXD_SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TSE = TORA_TSTP_SP_EXD_SSE,
         /// <summary>
         /// COMM
         ///通用(内部使用)
@@ -620,7 +620,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("非强平")]
         TORA_TSTP_SP_FCC_NotForceClose = 48,
-        TORA_TSTP_SP_FCR_NotForceClose = TORA_TSTP_SP_FCC_NotForceClose,
+        [FieldDescription("非强平")]TORA_TSTP_SP_FCR_NotForceClose = TORA_TSTP_SP_FCC_NotForceClose,
     }
 
 
@@ -641,14 +641,14 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("备兑")]
         TORA_TSTP_SP_HF_Covered = 52,
-        TORA_TSTP_SPHF_Covered = TORA_TSTP_SP_HF_Covered,
-        CoveredHedge = TORA_TSTP_SP_HF_Covered,
+        [FieldDescription("备兑")]TORA_TSTP_SPHF_Covered = TORA_TSTP_SP_HF_Covered,
+        [FieldDescription("备兑")]CoveredHedge = TORA_TSTP_SP_HF_Covered,
         /// <summary>
         ///套保
         /// </summary>
         [FieldDescription("套保")]
         TORA_TSTP_SP_HF_Hedge = 51,
-        Hedge = TORA_TSTP_SP_HF_Hedge,
+        [FieldDescription("套保")]Hedge = TORA_TSTP_SP_HF_Hedge,
         /// <summary>
         ///套利
         /// </summary>
@@ -659,8 +659,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("投机")]
         TORA_TSTP_SP_HF_Speculation = 49,
-        Speculation = TORA_TSTP_SP_HF_Speculation,
-        TORA_TSTP_SPHF_Speculation = TORA_TSTP_SP_HF_Speculation,
+        [FieldDescription("投机")]Speculation = TORA_TSTP_SP_HF_Speculation,
+        [FieldDescription("投机")]TORA_TSTP_SPHF_Speculation = TORA_TSTP_SP_HF_Speculation,
     }
 
 
@@ -1074,13 +1074,13 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("深圳A股")]
         TORA_TSTP_SP_MKD_SZA = 50,
-        SZSE = TORA_TSTP_SP_MKD_SZA,
+        [FieldDescription("深圳A股")]SZSE = TORA_TSTP_SP_MKD_SZA,
         /// <summary>
         ///上海A股
         /// </summary>
         [FieldDescription("上海A股")]
         TORA_TSTP_SP_MKD_SHA = 49,
-        SSE = TORA_TSTP_SP_MKD_SHA,
+        [FieldDescription("上海A股")]SSE = TORA_TSTP_SP_MKD_SHA,
         /// <summary>
         ///通用(内部使用)
         /// </summary>
@@ -1350,7 +1350,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("本方最优")]
         TORA_TSTP_SP_OPT_HomeBestPrice = 97,
-        TORA_TSTP_SP_OPT_BestPriceThis = TORA_TSTP_SP_OPT_HomeBestPrice,
+        [FieldDescription("本方最优")]TORA_TSTP_SP_OPT_BestPriceThis = TORA_TSTP_SP_OPT_HomeBestPrice,
         /// <summary>
         ///五档价
         /// </summary>
@@ -1435,7 +1435,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("全撤")]
         TORA_TSTP_SP_OST_Cancelled = 53,
-        TORA_TSTP_SPOST_Cancel = TORA_TSTP_SP_OST_Cancelled,
+        [FieldDescription("全撤")]TORA_TSTP_SPOST_Cancel = TORA_TSTP_SP_OST_Cancelled,
         /// <summary>
         ///部撤
         /// </summary>
@@ -1446,7 +1446,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("全部成交")]
         TORA_TSTP_SP_OST_AllTraded = 51,
-        TORA_TSTP_SPOST_AllTraded = TORA_TSTP_SP_OST_AllTraded,
+        [FieldDescription("全部成交")]TORA_TSTP_SPOST_AllTraded = TORA_TSTP_SP_OST_AllTraded,
         /// <summary>
         ///部分成交
         /// </summary>

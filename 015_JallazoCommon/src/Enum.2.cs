@@ -988,76 +988,76 @@ namespace Jallazo.Common
     {
         [FieldDescription("篮子资金权重")]
         ByBasketMoneyWeight = 1,
-        Weight = ByBasketMoneyWeight,
-        BASE_WEIGHT_MONEY = ByBasketMoneyWeight,
-        BY_WEIGHT_MONEY = ByBasketMoneyWeight,
-        WeightMoney = ByBasketMoneyWeight,
-        BasketWeightMoney = ByBasketMoneyWeight,
-        FundWeighted = ByBasketMoneyWeight,
-        PolicyByWeight = ByBasketMoneyWeight,
-        RatioRelWeightPolicy = ByBasketMoneyWeight,
-        StockWeightAdd = ByBasketMoneyWeight,
-        WeightFix = ByBasketMoneyWeight,
-        Weighted = ByBasketMoneyWeight,
-        Weights = ByBasketMoneyWeight,
-        bySigleWeight = ByBasketMoneyWeight,
-        比例权重方式 = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]Weight = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]BASE_WEIGHT_MONEY = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]BY_WEIGHT_MONEY = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]WeightMoney = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]BasketWeightMoney = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]FundWeighted = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]PolicyByWeight = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]RatioRelWeightPolicy = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]StockWeightAdd = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]WeightFix = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]Weighted = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]Weights = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]bySigleWeight = ByBasketMoneyWeight,
+        [FieldDescription("篮子资金权重")]比例权重方式 = ByBasketMoneyWeight,
 
         [FieldDescription("篮子委托份数")]
         ByBasketPlaceVolume = 2,
-        BY_PORTION = ByBasketPlaceVolume,
-        BasketInitiative = ByBasketPlaceVolume,
-        Proportion = ByBasketPlaceVolume,
+        [FieldDescription("篮子委托份数")]BY_PORTION = ByBasketPlaceVolume,
+        [FieldDescription("篮子委托份数")]BasketInitiative = ByBasketPlaceVolume,
+        [FieldDescription("篮子委托份数")]Proportion = ByBasketPlaceVolume,
 
         [FieldDescription("篮子委托金额")]
         ByBasketPlaceMoney = 3,
 
         [FieldDescription("每股委托金额")]
         ByPlaceMoney = 4,
-        FixAmount = ByPlaceMoney,
-        BASE_FIXED_MONEY = ByPlaceMoney,
-        CONSTANT_MONEY = ByPlaceMoney,
-        BySameAmount = ByPlaceMoney,
-        PrivateFIX_MONEY = ByPlaceMoney,
-        VolumeByFixMoney = ByPlaceMoney,
+        [FieldDescription("每股委托金额")]FixAmount = ByPlaceMoney,
+        [FieldDescription("每股委托金额")]BASE_FIXED_MONEY = ByPlaceMoney,
+        [FieldDescription("每股委托金额")]CONSTANT_MONEY = ByPlaceMoney,
+        [FieldDescription("每股委托金额")]BySameAmount = ByPlaceMoney,
+        [FieldDescription("每股委托金额")]PrivateFIX_MONEY = ByPlaceMoney,
+        [FieldDescription("每股委托金额")]VolumeByFixMoney = ByPlaceMoney,
 
         [FieldDescription("委托数量比例")]
         ByPlaceVolumePercent = 5,
 
         [FieldDescription("每股委托数量")]
         ByPlaceVolume = 6,
-        BASE_FIXED_Count = ByPlaceVolume,
-        CONSTANT_QUANTITY = ByPlaceVolume,
+        [FieldDescription("每股委托数量")]BASE_FIXED_Count = ByPlaceVolume,
+        [FieldDescription("每股委托数量")]CONSTANT_QUANTITY = ByPlaceVolume,
 
         [FieldDescription("当前持仓比例")]
         ByPositionPercent = 7,
-        BasketPostion = ByPositionPercent,
-        Equal = ByPositionPercent,
-        BKTRADE_POLICY_TOTALPERCENT = ByPositionPercent,
-        Basket_RatioOfCash = ByPositionPercent,
-        ClosePositionRatioCollect = ByPositionPercent,
-        ExistingPositionBySecidity = ByPositionPercent,
-        SellRatioByPosition = ByPositionPercent,
-        StockPositionBasket = ByPositionPercent,
-        持仓比例双边方式 = ByPositionPercent,
-        BTPolicyStockPositionConst = ByPositionPercent,
-        BY_POSITION_RATIO = ByPositionPercent,
-        InitialPosition = ByPositionPercent,
-        O_SaleStockPositionPolicy = ByPositionPercent,
-        PositionRatio = ByPositionPercent,
-        PositionReduce = ByPositionPercent,
-        RatioRelHoldPositionPolicy = ByPositionPercent,
-        StockPositionRatio = ByPositionPercent,
-        StockPostion = ByPositionPercent,
-        btpByTargetPosition = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]BasketPostion = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]Equal = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]BKTRADE_POLICY_TOTALPERCENT = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]Basket_RatioOfCash = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]ClosePositionRatioCollect = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]ExistingPositionBySecidity = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]SellRatioByPosition = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]StockPositionBasket = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]持仓比例双边方式 = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]BTPolicyStockPositionConst = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]BY_POSITION_RATIO = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]InitialPosition = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]O_SaleStockPositionPolicy = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]PositionRatio = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]PositionReduce = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]RatioRelHoldPositionPolicy = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]StockPositionRatio = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]StockPostion = ByPositionPercent,
+        [FieldDescription("当前持仓比例")]btpByTargetPosition = ByPositionPercent,
 
         [FieldDescription("可用持仓比例")]
         ByUsefulPositionPercent = 8,
 
         [FieldDescription("自定义")]
         Defent = 9,
-        ByTgMoney = Defent,
-        UserDefineAmount = Defent,
+        [FieldDescription("自定义")]ByTgMoney = Defent,
+        [FieldDescription("自定义")]UserDefineAmount = Defent,
         NetAssetRatioDiff = 10,
         SendOnceIOC = 11,
         BalanceAsset = 12,
@@ -1271,14 +1271,14 @@ namespace Jallazo.Common
         HasBeenInsert = 4,
         ONTEST = 5,
         // names the code also uses for the members above
-        Created = New,
-        INIT = New,
-        DataInitialized = New,
-        新建 = New,
-        BTRDS_Created = New,
-        Initialized = New,
-        NEW = New,
-        Start = Execute,
+        [FieldDescription("新建")]Created = New,
+        [FieldDescription("新建")]INIT = New,
+        [FieldDescription("新建")]DataInitialized = New,
+        [FieldDescription("新建")]新建 = New,
+        [FieldDescription("新建")]BTRDS_Created = New,
+        [FieldDescription("新建")]Initialized = New,
+        [FieldDescription("新建")]NEW = New,
+        [FieldDescription("执行")]Start = Execute,
     }
 
 
@@ -1864,54 +1864,54 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("指定价格")]
         LimitPrice = '0',
-        Price = LimitPrice,
-        AbsolutePrice = LimitPrice,
-        CondBasePriceType_NewPrice = LimitPrice,
-        LastPrice = LimitPrice,
-        BasePriceAmount = LimitPrice,
-        Custom = LimitPrice,
-        CondBasePriceType_Price = LimitPrice,
-        InputPrice = LimitPrice,
-        PriceType_Trigger = LimitPrice,
-        CbFixPrice = LimitPrice,
-        CondPriceType_Last = LimitPrice,
-        ctPrice = LimitPrice,
-        PRICE = LimitPrice,
-        绝对价格 = LimitPrice,
+        [FieldDescription("指定价格")]Price = LimitPrice,
+        [FieldDescription("指定价格")]AbsolutePrice = LimitPrice,
+        [FieldDescription("指定价格")]CondBasePriceType_NewPrice = LimitPrice,
+        [FieldDescription("指定价格")]LastPrice = LimitPrice,
+        [FieldDescription("指定价格")]BasePriceAmount = LimitPrice,
+        [FieldDescription("指定价格")]Custom = LimitPrice,
+        [FieldDescription("指定价格")]CondBasePriceType_Price = LimitPrice,
+        [FieldDescription("指定价格")]InputPrice = LimitPrice,
+        [FieldDescription("指定价格")]PriceType_Trigger = LimitPrice,
+        [FieldDescription("指定价格")]CbFixPrice = LimitPrice,
+        [FieldDescription("指定价格")]CondPriceType_Last = LimitPrice,
+        [FieldDescription("指定价格")]ctPrice = LimitPrice,
+        [FieldDescription("指定价格")]PRICE = LimitPrice,
+        [FieldDescription("指定价格")]绝对价格 = LimitPrice,
         /// <summary>
         /// 指定幅度
         /// </summary>
         [FieldDescription("指定幅度")]
         Increase = '1',
-        CbRaiseRate = Increase,
-        Change = Increase,
-        PriceUpDownPercent = Increase,
-        UpDownPercent = Increase,
-        ctSpreadPercent = Increase,
-        BP_Dynamic = Increase,
-        CondBasePriceType_PriceUpDownPercent = Increase,
-        DynamicChangePrice = Increase,
-        Fall = Increase,
-        HasTradedPrice = Increase,
-        CondBasePriceType_UpDownPercent = Increase,
-        涨跌幅 = Increase,
-        CondBasePriceType_NewSpread3 = Increase,
-        CsChange = Increase,
-        LastCloseFall = Increase,
-        UpPercent = Increase,
-        eBasePriceChange = Increase,
+        [FieldDescription("指定幅度")]CbRaiseRate = Increase,
+        [FieldDescription("指定幅度")]Change = Increase,
+        [FieldDescription("指定幅度")]PriceUpDownPercent = Increase,
+        [FieldDescription("指定幅度")]UpDownPercent = Increase,
+        [FieldDescription("指定幅度")]ctSpreadPercent = Increase,
+        [FieldDescription("指定幅度")]BP_Dynamic = Increase,
+        [FieldDescription("指定幅度")]CondBasePriceType_PriceUpDownPercent = Increase,
+        [FieldDescription("指定幅度")]DynamicChangePrice = Increase,
+        [FieldDescription("指定幅度")]Fall = Increase,
+        [FieldDescription("指定幅度")]HasTradedPrice = Increase,
+        [FieldDescription("指定幅度")]CondBasePriceType_UpDownPercent = Increase,
+        [FieldDescription("指定幅度")]涨跌幅 = Increase,
+        [FieldDescription("指定幅度")]CondBasePriceType_NewSpread3 = Increase,
+        [FieldDescription("指定幅度")]CsChange = Increase,
+        [FieldDescription("指定幅度")]LastCloseFall = Increase,
+        [FieldDescription("指定幅度")]UpPercent = Increase,
+        [FieldDescription("指定幅度")]eBasePriceChange = Increase,
 
         /// <summary>
         /// 摊薄成本价
         /// </summary>
         [FieldDescription("摊薄成本价")]
         PositionCost = '2',
-        CostPrice = PositionCost,
-        BaseCostPriceRate = PositionCost,
-        CondPriceType_CostRatioRise = PositionCost,
-        CsCostCoverRatio = PositionCost,
-        cbpHoldingCost = PositionCost,
-        CurrentHoldingCost = PositionCost,
+        [FieldDescription("摊薄成本价")]CostPrice = PositionCost,
+        [FieldDescription("摊薄成本价")]BaseCostPriceRate = PositionCost,
+        [FieldDescription("摊薄成本价")]CondPriceType_CostRatioRise = PositionCost,
+        [FieldDescription("摊薄成本价")]CsCostCoverRatio = PositionCost,
+        [FieldDescription("摊薄成本价")]cbpHoldingCost = PositionCost,
+        [FieldDescription("摊薄成本价")]CurrentHoldingCost = PositionCost,
 
         /// <summary>
         /// 开仓成本价
@@ -1924,12 +1924,12 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("指定Tick")]
         Tick = '4',
-        PriceTickNum = Tick,
-        BasePriceTick = Tick,
-        PlusTick = Tick,
-        TickChange = Tick,
-        BidPriceTick = Tick,
-        ctReboundTick = Tick,
+        [FieldDescription("指定Tick")]PriceTickNum = Tick,
+        [FieldDescription("指定Tick")]BasePriceTick = Tick,
+        [FieldDescription("指定Tick")]PlusTick = Tick,
+        [FieldDescription("指定Tick")]TickChange = Tick,
+        [FieldDescription("指定Tick")]BidPriceTick = Tick,
+        [FieldDescription("指定Tick")]ctReboundTick = Tick,
         GetEnumFieldDescription = 53,
         BasePriceValue = 54,
         MinusTick = 55,
@@ -2197,40 +2197,40 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("条件单")]
         CondOrder = 0,
-        CondOrderConvertible = CondOrder,
-        CondOpenPositionOrder = CondOrder,
-        Conditional = CondOrder,
-        CondOrderType_OptionDelivery = CondOrder,
-        CondOrderWave = CondOrder,
-        CondSpotTrade = CondOrder,
-        CondWalk = CondOrder,
+        [FieldDescription("条件单")]CondOrderConvertible = CondOrder,
+        [FieldDescription("条件单")]CondOpenPositionOrder = CondOrder,
+        [FieldDescription("条件单")]Conditional = CondOrder,
+        [FieldDescription("条件单")]CondOrderType_OptionDelivery = CondOrder,
+        [FieldDescription("条件单")]CondOrderWave = CondOrder,
+        [FieldDescription("条件单")]CondSpotTrade = CondOrder,
+        [FieldDescription("条件单")]CondWalk = CondOrder,
         /// <summary>
         /// 盈亏单
         /// </summary>
         [FieldDescription("止盈止损")]
         StopProfitLoss = 1,
-        LimitStopTrigger = StopProfitLoss,
-        Profit = StopProfitLoss,
-        CondOrderStopProfitLoss = StopProfitLoss,
-        FinancingCond = StopProfitLoss,
-        LOSSPROFIT = StopProfitLoss,
-        Open = StopProfitLoss,
-        Profit_Loss = StopProfitLoss,
-        CondOrderStopProfit = StopProfitLoss,
-        STOP = StopProfitLoss,
+        [FieldDescription("止盈止损")]LimitStopTrigger = StopProfitLoss,
+        [FieldDescription("止盈止损")]Profit = StopProfitLoss,
+        [FieldDescription("止盈止损")]CondOrderStopProfitLoss = StopProfitLoss,
+        [FieldDescription("止盈止损")]FinancingCond = StopProfitLoss,
+        [FieldDescription("止盈止损")]LOSSPROFIT = StopProfitLoss,
+        [FieldDescription("止盈止损")]Open = StopProfitLoss,
+        [FieldDescription("止盈止损")]Profit_Loss = StopProfitLoss,
+        [FieldDescription("止盈止损")]CondOrderStopProfit = StopProfitLoss,
+        [FieldDescription("止盈止损")]STOP = StopProfitLoss,
         /// <summary>
         /// 价格条件
         /// </summary>
         [FieldDescription("价格条件")]
         PriceCond = 2,
-        PRICE = PriceCond,
-        Price = PriceCond,
-        BasePriceTrigger = PriceCond,
-        CondPriceTriggered = PriceCond,
-        FundCond = PriceCond,
-        价格手动触发 = PriceCond,
-        COT_SinglePrice = PriceCond,
-        CondOrderPriceTrigger = PriceCond,
+        [FieldDescription("价格条件")]PRICE = PriceCond,
+        [FieldDescription("价格条件")]Price = PriceCond,
+        [FieldDescription("价格条件")]BasePriceTrigger = PriceCond,
+        [FieldDescription("价格条件")]CondPriceTriggered = PriceCond,
+        [FieldDescription("价格条件")]FundCond = PriceCond,
+        [FieldDescription("价格条件")]价格手动触发 = PriceCond,
+        [FieldDescription("价格条件")]COT_SinglePrice = PriceCond,
+        [FieldDescription("价格条件")]CondOrderPriceTrigger = PriceCond,
         /// <summary>
         /// 时间条件
         /// </summary>
@@ -2246,13 +2246,13 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("打板条件")]
         LimitCond = 5,
-        COT_SingleLimit = LimitCond,
-        CondOrderLimitTrigger = LimitCond,
-        BasketLimitUpDown = LimitCond,
-        LIMIT = LimitCond,
-        NoLimit = LimitCond,
-        Unlimited = LimitCond,
-        打板条件 = LimitCond,
+        [FieldDescription("打板条件")]COT_SingleLimit = LimitCond,
+        [FieldDescription("打板条件")]CondOrderLimitTrigger = LimitCond,
+        [FieldDescription("打板条件")]BasketLimitUpDown = LimitCond,
+        [FieldDescription("打板条件")]LIMIT = LimitCond,
+        [FieldDescription("打板条件")]NoLimit = LimitCond,
+        [FieldDescription("打板条件")]Unlimited = LimitCond,
+        [FieldDescription("打板条件")]打板条件 = LimitCond,
         卖出 = 6,
         BackWard = 7,
         Basket = 8,
@@ -2339,11 +2339,11 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("价格触发")]
         PriceTrigger = 2001,
-        PriceCondType = PriceTrigger,
-        CondTrigger_Price = PriceTrigger,
-        Cond_Price = PriceTrigger,
-        PriceCond = PriceTrigger,
-        PriceCondition = PriceTrigger,
+        [FieldDescription("价格触发")]PriceCondType = PriceTrigger,
+        [FieldDescription("价格触发")]CondTrigger_Price = PriceTrigger,
+        [FieldDescription("价格触发")]Cond_Price = PriceTrigger,
+        [FieldDescription("价格触发")]PriceCond = PriceTrigger,
+        [FieldDescription("价格触发")]PriceCondition = PriceTrigger,
 
         //时间条件条件单类型
         /// <summary>
@@ -2351,53 +2351,53 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("时间触发")]
         TimeTrigger = 2002,
-        CondTriggerImmediately = TimeTrigger,
-        CtTimer = TimeTrigger,
-        定时委托 = TimeTrigger,
-        定时触发 = TimeTrigger,
-        Cond_Time = TimeTrigger,
-        DelayTime = TimeTrigger,
-        Time = TimeTrigger,
-        CondTrigger_Time = TimeTrigger,
-        TRG_TIME = TimeTrigger,
-        TimeCond_Users = TimeTrigger,
-        TimeCondition = TimeTrigger,
-        Timing = TimeTrigger,
+        [FieldDescription("时间触发")]CondTriggerImmediately = TimeTrigger,
+        [FieldDescription("时间触发")]CtTimer = TimeTrigger,
+        [FieldDescription("时间触发")]定时委托 = TimeTrigger,
+        [FieldDescription("时间触发")]定时触发 = TimeTrigger,
+        [FieldDescription("时间触发")]Cond_Time = TimeTrigger,
+        [FieldDescription("时间触发")]DelayTime = TimeTrigger,
+        [FieldDescription("时间触发")]Time = TimeTrigger,
+        [FieldDescription("时间触发")]CondTrigger_Time = TimeTrigger,
+        [FieldDescription("时间触发")]TRG_TIME = TimeTrigger,
+        [FieldDescription("时间触发")]TimeCond_Users = TimeTrigger,
+        [FieldDescription("时间触发")]TimeCondition = TimeTrigger,
+        [FieldDescription("时间触发")]Timing = TimeTrigger,
 
         /// <summary>
         /// 数量触发
         /// </summary>
         [FieldDescription("数量触发")]
         VolumeTrigger = 2003,
-        VolumeCond = VolumeTrigger,
-        CTT_VOL = VolumeTrigger,
-        VOL_COND = VolumeTrigger,
+        [FieldDescription("数量触发")]VolumeCond = VolumeTrigger,
+        [FieldDescription("数量触发")]CTT_VOL = VolumeTrigger,
+        [FieldDescription("数量触发")]VOL_COND = VolumeTrigger,
 
         /// <summary>
         /// 止盈单
         /// </summary>
         [FieldDescription("止盈单")]
         StopProfit = 2101,
-        CondCase_StopProfit = StopProfit,
-        CondStopProfit = StopProfit,
-        ProfitTrigger = StopProfit,
-        TP = StopProfit,
+        [FieldDescription("止盈单")]CondCase_StopProfit = StopProfit,
+        [FieldDescription("止盈单")]CondStopProfit = StopProfit,
+        [FieldDescription("止盈单")]ProfitTrigger = StopProfit,
+        [FieldDescription("止盈单")]TP = StopProfit,
 
         /// <summary>
         /// 止损单
         /// </summary>
         [FieldDescription("止损单")]
         StopLoss = 2102,
-        CondCase_StopLoss = StopLoss,
-        CondStopLoss = StopLoss,
-        LossTrigger = StopLoss,
+        [FieldDescription("止损单")]CondCase_StopLoss = StopLoss,
+        [FieldDescription("止损单")]CondStopLoss = StopLoss,
+        [FieldDescription("止损单")]LossTrigger = StopLoss,
 
         /// <summary>
         /// 动态止盈单
         /// </summary>
         [FieldDescription("动态止盈单")]
         DynamicStopProfit = 2103,
-        DTP = DynamicStopProfit,
+        [FieldDescription("动态止盈单")]DTP = DynamicStopProfit,
 
         //T0交易条件单类型
         /// <summary>
@@ -2405,61 +2405,61 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("上穿")]
         CrossTrans = 2201,
-        CondTrigger_CrossPrice = CrossTrans,
-        上穿 = CrossTrans,
-        最新价上穿 = CrossTrans,
+        [FieldDescription("上穿")]CondTrigger_CrossPrice = CrossTrans,
+        [FieldDescription("上穿")]上穿 = CrossTrans,
+        [FieldDescription("上穿")]最新价上穿 = CrossTrans,
 
         /// <summary>
         /// 下破
         /// </summary>
         [FieldDescription("下破")]
         BrokenTrans = 2202,
-        价格下破 = BrokenTrans,
-        BrokenDown = BrokenTrans,
-        下破 = BrokenTrans,
-        最新价下破 = BrokenTrans,
+        [FieldDescription("下破")]价格下破 = BrokenTrans,
+        [FieldDescription("下破")]BrokenDown = BrokenTrans,
+        [FieldDescription("下破")]下破 = BrokenTrans,
+        [FieldDescription("下破")]最新价下破 = BrokenTrans,
 
         /// <summary>
         /// 反弹
         /// </summary>
         [FieldDescription("反弹")]
         ReboundBuy = 2203,
-        ReturnBack = ReboundBuy,
-        反弹 = ReboundBuy,
-        CondTrigger_ReboundPrice = ReboundBuy,
-        PriceRebound = ReboundBuy,
-        Rebound = ReboundBuy,
+        [FieldDescription("反弹")]ReturnBack = ReboundBuy,
+        [FieldDescription("反弹")]反弹 = ReboundBuy,
+        [FieldDescription("反弹")]CondTrigger_ReboundPrice = ReboundBuy,
+        [FieldDescription("反弹")]PriceRebound = ReboundBuy,
+        [FieldDescription("反弹")]Rebound = ReboundBuy,
 
         /// <summary>
         /// 回落
         /// </summary>
         [FieldDescription("回落")]
         ReboundSell = 2204,
-        Backfill = ReboundSell,
-        回落 = ReboundSell,
-        ReboundSale = ReboundSell,
+        [FieldDescription("回落")]Backfill = ReboundSell,
+        [FieldDescription("回落")]回落 = ReboundSell,
+        [FieldDescription("回落")]ReboundSale = ReboundSell,
         /// <summary>
         /// 冲高回落
         /// </summary>
         [FieldDescription("冲高回落")]
         FallAfterRise = 2205,
-        冲高回落 = FallAfterRise,
+        [FieldDescription("冲高回落")]冲高回落 = FallAfterRise,
         /// <summary>
         /// 止跌回升
         /// </summary>
         [FieldDescription("止跌回升")]
         RiseAfterFall = 2206,
-        止跌回升 = RiseAfterFall,
+        [FieldDescription("止跌回升")]止跌回升 = RiseAfterFall,
         /// <summary>
         /// 波段捞金
         /// </summary>
         [FieldDescription("波段捞金")]
         Wave = 2301,
-        CTT_Wave = Wave,
-        WaveCondOrder = Wave,
-        BDLJ = Wave,
-        BO_DUAN_JIE_JIN = Wave,
-        波段捞金 = Wave,
+        [FieldDescription("波段捞金")]CTT_Wave = Wave,
+        [FieldDescription("波段捞金")]WaveCondOrder = Wave,
+        [FieldDescription("波段捞金")]BDLJ = Wave,
+        [FieldDescription("波段捞金")]BO_DUAN_JIE_JIN = Wave,
+        [FieldDescription("波段捞金")]波段捞金 = Wave,
 
         //请求类型
         /// <summary>
@@ -2467,28 +2467,28 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("定时逆回购")]
         AutoDebt = 2401,
-        CTT_SKAutoDebt = AutoDebt,
+        [FieldDescription("定时逆回购")]CTT_SKAutoDebt = AutoDebt,
 
         /// <summary>
         /// 翘板买入
         /// </summary>
         [FieldDescription("翘板买入")]
         LimitDownBuy = 2501,
-        QBMR = LimitDownBuy,
+        [FieldDescription("翘板买入")]QBMR = LimitDownBuy,
 
         /// <summary>
         /// 破板卖出
         /// </summary>
         [FieldDescription("破板卖出")]
         LimitUpSell = 2502,
-        POBAN = LimitUpSell,
+        [FieldDescription("破板卖出")]POBAN = LimitUpSell,
 
         /// <summary>
         /// 跌停卖出
         /// </summary>
         [FieldDescription("跌停卖出")]
         LimitDownSell = 2503,
-        DTSC = LimitDownSell,
+        [FieldDescription("跌停卖出")]DTSC = LimitDownSell,
 
         /// <summary>
         /// 翘板撤单
@@ -2501,7 +2501,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("翘板融资买入")]
         LimitDownCreditBuy = 2505,
-        QBRZMR = LimitDownCreditBuy,
+        [FieldDescription("翘板融资买入")]QBRZMR = LimitDownCreditBuy,
 
         //委托状态条件单类型
         /// <summary>
@@ -2509,16 +2509,16 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("成交条件")]
         CondTransaction = 2601,
-        CTT_MasterOrderHadTraded = CondTransaction,
+        [FieldDescription("成交条件")]CTT_MasterOrderHadTraded = CondTransaction,
 
         /// <summary>
         /// 撤单条件
         /// </summary>
         [FieldDescription("撤单条件")]
         CondCancel = 2602,
-        CondCase_ReversePrice = CondCancel,
-        CondTrigger_Limit_QueVol_Cancel = CondCancel,
-        CTT_MasterOrderCancel = CondCancel,
+        [FieldDescription("撤单条件")]CondCase_ReversePrice = CondCancel,
+        [FieldDescription("撤单条件")]CondTrigger_Limit_QueVol_Cancel = CondCancel,
+        [FieldDescription("撤单条件")]CTT_MasterOrderCancel = CondCancel,
 
         /// <summary>
         /// 主辅条件全部满足
@@ -3710,20 +3710,20 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("新建")]
         INIT = 'I',
-        Ready = INIT,
+        [FieldDescription("新建")]Ready = INIT,
         /// <summary>
         /// 运行
         /// </summary>
         [FieldDescription("运行")]
         RUN = 'R',
-        GTEFFECTIVE = RUN,
-        GTT_Having = RUN,
+        [FieldDescription("运行")]GTEFFECTIVE = RUN,
+        [FieldDescription("运行")]GTT_Having = RUN,
         /// <summary>
         /// 暂停
         /// </summary>
         [FieldDescription("暂停")]
         STOP = 'S',
-        gtsSuspended = STOP,
+        [FieldDescription("暂停")]gtsSuspended = STOP,
         /// <summary>
         /// 终止
         /// </summary>
@@ -3772,28 +3772,28 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("普通网格")]
         Noral = 0,
-        Normal = Noral,
-        普通网格交易 = Noral,
-        SupportMoneyReverse = Noral,
-        普通网格 = Noral,
-        BelsaRioTypeNormal = Noral,
-        NORMAL = Noral,
+        [FieldDescription("普通网格")]Normal = Noral,
+        [FieldDescription("普通网格")]普通网格交易 = Noral,
+        [FieldDescription("普通网格")]SupportMoneyReverse = Noral,
+        [FieldDescription("普通网格")]普通网格 = Noral,
+        [FieldDescription("普通网格")]BelsaRioTypeNormal = Noral,
+        [FieldDescription("普通网格")]NORMAL = Noral,
 
         /// <summary>
         /// 排单网格
         /// </summary>
         [FieldDescription("排单网格")]
         Paidan = 1,
-        GTT_Mount = Paidan,
-        PD = Paidan,
-        盘口跟单 = Paidan,
-        BelsaRio = Paidan,
-        BaseOnLimitPirce = Paidan,
-        NGTSglPaidanTrade = Paidan,
-        Order = Paidan,
-        SinglePaiDan = Paidan,
-        Time = Paidan,
-        排单网格 = Paidan,
+        [FieldDescription("排单网格")]GTT_Mount = Paidan,
+        [FieldDescription("排单网格")]PD = Paidan,
+        [FieldDescription("排单网格")]盘口跟单 = Paidan,
+        [FieldDescription("排单网格")]BelsaRio = Paidan,
+        [FieldDescription("排单网格")]BaseOnLimitPirce = Paidan,
+        [FieldDescription("排单网格")]NGTSglPaidanTrade = Paidan,
+        [FieldDescription("排单网格")]Order = Paidan,
+        [FieldDescription("排单网格")]SinglePaiDan = Paidan,
+        [FieldDescription("排单网格")]Time = Paidan,
+        [FieldDescription("排单网格")]排单网格 = Paidan,
 
         /// <summary>
         /// Covers both types, for example as a filter. It is not a grid type of its own.
@@ -4700,7 +4700,7 @@ namespace Jallazo.Common
         PMT_LIMITPRICE = 6,
         Time = 7,
         // names the code also uses for the members above
-        Open = OpenQuotation,
+        [FieldDescription("开盘")]Open = OpenQuotation,
     }
 
     /// <summary>

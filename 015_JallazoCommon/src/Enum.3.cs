@@ -276,7 +276,7 @@ namespace Jallazo.Common
         TORA_TSTP_COST_Cancel = 0x33,
         [FieldDescription("错误")]
         TORA_TSTP_COST_Failed = 0x34,
-        Rejected = TORA_TSTP_COST_Failed,
+        [FieldDescription("错误")]Rejected = TORA_TSTP_COST_Failed,
         /// <summary>
         /// Create uses 0x50, the same value as StServerS13CombOrderStatus.Create, but it belongs to
         /// a different type.
@@ -1257,22 +1257,22 @@ namespace Jallazo.Common
     {
         [FieldDescription("新建")]
         Create = 0x50,
-        S13OStatusInit = Create,
+        [FieldDescription("新建")]S13OStatusInit = Create,
         [FieldDescription("发送中")]
         Sending = 0x43,
         [FieldDescription("未执行")]
         UnTrigger = 0x49,
         [FieldDescription("运行")]
         Running = 0x52,
-        S13OStatusRunning = Running,
+        [FieldDescription("运行")]S13OStatusRunning = Running,
         [FieldDescription("暂停")]
         Stopped = 0x53,
-        S13OStatusStopped = Stopped,
+        [FieldDescription("暂停")]S13OStatusStopped = Stopped,
         [FieldDescription("触发")]
         Triggered = 0x54,
         [FieldDescription("结束")]
         Finished = 0x45,
-        S13OStatusFinished = Finished,
+        [FieldDescription("结束")]S13OStatusFinished = Finished,
         [FieldDescription("手工单")]
         Mannual = 0x4D,
         [FieldDescription("失败")]

@@ -13,17 +13,17 @@ namespace Jallazo.Common
         [ChineseDescription("上交所")]
         [FieldDescription("SSE")]
         EXD_SSE = '1',
-        SH = EXD_SSE,
-        SSE = EXD_SSE,
-        EXCHANGE_SSE = EXD_SSE,
-        ShangHai = EXD_SSE,
-        ToraExchange_SH = EXD_SSE,
-        ExchangeSH = EXD_SSE,
-        SH_A = EXD_SSE,
-        TORA_TSTP_EXD_SH = EXD_SSE,
-        ToraExchange_V_SH = EXD_SSE,
-        ToraSH = EXD_SSE,
-        上交所 = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]SH = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]SSE = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]EXCHANGE_SSE = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]ShangHai = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]ToraExchange_SH = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]ExchangeSH = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]SH_A = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]TORA_TSTP_EXD_SH = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]ToraExchange_V_SH = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]ToraSH = EXD_SSE,
+        [ChineseDescription("上交所")][FieldDescription("SSE")]上交所 = EXD_SSE,
 
       
         /// <summary>
@@ -32,13 +32,13 @@ namespace Jallazo.Common
         [ChineseDescription("深交所")]
         [FieldDescription("SZSE")]
         EXD_SZSE = '2',
-        SZ = EXD_SZSE,
-        SZSE = EXD_SZSE,
-        EXCHANGE_SZA = EXD_SZSE,
-        ExchangeSZ = EXD_SZSE,
-        ShenZhen = EXD_SZSE,
-        ToraExchange_SZ = EXD_SZSE,
-        ToraSZ = EXD_SZSE,
+        [ChineseDescription("深交所")][FieldDescription("SZSE")]SZ = EXD_SZSE,
+        [ChineseDescription("深交所")][FieldDescription("SZSE")]SZSE = EXD_SZSE,
+        [ChineseDescription("深交所")][FieldDescription("SZSE")]EXCHANGE_SZA = EXD_SZSE,
+        [ChineseDescription("深交所")][FieldDescription("SZSE")]ExchangeSZ = EXD_SZSE,
+        [ChineseDescription("深交所")][FieldDescription("SZSE")]ShenZhen = EXD_SZSE,
+        [ChineseDescription("深交所")][FieldDescription("SZSE")]ToraExchange_SZ = EXD_SZSE,
+        [ChineseDescription("深交所")][FieldDescription("SZSE")]ToraSZ = EXD_SZSE,
 
       
         /// <summary>
@@ -47,9 +47,9 @@ namespace Jallazo.Common
         [ChineseDescription("港交所")]
         [FieldDescription("HK")]
         EXD_HK = '3',
-        ExchangeHK = EXD_HK,
-        HK = EXD_HK,
-        HongKong = EXD_HK,
+        [ChineseDescription("港交所")][FieldDescription("HK")]ExchangeHK = EXD_HK,
+        [ChineseDescription("港交所")][FieldDescription("HK")]HK = EXD_HK,
+        [ChineseDescription("港交所")][FieldDescription("HK")]HongKong = EXD_HK,
 
       
         /// <summary>
@@ -58,27 +58,27 @@ namespace Jallazo.Common
         [ChineseDescription("北交所")]
         [FieldDescription("BSE")]
         EXD_BSE = '4',
-        BSE = EXD_BSE,
-        BeiJing = EXD_BSE,
-        ExchangeBJ = EXD_BSE,
-        ToraExchange_BSE = EXD_BSE,
+        [ChineseDescription("北交所")][FieldDescription("BSE")]BSE = EXD_BSE,
+        [ChineseDescription("北交所")][FieldDescription("BSE")]BeiJing = EXD_BSE,
+        [ChineseDescription("北交所")][FieldDescription("BSE")]ExchangeBJ = EXD_BSE,
+        [ChineseDescription("北交所")][FieldDescription("BSE")]ToraExchange_BSE = EXD_BSE,
 
         /// <summary>
         /// 空
         /// </summary>
         [FieldDescription("空")]
         EXD_None = '5',
-        ALL = EXD_None,
-        All = EXD_None,
-        None = EXD_None,
-        UNKNOWN = EXD_None,
-        NULL = EXD_None,
-        TORA_TSTP_EXD_COMM = EXD_None,
-        ExchangeUnknown = EXD_None,
-        Init = EXD_None,
-        NotInit = EXD_None,
-        ToraExchangeTypeNone = EXD_None,
-        Unknown = EXD_None,
+        [FieldDescription("空")]ALL = EXD_None,
+        [FieldDescription("空")]All = EXD_None,
+        [FieldDescription("空")]None = EXD_None,
+        [FieldDescription("空")]UNKNOWN = EXD_None,
+        [FieldDescription("空")]NULL = EXD_None,
+        [FieldDescription("空")]TORA_TSTP_EXD_COMM = EXD_None,
+        [FieldDescription("空")]ExchangeUnknown = EXD_None,
+        [FieldDescription("空")]Init = EXD_None,
+        [FieldDescription("空")]NotInit = EXD_None,
+        [FieldDescription("空")]ToraExchangeTypeNone = EXD_None,
+        [FieldDescription("空")]Unknown = EXD_None,
 
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Jallazo.Common
         [ChineseDescription("上期所")]
         [FieldDescription("SHFE")]
         EXD_SHFE = '7',
-        SHFE = EXD_SHFE,
+        [ChineseDescription("上期所")][FieldDescription("SHFE")]SHFE = EXD_SHFE,
 
         /// <summary>
         /// 大商所

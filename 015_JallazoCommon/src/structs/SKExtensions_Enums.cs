@@ -37,13 +37,13 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("创建")]
         Create = (int)'P',//intvar=80,
-        Wait = Create,
+        [FieldDescription("创建")]Wait = Create,
         /// <summary>
         /// 运行
         /// </summary>
         [FieldDescription("运行")]
         RUN = (int)'R',//intvar=82,
-        SCOS_Runnig_82 = RUN,
+        [FieldDescription("运行")]SCOS_Runnig_82 = RUN,
         /// <summary>
         /// 撤消
         /// </summary>
@@ -54,8 +54,8 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("错误")]
         Error = (int)'4',//intvar=52,
-        SKCondOrder_Err = Error,
-        SK_STATUS_ERROR = Error,
+        [FieldDescription("错误")]SKCondOrder_Err = Error,
+        [FieldDescription("错误")]SK_STATUS_ERROR = Error,
         /// <summary>
         /// 到日
         /// </summary>
@@ -88,30 +88,30 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("创建")]
         Const_PosMan_Create = (int)'P',//intvar=80,
-        CLL_ORD_CRT = Const_PosMan_Create,
-        Created = Const_PosMan_Create,
-        SKPosManOrder_Creating = Const_PosMan_Create,
-        SK_POS_MAN_STATUS_NEWCREATED = Const_PosMan_Create,
+        [FieldDescription("创建")]CLL_ORD_CRT = Const_PosMan_Create,
+        [FieldDescription("创建")]Created = Const_PosMan_Create,
+        [FieldDescription("创建")]SKPosManOrder_Creating = Const_PosMan_Create,
+        [FieldDescription("创建")]SK_POS_MAN_STATUS_NEWCREATED = Const_PosMan_Create,
         /// <summary>
         /// 初始
         /// </summary>
         [FieldDescription("初始")]
         Const_PosMan_INIT = (int)'I',//intvar=73,
-        SK_POS_MAN_ORDER_STATUS_DEFAULT = Const_PosMan_INIT,
+        [FieldDescription("初始")]SK_POS_MAN_ORDER_STATUS_DEFAULT = Const_PosMan_INIT,
         /// <summary>
         /// 运行中
         /// </summary>
         [FieldDescription("运行中")]
         Const_PosMan_RUN = (int)'R',//intvar=82,
-        SPMS_ING = Const_PosMan_RUN,
-        StartUp = Const_PosMan_RUN,
+        [FieldDescription("运行中")]SPMS_ING = Const_PosMan_RUN,
+        [FieldDescription("运行中")]StartUp = Const_PosMan_RUN,
         /// <summary>
         /// 已停止
         /// </summary>
         [FieldDescription("已停止")]
         Const_PosMan_STOP = (int)'S',//intvar=83,
-        SK_POS_MAN_STATUS_TERMINATED = Const_PosMan_STOP,
-        Stopped = Const_PosMan_STOP,
+        [FieldDescription("已停止")]SK_POS_MAN_STATUS_TERMINATED = Const_PosMan_STOP,
+        [FieldDescription("已停止")]Stopped = Const_PosMan_STOP,
         /// <summary>
         /// 下单阶段
         /// </summary>
@@ -132,9 +132,9 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("已结束")]
         Const_PosMan_END = (int)'E',//intvar=69,
-        COMPLETE = Const_PosMan_END,
-        PosManOrderStatus_Closed = Const_PosMan_END,
-        SK_POM_FINISHED = Const_PosMan_END,
+        [FieldDescription("已结束")]COMPLETE = Const_PosMan_END,
+        [FieldDescription("已结束")]PosManOrderStatus_Closed = Const_PosMan_END,
+        [FieldDescription("已结束")]SK_POM_FINISHED = Const_PosMan_END,
         /// <summary>
         /// 失败
         /// </summary>
@@ -252,7 +252,7 @@ namespace Jallazo.Common.structs
         BuyQ1 = Const_PosMan_PriceType_MyPart1, SellQ1 = Const_PosMan_PriceType_CounterPart1,
         BuyOpponent = Const_PosMan_PriceType_CounterPart1, OppositeQ1 = Const_PosMan_PriceType_CounterPart1,
         BuyPlus1 = Const_PosMan_PriceType_CounterPart2, BuyPlus2 = Const_PosMan_PriceType_CounterPart3,
-        FixedPrice = Const_PosMan_PriceType_LimitPrice,
+        [FieldDescription("指定价格")]FixedPrice = Const_PosMan_PriceType_LimitPrice,
         // states the other parts use that no member above stands for
         Follow = 0x100,
         Normal = 0x101,
@@ -394,36 +394,36 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("对手价一")]
         Const_ST_PriceType_CounterPart1 = (int)'1',//intvar=49,
-        Depth1 = Const_ST_PriceType_CounterPart1,
-        OP_BEST_PRICE = Const_ST_PriceType_CounterPart1,
+        [FieldDescription("对手价一")]Depth1 = Const_ST_PriceType_CounterPart1,
+        [FieldDescription("对手价一")]OP_BEST_PRICE = Const_ST_PriceType_CounterPart1,
         /// <summary>
         /// 市价对手价五档  对手价2
         /// </summary>
         [FieldDescription("对手价二")]
         Const_ST_PriceType_CounterPart2 = (int)'2',//intvar=50,
-        Depth2 = Const_ST_PriceType_CounterPart2,
-        OP_SECOND_BEST_PRICE = Const_ST_PriceType_CounterPart2,
+        [FieldDescription("对手价二")]Depth2 = Const_ST_PriceType_CounterPart2,
+        [FieldDescription("对手价二")]OP_SECOND_BEST_PRICE = Const_ST_PriceType_CounterPart2,
         /// <summary>
         /// 市价对手价五档  对手价3
         /// </summary>
         [FieldDescription("对手价三")]
         Const_ST_PriceType_CounterPart3 = (int)'3',//intvar=51,
-        Depth3 = Const_ST_PriceType_CounterPart3,
-        OP_THIRD_BEST_PRICE = Const_ST_PriceType_CounterPart3,
+        [FieldDescription("对手价三")]Depth3 = Const_ST_PriceType_CounterPart3,
+        [FieldDescription("对手价三")]OP_THIRD_BEST_PRICE = Const_ST_PriceType_CounterPart3,
         /// <summary>
         /// 市价对手价五档  对手价4
         /// </summary>
         [FieldDescription("对手价四")]
         Const_ST_PriceType_CounterPart4 = (int)'4',//intvar=52,
-        Depth4 = Const_ST_PriceType_CounterPart4,
-        OP_FORTH_BEST_PRICE = Const_ST_PriceType_CounterPart4,
+        [FieldDescription("对手价四")]Depth4 = Const_ST_PriceType_CounterPart4,
+        [FieldDescription("对手价四")]OP_FORTH_BEST_PRICE = Const_ST_PriceType_CounterPart4,
         /// <summary>
         /// 市价对手价五档  对手价5
         /// </summary>
         [FieldDescription("对手价五")]
         Const_ST_PriceType_CounterPart5 = (int)'5',//intvar=53,
-        Depth5 = Const_ST_PriceType_CounterPart5,
-        OP_FIFTH_BEST_PRICE = Const_ST_PriceType_CounterPart5,
+        [FieldDescription("对手价五")]Depth5 = Const_ST_PriceType_CounterPart5,
+        [FieldDescription("对手价五")]OP_FIFTH_BEST_PRICE = Const_ST_PriceType_CounterPart5,
 
 
         #region 市场信息
@@ -433,15 +433,15 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("五档转撤销")]
         Const_ST_PriceType_FiveAndCancel = (int)'a',//intvar=97,
-        Dep10T04 = Const_ST_PriceType_FiveAndCancel,
-        OP_QT_OK5P_CAN = Const_ST_PriceType_FiveAndCancel,
+        [FieldDescription("五档转撤销")]Dep10T04 = Const_ST_PriceType_FiveAndCancel,
+        [FieldDescription("五档转撤销")]OP_QT_OK5P_CAN = Const_ST_PriceType_FiveAndCancel,
         /// <summary>
         /// 市场信息  五档转限价
         /// </summary>
         [FieldDescription("五档转限价")]
         Const_ST_PriceType_FiveAndLimit = (int)'d',//intvar=100,
-        Dep10T06 = Const_ST_PriceType_FiveAndLimit,
-        OP_QT_OK5P_LMT = Const_ST_PriceType_FiveAndLimit,
+        [FieldDescription("五档转限价")]Dep10T06 = Const_ST_PriceType_FiveAndLimit,
+        [FieldDescription("五档转限价")]OP_QT_OK5P_LMT = Const_ST_PriceType_FiveAndLimit,
         /// <summary>
         /// 市场信息  指定价
         /// </summary>
@@ -457,36 +457,36 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("本方价一")]
         Const_ST_PriceType_ownPart1 = (int)'6',//intvar=54,
-        AdversePriceA1 = Const_ST_PriceType_ownPart1,
-        OP_BEST_PRICE_ = Const_ST_PriceType_ownPart1,
+        [FieldDescription("本方价一")]AdversePriceA1 = Const_ST_PriceType_ownPart1,
+        [FieldDescription("本方价一")]OP_BEST_PRICE_ = Const_ST_PriceType_ownPart1,
         /// <summary>
         /// 市价本方价五档 本方价2
         /// </summary>
         [FieldDescription("本方价二")]
         Const_ST_PriceType_ownPart2 = (int)'7',//intvar=55,
-        AdversePriceA2 = Const_ST_PriceType_ownPart2,
-        OP_SECOND_BEST_PRICE_ = Const_ST_PriceType_ownPart2,
+        [FieldDescription("本方价二")]AdversePriceA2 = Const_ST_PriceType_ownPart2,
+        [FieldDescription("本方价二")]OP_SECOND_BEST_PRICE_ = Const_ST_PriceType_ownPart2,
         /// <summary>
         /// 市价本方价五档 本方价3
         /// </summary>
         [FieldDescription("本方价三")]
         Const_ST_PriceType_ownPart3 = (int)'8',//intvar=56,
-        AdversePriceA3 = Const_ST_PriceType_ownPart3,
-        OP_THIRD_BEST_PRICE_ = Const_ST_PriceType_ownPart3,
+        [FieldDescription("本方价三")]AdversePriceA3 = Const_ST_PriceType_ownPart3,
+        [FieldDescription("本方价三")]OP_THIRD_BEST_PRICE_ = Const_ST_PriceType_ownPart3,
         /// <summary>
         /// 市价本方价五档 本方价4
         /// </summary>
         [FieldDescription("本方价四")]
         Const_ST_PriceType_ownPart4 = (int)'9',//intvar=57,
-        AdversePriceA4 = Const_ST_PriceType_ownPart4,
-        OP_FORTH_BEST_PRICE_ = Const_ST_PriceType_ownPart4,
+        [FieldDescription("本方价四")]AdversePriceA4 = Const_ST_PriceType_ownPart4,
+        [FieldDescription("本方价四")]OP_FORTH_BEST_PRICE_ = Const_ST_PriceType_ownPart4,
         /// <summary>
         /// 市价本方价五档 本方价5
         /// </summary>
         [FieldDescription("本方价五")]
         Const_ST_PriceType_ownPart5 = (int)'0',//intvar=48,
-        AdversePriceA5 = Const_ST_PriceType_ownPart5,
-        OP_FIFTH_BEST_PRICE_ = Const_ST_PriceType_ownPart5,
+        [FieldDescription("本方价五")]AdversePriceA5 = Const_ST_PriceType_ownPart5,
+        [FieldDescription("本方价五")]OP_FIFTH_BEST_PRICE_ = Const_ST_PriceType_ownPart5,
         #endregion
         #region 市价最新价和昨收盘
         //市价最新价和昨收盘
@@ -495,8 +495,8 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("最新价")]
         Const_ST_PriceType_LastPrice = (int)'b',//intvar=98,
-        Last = Const_ST_PriceType_LastPrice,
-        OP_CLOSE_QUOTATION = Const_ST_PriceType_LastPrice,
+        [FieldDescription("最新价")]Last = Const_ST_PriceType_LastPrice,
+        [FieldDescription("最新价")]OP_CLOSE_QUOTATION = Const_ST_PriceType_LastPrice,
         #endregion
 
         #region 上交所竞价专用
@@ -506,15 +506,15 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("本方最优")]
         Const_ST_PriceType_HomeBestPrice = (int)'f',//intvar=102,
-        OP_BEST_PRICE_SAME = Const_ST_PriceType_HomeBestPrice,
-        OwnSideBest = Const_ST_PriceType_HomeBestPrice,
+        [FieldDescription("本方最优")]OP_BEST_PRICE_SAME = Const_ST_PriceType_HomeBestPrice,
+        [FieldDescription("本方最优")]OwnSideBest = Const_ST_PriceType_HomeBestPrice,
         /// <summary>
         /// 上交所竞价专用  对手方最优
         /// </summary>
         [FieldDescription("对手方最优")]
         Const_ST_PriceType_BestPrice = (int)'e',//intvar=101,
-        OP_BEST_PRICE_AGAINST = Const_ST_PriceType_BestPrice,
-        OpSideBest = Const_ST_PriceType_BestPrice,
+        [FieldDescription("对手方最优")]OP_BEST_PRICE_AGAINST = Const_ST_PriceType_BestPrice,
+        [FieldDescription("对手方最优")]OpSideBest = Const_ST_PriceType_BestPrice,
         #endregion
         O3 = 'I',
         O10 = 'J',

@@ -22,11 +22,11 @@ namespace Jallazo.Common.structs
         /// </summary>
         [FieldDescription("创建失败")]
         Const_AutoDebt_Faild     = 'F',
-        Cancle_Fault = Const_AutoDebt_Faild,
-        ConditionOrder_Failed = Const_AutoDebt_Faild,
-        F = Const_AutoDebt_Faild,
-        Failed = Const_AutoDebt_Faild,
-        MessageFail = Const_AutoDebt_Faild,
+        [FieldDescription("创建失败")]Cancle_Fault = Const_AutoDebt_Faild,
+        [FieldDescription("创建失败")]ConditionOrder_Failed = Const_AutoDebt_Faild,
+        [FieldDescription("创建失败")]F = Const_AutoDebt_Faild,
+        [FieldDescription("创建失败")]Failed = Const_AutoDebt_Faild,
+        [FieldDescription("创建失败")]MessageFail = Const_AutoDebt_Faild,
         [FieldDescription("错误")]
         Const_AutoDebt_Error = 'G',
     }

@@ -66,7 +66,7 @@ namespace Jallazo.Common4
         [ChineseDescription("银行转两融")]
         [FieldDescription("银行转证券")]
         TORA_TSTP_TRNSD_BankToStock = '7',
-        TTORATstpTransferDirection_OutBankToCP = TORA_TSTP_TRNSD_BankToStock,
+        [ChineseDescription("银行转两融")][FieldDescription("银行转证券")]TTORATstpTransferDirection_OutBankToCP = TORA_TSTP_TRNSD_BankToStock,
 
         /// <summary>
         /// 从外部节点转入

@@ -12,16 +12,16 @@ namespace Jallazo.Common4
         /// </summary>
         [FieldDescription("任何数量")]
         TORA_TSTP_VC_AV = '1',
-        AV = TORA_TSTP_VC_AV,
-        VOLUMECONDITIONTYPE_AV = TORA_TSTP_VC_AV,
-        AnyVolume = TORA_TSTP_VC_AV,
+        [FieldDescription("任何数量")]AV = TORA_TSTP_VC_AV,
+        [FieldDescription("任何数量")]VOLUMECONDITIONTYPE_AV = TORA_TSTP_VC_AV,
+        [FieldDescription("任何数量")]AnyVolume = TORA_TSTP_VC_AV,
 
         /// <summary>
         /// 最小数量
         /// </summary>
         [FieldDescription("最小数量")]
         TORA_TSTP_VC_MV = '2',
-        MinVolume = TORA_TSTP_VC_MV,
+        [FieldDescription("最小数量")]MinVolume = TORA_TSTP_VC_MV,
 
         /// <summary>
         /// 全部数量
