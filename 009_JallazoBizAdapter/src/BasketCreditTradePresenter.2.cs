@@ -1832,6 +1832,72 @@ namespace Jallazo.BizAdapter
         #endregion
 
         #region S05初始化完成的检查
+        public int CalculateHuanQuanKeYong(string key, string serverId)
+        {
+            // The lookup key is serverId + "." + key and must match PrmKey exactly. No match gives
+            // 0.
+            key = serverId + "." + key;
+            var psiData = this.m_CreditPositionSrc.Find(x => x != null && x.PrmKey == key);
+            if (psiData == null) return 0;
+            return psiData.AvailablePosition;
+        }
+        public AppCreditPositionData CalculateHuanQuanKeYongPos(string key, string serverId)
+        {
+            // Uses the same key shape as CalculateHuanQuanKeYong but looks it up by PrmCQCKey.
+            // Only positions with CurrentPosition > 0 are present.
+            key = serverId + "." + key;
+            if (md_CreditPositionSrc.ContainsKey(key))
+            {
+                return this.md_CreditPositionSrc[key];
+            }
+            return null;
+        }
+
+        public bool IsSKCreditInit(string serverId)
+        {
+            // In multi-node mode an unknown serverId counts as not initialised.
+            if (Global.IsCRTMultiNode)
+            {
+                var node = MtpNodeManger.Dft.CrtNodes.FirstOrDefault(m => m.nodeId == serverId);
+                if (node != null)
+                {
+                    return node.isSKInit;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+                return MtpNodeManger.Dft.CurCRTNode.isSKInit;
+        }
+
+        /// <summary>
+        /// The HTTP request runs on a pool thread. As an async void method, callers cannot await it
+        /// or catch its exceptions.
+        /// </summary>
+        public async void GetSXED()
+        {
+            await Task.Run(() =>
+            {
+                string url = $"{AppConfig.Instance.SXED_Url}?ywzh={Global.LoginedCreditInvestorID}";
+                var bd = ApiHttpRequest.HttpRequestUrl(url, 5000);
+                if (!string.IsNullOrEmpty(bd))
+                {
+                    var response = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(bd);
+                    // Only a response whose message is exactly "SUCCESS" updates the view.
+                    if (response.message == "SUCCESS")
+                    {
+                        basketTradeView?.UpdateSXED(response.data);
+                    }
+                }
+            });
+        }
+        public AppCreditBrokerCreditSecurity GetCreditBrokerSecurity(string key)
+        {
+            return instModel.GetCreditBrokerSecurity(key);
+        }
+
         public bool IsSKCreditInit()
         {
             return MtpNodeManger.Dft.CurCRTNode.isSKInit;

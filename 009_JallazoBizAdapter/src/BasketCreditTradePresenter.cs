@@ -617,18 +617,6 @@ namespace Jallazo.BizAdapter
             return quotaData;
         }
 
-        public int CalculateHuanQuanKeYong(string key)
-        {
-            // Cache keys are prefixed with the current node ID. Callers pass the bare
-            // "security.exchange" key and must not add the prefix themselves.
-            key = MtpNodeManger.Dft.CurCRTNodeId + "." + key;
-            var posData = this.m_CreditPositionSrc.Find(x => x!=null && x.PrmKey == key);
-            if (posData == null)
-                return 0;
-            // A missing position yields 0 repayable volume, not an error.
-            return posData.AvailablePosition;
-        }
-
         public int CalculateHuanQuanKeYong(string key, string serverId)
         {
             // The lookup key is serverId + "." + key and must match PrmKey exactly. No match gives
@@ -638,17 +626,6 @@ namespace Jallazo.BizAdapter
             if (psiData == null) return 0;
             return psiData.AvailablePosition;
         }
-        public AppCreditPositionData CalculateHuanQuanKeYongPos(string key)
-        {
-            key = MtpNodeManger.Dft.CurCRTNodeId + "." + key;
-            
-            if (this.md_CreditPositionSrc.ContainsKey(key))
-            {
-                return this.md_CreditPositionSrc[key];
-            }
-            return null;
-        }
-
         public AppCreditPositionData CalculateHuanQuanKeYongPos(string key, string serverId)
         {
             // Uses the same key shape as CalculateHuanQuanKeYong but looks it up by PrmCQCKey.
@@ -2119,11 +2096,6 @@ namespace Jallazo.BizAdapter
 
                 Thread.Sleep(500);
             }
-        }
-
-        public bool IsSKCreditInit()
-        {
-            return MtpNodeManger.Dft.CurCRTNode.isSKInit;
         }
 
         public bool IsSKCreditInit(string serverId)

@@ -690,7 +690,7 @@ namespace Jallazo.BizAdapter
                             maxRdVol = allvol;
                         }
                         S05CombOrderData da = new S05CombOrderData();
-                        da.iExchangeID = Jallazo.Common.Utility.EnumTranslateHelper.Instance.GetEnumByValue<ExchangeId>("ToraExchangeId", child.ExchangeID);
+                        da.iExchangeID = Jallazo.Common.Utility.EnumTranslateHelper.Instance.GetEnumByValue<char>("ToraExchangeId", child.ExchangeID);
                         da.szSecurityID = child.SecurityID;
                         da.iMinVolume = maxMinRdVol;
                         da.iMaxVolume = maxRdVol;
@@ -1384,9 +1384,9 @@ namespace Jallazo.BizAdapter
             // Only these three price types count as having no price level.
             switch (priceType)
             {
-                case (char)RePriceMethodType.UpperLimitPrice:
-                case (char)RePriceMethodType.LowerLimitPrice:
-                case (char)RePriceMethodType.UponeticksOrDown:
+                case (char)MonitorPriceType.WuDangJia:
+                case (char)MonitorPriceType.WudangjiaToCancle:
+                case (char)MonitorPriceType.WudangjiaToLmtPrice:
                     return true;
                 default:
                     return false;
@@ -1429,7 +1429,7 @@ namespace Jallazo.BizAdapter
                         // conditional and algorithm branches do not check ErroneousPrice.
                         if (childRecord.CanStartNewOrder() && childRecord.ExeSelected && !childRecord.ErroneousPrice && childRecord.CanBeExcute)
                         {
-                            CTORATstpInputOrderField filed = childRecord.CreateOrder(Direction: true);
+                            CTORATstpInputOrderField filed = childRecord.CreateOrder(isNewOrder: true);
                             Mvp.OrderInsertTemplatePresenter.Default.RequestOrderInsert(filed, AppWorkingFlowType.OrderStockBasketNormal, childRecord.ServerId);
                         }
                     }
@@ -1575,7 +1575,7 @@ namespace Jallazo.BizAdapter
                     {
                         return;
                     }
-                    CTORATstpInputOrderField filed = record.CreateOrder(Direction: true);
+                    CTORATstpInputOrderField filed = record.CreateOrder(isNewOrder: true);
                     Mvp.OrderInsertTemplatePresenter.Default.RequestOrderInsert(filed, AppWorkingFlowType.OrderStockBasketNormal, record.ServerId);
                 }
                 else if (record.IsConditionalOrder())

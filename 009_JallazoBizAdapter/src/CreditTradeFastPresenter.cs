@@ -556,10 +556,10 @@ namespace Jallazo.BizAdapter
             order.SecurityID = pInst;
             order.VolumeTotalOriginal = pVol;
             order.ExchangeID = exgId;
-            order.OrderPriceType = TSTPOrderPriceTypeType.TSTP_OPT_LimitPrice;
-            order.TimeCondition = TSTPTimeConditionType.TSTP_TC_GFD;
+            order.OrderPriceType = (char)Jallazo.Common4.TTORATstpOrderPriceTypeType.TORA_TSTP_OPT_LimitPrice;
+            order.TimeCondition = (char)Jallazo.Common4.TTORATstpTimeConditionType.TORA_TSTP_TC_GFD;
             order.LimitPrice = lmtPrice;
-            order.VolumeCondition = TSTPVolumeConditionType.TSTP_VC_AV;
+            order.VolumeCondition = (char)Jallazo.Common4.TTORATstpVolumeConditionType.TORA_TSTP_VC_AV;
             order.Direction = direction;
             order.Operway = '5';
 
@@ -581,7 +581,7 @@ namespace Jallazo.BizAdapter
             {
                 order.ShareholderID = shareHolder;
             }
-            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(order, AppWorkingFlowType.ReqToraCreditOrderInsert, serverID:serverId);
+            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(order, AppWorkingFlowType.ReqToraCreditOrderInsert, serverId:serverId);
         }
         /// <summary>
         /// 获取今日早退或者当天不退数据
@@ -1187,7 +1187,7 @@ namespace Jallazo.BizAdapter
                 {
                     AppConditionalOrderData condOrder = new AppConditionalOrderData(x);
                     //按函数类型判断是否为HLX条件单
-                    if (condOrder.cCondOrderFunc == Global.SKCOND_FUNCTION_TYPE.HLX)
+                    if (condOrder.cCondOrderFunc == (char)CondOrderFunc.HLX)
                     {
                         rst.Add(condOrder);
                     }
@@ -1227,7 +1227,7 @@ namespace Jallazo.BizAdapter
                         condOrder.condCreditOrderdata = x;
                     }
                     //按cCondOrderFunc判断
-                    if (condOrder.cCondOrderFunc == Global.SKCOND_FUNCTION_TYPE.HLX)
+                    if (condOrder.cCondOrderFunc == (char)CondOrderFunc.HLX)
                     {
                         rst.Add(condOrder);
                     }
@@ -1433,7 +1433,7 @@ namespace Jallazo.BizAdapter
         private bool IsHlxCondOrderForErrMsg(S10CondOrderData data)
         {
             AppConditionalOrderData crObj = new AppConditionalOrderData(data);
-            if (crObj.cCondOrderFunc == Global.SKCOND_FUNCTION_TYPE.HLX)
+            if (crObj.cCondOrderFunc == (char)CondOrderFunc.HLX)
                 return true;
 
             string condId = data.PrmKey;
@@ -1444,7 +1444,7 @@ namespace Jallazo.BizAdapter
             if (match == null)
                 return false;
 
-            return new AppConditionalOrderData(match).cCondOrderFunc == Global.SKCOND_FUNCTION_TYPE.HLX;
+            return new AppConditionalOrderData(match).cCondOrderFunc == (char)CondOrderFunc.HLX;
         }
         #endregion
 
@@ -1469,7 +1469,7 @@ namespace Jallazo.BizAdapter
                         {
                             char func;
                             char.TryParse(parts[1], out func);
-                            return func == Global.SKCOND_FUNCTION_TYPE.HLX;
+                            return func == (char)CondOrderFunc.HLX;
                         }
                     }
                     else
@@ -1481,7 +1481,7 @@ namespace Jallazo.BizAdapter
                             var match = condOrders.Find(x => x.SZCondOrderID == skData[2]);
                             if (match != null)
                             {
-                                return new AppConditionalOrderData(match).cCondOrderFunc == Global.SKCOND_FUNCTION_TYPE.HLX;
+                                return new AppConditionalOrderData(match).cCondOrderFunc == (char)CondOrderFunc.HLX;
                             }
                         }
                     }

@@ -1351,6 +1351,18 @@ namespace Jallazo.Common
 
         public const string StockMultiNodeID = "StockMultiNodeID";
 
+        /// <summary>
+        /// 网格导入 (UserGMarketManage): TORA 交易所代码, 价格区间类型 (幅度 'a' / 绝对 'b'), 触发方式 (成交 'a' / 到价 'b'), 信用类型 (现货 'a')
+        /// </summary>
+        public const char TTORATstpExchangeIDType_SSE = '1';
+        public const char TTORATstpExchangeIDType_SZSE = '2';
+        public const char TTORATstpExchangeIDType_BSE = '4';
+        public const char TriggerTypeStr_JG = 'a';
+        public const char TriggerTypeStr_TICK = 'b';
+        public const char OrderTriggerTypeStr_DUDU = 'a';
+        public const char OrderTriggerTypeStr_DJ = 'b';
+        public const char BelsaRioCreditType_SPOT = 'a';
+
 
         #endregion
 

@@ -143,9 +143,9 @@ namespace Jallazo.BizAdapter.Mvp
                     // other reply goes to the view untouched.
                     if (PrivateSettingConfigManager.PrivateSetting.Credit.BuyVolumeType == 1
                         && response.maxCreditOrderFiledData != null
-                        && response.maxCreditOrderFiledData.OrderPriceType == TTORATstpOrderPriceTypeType.LimitPrice
-                        && (response.maxCreditOrderFiledData.Direction == TTORATstpDirectionType.Buy ||
-                           response.maxCreditOrderFiledData.Direction == TTORATstpDirectionType.CollateralBuy)
+                        && response.maxCreditOrderFiledData.OrderPriceType == (char)TTORATstpOrderPriceTypeType.LimitPrice
+                        && (response.maxCreditOrderFiledData.Direction == (char)TTORATstpDirectionType.Buy ||
+                           response.maxCreditOrderFiledData.Direction == (char)TTORATstpDirectionType.CollateralBuy)
                         )
                     {
                         // The key is SecurityID + "." + exchange description, the same
@@ -164,7 +164,7 @@ namespace Jallazo.BizAdapter.Mvp
                             double fund = 0;
                             // A collateral buy is limited by usable margin. A plain buy is limited
                             // by available funds.
-                            if (response.maxCreditOrderFiledData.Direction == TTORATstpDirectionType.CollateralBuy)
+                            if (response.maxCreditOrderFiledData.Direction == (char)TTORATstpDirectionType.CollateralBuy)
                             {
                                 fund = mAssetModel.GetCreditCurrentUsefulMargin(out d);
                                 // Negative margin is clamped to 0, so it can never exceed
@@ -224,10 +224,10 @@ namespace Jallazo.BizAdapter.Mvp
         /// </summary>
         private bool isNonCreditOrder(char direction)
         {
-            if (direction == TTORATstpDirectionType.Buy ||
-                     direction == TTORATstpDirectionType.Sell ||
-                     direction == TTORATstpDirectionType.CollateralBuy ||
-                     direction == TTORATstpDirectionType.CollateralSell)
+            if (direction == (char)TTORATstpDirectionType.Buy ||
+                     direction == (char)TTORATstpDirectionType.Sell ||
+                     direction == (char)TTORATstpDirectionType.CollateralBuy ||
+                     direction == (char)TTORATstpDirectionType.CollateralSell)
                 return true;
             else
                 return false;
@@ -385,19 +385,19 @@ namespace Jallazo.BizAdapter.Mvp
             // sent as immediate-complete with a minimum volume.
             if (isLmtOrder)
             {
-                orderField.OrderPriceType = TTORATstpOrderPriceTypeType.LimitPrice;
-                orderField.TimeCondition = TTORATstpTimeConditionType.ImmediateOrCancel;
+                orderField.OrderPriceType = (char)TTORATstpOrderPriceTypeType.LimitPrice;
+                orderField.TimeCondition = (char)TTORATstpTimeConditionType.ImmediateOrCancel;
                 orderField.LimitPrice = lmtPrice;
-                orderField.VolumeCondition = TTORATstpVolumeConditionType.AnyVolume;
+                orderField.VolumeCondition = (char)TTORATstpVolumeConditionType.AnyVolume;
             }
             else
             {
-                orderField.OrderPriceType = TTORATstpOrderPriceTypeType.BestPrice;
-                orderField.TimeCondition = TTORATstpTimeConditionType.ImmediateComplete;
-                orderField.VolumeCondition = TTORATstpVolumeConditionType.MinVolume;
+                orderField.OrderPriceType = (char)TTORATstpOrderPriceTypeType.BestPrice;
+                orderField.TimeCondition = (char)TTORATstpTimeConditionType.ImmediateComplete;
+                orderField.VolumeCondition = (char)TTORATstpVolumeConditionType.MinVolume;
             }
             orderField.Direction = direction;
-            orderField.Operway = TTORATstpOperwayType.Client;
+            orderField.Operway = (char)TTORATstpOperwayType.Client;
             orderField.InvestorID = investorID;
             orderField.ShareholderID = shareholderID;
             ManageOrderRequest reqOrder = new ManageOrderRequest(AppWorkingFlowType.flw_Trade_OrderInsert);
@@ -430,7 +430,7 @@ namespace Jallazo.BizAdapter.Mvp
             orderField.LimitPrice = price;
             orderField.VolumeCondition = (char)volumeCondition;
             orderField.Direction = (char)directionType;
-            orderField.Operway = TTORATstpOperwayType.Client;
+            orderField.Operway = (char)TTORATstpOperwayType.Client;
             orderField.InvestorID = investorID;
             orderField.ShareholderID = shareholderID;
             ManageOrderRequest reqOrder = new ManageOrderRequest(AppWorkingFlowType.flw_Trade_OrderInsert);
@@ -520,7 +520,7 @@ namespace Jallazo.BizAdapter.Mvp
             orderField.LimitPrice = lmtPrice;
             orderField.VolumeCondition = volumeConditionType;
             orderField.Direction = direction;
-            orderField.Operway = TTORATstpOperwayType.Client;
+            orderField.Operway = (char)TTORATstpOperwayType.Client;
             // The default quota type is '0' unless the caller passes another.
             orderField.CreditQuotaType = quotaType;
             orderField.InvestorID = investorId;

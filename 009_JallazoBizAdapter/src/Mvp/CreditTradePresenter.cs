@@ -632,7 +632,7 @@ namespace Jallazo.BizAdapter.Mvp
         /// </summary>
         public void CreditReqQryFundTransferDetail(string accountId, char transferDirection, char eCurryID)
         {
-            CTORATstpQryFundTransferDetailField refund = new CTORATstpQryFundTransferDetailField();
+            TSTP_CreditTraderApi.CTORATstpQryFundTransferDetailField refund = new TSTP_CreditTraderApi.CTORATstpQryFundTransferDetailField();
             refund.AccountID = accountId; //资金账户
             refund.CurrencyID = eCurryID;//币种
             refund.TransferDirection = transferDirection;//划拨方向
@@ -658,7 +658,7 @@ namespace Jallazo.BizAdapter.Mvp
                     ManageQueryPositionRequest req = new ManageQueryPositionRequest(AppWorkingFlowType.CreditDebtBalanceCheckWorkingFlow);
                     // The answer comes back through Instance_RspManageQueryPosition under
                     // CreditDebtBalanceCheckWorkingFlow.
-                    req.qryCrtStockPositionFld4 = new CTORATstpReqInquiryStockPositionField()
+                    req.qryCrtStockPositionFld4 = new TSTP_CreditTraderApi.CTORATstpReqInquiryStockPositionField()
                     {
                         SecurityID = securityID,
                         ExchangeID = exgID,
@@ -814,7 +814,7 @@ namespace Jallazo.BizAdapter.Mvp
         /// <returns></returns>
         public void CreditTransferFund(double amount, string departmentID, char currencyID, string debtID ="", string serverId = "")
         {
-            CTORATstpInputTransferFundField fund = new CTORATstpInputTransferFundField();  
+            TSTP_CreditTraderApi.CTORATstpInputTransferFundField fund = new TSTP_CreditTraderApi.CTORATstpInputTransferFundField();  
             fund.AccountID = Global.LoginedCreditAccountId;
             fund.Amount = amount;//划拨金额
             // The direction is fixed and the request is sent as CreditTransferFundInWorkingFlow,
@@ -876,7 +876,7 @@ namespace Jallazo.BizAdapter.Mvp
 
         public void CancelCreditTransfer(AppCreditTransferData data)
         {
-            CTORATstpInputCancelCreditTransferField refund = new CTORATstpInputCancelCreditTransferField();
+            TSTP_CreditTraderApi.CTORATstpInputCancelCreditTransferField refund = new TSTP_CreditTraderApi.CTORATstpInputCancelCreditTransferField();
             refund.OrderSysID = data.OrderSysID;
             refund.ExchangeID = data.ExchangeID;
             refund.ActionFlag = '0';

@@ -7,6 +7,7 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Cache.Mvp;
+using Jallazo.Common4;
 
 namespace Jallazo.BizAdapter.Mvp
 {
@@ -189,7 +190,7 @@ namespace Jallazo.BizAdapter.Mvp
 				// The display name is filled in as a side effect.
 				List<AppToraOrderData> lofOrders = rawOrders.Where(x =>
 				{
-					if(x.Direction == TTORATstpDirectionType.Sell_1 || x.Direction == TTORATstpDirectionType.Buy_0)
+					if(x.Direction == (char)TTORATstpDirectionType.Sell_1 || x.Direction == (char)TTORATstpDirectionType.Buy_0)
 					{
 						AppInstrumentData info = securityModel.FindSecurity(x.SecurityID +"." +x.ExchangeIDStr);
 						if (info == null)
@@ -234,7 +235,7 @@ namespace Jallazo.BizAdapter.Mvp
 				{
 					// Unlike LOF orders, subscription orders are kept even when the instrument is
 					// unknown. The security ID is then shown as the name.
-					if (x.Direction == TTORATstpDirectionType.SubscribeOpenFundBus_4)
+					if (x.Direction == (char)TTORATstpDirectionType.SubscribeOpenFundBus_4)
 					{
 						AppInstrumentData info = securityModel.FindSecurity(x.SecurityID + "." + x.ExchangeIDStr);
 						if (info == null)
@@ -297,7 +298,7 @@ namespace Jallazo.BizAdapter.Mvp
 				List<AppToraOrderData> rawOrders = tradeModel.GetToraOrders(true);
 				List<AppToraOrderData> etfOrders = rawOrders.Where(x =>
 				{
-					if(x.Direction == TTORATstpDirectionType.Purchase2 || x.Direction == TTORATstpDirectionType.Redeem3)
+					if(x.Direction == (char)TTORATstpDirectionType.Purchase2 || x.Direction == (char)TTORATstpDirectionType.Redeem3)
 					{
 						AppEtfInstrumentData info = PresenterHelper.FindSecurityForETF(x.SecurityID, x.ExchangeIDStr);
 						if (info == null)
@@ -387,14 +388,14 @@ namespace Jallazo.BizAdapter.Mvp
 		{
 			if (IsForIPO)
 			{
-				if (data.Direction == TTORATstpDirectionType.SubscribeOpenFundBus_4)
+				if (data.Direction == (char)TTORATstpDirectionType.SubscribeOpenFundBus_4)
 				{
 					fundPurView.UpdateLOFOrder(data);
 				}				
 			}
 			if (IsForCNY)
 			{
-				if (data.Direction == TTORATstpDirectionType.Sell_1 || data.Direction == TTORATstpDirectionType.Buy_0)
+				if (data.Direction == (char)TTORATstpDirectionType.Sell_1 || data.Direction == (char)TTORATstpDirectionType.Buy_0)
 				{
 					AppInstrumentData info = securityModel.FindSecurity(data.SecurityID + "." + data.ExchangeIDStr);
 					if (info == null)
@@ -410,7 +411,7 @@ namespace Jallazo.BizAdapter.Mvp
 			{
 				// Live LOF updates match Redeem9 and Purchase8. The initial LOF load in
 				// GetLOFTradeData filters on Buy_0 and Sell_1.
-				if (data.Direction == TTORATstpDirectionType.Redeem9 || data.Direction == TTORATstpDirectionType.Purchase8)
+				if (data.Direction == (char)TTORATstpDirectionType.Redeem9 || data.Direction == (char)TTORATstpDirectionType.Purchase8)
 				{
 					AppInstrumentData info = securityModel.FindSecurity(data.SecurityID + "." + data.ExchangeIDStr);
 					if (info == null)
@@ -423,8 +424,8 @@ namespace Jallazo.BizAdapter.Mvp
 			}
 			else
 			{
-				if (data.Direction == TTORATstpDirectionType.Purchase2 ||
-					data.Direction == TTORATstpDirectionType.Redeem3)
+				if (data.Direction == (char)TTORATstpDirectionType.Purchase2 ||
+					data.Direction == (char)TTORATstpDirectionType.Redeem3)
 				{
 					AppEtfInstrumentData info = PresenterHelper.FindSecurityForETF(data.SecurityID, data.ExchangeIDStr);
 					if (info != null)

@@ -725,6 +725,16 @@ namespace Jallazo.BizAdapter.Mvp
 			mvpInstrument.Dispose();
         }
 
+        /// <summary>
+        /// Credit transfers call the proxy directly and skip the trade-right check.
+        /// </summary>
+        public void RequestCreditTransfer(CTORATstpInputCreditTransferField transferFiled)
+        {
+            ManageOrderRequest reqest = new ManageOrderRequest(AppWorkingFlowType.ManageCreditTransferRequest);
+            reqest.mCreditTransfer = transferFiled;
+            AppProxyHandler.Instance.ManageOrder(reqest);
+        }
+
 		/// <summary>	Request credit transfer. </summary>
 		/// <param name="transferFiled">	The transfer filed. </param>
 		/// <param name="serverId">				An identifier for the server. </param>
@@ -1098,6 +1108,12 @@ namespace Jallazo.BizAdapter.Mvp
 			OrderInsertRequest(request);
 
 		}
+        public void RequestCreditOrderInsertV2(CTORATstpInputOrderField field, AppWorkingFlowType wfType = AppWorkingFlowType.ManageCreditOrderRequest, int requestID = -1)
+        {
+            ManageOrderRequest request = MakeupCreditOrderInsertRequest(field, null, wfType, requestID);
+            OrderInsertRequest(request);
+        }
+
 		/// <summary>	Request credit order insert. </summary>
 		/// <param name="field">  	The field. </param>
 		/// <param name="wfType">	Type of the wf. </param>

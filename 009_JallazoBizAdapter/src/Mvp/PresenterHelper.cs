@@ -151,7 +151,7 @@ namespace Jallazo.BizAdapter.Mvp
             request.CtpOrderAction.InstrumentID = pOrder.InstrumentID;
             request.CtpOrderAction.ExchangeID = pOrder.ExchangeID;
 
-            request.CtpOrderAction.ActionFlag = TThostFtdcActionFlagType.THOST_FTDC_AF_Delete;
+            request.CtpOrderAction.ActionFlag = (char)TThostFtdcActionFlagType.THOST_FTDC_AF_Delete;
 
             AppProxyHandler.Instance.ManageOrder(request);
         }

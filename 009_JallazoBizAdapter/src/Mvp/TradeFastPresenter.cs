@@ -343,11 +343,11 @@ namespace Jallazo.BizAdapter.Mvp
         public AppMarketData GetMarketDataByInst(string pSecurityId, string pExchangeId)
         {
             string pKey = pSecurityId + "." + pExchangeId;
-            AppMarketData data = marketModel.GetMarketByInst(pKey, isIncludeNotSelfExchange: true);
+            AppMarketData data = marketModel.GetMarketByInst(pKey, false, true);
             if (data == null)
             {
                 var request = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.YFQ_MarketData_ReqSubscribeHLX);
-                ToraExchangeID exchangeId = (ToraExchangeID)EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", pExchangeId);
+                ToraExchangeType exchangeId = (ToraExchangeType)EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", pExchangeId);
                 request.SubStockMap[(char)exchangeId] = new List<string> { pSecurityId };
 
                 AppProxyHandler.Instance.ManageApiMarketSubscription(request);
@@ -1078,8 +1078,8 @@ namespace Jallazo.BizAdapter.Mvp
             // buy-volume setting is 1, the reply is a limit buy, and MaxVolume equals the
             // security's MaxLimitOrderBuyVolume.
             if (PrivateSettingConfigManager.PrivateSetting.Stock.BuyVolumeType == 1 &&
-                rspObj.maxOrderFiledData != null && rspObj.maxOrderFiledData.OrderPriceType == Convert.ToChar(OrderPriceType.LMT) &&
-                rspObj.maxOrderFiledData.Direction == Convert.ToChar(Direction.Buy))
+                rspObj.maxOrderFiledData != null && rspObj.maxOrderFiledData.OrderPriceType == Convert.ToChar(TTORATstpOrderPriceTypeType.LimitPrice) &&
+                rspObj.maxOrderFiledData.Direction == Convert.ToChar(TTORATstpDirectionType.Buy))
             {
                 AppInstrumentData appSecurity = PresenterHelper.FindSecurity($"{rspObj.maxOrderFiledData.SecurityID}.{DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)rspObj.maxOrderFiledData.ExchangeID)}");
                 if (appSecurity != null && appSecurity.MaxLimitOrderBuyVolume == rspObj.maxOrderFiledData.MaxVolume)

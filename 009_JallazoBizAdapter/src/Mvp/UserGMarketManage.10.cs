@@ -49,7 +49,7 @@ namespace Jallazo.BizAdapter.Mvp
 				{
 					orderInputParam.CondTriggerType = CondTriggerType.上穿;
 					priceArgumenIndex = 7;
-					orderInputParam.ContingentCondition = (char)ApiContingentConditionType.LastPriceGreaterEqualStopPrice;
+					orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceGreaterThanStopPrice;
 					string priceArg = tjdData[3];
 					if (priceArg.Contains("%"))
 					{
@@ -94,7 +94,7 @@ namespace Jallazo.BizAdapter.Mvp
 				{
 					orderInputParam.CondTriggerType = CondTriggerType.下破;
 					priceArgumenIndex = 7;
-					orderInputParam.ContingentCondition = (char)ApiContingentConditionType.LastPriceLesserEqualStopPrice;
+					orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceLesserThanStopPrice;
 					string priceArg = tjdData[3];
 					if (priceArg.Contains("%"))
 					{
@@ -144,7 +144,7 @@ namespace Jallazo.BizAdapter.Mvp
 						Ero = "反弹买入的策略参数有误";
 						return orderInputParam;
 					}
-					orderInputParam.ContingentCondition = (char)ApiContingentConditionType.LastPriceGreaterEqualStopPrice;
+					orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceGreaterThanStopPrice;
 					orderInputParam.AppendContingentCondition = (char)ApiConditionAppendingType.最新价大于等于附条件价格AND最新价小于等于附条件价格2;
 					string tArg = tjdData[6];
 					if (tArg.Contains("%"))
@@ -205,7 +205,7 @@ namespace Jallazo.BizAdapter.Mvp
 						Ero = "回落卖出的策略参数有误";
 						return orderInputParam;
 					}
-					orderInputParam.ContingentCondition = (char)ApiContingentConditionType.LastPriceLesserEqualStopPrice;
+					orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceLesserThanStopPrice;
 					orderInputParam.AppendContingentCondition = (char)ApiConditionAppendingType.最新价大于等于附条件价格AND最新价小于等于附条件价格2;
 					string tArg = tjdData[6];
 					if (tArg.Contains("%"))
@@ -264,7 +264,7 @@ namespace Jallazo.BizAdapter.Mvp
 						Ero = "冲高回落的策略参数有误";
 						return orderInputParam;
 					}
-					orderInputParam.ContingentCondition = (char)ApiContingentConditionType.AskPriceGreaterEqualStopPrice;
+					orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceGreaterEqualStopPrice;
 					orderInputParam.AppendContingentCondition = (char)ApiConditionAppendingType.任意;
 					string priceArg = tjdData[3];
 					if (priceArg.Contains("%"))
@@ -319,7 +319,7 @@ namespace Jallazo.BizAdapter.Mvp
 						return orderInputParam;
 					}
 
-					orderInputParam.ContingentCondition = (char)ApiContingentConditionType.BidPriceLesserEqualStopPrice;
+					orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceLesserEqualStopPrice;
 					orderInputParam.AppendContingentCondition = (char)ApiConditionAppendingType.任意;
 					string priceArg = tjdData[3];
 					if (priceArg.Contains("%"))
@@ -382,8 +382,8 @@ namespace Jallazo.BizAdapter.Mvp
 			// Defaults apply in order. These hold unless the security's own price type replaces
 			// them, and the price-type switch below has the last word.
 			orderInputParam.OrderPriceType = (char)ApiOrderPriceTypeType.AllPriceType;
-			orderInputParam.TimeCondition = (char)ApiTimeConditionType.IOC;
-			orderInputParam.VolumeCondition = (char)OrderVolumeCondition.AV;
+			orderInputParam.TimeCondition = (char)ApiStockTimeConditionType.IOC;
+			orderInputParam.VolumeCondition = (char)ApiStockVolumeConditionType.AV;
 
 			AppInstrumentData security = null;
 			AppCreditSecurityData creditSecurity = null;
@@ -506,8 +506,8 @@ namespace Jallazo.BizAdapter.Mvp
 				case "涨停价":
 				case "跌停价":
 					orderInputParam.OrderPriceType = (char)ApiOrderPriceTypeType.LimitPrice;
-					orderInputParam.TimeCondition = (char)ApiTimeConditionType.GFD;
-					orderInputParam.VolumeCondition = (char)OrderVolumeCondition.AV;
+					orderInputParam.TimeCondition = (char)ApiStockTimeConditionType.GFD;
+					orderInputParam.VolumeCondition = (char)ApiStockVolumeConditionType.AV;
 					orderInputParam.TriggerOrderPriceType = (char)ApiOrderPriceTypeType.BestPrice;
 					// Only 限价 and 自定义价格 need a positive limit price from the user. An unparsable
 					// or missing field leaves 0 and is rejected.
@@ -519,26 +519,26 @@ namespace Jallazo.BizAdapter.Mvp
 					break;
 				case "最新价":
 					orderInputParam.OrderPriceType = (char)ApiOrderPriceTypeType.LimitPrice;
-					orderInputParam.TimeCondition = (char)ApiTimeConditionType.GFD;
-					orderInputParam.VolumeCondition = (char)OrderVolumeCondition.AV;
+					orderInputParam.TimeCondition = (char)ApiStockTimeConditionType.GFD;
+					orderInputParam.VolumeCondition = (char)ApiStockVolumeConditionType.AV;
 					orderInputParam.TriggerOrderPriceType = (char)ApiOrderPriceTypeType.LastPrice;
 					break;
 				case "卖一价":
 					orderInputParam.OrderPriceType = (char)ApiOrderPriceTypeType.LimitPrice;
-					orderInputParam.TimeCondition = (char)ApiTimeConditionType.GFD;
-					orderInputParam.VolumeCondition = (char)OrderVolumeCondition.AV;
+					orderInputParam.TimeCondition = (char)ApiStockTimeConditionType.GFD;
+					orderInputParam.VolumeCondition = (char)ApiStockVolumeConditionType.AV;
 					orderInputParam.TriggerOrderPriceType = (char)ApiOrderPriceTypeType.SalePrice;
 					break;
 				case "买一价":
 					orderInputParam.OrderPriceType = (char)ApiOrderPriceTypeType.LimitPrice;
-					orderInputParam.TimeCondition = (char)ApiTimeConditionType.GFD;
-					orderInputParam.VolumeCondition = (char)OrderVolumeCondition.AV;
+					orderInputParam.TimeCondition = (char)ApiStockTimeConditionType.GFD;
+					orderInputParam.VolumeCondition = (char)ApiStockVolumeConditionType.AV;
 					orderInputParam.TriggerOrderPriceType = (char)ApiOrderPriceTypeType.BuyPrice;
 					break;
 				// The price type itself stays as the security lookup or the AllPriceType default
 				// set it; only the time condition changes to GFD.
 				case "最优五档成交转限价"://最优五档成交转限价
-					orderInputParam.TimeCondition = (char)ApiTimeConditionType.GFD;
+					orderInputParam.TimeCondition = (char)ApiStockTimeConditionType.GFD;
 					orderInputParam.TriggerOrderPriceType = (char)ApiOrderPriceTypeType.BestPrice;
 					break;
 				// Everything except the trigger price type is left as set before, so the IOC
@@ -599,7 +599,7 @@ namespace Jallazo.BizAdapter.Mvp
 						if (orderInputParam.LimitPrice == 0)
 						{
 							orderInputParam.LimitPrice =
-								(orderInputParam.Direction == (char)ApiOrderBSFlagType.Buy || orderInputParam.Direction == (char)ApiOrderBSFlagType.Credit_Buy)
+								(orderInputParam.Direction == (char)ApiCreditDirectionType.Buy || orderInputParam.Direction == (char)ApiCreditDirectionType.CreditBuy)
 							? creditSecurityData.UpperLimitPriceEx : creditSecurityData.LowerLimitPriceEx;
 						}
 					}
@@ -623,7 +623,7 @@ namespace Jallazo.BizAdapter.Mvp
 						if (orderInputParam.LimitPrice == 0)
 						{
 							// Unlike the credit branch, only plain Buy counts as a buy here.
-							orderInputParam.LimitPrice = orderInputParam.Direction == (char)ApiOrderBSFlagType.Buy
+							orderInputParam.LimitPrice = orderInputParam.Direction == (char)ApiCreditDirectionType.Buy
 							? securityData.UpperLimitPriceEx : securityData.LowerLimitPriceEx;
 						}
 					}
@@ -659,12 +659,12 @@ namespace Jallazo.BizAdapter.Mvp
 					orderInputParam.ConditionPrice = beforE;
 					if (orderInputParam.CondTriggerType == CondTriggerType.反弹)
 					{
-						orderInputParam.ContingentCondition = (char)ApiContingentConditionType.LastPriceLesserEqualStopPrice;
+						orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceLesserThanStopPrice;
 						orderInputParam.AppendContingentCondition = (char)ApiConditionAppendingType.最新价大于等于附条件价格;
 					}
 					else if (orderInputParam.CondTriggerType == CondTriggerType.回落)
 					{
-						orderInputParam.ContingentCondition = (char)ApiContingentConditionType.LastPriceGreaterEqualStopPrice;
+						orderInputParam.ContingentCondition = (char)TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceGreaterThanStopPrice;
 						orderInputParam.AppendContingentCondition = (char)ApiConditionAppendingType.最新价小于等于附条件价格;
 					}
 					price = orderInputParam.ConditionPrice;
@@ -810,7 +810,7 @@ namespace Jallazo.BizAdapter.Mvp
 				// the latest price to reach the sell price. E.g. 10.00 and 10.50 give limit 10.00
 				// and a trigger at latest >= 10.50. Selling first swaps the prices and triggers at
 				// latest <= the buy price.
-				if (((char)ApiOrderBSFlagType.Buy).Equals(toradOrderAndCondOrderData.Direction))
+				if (((char)ApiCreditDirectionType.Buy).Equals(toradOrderAndCondOrderData.Direction))
 				{
 					toradOrderAndCondOrderData.LimitPrice = (decimal)price;
 					toradOrderAndCondOrderData.AppendConditionPrice_Cond = appendPrice;
@@ -896,7 +896,7 @@ namespace Jallazo.BizAdapter.Mvp
 				toradOrderAndCondOrderData.Order_Volume = volume;
 				toradOrderAndCondOrderData.Volume = volume;
 
-				if (((char)ApiOrderBSFlagType.Buy).Equals(toradOrderAndCondOrderData.Order_Direction))
+				if (((char)ApiCreditDirectionType.Buy).Equals(toradOrderAndCondOrderData.Order_Direction))
 				{
 					toradOrderAndCondOrderData.Order_Price = price;
 					toradOrderAndCondOrderData.AppendConditionPrice = appendPrice;
@@ -922,19 +922,19 @@ namespace Jallazo.BizAdapter.Mvp
 				if (security != null && !AllowdWuDangJiaPriceOrder(security.Status))
                 {
 					toradOrderAndCondOrderData.OrderPriceType = (char)ApiOrderPriceTypeType.LimitPrice;
-					toradOrderAndCondOrderData.TimeCondition = (char)ApiTimeConditionType.GFD;
-					toradOrderAndCondOrderData.VolumeCondition = (char)OrderVolumeCondition.AV;
+					toradOrderAndCondOrderData.TimeCondition = (char)ApiStockTimeConditionType.GFD;
+					toradOrderAndCondOrderData.VolumeCondition = (char)ApiStockVolumeConditionType.AV;
 				}
                 else
                 {
 					toradOrderAndCondOrderData.OrderPriceType = (char)ApiOrderPriceTypeType.AllPriceType;
-					toradOrderAndCondOrderData.TimeCondition = (char)ApiTimeConditionType.IOC;
-					toradOrderAndCondOrderData.VolumeCondition = (char)OrderVolumeCondition.AV;
+					toradOrderAndCondOrderData.TimeCondition = (char)ApiStockTimeConditionType.IOC;
+					toradOrderAndCondOrderData.VolumeCondition = (char)ApiStockVolumeConditionType.AV;
 					if (security != null)
 					{
 						// The bound follows the conditional leg's direction: upper limit for buy,
 						// lower otherwise. With no security found, LimitPrice is left unset.
-						toradOrderAndCondOrderData.LimitPrice = toradOrderAndCondOrderData.Direction == (char)ApiOrderBSFlagType.Buy
+						toradOrderAndCondOrderData.LimitPrice = toradOrderAndCondOrderData.Direction == (char)ApiCreditDirectionType.Buy
 						? security.UpperLimitPriceEx : security.LowerLimitPriceEx;
 					}
 				}

@@ -603,7 +603,7 @@ namespace Jallazo.BizAdapter.Mvp
                     if (tradeType == TradeMethodType.Twap)
                     {
                         // 是算法单
-                        GMarketTwapPlugin.S05CombOrderData t = new GMarketTwapPlugin.S05CombOrderData();
+                        S05CombOrderData t = new S05CombOrderData();
                         bk.tradeMethodType = TradeMethodType.Twap;
                         t.szSecurityID = sicode;
                         t.iExchangeID = iExchangeTypeSrc;
@@ -614,7 +614,7 @@ namespace Jallazo.BizAdapter.Mvp
                         t.iCommand = bk.basketRecordID;
                         t.SuanFaMing = "TWAP";
 
-                        BLL.S05TWAPSTNewOrder.Instance.GenS05CombOrderDataCS(t, false);
+                        GenS05CombOrderDataCS(t, false);
                         // The window is set after GenS05CombOrderDataCS, so it overrides anything
                         // that call filled in: start is now plus 5 minutes, end is now plus 10,
                         // and the interval is 30. At 09:40:00 this gives 094500 to 095000. HHmmss
@@ -625,7 +625,7 @@ namespace Jallazo.BizAdapter.Mvp
                         t.PriceType = bs_sub;
                         // The numeric price type is the char's code value. For example, subtype
                         // '1' becomes 49 before the cast to STYOrderPriceType.
-                        t.iPriceType = (GMarketTwapPlugin.STYOrderPriceType)(int)bs_sub;
+                        t.iPriceType = (Jallazo.Common.structs.STYOrderPriceType)(int)bs_sub;
                         t.AsOrder_Pri = (char)AsOrderPriType.AsOrderPri_Normal;
                         t.Priority = 'a';
 

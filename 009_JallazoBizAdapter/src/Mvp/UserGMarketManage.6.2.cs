@@ -191,7 +191,7 @@ namespace Jallazo.BizAdapter.Mvp
                             {
                                 case "买":
                                 case "买入":
-                                    cdirection = (char)DirectionType.Buy;
+                                    cdirection = (char)TTORATstpDirectionType.Buy;
                                     // Direction counters are bumped before later checks can reject
                                     // the row, so a row skipped further down still counts toward
                                     // the basket direction chosen after the loop.
@@ -199,11 +199,11 @@ namespace Jallazo.BizAdapter.Mvp
                                     break;
                                 case "卖":
                                 case "卖出":
-                                    cdirection = (char)DirectionType.Sell;
+                                    cdirection = (char)TTORATstpDirectionType.Sell;
                                     sellNum++;
                                     break;
                                 case "融资买入":
-                                    cdirection = (char)DirectionType.CreditBuy;
+                                    cdirection = (char)TTORATstpDirectionType.CreditBuy;
                                     buyCreditNum++;
                                     break;
                                 default:
@@ -557,18 +557,18 @@ namespace Jallazo.BizAdapter.Mvp
                             {
                                 case "买":
                                 case "买入":
-                                    cdirection = (char)DirectionType.Buy;
+                                    cdirection = (char)TTORATstpDirectionType.Buy;
                                     buyNum++;
 
                                     break;
                                 case "卖":
                                 case "卖出":
-                                    cdirection = (char)DirectionType.Sell;
+                                    cdirection = (char)TTORATstpDirectionType.Sell;
                                     sellNum++;
 
                                     break;
                                 case "融资买入":
-                                    cdirection = (char)DirectionType.CreditBuy;
+                                    cdirection = (char)TTORATstpDirectionType.CreditBuy;
                                     buyCreditNum++;
                                     // Only margin buys on normal rows set a credit type of 0;
                                     // every other row keeps -1.

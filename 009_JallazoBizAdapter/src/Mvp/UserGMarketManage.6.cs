@@ -139,7 +139,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 
                                 condOrder.szInvestorID = "";
                                 condOrder.szShareholderID = "";
-                                condOrder.szInfo = ((int)TTORATstpInfoType.InfoTypePriceLevelTriggeredOrder).ToString();
+                                condOrder.szInfo = ((int)AppConstantString.ORDER_TAG_SK_ConditionalOrder_Normal).ToString();
                                 // erroMsg is reused as a per-row scratch value and cleared after
                                 // logging. The erroMsg returned to the caller then only carries
                                 // file-level errors.
@@ -170,7 +170,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 erroMsg = temp;
                                 condOrder.szInvestorID = "";
                                 condOrder.szShareholderID = "";
-                                condOrder.szInfo = ((int)TTORATstpInfoType.InfoTypeGainsTake).ToString();
+                                condOrder.szInfo = ((int)AppConstantString.ORDER_TAG_SK_ConditionalOrder_StopProfit).ToString();
 
                                 if (string.IsNullOrEmpty(erroMsg))
                                 {
@@ -195,7 +195,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 stCondOrder condOrder = LoadCondintalDataZSD(data, out double data2, out string temp,isCredit);
                                 condOrder.szInvestorID = "";
                                 condOrder.szShareholderID = "";
-                                condOrder.szInfo = ((int)TTORATstpInfoType.InfoTypeStopLossLinkage).ToString();
+                                condOrder.szInfo = ((int)AppConstantString.ORDER_TAG_SK_ConditionalOrder_StopLoss).ToString();
                                 erroMsg = temp;
                                 if (string.IsNullOrEmpty(erroMsg))
                                 {
@@ -219,7 +219,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 stCondOrder condOrder = LoadCondintalDataYMD(data, out string  temp,isCredit);
                                 condOrder.szInvestorID = "";
                                 condOrder.szShareholderID = "";
-                                condOrder.szInfo = ((int)TTORATstpInfoType.InfoTypeRouteSchedule).ToString();
+                                condOrder.szInfo = ((int)AppConstantString.ORDER_TAG_SK_ConditionalOrder_Prepay).ToString();
                                 erroMsg = temp;
                                 if (string.IsNullOrEmpty(erroMsg))
                                 {
@@ -244,7 +244,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 stCondOrder condOrder = LoadCondintalDataGJTJD(data, out string temp, out double data1, out double data2,isCredit);
                                 condOrder.szInvestorID = "";
                                 condOrder.szShareholderID = "";
-                                condOrder.szInfo = ((int)TTORATstpInfoType.InfoTypePriceConditionalOrder).ToString();
+                                condOrder.szInfo = ((int)AppConstantString.ORDER_TAG_SK_ConditionalOrder_StockPriceCond).ToString();
                                 erroMsg = temp;
                                 if (string.IsNullOrEmpty(erroMsg))
                                 {
@@ -766,8 +766,8 @@ namespace Jallazo.BizAdapter.Mvp
                         string securityCode = DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)order.cExchangeID);
                         order.dConditionPrice = CalcCondPrice(order.szSecurityID, securityCode, isAvg, floatRate, isCredit, "");
                         order.floatRate = floatRate;
-                        if (isAvg) order.condBasePriceType = (char)TTORATstpAvgPriceType.Avg;
-                        else order.condBasePriceType = (char)TTORATstpAvgPriceType.Open;
+                        if (isAvg) order.condBasePriceType = (char)CondBasePriceType.PositionCost;
+                        else order.condBasePriceType = (char)CondBasePriceType.BuyCost;
                     }
                     else if (aString[1].Contains("%"))
                     {
@@ -901,7 +901,7 @@ namespace Jallazo.BizAdapter.Mvp
                     // If the order is not a plain limit order with a latest-price trigger and no
                     // price was given (0), the price is filled from the day's limits. Buy takes
                     // the upper limit; every other direction takes the lower limit.
-                    if (cred != null && (order.cOrderPriceType != (char)TTORATstpOrderPriceTypeType.LimitPrice || order.trgOrderPriceType != (char)TTORATstpTriggerPriceTypeType.Latest) && order.dLimitPrice == 0)
+                    if (cred != null && (order.cOrderPriceType != (char)TTORATstpOrderPriceTypeType.LimitPrice || order.trgOrderPriceType != (char)TTORATstpTriggerOrderPriceTypeType.TORA_TSTP_TOPT_LastPrice) && order.dLimitPrice == 0)
                     {
                         order.dLimitPrice = order.cDirection == (char)TTORATstpDirectionType.Buy ? cred.UpperLimitPrice : cred.LowerLimitPrice;
                     }
@@ -925,7 +925,7 @@ namespace Jallazo.BizAdapter.Mvp
                 else
                 {
                     var inru = PresenterHelper.FindSecurity(order.szSecurityID + "." + DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)order.cExchangeID));
-                    if (inru != null && (order.cOrderPriceType != (char)TTORATstpOrderPriceTypeType.LimitPrice || order.trgOrderPriceType != (char)TTORATstpTriggerPriceTypeType.Latest) && order.dLimitPrice == 0)
+                    if (inru != null && (order.cOrderPriceType != (char)TTORATstpOrderPriceTypeType.LimitPrice || order.trgOrderPriceType != (char)TTORATstpTriggerOrderPriceTypeType.TORA_TSTP_TOPT_LastPrice) && order.dLimitPrice == 0)
                     {
                         order.dLimitPrice = order.cDirection == (char)TTORATstpDirectionType.Buy ? inru.UpperLimitPrice : inru.LowerLimitPrice;
                     }
@@ -956,9 +956,9 @@ namespace Jallazo.BizAdapter.Mvp
                 order.szUserID = "";
                 order.cContingentCondition2 = 'a';
                 order.szRelativeParam2 = "";
-                order.cStatus = (char)TTORATstpConditionalOrderStatus.Restart;
-                order.cVIPType = (char)TTORATstpConditionalOrderBusinessType.Normal;
-                order.szInfo = ((int)TTORATstpInfoType.InfoTypePriceLevelTriggeredOrder).ToString();
+                order.cStatus = (char)SKCondOrder_Status.RUN;
+                order.cVIPType = (char)SKCondOrder_VIP_Type.MARGIN;
+                order.szInfo = ((int)AppConstantString.ORDER_TAG_SK_ConditionalOrder_Normal).ToString();
                 // This overwrites the Normal value set two lines above, so cVIPType always leaves
                 // here as 'j'.
                 order.cVIPType = 'j';
@@ -966,7 +966,7 @@ namespace Jallazo.BizAdapter.Mvp
                 // The zero-price check applies only to latest-trigger limit orders. Other
                 // combinations may already have been given a limit price above, or are allowed to
                 // stay at 0.
-                if (order.trgOrderPriceType == (char)TTORATstpTriggerPriceTypeType.Latest &&
+                if (order.trgOrderPriceType == (char)TTORATstpTriggerOrderPriceTypeType.TORA_TSTP_TOPT_LastPrice &&
                     order.cOrderPriceType == (char)TTORATstpOrderPriceTypeType.LimitPrice && order.dLimitPrice <= 0)
                 {
                     Ero = "价格有误"; 

@@ -1298,7 +1298,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 apiToraPriceType == MonitorPriceType.OrderType_Oppoprice ||
                                 apiToraPriceType == MonitorPriceType.ScsaTable_OrderType_Limit ||
                                 apiToraPriceType == MonitorPriceType.OrderType_Limit_IOC ||
-                                (apiToraExchangeIdType == ETstpExchangeIDType.SSE &&
+                                (apiToraExchangeIdType == (char)TTORATstpExchangeIDType.SSE &&
                                  apiToraPriceType == MonitorPriceType.Customer))
                                 {
                                     if (double.TryParse(priceStr, out double orderPriceTemp))

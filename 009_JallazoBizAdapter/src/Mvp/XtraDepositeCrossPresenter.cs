@@ -218,7 +218,7 @@ namespace Jallazo.BizAdapter.Mvp
 
         public void CtpReqQryTransferSerial(string brokerId, string accountId, string bankId, string currencyId)
         {
-            CThostFtdcQryTransferSerialField cThostFtdcQryTransferSerialField = new CThostFtdcQryTransferSerialField
+            Jallazo.Common.structs.CThostFtdcQryTransferSerialField cThostFtdcQryTransferSerialField = new Jallazo.Common.structs.CThostFtdcQryTransferSerialField
             {
                 BrokerID = brokerId,
                 AccountID = accountId,
@@ -299,7 +299,7 @@ namespace Jallazo.BizAdapter.Mvp
             // Bank-to-futures transfer. It carries both the bank password and the futures account
             // password. BankBranchID comes from the bank account, and the broker branch is fixed
             // at "0000".
-            CThostFtdcReqTransferField cThostFtdcReqTransferField = new CThostFtdcReqTransferField
+            FTDC_TraderApi.CThostFtdcReqTransferField cThostFtdcReqTransferField = new FTDC_TraderApi.CThostFtdcReqTransferField
             {
                 BankID= bnkAcct.BankId,
                 BankBranchID = bnkAcct.BankBranchId,
@@ -325,7 +325,7 @@ namespace Jallazo.BizAdapter.Mvp
         {
             // Futures-to-bank transfer. It sends no bank password, both branch ids are fixed at
             // "0000", and UserID repeats the account id.
-            CThostFtdcReqTransferField cThostFtdcReqTransferField = new CThostFtdcReqTransferField
+            FTDC_TraderApi.CThostFtdcReqTransferField cThostFtdcReqTransferField = new FTDC_TraderApi.CThostFtdcReqTransferField
             {
                 BankID = bnkAcct.BankId,
                 BankBranchID = "0000",
@@ -455,7 +455,7 @@ namespace Jallazo.BizAdapter.Mvp
         public void OptionReqBankToStock(BankAccount bnkAcct, string assetPass, string bnkPass, string assetAcountId, double transferAmount, string departID = null,
         string nodeId = null)
         {
-            CTORATstpSPInputTransferFundField field = new CTORATstpSPInputTransferFundField()
+            TSTP_SPTraderApi.CTORATstpSPInputTransferFundField field = new TSTP_SPTraderApi.CTORATstpSPInputTransferFundField()
             {
                 AccountID = assetAcountId,
                 CurrencyID = bnkAcct.cCurrencyID,
@@ -477,7 +477,7 @@ namespace Jallazo.BizAdapter.Mvp
         public void OptionReqStockToBank(BankAccount bnkAcct, string assetAcountId, string assetPass, double transferAmount, string departID = null,
             string nodeId = null)
         {
-            CTORATstpSPInputTransferFundField field = new CTORATstpSPInputTransferFundField()
+            TSTP_SPTraderApi.CTORATstpSPInputTransferFundField field = new TSTP_SPTraderApi.CTORATstpSPInputTransferFundField()
             {
                 AccountID = assetAcountId,
                 CurrencyID = bnkAcct.cCurrencyID,
@@ -500,7 +500,7 @@ namespace Jallazo.BizAdapter.Mvp
         /// </summary>
         public void CtpReqQryAccountregister()
         {
-            CThostFtdcQryAccountregisterField cField = new CThostFtdcQryAccountregisterField();
+            FTDC_TraderApi.CThostFtdcQryAccountregisterField cField = new FTDC_TraderApi.CThostFtdcQryAccountregisterField();
             
             var request = new ManageDeposite40Request(AppWorkingFlowType.CTPReqQryAccountregisterByFuture40)
             {

@@ -1180,7 +1180,7 @@ namespace Jallazo.BizAdapter.Mvp
                 }
                 if (!string.IsNullOrEmpty(depId) && !string.IsNullOrEmpty(accountId))
                 {
-                    var jsonRequest = new CTORATstpSPReqInquiryJZFundField();
+                    var jsonRequest = new TSTP_SPTraderApi.CTORATstpSPReqInquiryJZFundField();
                     jsonRequest.AccountID = accountId;
                     jsonRequest.CurrencyID = '1';
                     jsonRequest.DepartmentID = depId;
@@ -1562,13 +1562,13 @@ namespace Jallazo.BizAdapter.Mvp
         {  
             AppConditionalOrderData aData = new AppConditionalOrderData(e.condOrderData);
             // 子单处理
-            if (e.condOrderData.cContingentCondition2=='b')
+            if ((char)e.condOrderData.cContingentCondition2=='b')
             {     
                 aData.ContingentConditionType = 1;
                 aData.childszCondOrderID = e.condOrderData.szRelativeParam2;
             }
             // 触发后自动删除
-            if (e.condOrderData.cContingentCondition2 == 'c')
+            if ((char)e.condOrderData.cContingentCondition2 == 'c')
             {
                 aData.ContingentConditionType = 2;
             }
@@ -1580,13 +1580,13 @@ namespace Jallazo.BizAdapter.Mvp
         {
             AppConditionalOrderData aData = new AppConditionalOrderData(e.condOrderData);
             // 子单处理
-            if (e.condOrderData.cContingentCondition2 == 'b')
+            if ((char)e.condOrderData.cContingentCondition2 == 'b')
             {
                 aData.ContingentConditionType = 1;
                 aData.childszCondOrderID = e.condOrderData.szRelativeParam2;
             }
             // 触发后自动删除
-            if (e.condOrderData.cContingentCondition2 == 'c')
+            if ((char)e.condOrderData.cContingentCondition2 == 'c')
             {
                 aData.ContingentConditionType = 2;
             }

@@ -118,6 +118,11 @@ namespace Jallazo.Cache.Mvp
             return cache.GetCreditBrokerSecurities();
         }
 
+        public AppCreditBrokerCreditSecurity GetCreditBrokerSecurity(string key)
+        {
+            return cache.GetCreditBrokerSecurity(key);
+        }
+
         public List<AppInstrumentData> GetWholeInstruments()
         {
             return cache.GetWholeInstruments();

@@ -335,6 +335,10 @@ namespace Jallazo.Common.MetaData
         public char PriceType;
         public double Price;
         public char Priority;
+        /// <summary>
+        /// 委托优先级; 信用篮子导入的算法子单设置 (读它的代码不在本程序中)
+        /// </summary>
+        public char AsOrder_Pri;
         public char OrderType;
         public char VIPType;
         public int SendType;

@@ -34,6 +34,7 @@ namespace Jallazo.Common.Mvp
         /// Takes object, so the implementer must cast.
         /// </summary>
         void UpdateCreditRealTimeInfo(object data);
+        void UpdateCreditOrderFundDetail(List<AppCreditOrderFundDetailData> creditOrderFundDetail);
         //---@---<<CreditCombCondTradeCs>>---END:<<F,F,ICreditCombCondTradeView,Namespace,ClassWitheBody>>---@---
     }
 }

@@ -33,6 +33,7 @@ namespace Jallazo.Common.Mvp
         /// Takes object, so the implementer must cast.
         /// </summary>
         void UpdateRealTimeInfo(object data);
+        void UpdateSXED(SXEDGetItem data);
         //---@---<<CreditHLXOrderViewCs>>---END:<<F,F,ICreditHLXOrderView,Namespace,ClassWitheBody>>---@---
     }
 }

@@ -8,24 +8,24 @@ namespace Jallazo.Common.Mvp
    /// </summary>
    public interface IHistoryCreditDataView<T> : IViewBase<T> where T : class
     {
-        void UpdateCrtHstyOrder(List<AppLiShiCreditOrderDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateCrtHstyOrder(List<AppLiShiCreditOrderDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateCrtHstyTrade(List<AppLiShiCreditTradeDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateCrtHstyTrade(List<AppLiShiCreditTradeDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateCrtHstyCaptial(List<AppLiShiStockCaptialItem> data, int pageLct, bool isTotalEnd);
+        void UpdateCrtHstyCaptial(List<AppLiShiStockCaptialItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateCrtHstyFundSrl(List<AppLiShiStockFundSerialItem> data, int pageLct, bool isTotalEnd);
+        void UpdateCrtHstyFundSrl(List<AppLiShiStockFundSerialItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateCrtHstyStmt(List<AppLiShiJSDDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateCrtHstyStmt(List<AppLiShiJSDDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateCrtHstyPost(List<AppLiShiCreditHoldingDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateCrtHstyPost(List<AppLiShiCreditHoldingDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
         /// <summary>
         /// The profit update has no paging arguments.
         /// </summary>
         void UpdateCrtHstyPrft(List<AppLiShiProfitDataItem> data);
 
-        void UpdateCrtHstyDebt(List<AppLiShiCreditDebtDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateCrtHstyDebt(List<AppLiShiCreditDebtDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
         void UpdateErrMsg(string errMsg);
     }

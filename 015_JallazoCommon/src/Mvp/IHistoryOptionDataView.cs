@@ -8,15 +8,15 @@ namespace Jallazo.Common.Mvp
    /// </summary>
    public interface IHistoryOptionDataView<T> : IViewBase<T> where T : class
     {
-        void UpdateHstyOrder(List<AppCQCOptionHistoryOrderData> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyOrder(List<AppCQCOptionHistoryOrderData> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyDelivery(List<AppCQCOptionHistoryDeliveryData> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyDelivery(List<AppCQCOptionHistoryDeliveryData> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyPosition(List<AppCQCOptionHistoryPositionData> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyPosition(List<AppCQCOptionHistoryPositionData> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyMoneyDetail(List<AppCQCOptionHistoryMoneyDetailData> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyMoneyDetail(List<AppCQCOptionHistoryMoneyDetailData> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyDepositAply(List<AppCQCOptionHistoryDepositeAplyData> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyDepositAply(List<AppCQCOptionHistoryDepositeAplyData> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
         void UpdateErrMsg(string errMsg);
     }
 }

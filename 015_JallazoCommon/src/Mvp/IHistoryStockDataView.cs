@@ -9,17 +9,17 @@ namespace Jallazo.Common.Mvp
     public interface IHistoryStockDataView<T> : IViewBase<T> where T : class
     {
 
-        void UpdateHstyOrder(List<AppLiShiStockOrderDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyOrder(List<AppLiShiStockOrderDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyTrade(List<AppLiShiStockTradeDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyTrade(List<AppLiShiStockTradeDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyCaptial(List<AppLiShiStockCaptialItem> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyCaptial(List<AppLiShiStockCaptialItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyFundSrl(List<AppLiShiStockFundSerialItem> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyFundSrl(List<AppLiShiStockFundSerialItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyStmt(List<AppLiShiJSDDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyStmt(List<AppLiShiJSDDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
-        void UpdateHstyPost(List<AppLiShiHoldingDataItem> data, int pageLct, bool isTotalEnd);
+        void UpdateHstyPost(List<AppLiShiHoldingDataItem> data, int pageLct, bool isTotalEnd, int pageTotal = 0);
 
         void UpdateHstyPrft(List<AppLiShiProfitDataItem> data);
 

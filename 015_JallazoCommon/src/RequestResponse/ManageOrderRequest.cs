@@ -78,6 +78,10 @@ namespace Jallazo.Common.RequestResponse
         /// 是否是标准券撤销
         /// </summary>
         public bool IsETFCancle = false;
+        /// <summary>
+        /// 快速交易最大可委托量查询带上的标记
+        /// </summary>
+        public bool IsChkFldFsh;
 
         /// <summary>
         /// The working flow type decides which of the payload fields the receiver reads.

@@ -166,6 +166,14 @@ namespace Jallazo.Common.Utility
             return target;
         }
         /// <summary>
+        /// 同上, 代码按 T 返回 (char 或以字符编码的枚举)
+        /// </summary>
+        public T GetEnumByValue<T>(string typeName, string value)
+        {
+            char target = GetEnumByValue(typeName, value);
+            return typeof(T).IsEnum ? (T)Enum.ToObject(typeof(T), target) : (T)(object)target;
+        }
+        /// <summary>
         /// 获得枚举值文本
         /// </summary>
         /// <param name="typeName"></param>

@@ -551,6 +551,8 @@ namespace Jallazo.Common4
         Purchase = TORA_TSTP_BC_ETFPur,
         Redemption = TORA_TSTP_BC_ETFRed,
         PT_BizRepurchasingAgree = TORA_TSTP_BC_Repurchase,
+        Cash = TORA_TSTP_BC_Buy,
+        Reverse = TORA_TSTP_BC_ReverseRepur,
     }
     public enum TTORATstpBrokerageTypeType : int
     {

@@ -1073,6 +1073,7 @@ namespace Jallazo.Common4
 		TORA_TSTP_LT_RoundLot = '1',
 		TORA_TSTP_LT_NormalLot = TORA_TSTP_LT_RoundLot,
 		LOT_NORMAL = TORA_TSTP_LT_RoundLot,
+		DisAllowOddOrder = TORA_TSTP_LT_RoundLot,
 		RT_LaT_Normal = 50,
 		RT_LaT_Odd = 51,
 		UN = 52,
