@@ -67,28 +67,28 @@ namespace Jallazo.WorkingFlow4.API.stserver
         public void PrepareLoginStock(StandardAuthResponse_MarketItem_SelectedMarketItem node)
         {
             curStkNode = node;
-            stkNodes[node.nodeId] = node;
+            stkNodes[node.nodeId ?? string.Empty] = node;
             if (skInited) loginStock(node, false); else prpLgStock = true;
         }
 
         public void PrepareLoginStockFast(StandardAuthResponse_MarketItem_SelectedMarketItem node)
         {
             curStkNode = node;
-            stkNodes[node.nodeId] = node;
+            stkNodes[node.nodeId ?? string.Empty] = node;
             if (skInited) loginStock(node, true); else prpLgStockFast = true;
         }
 
         public void PrepareLoginCredit(StandardAuthResponse_MarketItem_SelectedMarketItem node)
         {
             curCrtNode = node;
-            crtNodes[node.nodeId] = node;
+            crtNodes[node.nodeId ?? string.Empty] = node;
             if (skInited) loginCredit(node, false); else prpLgCredit = true;
         }
 
         public void PrepareLoginCreditFast(StandardAuthResponse_MarketItem_SelectedMarketItem node)
         {
             curCrtNode = node;
-            crtNodes[node.nodeId] = node;
+            crtNodes[node.nodeId ?? string.Empty] = node;
             if (skInited) loginCredit(node, true); else prpLgCreditFast = true;
         }
 
@@ -128,7 +128,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             var node = curStkNode;
             if (node == null) return;
             ReqLogoutStock(node.nodeIdStr, SequenceManager.Instance.NextSkId);
-            stkNodes.TryRemove(node.nodeId, out _);
+            stkNodes.TryRemove(node.nodeId ?? string.Empty, out _);
             curStkNode = null;
         }
 
@@ -137,7 +137,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             var node = curCrtNode;
             if (node == null) return;
             ReqLogoutMargin(node.nodeIdStr, SequenceManager.Instance.NextSkId);
-            crtNodes.TryRemove(node.nodeId, out _);
+            crtNodes.TryRemove(node.nodeId ?? string.Empty, out _);
             curCrtNode = null;
         }
 
