@@ -34,6 +34,19 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("允许部分")]
         AllowPart = '3',
+        // states the other parts use that no member above stands for
+        Arbitrage_Trade = 52,
+        Simple_Trade = 53,
+        MMRT_Trade = 54,
+        Crossborder_Trade = 55,
+        // names the other parts use for the members above
+        [FieldDescription("允许全部")] Normal = AllowAll,
+        [FieldDescription("允许全部")] ALL = AllowAll,
+        [FieldDescription("禁止全部")] NONE = ForbidAll,
+        [FieldDescription("禁止部分")] ForbidPatial = ForbidPart,
+        [FieldDescription("禁止部分")] FP = ForbidPart,
+        [FieldDescription("允许部分")] AllowPatial = AllowPart,
+        [FieldDescription("允许部分")] AP = AllowPart,
     }
 
 

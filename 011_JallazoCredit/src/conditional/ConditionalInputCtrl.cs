@@ -3,21 +3,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Google.Protobuf;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.ConditionalTrans;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.Loki;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Rpc;
 using Jallazo.Common.Utility;
-using Jallazo.Common3;
 using Jallazo.Common4;
-using Jallazo.CrossDllComponent;
-using Jallazo.CrossDllComponent.ControlProperties;
-using Jallazo.CrossDllComponent.Credit;
-using Jallazo.CrossDllComponent.MarketInfo;
-using Jallazo.CrossDllComponent.NormalTrade;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
@@ -100,7 +91,6 @@ namespace Jallazo.Credit.conditional
 
         private ConditionalBasketTradeForm basketForm;
 
-        private IContainer components;
         private LayoutControl layoutControl2;
         private TimeEdit teTriggerTime;
         private SecurityLookupEditor lueSecurity;

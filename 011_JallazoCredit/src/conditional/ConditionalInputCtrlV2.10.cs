@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
@@ -20,8 +19,6 @@ using Jallazo.Framework;
 using Jallazo.Common4;
 using Jallazo.SharedControls;
 using DevExpress.XtraLayout.Utils;
-using static Jallazo.Common.ApiMain;
-using Jallazo.BizAdapter.ApiApp;
 using Jallazo.BizAdapter;
 
 namespace Jallazo.Credit.conditional
@@ -614,18 +611,6 @@ namespace Jallazo.Credit.conditional
             {
                 cbeNode.SelectedIndex = index;
             }
-        }
-        /// <summary>
-		/// 清理所有正在使用的资源。
-		/// </summary>
-		/// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-		protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }
