@@ -19,7 +19,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     new Common.MetaData.AppQryExternalSystemParam()
                     {
                         AssetType = Common.AppAssetType.Stock,
-                        Func = Common.MetaData.QryExternalSystemFunc.StockCondOrderLimitQry,
+                        Func = Common.MetaData.QryExternalSystemFunc.QryStockCondOrderLimit,
                         isNeedQry = true
                     });
                 return;
@@ -47,7 +47,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     new Common.MetaData.AppQryExternalSystemParam()
                     {
                         AssetType = Common.AppAssetType.Stock,
-                        Func = Common.MetaData.QryExternalSystemFunc.StockRapidCondOrderLimitQry,
+                        Func = Common.MetaData.QryExternalSystemFunc.QryStockRapidCondOrderLimit,
                         isNeedQry = true
                     });
                 return;
@@ -75,7 +75,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     new Common.MetaData.AppQryExternalSystemParam()
                     {
                         AssetType = Common.AppAssetType.Credit,
-                        Func = Common.MetaData.QryExternalSystemFunc.CreditCondOrderLimitQry,
+                        Func = Common.MetaData.QryExternalSystemFunc.QryCreditCondOrderLimit,
                         isNeedQry = true
                     });
                 return;
@@ -100,7 +100,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     new Common.MetaData.AppQryExternalSystemParam()
                     {
                         AssetType = Common.AppAssetType.Credit,
-                        Func = Common.MetaData.QryExternalSystemFunc.CreditRapidCondOrderLimitQry,
+                        Func = Common.MetaData.QryExternalSystemFunc.QryCreditRapidCondOrderLimit,
                         isNeedQry = true
                     });
                 return;
