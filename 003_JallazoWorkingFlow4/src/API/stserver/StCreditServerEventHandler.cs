@@ -62,7 +62,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ReqLoginStatus);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);
@@ -190,7 +190,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageFastCrtSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.CreditReqLoginStatusFast);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);
@@ -213,7 +213,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageCrtSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.CreditReqLoginStatus);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);

@@ -164,14 +164,15 @@ namespace Jallazo.WorkingFlow4.API.stserver
         {
             if (string.IsNullOrEmpty(nodeId)) return curStkNode;
             StandardAuthResponse_MarketItem_SelectedMarketItem node;
-            return stkNodes.TryGetValue(nodeId, out node) ? node : null;
+            // 本处理器未登录过的节点，到全局节点表里找
+            return stkNodes.TryGetValue(nodeId, out node) ? node : MtpNodeManger.Dft.StkNodes.Find(x => x.nodeId == nodeId);
         }
 
         protected StandardAuthResponse_MarketItem_SelectedMarketItem ResolveCrtNode(string nodeId)
         {
             if (string.IsNullOrEmpty(nodeId)) return curCrtNode;
             StandardAuthResponse_MarketItem_SelectedMarketItem node;
-            return crtNodes.TryGetValue(nodeId, out node) ? node : null;
+            return crtNodes.TryGetValue(nodeId, out node) ? node : MtpNodeManger.Dft.CrtNodes.Find(x => x.nodeId == nodeId);
         }
 
         public List<string> GetStkNodeTxForCondOrderLimitQry()

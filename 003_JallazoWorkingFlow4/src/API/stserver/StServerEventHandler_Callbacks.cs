@@ -2379,7 +2379,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ReqLoginStatus);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);
@@ -2405,7 +2405,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageCrtSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.CreditReqLoginStatus);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);
@@ -2425,7 +2425,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageFastCrtSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.CreditReqLoginStatusFast);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);

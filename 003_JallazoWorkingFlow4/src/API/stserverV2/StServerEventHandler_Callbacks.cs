@@ -466,7 +466,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ReqLoginStatus);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);
@@ -492,7 +492,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
                     break;
                 }
 
-                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.ManageCrtSKInit);
+                ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.CreditReqLoginStatus);
                 request.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(request);
                 Thread.Sleep(30000);
