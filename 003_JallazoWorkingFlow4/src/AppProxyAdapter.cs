@@ -219,38 +219,38 @@ namespace Jallazo.WorkingFlow4
                     rsp.wfType = AppWorkingFlowType.CloseApp;
                     this.DoSendEvent(AppWorkingFlowEventType.AppManage, rsp);
                     break;
-                case AppWorkingFlowType.GetOrderBasket:
+                case AppWorkingFlowType.StockSmartIPO:
                     APIJallazoUtility.IPOAppointmentGetOrder(para.smartIPOPara);
                     break;
                 case AppWorkingFlowType.GetOrderBasketByOrderNumber:
                     // The extra true argument is the only difference from GetOrderBasket.
                     APIJallazoUtility.IPOAppointmentGetOrder(para.smartIPOPara, true);
                     break;
-                case AppWorkingFlowType.CreateOrder:
+                case AppWorkingFlowType.StockNewSmartIPO:
                     APIJallazoUtility.IPOAppointmentPostOrder(para.smartIPOPara);
                     break;
-                case AppWorkingFlowType.DeleteOrderBasket:
+                case AppWorkingFlowType.StockDelSmartIPO:
                     APIJallazoUtility.IPOAppointmentDeleteOrder(para.smartIPOPara);
                     break;
-                case AppWorkingFlowType.EditOrder:
+                case AppWorkingFlowType.StockMdySmartIPO:
                     APIJallazoUtility.IPOAppointmentUpdateOrder(para.smartIPOPara);
                     break;
-                case AppWorkingFlowType.DeleteOrder:
+                case AppWorkingFlowType.StockMdyFilterSmartIPO:
                     APIJallazoUtility.IPOAppointmentUpdateOrderFilter(para.smartIPOPara);
                     break;
-                case AppWorkingFlowType.ToBeIPOQuota:
+                case AppWorkingFlowType.StockSmartIPO_Quota:
                     APIJallazoUtility.IPOAppointmentQueryQuota(para.smartIPOPara);
                     break;
-                case AppWorkingFlowType.GetOrderToday:
+                case AppWorkingFlowType.StockSmartIPO_LogToday:
                     APIJallazoUtility.IPOAppointmentQueryTodayOrder(para.smartIPOPara);
                     break;
-                case AppWorkingFlowType.GetOrderAll:
+                case AppWorkingFlowType.StockSmartIPO_LogHstry:
                     APIJallazoUtility.IPOAppointmentQueryHistoryOrder(para.smartIPOPara);
                     break;
-                case AppWorkingFlowType.QueryUpcomingSecurity:
+                case AppWorkingFlowType.StockSmartIPO_Upcoming:
                     APIJallazoUtility.IPOAppointmentQueryUpcomingSecurity();
                     break;
-                case AppWorkingFlowType.CancelOrder:
+                case AppWorkingFlowType.StockSmartIPO_CancleLogA:
                     APIJallazoUtility.IPOAppointmentCancelOrder(para.smartIPOPara);
                     break;
                 case AppWorkingFlowType.QryOptionRefPrice:
