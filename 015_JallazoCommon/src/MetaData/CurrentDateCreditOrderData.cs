@@ -9,6 +9,11 @@ namespace Jallazo.Common.MetaData
         {
         }
 
+        /// <summary>
+        /// 证券代码带市场 (导出用)。
+        /// </summary>
+        public string SecurityIDTx => SecurityID + "." + Utility.DescriptionHelper.GetEnumFieldHTMLDescription((Common4.TTORATstpExchangeIDType)ExchangeID);
+
         public double TradeAmount { get; set; }
         public double StampTaxFee { get; set; }
         public double HandlingFee { get; set; }

@@ -14,6 +14,11 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public decimal Pirce => LimitPrice;
 
+        /// <summary>
+        /// 证券代码带市场 (导出用)。
+        /// </summary>
+        public string SecurityIDTx => SecurityID + "." + Utility.DescriptionHelper.GetEnumFieldHTMLDescription((Common4.TTORATstpExchangeIDType)ExchangeID);
+
         public double StampTaxFee { get; set; }
         public double HandlingFee { get; set; }
         public double TransferFee { get; set; }
