@@ -138,7 +138,7 @@ namespace Jallazo.Framework.LoginV2
 					LoginV2Presenter.Instance.LogoutAccount(ApiLoginType.OptionAccountLogin);
 					// Option logout clears the saved restart info for option and stock, and keeps
 					// credit.
-					LoginAccoutPresenter.Instance.SaveRestartInfo(isClearOption: true, isClearStock: true, isClearCredit: false);
+					LoginAccoutPresenter.Instance.SaveRestartInfo(saveOption: false, saveStock: false, saveCredit: true);
 					UpdateOptionStatus(false);
 				}
 			}
@@ -167,7 +167,7 @@ namespace Jallazo.Framework.LoginV2
                     LoginV2Presenter.Instance.LogoutAccount(ApiLoginType.CreditAccountLogin);                    
                     // Credit logout clears the saved restart info for option and credit, and keeps
                     // stock.
-                    LoginAccoutPresenter.Instance.SaveRestartInfo(isClearOption: true, isClearStock: false, isClearCredit: true);
+                    LoginAccoutPresenter.Instance.SaveRestartInfo(saveOption: false, saveStock: true, saveCredit: false);
 					UpdateCreditStatus(false);
 				}
 			}
@@ -189,7 +189,7 @@ namespace Jallazo.Framework.LoginV2
                     LoginV2Presenter.Instance.LogoutAccount(ApiLoginType.StockAccountLogin);					
                     // Stock logout clears the saved restart info for stock and credit, and keeps
                     // option.
-                    LoginAccoutPresenter.Instance.SaveRestartInfo(isClearOption: false, isClearStock: true, isClearCredit: true);
+                    LoginAccoutPresenter.Instance.SaveRestartInfo(saveOption: true, saveStock: false, saveCredit: false);
 					UpdateStockStatus(false);
 				}
 			}
