@@ -683,7 +683,7 @@ namespace Jallazo.Stock.Basket
 
         }
 
-        private void lcHideAsset_Click(object sender, EventArgs e)
+        private void LcHideAsset_Click(object sender, EventArgs e)
         {
             // True while layoutControlItem51 is currently always visible.
             var tag = layoutControlItem51.Visibility == LayoutVisibility.Always;

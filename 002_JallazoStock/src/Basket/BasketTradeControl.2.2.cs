@@ -132,7 +132,7 @@ namespace Jallazo.Stock.Basket
       // before the presenter is created.
       this.presenter = new BasketTradePresenter(this);
       this.allToraInstrumentData = presenter.GetWholeInstruments();
-      lcHideAsset_Click(null, null);
+      LcHideAsset_Click(null, null);
       RunLoad();
       LoadBasketContent();
       IniControlContent();

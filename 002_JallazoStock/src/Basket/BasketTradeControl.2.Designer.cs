@@ -604,7 +604,7 @@ namespace Jallazo.Stock.Basket
             this.cbeBaskets.Size = new System.Drawing.Size(128, 26);
             this.cbeBaskets.StyleController = this.layoutControl1;
             this.cbeBaskets.TabIndex = 2;
-            this.cbeBaskets.SelectedIndexChanged += new System.EventHandler(this.CbeBaskets_SelectedIndexChanged);
+            this.cbeBaskets.SelectedIndexChanged += new System.EventHandler(this.cbeBaskets_SelectedIndexChanged);
             // 
             // btMgntBasket
             // 
@@ -668,7 +668,7 @@ namespace Jallazo.Stock.Basket
             this.cbeBasketOrderType.Size = new System.Drawing.Size(128, 26);
             this.cbeBasketOrderType.StyleController = this.layoutControl1;
             this.cbeBasketOrderType.TabIndex = 3;
-            this.cbeBasketOrderType.SelectedIndexChanged += new System.EventHandler(this.CbeBasketOrderType_SelectedIndexChanged);
+            this.cbeBasketOrderType.SelectedIndexChanged += new System.EventHandler(this.cbeBasketOrderType_SelectedIndexChanged);
             // 
             // cbeInvestors
             // 

@@ -335,8 +335,8 @@ namespace Jallazo.Stock.Basket
             this.gridViewBasket.OptionsView.ShowHorizontalLines = DevExpress.Utils.DefaultBoolean.False;
             this.gridViewBasket.OptionsView.ShowIndicator = false;
             this.gridViewBasket.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.False;
-            this.gridViewBasket.TopRowChanged += new System.EventHandler(this.GridViewBasket_TopRowChanged);
-            this.gridViewBasket.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.GridViewBasket_FocusedRowChanged);
+            this.gridViewBasket.TopRowChanged += new System.EventHandler(this.gridViewBasket_TopRowChanged);
+            this.gridViewBasket.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridViewBasket_FocusedRowChanged);
             // 
             // repositoryItemButtonEdit4
             // 
@@ -403,7 +403,7 @@ namespace Jallazo.Stock.Basket
             this.lbl_Down.StyleController = this.layoutControl3;
             this.lbl_Down.TabIndex = 32;
             this.lbl_Down.Text = "装载格式";
-            this.lbl_Down.Click += new System.EventHandler(this.Lbl_Down_Click);
+            this.lbl_Down.Click += new System.EventHandler(this.lbl_Down_Click);
             // 
             // btn_LoadBasket
             // 
