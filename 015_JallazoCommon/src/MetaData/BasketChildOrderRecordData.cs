@@ -779,6 +779,14 @@ namespace Jallazo.Common.MetaData
         /// TWAP+ slice sizes are recomputed unless the auto-volume index is 3, which means
         /// user-entered min and max sizes.
         /// </summary>
+        /// <summary>
+        /// 改算法设置时不必重算TWAP+最小/最大委托量: 未选中、不可执行或不是TWAP+的子单
+        /// </summary>
+        public bool CanBeSetForStrategy()
+        {
+            return !(ExeSelected && CanBeExcute && ExetradeMethodType == TradeMethodType.TWAPAdd);
+        }
+
         public bool NeedResertTwapAddMinAndMaxVol(BTRStrategySetting setting)
         {
             if (setting.TradeMethod == TradeMethodType.TWAPAdd && setting._TwapAddAutoVolIndex != 3)
