@@ -248,48 +248,6 @@ namespace Jallazo.Stock
         #region 委托排队
         #endregion
         #region 资产隐藏
-       
-        private void lcHideAsset_Click(object sender, EventArgs e)
-        {
-            // The visibility of the first detail item stands for the whole group's current state.
-            bool isVisible = this.layoutControlItem29.Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-
-            //更改提示文本及其切换
-            //更改内容
-            ChangeAssetDisplay(isVisible, true);
-
-           
-        }
-        /// <summary>
-        /// vsb is the current visibility, so true hides the six detail items and false shows them.
-        /// Image 2 marks the hidden state and image 3 the shown state.
-        /// </summary>
-        private void ChangeAssetDisplay(bool vsb, bool isSave)
-        {
-            var arr = new DevExpress.XtraLayout.LayoutControlItem[] { this.layoutControlItem29, this.layoutControlItem30, this.layoutControlItem31, this.layoutControlItem32, this.layoutControlItem33, this.layoutControlItem34 };
-
-            foreach (var one in arr)
-            {
-                if (vsb)
-                {
-                    this.lcHideAsset.ImageOptions.Image = this.imgs_topmost.Images[2];
-                    one.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                }
-                else
-                {
-                    this.lcHideAsset.ImageOptions.Image = this.imgs_topmost.Images[3];
-                    one.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-                }
-            }
-            // Only a user click persists the choice. IsShowAssetDetail is stored as the new state,
-            // !vsb.
-            if (isSave)
-            {
-                UserCustomConifg config = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.Stock, Global.LoginedStockUserIdAll);
-                config.IsShowAssetDetail = !vsb;
-                UserCustomConifgHelper.Instance.SaveUserCustomConifg(config);
-            }
-        }
 
         #endregion
         #region 持仓右侧的编辑按钮点击后却迟迟未打开持仓窗口
