@@ -785,6 +785,10 @@ namespace Jallazo.Common.MetaData
         public string Profit { get; set; } = "/";
         public int UnfinishedVolume { get; set; }
         public string SecurityKey;
+        /// <summary>
+        /// 节点号, 一键了结时委托发往该节点
+        /// </summary>
+        public string ServerId { get; set; }
         public bool IsSelected { get; set; } = true;
 
         #region oneclick
