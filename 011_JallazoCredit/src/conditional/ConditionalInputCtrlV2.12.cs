@@ -191,7 +191,7 @@ namespace Jallazo.Credit.conditional
             switch (x.CondOrderService)
             {
                 case CondOrderService.Self:
-                    if (x.CanRunning())
+                    if (x.CanRunning(true))
                     {
                         presenter.InputConditionalOrder(x.CreateField(), x.ServerId);
                     }
@@ -200,9 +200,9 @@ namespace Jallazo.Credit.conditional
                 case CondOrderService.FGHT:
                     if (presenter.IsSKCreditInit(x.CondOrderService == CondOrderService.FGHT, CurrentNodeID))
                     {
-                        if (x.CanRunning())
+                        if (x.CanRunning(true))
                         {
-                            presenter.InputConditionalOrder(x.CreateSkField());
+                            presenter.InputConditionalOrder(x.CreateSkField(true));
                         }
                     }
                     break;

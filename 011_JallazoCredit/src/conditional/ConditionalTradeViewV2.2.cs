@@ -82,22 +82,22 @@ namespace Jallazo.Credit.conditional
 
             // Each warning below can cancel the whole run. None of them removes individual orders,
             // so a Yes sends all the created orders.
-            if (overVolumeOrders.Count > 0 && MessageBox.Show($"{overVolumeOrders.GetLowerTips()}的委托数量超出单笔委托上限，可能导致触发时委托失败。确认要继续么？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (overVolumeOrders.Count > 0 && MessageBox.Show($"{PresenterHelper.GetLowerTips(overVolumeOrders)}的委托数量超出单笔委托上限，可能导致触发时委托失败。确认要继续么？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
             string noLmtTips = "";
             if (noUpperLmtOrders.Count > 0)
             {
-                noLmtTips += $"{noUpperLmtOrders.GetLowerTips()}当前未涨停，";
+                noLmtTips += $"{PresenterHelper.GetLowerTips(noUpperLmtOrders)}当前未涨停，";
             }
             if (noLowerLmtOrders.Count > 0)
             {
-                noLmtTips += $"{noLowerLmtOrders.GetLowerTips()}当前未跌停，";
+                noLmtTips += $"{PresenterHelper.GetLowerTips(noLowerLmtOrders)}当前未跌停，";
             }
             if (!string.IsNullOrEmpty(noLmtTips) && MessageBox.Show($"{noLmtTips}确认要继续么？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
-            if (satisfiedCondOrders.Count > 0 && MessageBox.Show($"{satisfiedCondOrders.GetLowerTips()}当前已满足触发条件，运行条件单可能会立即触发，确认要继续么？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (satisfiedCondOrders.Count > 0 && MessageBox.Show($"{PresenterHelper.GetLowerTips(satisfiedCondOrders)}当前已满足触发条件，运行条件单可能会立即触发，确认要继续么？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
             for (int i = 0; i < createdCondOrderDatas.Count; i++)
@@ -127,7 +127,7 @@ namespace Jallazo.Credit.conditional
                         case CondOrderService.CCO:
                             // Inside the ForEach lambda, return skips only this order, and it also
                             // skips the Sleep below.
-                            if (!x.CanRunning())
+                            if (!x.CanRunning(true))
                                 return;
                             presenter.InputConditionalOrder(x.CreateField(), x.ServerId);
                             break;
@@ -138,9 +138,9 @@ namespace Jallazo.Credit.conditional
                             // message.
                             if (presenter.IsSKCreditInit(x.CondOrderService == CondOrderService.NodeCCO, x.ServerId))
                             {
-                                if (!x.CanRunning())
+                                if (!x.CanRunning(true))
                                     return;
-                                presenter.InputConditionalOrder(x.CreateSkField());
+                                presenter.InputConditionalOrder(x.CreateSkField(true));
                             }
                             break;
                     }

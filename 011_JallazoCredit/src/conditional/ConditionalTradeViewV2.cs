@@ -383,7 +383,7 @@ namespace Jallazo.Credit.conditional
                     // Every parameter is stamped with the chosen node again, so the whole batch
                     // goes to that node whatever the loader set.
                     conditionalInputParams.ForEach(cp => {
-                        cp.ServerId = serverId;
+                        cp.ServerID = serverId;
                     });
                     CreateCondOrder(conditionalInputParams);
                     

@@ -300,7 +300,7 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             var basketSrc = new Dictionary<string, GBasketData>();
             // Credit baskets are loaded first. Existing baskets with the same name then overwrite
             // them.
-            CommonPresenter.Default.UpdateCreditBasketSrc(basketSrc, onlyOneInvestor: true);
+            CommonPresenter.Default.UpdateCreditBasketSrc(basketSrc, true);
             var list = new UtilityPresenter().GetExistingBaskets(false);
             if (list != null)
             {
@@ -616,10 +616,10 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             var crtNodeId = CurrentNodeID;
             // Zero means the exchange id did not map to an enum value. In that case the
             // saved-default lookup is skipped.
-            var exchange = EnumTranslateHelper.Instance.GetEnumByValue<Jallazo.Common.ToraExchangeType>("ToraExchangeId", exchangeID);
+            var exchange = (Jallazo.Common.ToraExchangeType)EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", exchangeID);
             if (exchange != 0)
             {
-                var allSHCodes = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.AppAssetNeeq, InvestorID, exchange);
+                var allSHCodes = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.AppAssetNeeq, InvestorID, (char)exchange);
                 // The saved-default key needs both the login id and the node id, e.g.
                 // "<asset>_<login>_<investor>_<node>_<exchange>".
                 if (!string.IsNullOrEmpty(twid) && !string.IsNullOrEmpty(crtNodeId))

@@ -514,12 +514,12 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             //1.默认认为同用户下不会有相同市场的2个股东账户，但不同节点可能有相同的账户信息
             string ShareholderUserID = Global.LoginedCreditUserIdAll;
             string nodeId = this.CurrentNodeID;
-            ToraExchangeType xch = EnumTranslateHelper.Instance.GetEnumByValue<ToraExchangeType>("ToraExchangeId", exchangeID);
+            ToraExchangeType xch = (ToraExchangeType)EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", exchangeID);
             // An unrecognised exchange skips the saved-default lookup and goes straight to the
             // fallback with Init.
             if (xch != ToraExchangeType.Init)
             {
-                List<string> allShareholders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Credit, this.InvestorID, xch);
+                List<string> allShareholders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Credit, this.InvestorID, (char)xch);
 
                 if (!string.IsNullOrEmpty(ShareholderUserID) && !string.IsNullOrEmpty(nodeId))
                 {
