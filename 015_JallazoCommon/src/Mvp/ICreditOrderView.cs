@@ -31,7 +31,7 @@ namespace Jallazo.Common.Mvp
         /// real-time credit record is shown.
         /// </summary>
         void UpdateCreditTradingAccount(AppCreditTradingAccountData pAsset);
-        void UpdateCreditTradingAccount(AppCreditRealTimeCreditInfoData pAsset);
+        void UpdateCreditTradingAccount(List<AppCreditRealTimeCreditInfoData> pAssets);
 
         void UpdatePosition(List<AppCreditPositionData> pPositionColl);
         void UpdateCreditOrder(AppCreditOrderData data);

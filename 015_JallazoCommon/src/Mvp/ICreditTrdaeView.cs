@@ -18,8 +18,8 @@ namespace Jallazo.Common.Mvp
         /// Real-time credit info and the investor credit info come through separate methods with
         /// different record types.
         /// </summary>
-        void UpdateCreditRealTimeInfo(AppCreditRealTimeCreditInfoData data);
-        void UpdateCreditInfo(AppCreditInvestorCreditInfoData data);
+        void UpdateCreditRealTimeInfo(List<AppCreditRealTimeCreditInfoData> data);
+        void UpdateCreditInfo(List<AppCreditInvestorCreditInfoData> data);
 
         void UpdateCreditLkSecuritySrc(List<AppCreditSecurityData> data);
 
