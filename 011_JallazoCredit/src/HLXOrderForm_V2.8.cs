@@ -313,33 +313,33 @@ namespace Jallazo.Credit
                         if (i == 0)
                         {
                             ShowAssetDetail(detail, PanProfit, layoutControlItem101, labelControl101, labelControl102, labelControl103, labelControl104,
-                        labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, isCombined: true);
+                        labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, showNodeID: true);
                         }
                         if (i == 1)
                         {
                             ShowAssetDetail(detail, PanProfit, layoutControlItem201, labelControl201, labelControl202, labelControl203, labelControl204,
-                        labelControl205, labelControl206, labelControl207, labelControl208, labelControl209, labelControl210, labelControl211, labelControl212, isCombined: true);
+                        labelControl205, labelControl206, labelControl207, labelControl208, labelControl209, labelControl210, labelControl211, labelControl212, showNodeID: true);
                         }
                         if (i == 2)
                         {
                             ShowAssetDetail(detail, PanProfit, layoutControlItem301, labelControl301, labelControl302, labelControl303, labelControl304,
-                        labelControl305, labelControl306, labelControl307, labelControl308, labelControl309, labelControl310, labelControl311, labelControl312, isCombined: true);
+                        labelControl305, labelControl306, labelControl307, labelControl308, labelControl309, labelControl310, labelControl311, labelControl312, showNodeID: true);
                         }
                         if (i == 3)
                         {
                             ShowAssetDetail(detail, PanProfit, layoutControlItem401, labelControl401, labelControl402, labelControl403, labelControl404,
-                        labelControl405, labelControl406, labelControl407, labelControl408, labelControl409, labelControl410, labelControl411, labelControl412, isCombined: true);
+                        labelControl405, labelControl406, labelControl407, labelControl408, labelControl409, labelControl410, labelControl411, labelControl412, showNodeID: true);
                         }
                         if (i == 4)
                         {
                             ShowAssetDetail(detail, PanProfit, layoutControlItem501, labelControl501, labelControl502, labelControl503, labelControl504,
-                        labelControl505, labelControl506, labelControl507, labelControl508, labelControl509, labelControl510, labelControl511, labelControl512, isCombined: true);
+                        labelControl505, labelControl506, labelControl507, labelControl508, labelControl509, labelControl510, labelControl511, labelControl512, showNodeID: true);
                         }
                     }
                     else
                     {
                         this.ShowAssetDetail(detail, PanProfit, layoutControlItem101, labelControl101, labelControl102, labelControl103, labelControl104,
-                        labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, isCombined: true);
+                        labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, showNodeID: true);
                     }
                 }
 

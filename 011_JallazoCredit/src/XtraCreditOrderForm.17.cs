@@ -67,6 +67,7 @@ namespace Jallazo.Credit
 
                 var data = this.appCreditOrderDataBindingSource.DataSource as List<AppCreditOrderData>;
 
+                string key1 = "";
                 lock (appLiveCreditOrderDataBindingSource)
                 {
                     var dataLive = this.appLiveCreditOrderDataBindingSource.DataSource as List<AppCreditOrderData>;
@@ -91,7 +92,7 @@ namespace Jallazo.Credit
                     var v1 = gridViewOrder.GetFocusedRowCellValue("PrimaryKey");
                     var v2 = gridViewLiveOrder.GetFocusedRowCellValue("PrimaryKey");
 
-                    string key1 = "";
+                    key1 = "";
                     if (v1 != null)
                         key1 = v1.ToString();
                     

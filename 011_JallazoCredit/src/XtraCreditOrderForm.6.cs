@@ -476,15 +476,15 @@ namespace Jallazo.Credit
                         // SSE, SZSE and BSE totals, passed in that order.
                         if (!String.IsNullOrEmpty(curDis.OrderSysID))
                         {
-                            if (curDis.ExchangeID == TTORATstpExchangeIDType.SSE)
+                            if (curDis.ExchangeID == (char)TTORATstpExchangeIDType.SSE)
                             {
                                 selcount++;
                             }
-                            else if (curDis.ExchangeID == TTORATstpExchangeIDType.SZSE)
+                            else if (curDis.ExchangeID == (char)TTORATstpExchangeIDType.SZSE)
                             {
                                 selLimitCount++;
                             }
-                            else if (curDis.ExchangeID == TTORATstpExchangeIDType.BSE)
+                            else if (curDis.ExchangeID == (char)TTORATstpExchangeIDType.BSE)
                             {
                                 selMarketCount++;
                             }
@@ -556,7 +556,7 @@ namespace Jallazo.Credit
                 }
                 if (this.isOrderChange)
                 {
-                    MethodInvoker refreshOrder = new MethodInvoker(tr);
+                    MethodInvoker refreshOrder = new MethodInvoker(OnRspQryCreditOrder);
                     this.UpdateGuiByInvoker(refreshOrder);
                 }
 
@@ -739,7 +739,7 @@ namespace Jallazo.Credit
                 if (isDisposedThread) { break; }
                 // securityLocker is held while mInterestedSecurity is read and the quote applied,
                 // so the security cannot change mid-update.
-                lock (this.securityLocker)
+                lock (securityLocker)
                 {
                     if (!this.isStopAutoUpdtMarket && this.mInterestedSecurity != null)
                     {
