@@ -251,7 +251,7 @@ namespace Jallazo.Framework
         /// <summary>
         /// 初始化窗体
         /// </summary>
-        public static void InitAppFormGUI(XtraForm pForm)
+        public static void InitAppFormGUI(this XtraForm pForm)
         {
             pForm.BackColor = AppConstantString.AppBackColor;
         }
@@ -259,7 +259,7 @@ namespace Jallazo.Framework
         /// 初始化Gridview样式
         /// </summary>
         /// <param name="pGridView"></param>
-        public static void InitAppGridViewGUI(GridView pGridView)
+        public static void InitAppGridViewGUI(this GridView pGridView)
         {
             pGridView.Appearance.HeaderPanel.ForeColor = AppConstantString.AppGridHeaderPanelForeColor;
             pGridView.Appearance.Row.BackColor = AppConstantString.AppGridBackColor;
@@ -335,7 +335,7 @@ namespace Jallazo.Framework
             pLayoutControl.BackColor = AppConstantString.AppGridBackColor;
         }
 
-        public static void InitUserControlGUI(UserControl control)
+        public static void InitUserControlGUI(this UserControl control)
         {
             control.BackColor = AppConstantString.AppBackColor;
         }
