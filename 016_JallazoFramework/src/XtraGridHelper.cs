@@ -419,7 +419,7 @@ namespace Jallazo.Framework
             return reqFrom;
         }
 
-        public static void UpdateDataSource(Form form, BindingSource bs, Object src, GridView gridView)
+        public static void UpdateDataSource(this Form form, BindingSource bs, Object src, GridView gridView)
         {
             if (form == null || form.IsDisposed)
                 return;
@@ -451,7 +451,7 @@ namespace Jallazo.Framework
             }
         }
 
-        public static void UpdateDataSource(UserControl form, BindingSource bs, Object src, GridView gridView)
+        public static void UpdateDataSource(this UserControl form, BindingSource bs, Object src, GridView gridView)
         {
             if (form == null || form.IsDisposed)
                 return;
