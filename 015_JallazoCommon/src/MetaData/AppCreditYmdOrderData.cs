@@ -21,6 +21,10 @@ namespace Jallazo.Common.MetaData
         public string InvestorID { get; set; }
         public string ShareholderID { get; set; }
         /// <summary>
+        /// 节点号, 预埋单发往该节点
+        /// </summary>
+        public string ServerID { get; set; }
+        /// <summary>
         /// Read-only texts derive from the lower-case fields, so they change only when those fields
         /// change.
         /// </summary>
@@ -79,7 +83,7 @@ namespace Jallazo.Common.MetaData
         /// after each call; p_security must not be null.
         /// </summary>
         public void Assign(AppCreditSecurityData p_security, CreditOrderPriceTypeCombination p_combination, TTORATstpDirectionType p_directionType,
-            string p_investorID, string p_shareholderID, string p_priceType, double p_price, int p_volume)
+            string p_investorID, string p_shareholderID, string p_priceType, double p_price, int p_volume, string p_serverID = null)
         {
             SecurityID = p_security.SecurityID;
             SecurityName = p_security.SecurityName;
@@ -96,6 +100,7 @@ namespace Jallazo.Common.MetaData
             priceType = p_priceType;
             price = p_price;
             volume = p_volume;
+            ServerID = p_serverID;
             // Stamped with local clock time at assignment, not at sending.
             placeTime = DateTime.Now.ToString("HH:mm:ss");
         }
