@@ -65,5 +65,10 @@ namespace Jallazo.Credit
         /// Free-text status message for this row, separate from the status code.
         /// </summary>
         public string StatusMsg { get; set; }
+
+        /// <summary>
+        /// 节点号, 划转委托发往该节点
+        /// </summary>
+        public string ServerId { get; set; }
     }
 }

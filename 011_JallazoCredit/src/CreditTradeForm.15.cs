@@ -5,6 +5,7 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
+using Jallazo.SharedControls;
 using System.Windows.Forms;
 
 namespace Jallazo.Credit
@@ -88,7 +89,6 @@ namespace Jallazo.Credit
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit crtRepayTransferCancelBtnEdt = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
 
 
-        AppCreditInvestorCreditInterestRateData m_CreditRate = new AppCreditInvestorCreditInterestRateData();
 
         /// <summary>
         /// The interested and target objects below start as null and stay null until the user picks

@@ -396,7 +396,7 @@ namespace Jallazo.Credit
                         });
                         char CreditQuotaType = (char)((rg_CrtSellType.SelectedIndex == 0) ? '0' : '1');
                         bsCrtPostQuota.DataSource = data.FindAll((AppCreditPositionQuotaData x) => x.CreditQuotaType == CreditQuotaType);
-                        bsCrtPostQuota.ResetBindings(bindAll: false);
+                        bsCrtPostQuota.ResetBindings(false);
                         gridViewCrtPostQuota.TopRowIndex = CrtPostQuotaTopIndex;
                         gridViewCrtPostQuota.FocusedRowHandle = CrtPostQuota;
                     };
@@ -426,7 +426,7 @@ namespace Jallazo.Credit
                             }
                         });
                         bsCrtBrokerSecurity.DataSource = data;
-                        bsCrtBrokerSecurity.ResetBindings(bindAll: false);
+                        bsCrtBrokerSecurity.ResetBindings(false);
                     };
                     updateGuiByInvoker(methodInvoker);
                 }
@@ -475,7 +475,7 @@ namespace Jallazo.Credit
                         CreidTransFundList.Add(data);
                     }
                     appCreditTransfundDataBingdingSouce.DataSource = CreidTransFundList;
-                    appCreditTransfundDataBingdingSouce.ResetBindings(bindAll: false);
+                    appCreditTransfundDataBingdingSouce.ResetBindings(false);
                 }
             });
         }
@@ -510,12 +510,12 @@ namespace Jallazo.Credit
                         // The saved focus and scroll positions are then restored after the rebind.
                         List<AppCreditCreditDebtData> buyDebts = m_CreditDebtSrc.Values.ToList().FindAll((AppCreditCreditDebtData x) => x.CreditDebtType == '0');
                         bsCrtBuyDebt.DataSource = buyDebts;
-                        bsCrtBuyDebt.ResetBindings(bindAll: false);
+                        bsCrtBuyDebt.ResetBindings(false);
                         gridViewCrtBuyDebt.FocusedRowHandle = CrtBuyLiveOrder;
                         gridViewCrtBuyDebt.TopRowIndex = CrtBuyLiveOrderTopIndex;
                         List<AppCreditCreditDebtData> sellDebts = m_CreditDebtSrc.Values.ToList().FindAll((AppCreditCreditDebtData x) => x.CreditDebtType == '1');
                         bsCrtSellDebt.DataSource = sellDebts;
-                        bsCrtSellDebt.ResetBindings(bindAll: false);
+                        bsCrtSellDebt.ResetBindings(false);
                         gridViewCrtSellDebt.FocusedRowHandle = CrtLiveOrder;
                         gridViewCrtSellDebt.TopRowIndex = CrtLiveOrderTopIndex;
                         // This runs after both grids are rebound, so the repay controls see the
@@ -551,7 +551,7 @@ namespace Jallazo.Credit
                     MethodInvoker methodInvoker = delegate
                     {
                         bsCrtPosition.DataSource = m_CreditPositionSrc;
-                        bsCrtPosition.ResetBindings(bindAll: false);
+                        bsCrtPosition.ResetBindings(false);
                         UpdatePositionCombox();
                     };
                     updateGuiByInvoker(methodInvoker);
@@ -625,9 +625,9 @@ namespace Jallazo.Credit
             MethodInvoker methodInvoker = delegate
             {
                 bsCrtOrder.DataSource = m_CreditOrderSrc.Values.ToList();
-                bsCrtOrder.ResetBindings(bindAll: false);
+                bsCrtOrder.ResetBindings(false);
                 bsCrtLiveOrder.DataSource = _unfll_orders;
-                bsCrtLiveOrder.ResetBindings(bindAll: false);
+                bsCrtLiveOrder.ResetBindings(false);
             };
             updateGuiByInvoker(methodInvoker);
         }

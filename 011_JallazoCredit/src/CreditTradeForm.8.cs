@@ -13,6 +13,7 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common4;
+using Jallazo.SharedControls;
 
 namespace Jallazo.Credit
 {

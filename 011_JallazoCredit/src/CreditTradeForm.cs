@@ -27,6 +27,11 @@ namespace Jallazo.Credit
         /// </summary>
         private List<AppCreditRealTimeCreditInfoData> m_CreditRealTimeInfo;
         private List<AppCreditInvestorCreditInfoData> m_CreditInfo;
+        /// <summary>
+        /// These single references also start as null. m_TargetDebt and m_TargetRepaySecurityDebt
+        /// are separate fields, so setting one leaves the other unchanged.
+        /// </summary>
+        private AppCreditInvestorCreditInterestRateData m_CreditRate;
 
         private IContainer components;
         private LayoutControl lytCreditBuy;

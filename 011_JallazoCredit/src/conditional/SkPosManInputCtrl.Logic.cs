@@ -7,6 +7,7 @@ using Google.Protobuf.WellKnownTypes;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter.Mvp;
+using structs = Jallazo.Common.structs;
 
 namespace Jallazo.Credit.conditional
 {
