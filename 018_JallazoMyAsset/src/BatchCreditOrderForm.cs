@@ -5,32 +5,22 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Jallazo.Adapter.MyAssetData;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.ViewModels;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
-using Jallazo.Common4.Interface;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
 using DevExpress.Mvvm;
-using Jallazo.Adapter.TradeData;
-using Jallazo.Adapter.Monitor.MarketData;
-using Jallazo.SharedControls.ViewModel;
-using Jallazo.SharedControls.CustomControl;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using static Jallazo.Common.MetaData.InStockSmart;
 using DevExpress.XtraEditors;
 using System.Threading;
-using Jallazo.Common.AppConfig;
-using Jallazo.Common.MtpObject;
 
 namespace Jallazo.MyAsset
 {

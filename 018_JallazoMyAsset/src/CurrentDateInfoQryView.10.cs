@@ -5,13 +5,11 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
-using Jallazo.Common.Caches;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Common = Jallazo.Common;
 

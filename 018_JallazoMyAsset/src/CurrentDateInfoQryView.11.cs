@@ -8,6 +8,5 @@ namespace Jallazo.MyAsset {
     /// Static, so every open instance of this view locks the same objects.
     /// </summary>
     private static readonly object positionLock = new object();
-    private static readonly object crtPositionLock = new object();
   }
 }

@@ -6,13 +6,10 @@ namespace Jallazo.MyAsset
     using DevExpress.XtraEditors.ViewInfo;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Views.Editors;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraTreeList.Data;
     using Jallazo.BizAdapter;
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common;
-    using Jallazo.Common.Event;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.Mvp;
     using Jallazo.Framework;

@@ -6,9 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Framework;
-using Jallazo.BizAdapter.Consts;
-using Jallazo.Common.Efficiency;
 using Jallazo.SharedControls;
 using Tuple = System.Tuple;
 

@@ -16,7 +16,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Common.Mvp.Ivw;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Jallazo.MyAsset

@@ -7,12 +7,9 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using Jallazo.AccountAdapter;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Util;
-using Jallazo.MyAsset.Common;
 
 namespace Jallazo.MyAsset
 {

@@ -1,5 +1,4 @@
 #region
-using DevExpress.Data.Utils;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -13,10 +12,8 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Tool;
 using Jallazo.Framework.Layout;
 using Jallazo.MyAsset;
-using Jallazo.MyAsset.Mvp;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Concurrent;

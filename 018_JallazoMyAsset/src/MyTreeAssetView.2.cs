@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.Config;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
 

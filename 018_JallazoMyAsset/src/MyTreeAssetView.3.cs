@@ -5,8 +5,6 @@ using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.Tree;
-using Jallazo.Framework.Supporting;
 
 namespace Jallazo.MyAsset
 {

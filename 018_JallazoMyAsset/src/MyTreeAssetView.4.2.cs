@@ -1,24 +1,17 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Jallazo.Common;
-using Jallazo.Common.Biz;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
-using Jallazo.Framework.Extensions;
-using Jallazo.Framework.MetaData;
-using Jallazo.Framework.Rcps;
-using Jallazo.Framework.UIComponents;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static Jallazo.Framework.Rcps.ParameterCodeDefine;
 
 namespace Jallazo.MyAsset
 {

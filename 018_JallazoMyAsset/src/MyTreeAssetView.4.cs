@@ -11,7 +11,6 @@ using System.Timers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using PrivateSettingConfigManager = Jallazo.Common.MetaData.PrivateSettingConfigManager;
-using DevExpress.XtraTreeList.Constants;
 
 namespace Jallazo.MyAsset
 {

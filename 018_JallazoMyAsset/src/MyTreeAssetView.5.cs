@@ -525,13 +525,5 @@ namespace Jallazo.MyAsset
         }
 
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -3,53 +3,20 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.StaticManagers;
-using Jallazo.Common.Tools;
-using Jallazo.Configuration;
-using Jallazo.SharedControls.Management;
-using Jallazo.SharedControls.Trade;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Linq;
-using Jallazo.SharedControls.Model;
-using Jallazo.Common.Tools.StaticLog;
-using DevExpress.Charts.Native;
-using Jallazo.Common.Trade;
-using Jallazo.SharedControls.Handles.HandleTemplate;
-using DevExpress.Utils.DragDrop;
-using DevExpress.Pdf;
-using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.Utils;
-using Jallazo.SharedControls.Helpers;
 using Jallazo.SharedControls;
-using Jallazo.Common.Proto;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
-using Jallazo.Common.Tools.Language;
-using Jallazo.SharedControls.MessageBox;
 using System.Linq.Expressions;
 using DevExpress.XtraTab.Buttons;
-using Jallazo.Tools;
-using DevExpress.Data.Linq;
-using Jallazo.BizAdapter.Common;
-using Jallazo.SharedControls.Command;
-using Jallazo.Common.Tools.Command;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.Framework.PJDP;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraPrinting;
-using Jallazo.Common.Lib.Display;
-using Jallazo.Common.DBUtils;
-using Jallazo.Common.DataManagers;
-using Jallazo.Common.MetaData.Param;
 using Jallazo.BizAdapter;
-using Jallazo.Common.Lib;
-using Jallazo.SharedControls.DataForm;
 using System.Windows.Forms;
-using CefSharp.WinForms;
-using Jallazo.SharedControls.Helpers.Display.QuoteF10;
 
 namespace Jallazo.MyAsset
 {
@@ -203,49 +170,6 @@ namespace Jallazo.MyAsset
                     InitClassifyTreeLevel = false;
                 }
             }
-        }
-    }
-    /// <summary>
-    /// A flat row for the asset tree: Id and ParentId define the hierarchy, with an empty ParentId
-    /// meaning a root, and OptionName holds an optional action for the row.
-    /// </summary>
-    class TreeAssetNode
-    {
-        private string id;
-
-        private string parentId;
-        private string assetName;
-        private string optionName;
-        public string AssetName
-        {
-            get { return assetName; }
-            set { assetName = value; }
-        }
-
-        public string ParentId
-        {
-            get { return parentId; }
-            set { parentId = value; }
-        }
-
-        public string Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-        public string OptionName
-        {
-            get { return optionName; }
-            set { optionName = value; }
-        }
-        public TreeAssetNode(string Svalue, string Sid, string SparentId, string option="")
-        {
-            this.assetName = Svalue;
-            this.id = Sid;
-            this.parentId = SparentId;
-
-            this.optionName = option;
-
         }
     }
 }

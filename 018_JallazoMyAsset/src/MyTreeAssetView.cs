@@ -22,14 +22,6 @@ namespace Jallazo.MyAsset
     public partial class MyTreeAssetView : XtraUserControl
     {
         public UpdateAstEventHandle updateEvt;
-        private DevExpress.XtraLayout.LayoutControl layoutControl1;
-        private DevExpress.XtraLayout.LayoutControlGroup Root;
-        private DevExpress.XtraTreeList.TreeList TreeAsset;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-        private DevExpress.Utils.ToolTipController myTip;
-        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
-        private DevExpress.XtraEditors.LabelControl lcChangeDisplay;
-        private DevExpress.XtraLayout.LayoutControlItem lciChangeDisplay;
         #region 私有变量 方法
         private string keyFieldName = "Id";
         private string parentFieldName = "ParentId";
@@ -52,7 +44,6 @@ namespace Jallazo.MyAsset
         private List<TreeAssetNode> assetDataList = new List<TreeAssetNode>();
         private bool InitTreeLevel = true;
         private bool InitClassifyTreeLevel = true;
-        private System.ComponentModel.IContainer components = null;
 
         public MyTreeAssetView()
         {

@@ -1,5 +1,4 @@
 using DevExpress.Data;
-using DevExpress.Export;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraGrid.Columns;

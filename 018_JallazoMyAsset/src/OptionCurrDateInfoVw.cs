@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.POCO;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -10,7 +9,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.Mvvm;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;

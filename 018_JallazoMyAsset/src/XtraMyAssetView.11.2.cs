@@ -1,6 +1,5 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Framework.DXEx;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,25 +12,14 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Framework;
-using Jallazo.Framework.Configuration;
-using Jallazo.Framework.ControlEx;
-using Jallazo.Framework.DevExpress.ControlEx;
 using DevExpress.XtraGrid.Columns;
-using Jallazo.CreditEntrust;
-using Jallazo.TopicManage;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Layout.Drawing;
-using DXHelper = Jallazo.Common.DXHelper;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 using Jallazo.Framework;
-using Jallazo.MarketSpace;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
-using Jallazo.Common.ManagerIF.PlugIn;
-using Jallazo.Common.ManagerIF;
 using System.Reflection;
 using DevExpress.XtraGrid;
 
@@ -1020,25 +1008,5 @@ namespace Jallazo.MyAsset
             }
         }
 
-        public void UpdateStkCombOrders(List<S05CombOrderData> data)
-        {
-            {
-                stkCombOrderSrc.Clear();
-            }
-            if (data != null)
-            {
-                foreach (var s in data)
-                {
-                    // Security names are filled in from the presenter lookup. Entries with no
-                    // match are still stored, just without a name.
-                    var ship = presenter.FindSecurity(s.szSecurityID, s.ExchangeID);
-                    if (ship != null) s.SecurityName = ship.SecurityName;
-                    {
-                        stkCombOrderSrc[s.PrmKey] = s;
-                    }
-                }
-                DoCalcStkCombTradeAvgPrice();
-            }
-        }
     }
 }

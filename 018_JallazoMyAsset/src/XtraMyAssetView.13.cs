@@ -16,14 +16,11 @@ using Jallazo.Common;
 using Jallazo.SharedControls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.Common.AppEvents;
 using Jallazo.Common.Utility;
-using Jallazo.SharedControls.Base;
 using Jallazo.Common.structs;
 using Jallazo.Common4;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
-using CefSharp.WinForms;
 
 #endregion using
 

@@ -16,7 +16,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common;
-using Jallazo.Common.Orders;
 using DevExpress.XtraGrid;
 
 namespace Jallazo.MyAsset

@@ -7,9 +7,7 @@ using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Constants;
 using Jallazo.Common4;
-using CefSharp.WinForms;
 using System.Linq;
 
 namespace Jallazo.MyAsset

@@ -15,7 +15,6 @@ namespace Jallazo.MyAsset
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
-    using DevExpress.XtraGrid.Views.Layout;
 
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;

@@ -8,16 +8,12 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using CefSharp;
-using CefSharp.WinForms;
 
 using Jallazo.Framework;
 using Jallazo.Common;
-using Jallazo.Common.Delegate;
 using Jallazo.Common.Utility;
 using Jallazo.Common.MetaData;
 using Jallazo.SharedControls;
-using Jallazo.Common.K3Second;
 using Jallazo.Framework.CommonPart;
 
 //交易对象类
@@ -27,11 +23,9 @@ using Jallazo.BizAdapter.Mvp;
 
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Printing;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
 using System.Threading;
-using Jallazo.Conditional;
 using DevExpress.XtraCharts;
 
 namespace Jallazo.MyAsset

@@ -12,7 +12,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Utility;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.SAFE;
 
 namespace Jallazo.MyAsset
 {

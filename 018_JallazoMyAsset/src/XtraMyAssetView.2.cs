@@ -11,25 +11,12 @@ using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.FIDCMeta;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.SharedControls;
 using System.ComponentModel;
-using DevExpress.XtraEditors.DXErrorProvider;
 
-using Jallazo.Common.Query;
-using DevExpress.XtraBars.Docking2010.Customization;
 using Jallazo.Framework.Layout;
-using Jallazo.Common.FIDC.Dto.Trader.Order;
-using Jallazo.Common.FIDC.FidcEnum.Trader.Order;
-using Jallazo.Common.FIDC.Dto.Trader;
 using Jallazo.Common.Utility;
-using Jallazo.Common.FIDC.Dto.Trader.Account;
-using Jallazo.Common.FIDC.FidcEnum.Broker.Invest;
-using Jallazo.Common.FIDC.FidcEnum.Broker.Contract;
-using Jallazo.Common.LocalDataMgr;
-using Jallazo.Common.FIDC.FidcEnum.Broker.Market;
-using Jallazo.Common.FIDC.Dto.Broker.MarketBasic.Instrument;
 
 namespace Jallazo.MyAsset
 {

@@ -2,13 +2,11 @@ namespace Jallazo.MyAsset
 {
     using Jallazo.Common;
     using Jallazo.Common.MetaData;
-    using Jallazo.Common.ModelSec;
     using Jallazo.Common.Mvp;
 
     using Jallazo.BizAdapter;
     using Jallazo.BizAdapter.Mvp;
 
-    using Jallazo.CommonControls;
 
     using DevExpress.XtraEditors;
     using System;
@@ -18,7 +16,6 @@ namespace Jallazo.MyAsset
     using DevExpress.XtraGrid.Columns;
     using Jallazo.SharedControls;
     using DevExpress.XtraGrid.Views.Grid;
-    using Jallazo.Common.Coding;
 
     public partial class XtraMyAssetView : DevExpress.XtraEditors.XtraUserControl, IXtraMyAssetView<XtraMyAssetPresenter>
     {

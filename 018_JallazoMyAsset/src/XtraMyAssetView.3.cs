@@ -1,16 +1,11 @@
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Logging;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utilities;
 using Jallazo.Framework;
 using Jallazo.Framework.Layout;
-using Jallazo.Framework.Ui;
 using Jallazo.SharedControls;
-using Jallazo.Suites.StockPortfolio;
-using Jallazo.Suites.Trader;
 using System;
 using System.Windows.Forms;
 using DevExpress.Data;

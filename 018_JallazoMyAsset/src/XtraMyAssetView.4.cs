@@ -1,5 +1,4 @@
 namespace Jallazo.MyAsset {
-    using DevExpress.Data.Mask;
     using DevExpress.XtraCharts;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;

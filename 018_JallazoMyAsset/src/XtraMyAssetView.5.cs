@@ -7,8 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Card.ViewInfo;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Base;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;

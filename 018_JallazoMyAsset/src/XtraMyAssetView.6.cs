@@ -8,19 +8,13 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.EditForm;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
-using Jallazo.BizAdapter.Enums;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework;
-using Jallazo.Framework.CommonProviders;
-using Jallazo.Framework.Util;
-using Jallazo.SharedControls.Grid;
 
 #endregion  
 

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Controls;
 using Jallazo.BizAdapter.Mvp;
 
 using Jallazo.Framework;

@@ -17,7 +17,6 @@ using System.Threading;
 
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter;
-using Jallazo.CommonDataSvrProxy;
 
 namespace Jallazo.MyAsset
 {

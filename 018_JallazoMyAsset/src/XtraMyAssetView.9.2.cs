@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Jallazo.Framework.Base;
-using Jallazo.Common.GUI;
 using Jallazo.MyAsset.controls;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
@@ -13,22 +11,8 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 
-using Jallazo.Common.DBModels;
-using TradingLibraryP;
 using DevExpress.XtraCharts;
-using TradingLibrary;
-using Jallazo.MyAsset.controls.LinkTreeView;
-using Jallazo.Common.Qt;
 using Newtonsoft.Json;
-using Jallazo.MyAsset.controls.GridColumnName;
-using static Jallazo.Common.RustLib;
-using Jallazo.MyAsset.LongHu;
-using Jallazo.MyAsset.LongHu.Ctrl;
-using Jallazo.MyAsset.Ops;
-using Jallazo.MyAsset.LongHu.Model;
-using Jallazo.StockMarketHotPro.StockHotPro;
-using Jallazo.Common.Util;
-using Jallazo.MyAsset.Config;
 using DevExpress.XtraGrid.Columns;
 
 namespace Jallazo.MyAsset

@@ -1,4 +1,3 @@
-using DevExpress.Charts.Model;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraBars.Navigation;
@@ -6,20 +5,15 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jallazo.Common;
-using Jallazo.Common.Colors;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.MyAsset.DownUpLoad;
 using Jallazo.Framework;
-using Jallazo.Framework.Framework;
-using Jallazo.Framework.Mvp;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Jallazo.MyAsset.controls;
-using Jallazo.Frameworks;
 using Jallazo.BizAdapter.Mvp;
 
 namespace Jallazo.MyAsset
@@ -512,6 +506,35 @@ namespace Jallazo.MyAsset
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// 显示当前出借界面用
+        /// </summary>
+        DepositeAcrossForm DepositeFrm;
+
+        private void btnReqAcrossDeposite_Click(object sender, EventArgs e)
+        {
+            // Cross-account transfer needs at least two of the stock, futures and credit accounts
+            // to be logged in.
+            int count = 0;
+            if (Global.StockLogined()) count++;
+            if (Global.FutureLogined()) count++;
+            if (Global.CreditLogined()) count++;
+            if (count < 2)
+            {
+                MessageBox.Show("柜台间资金调拨功能必须登录两个及以上账户");
+                return;
+            }
+            // Only one cross-transfer form is kept; a closed one is created again, and an open one
+            // is brought to the front.
+            if (this.DepositeFrm == null || this.DepositeFrm.IsDisposed)
+            {
+                this.DepositeFrm = new DepositeAcrossForm(DepositeType.AcrossReallocation);
+            }
+            this.DepositeFrm.BringToFront();
+            this.DepositeFrm.Show();
+
         }
     }
 }

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraCharts;
 using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
@@ -21,60 +17,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTreeList;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Controller;
-using Jallazo.Common.DataException;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Serialize;
-using Jallazo.Common.Utils;
-using Jallazo.MyAsset.App.CrtArgOrder;
-using Jallazo.MyAsset.App.CrtCombOrder;
-using Jallazo.MyAsset.App.CrtSuanfa;
-using Jallazo.MyAsset.App.CtpOrderView;
-using Jallazo.MyAsset.App.CtpPositionView;
-using Jallazo.MyAsset.App.CtpTradeView;
-using Jallazo.MyAsset.App.Ldr;
-using Jallazo.MyAsset.App.StkArgOrder;
-using Jallazo.MyAsset.App.StkCombOrder;
-using Jallazo.MyAsset.App.StkSuanfa;
-using Jallazo.MyAsset.App.TONLiveQuery;
-using Jallazo.MyAsset.App.TradeReport;
-using Jallazo.MyAsset.App.XUtils;
-using Jallazo.MyAsset.Credit.Orders;
-using Jallazo.MyAsset.Credit.Position;
-using Jallazo.MyAsset.Credit.Trades;
-using Jallazo.MyAsset.Credit.Transfer;
-using Jallazo.MyAsset.Credit.Repayment;
-using Jallazo.MyAsset.Credit.LiveOrder;
-using Jallazo.MyAsset.Credit.Debts;
-using Jallazo.MyAsset.Orders;
-using Jallazo.MyAsset.Orders.Commission;
-using Jallazo.MyAsset.Orders.Spread;
-using Jallazo.MyAsset.Position;
-using Jallazo.MyAsset.Position.Commission;
-using Jallazo.MyAsset.Trades;
-using Jallazo.MyAsset.Trades.Commission;
-using Jallazo.MyAsset.Transfer.Commission;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.Spf;
-using Jallazo.TTrade;
-using Jallazo.TTrade.MetaData.Trade;
-using Jallazo.TTrade.WarrantMgt;
-using DevExpress.XtraEditors.DXErrorProvider;
-using Jallazo.MyAsset.Credit.CombOrders;
-using Jallazo.MyAsset.Orders.Conditional;
-using Jallazo.MyAsset.Orders.Basket;
-using Jallazo.MyAsset.Orders.CombCondition;
-using Jallazo.MyAsset.Credit;
-using CefSharp;
-using Jallazo.MyAsset.Orders.Repurchase;
-using Jallazo.MyAsset.Position.BatchOrder;
-using Jallazo.MyAsset.Live;
 
 
 namespace Jallazo.MyAsset
@@ -976,33 +925,6 @@ namespace Jallazo.MyAsset
             this.appLiveCreditOrderDataBindingSource.DataSource = this.GetOrCreateAppData().LiveCreditOrderCollection;
         }
 
-        /// <summary>
-        /// Each group's title setup runs before its title-string setup. Keep the 1/2/3 pairs
-        /// together and in this order when adding a group.
-        /// </summary>
-        private void XtraMyAssetView_Load(object sender, EventArgs e)
-        {
-
-            #region 分组标题
-            InitLoadViewTitle1();
-            InitLoadViewTitleString1();
-
-            InitLoadViewTitle2();
-            InitLoadViewTitleString2();
-
-            InitLoadViewTitle3();
-            InitLoadViewTitleString3();
-            #endregion
-
-            // Load always opens on the first top-level account tab, whatever page was selected in
-            // the designer.
-            trsfContentTabPanel.SelectedPageIndex = 0;
-            // Close buttons are hidden for every page of the account tab pane, so the user cannot
-            // remove a top-level account tab.
-            trsfContentTabPanel.Properties.PageProperties.ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
-            // The stock sub-tabs also start on their first page.
-            this.stkTradeTabPanel.SelectedPageIndex = 0;
-        }
 
         /// <summary>
         /// Returns the account tab pane to its first page, as Load does. The stock sub-tab
@@ -1193,9 +1115,6 @@ namespace Jallazo.MyAsset
 
         #region IViewDisposeGuiDataSource Members
 
-        public void DisposeGuiDataSource()
-        {
-        }
 
         #endregion IViewDisposeGuiDataSource Members
     }

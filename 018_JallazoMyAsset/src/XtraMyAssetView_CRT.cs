@@ -148,7 +148,6 @@ namespace Jallazo.MyAsset
 				}
 			}
 		}
-		Dictionary<int, AppCombCondOrderData> crtCombCondOrderSrc = new Dictionary<int, AppCombCondOrderData>();
 		public void UpdateCrtCombCondOrders(List<AppCombCondOrderData> combCondOrders)
 		{
 			// The map is rebuilt from scratch, so orders missing from the new list disappear. A
@@ -229,7 +228,6 @@ namespace Jallazo.MyAsset
 
 		#region 期货条件单
 
-		BindingSource bsFutCondOrder;
 		private void InitFutCondOrderGrid()
 		{
 			bsFutCondOrder = new System.Windows.Forms.BindingSource();
@@ -316,7 +314,6 @@ namespace Jallazo.MyAsset
 		#region 期货组合单
 
 
-		BindingSource bsSpreadOrder;
 		private void InitSpreadOrderGrid()
 		{
 			bsSpreadOrder = new System.Windows.Forms.BindingSource();
@@ -387,7 +384,6 @@ namespace Jallazo.MyAsset
 
 		#region 期货组合成交汇总
 
-		BindingSource bsSpreadTrade;
 
 		private void InitSpreadTradeGrid()
 		{

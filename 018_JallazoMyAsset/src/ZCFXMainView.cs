@@ -1,5 +1,4 @@
 using System;
-using DevExpress.XtraBars.Docking;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Framework.Layout;

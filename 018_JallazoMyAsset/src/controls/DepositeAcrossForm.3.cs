@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Logger;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.SharedControls;

@@ -8,7 +8,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Util;
 using Jallazo.Framework;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;

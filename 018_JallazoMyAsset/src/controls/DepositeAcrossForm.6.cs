@@ -4,14 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.License;
 using Jallazo.Common;
-using Jallazo.Helper;
 using Jallazo.Common.Mvp;
-using static Jallazo.Common.MetaData.Enums;
 using Jallazo.MyAsset.Properties;
 
 namespace Jallazo.MyAsset.controls

@@ -9,7 +9,6 @@ using Jallazo.Common4;
 using Jallazo.Framework;
 using Jallazo.MyAsset.deposite;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.grid;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -2,7 +2,6 @@ using Jallazo.BizAdapter;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Framework;
-using Jallazo.Framework.UiHelper;
 using Jallazo.SharedControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

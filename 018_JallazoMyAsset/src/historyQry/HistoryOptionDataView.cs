@@ -13,7 +13,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.DataExp;
 using Jallazo.Framework;
 using Jallazo.Common;
 

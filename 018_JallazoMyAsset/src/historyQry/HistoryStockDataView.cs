@@ -7,7 +7,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.Mvp;
 using Jallazo.BizAdapter.Mvp;
 
 namespace Jallazo.MyAsset.historyQry
