@@ -18,17 +18,12 @@ using DevExpress.XtraTreeList.Columns;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utilty;
 
 using Jallazo.Framework;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter.Mvp;
 
-using Jallazo.MyAsset.Pages;
 using System.Threading;
-using DevExpress.XtraGrid.Views.Layout;
-using CefSharp.WinForms;
-using CefSharp;
 using DevExpress.LookAndFeel;
 namespace Jallazo.MyAsset
 {
@@ -93,13 +88,13 @@ namespace Jallazo.MyAsset
 
                             if (isStkBelsaRioUpdated)
                             {
-                                stkGTBasketMlgCtrl.UpdateDataSource(stkBelsaRioSrc.Values.OrderBy(x => x.BelsaRioInsertTime), startrowindex: -1, focusindex: -1);
+                                stkGTBasketMlgCtrl.UpdateDataSource(stkBelsaRioSrc.Values.OrderBy(x => x.BelsaRioInsertTime), -1, -1);
                                 isStkBelsaRioUpdated = false;
                             }
 
                             if (isStkPosManChanged)
                             {
-                                stkSkmultiLevelGridControl.UpdateDataSource(stkParPosManOrderSrc.Values.OrderBy(x => x.InsertTime), startrowindex: -1, focusindex: -1);
+                                stkSkmultiLevelGridControl.UpdateDataSource(stkParPosManOrderSrc.Values.OrderBy(x => x.InsertTime), -1, -1);
                                 isStkPosManChanged = false;
                             }
 
@@ -348,7 +343,7 @@ namespace Jallazo.MyAsset
                         }
                         if (isCrtPosManChanged)
                         {
-                            crtSkmultiLevelGridControl.UpdateDataSource(crtParPosManOrderSrc.Values.OrderBy(x => x.InsertTime), startrowindex: -1, focusindex: -1);
+                            crtSkmultiLevelGridControl.UpdateDataSource(crtParPosManOrderSrc.Values.OrderBy(x => x.InsertTime), -1, -1);
                             isCrtPosManChanged = false;
                         }
 

@@ -308,7 +308,7 @@ namespace Jallazo.MyAsset
 		{
 			// The security key is szSecurityID + "." + the description of cExchangeID. An unknown
 			// security gives a tick of 0.
-			AppInstrumentData instrument = PresenterHelper.FindSecurity(data.szSecurityID + "." + DescriptionHelper.GetEnumFieldDescription(data.cExchangeID));
+			AppInstrumentData instrument = PresenterHelper.FindSecurity(data.szSecurityID + "." + DescriptionHelper.GetEnumFieldDescription((Jallazo.Common4.TTORATstpExchangeIDType)data.cExchangeID));
 			if (instrument != null)
 			{
 				return (double)instrument.PriceTick;

@@ -27,7 +27,7 @@ namespace Jallazo.MyAsset
         /// null reads the rows from appToraTradeDataBindingSource. A null or empty list leaves
         /// every box and its handler as it is.
         /// </summary>
-        private void DoChangeTradeCKEStatus(List<AppCommonFillData> childItms)
+        private void DoChangeTradeCKEStatus(List<AppCommonFillData> childItms = null)
         {
             if (childItms == null)
             {
@@ -236,7 +236,7 @@ namespace Jallazo.MyAsset
             }
         }
 
-        private void DoChangeOrderCKEStatus(List<AppToraOrderData> childItms)
+        private void DoChangeOrderCKEStatus(List<AppToraOrderData> childItms = null)
         {
         }
 
@@ -341,7 +341,7 @@ namespace Jallazo.MyAsset
         /// IsSecected flag. Null falls back to stkCombOrderDataBindingSource, and an empty list
         /// changes nothing.
         /// </summary>
-        private void DoChangeSOrderCKEStatus(List<S05CombOrderData> childItms)
+        private void DoChangeSOrderCKEStatus(List<S05CombOrderData> childItms = null)
         {
             if (childItms == null)
             {

@@ -53,7 +53,7 @@ namespace Jallazo.MyAsset
         /// means read the list from the binding source. A null or empty list leaves the boxes
         /// unchanged.
         /// </summary>
-        private void DoChangeCreditSOrderCKEStatus(List<S05CombOrderData> childItms)
+        private void DoChangeCreditSOrderCKEStatus(List<S05CombOrderData> childItms = null)
         {
             if (childItms == null)
             {

@@ -182,7 +182,7 @@ namespace Jallazo.MyAsset
         {
             // mv runs later on the UI thread, so the caller's try/catch covers only the posting,
             // not mv itself.
-            this.BeginInvoke(new EventHandler(mv));
+            this.BeginInvoke(new EventHandler(RefreshToraPostionCount));
         }
 
         public void UpdateToraPosition(AppCommonPositionData toraPosition)
@@ -506,35 +506,6 @@ namespace Jallazo.MyAsset
                     }
                 }
             }
-        }
-
-        /// <summary>
-        /// 显示当前出借界面用
-        /// </summary>
-        DepositeAcrossForm DepositeFrm;
-
-        private void btnReqAcrossDeposite_Click(object sender, EventArgs e)
-        {
-            // Cross-account transfer needs at least two of the stock, futures and credit accounts
-            // to be logged in.
-            int count = 0;
-            if (Global.StockLogined()) count++;
-            if (Global.FutureLogined()) count++;
-            if (Global.CreditLogined()) count++;
-            if (count < 2)
-            {
-                MessageBox.Show("柜台间资金调拨功能必须登录两个及以上账户");
-                return;
-            }
-            // Only one cross-transfer form is kept; a closed one is created again, and an open one
-            // is brought to the front.
-            if (this.DepositeFrm == null || this.DepositeFrm.IsDisposed)
-            {
-                this.DepositeFrm = new DepositeAcrossForm(DepositeType.AcrossReallocation);
-            }
-            this.DepositeFrm.BringToFront();
-            this.DepositeFrm.Show();
-
         }
     }
 }

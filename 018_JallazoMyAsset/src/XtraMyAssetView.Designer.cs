@@ -18,7 +18,7 @@ namespace Jallazo.MyAsset
         Jallazo.Common.Mvp.IXtraMyAssetView<XtraMyAssetPresenter>
     {
 
-        private void DoChangeCreditTradeCKEStatus(List<AppCreditTradeData> childItms)
+        private void DoChangeCreditTradeCKEStatus(List<AppCreditTradeData> childItms = null)
         {
             if (childItms == null)
             {
@@ -452,7 +452,7 @@ namespace Jallazo.MyAsset
         }
 
 
-        private void DoChangeCreditOrderCKEStatus(List<AppCreditOrderData> childItms)
+        private void DoChangeCreditOrderCKEStatus(List<AppCreditOrderData> childItms = null)
         {
             if (childItms == null)
             {

@@ -348,6 +348,7 @@ namespace Jallazo.Common.MetaData
 
         public double DailyBuyVolume { get; set; }
         public double DailySellVolume { get; set; }
+        public double DailyProfitRatio { get; set; }
 
         public double TodayCommision { get; set; }
 

@@ -4,18 +4,14 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Other;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Events;
-using Jallazo.Common.Mvp.DevPresenter;
 
 namespace Jallazo.MyAsset.controls
 {
