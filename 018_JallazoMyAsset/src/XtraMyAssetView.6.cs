@@ -8,19 +8,13 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.EditForm;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
-using Jallazo.BizAdapter.Enums;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework;
-using Jallazo.Framework.CommonProviders;
-using Jallazo.Framework.Util;
-using Jallazo.SharedControls.Grid;
 
 #endregion  
 
@@ -33,7 +27,7 @@ namespace Jallazo.MyAsset
         /// null reads the rows from appToraTradeDataBindingSource. A null or empty list leaves
         /// every box and its handler as it is.
         /// </summary>
-        private void DoChangeTradeCKEStatus(List<AppCommonFillData> childItms)
+        private void DoChangeTradeCKEStatus(List<AppCommonFillData> childItms = null)
         {
             if (childItms == null)
             {
@@ -242,7 +236,7 @@ namespace Jallazo.MyAsset
             }
         }
 
-        private void DoChangeOrderCKEStatus(List<AppToraOrderData> childItms)
+        private void DoChangeOrderCKEStatus(List<AppToraOrderData> childItms = null)
         {
         }
 
@@ -347,7 +341,7 @@ namespace Jallazo.MyAsset
         /// IsSecected flag. Null falls back to stkCombOrderDataBindingSource, and an empty list
         /// changes nothing.
         /// </summary>
-        private void DoChangeSOrderCKEStatus(List<S05CombOrderData> childItms)
+        private void DoChangeSOrderCKEStatus(List<S05CombOrderData> childItms = null)
         {
             if (childItms == null)
             {
