@@ -17,10 +17,7 @@ using Jallazo.BizAdapter;
 using System.IO;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Common.fpml.util;
-using static Jallazo.Common.UniTrader;
 using Google.Protobuf.WellKnownTypes;
-using Jallazo.Common.structs.core;
 using Jallazo.BizAdapter.Mvp;
 
 namespace Jallazo.S07

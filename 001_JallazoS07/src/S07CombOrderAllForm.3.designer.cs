@@ -16,11 +16,7 @@ namespace Jallazo.S07
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common.Mvp;
     using Jallazo.Framework;
-    using Jallazo.S07.Templates;
     using Jallazo.SharedControls;
-    using DevExpress.Utils.Frames;
-    using DevExpress.XtraEditors.Frames;
-    using Jallazo.Framework.Utils;
 
     public partial class S07CombOrderAllForm : XtraForm, IS07CreditEditView<S07CreditPresenter>, IView<S07CreditPresenter>, IViewDisposeGuiDataSource
     {

@@ -8,6 +8,14 @@ namespace Jallazo.S07;
 
 public partial class S07CombOrderAllForm : XtraForm, IS07CreditEditView<S07CreditPresenter>, IView<S07CreditPresenter>, IViewDisposeGuiDataSource
 {
+	// 算法Comb交易
+	public S07CreditPresenter presenter { get; set; }
+
+	public bool IsHandleCrete()
+	{
+		return IsHandleCreated;
+	}
+
 	/// <summary>
 	/// Only selected orders get their direction recalculated from volume; unselected orders are
 	/// left untouched.

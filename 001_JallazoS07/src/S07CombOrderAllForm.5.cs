@@ -1,11 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jallazo.Common;
-using Jallazo.Common.Control;
 using Jallazo.Common.Mvp;
 using Jallazo.Framework;
-using Jallazo.Framework.Plugin;
-using Jallazo.S07.UserUI.S07.Services;
 using System;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter.Mvp;

@@ -8,15 +8,11 @@ namespace Jallazo.S07
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using Google.Protobuf;
-    using Jallazo.BizAdapter.BizS02;
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common;
-    using Jallazo.Common.MarketDataEntities;
     using Jallazo.Common.MetaData;
     using Jallazo.Common.Mvp;
     using Jallazo.Common.Utility;
-    using Jallazo.Framework.Log;
-    using Jallazo.Framework.Win.Forms.Controls;
     using System;
     using System.Collections.Generic;
     using System.Drawing.Drawing2D;

@@ -6,7 +6,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.TransData;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
@@ -464,11 +463,6 @@ namespace Jallazo.S07
 
         #region 处理委托数据
 
-        /// <summary>
-        /// Basket names only ever grow here. The combo boxes keep a name even after all its orders
-        /// are gone.
-        /// </summary>
-        private List<String> basketNameList = new List<string>();
         /// <summary>
         /// 一次性发送算法单
         /// </summary>

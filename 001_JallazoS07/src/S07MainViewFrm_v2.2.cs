@@ -8,7 +8,6 @@ using Jallazo.Framework;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.GroupData;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
 using DevExpress.XtraEditors;

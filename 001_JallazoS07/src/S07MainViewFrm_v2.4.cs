@@ -8,11 +8,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Jallazo.Common.Comm;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Mvp.Impl;
 using Jallazo.Common.Utility;
 using Jallazo.Common.Utility.OrderMark;
 using Jallazo.Framework;
@@ -24,7 +22,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.S07.Para;
 
 namespace Jallazo.S07
 {

@@ -120,8 +120,6 @@ namespace Jallazo.S07
         private BindingSource bsCreditTradePool;
         private RepositoryItemSpinEdit RsDT1;
         private RepositoryItemSpinEdit RsDT2;
-        private int spinEditValueDown;
-        private int spinEditValueLeave;
         private bool stopChildGuiBasketCord = false;
         int livingOrderFocusRowIndex = -1;
         string liveOrder_SelectedType = "all";

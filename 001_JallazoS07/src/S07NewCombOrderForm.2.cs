@@ -10,11 +10,9 @@ using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.LimitPriceHelper;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.ZtFix;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter;
 namespace Jallazo.S07

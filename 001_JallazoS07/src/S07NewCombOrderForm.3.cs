@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
 using Jallazo.Common;
-using Jallazo.Common.Forms;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Proto.SimpleProto;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.json;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;

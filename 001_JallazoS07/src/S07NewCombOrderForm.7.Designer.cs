@@ -2,20 +2,11 @@ namespace Jallazo.S07
 {
     using Jallazo.BizAdapter;
     using Jallazo.Framework;
-    using Jallazo.Common.Boe;
 
     using DevExpress.Utils.Svg;
-    using Jallazo.Framework.S07Behaviors;
     using Jallazo.Common;
-    using Jallazo.Framework.Controls;
-    using Jallazo.Framework.Ceps;
-    using Jallazo.Framework.Controls.Boss.Event;
-    using Jallazo.Framework.Controls.Boss.Authority;
-    using Jallazo.Framework.Controls.Boss;
-    using Jallazo.Framework.Line.Controls;
     using DevExpress.XtraCharts;
     using DevExpress.XtraEditors;
-    using Jallazo.Common.Ceps.Mature.Stock;
     using System.Windows.Forms;
     partial class S07NewCombOrderForm
     {

@@ -7,15 +7,10 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Args;
-using Jallazo.Common.Entities;
-using Jallazo.Common.Interfaces;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.S07CombOrder;
 using Jallazo.Common.structs;
 using Jallazo.Framework.CommonPart;
-using Jallazo.SharedControls.AutoCompletePredicate;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Jallazo.S07

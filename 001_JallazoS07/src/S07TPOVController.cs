@@ -1,10 +1,6 @@
-using Jallazo.ModuleInterface;
 using Jallazo.ModuleController;
 using System.Windows.Forms;
-using Jallazo.BizAdapter.CacheDataManager;
-using Jallazo.BizAdapter.TradeDataManger;
 using Jallazo.Framework.Layout;
-using Jallazo.BizAdapter.BaseDataManger;
 
 namespace Jallazo.S07
 {

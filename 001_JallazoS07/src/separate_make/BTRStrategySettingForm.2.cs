@@ -1,4 +1,3 @@
-using DevExpress.Data.Helpers;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

@@ -4,13 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Jallazo.Framework.Constants;
 using Jallazo.BizAdapter;
-using Jallazo.Basic.Protocol;
 using Jallazo.Framework;
-using Jallazo.Framework.Enums;
-using Jallazo.Framework.Log;
-using Jallazo.S07.FormBase;
 namespace Jallazo.S07.separate_make
 {
     public partial class BTRStrategySettingForm : DevExpress.XtraEditors.XtraForm

@@ -1,24 +1,13 @@
 using System;
 using System.Windows.Forms;
 using Jallazo.Common;
-using Jallazo.Common.ITF.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.XtraExtend;
-using Jallazo.XtraExtend.TradeCommon;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
-using Jallazo.BizAdapter.Common;
-using Jallazo.Common.structs.DTO;
-using Jallazo.Common.Exceptions;
-using Jallazo.BizAdapter.ITF;
-using static Jallazo.BizAdapter.Common.XtraGridHelper;
 using Google.Protobuf;
-using Jallazo.BizAdapter.StockModel.BTRozo;
-using Jallazo.BizAdapter.StockModel;
 
 namespace Jallazo.S07.separate_make
 {

@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Controls;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;

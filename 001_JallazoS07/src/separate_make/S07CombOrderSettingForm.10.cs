@@ -4,26 +4,16 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.Common;
-using Jallazo.Common.Logging;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Utils;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.MultiNode.SecAdapter;
 using DevExpress.XtraEditors;
 using Jallazo.SharedControls;
 using Jallazo.Framework;
-using Jallazo.Framework.Collections;
-using Jallazo.Framework.Common;
-using Jallazo.Common.Config;
-using Jallazo.Common.Protobuf;
 using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.Common.CustomEnums;
 using Google.Protobuf.Collections;
-using Jallazo.Common.MetaData.TradeData;
 using DevExpress.Utils;
-using Jallazo.Common.UIUtils;
 
 namespace Jallazo.S07.separate_make
 {

@@ -2,25 +2,16 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Google.Protobuf;
 using Jallazo.Common;
-using Jallazo.Common.Gui;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.Utils;
 using Jallazo.Framework;
-using Jallazo.Framework.Utils;
-using Jallazo.Framework.Utils.Extension;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.CustomControl;
-using Jallazo.SharedControls.Gui;
-using Jallazo.Common.Extensions;
 using Jallazo.Common.Mvp;
 using System;
 using System.Threading;
 using System.Windows.Forms;
 using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraCharts;
-using Jallazo.S07.CombOrder.Common.Contants;
-using Jallazo.Common.MetaData.VO;
 
 namespace Jallazo.S07.separate_make
 {

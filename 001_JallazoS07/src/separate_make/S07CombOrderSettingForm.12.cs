@@ -3,28 +3,9 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
 using System;
 using System.Collections.Generic;
-using Jallazo_UIManagerment.PluginLib;
-using Jallazo.Common.SpeedFtdc;
 using Jallazo.Common;
 using Jallazo.BizAdapter;
-using S06_SelectStock;
-using Jallazo.Common.MarketPhase;
-using S01_DataService.DTO;
-using S01_DataService;
-using S50_Publish.Plus;
-using S50_Publish.Plus.DTO;
-using Jallazo.Common.biz_def;
-using Service202406.NewForm;
-using TradePlugin.RealTick;
-using CommonLib.BizAdapter;
-using Jallazo.Common.Mvp.DTO;
-using TradePlugin;
-using server;
-using Jallazo.BizAppProxy;
-using DevExpress.Spreadsheet;
-using Cell = DevExpress.Spreadsheet.Cell;
 using System.Drawing;
-using uat;
 
 namespace Jallazo.S07.separate_make
 {

@@ -4,16 +4,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter.Mvp;
-using StockTrade.Properties;
-using Jallazo.Utils;
-using Jallazo.OMS.SharedModel;
 using Google.Protobuf;
-using Jallazo.StrategyLinkerS05;
 using DevExpress.Utils;
-using Jallazo.Utils.Msg;
 using DevExpress.XtraCharts;
 using System.Drawing.Drawing2D;
-using Jallazo.Framework.StrategyCache.Entity;
 
 namespace Jallazo.S07.separate_make
 {

@@ -6,22 +6,14 @@ using Google.Protobuf;
 using Google.Protobuf.Collections;
 using Google.Protobuf.WellKnownTypes;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.BO;
 using Jallazo.Common.Mvp;
 using Jallazo.Framework;
-using Jallazo.Framework.ScheduleTask;
-using Jallazo.Framework.Utils;
-using Jallazo.SharedControls.Security;
-using Jallazo.Utils;
 using System;
 using System.Collections.Generic;
 using System.Security.Policy;
 using System.Windows;
 using System.Windows.Forms;
-using static Jallazo.Common.BO.B01OrderDetail.Types;
-using static Jallazo.Common.Enum.BaseEnum;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using NotificationType = DevExpress.XtraBars.Alerter.NotificationType;
 
 namespace Jallazo.S07.separate_make
 {

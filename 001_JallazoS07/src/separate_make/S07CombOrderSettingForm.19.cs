@@ -5,12 +5,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Jallazo.Common.MetaData;
-using Jallazo.Framework.Utility;
-using Jallazo.Framework.Domain;
 using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Framework.MetaData.AppConfig;
 using Jallazo.SharedControls;
 
 namespace Jallazo.S07.separate_make

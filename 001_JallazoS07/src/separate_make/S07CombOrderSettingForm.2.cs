@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -7,21 +6,12 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Proto;
 using Jallazo.Common.structs;
-using Jallazo.Common.UI;
 using Jallazo.Common.Utility;
-using Jallazo.S07.common;
-using Jallazo.S07.common2;
-using Jallazo.S07.common2.OrderBasket;
-using Jallazo.S07.dataCenter;
-using Jallazo.S07.dataCenter.DataSource;
-using Jallazo.S07.public1;
 using Jallazo.SharedControls;
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using static Jallazo.S07.dataCenter.DataSource.HsTradingUnitCommon;
 
 namespace Jallazo.S07.separate_make
 {

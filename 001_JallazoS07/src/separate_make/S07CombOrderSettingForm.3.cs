@@ -4,30 +4,15 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Google.Protobuf;
 using Jallazo.Common;
-using Jallazo.Common.Fix;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.MetaData.AlgMetaData;
-using Jallazo.Common.MetaData.CommonEnum;
-using Jallazo.Common.Protobuf.CreditStockOrder;
-using Jallazo.Common.Protobuf.S05Order;
-using Jallazo.Common.Protobuf.OrderRequest;
-using Jallazo.Common.Protobuf.OrderResponse;
-using Jallazo.Common.Protobuf.OrderResponseEx;
-using Jallazo.Common.Protobuf.CommonMessage;
-using Jallazo.Common.Protobuf.SCF;
 using Jallazo.Common.Utility;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.ConfigMetaData;
-using Jallazo.Common.MetaData.SecurityBigData;
-using Jallazo.Common.Protobuf.SecurityMessage;
-using Jallazo.S07.Client.Helper;
 
 
 namespace Jallazo.S07.separate_make

@@ -1,5 +1,4 @@
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Utils;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
@@ -7,10 +6,7 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.GbasketHandler;
-using Jallazo.Framework.ReportforSDK;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.SecuritySelector;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

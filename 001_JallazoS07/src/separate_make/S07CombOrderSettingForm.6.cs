@@ -3,29 +3,15 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Jallazo.Common;
-using Jallazo.Common.Dates;
-using Jallazo.Common.Define;
-using Jallazo.Common.Logging;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.MVVM;
-using Jallazo.Common.MVVM.Interfaces;
-using Jallazo.Common.MVVM.Services;
 using Jallazo.Common.Utility;
-using Jallazo.Common.ViewUtils;
-using Jallazo.BizAdapter.MetaData;
-using Jallazo.BizAdapter.Models;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.DataCache;
-using Jallazo.Common.Factories;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
 using Jallazo.Framework;
-using Jallazo.BizAdapter.Utils;
-using Jallazo.Common.Protocol;
 using DevExpress.XtraEditors;
 using Jallazo.SharedControls;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.Common.Mvc;
 
 namespace Jallazo.S07.separate_make
 {

@@ -7,14 +7,9 @@ using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
 
-using Jallazo.Common.Controls;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.structs;
-using Jallazo.Common.Enums;
 
-using Jallazo.S07.separate_make.UI;
-using DevExpress.XtraSplashScreen;
-using Jallazo.Common.protobuf;
 
 namespace Jallazo.S07.separate_make
 {

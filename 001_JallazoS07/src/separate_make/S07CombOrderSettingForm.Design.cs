@@ -1,7 +1,5 @@
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Framework.Biz;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Mvp.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
