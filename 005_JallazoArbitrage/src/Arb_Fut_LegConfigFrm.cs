@@ -8,7 +8,6 @@ using Jallazo.Common;
 using Jallazo.Framework;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
-using Jallazo.BizAdapter.Helper;
 
 namespace Jallazo.Arbitrage
 {

@@ -11,7 +11,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Common.Misc;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.Framework;
@@ -20,7 +19,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Repository;
-using Jallazo.Framework.Global;
 using System.Threading;
 using Jallazo.OptionTrade.InputOrderVw;
 

@@ -1,6 +1,4 @@
 using Jallazo.Common.MetaData;
-using Jallazo.OptionTrade.StrategyMode.StrategyControl;
-using Jallazo.SharedControls.Message;
 using System;
 using System.Collections.Generic;
 namespace Jallazo.OptionTrade

@@ -1,8 +1,5 @@
 using DevExpress.XtraEditors;
-using Jallazo.BizAdapter.Entity;
 using Jallazo.Common;
-using Jallazo.Common.Configuration;
-using Jallazo.Common.Message;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;

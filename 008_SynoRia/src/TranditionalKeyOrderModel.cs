@@ -3,8 +3,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.UI;
-using Jallazo.Common.Util;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;

@@ -10,12 +10,7 @@ using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraSplashScreen;
-using JallazoPublic;
-using Jallazo.Model;
 using Jallazo.Framework;
-using Jallazo.BizAdapter.Future.Mvp;
-using Jallazo.Common.Helper;
 using Jallazo.SharedControls;
 using System.Windows.Forms.VisualStyles;
 

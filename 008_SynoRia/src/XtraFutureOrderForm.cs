@@ -7,7 +7,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
-using SynoRia.Mvp;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;

@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 using Jallazo.ModuleController;
 using Jallazo.Common;
-using Jallazo.Logging;
 using Jallazo.Framework.Layout;
 using DevExpress.XtraBars;
-using Jallazo.ModuleController.MetaData;
-using Jallazo.BizAdapter.Interface;
-using Jallazo.BizAdapter.Interface.BizData;
-using Jallazo.BizAdapter.Interface.Wrapper;
 
 namespace Jallazo.S01Arbitrage
 {

@@ -6,7 +6,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utils;
 using Jallazo.Framework;
 
 namespace Jallazo.S06

@@ -1,4 +1,3 @@
-using DevExpress.XtraLayout.Helpers;
 using DevExpress.XtraLayout;
 
 namespace Jallazo.Spread

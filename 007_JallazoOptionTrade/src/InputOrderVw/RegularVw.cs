@@ -4,7 +4,6 @@ using DevExpress.XtraLayout;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.UICommon;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using Jallazo.Framework;
 using Jallazo.SharedControls;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using System.Text.RegularExpressions;

@@ -1,24 +1,19 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using BaseInfo.Model;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.BasketCTPTrading;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using Jallazo.DataModel;
 using Jallazo.Framework;
-using Jallazo.Framework.ViewForm;
 using Jallazo.SharedControls;
 using System.IO;
 

@@ -8,7 +8,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.BizAdapter;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
-using Jallazo.SharedControls.Captin;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,7 +20,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using Jallazo.SharedControls.REMControls;
 
 namespace SynoRia.Basket
 {

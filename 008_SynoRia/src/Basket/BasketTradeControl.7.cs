@@ -1,5 +1,4 @@
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -15,7 +14,6 @@ using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.DataService;
 
 namespace SynoRia.Basket
 {

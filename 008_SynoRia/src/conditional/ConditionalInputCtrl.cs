@@ -13,11 +13,8 @@ using DevExpress.XtraEditors.Repository;
 using Jallazo.BizAdapter;
 using System.Threading;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Framework.SecurityQuery;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using SynoRia.enums;
-using SynoRia.FutureTrading;
 
 namespace SynoRia.conditional
 {
