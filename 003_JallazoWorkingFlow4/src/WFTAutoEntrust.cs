@@ -4,7 +4,7 @@ namespace Jallazo.WorkingFlow4
 {
     /// <summary>
     /// 策略服务器算法单请求的流程类型: 取值同旧版分派 (AppProxyAdapter.2) 按名判断的 AppWorkingFlowType,
-    /// 请求按 int 与之比较; Deep 母单的查询与改单为新增流程, 另取不与 AppWorkingFlowType 重合的值。
+    /// 请求按 int 与之比较; Deep 母单的查询与改单取深度算法界面发送的名称。
     /// </summary>
     enum WFTAutoEntrust
     {
@@ -79,11 +79,11 @@ namespace Jallazo.WorkingFlow4
         SK_S07_COMBORDER_DEEP_STOP = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_急速下单,
         SK_S07_COMBORDER_DEEP_STOP_CANCEL = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_Squicky交易,
         SK_S07_COMBORDER_DEEP_CANCEL = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_撤单,
-        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERMISSION = 100001,
-        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERFORMANCE_TZERO = 100002,
-        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERFORMANCE_TWAP = 100003,
-        SK_S07_COMBORDER_DEEP_QRY_PARENT_ORDER_FINAL_VERIFIED = 100004,
-        SK_S07_COMBORDER_DEEP_MOD_PARENT_ORDER = 100005,
+        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERMISSION = (int)AppWorkingFlowType.QryDeepPermission,
+        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERFORMANCE_TZERO = (int)AppWorkingFlowType.QryDeepPerfTZero,
+        SK_S07_COMBORDER_DEEP_QRY_ORDER_PERFORMANCE_TWAP = (int)AppWorkingFlowType.QryDeepPerfTwap,
+        SK_S07_COMBORDER_DEEP_QRY_PARENT_ORDER_FINAL_VERIFIED = (int)AppWorkingFlowType.QryDeepParFinalVerify,
+        SK_S07_COMBORDER_DEEP_MOD_PARENT_ORDER = (int)AppWorkingFlowType.ModifyDeepParentOrder,
         SK_S07_COMBORDER_STAT = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_冻结,
         SK_S07_COMBORDER_STOP = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_激活,
         SK_S07_COMBORDER_CANCELORDER = (int)AppWorkingFlowType.SK_信用账户_组合委托_执行策略_强平,
