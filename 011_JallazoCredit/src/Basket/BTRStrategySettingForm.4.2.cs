@@ -152,7 +152,7 @@ namespace Jallazo.Credit.Basket
                         setting.OrderInsertFreq = 0;
                     }
                     setting.OrderInsertType = cbeTwapInterTime.SelectedIndex;
-                    setting.PriceType = (char)suanfaPriceType[cbeTwapPriceType.SelectedIndex];
+                    setting.PriceType = (char)(Jallazo.Common.structs.S05OrderPriceType)suanfaPriceType[cbeTwapPriceType.SelectedIndex];
                     // Only the first two items set a priority. Any other index leaves Priority as
                     // it was.
                     switch (cbVolumeType.SelectedIndex)
@@ -192,7 +192,7 @@ namespace Jallazo.Credit.Basket
                     setting.EndDate = dateVWAPEnd.DateTime.ToString("yyyyMMdd");
                     setting.StartTime = ((DateTime)timeVWAPStart.EditValue).ToString("HHmmss");
                     setting.EndTime = ((DateTime)timeVWAPEnd.EditValue).ToString("HHmmss");
-                    setting.PriceType = (char)suanfaPriceType[cbVWAPPriceType.SelectedIndex];
+                    setting.PriceType = (char)(Jallazo.Common.structs.S05OrderPriceType)suanfaPriceType[cbVWAPPriceType.SelectedIndex];
                     switch (cbVWAPVolumeType.SelectedIndex)
                     {
                         case 0:

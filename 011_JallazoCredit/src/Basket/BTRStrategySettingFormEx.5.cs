@@ -597,7 +597,7 @@ namespace Jallazo.Credit.Basket
                     //间隔时间
                     setting.OrderInsertFreq = (int)this.spinNTWAPFreq.Value;
                     //执行价格方式
-                    setting.PriceType = (char)suanfaPriceType[cbeTwapPriceType.SelectedIndex];
+                    setting.PriceType = (char)(Jallazo.Common.structs.S05OrderPriceType)suanfaPriceType[cbeTwapPriceType.SelectedIndex];
                     // The volume combo sets Priority, not a volume. Index 0 gives 'a' and index 1
                     // gives 'b'.
                     switch (this.cbVolumeType.SelectedIndex)
@@ -636,7 +636,7 @@ namespace Jallazo.Credit.Basket
                     //结束时间
                     setting.EndTime = ((DateTime)this.timeVWAPEnd.EditValue).ToString("HHmmss");
                     //执行价格方式
-                    setting.PriceType = (char)suanfaPriceType[cbVWAPPriceType.SelectedIndex];
+                    setting.PriceType = (char)(Jallazo.Common.structs.S05OrderPriceType)suanfaPriceType[cbVWAPPriceType.SelectedIndex];
                     // Same mapping as TWAP: the volume combo index picks Priority 'a' or 'b'.
                     switch (this.cbVWAPVolumeType.SelectedIndex)
                     {
