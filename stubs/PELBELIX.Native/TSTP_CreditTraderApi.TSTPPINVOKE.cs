@@ -4049,6 +4049,16 @@ namespace TSTP_CreditTraderApi
         public static void delete_CTORATstpReqChangePlanTypeField(HandleRef a0) => N.Delete(a0);
         public static void delete_CTORATstpReqInputDeviceSerialField(HandleRef a0) => N.Delete(a0);
         public static void delete_CTORATstpReqInquiryBankAccountFundField(HandleRef a0) => N.Delete(a0);
+        public static string CTORATstpReqInquiryBankAccountFundField_DepartmentID_get(HandleRef a0) => N.Get<string>(a0);
+        public static void CTORATstpReqInquiryBankAccountFundField_DepartmentID_set(HandleRef a0, string a1) => N.Set(a0, a1);
+        public static string CTORATstpReqInquiryBankAccountFundField_AccountID_get(HandleRef a0) => N.Get<string>(a0);
+        public static void CTORATstpReqInquiryBankAccountFundField_AccountID_set(HandleRef a0, string a1) => N.Set(a0, a1);
+        public static char CTORATstpReqInquiryBankAccountFundField_CurrencyID_get(HandleRef a0) => N.Get<char>(a0);
+        public static void CTORATstpReqInquiryBankAccountFundField_CurrencyID_set(HandleRef a0, char a1) => N.Set(a0, a1);
+        public static char CTORATstpReqInquiryBankAccountFundField_BankID_get(HandleRef a0) => N.Get<char>(a0);
+        public static void CTORATstpReqInquiryBankAccountFundField_BankID_set(HandleRef a0, char a1) => N.Set(a0, a1);
+        public static string CTORATstpReqInquiryBankAccountFundField_BankPassword_get(HandleRef a0) => N.Get<string>(a0);
+        public static void CTORATstpReqInquiryBankAccountFundField_BankPassword_set(HandleRef a0, string a1) => N.Set(a0, a1);
         public static void delete_CTORATstpReqInquiryJZFundField(HandleRef a0) => N.Delete(a0);
         public static void delete_CTORATstpReqInquiryMaxOrderVolumeField(HandleRef a0) => N.Delete(a0);
         public static void delete_CTORATstpReqInquiryMaxTransferFundAmountField(HandleRef a0) => N.Delete(a0);

@@ -40,6 +40,56 @@ public class CTORATstpReqInquiryBankAccountFundField : IDisposable {
     }
   }
 
+  public string DepartmentID {
+    set {
+      TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_DepartmentID_set(swigCPtr, value);
+    } 
+    get {
+      string ret = TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_DepartmentID_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  public string AccountID {
+    set {
+      TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_AccountID_set(swigCPtr, value);
+    } 
+    get {
+      string ret = TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_AccountID_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  public char CurrencyID {
+    set {
+      TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_CurrencyID_set(swigCPtr, value);
+    } 
+    get {
+      char ret = TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_CurrencyID_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  public char BankID {
+    set {
+      TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_BankID_set(swigCPtr, value);
+    } 
+    get {
+      char ret = TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_BankID_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  public string BankPassword {
+    set {
+      TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_BankPassword_set(swigCPtr, value);
+    } 
+    get {
+      string ret = TSTPPINVOKE.CTORATstpReqInquiryBankAccountFundField_BankPassword_get(swigCPtr);
+      return ret;
+    } 
+  }
+
   public CTORATstpReqInquiryBankAccountFundField() : this(TSTPPINVOKE.new_CTORATstpReqInquiryBankAccountFundField(), true) {
   }
 

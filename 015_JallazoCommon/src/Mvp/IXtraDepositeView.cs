@@ -24,5 +24,15 @@ namespace Jallazo.Common.Mvp
         void UpdateCreditAsset(AppCreditTradingAccountData appAssetData);
         void UpdateBankBanlance(double moeny);
         void UpdateOptionAsset(AppOptionTradingAccountData data);
+        /// <summary>
+        /// 多节点时, 该节点的应答是否属于本窗口
+        /// </summary>
+        bool MatchDepositeNode(string nodeId);
+        /// <summary>
+        /// 资金归集: 应答是否属于本窗口发出的归集; finish 时清除等待
+        /// </summary>
+        bool TryClaimFundCollect(string nodeId, bool finish);
+        void OnFundCollectFinished(bool success);
+        void NotifyFundAlreadyCollected();
     }
 }
