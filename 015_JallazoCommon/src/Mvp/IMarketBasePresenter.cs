@@ -75,6 +75,8 @@ namespace Jallazo.Common.Mvp
         /// <returns></returns>
         AppCreditTradingAccountData GetCreditAsset();
 
+        AppCreditTradingAccountData GetCreditAsset(string serverId);
+
         /// <summary>
         /// 获取Ctp资产
         /// </summary>

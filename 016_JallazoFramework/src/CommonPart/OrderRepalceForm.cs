@@ -1428,11 +1428,11 @@ namespace Jallazo.Framework.CommonPart
                                 (ApiToraDirectionType)(int)mStockEditingTrade.Direction, OrderPriceType, TimeCondition, VolumeCondition, volume, price,
                                 mStockEditingTrade.ServerId,
                                 _sinfoToSend,
-                                tmpOrderInitiativeID: -1,
-                                tmp_TORATSTP_PID_FundIDType: 0,
-                                investorId: mStockEditingTrade.InvestorId,
-                                shareHolderId: mStockEditingTrade.ShareHolderId,
-                                secondaryCombDesc: "",
+                                requestID: -1,
+                                iInfo: 0,
+                                investorID: mStockEditingTrade.InvestorId,
+                                shareholder: mStockEditingTrade.ShareHolderId,
+                                gtDate: "",
                                 lotType: TTORATstpLotTypeType.Even
                             );
                             this.DialogResult = DialogResult.OK;
