@@ -8,6 +8,7 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
 using Jallazo.Common4;
 using Jallazo.SharedControls;
+using CrossDllMessage = Jallazo.Common.CrossDllMessage;
 namespace Jallazo.Stock
 {
     partial class ConditionalBasketTradeForm

@@ -9,7 +9,6 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using static Jallazo.BizAdapter.Mvp.PresenterHelper;
-using static Jallazo.BizAdapter.Mvp.UserPermissionHelper;
 
 namespace Jallazo.Stock
 {

@@ -23,6 +23,8 @@ using System.Windows.Forms;
 using WinFormsTimer = System.Windows.Forms.Timer;
 using System.Text;
 using DevExpress.XtraGrid.Views.Base;
+using MetaData = Jallazo.Common.MetaData;
+using Utility = Jallazo.Common.Utility;
 
 namespace Jallazo.Stock
 {

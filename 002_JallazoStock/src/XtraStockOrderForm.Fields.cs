@@ -23,5 +23,9 @@ namespace Jallazo.Stock
         /// 隐藏下单面板前面板的宽度, 重新显示时加回窗体宽度
         /// </summary>
         private int mPanelOrderDataPartWidthBeforeHidden;
+        /// <summary>
+        /// 价格类型组合 (GetUsingCombination 按名字查找), 与 HLXOrderForm_V2 的同名字段同形
+        /// </summary>
+        protected Jallazo.Common.Utility.StockOrderPriceTypeHelper stockOPTHelper = new Jallazo.Common.Utility.StockOrderPriceTypeHelper();
     }
 }

@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using Jallazo.Common;
 using Jallazo.SharedControls;
 using static Jallazo.Common.AppConstantString;
+using MetaData = Jallazo.Common.MetaData;
 
 namespace Jallazo.Stock.FundPur
 {

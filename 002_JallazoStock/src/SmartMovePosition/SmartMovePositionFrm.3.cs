@@ -26,6 +26,7 @@ using Jallazo.Common.Utility;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.BizAdapter;
 using Jallazo.Framework.CommonPart;
+using CrossDllMessage = Jallazo.Common.CrossDllMessage;
 
 namespace Jallazo.Stock.SmartMovePosition
 {

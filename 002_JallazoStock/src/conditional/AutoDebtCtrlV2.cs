@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using MetaData = Jallazo.Common.MetaData;
 
 namespace Jallazo.Stock.conditional
 {

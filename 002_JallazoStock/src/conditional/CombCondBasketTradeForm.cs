@@ -15,7 +15,6 @@ using Google.Protobuf;
 using Jallazo.Common4;
 using DevExpress.XtraCharts;
 using Jallazo.BizAdapter;
-using static Jallazo.BizAdapter.StockCondTradePresenter;
 using Jallazo.Common.Mvp;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
