@@ -38,9 +38,6 @@ namespace Jallazo.Stock
             this.appCommonPositionDataBindingSource = new BindingSource(this.components) { DataSource = typeof(AppCommonPositionData) };
             this.bindingSource1 = new BindingSource(this.components) { DataSource = typeof(OrdersItemData) };
             this.imgs_topmost = new DevExpress.Utils.ImageCollection(this.components);
-            // 资产明细 显示/隐藏 两个图标 (无图片资源时为空白)
-            this.imgs_topmost.Images.Add(new Bitmap(16, 16));
-            this.imgs_topmost.Images.Add(new Bitmap(16, 16));
 
             // 编辑器
             this.gridTradeActionButtonEdit = ButtonEdit("撤单");

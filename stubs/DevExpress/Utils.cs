@@ -250,7 +250,7 @@ namespace DevExpress.Utils
         public void Add(Image image, string name) { base.Add(image); names.Add(name ?? ""); }
         public void SetKeyName(int index, string name) { while (names.Count <= index) names.Add(""); names[index] = name; }
         public Image this[string name] { get { int i = names.IndexOf(name); return i >= 0 && i < Count ? base[i] : null; } }
-        public new Image this[int index] { get => base[index]; set => base[index] = value; }
+        public new Image this[int index] { get => index >= 0 && index < Count ? base[index] : null; set => base[index] = value; } // an image the (empty) resources did not supply reads as none
     }
 
     public class ImageOptions
