@@ -124,6 +124,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("组合")]
         TORA_TSTP_SP_CBD_Combine = 48,
+        // names the other parts use for the members above
+        [FieldDescription("拆分")] TSTP_SPCD_Split = TORA_TSTP_SP_CBD_Split,
     };
 
 
@@ -196,19 +198,19 @@ namespace Jallazo.Common
         LongCalls = 57,
         TORA_TSTP_SPC_Unknown = 58,
         // names the other parts use for the members above
-        TSTP_SPD_COVERED = TORA_TSTP_SP_CBS_ZBD,
-        TORA_TSTP_SPC_BuyStrangle = TORA_TSTP_SP_CBS_KKS,
-        StrangleStrategy = TORA_TSTP_SP_CBS_KKS,
-        TORA_TSTP_SPC_BuyStraddle = TORA_TSTP_SP_CBS_KS,
-        StraddleStrategy = TORA_TSTP_SP_CBS_KS,
-        TORA_TSTP_SPC_PutBullSpread = TORA_TSTP_SP_CBS_PNSJC,
-        ShortPutSpreads = TORA_TSTP_SP_CBS_PNSJC,
-        TORA_TSTP_SPC_PutBearSpread = TORA_TSTP_SP_CBS_PXSJC,
-        LongPutSpreads = TORA_TSTP_SP_CBS_PXSJC,
-        TORA_TSTP_SPC_CallBearSpread = TORA_TSTP_SP_CBS_CXSJC,
-        ShortCallSpreads = TORA_TSTP_SP_CBS_CXSJC,
-        TORA_TSTP_SPC_CallBullSpread = TORA_TSTP_SP_CBS_CNSJC,
-        LongCallSpreads = TORA_TSTP_SP_CBS_CNSJC,
+        [FieldDescription("保证金仓转备兑策略")] TSTP_SPD_COVERED = TORA_TSTP_SP_CBS_ZBD,
+        [FieldDescription("宽跨式空头策略")] TORA_TSTP_SPC_BuyStrangle = TORA_TSTP_SP_CBS_KKS,
+        [FieldDescription("宽跨式空头策略")] StrangleStrategy = TORA_TSTP_SP_CBS_KKS,
+        [FieldDescription("跨式空头策略")] TORA_TSTP_SPC_BuyStraddle = TORA_TSTP_SP_CBS_KS,
+        [FieldDescription("跨式空头策略")] StraddleStrategy = TORA_TSTP_SP_CBS_KS,
+        [FieldDescription("认沽牛市价差策略")] TORA_TSTP_SPC_PutBullSpread = TORA_TSTP_SP_CBS_PNSJC,
+        [FieldDescription("认沽牛市价差策略")] ShortPutSpreads = TORA_TSTP_SP_CBS_PNSJC,
+        [FieldDescription("认沽熊市价差策略")] TORA_TSTP_SPC_PutBearSpread = TORA_TSTP_SP_CBS_PXSJC,
+        [FieldDescription("认沽熊市价差策略")] LongPutSpreads = TORA_TSTP_SP_CBS_PXSJC,
+        [FieldDescription("认购熊市价差策略")] TORA_TSTP_SPC_CallBearSpread = TORA_TSTP_SP_CBS_CXSJC,
+        [FieldDescription("认购熊市价差策略")] ShortCallSpreads = TORA_TSTP_SP_CBS_CXSJC,
+        [FieldDescription("认购牛市价差策略")] TORA_TSTP_SPC_CallBullSpread = TORA_TSTP_SP_CBS_CNSJC,
+        [FieldDescription("认购牛市价差策略")] LongCallSpreads = TORA_TSTP_SP_CBS_CNSJC,
     }
 
 
@@ -449,10 +451,10 @@ namespace Jallazo.Common
         [FieldDescription("买入")]
         TORA_TSTP_SP_D_Buy = 48,
         // names the other parts use for the members above
-        Sell = TORA_TSTP_SP_D_Sell,
-        TORA_TSTP_SPD_Sell = TORA_TSTP_SP_D_Sell,
-        Buy = TORA_TSTP_SP_D_Buy,
-        TORA_TSTP_SPD_Buy = TORA_TSTP_SP_D_Buy,
+        [FieldDescription("卖出")] Sell = TORA_TSTP_SP_D_Sell,
+        [FieldDescription("卖出")] TORA_TSTP_SPD_Sell = TORA_TSTP_SP_D_Sell,
+        [FieldDescription("买入")] Buy = TORA_TSTP_SP_D_Buy,
+        [FieldDescription("买入")] TORA_TSTP_SPD_Buy = TORA_TSTP_SP_D_Buy,
     }
 
 
@@ -478,12 +480,12 @@ namespace Jallazo.Common
         [ChineseDescription("深圳交易所")]
         [FieldDescription("SZSE")]
         TORA_TSTP_SP_EXD_SZSE = 50,
-        SZE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_TSTP_EXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
-        SZSE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_SP_EXID_SZSE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_TSTP_SPEXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
-        TORA_TSTP_SP_EXD_SZ_OPT = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]SZE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_TSTP_EXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_SP_EXID_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_TSTP_SPEXD_SZSE = TORA_TSTP_SP_EXD_SZSE,
+        [ChineseDescription("深圳交易所")][FieldDescription("SZSE")]TORA_TSTP_SP_EXD_SZ_OPT = TORA_TSTP_SP_EXD_SZSE,
         /// <summary>
         /// SSE
         ///上海交易所
@@ -491,11 +493,11 @@ namespace Jallazo.Common
         [FieldDescription("SSE")]
         [ChineseDescription("上海交易所")]
         TORA_TSTP_SP_EXD_SSE = 49,
-        SSE = TORA_TSTP_SP_EXD_SSE,
-        TORA_SP_EXID_SSE = TORA_TSTP_SP_EXD_SSE,
-        TORA_TSTP_EXD_SSE = TORA_TSTP_SP_EXD_SSE,
-        TORA_TSTP_SPEXD_SSE = TORA_TSTP_SP_EXD_SSE,
-        TSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TORA_SP_EXID_SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TORA_TSTP_EXD_SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TORA_TSTP_SPEXD_SSE = TORA_TSTP_SP_EXD_SSE,
+        [FieldDescription("SSE")][ChineseDescription("上海交易所")]TSE = TORA_TSTP_SP_EXD_SSE,
         /// <summary>
         /// COMM
         ///通用(内部使用)
@@ -618,7 +620,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("非强平")]
         TORA_TSTP_SP_FCC_NotForceClose = 48,
-        TORA_TSTP_SP_FCR_NotForceClose = TORA_TSTP_SP_FCC_NotForceClose,
+        [FieldDescription("非强平")]TORA_TSTP_SP_FCR_NotForceClose = TORA_TSTP_SP_FCC_NotForceClose,
     }
 
 
@@ -639,14 +641,14 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("备兑")]
         TORA_TSTP_SP_HF_Covered = 52,
-        TORA_TSTP_SPHF_Covered = TORA_TSTP_SP_HF_Covered,
-        CoveredHedge = TORA_TSTP_SP_HF_Covered,
+        [FieldDescription("备兑")]TORA_TSTP_SPHF_Covered = TORA_TSTP_SP_HF_Covered,
+        [FieldDescription("备兑")]CoveredHedge = TORA_TSTP_SP_HF_Covered,
         /// <summary>
         ///套保
         /// </summary>
         [FieldDescription("套保")]
         TORA_TSTP_SP_HF_Hedge = 51,
-        Hedge = TORA_TSTP_SP_HF_Hedge,
+        [FieldDescription("套保")]Hedge = TORA_TSTP_SP_HF_Hedge,
         /// <summary>
         ///套利
         /// </summary>
@@ -657,8 +659,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("投机")]
         TORA_TSTP_SP_HF_Speculation = 49,
-        Speculation = TORA_TSTP_SP_HF_Speculation,
-        TORA_TSTP_SPHF_Speculation = TORA_TSTP_SP_HF_Speculation,
+        [FieldDescription("投机")]Speculation = TORA_TSTP_SP_HF_Speculation,
+        [FieldDescription("投机")]TORA_TSTP_SPHF_Speculation = TORA_TSTP_SP_HF_Speculation,
     }
 
 
@@ -894,6 +896,9 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("锁定")]
         TORA_TSTP_SP_LT_Lock = 48,
+        // names the other parts use for the members above
+        [FieldDescription("解锁")] SPUnlock = TORA_TSTP_SP_LT_UnLock,
+        [FieldDescription("锁定")] SPLock = TORA_TSTP_SP_LT_Lock,
     }
 
 
@@ -954,6 +959,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("用户代码")]
         TORA_TSTP_SP_LACT_UserID = 48,
+        // names the other parts use for the members above
+        [FieldDescription("用户代码")] TORA_TSTP_LACT_UserID = TORA_TSTP_SP_LACT_UserID,
     }
 
     /// <summary>
@@ -1067,13 +1074,13 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("深圳A股")]
         TORA_TSTP_SP_MKD_SZA = 50,
-        SZSE = TORA_TSTP_SP_MKD_SZA,
+        [FieldDescription("深圳A股")]SZSE = TORA_TSTP_SP_MKD_SZA,
         /// <summary>
         ///上海A股
         /// </summary>
         [FieldDescription("上海A股")]
         TORA_TSTP_SP_MKD_SHA = 49,
-        SSE = TORA_TSTP_SP_MKD_SHA,
+        [FieldDescription("上海A股")]SSE = TORA_TSTP_SP_MKD_SHA,
         /// <summary>
         ///通用(内部使用)
         /// </summary>
@@ -1192,10 +1199,10 @@ namespace Jallazo.Common
         [FieldDescription("开仓")]
         TORA_TSTP_SP_OF_Open = 48,
         // names the other parts use for the members above
-        Close = TORA_TSTP_SP_OF_Close,
-        TORA_TSTP_SPOF_Close = TORA_TSTP_SP_OF_Close,
-        Open = TORA_TSTP_SP_OF_Open,
-        TORA_TSTP_SPOF_Open = TORA_TSTP_SP_OF_Open,
+        [FieldDescription("平仓")] Close = TORA_TSTP_SP_OF_Close,
+        [FieldDescription("平仓")] TORA_TSTP_SPOF_Close = TORA_TSTP_SP_OF_Close,
+        [FieldDescription("开仓")] Open = TORA_TSTP_SP_OF_Open,
+        [FieldDescription("开仓")] TORA_TSTP_SPOF_Open = TORA_TSTP_SP_OF_Open,
     }
 
 
@@ -1343,7 +1350,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("本方最优")]
         TORA_TSTP_SP_OPT_HomeBestPrice = 97,
-        TORA_TSTP_SP_OPT_BestPriceThis = TORA_TSTP_SP_OPT_HomeBestPrice,
+        [FieldDescription("本方最优")]TORA_TSTP_SP_OPT_BestPriceThis = TORA_TSTP_SP_OPT_HomeBestPrice,
         /// <summary>
         ///五档价
         /// </summary>
@@ -1428,7 +1435,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("全撤")]
         TORA_TSTP_SP_OST_Cancelled = 53,
-        TORA_TSTP_SPOST_Cancel = TORA_TSTP_SP_OST_Cancelled,
+        [FieldDescription("全撤")]TORA_TSTP_SPOST_Cancel = TORA_TSTP_SP_OST_Cancelled,
         /// <summary>
         ///部撤
         /// </summary>
@@ -1439,7 +1446,7 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("全部成交")]
         TORA_TSTP_SP_OST_AllTraded = 51,
-        TORA_TSTP_SPOST_AllTraded = TORA_TSTP_SP_OST_AllTraded,
+        [FieldDescription("全部成交")]TORA_TSTP_SPOST_AllTraded = TORA_TSTP_SP_OST_AllTraded,
         /// <summary>
         ///部分成交
         /// </summary>

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Controls;
 using Jallazo.BizAdapter.Mvp;
 
 using Jallazo.Framework;
@@ -54,7 +53,7 @@ namespace Jallazo.MyAsset
         /// means read the list from the binding source. A null or empty list leaves the boxes
         /// unchanged.
         /// </summary>
-        private void DoChangeCreditSOrderCKEStatus(List<S05CombOrderData> childItms)
+        private void DoChangeCreditSOrderCKEStatus(List<S05CombOrderData> childItms = null)
         {
             if (childItms == null)
             {

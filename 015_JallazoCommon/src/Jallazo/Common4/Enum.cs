@@ -1021,6 +1021,8 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("统一用户代码")]
 		TORA_TSTP_LACT_UnifiedUserID = '9',
+		// states the other parts use that no member above stands for
+		AccountType_SECURITY = 1,
 	}
 
 
@@ -1071,6 +1073,7 @@ namespace Jallazo.Common4
 		TORA_TSTP_LT_RoundLot = '1',
 		TORA_TSTP_LT_NormalLot = TORA_TSTP_LT_RoundLot,
 		LOT_NORMAL = TORA_TSTP_LT_RoundLot,
+		DisAllowOddOrder = TORA_TSTP_LT_RoundLot,
 		RT_LaT_Normal = 50,
 		RT_LaT_Odd = 51,
 		UN = 52,
@@ -1445,6 +1448,8 @@ namespace Jallazo.Common4
 		/// </summary>
 		[Jallazo.Common.Utility.FieldDescription("TY委托")]
 		TORA_TSTP_OPERW_TY = '4',
+		// names the other parts use for the members above
+		Client = TORA_TSTP_OPERW_PCClient,
 	};
 
 
