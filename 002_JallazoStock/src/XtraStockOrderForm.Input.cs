@@ -322,7 +322,8 @@ namespace Jallazo.Stock
                 {
                     FirstQueryDone = false;
                     IsGetLastPrice = false;
-                    this.presenter.SubscribeSimpleMarketData(new AppSimpleMarketData[] { new AppSimpleMarketData(security.SecurityId, security.exchangeId) });
+                    // 没有缓存行情时订阅 (presenter 的 GetMarketDataByInst 在未缓存时发订阅)
+                    this.presenter.GetMarketDataByInst(security.SecurityId, security.ExchangeId);
                 }
 
                 this.UpdateMarket(market);
