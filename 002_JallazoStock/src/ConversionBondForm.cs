@@ -114,7 +114,7 @@ namespace Jallazo.Stock
             string investorId = pos != null ? pos.InvestorID : LoginAccountManager.Default.CurrentInvestorID;
             string shareholderId = pos != null ? pos.ShareHolderID : LoginAccountManager.Default.GetFirstShareholder(AppAssetType.AssetType_Stock, investorId, bond.ExchangeID);
             string securityId = string.IsNullOrEmpty(bond.ConvertOrderID) ? bond.SecurityID : bond.ConvertOrderID;
-            OrderInsertTemplatePresenter.Default.OrderInsertConverBond(securityId, bond.ConvertPrice, volume, bond.ExchangeID, investorId, shareholderId);
+            OrderInsertTemplatePresenter.Default.OrderInsertConverBond(securityId, bond.ConvertPrice, volume, bond.ExchangeID, investorId, shareholderId, pos != null ? pos.ServerId : MtpNodeManger.Dft.CurSTKNodeId);
         }
 
         #region IStockConversionBondView

@@ -416,7 +416,7 @@ namespace Jallazo.Stock
             arg.LimitPrice = price;
             arg.InvestorID = stockOrderInputVw.InvestorID;
             arg.ShareholderID = stockOrderInputVw.ShareholderID;
-            this.presenter.QueryOrderMaxVolume(arg);
+            this.presenter.QueryOrderMaxVolume(arg, null);
             // The shown buy maximum is reset to 0 once the query is issued, so the previous value
             // is not left on screen.
             stockOrderInputVw.UpdateMaxVolume(0, TTORATstpDirectionType.TORA_TSTP_D_Buy);
@@ -881,7 +881,7 @@ namespace Jallazo.Stock
             arg.LimitPrice = price;
             arg.InvestorID = stockOrderInputVw.InvestorID;
             arg.ShareholderID = stockOrderInputVw.ShareholderID;
-            this.presenter.QueryOrderMaxVolume(arg);
+            this.presenter.QueryOrderMaxVolume(arg, null);
             stockOrderInputVw.UpdateMaxVolume(0, TTORATstpDirectionType.TORA_TSTP_D_Buy);
             if (IsLimitPriceType && !FirstQueryDone)
             {

@@ -187,7 +187,7 @@ namespace Jallazo.Stock
 
             if(condOrderSrc!= null)
             {
-                condOrderSrc.Values.ToList().ForEach(wj);
+                condOrderSrc.Values.ToList().ForEach(AttachCondTraderOrder);
             }
 
             // Loaded orders and trades are replayed through the live-update handlers to fill Trade

@@ -528,7 +528,7 @@ namespace Jallazo.Stock
 			}
 			orderD.InvestorID = investorId;
 			orderD.ShareholderID = shareHolderId;
-			presenter.QueryOrderMaxVolume(orderD);
+			presenter.QueryOrderMaxVolume(orderD, null);
 		}
 
 		/// <summary>

@@ -64,7 +64,7 @@ namespace Jallazo.Stock
                         {
                             // Both actions need the investor's funds record. A missing record is
                             // allowed only when logged into the Apex system.
-                            var assetOrg = presenter.LoadAssetBuyInverstorId(trade.InvestorId);
+                            var assetOrg = presenter.LoadAssetBuyInverstorId(trade.InvestorId, trade.ServerId);
                             if (assetOrg == null && !Global.LoginApexSys)
                             {
                                 ShowErrMsg("未找到对应客户资金");
@@ -89,7 +89,7 @@ namespace Jallazo.Stock
 
                             if (MessageBox.Show(string.Format("将申报一个反向委托：({0}  {1}-{2}  {3}股 委托价: {4})，是否继续？", newDirStr, trade.SecurityId, trade.SecurityName, trade.FillAmount, trade.FillPrice), "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
-                                var assetOrg = presenter.LoadAssetBuyInverstorId(trade.InvestorId);
+                                var assetOrg = presenter.LoadAssetBuyInverstorId(trade.InvestorId, trade.ServerId);
                                 if (assetOrg == null && !Global.LoginApexSys)
                                 {
                                     ShowErrMsg("未找到对应客户资金");

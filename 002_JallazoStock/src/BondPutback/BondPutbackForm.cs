@@ -122,7 +122,7 @@ namespace Jallazo.Stock.BondPutback
             string investorId = pos != null ? pos.InvestorID : LoginAccountManager.Default.CurrentInvestorID;
             string shareholderId = pos != null ? pos.ShareHolderID : LoginAccountManager.Default.GetFirstShareholder(AppAssetType.AssetType_Stock, investorId, bond.ExchangeID);
             string securityId = string.IsNullOrEmpty(bond.PutbackOrderID) ? bond.SecurityID : bond.PutbackOrderID;
-            OrderInsertTemplatePresenter.Default.OrderInsertBondPutback(securityId, direction, bond.PutbackPrice, volume, bond.ExchangeID, investorId, shareholderId);
+            OrderInsertTemplatePresenter.Default.OrderInsertBondPutback(securityId, direction, bond.PutbackPrice, volume, bond.ExchangeID, investorId, shareholderId, pos != null ? pos.ServerId : MtpNodeManger.Dft.CurSTKNodeId);
         }
 
         #region IStockBondPutbackView

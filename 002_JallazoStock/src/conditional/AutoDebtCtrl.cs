@@ -451,7 +451,7 @@ namespace Jallazo.Stock.conditional
             if (!string.IsNullOrEmpty(multiShareholder.InverstorId))
             {
                 // 账户ID
-                condOrderField.szAccountID = presenter.LoadAssetByInverstorId(condOrderField.szInvestorID)?.AccountId;
+                condOrderField.szAccountID = presenter.LoadAssetByInverstorId(condOrderField.szInvestorID, MtpNodeManger.Dft.CurSTKNodeId)?.AccountId;
             }
             // 成交优先
             condOrderField.szInfo = "sk.9";

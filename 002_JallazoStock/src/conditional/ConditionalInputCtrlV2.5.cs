@@ -588,7 +588,7 @@ namespace Jallazo.Stock.conditional
                 case CondTriggerType.固定价:
                     param.CondBasePriceType = condBasePriceType;
                     param.Rate = condPriceRate;
-                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, condBasePriceType, condPriceRate);
+                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, condBasePriceType, condPriceRate, MtpNodeManger.Dft.CurSTKNodeId);
                     break;
                 case CondTriggerType.快速拉升:
                 case CondTriggerType.快速跌破:
@@ -615,7 +615,7 @@ namespace Jallazo.Stock.conditional
 
                         param.CondBasePriceType = condBasePriceType;
                         param.Rate = condPriceRate;
-                        param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, condBasePriceType, condPriceRate);
+                        param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, condBasePriceType, condPriceRate, MtpNodeManger.Dft.CurSTKNodeId);
                         if (CurCondTrgType == (CondTriggerType.达到平盘价))
                         {
                             param.RelativeParam = GetReboundTick(security).ToString();
@@ -624,23 +624,23 @@ namespace Jallazo.Stock.conditional
                     break;
                 case CondTriggerType.上涨顺延百分比监控:
                 case CondTriggerType.下跌顺延百分比监控:
-                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate);
+                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate, MtpNodeManger.Dft.CurSTKNodeId);
                     break;
                 case CondTriggerType.盘口Bid1大于等于Ask1:
                 case CondTriggerType.盘口Bid1小于等于Ask1:
-                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate);
+                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate, MtpNodeManger.Dft.CurSTKNodeId);
                     param.AppendContingentCondition = cContingentCondition;
                     param.AppendConditionPrice = 0;
                     if (security != null)
                     {
-                        param.AppendConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate2);
+                        param.AppendConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate2, MtpNodeManger.Dft.CurSTKNodeId);
                     }
 
                     param.AppendRelativeParam = "";
                     break;
                 case CondTriggerType.下跌反弹Tick:
                 case CondTriggerType.上涨回落Tick:
-                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate);
+                    param.ConditionPrice = presenter.CalcCondPrice(security, param.InvestorID, CondBasePriceType.BP_Dynamic, condPriceRate, MtpNodeManger.Dft.CurSTKNodeId);
                     param.RelativeParam = GetReboundTick(security).ToString();
                     break;
             }

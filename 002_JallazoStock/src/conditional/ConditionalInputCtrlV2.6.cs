@@ -302,7 +302,7 @@ namespace Jallazo.Stock.conditional
                 AppInstrumentData instrument = LKStockSecurity;
 
                 //通过条件基础价格 以及 触发价格 计算触发价
-                var finaTriggerPrice = presenter.CalcCondPrice(instrument, InvestorID, CondBasePriceType, triggerPrice);
+                var finaTriggerPrice = presenter.CalcCondPrice(instrument, InvestorID, CondBasePriceType, triggerPrice, MtpNodeManger.Dft.CurSTKNodeId);
                 double publishTriggerPrice = 0.0;
                 double priceRate = 0;
                 if (instrument != null)

@@ -514,7 +514,7 @@ namespace Jallazo.Stock.conditional
                 return;
             }
 
-            presenter.QueryOrderMaxVolume(maxOrder);
+            presenter.QueryOrderMaxVolume(maxOrder, MtpNodeManger.Dft.CurSTKNodeId);
             // The stored request is also used to match replies in UpdateMaxOrderVolume.
             this.lastMaxOrderFiledData = maxOrder;
             // The shown maximum resets to 0 until the reply arrives.
@@ -544,7 +544,7 @@ namespace Jallazo.Stock.conditional
             maxOrder.InvestorID = InvestorID;
             maxOrder.ShareholderID = ShareholderID;
 
-            presenter.QueryOrderMaxVolume(maxOrder);
+            presenter.QueryOrderMaxVolume(maxOrder, MtpNodeManger.Dft.CurSTKNodeId);
             this.lastMaxOrderFiledData = maxOrder;
             UpdateMaxVolume(0, TTORATstpDirectionType.TORA_TSTP_D_Buy);
         }

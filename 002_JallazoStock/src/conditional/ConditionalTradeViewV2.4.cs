@@ -166,7 +166,7 @@ namespace Jallazo.Stock.conditional
                             {
                                 return;
                             }
-                            presenter.InputConditionalOrder(x.CreateSkField());
+                            presenter.InputConditionalOrder(x.CreateSkField(false));
                         }
                     }
 
