@@ -154,7 +154,7 @@ namespace Jallazo.Stock.conditional
                                     // CanRunning is checked after all confirmation prompts, so an
                                     // order it refuses is dropped without a message after the user
                                     // has confirmed them.
-                                    if (!condOrder.CanRunning(false))
+                                    if (!condOrder.CanRunning(true))
                                     {
                                         return;
                                     }
@@ -205,7 +205,7 @@ namespace Jallazo.Stock.conditional
                                                 return;
                                             }
                                         }
-                                        if (!condOrder.CanRunning(false))
+                                        if (!condOrder.CanRunning(true))
                                         {
                                             return;
                                         }
