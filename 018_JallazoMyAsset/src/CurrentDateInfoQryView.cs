@@ -36,6 +36,10 @@ namespace Jallazo.MyAsset
 
         private IAppLayoutManager LytManager;
         private AppAssetData futureAssetData;
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
         private LayoutControl layoutControl1;
         private LayoutControlGroup Root;
         private SimpleButton btn_Out;
@@ -457,7 +461,7 @@ namespace Jallazo.MyAsset
             get
             {
                 if (lueMRSecurity.SelectedData != null)
-                    return lueMRSecurity.SelectedData;
+                    return lueMRSecurity.SelectedData as AppInstrumentData;
                 return null;
             }
         }
@@ -467,7 +471,7 @@ namespace Jallazo.MyAsset
             get
             {
                 if (lueCRSecurity.SelectedData != null)
-                    return lueCRSecurity.SelectedData;
+                    return lueCRSecurity.SelectedData as AppInstrumentData;
                 return null;
             }
         }

@@ -517,7 +517,7 @@ namespace Jallazo.MyAsset
             }
         }
 
-        private string GetNodeDescription(string nodeId, ApiLoginType loginType)
+        private string GetNodeDescription(string nodeId, ApiLoginType loginType = ApiLoginType.CreditTd)
         {
             // The description is used as the row label, so a ':' inside it would shift where
             // GetCellDoubleValue2 splits.

@@ -434,7 +434,7 @@ namespace Jallazo.MyAsset
         /// <summary>
         /// option fills OptionName and defaults to "" for rows without extra text.
         /// </summary>
-        public TreeAssetNode(string Svalue, string Sid, string SparentId, string option="")
+        public TreeAssetNode(string Svalue, string Sid, string SparentId = "", string option="")
         {
             assetName = Svalue;
             id = Sid;

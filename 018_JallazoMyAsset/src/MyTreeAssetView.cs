@@ -44,6 +44,7 @@ namespace Jallazo.MyAsset
         private List<TreeAssetNode> assetDataList = new List<TreeAssetNode>();
         private bool InitTreeLevel = true;
         private bool InitClassifyTreeLevel = true;
+        private System.Windows.Forms.Timer timer = null;
 
         public MyTreeAssetView()
         {

@@ -224,6 +224,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(ICollection items) { updating++; foreach (var i in items) Add(i); updating--; Fire(); }
         public void BeginUpdate() { updating++; }
         public void EndUpdate() { if (updating > 0) updating--; Fire(); }
+        public new int Add(object item) { base.Add(item); return Count - 1; }
         protected override void InsertItem(int index, object item) { base.InsertItem(index, item); Fire(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Fire(); }
         protected override void ClearItems() { base.ClearItems(); Fire(); }

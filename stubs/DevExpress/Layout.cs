@@ -79,8 +79,8 @@ namespace DevExpress.XtraLayout
         public Size Size { get => size; set { size = value; Relayout(); } }
         public int Width { get => size.Width; set => Size = new Size(value, size.Height); }
         public int Height { get => size.Height; set => Size = new Size(size.Width, value); }
-        public int X => location.X;
-        public int Y => location.Y;
+        public int X { get => location.X; set => Location = new Point(value, location.Y); }
+        public int Y { get => location.Y; set => Location = new Point(location.X, value); }
         public Rectangle Bounds => new Rectangle(location, size);
         public Size TextSize { get; set; }
         public bool TextVisible { get; set; } = true;

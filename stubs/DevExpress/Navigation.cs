@@ -73,7 +73,7 @@ namespace DevExpress.XtraBars.Navigation
         }
 
         public NavigationPageCollection Pages { get; } = new NavigationPageCollection();
-        public bool AllowTransitionAnimation { get; set; }
+        public DefaultBoolean AllowTransitionAnimation { get; set; }
         public event SelectedPageChangedEventHandler SelectedPageChanged;
         public event SelectedPageChangingEventHandler SelectedPageChanging;
         public event EventHandler SelectedPageIndexChanged;

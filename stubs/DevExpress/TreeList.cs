@@ -366,8 +366,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode FirstNode => Nodes.FirstNode;
 
         public void Expand() { View.Expand(); }
-        public void Expand(bool expandChildren) { if (expandChildren) View.ExpandAll(); else View.Expand(); }
+        public void Expand(bool refreshBestHeight) { View.Expand(); }
         public void Collapse() { View.Collapse(); }
+        public void Collapse(bool refreshBestHeight) { View.Collapse(); }
 
         public object GetValue(string fieldName)
         {

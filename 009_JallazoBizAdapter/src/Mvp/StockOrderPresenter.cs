@@ -226,6 +226,21 @@ namespace Jallazo.BizAdapter.Mvp
         {
         }
 
+        /// <summary>
+        /// 订阅这些证券的行情(按交易所分组发一个订阅请求)
+        /// </summary>
+        public void SubscribeSimpleMarketData(AppSimpleMarketData[] securities)
+        {
+            ManageApiMarketSubscriptionRequest req = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.SubStockMarket);
+            foreach (AppSimpleMarketData security in securities)
+            {
+                if (!req.SubStockMap.ContainsKey(security.ExchangeId))
+                    req.SubStockMap[security.ExchangeId] = new List<string>();
+                req.SubStockMap[security.ExchangeId].Add(security.SecurityId);
+            }
+            AppProxyHandler.Instance.ManageApiMarketSubscription(req);
+        }
+
         public List<AppInstrumentData> LoadSecurity()
         {
             return instModel.GetToraInstruments();

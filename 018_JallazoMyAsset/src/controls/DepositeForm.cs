@@ -644,7 +644,7 @@ namespace Jallazo.MyAsset.controls
                 switch ((AppAssetType)astType)
                 {
                     case AppAssetType.Stock:
-                        appAssetDataBack = PresenterHelper.GetAssetData();
+                        appAssetDataBack = PresenterHelper.GetAssetData(false);
                         if (appAssetDataBack != null)
                         {
                             assetAccountId = appAssetDataBack?.AssetAccountId;
