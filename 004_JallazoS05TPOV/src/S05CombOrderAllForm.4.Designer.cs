@@ -2,26 +2,16 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.DragDrop;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraWizard;
-using Jallazo.BizAdapter.Config;
-using Jallazo.BizAdapter.Data;
-using Jallazo.BizAdapter.Forms;
 using Jallazo.Common;
-using Jallazo.Common.Constant;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Services;
-using Jallazo.Common.Util;
 using Jallazo.Framework;
 
 namespace Jallazo.S05TPOV{

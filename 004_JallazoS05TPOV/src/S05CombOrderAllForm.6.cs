@@ -11,7 +11,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.AppItems;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.BizAdapter.Mvp;
 using System.Drawing;

@@ -4,19 +4,14 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Services;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Services;
 using Jallazo.Framework;
-using Jallazo.Framework.Services;
 using Jallazo.SharedControls;
 using DevExpress.Data;
 using BindingSource = System.Windows.Forms.BindingSource;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Collections.Generic;
-using Jallazo.Common.Models;
 
 namespace Jallazo.S05TPOV
 {

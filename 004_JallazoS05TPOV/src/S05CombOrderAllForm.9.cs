@@ -1,24 +1,17 @@
 using System;
-using Jallazo.Common.Format;
 using DevExpress.XtraLayout.Utils;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.DXErrorProvider;
-using Jallazo.Common.Enum;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework;
 using Jallazo.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
-using Jallazo.Common.Util;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
-using Jallazo.BizCommon;
 using Google.Protobuf.Collections;
-using Jallazo.Common.MetaData.Common;
 using Jallazo.SharedControls;
 
 namespace Jallazo.S05TPOV

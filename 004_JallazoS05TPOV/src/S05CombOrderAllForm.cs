@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.TradeProxy;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
@@ -16,8 +15,6 @@ using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.DAlert;
-using Jallazo.SharedControls.Notify;
 
 namespace Jallazo.S05TPOV
 {

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static Jallazo.Common.ProtoType.OrderAlgoRelation.Types;
 
 namespace Jallazo.S05TPOV
 {

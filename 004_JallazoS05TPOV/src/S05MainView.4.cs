@@ -4,12 +4,10 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.MetaData;
 using Jallazo.Framework.CommonPart;
 using Jallazo.S05TPOV.custom_make;
 using System.Collections.Generic;
 using System.Linq;
-using Jallazo.S05TPOV.Utility;
 
 namespace Jallazo.S05TPOV
 {

@@ -12,20 +12,16 @@ using Jallazo.Common.Mvp;
 using Google.Protobuf;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Common.Protobuf;
 using DevExpress.XtraEditors;
-using Jallazo.CfgPlugin;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using Jallazo.Framework;
 
-using DevExpress.XtraCharts.UserDesigner;
 using System.Xml.Serialization;
 using DevExpress.Utils;
 
-using Jallazo.Common.Helpers;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Mask;
 

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -23,12 +22,10 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Resources;
 using Jallazo.Common.Utility;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
-using Res = Jallazo.Common.Resources.Resource_zh_CN;
 
 namespace Jallazo.S05TPOV {
     public partial class S05MainView_v2 : XtraUserControl, IS05View<S05Presenter>, IView<S05Presenter>, IViewDisposeGuiDataSource {

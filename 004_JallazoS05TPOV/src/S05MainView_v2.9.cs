@@ -1,17 +1,9 @@
 using DevExpress.XtraEditors;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Enum;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utils;
-using Jallazo.CommonOO.Grid.Column;
-using Jallazo.S05TPOV.Frm;
-using Jallazo.S05TPOV.LayoutODO;
-using Jallazo.S05TPOV.LayoutODSV6;
-using Jallazo.S05TPOV.Properties;
 using Jallazo.SharedControls;
-using Jallazo.Trade.Report.UI;
 using System;
 using System.Windows.Forms;
 

@@ -17,15 +17,10 @@ using Jallazo.Common.Utility;
 using Jallazo.Common.Utility.OrderMark;
 using Jallazo.Framework.CommonPart;
 using Jallazo.Framework.Layout;
-using Jallazo.Framework.Utility;
 using Jallazo.SharedControls;
 using Jallazo.Framework;
-using Jallazo.Framework.Layout.LayoutEntryUC;
 using Timer = System.Windows.Forms.Timer;
 using Google.Protobuf;
-using Jallazo.Common.Utility.OrderActions;
-using Jallazo.Common.UserDataType;
-using Jallazo.Common.UserDataType.BasketMessage;
 using DevExpress.XtraEditors.ViewInfo;
 
 namespace Jallazo.S05TPOV

@@ -10,34 +10,16 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using OFT.Localization;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Controls;
-using Jallazo.Common.Interface;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.S10AlgoParamApi;
-using Jallazo.Common.S10AlgoParamApi.ProtoBuff;
-using Jallazo.Common.S201Model;
-using Jallazo.Common.S20Model;
-using Jallazo.Common.S51Model;
-using Jallazo.Common.S61Model;
-using Jallazo.Common.S80Model;
-using Jallazo.Common.S81Model;
 using Jallazo.Framework;
-using Jallazo.Framework.Interface;
 using Jallazo.SharedControls;
-using Jallazo.Tools;
 using Google.Protobuf;
-using Jallazo.Common.S48AlgoVertificationApi;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using Jallazo.BizAdapter;
-using static DevExpress.Utils.Svg.CommonSvgImages;
-using static Jallazo.Common.Tools.ValidationRuleTools;
 namespace Jallazo.S05TPOV
 { 
 	/// <summary>

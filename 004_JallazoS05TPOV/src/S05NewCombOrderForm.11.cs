@@ -6,20 +6,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using Jallazo.BizAdapter;
 using Jallazo.Common;
-using Jallazo.BizAdapter.Domains;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Domain;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.KeyValue;
-using Jallazo.Common.Mvp.ValueValidation;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
-using Jallazo.Common.Windows;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using DevExpress.Data.Filtering;
 
 namespace Jallazo.S05TPOV
 {

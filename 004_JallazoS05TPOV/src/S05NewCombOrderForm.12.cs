@@ -5,12 +5,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.Comm;
 using Jallazo.Common;
 using Jallazo.SharedControls;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.BasketRedis;
-using Jallazo.Common.Helper;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
 

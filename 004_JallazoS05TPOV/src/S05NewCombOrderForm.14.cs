@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraScheduler;
 using Google.Protobuf.Collections;
 using System;
 using System.Collections.Generic;

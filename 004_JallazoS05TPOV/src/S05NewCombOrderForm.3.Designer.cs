@@ -10,19 +10,13 @@ namespace Jallazo.S05TPOV
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraSplashScreen;
     using DevExpress.XtraBars;
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common.Mvp;
     using Jallazo.Framework;
-    using Jallazo.Framework.ComponentFactroy;
-    using Jallazo.Framework.Menuing;
-    using Jallazo.Framework.PubUIs;
     using Jallazo.SharedControls;
     using Jallazo.Common;
     using Jallazo.BizAdapter;
-    using Jallazo.Framework.MemberUtilityDataForm;
-    using Jallazo.Framework.Protobuf;
 
     public partial class S05NewCombOrderForm : XtraForm, IS05EditView<S05Presenter>, IView<S05Presenter>, IViewDisposeGuiDataSource, IStockMaxOrderQueryView<StockMaxOrderQueryPresenter>, IView<StockMaxOrderQueryPresenter>
     {

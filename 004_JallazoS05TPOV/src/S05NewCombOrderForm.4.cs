@@ -8,7 +8,6 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.ReportBuilder;
 using Jallazo.Common.structs;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;

@@ -6,7 +6,6 @@ namespace Jallazo.S05TPOV
 	using Common.structs;
 	using Common.Utility;
 	using DevExpress.XtraEditors;
-	using DevExpress.XtraEditors.DXErrorProvider;
 	using DevExpress.XtraEditors.Mask;
 	using System;
 	using System.ComponentModel;
@@ -14,9 +13,6 @@ namespace Jallazo.S05TPOV
 
 	public partial class S05NewCombOrderForm
 	{
-		private IContainer components;
-
-		private S05CombOrderData mEditingOrder;
 
 		/// <summary>
 		/// 清理所有正在使用的资源。
@@ -393,105 +389,5 @@ namespace Jallazo.S05TPOV
 			}
 		}
 
-		private DevExpress.XtraBars.Navigation.TabNavigationPage ICEPage;
-		private SpinEdit spinICEMinVolume;
-		private TimeEdit timeICEStart;
-		private TimeEdit timeICEEnd;
-		private SpinEdit spinICEFreq;
-		private ComboBoxEdit cbICEPriceType;
-		private ComboBoxEdit cbICEVolumeType;
-		private DevExpress.XtraBars.Navigation.TabNavigationPage vwapPage;
-		private DateEdit dateVWAPEnd;
-		private DateEdit dateVWAPStart;
-		private TimeEdit timeVWAPEnd;
-		private TimeEdit timeVWAPStart;
-		private SpinEdit spinVWAPFreq;
-		private ComboBoxEdit cbVWAPPriceType;
-		private ComboBoxEdit cbVWAPVolumeType;
-		private DevExpress.XtraBars.Navigation.TabNavigationPage twapPage;
-		private TimeEdit timeTWAPStart;
-		private TimeEdit timeTWAPEnd;
-		private SpinEdit spinTWAPFreq;
-		private ComboBoxEdit cbTwapPriceType;
-		private ComboBoxEdit cbVolumeType;
-		private DevExpress.XtraBars.Navigation.TabNavigationPage tpovPage;
-		private SpinEdit spinTPOVFreq;
-		private SpinEdit spinTPOVRatio;
-		private ComboBoxEdit cmbTPOVDepth;
-		private DevExpress.XtraBars.Navigation.TabPane PPLUSStart;
-		private DevExpress.XtraBars.Navigation.TabNavigationPage sglStockPage;
-		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
-		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
-		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem33;
-		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem41;
-		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem44;
-
-		private DevExpress.XtraEditors.RadioGroup rg_InterTimeType;
-
-		private DevExpress.XtraEditors.RadioGroup rg_VolumeType;
-
-		private SpinEdit spinICEMaxVolume;
-
-		private SpinEdit spinICEPriceTick;
-
-		private ComboBoxEdit cmbLimitPriceTypeTWAP;
-
-		private TextEdit txtTWAPDOWNPrice;
-
-		private TextEdit txtTWAPUPPrice;
-
-		private SpinEdit spTWAPRatio;
-
-		private ComboBoxEdit cmbLimitPriceTypeTPOV;
-
-		private TextEdit txtTPOVUPPrice;
-
-		private TextEdit txtTPOVDOWNPrice;
-
-		private SpinEdit spTPOVRatio;
-
-		private ComboBoxEdit cmbLimitPriceTypeVWAP;
-
-		private TextEdit txtVWAPUPPrice;
-
-		private TextEdit txtVWAPDOWNPrice;
-
-		private SpinEdit spVWAPRatio;
-
-		private Enum[] suanfaPriceType;
-
-		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-
-		private SpinEdit spTWAPErroNum;
-
-		private SpinEdit spVWAPErroNum;
-
-		private ComboBoxEdit cmbTwapTryErroType;
-
-		private ComboBoxEdit cmbVwapTryErroType;
-
-		private ComboBoxEdit cmbTwapRadioType;
-
-		private ComboBoxEdit cmbVwapRadioType;
-
-		private ComboBoxEdit cmbIceRadioType;
-
-		private DevExpress.XtraBars.Navigation.TabNavigationPage TwapAddPage;
-
-		private TimeEdit timeTWAPAddStart;
-		private TimeEdit timeTWAPAddEnd;
-		private SpinEdit spinTWAPAddFreq;
-		private ComboBoxEdit cbTwapAddPriceType;
-		private ComboBoxEdit cmbLimitPriceTypeTWAPAdd;
-		private TextEdit txtTWAPAddUPPrice;
-		private TextEdit txtTWAPAddDOWNPrice;
-		private ComboBoxEdit cmbTwapAddRadioType;
-
-		private SpinEdit spTWAPAddRatio;
-
-		private ComboBoxEdit cbeTwapAddLeftVolTradeType;
-
-		private ComboBoxEdit cbTwapAddVolumeType;
 	}
 }

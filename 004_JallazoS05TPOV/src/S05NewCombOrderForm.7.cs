@@ -8,9 +8,7 @@ namespace Jallazo.S05TPOV
     using BizAdapter.Mvp;
     using Common.MetaData;
     using Common.structs;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using BizAdapter;
-    using static BizModule.NetModule_AutoAlgo.cmp.S05OrderFunHelper;
 
     public partial class S05NewCombOrderForm : DevExpress.XtraEditors.XtraForm, IS05EditView<S05Presenter>, IViewDisposeGuiDataSource, IStockMaxOrderQueryView<StockMaxOrderQueryPresenter>
     {

@@ -3,10 +3,8 @@
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using Jallazo.BizAdapter;
-using Jallazo.Common.CommonTypes;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
-using Jallazo.SharedControls.Controls;
 
 using System.ComponentModel;
 using DevExpress.Utils;

@@ -6,7 +6,6 @@ using Jallazo.Common.CrossDllMessage;
 using DevExpress.XtraCharts;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraGrid.Columns;
-using Jallazo.Common.structs.s05unit;
 using Jallazo.Common.Utility;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;

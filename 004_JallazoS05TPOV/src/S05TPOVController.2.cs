@@ -1,9 +1,6 @@
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Glue.CdClient_v2;
-using Jallazo.Common.Constants;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utils;
 
 namespace Jallazo.S05TPOV
 {

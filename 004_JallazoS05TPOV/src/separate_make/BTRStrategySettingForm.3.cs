@@ -9,13 +9,10 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using Jallazo.Common;
 using Jallazo.Framework;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.BizAdapter;
-using Jallazo.Framework.Attribute;
-using S05TPOV_Strategy;
 
 namespace Jallazo.S05TPOV.separate_make
 {

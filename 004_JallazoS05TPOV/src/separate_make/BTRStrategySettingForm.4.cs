@@ -15,12 +15,7 @@ namespace Jallazo.S05TPOV.separate_make
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraLayout;
     using Google.Protobuf.Collections;
-    using Jallazo.BizAdapter.Schema;
-    using Jallazo.S05TPOV.Model;
-    using Jallazo.S05TPOV.util;
-    using Jallazo.S05TPOV.view;
     using Jallazo.SharedControls;
-    using Jallazo.SharedControls.Ultilities;
     
     public partial class BTRStrategySettingForm : XtraForm
     {

@@ -3,20 +3,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Jallazo.Common;
-using Jallazo.BizAdapter.Account;
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.StrategyManager;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.S05TPOV.excute_progress;
 using DevExpress.XtraBars;
 using Google.Protobuf.WellKnownTypes;
 
-using Jallazo.Common.utils;
-using Jallazo.BizAdapter.StrategyManager.proto_out;
-using Jallazo.BizAdapter.Data;
-using Jallazo.BizAdapter.Common;
 
 namespace Jallazo.S05TPOV.separate_make
 {

@@ -5,19 +5,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab.ViewInfo;
 using Jallazo.Common;
 using Jallazo.Common.structs;
-using Jallazo.SharedControls.Base;
 using Jallazo.Common.MetaData;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Jallazo.Common.Tools;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using Jallazo.SharedControls;
-using Jallazo.Common.Tools.SuanFa;
-using Jallazo.Common.Dtos;
 
 namespace Jallazo.S05TPOV.separate_make
 {

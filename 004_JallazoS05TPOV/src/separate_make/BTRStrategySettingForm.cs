@@ -1,9 +1,6 @@
 #define PRODUCT
 
 using DevExpress.XtraEditors;
-using Jallazo.BizAdapter.DBModel;
-using Jallazo.Framework.Log;
-using Jallazo.Framework.Net.Client;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

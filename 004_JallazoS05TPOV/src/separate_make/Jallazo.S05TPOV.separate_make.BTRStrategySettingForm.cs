@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using Jallazo.BizAdapter;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
-using DevExpress.Utils.Serializing;
 using Jallazo.Common;
 using Google.Protobuf;
 

@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Common.structs;
 using Jallazo.Common.Mvp;
-using Jallazo.Framework.UI;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.BizAdapter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.Common.Utility;
-using StarEnumLib;
-using Jallazo.BaseAccess;
 using Jallazo.Common.MetaData;
 
 namespace Jallazo.S05TPOV.separate_make

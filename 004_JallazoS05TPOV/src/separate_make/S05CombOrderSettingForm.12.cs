@@ -3,7 +3,6 @@ namespace Jallazo.S05TPOV.separate_make
     using DevExpress.XtraBars.Navigation;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraEditors.ViewInfo;
     using DevExpress.XtraLayout;
@@ -12,15 +11,6 @@ namespace Jallazo.S05TPOV.separate_make
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common;
     using Jallazo.Common.Mvp;
-    using Jallazo.Common.Nodes;
-    using Jallazo.FRAMEWORK;
-    using Jallazo.FRAMEWORK.BizEventTool;
-    using Jallazo.FRAMEWORK.ConstBase;
-    using Jallazo.FRAMEWORK.EnumBase;
-    using Jallazo.FRAMEWORK.MsgComponent;
-    using Jallazo.FRAMEWORK.MsgEntity;
-    using Jallazo.FRAMEWORK.MsgEntity.Weld;
-    using Jallazo.FRAMEWORK.Parameter;
     using Jallazo.SharedControls;
     using System;
     using System.Collections.Generic;

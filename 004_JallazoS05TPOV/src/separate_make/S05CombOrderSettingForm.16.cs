@@ -1,10 +1,10 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Configure;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.structs;
@@ -618,24 +618,6 @@ namespace Jallazo.S05TPOV.separate_make
             if (double.TryParse(avg, out ret))
                 return ret;
             return ret;
-        }
-
-        /// <summary>
-        /// VWAP uses its own formula with percent 1. Every other name, TWAP+ included, goes through
-        /// the TWAP formula, which reads the TWAP time editors.
-        /// </summary>
-        public int GetCalcateInterTime(string instrIdExhCode, string SuanFaMing, int tgtVol, bool isBuy)
-        {
-            if (SuanFaMing == "VWAP")
-            {
-                double avg = GetAvgThousandAmount(instrIdExhCode);
-                return CalcateVWAPInterTime(tgtVol, avg, 1);
-            }
-            else
-            {
-                double avg = GetAvgThousandAmount(instrIdExhCode);
-                return CalcateTWAPInterTime(tgtVol, avg);
-            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using Jallazo.BizAdapter;
+using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;

@@ -5,19 +5,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Exceptions;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Protocol.BIZPackage.STK;
-using Jallazo.Common.Utility.Json;
 using Jallazo.BizAdapter;
-using Jallazo.SharedControls.TraderGui;
 using Google.Protobuf.Collections;
 using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.S05TPOV.separate_make;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.MetaData.ParamSettings;
-using Jallazo.Common.Utility.User.Permission;
 using Jallazo.Common.structs;
 
 namespace Jallazo.S05TPOV.separate_make

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using System.Linq;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
-using Jallazo.Common.Configure;
 using System.Data;
 using DevExpress.LookAndFeel;
 

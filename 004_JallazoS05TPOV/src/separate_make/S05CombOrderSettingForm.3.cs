@@ -1,13 +1,11 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using S05.Common;
 using Jallazo.SharedControls;
 using System;
 using System.Linq;
@@ -15,11 +13,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using Jallazo.BizAdapter;
-using DevExpress.Data.Filtering;
-using Jallazo.SharedControls.GridInnerControl;
-using Jallazo.Framework.Utility.Config;
 using DevExpress.XtraBars.Navigation;
-using Jallazo.S05TPOV.Utility;
 using Google.Protobuf;
 using DevExpress.Utils.Extensions;
 

@@ -19,7 +19,6 @@ using Jallazo.Common.MetaData;
 using Jallazo.Framework.CommonPart;
 using DevExpress.XtraBars.Navigation;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.Common.CacheManager;
 
 namespace Jallazo.S05TPOV.separate_make
 {

@@ -4,10 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 
 using Jallazo.Common;
-using Jallazo.Common.Forms;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Gui;
 
 using Jallazo.Common.structs;
 using Jallazo.BizAdapter.Mvp;

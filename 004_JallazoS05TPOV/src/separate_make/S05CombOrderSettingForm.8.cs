@@ -7,25 +7,16 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraCharts;
 
 using Jallazo.Common;
-using Jallazo.Common.Global;
 using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.db;
-using Jallazo.Common.TGW2010.FES;
-using Jallazo.Common.Config;
-using Jallazo.Common.Cache;
-using Jallazo.Common.Constants;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.TGW2010;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
 

@@ -7,7 +7,6 @@ using DevExpress.XtraBars.Docking2010.Base;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
@@ -16,22 +15,10 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using Proto.TradeCommon;
-using Proto.TradeS22OptPlus;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Biz;
-using Jallazo.Common.File;
-using Jallazo.Common.Log;
 using Jallazo.Common.Mvp;
-using Jallazo.SharedControls.Control;
-using Jallazo.SharedControls.DataService;
-using Jallazo.SharedControls.DataService.GridLocalizer;
-using Jallazo.SharedControls.DataService.GridView;
-using Jallazo.SharedControls.DataService.TreeList;
-using Jallazo.SharedControls.SubscribeEvent;
-using Jallazo.SharedControls.UserControl;
 
 namespace Jallazo.S05TPOV.separate_make
 {

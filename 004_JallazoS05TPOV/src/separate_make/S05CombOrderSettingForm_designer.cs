@@ -10,7 +10,6 @@ namespace Jallazo.S05TPOV.separate_make
     using Jallazo.BizAdapter.Mvp;
     using Jallazo.Common;
     using Jallazo.Common.Mvp;
-    using Jallazo.Framework.V201;
     using System;
     using System.ComponentModel;
     using System.Drawing;
