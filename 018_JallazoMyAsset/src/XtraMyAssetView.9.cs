@@ -1,4 +1,3 @@
-using DevExpress.Charts.Model;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraBars.Navigation;
@@ -6,20 +5,15 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jallazo.Common;
-using Jallazo.Common.Colors;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.MyAsset.DownUpLoad;
 using Jallazo.Framework;
-using Jallazo.Framework.Framework;
-using Jallazo.Framework.Mvp;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Jallazo.MyAsset.controls;
-using Jallazo.Frameworks;
 using Jallazo.BizAdapter.Mvp;
 
 namespace Jallazo.MyAsset
@@ -188,7 +182,7 @@ namespace Jallazo.MyAsset
         {
             // mv runs later on the UI thread, so the caller's try/catch covers only the posting,
             // not mv itself.
-            this.BeginInvoke(new EventHandler(mv));
+            this.BeginInvoke(new EventHandler(RefreshToraPostionCount));
         }
 
         public void UpdateToraPosition(AppCommonPositionData toraPosition)
