@@ -1,6 +1,7 @@
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
+using Jallazo.Framework.Layout;
 using Jallazo.ModuleController;
 using System;
 using System.Windows.Forms;
@@ -9,6 +10,23 @@ namespace Jallazo.GBasket
 {
     public class GBasketController : AppModuleController
     {
+        public override void AddService()
+        {
+            // 接受消息类型总线(篮子选择、导入请求)
+            CrossDllMessageHandler.Instance.evtHandleCrsDllMessage += new HandleCrossDllMessage(this.Instance_evtHandleCrsDllMessage);
+
+            ModuleMenuItemData menuData = new ModuleMenuItemData()
+            {
+                MenuRootCaption = "组合",
+                MenuSecondRootCaption = "",
+                MenuItemCaption = "全局篮子管理",
+                MenuItemBeginGroup = true,
+                MenuItemVisibility = true,
+                MenuBtnClick = new OnMenuBtnClick(this.MenuCommand_ManageGBasket)
+            };
+            AppLayoutManager.InitModuleMenuItm(menuData);
+        }
+
         /// <summary>
         /// Dispatches cross-module requests by message type. Each handled type opens a modal
         /// dialog, which blocks this handler until it closes, then answers with the matching
@@ -39,7 +57,7 @@ namespace Jallazo.GBasket
                 case CrossDllMessageType.Stock_GBasketSingle:
                     {
                         NtfyImportGBasketMsg ntfyImportGBasketMsg2 = msg as NtfyImportGBasketMsg;
-                        GBasketManageForm_v2 gBasketManageForm_v2 = new GBasketManageForm_v2(ntfyImportGBasketMsg2.guid, isFullController: false, msg.mAssetType);
+                        GBasketManageForm_v2 gBasketManageForm_v2 = new GBasketManageForm_v2(ntfyImportGBasketMsg2.guid, forImport: false, msg.mAssetType);
                         // With a parent form the dialog is owned by the requesting window and
                         // stays above it; without one it is shown unowned.
                         if (ntfyImportGBasketMsg2.parentForm != null)
@@ -93,7 +111,7 @@ namespace Jallazo.GBasket
         {
             // The menu opens the older basket form modelessly with an empty guid and the stock
             // asset type, so it sends no reply and does not block the caller.
-            GBasketManageForm gBasketManageForm = new GBasketManageForm(Guid.Empty, isFullController: false, AppAssetType.STOCK);
+            GBasketManageForm gBasketManageForm = new GBasketManageForm(Guid.Empty, forImport: false, AppAssetType.STOCK);
             gBasketManageForm.Show();
         }
     }
