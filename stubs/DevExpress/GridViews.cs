@@ -301,6 +301,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CustomColumnSortEventHandler CustomColumnSort;
+        public event EventHandler EndSorting;
         public event SelectionChangedEventHandler SelectionChanged;
         public event EventHandler ColumnFilterChanged;
         public event CancelEventHandler ShowingEditor;
@@ -389,6 +390,7 @@ namespace DevExpress.XtraGrid.Views.Base
             order.Sort(cmp);
             rows.Clear(); sourceIndex.Clear();
             foreach (int i in order) { rows.Add(oldRows[i]); sourceIndex.Add(oldIndex[i]); }
+            EndSorting?.Invoke(this, EventArgs.Empty);
         }
 
         static int Compare(object a, object b)
