@@ -655,7 +655,7 @@ namespace Jallazo.S05TPOV
                                         MonitorPriceType.ByType53_XiaBenOpponBest,
                                          ApiStockTimeConditionType.Ipk49,
                                           ApiStockVolumeConditionType.Cpk49,
-                                          volume);
+                                          volume, 0);
                                 }
                                 else
                                 {

@@ -211,7 +211,7 @@ namespace Jallazo.S05TPOV
         {
             // The presenter stops holding this form as its view before the query presenter is
             // disposed.
-            this.presenter.RegisterView(null);
+            this.presenter.RegisterView((IS05EditView<S05Presenter>)null);
             QueryPrester.Dispose();
 
             // Without this, the singleton's event would keep a reference to the closed form and

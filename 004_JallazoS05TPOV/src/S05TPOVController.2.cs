@@ -51,5 +51,15 @@ namespace Jallazo.S05TPOV
                 mView.ResizeControl(width, height);
             }
         }
+
+        /// <summary>
+        /// 创建主页面并加入平台Layout
+        /// </summary>
+        private void CreateS05View()
+        {
+            mView = new S05MainView_v2(AppLayoutManager);
+            AppLayoutManager.OnControlSizeSettled += AppLayoutManager_OnControlSizeSettled;
+            AppLayoutManager.AddPageView("算法交易(证券)", mView);
+        }
     }
 }

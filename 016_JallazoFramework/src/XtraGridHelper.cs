@@ -90,7 +90,7 @@ namespace Jallazo.Framework
         /// <typeparam name="T"></typeparam>
         /// <param name="grid"></param>
         /// <returns></returns>
-        public static T GetSelectedData<T>(GridView grid, BindingSource bs) where T : class
+        public static T GetSelectedData<T>(this GridView grid, BindingSource bs) where T : class
         {
             if (grid.SelectedRowsCount <= 0)
             {
@@ -307,7 +307,7 @@ namespace Jallazo.Framework
         /// 初始化分割控件的背景色
         /// </summary>
         /// <param name="pSplitControl"></param>
-        public static void InitAppSplitPanelGUI(SplitContainerControl pSplitControl)
+        public static void InitAppSplitPanelGUI(this SplitContainerControl pSplitControl)
         {
             pSplitControl.Panel1.BackColor = AppConstantString.AppGridBackColor;
             pSplitControl.Panel2.BackColor = AppConstantString.AppGridBackColor;

@@ -646,7 +646,7 @@ namespace Jallazo.S05TPOV.separate_make
         /// </summary>
         private void S05NewCombOrderForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.presenter.RegisterView(null);
+            this.presenter.RegisterView((IS05EditView<S05Presenter>)null);
             this.QueryPrester.Dispose();
             // Removing a new delegate works because delegates with the same target and method
             // compare equal.
