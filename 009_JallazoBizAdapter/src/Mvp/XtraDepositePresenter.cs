@@ -141,7 +141,6 @@ namespace Jallazo.BizAdapter.Mvp
                 case AppWorkingFlowType.Fund_Transfer:
                 case AppWorkingFlowType.Fund_TransferRtn:
                 case AppWorkingFlowType.response_Futuer_DepositWithDraw:
-                case AppWorkingFlowType.response_Futuer_DepositWithDraw_OK:
                 case AppWorkingFlowType.response_Futuer_DepositStore:
                 case AppWorkingFlowType.response_Futuer_DepositStore_OK:
                     if (response.ResponseStatus == AppResponseStatus.Error || response.ResponseStatus == AppResponseStatus.Rejected)
