@@ -1854,7 +1854,7 @@ namespace Jallazo.Framework.Layout
         {
             MethodInvoker method = delegate
             {
-                doInitMdlMenuItem(pMenuItem);
+                lock (AllModuleMenuItems) doInitMdlMenuItem(pMenuItem);
             };
             // Work is routed through UpdateGuiByInvoker on the owner form, so callers need not be
             // on the UI thread.
@@ -2060,9 +2060,9 @@ namespace Jallazo.Framework.Layout
         {
             MethodInvoker method = delegate
             {
-                doInitMdlMenuItem(pMenuItems);
+                lock (AllModuleMenuItems) doInitMdlMenuItem(pMenuItems);
             };
-            // The whole list is built in one bar update on the owner form's thread.
+            // Without a handle the list is built at once on the calling thread (the module loader runs on a pool thread), so builds are serialised.
             this.OwnerForm.UpdateGuiByInvoker(method);
         }
         /// <summary>
