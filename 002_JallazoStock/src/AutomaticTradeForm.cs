@@ -142,7 +142,7 @@ namespace Jallazo.Stock
             // initialisation message sent. A fourth or later update never resends it.
             if (automticCount == 3 && automaticIndex.Contains(1))
             {//表示第一次计算,回调自动交易页面进行自动交易界面初始化
-                var trade = new CrossDllMessage((int)CrossDllMessageType.AutoInitData);
+                var trade = new CrossDllMessage(CrossDllMessageType.AutoInitData);
                 CrossDllMessageHandler.Instance.SendMessage(trade);
             }
         }

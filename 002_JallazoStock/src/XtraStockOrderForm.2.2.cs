@@ -177,13 +177,13 @@ namespace Jallazo.Stock
                         {
                             switch (order.ExchangeID)
                             {
-                                case TTORATstpExchangeIDType.SseExchangeIdU:
+                                case (char)TTORATstpExchangeIDType.SseExchangeIdU:
                                     cancelVcnt++;
                                     break;
-                                case TTORATstpExchangeIDType.SzseExchangeIdU:
+                                case (char)TTORATstpExchangeIDType.SzseExchangeIdU:
                                     cancelHcnt++;
                                     break;
-                                case TTORATstpExchangeIDType.HkExSExchangeIdU:
+                                case (char)TTORATstpExchangeIDType.HkExSExchangeIdU:
                                     cancelOcnt++;
                                     break;
                             }
@@ -328,13 +328,13 @@ namespace Jallazo.Stock
                         {
                             switch (order.ExchangeID)
                             {
-                                case TTORATstpExchangeIDType.SseExchangeIdU:
+                                case (char)TTORATstpExchangeIDType.SseExchangeIdU:
                                     cancelVcnt++;
                                     break;
-                                case TTORATstpExchangeIDType.SzseExchangeIdU:
+                                case (char)TTORATstpExchangeIDType.SzseExchangeIdU:
                                     cancelHcnt++;
                                     break;
-                                case TTORATstpExchangeIDType.HkExSExchangeIdU:
+                                case (char)TTORATstpExchangeIDType.HkExSExchangeIdU:
                                     cancelOcnt++;
                                     break;
                             }

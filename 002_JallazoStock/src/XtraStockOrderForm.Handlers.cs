@@ -324,5 +324,38 @@ namespace Jallazo.Stock
                 d();
             }
         }
+
+        /// <summary>
+        /// 账户登出: 清空各表与资产, 状态栏复位为 NA (经 BeginInvoke, 未建句柄时不做)
+        /// </summary>
+        public void DisposeGuiDataSource()
+        {
+            MethodInvoker clear = () =>
+            {
+                this.tradeMapSrc.Clear();
+                this.assestDataSrc.Clear();
+                this.appCommonPositionDataBindingSource.DataSource = new List<AppCommonPositionData>();
+                this.appToraOrderDataBindingSource.DataSource = new List<AppToraOrderData>();
+                this.appLiveToraOrderDataBindingSource.DataSource = new List<AppToraOrderData>();
+                this.appCommonFillDataBindingSource.DataSource = new List<AppCommonFillData>();
+                this.appToraAssestDataBingSource.DataSource = null;
+
+                this.gridViewOrder.RefreshData();
+                this.gridViewPosition.RefreshData();
+                this.gridViewLiveOrder.RefreshData();
+                this.gridViewTrade.RefreshData();
+
+                this.Text = "普通账户";
+                this.bsiTotAsset.Caption = "总资产:NA";
+                this.bsiTotValue.Caption = "总市值:NA";
+                this.bsiPositionRate.Caption = "仓位:NA";
+                this.bsiUsefulMny.Caption = "可用:NA";
+                this.bsiFrozenMny.Caption = "冻结资金:NA";
+            };
+            if (IsHandleCreated)
+            {
+                BeginInvoke(clear);
+            }
+        }
     }
 }

@@ -499,7 +499,7 @@ namespace Jallazo.Stock.Basket
                 if (data.SInfo.StartsWith("BTR"))
                 {
                     var basketKey = data.BasketSInfo;
-                    var dataBtrQueue = new BasketTradeRecorDataQueue(data, TradeDataDisplayPageType.ExeRecordBtrError);
+                    var dataBtrQueue = new BasketTradeRecorDataQueue(data, (int)TradeDataDisplayPageType.ExeRecordBtrError);
                     this.ProxyQueue.Enqueue(dataBtrQueue);
                 }
             }
@@ -542,7 +542,7 @@ namespace Jallazo.Stock.Basket
                         {
                             MyOrderKeyLst.Add(data.OrderSysID);
                         }
-                        var dataBtrQueue = new BasketTradeRecorDataQueue(data, TradeDataDisplayPageType.SentCurrentStrategy);
+                        var dataBtrQueue = new BasketTradeRecorDataQueue(data, (int)TradeDataDisplayPageType.SentCurrentStrategy);
                         this.ProxyQueue.Enqueue(dataBtrQueue);
                         this.tradeDisplayCtrl.UpdateDataSource(data, TradeDataDisplayPageType.SentCurrentStock);
                         this.isLivingOrderStatusUpdated = true;

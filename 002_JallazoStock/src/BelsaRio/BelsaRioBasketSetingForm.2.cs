@@ -80,7 +80,7 @@ namespace Jallazo.Stock.BelsaRio
             // entry wins.
             mLkSecuritySrc.ForEach(x =>
             {
-                SecurityPriceTick[x.PrmKey] = x.PriceTick;
+                SecurityPriceTick[x.PrmKey] = (double)x.PriceTick;
             });
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace Jallazo.Stock.BelsaRio
                         var s = mLkSecuritySrc.Where(y => y.PrmKey == x.PrmKey).FirstOrDefault();
                         if (s != null)
                         {
-                            x.PriceTick = s.PriceTick;
+                            x.PriceTick = (double)s.PriceTick;
                         }
                     }
                 });
@@ -256,8 +256,8 @@ namespace Jallazo.Stock.BelsaRio
             {
                 speBasePrice.Value = (decimal)marketData.PreClosePrice;
                 belsaRioPriceParmControl1.UpdateMaxAndMinPrice(marketData.UpperLimitPrice, marketData.LowerLimitPrice, marketData.PreClosePrice);
-                belsaRioPriceParmControl1.UpdatePriceTick(marketData.PriceTick, true);
-                belsaRioPriceParmControl1.UpdatePriceTick(marketData.PriceTick, false);
+                belsaRioPriceParmControl1.UpdatePriceTick((double)marketData.PriceTick, true);
+                belsaRioPriceParmControl1.UpdatePriceTick((double)marketData.PriceTick, false);
                 spe_OrderVolume.Value = (decimal)Math.Max(marketData.OrderBuyUnit, marketData.MinLimitOrderBuyVolume);
                 spe_OrderVolume.Properties.Increment = (decimal)marketData.OrderBuyUnit;
                 spe_OrderVolume.Properties.MinValue = (decimal)Math.Max(marketData.OrderBuyUnit, marketData.MinLimitOrderBuyVolume);

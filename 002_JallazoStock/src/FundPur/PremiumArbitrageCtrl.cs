@@ -344,7 +344,7 @@ namespace Jallazo.Stock.FundPur
                 double tick = 0.01;
                 if (security != null)
                 {
-                    tick = security.PriceTick;
+                    tick = (double)security.PriceTick;
                     // etfPriceTick is only set here. If the lookup fails, the dialog gets 0.01 but
                     // etfPriceTick keeps its earlier value.
                     etfPriceTick = tick;

@@ -369,7 +369,7 @@ namespace Jallazo.Stock.SmartMovePosition
                     // The form is closed before the message is sent, so the basket window opens
                     // after this form is gone.
                     this.Close();
-                    var msg = new NtfyBasketTradeFormMsg((int)CrossDllMessageType.SMARTMOVEPOSITION_CREATE_BASKET);
+                    var msg = new NtfyBasketTradeFormMsg(CrossDllMessageType.SMARTMOVEPOSITION_CREATE_BASKET);
                     msg.RecordData = record;
                     CrossDllMessageHandler.Instance.SendMessage(msg);
                 }

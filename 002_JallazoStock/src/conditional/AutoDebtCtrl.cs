@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Padding = System.Windows.Forms.Padding;
 
 namespace Jallazo.Stock.conditional
 {

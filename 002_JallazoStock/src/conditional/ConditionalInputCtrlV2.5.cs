@@ -151,7 +151,7 @@ namespace Jallazo.Stock.conditional
                     {
                         string orderSysID = order.OrderSysID;
                         char originalDirection = order.Direction;
-                        double orderLimitPrice = order.LimitPrice;
+                        double orderLimitPrice = (double)order.LimitPrice;
                         // The request carries the volume still left on the order, not its original
                         // volume.
                         int orderVolume = order.VolumeLeft;
@@ -249,7 +249,7 @@ namespace Jallazo.Stock.conditional
                 {
                     string orderSysID = order.OrderSysID;
                     char originalDirection = order.Direction;
-                    double orderLimitPrice = order.LimitPrice;
+                    double orderLimitPrice = (double)order.LimitPrice;
                     int orderVolume = order.VolumeLeft;
 
 
@@ -392,7 +392,7 @@ namespace Jallazo.Stock.conditional
                 SecurityID = security.SecurityId,
                 SecurityName = security.SecurityName,
                 ExchangeID = security.exchangeId,
-                PriceTick = security.PriceTick,
+                PriceTick = (double)security.PriceTick,
                 PreClosePrice = security.PreClosePrice,
                 InvestorID = InvestorID,
                 ShareholderID = ShareholderID
@@ -539,7 +539,7 @@ namespace Jallazo.Stock.conditional
             if (security != null)
             {
                 param.SecurityName = security.SecurityName;
-                param.PriceTick = security.PriceTick;
+                param.PriceTick = (double)security.PriceTick;
                 param.PreClosePrice = security.PreClosePrice;
 
                 // 添加价格传入支持限价
