@@ -3581,6 +3581,7 @@ namespace Jallazo.Common
         CrtTransferPosition = CreditTransferPosition,
         TransferCreditStkPosition = CreditTransferPosition,
         EICredit_Cross_Pos_Out = CreditTransferPosition,
+        NotifyDeposite = BankDepositeView,
     }
 
     /// <summary>
@@ -4601,6 +4602,7 @@ namespace Jallazo.Common
         [FieldDescription("涨停价")] HalfUpLimit = UpperLimitPrice,
         [FieldDescription("涨停价")] UpLmtPrice = UpperLimitPrice,
         [FieldDescription("涨停价")] 对手涨停 = UpperLimitPrice,
+        [FieldDescription("涨停价")] UPPER_LIMIT = UpperLimitPrice,
         [FieldDescription("跌停价")] LowerLmtPrice = LowerLimitPrice,
         [FieldDescription("跌停价")] LowerLimit = LowerLimitPrice,
         [FieldDescription("跌停价")] 跌停价 = LowerLimitPrice,
@@ -4645,6 +4647,7 @@ namespace Jallazo.Common
         [FieldDescription("NA")] pending = Ignore,
         [FieldDescription("NA")] UseDefault = Ignore,
         [FieldDescription("NA")] NoPriceType = Ignore,
+        [FieldDescription("NA")] SetPMonitorPriceTypeNO = Ignore,
         [FieldDescription("NA")] 无 = Ignore,
         VolumeWeight = Vwap,
         中间价 = MidPrice,

@@ -292,6 +292,7 @@ namespace Jallazo.Common
         [FieldDescription("TWAP+")] TWAPADD_Order = TWAPAdd,
         [FieldDescription("TWAP+")] TMTAdd = TWAPAdd,
         [FieldDescription("TWAP+")] PolicyUserDefined_TWAPADD = TWAPAdd,
+        [FieldDescription("TWAP+")] AlgoPack = TWAPAdd,
         [FieldDescription("TWAPPLUS")] TWAP_PLUS = TWAPPLUS,
         [FieldDescription("TWAPPLUS")] TimeWeightedAveragePricePlus = TWAPPLUS,
         [FieldDescription("TWAPPLUS")] TradeMethod_TWAPPlus = TWAPPLUS,
@@ -358,6 +359,7 @@ namespace Jallazo.Common
         NORMAL_CONDITIONAL = Condition,
         Conditional = Condition,
         Cond = Condition,
+        EP = Condition,
     }
 
 

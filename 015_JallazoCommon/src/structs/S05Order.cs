@@ -397,6 +397,10 @@ namespace Jallazo.Common.structs
 		[FieldDescription("NA")] FixLimitPrice_Entrust = UserDeft,
 		[FieldDescription("NA")] PRICETYPE_FIX = UserDeft,
 		[FieldDescription("NA")] 限价 = UserDeft,
+		// the iceberg price combo's names, in its item order (对手价一, 本方价一, 最新价)
+		[FieldDescription("对手价一")] LAST = Const_ST_PriceType_CounterPart1,
+		[FieldDescription("本方价一")] COUNTER = Const_ST_PriceType_ownPart1,
+		[FieldDescription("最新价")] AGAINST = Const_ST_PriceType_LastPrice,
 	}
 
 	/// <summary>
