@@ -2891,6 +2891,14 @@ namespace Jallazo.Common
         OrderGreaterTriggSellMarketByCond = 2959,
         IfOnceTriggerThenCond = 2960,
         CondTriggerTypeMkSwitch = 2961,
+        // TORA 条件单触发类型 (ModifySingleCondSettingForm) that no member above stands for
+        TORA_TSTP_CTP_BracketPrice = 2962,
+        TORA_TSTP_CTP_MaxBidPrice = 2963,
+        TORA_TSTP_CTP_MinAskPrice = 2964,
+        TORA_TSTP_CTP_OverRiseLast_High = 2965,
+        TORA_TSTP_CTP_OvertumbleLast_Low = 2966,
+        TORA_TSTP_CTP_TriceLast_Decline = 2967,
+        TORA_TSTP_CTP_TriceLast_Growth = 2968,
         // names the code also uses for the members above
         DownToCrossPriceAndThenReboundPrice = DownBreakThenReboundTrigger,
         价格下破上穿反弹回落 = DownBreakThenReboundTrigger,
@@ -2939,6 +2947,12 @@ namespace Jallazo.Common
         PriceCond_ExceedCallback = CrossingCrossingCrossing,
         PriceCond_ExceedFall = CrossingCrossingDown,
         CondTrigger_Limit_QueVol_Close = CondCase_Volume,
+        TORA_TSTP_CTP_TriceLast_Low = DownBreakThenReboundTrigger,
+        TORA_TSTP_CTP_TriceLast_High = ReboundPriceTrigger,
+        TORA_TSTP_CTP_LimitUp_BidVolume = 触及涨停价排单数量触发,
+        TORA_TSTP_CTP_LimitDown_AskVolume = 触及跌停价排单数量触发,
+        TORA_TSTP_CTP_LimitUp_Open = CTT_LIMIT_UP_OPEN,
+        TORA_TSTP_CTP_LimitDown_Open = CTT_LIMIT_DOWN_OPEN,
     }
 
     /// <summary>
@@ -3089,6 +3103,14 @@ namespace Jallazo.Common
         POVData = TPOV,
         Iceberg = ICE,
         ICEBERGData = ICE,
+        TimeCond = TWAP,
+        LimitCond = TWAPWudang,
+        IndexTimeCond = TWAPAdd,
+        IndexLimitCond = TWAPAddWudang,
+        TimeBenchVolume = VWAP,
+        LimitBenchVolume = VWAPWudang,
+        LimitMarkat = TPOV,
+        TimeMarkat = ICE,
         ConditionOrder = TJD,
         TJDData = TJD,
         TakeProfitedOrder = ZYD,
