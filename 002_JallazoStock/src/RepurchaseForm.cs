@@ -8,6 +8,7 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
+using Jallazo.Common.structs;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 

@@ -65,6 +65,28 @@ namespace Jallazo.SharedControls
                 mi();
         }
 
+        /// <summary>
+        /// 最近一次可分页的查询(按页号重发), 供翻页
+        /// </summary>
+        protected Action<int> pagedQuery;
+        private int pageNo;
+
+        protected void SetPagedQuery(Action<int> query, int pageLocate)
+        {
+            pagedQuery = query;
+            pageNo = pageLocate;
+        }
+
+        /// <summary>
+        /// 翻页: 0 下一页, 1 上一页; 不分页的查询(盈亏/交收单/持仓)不动
+        /// </summary>
+        public void QueryOrderByIndex(int index)
+        {
+            if (pagedQuery == null) return;
+            pageNo = index == 0 ? pageNo + 1 : Math.Max(1, pageNo - 1);
+            pagedQuery(pageNo);
+        }
+
         public object GetSource()
         {
             return source;

@@ -21,6 +21,7 @@ namespace Jallazo.SharedControls
 
         public void QueryHistoryOrder(string begDate, string endDate, int pageLocate, bool isToday)
         {
+            SetPagedQuery(p => presenter.QueryStockHistoryOrder(begDate, endDate, p), pageLocate);
             presenter.QueryStockHistoryOrder(begDate, endDate, pageLocate);
         }
 

@@ -937,6 +937,8 @@ namespace Jallazo.Common
         BASKET_POSTION_NONE = 14,
         CancelOrder = 15,
         DirectionsVolIsMarket = 16,
+        持仓委托 = 17,
+        篮子委托 = 18,
         // names the other parts use for the members above
         [FieldDescription("执行仓位")] Volume = Order_ByVolume,
         [FieldDescription("执行仓位")] PostionExcuteTypeMV = Order_ByVolume,
@@ -4684,6 +4686,20 @@ namespace Jallazo.Common
         收盘价 = CLOSE_PRICE,
         AlgorithmPrice = AlgoPrice,
         最高价 = MpHigh,
+        // 折价套利的篮子价格列表用的名字
+        [FieldDescription("买一价")] BID1 = BidPrice1,
+        [FieldDescription("买二价")] BID2 = BidPrice2,
+        [FieldDescription("买三价")] BID3 = BidPrice3,
+        [FieldDescription("买四价")] BID4 = BidPrice4,
+        [FieldDescription("买五价")] BID5 = BidPrice5,
+        [FieldDescription("最新价")] LAST = LastPrice,
+        [FieldDescription("卖一价")] ASK1 = AskPrice1,
+        [FieldDescription("卖二价")] ASK2 = AskPrice2,
+        [FieldDescription("卖三价")] ASK3 = AskPrice3,
+        [FieldDescription("卖四价")] ASK4 = AskPrice4,
+        [FieldDescription("卖五价")] ASK5 = AskPrice5,
+        [FieldDescription("涨停价")] UPPER_LMT = UpperLimitPrice,
+        [FieldDescription("跌停价")] LOWER_LMT = LowerLimitPrice,
     }
 
     /// <summary>

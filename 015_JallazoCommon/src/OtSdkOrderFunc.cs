@@ -184,6 +184,7 @@ namespace Jallazo.Common
         PVWAP方式 = 143,
         TWAPN = 144,
         RandomTWAP = 145,
+        TWAP_SLIDE = 146,
         // names the other parts use for the members above
         [FieldDescription("普通委托")] NormalTrade = Normal,
         [FieldDescription("普通委托")] NORMAL = Normal,

@@ -85,6 +85,32 @@ namespace Jallazo.Framework
 
 
         /// <summary>
+        /// 选中的篮子(按数据源序号从 bs 取; 无选中或类型不符为 null)
+        /// </summary>
+        public static T GetSelectedBaksetData<T>(GridView grid, BindingSource bs) where T : class
+        {
+            return GetSelectedBindingItem<T>(grid, bs);
+        }
+
+        /// <summary>
+        /// 选中的篮子成分(同上, 用于成分表)
+        /// </summary>
+        public static T GetSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class
+        {
+            return GetSelectedBindingItem<T>(grid, bs);
+        }
+
+        private static T GetSelectedBindingItem<T>(GridView grid, BindingSource bs) where T : class
+        {
+            if (grid.SelectedRowsCount <= 0)
+                return null;
+            int realIndex = grid.GetDataSourceRowIndex(grid.GetSelectedRows()[0]);
+            if (realIndex < 0 || realIndex >= bs.Count)
+                return null;
+            return bs[realIndex] as T;
+        }
+
+        /// <summary>
         /// 获取当前选中的数据 泛型T代表数据结构体
         /// </summary>
         /// <typeparam name="T"></typeparam>

@@ -176,6 +176,8 @@ namespace DevExpress.XtraTab.Buttons
         public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind) : base(kind) { }
         public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind, string caption, int width, bool enabled, bool visible, XtraEditors.ImageLocation imageLocation, Image image, SerializableAppearanceObject appearance, string toolTip, object tag, object superTip, bool isLeft)
             : base(kind, caption, width, enabled, visible, isLeft, imageLocation, image, KeyShortcut.Empty, appearance, toolTip, tag, superTip, ToolTipAnchor.Default) { }
+        public CustomHeaderButton(XtraEditors.Controls.ButtonPredefines kind, string caption, int width, bool enabled, bool visible, XtraEditors.Controls.EditorButtonImageOptions imageOptions, SerializableAppearanceObject appearance, string toolTip, object tag, object superTip)
+            : base(kind, caption, width, enabled, visible, false, imageOptions, KeyShortcut.Empty, appearance, null, null, null, toolTip, tag, superTip, ToolTipAnchor.Default) { }
     }
 }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Utility;
 using Jallazo.Common4;
 
 namespace Jallazo.Stock.Automatic

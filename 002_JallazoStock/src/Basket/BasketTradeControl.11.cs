@@ -366,7 +366,7 @@ namespace Jallazo.Stock.Basket
                     // volume and a reject reason containing QUANTCANCELED, the basket is only
                     // hidden and never removed; otherwise it is removed from basketTradeRecordSrc
                     // after one confirmation.
-                    bool issafedel = data.ChildOrderRecords.Find(item => item.ExeVolume == 0 && item.rejectReason.ToUpper().Contains("QUANTCANCELED")) != null;
+                    bool issafedel = data.ChildOrderRecords.Find(item => item.exeVolume == 0 && item.ExeOrderResult.ToUpper().Contains("QUANTCANCELED")) != null;
                     for (int i = data.ChildOrderRecords.Count - 1; i >= 0; i--)
                     {
                         BasketChildOrderRecordData ChndOrder = data.ChildOrderRecords[i];
@@ -445,7 +445,7 @@ namespace Jallazo.Stock.Basket
                 MessageBox.Show("当前篮子没有需要参数设置的子单");
                 return false;
             }
-            BasketChildOrderRecordData.E_PostionExcuteType bdAction = BasketChildOrderRecordData.E_PostionExcuteType.None;
+            BasketPostionExcuteType bdAction = BasketPostionExcuteType.BASKET_POSTION_NONE;
             char exeDirection = TadingDirectionEnum.Buy;
             if (order0 != null) { bdAction = order0.ChdBasketPostionExcuteType; }
             if (order0 != null) { exeDirection = order0.Direction; }

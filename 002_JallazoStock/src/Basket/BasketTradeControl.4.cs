@@ -17,7 +17,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Jallazo.Framework.MenuController;
 
 namespace Jallazo.Stock.Basket
 {
@@ -695,7 +694,7 @@ namespace Jallazo.Stock.Basket
                     editingtrgTime = DateTime.MaxValue;
                 return;
             }
-            var sr = new BTRStrategySettingFormEx(TgtOrderType, _isSimpleStrategySetting: false, _isAlgoSplitOrder: true);
+            var sr = new BTRStrategySettingFormEx(TgtOrderType, showNoramalPage: false, isBasket: true);
             sr.InitExcuteDirectionType((char)this.TgtDirectionType);
             sr.SetPriceTickValue(TgtDirectionType == ApiToraDirectionType.Buy);
             List<string> lstbuys = new List<string>();

@@ -372,10 +372,10 @@ namespace Jallazo.Stock.Basket
                     //20200214 仅仅更新订单状态为 新建、报单错误状态下才更新
                     if (x.LatestOrderStatus!=null && !x.LatestOrderStatus.isErroOrder)
                         return;
-                    CoreOrderRecord core = x.orgPolicyOrder;
+                    S05CombOrderData core = x.orgPolicyOrder;
                     if (core != null)
                     {
-                        if (core.iStatus != ApiOrderStatusType.New)
+                        if (core.iStatus != (char)StServerS13CombOrderStatus.Create)
                             return;
                     }
                     x.priceTypeEnum = priceSetType;

@@ -568,7 +568,7 @@ namespace Jallazo.Stock.Basket
             lciCalcVolume.Size = new System.Drawing.Size(16, 16);
             lciCalcVolume.StyleController = layoutControl1;
             lciCalcVolume.TabIndex = 35;
-            lciCalcVolume.Click += LciCalcVolume_Click;
+            lciCalcVolume.Click += lciCalcVolume_Click;
             // 
             // labelControl5
             // 
@@ -613,7 +613,7 @@ namespace Jallazo.Stock.Basket
             lblBasket.StyleController = layoutControl1;
             lblBasket.TabIndex = 26;
             lblBasket.Text = "什么是篮子交易？";
-            lblBasket.Click += LblBasket_Click;
+            lblBasket.Click += lblBasket_Click;
             // 
             // lcSmartMovePosition
             // 

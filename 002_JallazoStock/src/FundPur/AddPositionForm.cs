@@ -8,6 +8,7 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
+using Jallazo.Common.structs;
 using Jallazo.Framework;
 
 namespace Jallazo.Stock.FundPur

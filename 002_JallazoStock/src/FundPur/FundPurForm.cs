@@ -6,6 +6,7 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
+using Jallazo.Common.structs;
 using Jallazo.SharedControls;
 
 namespace Jallazo.Stock.FundPur
@@ -84,7 +85,7 @@ namespace Jallazo.Stock.FundPur
                 return;
             }
             CTORATstpInputOrderField field = MakeupOrderField();
-            if (field != null)
+            if (field.SecurityID != null)
                 OrderInsertTemplatePresenter.Default.RequestOrderInsert(field, AppWorkingFlowType.ManageOrderRequest, inputCtrl.CurrentNodeID);
         }
 
@@ -130,7 +131,7 @@ namespace Jallazo.Stock.FundPur
 
         protected virtual CTORATstpInputOrderField MakeupOrderField()
         {
-            return null;
+            return default;
         }
 
         public virtual ApiToraDirectionType GetDirectionType()

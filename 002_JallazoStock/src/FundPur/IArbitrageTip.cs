@@ -14,7 +14,10 @@ namespace Jallazo.Stock.FundPur
         [Jallazo.Common.Utility.FieldDescription("失败")]
         Failed,
         [Jallazo.Common.Utility.FieldDescription("结束")]
-        Finished
+        Finished,
+        // 套利日志用的名字
+        [Jallazo.Common.Utility.FieldDescription("结束")]
+        成功 = Finished,
     }
 
     public enum ArbitrageStep
@@ -39,6 +42,15 @@ namespace Jallazo.Stock.FundPur
         /// This is a step value, separate from ArbitrageStatus.Finished.
         /// </summary>
         [Jallazo.Common.Utility.FieldDescription("套利结束")]
-        Finished
+        Finished,
+        // 一键套利委托汇总用的名字
+        [Jallazo.Common.Utility.FieldDescription("买入ETF")]
+        PreETFBuy = BuyETF,
+        [Jallazo.Common.Utility.FieldDescription("申购ETF")]
+        ETFPur = PurETF,
+        [Jallazo.Common.Utility.FieldDescription("赎回ETF")]
+        ETFRed = RedETF,
+        [Jallazo.Common.Utility.FieldDescription("卖出篮子")]
+        PreBasketSell = SellBasket,
     }
 }

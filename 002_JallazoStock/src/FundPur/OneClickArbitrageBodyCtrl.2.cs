@@ -23,7 +23,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static Jallazo.Framework.CommonPart.FundHedgeAction_BandedGridCfg;
 
 namespace Jallazo.Stock.FundPur
 {
@@ -37,7 +36,7 @@ namespace Jallazo.Stock.FundPur
         /// </summary>
         private void DoClosePositionAutomatically(AppCommonPositionData pPosition, bool showTip = true)
         {
-            AppInstrumentData security = DataFinder.DefaultFinder.FindSecurity(pPosition.DispPrmKey);
+            AppInstrumentData security = PresenterHelper.FindSecurity(pPosition.DispPrmKey);
             if (security == null)
             {
                 ShowErrMsg("无效合约");
@@ -81,7 +80,7 @@ namespace Jallazo.Stock.FundPur
 
                 if (result == DialogResult.Yes)
                 {
-                    AppMarketData cacheMarket = DataFinder.DefaultFinder.FindCacheMarket(security.SecurityId, security.ExchangeId, true);
+                    AppMarketData cacheMarket = PresenterHelper.FindCacheMarket(security.SecurityId, security.ExchangeId, true);
                     double price = 0;
                     if (cacheMarket != null)
                     {
@@ -177,7 +176,7 @@ namespace Jallazo.Stock.FundPur
             {
                 // Unlike the market-order branch, there is no price fallback here. Without cached
                 // market data no order is sent.
-                AppMarketData cacheMarket = DataFinder.DefaultFinder.FindCacheMarket(security.SecurityId, security.ExchangeId, true);
+                AppMarketData cacheMarket = PresenterHelper.FindCacheMarket(security.SecurityId, security.ExchangeId, true);
                 if (cacheMarket == null)
                 {
                     ShowErrMsg("未查询到行情");

@@ -378,7 +378,7 @@ namespace Jallazo.Stock.FundPur
             // The trading day is set once, from the local clock, when the control loads.
             this.lblTradingDay.Text = DateTime.Now.ToString("yyyy-MM-dd");
 
-            UpdateETFBasket(isSuccessQuery: false, isInit: false);
+            UpdateETFBasket(securityChanged: false, orderParmChanged: false);
             InitParmVisibility();
             LoadTelnetUtil();
             this.tradeDispCtrl.StartUpdateGuiTimer();

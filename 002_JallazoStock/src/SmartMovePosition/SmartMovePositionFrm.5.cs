@@ -404,7 +404,7 @@ namespace Jallazo.Stock.SmartMovePosition
             string chdPosExcuteType = string.Empty;
             if (childModity != null)
             {
-                chdPosExcuteType = childModity.ChdBasketPostionExcuteType;
+                chdPosExcuteType = childModity.ChdBasketPostionExcuteType.ToString();
             }
 
             direction = childModity != null ? childModity.Direction : '0';

@@ -556,6 +556,12 @@ namespace Jallazo.Common.MetaData
             set { if (value != double.MinValue && value != double.MaxValue) _iopv = value; else _iopv = 0; }
         }
 
+        /// <summary>
+        /// ETF 实时申购/赎回数量(行情带来)
+        /// </summary>
+        public long ETFPurVolume { get; set; }
+        public long ETFRedVolume { get; set; }
+
         public string AskPrice1Str
         {
             get
@@ -1017,6 +1023,8 @@ namespace Jallazo.Common.MetaData
 
             IOPV = toraMarket.IOPV;
             PreCloseIOPV = toraMarket.PreCloseIOPV;
+            ETFPurVolume = toraMarket.ETFPurVolume;
+            ETFRedVolume = toraMarket.ETFRedVolume;
 
             SecurityName = toraMarket.SecurityName;
             ToraTradingCount = toraMarket.TradingCount;

@@ -41,6 +41,10 @@ namespace Jallazo.Common.MetaData
         public double price { get; set; }
         public int volume { get; set; }
         public string placeTime { get; set; }
+        /// <summary>
+        /// 下单节点(空为默认节点)
+        /// </summary>
+        public string ServerID { get; set; }
         public bool IsSelected { get; set; } = true;
 
         public AppStockYmdOrderData()
@@ -53,7 +57,7 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public void Assign(AppInstrumentData p_security, Jallazo.Common.Utility.StockOrderPriceTypeCombination p_combination,
             TTORATstpDirectionType p_directionType, string p_investorID, string p_shareholderID,
-            string p_priceType, double p_price, int p_volume, TTORATstpLotTypeType lotTypeType)
+            string p_priceType, double p_price, int p_volume, TTORATstpLotTypeType lotTypeType, string serverID = null)
         {
             this.SecurityID = p_security.SecurityId;
             this.SecurityName = p_security.SecurityName;
@@ -68,6 +72,7 @@ namespace Jallazo.Common.MetaData
             this.price = p_price;
             this.volume = p_volume;
             this.lotType = lotTypeType;
+            this.ServerID = serverID;
             this.placeTime = DateTime.Now.ToString("HH:mm:ss");
         }
 

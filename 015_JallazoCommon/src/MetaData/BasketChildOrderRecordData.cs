@@ -1035,6 +1035,38 @@ namespace Jallazo.Common.MetaData
         public string ExeStatus { get; set; } = "";
 
         /// <summary>
+        /// 执行状态(由 ExeStatus 与算法单状态得出): 已结束、用户暂停的算法、新建, 其余为执行中
+        /// </summary>
+        public BasketChildOrderExcuteStatus ExecuteStatus
+        {
+            get
+            {
+                if (ExeStatus == "已结束")
+                    return BasketChildOrderExcuteStatus.Finished;
+                if (orgPolicyOrder != null && orgPolicyOrder.iStatus == (char)StServerS13CombOrderStatus.Stopped)
+                    return BasketChildOrderExcuteStatus.UserStop;
+                if (ExeStatus == "新建")
+                    return BasketChildOrderExcuteStatus.New;
+                return BasketChildOrderExcuteStatus.Running;
+            }
+        }
+
+        /// <summary>
+        /// 执行方式(同 ExetradeMethodType)
+        /// </summary>
+        public TradeMethodType TradeMethodType => ExetradeMethodType;
+
+        /// <summary>
+        /// 可补单的算法子单: 选中且可执行
+        /// </summary>
+        public bool CanExcuteBD => ExeSelected && CanBeExcute;
+
+        /// <summary>
+        /// 可补单的普通子单(RunSupplementOrder 补的那些): 非算法、有剩余可补、选中且可执行
+        /// </summary>
+        public bool IsST005P => !IsSuanfaOrder() && AllBasketSupplement() && ExeSelected && CanBeExcute;
+
+        /// <summary>
         /// 是否为开始后的重新执行的篮子数据
         /// </summary>
         public bool IsStartOrderElse = false;

@@ -1,0 +1,19 @@
+using DevExpress.XtraGrid.Views.Grid;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Jallazo.Stock
+{
+    public partial class XinGuShenGouForm
+    {
+        /// <summary>
+        /// 在列头中间画全选框: chk 0全不选、1全选、2不可选
+        /// </summary>
+        private void DrawCheckBox(ColumnHeaderCustomDrawEventArgs e, int chk)
+        {
+            Rectangle r = new Rectangle(e.Bounds.X + (e.Bounds.Width - 13) / 2, e.Bounds.Y + (e.Bounds.Height - 13) / 2, 13, 13);
+            ButtonState state = chk == 1 ? ButtonState.Checked : chk == 2 ? ButtonState.Inactive : ButtonState.Normal;
+            ControlPaint.DrawCheckBox(e.Graphics, r, state);
+        }
+    }
+}
