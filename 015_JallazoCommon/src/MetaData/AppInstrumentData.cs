@@ -820,14 +820,6 @@ namespace Jallazo.Common.MetaData
             return true;
         }
 
-        /// <summary>
-        /// 不能市价委托的合约以对手价限价委托代替市价成交(与各处的市价成交做法相同)
-        /// </summary>
-        public bool SupportLmtToMark()
-        {
-            return !AllowMarketOrder();
-        }
-
         public bool IsSSE()
         {
             return exchangeId == '1';
