@@ -256,7 +256,7 @@ namespace Jallazo.Stock.Basket
                         var fm = new BTRStrategySettingFormEx(child.ExetradeMethodType, true, false, 0, 0, child.Direction, child.childStragetSetting.PriceTypeEnum);
                         var entryFromCapgiton = string.Concat(child.SecurityName, ".", child.SecurityID);
 
-                        fm.InitPriceTick(child.InstruData != null ? child.InstruData.PriceTick : 0);
+                        fm.InitPriceTick(child.InstruData != null ? (double)child.InstruData.PriceTick : 0);
                         fm.InitFromCaption(entryFromCapgiton);
                         fm.InitExcuteVolumeType(child.ChdBasketPostionExcuteType);
                         fm.InitTwapAddRunParm(child.SingleMinVol, child.SingleMaxVol);

@@ -614,7 +614,7 @@ namespace Jallazo.Stock.Basket
                         obj.childStragetSetting.MaxVolume = MaxVol;
                         obj.SingleMaxVol = MaxVol;
                         System.Threading.Thread.Sleep(100);
-                        obj.AssignChildStrategyOrderStatus();
+                        obj.AssignChildStrategyOrderStatus(null);
                     }
                 }
             }

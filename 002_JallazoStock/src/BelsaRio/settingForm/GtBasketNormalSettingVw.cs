@@ -626,7 +626,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             var ShareholderID = string.Empty;
             var szUserId = Global.LoginedStockUserIdAll;
             var szNodeId = CurrentNodeID;
-            var cExchangeID = EnumTranslateHelper.Instance.GetEnumByValue<ToraExchangeId>(exchangeID);
+            var cExchangeID = EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", exchangeID);
             // ' ' means the exchange ID could not be translated; the saved-default lookup is then
             // skipped.
             if (cExchangeID != ' ')

@@ -936,7 +936,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
         #region 股东客户初始化
         private void InitInvestors()
         {
-            var inverIds = LoginAccountManager.Default.GetInvestors(AppAssetType.STK, isContainAll: true);
+            var inverIds = LoginAccountManager.Default.GetInvestors(AppAssetType.STK, isCurNodeId: false);
             if (inverIds != null)
             {
                 multiInvestor.Properties.BeginUpdate();
