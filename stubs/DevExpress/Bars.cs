@@ -273,8 +273,9 @@ namespace DevExpress.XtraBars
     public class Bar
     {
         public Bar() { }
-        public Bar(BarManager manager) { Manager = manager; }
-        public Bar(BarManager manager, string name) { Manager = manager; BarName = name; Text = name; }
+        // a bar made for a manager is one of its bars
+        public Bar(BarManager manager) { Manager = manager; manager?.Bars.Add(this); }
+        public Bar(BarManager manager, string name) : this(manager) { BarName = name; Text = name; }
         public BarManager Manager { get; set; }
         public string BarName { get; set; }
         public string Text { get; set; }
@@ -315,6 +316,7 @@ namespace DevExpress.XtraBars
     {
         int updating;
         Control form;
+        readonly List<ToolStrip> formStrips = new List<ToolStrip>();
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
 
@@ -353,6 +355,8 @@ namespace DevExpress.XtraBars
                 foreach (Control c in dock.Controls) c.Dispose();
                 dock.Controls.Clear();
             }
+            foreach (var old in formStrips) { form.Controls.Remove(old); old.Dispose(); }
+            formStrips.Clear();
             foreach (var bar in Bars)
             {
                 if (!bar.Visible) continue;
@@ -367,7 +371,7 @@ namespace DevExpress.XtraBars
                     strip.Items.Add(l.Realize(bar == MainMenu));
                 }
                 if (host != null) host.Controls.Add(strip);
-                else { strip.Dock = dockStyle; form.Controls.Add(strip); }
+                else { strip.Dock = dockStyle; form.Controls.Add(strip); formStrips.Add(strip); }
             }
         }
     }
