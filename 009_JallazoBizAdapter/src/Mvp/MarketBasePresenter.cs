@@ -150,7 +150,7 @@ namespace Jallazo.BizAdapter.Mvp
 
 
             var reqLoginMarketSector= new ManageCQCMarketSectorRequest(AppWorkingFlowType.拉取市场板块登陆请求);
-            reqLoginMarketSector.LoginPara = new Tuple<string, string, string>("203.0.113.10:15556", "demouser", "<password>");
+            reqLoginMarketSector.LoginPara = new Tuple<string, string, string>(loginModel.GetSkServer().SkCQCServerAddress, "demouser", "<password>");
             AppProxyHandler.Instance.ManageCQCMarketSector(reqLoginMarketSector);
         }
 
