@@ -3581,6 +3581,17 @@ namespace Jallazo.Common
         CrtTransferPosition = CreditTransferPosition,
         TransferCreditStkPosition = CreditTransferPosition,
         EICredit_Cross_Pos_Out = CreditTransferPosition,
+        // the asset module's deposit messages (YZ slot: bank transfer, GT slot: counter transfer)
+        Stk_Withdraw = BnkToStk,
+        Stk_Deposite = AbossToTora,
+        Stk_AcrsTrustNode = StockAcrsNode,
+        Stk_TransferPosition = StockTransferPosition,
+        Credit_Withdraw = BankToCredit,
+        Credit_Deposite = AbossToCredit,
+        Crt_AcrsTrustNode = CreditAcrsNode,
+        Crt_TransferPosition = CreditTransferPosition,
+        Optn_Withdraw = BankToOption,
+        Optn_Deposite = AbossToOption,
     }
 
     /// <summary>

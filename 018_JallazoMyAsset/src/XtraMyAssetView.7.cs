@@ -14,6 +14,7 @@ using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.BizAdapter.Mvp;
+using Jallazo.SharedControls;
 
 using Jallazo.Framework;
 
