@@ -338,7 +338,7 @@ namespace DevExpress.XtraLayout
 
         public LayoutControl()
         {
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.SupportsTransparentBackColor, true);
             Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
         }
 
