@@ -10,8 +10,8 @@ namespace Jallazo.SharedControls
     public class MessageBoxFrm : XtraForm
     {
         private LabelControl lblContent;
-        protected SimpleButton btnYes;
-        protected SimpleButton btnNo;
+        private SimpleButton btnYes;
+        private SimpleButton btnNo;
 
         public MessageBoxFrm(string title, string content)
         {
