@@ -3603,6 +3603,7 @@ namespace Jallazo.Common
         CrtTransferPosition = CreditTransferPosition,
         TransferCreditStkPosition = CreditTransferPosition,
         EICredit_Cross_Pos_Out = CreditTransferPosition,
+        NotifyDeposite = BankDepositeView,
         // the asset module's deposit messages (YZ slot: bank transfer, GT slot: counter transfer)
         Stk_Withdraw = BnkToStk,
         Stk_Deposite = AbossToTora,
@@ -4634,6 +4635,7 @@ namespace Jallazo.Common
         [FieldDescription("涨停价")] HalfUpLimit = UpperLimitPrice,
         [FieldDescription("涨停价")] UpLmtPrice = UpperLimitPrice,
         [FieldDescription("涨停价")] 对手涨停 = UpperLimitPrice,
+        [FieldDescription("涨停价")] UPPER_LIMIT = UpperLimitPrice,
         [FieldDescription("跌停价")] LowerLmtPrice = LowerLimitPrice,
         [FieldDescription("跌停价")] LowerLimit = LowerLimitPrice,
         [FieldDescription("跌停价")] 跌停价 = LowerLimitPrice,
@@ -4678,6 +4680,7 @@ namespace Jallazo.Common
         [FieldDescription("NA")] pending = Ignore,
         [FieldDescription("NA")] UseDefault = Ignore,
         [FieldDescription("NA")] NoPriceType = Ignore,
+        [FieldDescription("NA")] SetPMonitorPriceTypeNO = Ignore,
         [FieldDescription("NA")] 无 = Ignore,
         VolumeWeight = Vwap,
         中间价 = MidPrice,
