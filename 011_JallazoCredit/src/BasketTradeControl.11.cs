@@ -191,6 +191,13 @@ namespace Jallazo.Credit
             this.tradeDisplayCtrl.UpdateDataSource(this.BasketTradeList.Values.ToList(), TradeDataDisplayPageType.CreditBasketTradeView);
         }
 
+        /// <summary>
+        /// 刷新生息单
+        /// </summary>
+        public void UpdateSXED(SXEDGetItem data)
+        {
+            this.tradeDisplayCtrl.UpdateSXED(data);
+        }
 
         public void UpdateCreditOrderFundDetail(List<AppCreditOrderFundDetailData> creditOrderFundDetail)
         {

@@ -274,7 +274,7 @@ namespace Jallazo.Credit
 
         #region 资产
 
-        public void UpdateRealTimeInfo(List<AppCreditRealTimeCreditInfoData> data)
+        public void UpdateRealTimeInfo(object data)
         {
             // A null list leaves every displayed figure unchanged.
             if (data == null) return;
@@ -282,7 +282,7 @@ namespace Jallazo.Credit
             {
                 double TotalAsset = 0, NetAsset = 0, PanProfit = 0, StockMarketValue = 0, UsefulMoney = 0, UsefulMartin = 0, FrozenCash = 0, FetchLimit = 0, CreditBuyDebt = 0, CreditSellDebt = 0;
                 // Snapshot so the per-node lookups below iterate a fixed array.
-                var tmpData = data.ToArray();
+                var tmpData = ((List<AppCreditRealTimeCreditInfoData>)data).ToArray();
                 int cnt = MtpNodeManger.Dft.CrtNodes.Count();
                 for (int i = 0; i < cnt; i++)
                 {

@@ -154,6 +154,10 @@ namespace Jallazo.Credit.conditional
         {
         }
 
+        public void UpdateCreditOrderFundDetail(List<AppCreditOrderFundDetailData> creditOrderFundDetail)
+        {
+        }
+
         #endregion
     }
 }

@@ -134,6 +134,10 @@ namespace Jallazo.Credit.conditional
         {
         }
 
+        public void UpdateCreditOrderFundDetail(List<AppCreditOrderFundDetailData> creditOrderFundDetail)
+        {
+        }
+
         #endregion
     }
 }

@@ -289,6 +289,8 @@ namespace Jallazo.Common.structs
         [FieldDescription("指定价格")] Designated = Const_PosMan_PriceType_LimitPrice,
         [FieldDescription("指定价格")] Price = Const_PosMan_PriceType_LimitPrice,
         [FieldDescription("指定价格")] SKPosMan_PriceType_Limit = Const_PosMan_PriceType_LimitPrice,
+        [FieldDescription("指定价格")] SPT_LIMIT_ORDER = Const_PosMan_PriceType_LimitPrice,
+        SPT_BID1 = SPM_PriceType_BID_1, SPT_ASK1 = SPM_PriceType_ASK_1,
     }
 
     /// <summary>
