@@ -28,6 +28,9 @@ namespace Jallazo.S05TPOV
         //目标标的
         private AppInstrumentData mTargetSecurity;
 
+        //目标标的的行情信息(名称.代码); 设计器中没有布局它的代码
+        private LabelControl marketInfoControl = new LabelControl();
+
         //可管理的列表数据
         private List<UserGMarketData> ManageList;
         //获取当前账号情况的key

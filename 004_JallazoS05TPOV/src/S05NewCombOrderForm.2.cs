@@ -196,7 +196,7 @@ namespace Jallazo.S05TPOV
                 shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.Asset_Stock, Investorid, (ToraExchangeType)ExchangeId);
             }
             // FindPositions filters on the exchange's enum description, not on its char.
-            string desc = Utility.DescriptionHelper.GetEnumFieldDescription(((ToraExchangeType)ExchangeId));
+            string desc = DescriptionHelper.GetEnumFieldDescription(((ToraExchangeType)ExchangeId));
             // Only the first position that matches the shareholder counts. No match gives 0.
             List<AppCommonPositionData> pdatalist = presenter.FindPositions(Investorid, SecurityId, desc)
                 .FindAll(x => x.ShareHolderID == shareHolder);

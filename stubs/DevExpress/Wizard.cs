@@ -63,6 +63,11 @@ namespace DevExpress.XtraWizard
         public AppearanceObject PageTitle { get; } = new AppearanceObject();
     }
 
+    public class WizardPageCollection : Collection<BaseWizardPage>
+    {
+        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) if (!Contains(p)) Add(p); }
+    }
+
     // Shows one page at a time with Back / Next / Finish / Cancel buttons along the bottom.
     public class WizardControl : Control, ISupportInitialize
     {
@@ -80,7 +85,7 @@ namespace DevExpress.XtraWizard
             cancel.Click += (s, e) => Raise(CancelClick);
         }
 
-        public Collection<BaseWizardPage> Pages { get; } = new Collection<BaseWizardPage>();
+        public WizardPageCollection Pages { get; } = new WizardPageCollection();
         public WizardStyle WizardStyle { get; set; }
         public WizardAppearanceCollection Appearance { get; } = new WizardAppearanceCollection();
         public string NextText { get => next.Text; set => next.Text = value; }

@@ -304,7 +304,7 @@ namespace Jallazo.S05TPOV.separate_make
 
                 // SelectedIndex is used directly as an index into suanfaPriceType, so the price
                 // type list and that table must keep the same order and length.
-                data.PriceType = (char)form.suanfaPriceType[form.cbTwapPriceType.SelectedIndex];
+                data.PriceType = (char)(S05OrderPriceType)form.suanfaPriceType[form.cbTwapPriceType.SelectedIndex];
 
                 // Only indexes 0 and 1 set Priority; any other index leaves it at the data
                 // object's default.
@@ -323,7 +323,7 @@ namespace Jallazo.S05TPOV.separate_make
 
                 // The float settings apply only to price types for which RadioTypeShow returns
                 // true; for other price types dFloatRatio and iPriceTick keep their defaults.
-                if (form.RadioTypeShow(form.suanfaPriceType[form.cbTwapPriceType.SelectedIndex]))
+                if (form.RadioTypeShow((S05OrderPriceType)form.suanfaPriceType[form.cbTwapPriceType.SelectedIndex]))
                 {
                     if (form.cmbTwapRadioType.SelectedIndex == 0)
                     {
@@ -471,7 +471,7 @@ namespace Jallazo.S05TPOV.separate_make
                     data.iInterTime = calinnertime;
                 }
 
-                data.PriceType = (char)form.suanfaPriceType[form.cbTwapAddPriceType.SelectedIndex];
+                data.PriceType = (char)(S05OrderPriceType)form.suanfaPriceType[form.cbTwapAddPriceType.SelectedIndex];
 
                 data.OrderType = 'a';
                 data.VIPType = 'S';
@@ -644,7 +644,7 @@ namespace Jallazo.S05TPOV.separate_make
 
                 // SelectedIndex is used directly as an index into suanfaPriceType, so both lists
                 // must line up.
-                data.PriceType = (char)form.suanfaPriceType[form.cbVWAPPriceType.SelectedIndex];
+                data.PriceType = (char)(S05OrderPriceType)form.suanfaPriceType[form.cbVWAPPriceType.SelectedIndex];
 
                 switch (form.cbVWAPVolumeType.SelectedIndex)
                 {

@@ -75,7 +75,7 @@ namespace Jallazo.S05TPOV.separate_make
                     szNode = CurrentNodeID + "|" + szInvestorID
                 };
                 this.mEditingOrder.iInterTimeType = this.cbeTwapInterTime.SelectedIndex;
-                this.mEditingOrder.PriceType = (char)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex];
+                this.mEditingOrder.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex];
                 // Only the first two choices map to a priority. Any other index leaves Priority
                 // unset.
                 switch (this.cbVolumeType.SelectedIndex)
@@ -251,7 +251,7 @@ namespace Jallazo.S05TPOV.separate_make
                             szNode = this.CurrentNodeID + "|" + InvestorsID
                         };
                         this.mEditingOrder.iInterTimeType = this.cbeTwapInterTime.SelectedIndex;
-                        this.mEditingOrder.PriceType = (char)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex];
+                        this.mEditingOrder.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex];
                         this.mEditingOrder.OrderType = '0';
                         switch (this.cbVolumeType.SelectedIndex)
                         {
@@ -428,7 +428,7 @@ namespace Jallazo.S05TPOV.separate_make
                 this.mEditingOrder.iInterTimeType = this.cbeTwapAddInterTime.SelectedIndex;
                 this.mEditingOrder.iMinVolume = iMinVol;
                 this.mEditingOrder.iMaxVolume = iMaxVol;
-                this.mEditingOrder.PriceType = (char)this.suanfaPriceType[this.cbTwapAddPriceType.SelectedIndex];
+                this.mEditingOrder.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapAddPriceType.SelectedIndex];
                 this.mEditingOrder.OrderType = '0';
                 this.mEditingOrder.VIPType = 'S';
                 this.mEditingOrder.Priority = (cbTwapAddVolumeType.SelectedIndex == 0) ? '0' : '1';
@@ -577,7 +577,7 @@ namespace Jallazo.S05TPOV.separate_make
                             szNode = CurrentNodeID + "|" + InvestorsID
                         };
                         this.mEditingOrder.iInterTimeType = this.cbeTwapAddInterTime.SelectedIndex;
-                        this.mEditingOrder.PriceType = (char)this.suanfaPriceType[this.cbTwapAddPriceType.SelectedIndex];
+                        this.mEditingOrder.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapAddPriceType.SelectedIndex];
                         this.mEditingOrder.OrderType = '0';
                         switch (limitPriceType)
                         {
@@ -886,7 +886,7 @@ namespace Jallazo.S05TPOV.separate_make
                     szNode = CurrentNodeID + "|" + szInvestorID
                 };
                 this.mEditingOrder.iInterTimeType = this.cbeVwapInterTime.SelectedIndex;
-                this.mEditingOrder.PriceType = (char)this.suanfaPriceType[this.cbVWAPPriceType.SelectedIndex];
+                this.mEditingOrder.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbVWAPPriceType.SelectedIndex];
                 switch (this.cbVWAPVolumeType.SelectedIndex)
                 {
                     case 0:

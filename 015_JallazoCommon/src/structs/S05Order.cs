@@ -292,6 +292,8 @@ namespace Jallazo.Common.structs
 		opSaleQueueP = 0x18c,
 		opS2B1st = 0x18d,
 		sopt_SamePartyBestPrice = 0x18e,
+		TWAPtRadio = 0x18f,
+		VWAPtRadio = 0x190,
 		// names the other parts use for the members above
 		[FieldDescription("对手价一")] sopt_SellPrice1 = Const_ST_PriceType_CounterPart1,
 		[FieldDescription("对手价一")] KICK_COUNTER_ONE = Const_ST_PriceType_CounterPart1,
