@@ -114,4 +114,78 @@ namespace Jallazo.S05TPOV
             public const char Parking = 'P';
         }
     }
+
+    /// <summary>
+    /// 冰山单价格类型(下拉框序号 0..2 依次对应)
+    /// </summary>
+    public enum LimitPriceType
+    {
+        LimitPrice = '1',
+        BestLimitPrice = '6',
+        /// <summary> 本方最优 </summary>
+        SameSidePrice = 'b'
+    }
+
+    /// <summary>
+    /// 冰山单发单类型(SendType): 1 全成即补, 2 部成即补
+    /// </summary>
+    public enum ICESendType
+    {
+        AllPartFinished = 1,
+        Finished = 2
+    }
+
+    /// <summary>
+    /// 委托类型(OrderType)
+    /// </summary>
+    public enum OrderType
+    {
+        TgwOrderOld = 'c'
+    }
+
+    /// <summary>
+    /// 组合单状态(iStatus): P 暂停(预埋)
+    /// </summary>
+    public enum EntrustStatus
+    {
+        P = 'P'
+    }
+
+    /// <summary> VIP类型(VIPType) </summary>
+    public static class S05OrderVipType
+    {
+        public const char S05_VIP_Yes = 'S';
+    }
+
+    /// <summary> 委托优先级(Priority) </summary>
+    public static class S05OrderPriorityType
+    {
+        public const char S05_StandardPriority = 'a';
+    }
+
+    /// <summary>
+    /// 算法名称(SuanFaMing)
+    /// </summary>
+    public static class SuanfaType
+    {
+        public const string Iceberg = "Iceberg";
+    }
+
+    /// <summary>
+    /// 算法名称(SuanFaMing), 与其他画面写入的名称一致
+    /// </summary>
+    public static class enumS05Algorithm
+    {
+        public const string TWAP = "TWAP";
+        public const string TWAP_ADD = "TWAP+";
+        public const string VWAP = "VWAP";
+    }
+
+    /// <summary>
+    /// 组合单提交方式(OprtCombOrder 的 SingleTrade 参数): CACHE_WRITE 为篮子子单, 不作单笔保存配置
+    /// </summary>
+    public static class IMvpCommand
+    {
+        public const bool CACHE_WRITE = false;
+    }
 }

@@ -258,6 +258,12 @@ namespace Jallazo.Common
         public static int maxCombCondLimitTime = 300;
 
         public static string LoginedStockInvestorID { get; set; } = null;
+
+        /// <summary> 算法名称 VWAP </summary>
+        public const string VWAP = "VWAP";
+
+        /// <summary> 证券代码 -> 证券(托管合约写入时登记) </summary>
+        public static ConcurrentDictionary<string, AppInstrumentData> AllSecuritiesDictSecurityId { get; } = new ConcurrentDictionary<string, AppInstrumentData>();
         public static string LoginedOptionInvestorID { get; set; } = null;
         public static string LoginedCreditInvestorID { get; set; } = null;
         public static string LoginedFutureInvestorID { get; set; } = null;

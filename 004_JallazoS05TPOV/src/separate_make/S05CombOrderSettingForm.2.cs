@@ -29,6 +29,10 @@ namespace Jallazo.S05TPOV.separate_make
         string maxSellVolume = "--";
         //是否可以连续委托
         bool continsMoreInverst = true;
+        //新建算法单的状态: P 暂停(预埋)
+        char eStatus = 'P';
+        //篮子导入指令的价格区间上下限
+        double PriceUpperLimit, PriceLowerLimit;
         //算法价格类型，无万得对手价
         Enum[] suanfaPriceType = new Enum[] {
                  S05OrderPriceType.NOBODY5,

@@ -619,7 +619,7 @@ namespace Jallazo.S05TPOV.separate_make
             }            
 
             //取消单子批量提交，逐笔提交,所以此处提出循环
-            ulong icommondId = TimeToIDUtility.NextTimeID();
+            int icommondId = TimeToIDUtility.NextTimeID();
             GBasketData data;
             if (basketSrc.TryGetValue(TgtBasketName, out data))
             {
@@ -632,7 +632,7 @@ namespace Jallazo.S05TPOV.separate_make
                     {
                         var comOrder = new S05CombOrderData()
                         {
-                            szSecurityID = x.SecurityID,
+                            szSecurityID = x.StockID,
                             iExchangeID = exId,
                             iDirection = direction,
                             iDepth = depth,
@@ -640,7 +640,7 @@ namespace Jallazo.S05TPOV.separate_make
                             szStartTime = "",
                             szEndTime = "",
                             iInterTime = orderfreq,
-                            icommondId = icommondId,
+                            iCommand = icommondId,
                             SuanFaMing = "POV",
                             InvestorID = investors,
                             ShareHolderID = shareHolderId,
@@ -648,7 +648,7 @@ namespace Jallazo.S05TPOV.separate_make
                             Priority = 'a',
                             VIPType = 'S',
                             OrderType = 'c',
-                            szBasketName = TgtBasketName,//单子生成必须
+                            szBasket = TgtBasketName,//单子生成必须
                             iStatus = 'P',                            
                             szNode = this.CurrentNodeID + "|" + investors,
                         };

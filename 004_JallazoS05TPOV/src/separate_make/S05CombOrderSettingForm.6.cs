@@ -176,7 +176,7 @@ namespace Jallazo.S05TPOV.separate_make
         {
             // The shareholder id is left empty for every basket item.
             string ShareholderID = string.Empty;
-            int directionId;
+            char directionId;
             if (CheckBasketValidation(out directionId))
             {
                 string startTime = this.timeTWAPStart.Text.Replace(":", "");
@@ -239,10 +239,10 @@ namespace Jallazo.S05TPOV.separate_make
                         this.mEditingOrder = new S05CombOrderData
                         {
                             SuanFaMing = enumS05Algorithm.TWAP.ToString(),
-                            szSecurityID = gItem.SecurityId,
-                            iExchangeID = gItem.ExchangeId,
+                            szSecurityID = gItem.StockID,
+                            iExchangeID = GetExchangeId(gItem.ExchangeID),
                             iDirection = (char)directionId,
-                            iTarget = gItem.TagVol,
+                            iTarget = gItem.Volume,
                             szStartTime = startTime,
                             szEndTime = endTime,
                             iInterTime = orderFreq,
@@ -305,9 +305,9 @@ namespace Jallazo.S05TPOV.separate_make
                         int iErrorNumber = (this.cmbTwapTryErroType.SelectedIndex == 0) ? -1 : ((int)this.spTWAPErroNum.Value);
                         this.mEditingOrder.iErrorNumber = iErrorNumber;
                         this.mEditingOrder.iStatus = eStatus;
-                        this.mEditingOrder.icommondId = icommondId;
-                        this.mEditingOrder.PriceLowerLimit = _PriceLowerLimit;
-                        this.mEditingOrder.PriceUpperLimit = _PriceUpperLimit;
+                        this.mEditingOrder.iCommand = icommondId;
+                        this.mEditingOrder.dPriceLowerLimit = _PriceLowerLimit;
+                        this.mEditingOrder.dPriceUpperLimit = _PriceUpperLimit;
                         // delayCount is the item's 0-based position in the basket. It is stored
                         // alongside TimeDelay and TimeDelayBatch and is not applied here.
                         this.mEditingOrder.delayCount = delayCnt;
@@ -511,7 +511,7 @@ namespace Jallazo.S05TPOV.separate_make
         private void TWAPAddBasketOrder()
         {
             string ShareholderID = string.Empty;
-            int directionId;
+            char directionId;
             if (CheckBasketValidation(out directionId))
             {
                 string startTime = this.timeTWAPAddStart.Text.Replace(":", "");
@@ -565,10 +565,10 @@ namespace Jallazo.S05TPOV.separate_make
                         this.mEditingOrder = new S05CombOrderData
                         {
                             SuanFaMing = enumS05Algorithm.TWAP_ADD.ToString(),
-                            szSecurityID = gItem.SecurityId,
-                            iExchangeID = gItem.ExchangeId,
+                            szSecurityID = gItem.StockID,
+                            iExchangeID = GetExchangeId(gItem.ExchangeID),
                             iDirection = (char)directionId,
-                            iTarget = gItem.TagVol,
+                            iTarget = gItem.Volume,
                             szStartTime = startTime,
                             szEndTime = endTime,
                             iInterTime = orderFreq,
@@ -615,9 +615,9 @@ namespace Jallazo.S05TPOV.separate_make
                         //auto vol type
                         this.mEditingOrder.TwapAddAutoVolIndex = cbeTWAPAddVolumeType.SelectedIndex;
                         this.mEditingOrder.iStatus = eStatus;
-                        this.mEditingOrder.icommondId = icommondId;
-                        this.mEditingOrder.PriceLowerLimit = _PriceLowerLimit;
-                        this.mEditingOrder.PriceUpperLimit = _PriceUpperLimit;
+                        this.mEditingOrder.iCommand = icommondId;
+                        this.mEditingOrder.dPriceLowerLimit = _PriceLowerLimit;
+                        this.mEditingOrder.dPriceUpperLimit = _PriceUpperLimit;
                         this.mEditingOrder.delayCount = delayCnt;
                         this.mEditingOrder.TimeDelay = timeDelay;
                         this.mEditingOrder.TimeDelayBatch = timeDelayBatch;

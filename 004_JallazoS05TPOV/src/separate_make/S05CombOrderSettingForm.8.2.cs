@@ -83,7 +83,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 // One time-based ID is taken per basket submission and shared by every child order
                 // so they can be grouped together.
-                long icommondId = TimeToIDUtility.NextTimeID();
+                int icommondId = TimeToIDUtility.NextTimeID();
                 GBasketData data;
                 // If the basket has vanished from basketSrc after validation, no orders are sent
                 // but the form still closes.
@@ -96,16 +96,16 @@ namespace Jallazo.S05TPOV.separate_make
                     data.BasketItems.ForEach(delegate(GBasketItemData item)
                     {
                         long pId = item.ID;
-                        string szSecuritID = item.SecurityID;
+                        string szSecuritID = item.StockID;
                         TimeSpan TimeOut = new TimeSpan(99999999999);
                         string szOrgIncOrderId = "";
                         // Child ID is the shared command ID plus a one-based, zero-padded
                         // eight-digit index, e.g. command 123 and the third item give
                         // "123-00000003".
                         string szIncOrderID = icommondId + "-" + (delayCnt + 1).ToString("D8");
-                        char iExchangeID = item.ExchangeID;
-                        string szSuanFaMing = VWAP;
-                        double iTarget = Convert.ToDouble(item.EntrustQty);
+                        char iExchangeID = GetExchangeId(item.ExchangeID);
+                        string szSuanFaMing = Global.VWAP;
+                        double iTarget = Convert.ToDouble(item.Volume);
                         string szStartTime = startTime;
                         string szEndTime = endTime;
                         int iInterTime = orderFreq;
@@ -143,12 +143,12 @@ namespace Jallazo.S05TPOV.separate_make
                             szStartDate = startDate,
                             szEndDate = endDate,
                             iInterTime = iInterTime,
-                            icommondId = icommondId,
+                            iCommand = icommondId,
                             Security = Global.AllSecuritiesDictSecurityId[szSecuritID],
 
                             limitPriceType = limitPriceType,
-                            PriceUpperLimit = PriceUpperLimit,
-                            PriceLowerLimit = PriceLowerLimit,
+                            dPriceUpperLimit = PriceUpperLimit,
+                            dPriceLowerLimit = PriceLowerLimit,
 
                             InvestorID = InvestorsID,
                             remarks = item.Remark,

@@ -169,10 +169,10 @@ namespace Jallazo.S05TPOV.separate_make
 
         private void ICEBasketOrder()
         {
-            string directionId = string.Empty; string ShareholderID = string.Empty;
+            char directionId; string ShareholderID = string.Empty;
             string startTime, endTime;
             int orderFreq;
-            long icommondId;
+            int icommondId;
             if (!this.DoCheckOrderMaxAndMinVolume())
             {
                 return;
@@ -206,20 +206,19 @@ namespace Jallazo.S05TPOV.separate_make
                 // fires.
                 if (basketSrc.TryGetValue(TgtBasketName, out GBasketData basketData))
                 {
-                    // Each item is submitted separately, in list order. Its exchange is derived
-                    // from the security ID, not from the item.
+                    // Each item is submitted separately, in list order.
                     basketData.BasketItems.ForEach(basketItem =>
                     {
                         S05CombOrderData basketOrderData = new S05CombOrderData
                         {
                             SuanFaMing = SuanfaType.Iceberg,
                             MarketType = basketItem.MarketType,
-                            szSecurityID = basketItem.SecurityId,
+                            szSecurityID = basketItem.StockID,
                             SecurityName = basketItem.SecurityName,
                             iTarget = basketItem.Volume,
                             iDirection = Convert.ToChar(directionId),
-                            iExchangeID = MarketUtility.GetExchangeIdBySecurityId(basketItem.SecurityId),
-                            icommondId = icommondId,
+                            iExchangeID = GetExchangeId(basketItem.ExchangeID),
+                            iCommand = icommondId,
 
                             szStartTime = startTime,
                             szEndTime = endTime,

@@ -2854,6 +2854,14 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
+        /// 登记合约的行情推送: 订阅该证券的行情
+        /// </summary>
+        public static void RecodeInstrumentPushSrcID(string szSecurityID, char iExchangeID)
+        {
+            SubscribeSKStockMarket(new List<Tuple<string, char>> { Tuple.Create(szSecurityID, iExchangeID) });
+        }
+
+        /// <summary>
         /// Subscribes in batches of 50. 120 codes give requests of 50, 50 and 20. Because the loop
         /// runs Count/50 + 1 times, a count that is a multiple of 50 (including 0) also sends a
         /// final empty request.

@@ -266,6 +266,7 @@ namespace Jallazo.Cache.Mvp
             if (data != null)
             {
                 toraInstrumentSrc[data.PrmKey] = data;
+                Global.AllSecuritiesDictSecurityId[data.SecurityId] = data;
             }
             // Every call without isLast puts the flag back to false, so GetToraInstrumentsDone
             // returns null while a stream of single writes is still arriving.
@@ -310,6 +311,8 @@ namespace Jallazo.Cache.Mvp
             // The event is raised and the done flag is set even for an empty list.
             foreach (AppInstrumentData m in data)
                 toraInstrumentSrc[m.PrmKey] = m;
+            foreach (AppInstrumentData m in data)
+                Global.AllSecuritiesDictSecurityId[m.SecurityId] = m;
             ToraInstrumentInitDone = true;
             SecurityUpdateEventArgs e = new SecurityUpdateEventArgs
             {

@@ -35,6 +35,10 @@ namespace Jallazo.Common.MetaData
         public double LastPrice_D { get; set; }
         public double Money { get; set; }
         public string CreditQuotaType { get; set; }
+        //导入篮子的行号、备注、市场类型
+        public long ID { get; set; }
+        public string Remark { get; set; }
+        public string MarketType { get; set; }
 
         public string PriceTypeStr
         {

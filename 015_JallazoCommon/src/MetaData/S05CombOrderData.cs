@@ -607,6 +607,15 @@ namespace Jallazo.Common.MetaData
         }
 
         public DateTime InsertOrderTime { get; set; } = DateTime.MinValue; //用于判断执行完成后状态为T-队列中的订单 什么时候执行过了 什么时候没有执行过
+        //篮子子单: 序号、逐笔延迟(秒)、批次延迟(秒), 由本地子单管理按此错开发出
+        public int delayCount;
+        public int TimeDelay;
+        public int TimeDelayBatch;
+        //篮子导入: 证券、价格区间类型(下拉框序号)、备注、市场类型
+        public AppInstrumentData Security;
+        public int limitPriceType;
+        public string remarks;
+        public string MarketType;
         //隐藏功能TWAP\VWAP 最小成交量
         public int iVolumeMin { get; set; } = 0;
 
