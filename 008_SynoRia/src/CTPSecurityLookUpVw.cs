@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Utility.Extension;
 using System;
 using System.Collections.Generic;
 using System.Linq;

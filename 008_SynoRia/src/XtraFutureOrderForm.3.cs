@@ -160,7 +160,7 @@ namespace SynoRia
             {
                 this.BeginInvoke(new EventHandler(delegate (object e, EventArgs o)
                 {
-                    Framework.CommonPart.Toast.Show(msg, this.Bounds);
+                    Jallazo.Framework.CommonPart.Toast.Show(msg, this.Bounds);
 
                     this.BringToFront();
 
@@ -741,7 +741,7 @@ namespace SynoRia
             switch (buttonTag)
             {
                 case 0: //反向委托
-                    var frm_ctp_replace = new Framework.CommonPart.XtraCtpReplaceForm(trad_unit);
+                    var frm_ctp_replace = new Jallazo.Framework.CommonPart.XtraCtpReplaceForm(trad_unit);
                     frm_ctp_replace.ShowDialog();
                     break;
                 case 1: //反向开平

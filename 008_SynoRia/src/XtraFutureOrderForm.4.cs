@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Jallazo.Common.Mvp;
-using IRetCodeEvent = Jallazo.Common.IRetCodeEvent;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.Utils.Drawing;
@@ -33,7 +32,7 @@ namespace SynoRia
             {
                 // Each confirmation overwrites the stored value, so after several confirm events
                 // only the last confirmed volume is kept.
-                this.volume = args.Volume;
+                this.volume = args.CloseVolume;
             }
         }
     }

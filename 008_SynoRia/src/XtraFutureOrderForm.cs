@@ -23,7 +23,7 @@ namespace SynoRia
         private readonly Dictionary<string, AppCommonFillData> futureTradeSrc;
         public FormDisplayType formDispType;
 
-        private Common.MetaData.AppAssetData curAsset = null;
+        private Jallazo.Common.MetaData.AppAssetData curAsset = null;
 
         private bool mPanelOrderDataPartHidden;
         /// <summary>

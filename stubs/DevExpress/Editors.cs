@@ -81,6 +81,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public string HtmlText { get => Text; set => Text = Regex.Replace(value ?? "", "<[^>]*>", ""); }
+        public bool IsActive => Form.ActiveForm == this;
     }
 
     public enum FormShowMode { Default }

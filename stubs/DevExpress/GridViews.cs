@@ -444,6 +444,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : DataRows.Field(GetRow(rowHandle), column.FieldName);
         public object GetRowCellValue(int rowHandle, string fieldName) => DataRows.Field(GetRow(rowHandle), fieldName);
+        public object GetFocusedRow() => GetRow(focusedRowHandle);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
 

@@ -21,7 +21,7 @@ using System.Windows.Forms;
 
 namespace SynoRia.Basket
 {
-	public partial class BasketTradeControl : UserControl, IBasketCTPTradeView<BizAdapter.BasketCTPTradePresenter>, IViewBase<BizAdapter.BasketCTPTradePresenter>
+	public partial class BasketTradeControl : UserControl, IBasketCTPTradeView<Jallazo.BizAdapter.BasketCTPTradePresenter>, IViewBase<Jallazo.BizAdapter.BasketCTPTradePresenter>
 	{
 		private void GridView1_MasterRowExpanded(object sender, CustomMasterRowEventArgs e)
 		{

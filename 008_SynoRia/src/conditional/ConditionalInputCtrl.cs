@@ -8,6 +8,7 @@ using Jallazo.Framework;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
+using Jallazo.SharedControls;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.BizAdapter;
@@ -15,6 +16,7 @@ using System.Threading;
 using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using SynoRia.enums;
 
 namespace SynoRia.conditional
 {

@@ -124,6 +124,10 @@ namespace Jallazo.Common.MetaData
         public string priceDecimal { get; set; }
         public string volumeMultiple { get; set; }
         public string segment { get; set; }
+        /// <summary>
+        /// 合约选择列表中本品种第一个合约的位置(CTPSecurityLookUpVw装载时填写)
+        /// </summary>
+        public int LookUpStartPosition { get; set; }
 
         public BaseData_product(string line)
         {

@@ -15,6 +15,7 @@ namespace Jallazo.Framework.CommonPart
     {
         private readonly AppCtpOrderData ctpOrder;
         private readonly bool isBasketOrder;
+        private readonly bool isReverseOrder;
         private LabelControl lblInstrument;
         private LabelControl lblPrice;
         private LabelControl lblVolume;
@@ -34,6 +35,26 @@ namespace Jallazo.Framework.CommonPart
         public XtraCtpReplaceForm(AppCtpOrderData pOrder, AppAssetData pAsset)
             : this(pOrder, pAsset, false, null, 0)
         {
+        }
+
+        /// <summary>
+        /// 反向委托: 以一笔期货成交的合约、价格和数量，按相反的买卖和开平新报一笔委托(不撤任何委托)
+        /// </summary>
+        public XtraCtpReplaceForm(AppCommonFillData pFill)
+            : this(new AppCtpOrderData()
+            {
+                InstrumentID = pFill.SecurityId,
+                InstrumentName = pFill.SecurityName,
+                ExchangeID = pFill.ExchangeIdStr,
+                Direction = pFill.Direction == '0' ? '1' : '0',
+                OffsetFlag = pFill.OffsetFlag == '0' ? '1' : '0',
+                HedgeFlag = pFill.HedgeFlag,
+                LimitPrice = (decimal)pFill.FillPrice,
+                VolumeTotal = pFill.FillAmount
+            }, null)
+        {
+            this.isReverseOrder = true;
+            this.Text = "反向委托";
         }
 
         public XtraCtpReplaceForm(AppCtpOrderData pOrder, AppAssetData pAsset, bool isBD, string basketId, int leftVol)
@@ -63,7 +84,8 @@ namespace Jallazo.Framework.CommonPart
             if (!isBasketOrder)
             {
                 bool isShfe = ctpOrder.ExchangeID == "SHFE" || ctpOrder.ExchangeID == "INE";
-                PresenterHelper.CtpOrderCancel(ctpOrder);
+                if (!isReverseOrder)
+                    PresenterHelper.CtpOrderCancel(ctpOrder);
                 PresenterHelper.CtpOrderPlace(ctpOrder.InstrumentID, ctpOrder.Direction == '0', ctpOrder.OffsetFlag == '0', volume, true, LimitPrice,
                     isShfe, ctpOrder.OffsetFlag == '3', hede: ctpOrder.HedgeFlag);
             }

@@ -16,6 +16,11 @@ namespace Jallazo.Common.Utility.Extension
             return FutureExchanges.Contains(inst.exchangeId);
         }
 
+        public static bool IsForFuture(this BaseData_product product)
+        {
+            return FutureExchanges.Contains(product.exchangeId);
+        }
+
         public static bool IsForOption(this BaseData_instrument inst)
         {
             string id = inst.instrumentId ?? "";
