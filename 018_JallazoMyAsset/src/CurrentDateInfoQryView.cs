@@ -1,5 +1,4 @@
 #region
-using DevExpress.Data.Utils;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -13,10 +12,8 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Tool;
 using Jallazo.Framework.Layout;
 using Jallazo.MyAsset;
-using Jallazo.MyAsset.Mvp;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Concurrent;
@@ -39,6 +36,10 @@ namespace Jallazo.MyAsset
 
         private IAppLayoutManager LytManager;
         private AppAssetData futureAssetData;
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
         private LayoutControl layoutControl1;
         private LayoutControlGroup Root;
         private SimpleButton btn_Out;
@@ -460,7 +461,7 @@ namespace Jallazo.MyAsset
             get
             {
                 if (lueMRSecurity.SelectedData != null)
-                    return lueMRSecurity.SelectedData;
+                    return lueMRSecurity.SelectedData as AppInstrumentData;
                 return null;
             }
         }
@@ -470,7 +471,7 @@ namespace Jallazo.MyAsset
             get
             {
                 if (lueCRSecurity.SelectedData != null)
-                    return lueCRSecurity.SelectedData;
+                    return lueCRSecurity.SelectedData as AppInstrumentData;
                 return null;
             }
         }

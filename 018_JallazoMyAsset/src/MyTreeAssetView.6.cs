@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -435,7 +434,7 @@ namespace Jallazo.MyAsset
         /// <summary>
         /// option fills OptionName and defaults to "" for rows without extra text.
         /// </summary>
-        public TreeAssetNode(string Svalue, string Sid, string SparentId, string option="")
+        public TreeAssetNode(string Svalue, string Sid, string SparentId = "", string option="")
         {
             assetName = Svalue;
             id = Sid;

@@ -9,7 +9,6 @@ using Jallazo.Common4;
 using Jallazo.Framework;
 using Jallazo.MyAsset.deposite;
 using Jallazo.SharedControls;
-using Jallazo.SharedControls.grid;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -645,7 +644,7 @@ namespace Jallazo.MyAsset.controls
                 switch ((AppAssetType)astType)
                 {
                     case AppAssetType.Stock:
-                        appAssetDataBack = PresenterHelper.GetAssetData();
+                        appAssetDataBack = PresenterHelper.GetAssetData(false);
                         if (appAssetDataBack != null)
                         {
                             assetAccountId = appAssetDataBack?.AssetAccountId;
