@@ -1074,7 +1074,7 @@ namespace Jallazo.OptionTrade
         {
             // The check is on only when the setting is the character '1'; any other value accepts
             // every price.
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionConfig.OrderPriceCheck != '1') return true;
+            if (PrivateSettingConfigManager.PrivateSetting.OptionConfig.OrderPriceCheck != '1') return true;
 
             var m = PresenterHelper.FindOptionCacheMarket(security.SecurityID, security.ExchangeIDType);
             if (m != null)
