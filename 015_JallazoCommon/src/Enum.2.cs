@@ -424,7 +424,7 @@ namespace Jallazo.Common
         CMDT_StockMobileLogin = 238,
         CMDT_OpenStockYMDD = 239,
         CMDT_STOCK_CXZIJIN = 240,
-        CMDT_Arbitrage = 241,
+        CMDT_Arbitrage = ARBITRAGE_DK, // 股票菜单"期现套利"发出, 套利模块按 ARBITRAGE_DK 打开套利页面
         MSG_SEND_FormStockBoDuan = 242,
         DoOpenStockGuiZhai = 243,
         ShowDepositeForm = 244,
