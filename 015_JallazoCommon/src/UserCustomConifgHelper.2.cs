@@ -20,7 +20,7 @@ namespace Jallazo.Common
         }
         public void LoadUserCustomConifg()
         {
-            if (!File.Exists(@"nativ\userCustomConfig.json"))
+            if (!File.Exists(Path.GetFullPath(@"nativ\userCustomConfig.json")))
             {
                 return;
             }

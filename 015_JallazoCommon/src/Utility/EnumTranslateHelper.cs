@@ -124,7 +124,7 @@ namespace Jallazo.Common.Utility
                     return value;
                 }
             }
-            return value;
+            return value ?? string.Empty;
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace Jallazo.Common.Utility
                     return value;
                 }
             }
-            return value;
+            return value ?? string.Empty;
         }
 
         /// <summary>

@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Linq;
+using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Utility;
+using Jallazo.Common4;
+using Xunit;
+
+namespace Jallazo.Tests
+{
+    /// <summary> Jallazo.Common: the code tables, the settings files and the stock rules every module reads. </summary>
+    public class CommonTests
+    {
+        public CommonTests()
+        {
+            Environment.CurrentDirectory = StartTests.AppFolder();
+        }
+
+        /// <summary> The encrypted code tables GenerateEnumData writes are decrypted and read both ways, as InitApp loads them. </summary>
+        [Fact]
+        public void CodeTablesFromTheDataFilesTranslateBothWays()
+        {
+            Assert.True(EnumTranslateHelper.Instance.LoadEnumData());
+
+            Assert.Equal("买入", EnumTranslateHelper.Instance.GetValueByEnum("ToraDirection", '0'));
+            Assert.Equal('6', EnumTranslateHelper.Instance.GetEnumByValue("ToraDirection", "逆回购"));
+            Assert.Equal("平安银行", EnumTranslateHelper.Instance.GetValueByEnum("StockBankId", "PAYH"));
+            Assert.Equal("", EnumTranslateHelper.Instance.GetValueByEnum("ToraDirection", 'Z'));
+            Assert.Equal('\0', EnumTranslateHelper.Instance.GetEnumByValue("NoSuchTable", "买入"));
+        }
+
+        /// <summary> A user's setting is saved encrypted under nativ and comes back when the settings are loaded again. </summary>
+        [Fact]
+        public void UserSettingSavedEncryptedComesBackOnLoad()
+        {
+            string user = "u" + Guid.NewGuid().ToString("N");
+            UserCustomConifg cfg = UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Stock, user);
+            cfg.IsShowAssetDetail = false;
+            UserCustomConifgHelper.Instance.SaveUserCustomConifg(cfg);
+
+            string saved = File.ReadAllText(Path.Combine("nativ", "userCustomConfig.json"));
+            Assert.DoesNotContain(user, saved);
+            Assert.Contains(JsonConfigHelper.ReadConfig<System.Collections.Generic.List<UserCustomConifg>>(Path.Combine("nativ", "userCustomConfig.json")),
+                x => x.UserId == user && !x.IsShowAssetDetail);
+
+            cfg.IsShowAssetDetail = true;
+            UserCustomConifgHelper.Instance.LoadUserCustomConifg();
+            Assert.False(UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Stock, user).IsShowAssetDetail);
+        }
+
+        /// <summary> A base-data line (fields split by ":#:", codes written as numbers) becomes the security the order forms use. </summary>
+        [Fact]
+        public void BaseDataStockLineIsParsedByPosition()
+        {
+            AppInstrumentData kc = StockLine('1', "688001", TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKC, 0);
+
+            Assert.True(kc.IsStock);
+            Assert.True(kc.IsSSE());
+            Assert.Equal("688001", kc.SecurityId);
+            Assert.Equal("科创样本", kc.SecurityName);
+            Assert.Equal('1', kc.ProductId);
+            Assert.True(kc.IsSHKC);
+            Assert.Equal(200, kc.OrderBuyUnit);
+            Assert.Equal(0.01m, kc.PriceTick);
+            Assert.Null(new AppInstrumentData("688001 科创样本", AppAssetType.AssetType_Stock).SecurityId);
+        }
+
+        /// <summary> The order types offered follow the exchange and the board; ST stocks get the limit price only. </summary>
+        [Fact]
+        public void OrderTypesOfferedFollowExchangeBoardAndStatus()
+        {
+            var helper = new StockOrderPriceTypeHelper();
+
+            Assert.True(helper.UpdateSecurity(StockLine('1', "600000", TTORATstpSecurityTypeType.TORA_TSTP_STP_SHAShares, 0)));
+            Assert.Equal(new[] { "限价", "本方最优", "对手方最优", "最优五档即时成交剩余撤销", "最优五档成交转限价", "盘后定价交易" },
+                helper.UsingCombination.Select(x => x.SOPT_Name));
+            Assert.False(helper.UpdateSecurity(StockLine('1', "600004", TTORATstpSecurityTypeType.TORA_TSTP_STP_SHAShares, 0)));
+
+            Assert.True(helper.UpdateSecurity(StockLine('2', "300001", TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEM, 0)));
+            Assert.Equal(7, helper.UsingCombination.Count);
+            Assert.Contains(helper.UsingCombination, x => x.SOPT_Name == "全额成交转撤销" && x.SOPT_ExchangeType == TTORATstpExchangeIDType.TORA_TSTP_EXD_SZSE);
+
+            // status bit 3: ST
+            Assert.True(helper.UpdateSecurity(StockLine('1', "600001", TTORATstpSecurityTypeType.TORA_TSTP_STP_SHAShares, 1 << 3)));
+            Assert.Equal(new[] { "限价" }, helper.UsingCombination.Select(x => x.SOPT_Name));
+        }
+
+        /// <summary> Smart rebalancing: targets by weight in whole lots, cut down to the cash there is. </summary>
+        [Fact]
+        public void RebalanceTargetsAreWholeLotsWithinCash()
+        {
+            var a = new Stock { PrmKey = "A", Weight = 1, Unit = 100, CalcPrice = 10, CurrentQty = 0 };
+            var b = new Stock { PrmKey = "B", Weight = 3, Unit = 100, CalcPrice = 20, CurrentQty = 1000 };
+            var allocator = new Allocator { InitialCash = 30000, TotalAsset = 100000 };
+            allocator.Stocks.Add(a);
+            allocator.Stocks.Add(b);
+
+            allocator.Calculate();
+
+            // wanted: A 2500 shares (25000), B 2700 more (54000); 30000 cash scales the buys to 900 and 1000,
+            // and the 1000 left buys one more lot of A, the one furthest below its target
+            Assert.Equal(1000, a.TargetQty);
+            Assert.Equal(2000, b.TargetQty);
+            double spent = (a.TargetQty - 0) * a.CalcPrice + (b.TargetQty - 1000) * b.CalcPrice;
+            Assert.True(spent <= allocator.InitialCash, spent.ToString());
+            Assert.All(allocator.Stocks, s => Assert.Equal(0, s.TargetQty % s.Unit));
+        }
+
+        /// <summary> One stock line of the base data, fields at the positions the parser reads. </summary>
+        internal static AppInstrumentData StockLine(char exchange, string code, TTORATstpSecurityTypeType type, long status)
+        {
+            var fields = new string[34];
+            for (int i = 0; i < fields.Length; i++) fields[i] = "";
+            fields[1] = "20261214";
+            fields[2] = ((int)exchange).ToString();
+            fields[3] = code;
+            fields[5] = code == "688001" ? "科创样本" : "股票" + code;
+            fields[7] = ((int)exchange).ToString();
+            fields[8] = ((int)'1').ToString();
+            fields[9] = ((int)(char)type).ToString();
+            fields[11] = type == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKC ? "200" : "100";
+            fields[30] = "0.01";
+            var data = new AppInstrumentData(string.Join(":#:", fields), AppAssetType.AssetType_Stock);
+            data.Status = status;
+            return data;
+        }
+    }
+}
