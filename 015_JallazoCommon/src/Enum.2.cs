@@ -424,7 +424,7 @@ namespace Jallazo.Common
         CMDT_StockMobileLogin = 238,
         CMDT_OpenStockYMDD = 239,
         CMDT_STOCK_CXZIJIN = 240,
-        CMDT_Arbitrage = 241,
+        CMDT_Arbitrage = ARBITRAGE_DK, // 股票菜单"期现套利"发出, 套利模块按 ARBITRAGE_DK 打开套利页面
         MSG_SEND_FormStockBoDuan = 242,
         DoOpenStockGuiZhai = 243,
         ShowDepositeForm = 244,
@@ -3606,6 +3606,17 @@ namespace Jallazo.Common
         TransferCreditStkPosition = CreditTransferPosition,
         EICredit_Cross_Pos_Out = CreditTransferPosition,
         NotifyDeposite = BankDepositeView,
+        // the asset module's deposit messages (YZ slot: bank transfer, GT slot: counter transfer)
+        Stk_Withdraw = BnkToStk,
+        Stk_Deposite = AbossToTora,
+        Stk_AcrsTrustNode = StockAcrsNode,
+        Stk_TransferPosition = StockTransferPosition,
+        Credit_Withdraw = BankToCredit,
+        Credit_Deposite = AbossToCredit,
+        Crt_AcrsTrustNode = CreditAcrsNode,
+        Crt_TransferPosition = CreditTransferPosition,
+        Optn_Withdraw = BankToOption,
+        Optn_Deposite = AbossToOption,
     }
 
     /// <summary>
