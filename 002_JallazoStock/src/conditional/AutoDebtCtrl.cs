@@ -99,7 +99,7 @@ namespace Jallazo.Stock.conditional
 
         private void AutoDebtCtrl_Load(object sender, EventArgs e)
         {
-            multiShareholder.Ini(lciMultiShareholder);
+            multiShareholder.Ini(lciMultiShareholder, AppAssetType.Stock);
             // 异步加载登录后客户关注的国债数据
             presenter.AsyncLoadRepurchaseBondData();
             // 初始化时间
@@ -161,7 +161,7 @@ namespace Jallazo.Stock.conditional
                             if (instrument != null)
                             {
                                 marketBook.UpdateSecurityProductType(instrument.ProductId);
-                                marketBook.UpdatePriceAndVolume(market);
+                                marketBook.UpdatePriceAndVolume(market, false);
                             }
                         }
                     }
@@ -414,7 +414,7 @@ namespace Jallazo.Stock.conditional
             }
 
             AutoDebtData autoDebtData = MakeupCondOrderField();
-            presenter.HandleAutoDebtOrder(autoDebtData);
+            presenter.HandleAutoDebtOrder(autoDebtData, BelsaRioOption.NewAutoDebt);
             // When hosted directly in a form, the form closes after the order is handed to the
             // presenter.
             if (this.Parent is Form)

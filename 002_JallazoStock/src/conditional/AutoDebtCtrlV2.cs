@@ -129,7 +129,7 @@ namespace Jallazo.Stock.conditional
                             if (securityData != null)
                             {
                                 this.marketBook.UpdateSecurityProductType(securityData.ProductId);
-                                this.marketBook.UpdatePriceAndVolume(marketItem);
+                                this.marketBook.UpdatePriceAndVolume(marketItem, false);
                             }
                         }
                     }
@@ -359,7 +359,7 @@ namespace Jallazo.Stock.conditional
                 return;
             }
             var condOrderData = MakeupCondOrderField();
-            presenter.HandleAutoDebtOrder(condOrderData);
+            presenter.HandleAutoDebtOrder(condOrderData, BelsaRioOption.NewAutoDebt);
             // The host form is closed only when this panel sits directly in a Form.
             if (this.Parent is System.Windows.Forms.Form)
             {

@@ -420,7 +420,7 @@ namespace Jallazo.Stock.conditional
                     case 4://复制
                         {
                             var condOrderType = condOrder.GetCondOrderType();
-                            copyFrm = new ConditionalCaseForm(presenter, condOrderType, DescriptionHelper.GetEnumFieldDescription(condOrderType), condOrder.CondOrderService, CondOrderFunc.COF_OpenAndClose, null, condOrder, 1, condOrder.CondTriggerType, condOrder.ServerId);
+                            copyFrm = new ConditionalCaseForm(presenter, condOrderType, DescriptionHelper.GetEnumFieldDescription(condOrderType), condOrder.CondOrderService, CondOrderFunc.COF_OpenAndClose, null, condOrder, 1, condOrder.CondTriggerType);
                             copyFrm.OnCreateCondOrder += new EventHandler<CondOrderCreateEventArgs>(ConditionalInputCtrl_OnCreateCondOrder);
                             copyFrm.ShowDialog();
                         }
@@ -581,7 +581,7 @@ namespace Jallazo.Stock.conditional
                             CondTriggerType = CondTriggerType.CTT_BuyCancelSealDanTingLow_and_Prev,
                             RelativeParam = "10000"
                         };
-                        limitCondFrm = new ConditionalCaseForm(this.presenter, CondOrderType.COT_SingleLimit, this.btnLimitCond.Text ?? "", conditionalInputCtrl.CondOrderService, CondOrderFunc.COF_OpenAndClose, e.data, condOrder, copyType: 1, condTriggerType: CondTriggerType.CTT_BuyCancelSealDanTingLow_and_Prev);
+                        limitCondFrm = new ConditionalCaseForm(this.presenter, CondOrderType.COT_SingleLimit, this.btnLimitCond.Text ?? "", conditionalInputCtrl.CondOrderService, CondOrderFunc.COF_OpenAndClose, e.data, condOrder, pShowType: 1, pCondTriggerType: CondTriggerType.CTT_BuyCancelSealDanTingLow_and_Prev);
                         limitCondFrm.OnCreateCondOrder += new EventHandler<CondOrderCreateEventArgs>(ConditionalInputCtrl_OnCreateCondOrder);
                         limitCondFrm.ShowDialog();
                     }
@@ -598,7 +598,7 @@ namespace Jallazo.Stock.conditional
                             CondTriggerType = CondTriggerType.CTT_SellCancelSealDanTingHigh_and_Prev,
                             RelativeParam = "10000"
                         };
-                        limitCondFrm = new ConditionalCaseForm(this.presenter, CondOrderType.COT_SingleLimit, this.btnLimitCond.Text ?? "", conditionalInputCtrl.CondOrderService, CondOrderFunc.COF_OpenAndClose, e.data, condOrder, copyType: 1, condTriggerType: CondTriggerType.CTT_SellCancelSealDanTingHigh_and_Prev);
+                        limitCondFrm = new ConditionalCaseForm(this.presenter, CondOrderType.COT_SingleLimit, this.btnLimitCond.Text ?? "", conditionalInputCtrl.CondOrderService, CondOrderFunc.COF_OpenAndClose, e.data, condOrder, pShowType: 1, pCondTriggerType: CondTriggerType.CTT_SellCancelSealDanTingHigh_and_Prev);
                         limitCondFrm.OnCreateCondOrder += new EventHandler<CondOrderCreateEventArgs>(ConditionalInputCtrl_OnCreateCondOrder);
                         limitCondFrm.ShowDialog();
                     }

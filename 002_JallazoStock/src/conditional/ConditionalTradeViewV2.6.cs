@@ -666,7 +666,7 @@ namespace Jallazo.Stock.conditional
       conditionalInputCtrl.OnCreateCondOrder += ConditionalInputCtrl_OnCreateCondOrder;
       conditionalInputCtrl.OnDirectionChanged += ConditionalInputCtrl_OnDirectionChanged;
       conditionalInputCtrl.Ini(presenter, CondOrderType.ContingentOrder, CondOrderFunc.直接下单, 0);
-      conditionalInputCtrl.ShowCacheSpot(visable: true);
+      conditionalInputCtrl.ShowCacheSpot(visible: true);
       if (Global.SkStockLogined())
       {
         conditionalInputCtrl.SetCondOrderService(CondOrderService.SK后台委托);

@@ -452,7 +452,7 @@ namespace Jallazo.Stock.conditional
                     // node it carried.
                     condOrderList.ForEach(item => 
                     {
-                        item.ServerId = serverId;
+                        item.ServerID = serverId;
                     });
                     CreateCondOrder(condOrderList);
                 }
