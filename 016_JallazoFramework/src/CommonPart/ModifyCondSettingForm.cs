@@ -47,6 +47,21 @@ namespace Jallazo.Framework.CommonPart
                 return cp;
             }
         }
+        /// <summary>
+        /// 批量修改同一触发类型的条件单; 确定(Yes)后 CondSetting 为所改参数
+        /// </summary>
+        public ModifyCondSettingForm(CondTriggerType triggerType, List<AppConditionalOrderData> condOrderDatas, bool isCredit)
+        {
+            InitializeComponent();
+            this.triggerType = triggerType;
+            this.condOrderDatas = condOrderDatas;
+            this.isCredit = isCredit;
+            InitGUI();
+            Load += ModifyCondSettingForm_Load;
+            AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
+            FormClosed += (s, e) => AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+        }
+
         #region 界面事件
 
         private void ModifyCondSettingForm_Load(object sender, EventArgs e)

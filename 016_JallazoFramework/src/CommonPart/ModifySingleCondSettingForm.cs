@@ -246,6 +246,26 @@ namespace Jallazo.Framework.CommonPart
             CondSetting = settingModify.Clone() as AppSingleCondSetting;
         }
 
+        /// <summary>
+        /// 修改一条已有条件单: 界面按其触发类型布置, 合约取自缓存(信用单取信用合约); 确定后 CondSetting 为所改参数
+        /// </summary>
+        public ModifySingleCondSettingForm(AppConditionalOrderData condOrder, bool isCredit)
+        {
+            InitializeComponent();
+            this.condOrderData = condOrder;
+            this.isCredit = isCredit;
+            string key = condOrder.SecurityID + "." + condOrder.ExchangeIDStr;
+            if (isCredit)
+                creditSecurity = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCreditSecurity(key);
+            else
+                security = Jallazo.BizAdapter.Mvp.PresenterHelper.FindSecurity(key);
+            InitGUI();
+            Load += ModifyCondSettingForm_Load;
+            FormClosing += ModifySingleCondSettingForm_FormClosing;
+            Jallazo.Common.Mvp.AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
+            FormClosed += (s, e) => Jallazo.Common.Mvp.AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+        }
+
         #endregion
 
         #region 事件回调
