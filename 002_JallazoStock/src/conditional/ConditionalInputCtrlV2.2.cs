@@ -157,6 +157,8 @@ namespace Jallazo.Stock.conditional
         }
 
 
+        private TTORATstpContingentConditionType[] priceTriggerTypes = null;
+
         /// <summary>
         /// Rebuilds the trigger price condition list from the order type and, for opening orders,
         /// the trigger type. For any combination not matched, priceTriggerTypes keeps its previous
@@ -167,14 +169,14 @@ namespace Jallazo.Stock.conditional
             switch (condOrderType)
             {
                 case CondOrderType.CondNone:
-                    priceTriggerTypes = new Common4.TTORATstpContingentConditionType[]
+                    priceTriggerTypes = new TTORATstpContingentConditionType[]
                     {
-                        Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceBelowStopPrice,
-                        Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceGreaterThanStopPrice,
-                        Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceBelowStopPrice,
-                        Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceGreaterThanStopPrice,
-                        Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceBelowStopPrice,
-                        Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceGreaterThanStopPrice
+                        TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceLesserThanStopPrice,
+                        TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceGreaterThanStopPrice,
+                        TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceLesserEqualStopPrice,
+                        TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceGreaterEqualStopPrice,
+                        TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceLesserEqualStopPrice,
+                        TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceGreaterEqualStopPrice
                     };
                     break;
                 case CondOrderType.CondOpenPositionOrder:
@@ -183,26 +185,26 @@ namespace Jallazo.Stock.conditional
                         // Opening a buy is offered only the "below stop price" conditions, and
                         // opening a sell only the "greater than" conditions.
                         case CondTriggerType.CondOpenBuy:
-                            priceTriggerTypes = new Common4.TTORATstpContingentConditionType[]
+                            priceTriggerTypes = new TTORATstpContingentConditionType[]
                             {
-                                Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceBelowStopPrice,
-                                Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceBelowStopPrice,
-                                Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceBelowStopPrice
+                                TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceLesserThanStopPrice,
+                                TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceLesserEqualStopPrice,
+                                TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceLesserEqualStopPrice
                             };
                             break;
                         case CondTriggerType.CondOpenSell:
-                            priceTriggerTypes = new Common4.TTORATstpContingentConditionType[]
+                            priceTriggerTypes = new TTORATstpContingentConditionType[]
                             {
-                                Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceGreaterThanStopPrice,
-                                Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceGreaterThanStopPrice,
-                                Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceGreaterThanStopPrice
+                                TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceGreaterThanStopPrice,
+                                TTORATstpContingentConditionType.TORA_TSTP_CC_BidPriceGreaterEqualStopPrice,
+                                TTORATstpContingentConditionType.TORA_TSTP_CC_AskPriceGreaterEqualStopPrice
                             };
                             break;
                         // Basket buy supports only last price below stop price.
                         case CondTriggerType.CondOpenBasketBuy:
-                            priceTriggerTypes = new Common4.TTORATstpContingentConditionType[]
+                            priceTriggerTypes = new TTORATstpContingentConditionType[]
                             {
-                                Common4.TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceBelowStopPrice
+                                TTORATstpContingentConditionType.TORA_TSTP_CC_LastPriceLesserThanStopPrice
                             };
                             break;
                     }
