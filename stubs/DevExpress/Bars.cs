@@ -317,6 +317,8 @@ namespace DevExpress.XtraBars
         int updating;
         Control form;
         readonly List<ToolStrip> formStrips = new List<ToolStrip>();
+        bool rebuildPending;
+        void Form_HandleCreated(object sender, EventArgs e) { form.HandleCreated -= Form_HandleCreated; rebuildPending = false; Rebuild(); }
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
 
@@ -349,6 +351,14 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (updating > 0 || form == null) return;
+            // The strips' windows are made on the form's thread (Mono hands a window's messages to
+            // the thread that made it): before the form has a window they wait for it.
+            if (!form.IsHandleCreated)
+            {
+                if (!rebuildPending) { rebuildPending = true; form.HandleCreated += Form_HandleCreated; }
+                return;
+            }
+            if (form.InvokeRequired) { form.BeginInvoke(new MethodInvoker(Rebuild)); return; }
             foreach (var item in Items) { item.Manager = item.Manager ?? this; item.shown.Clear(); }
             foreach (var dock in DockControls)
             {

@@ -88,6 +88,19 @@ namespace DevExpress.XtraTab
         public string PaintStyleName { get; set; }
         public void BeginUpdate() { SuspendLayout(); }
         public void EndUpdate() { ResumeLayout(); }
+
+        // As on .NET: before this control has a window, the nearest parent with one decides the
+        // thread (Mono ran the call on the caller's thread, which then owned the pages' windows).
+        public new object Invoke(Delegate method) => Invoke(method, null);
+        public new object Invoke(Delegate method, params object[] args)
+        {
+            // an EventHandler called without arguments gets (this control, EventArgs.Empty), as on .NET
+            if ((args == null || args.Length == 0) && method is EventHandler) args = new object[] { this, EventArgs.Empty };
+            Control c = this;
+            while (c != null && !c.IsHandleCreated) c = c.Parent;
+            return c != null && c != this && c.InvokeRequired ? c.Invoke(method, args) : base.Invoke(method, args);
+        }
+
         public ViewInfo.CustomHeaderButtonCollection CustomHeaderButtons { get; } = new ViewInfo.CustomHeaderButtonCollection();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event TabPageChangedEventHandler SelectedPageChanged;
