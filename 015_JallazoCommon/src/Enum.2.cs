@@ -424,7 +424,7 @@ namespace Jallazo.Common
         CMDT_StockMobileLogin = 238,
         CMDT_OpenStockYMDD = 239,
         CMDT_STOCK_CXZIJIN = 240,
-        CMDT_Arbitrage = 241,
+        CMDT_Arbitrage = ARBITRAGE_DK, // 股票菜单"期现套利"发出, 套利模块按 ARBITRAGE_DK 打开套利页面
         MSG_SEND_FormStockBoDuan = 242,
         DoOpenStockGuiZhai = 243,
         ShowDepositeForm = 244,
@@ -3603,6 +3603,7 @@ namespace Jallazo.Common
         CrtTransferPosition = CreditTransferPosition,
         TransferCreditStkPosition = CreditTransferPosition,
         EICredit_Cross_Pos_Out = CreditTransferPosition,
+        NotifyDeposite = BankDepositeView,
         // the asset module's deposit messages (YZ slot: bank transfer, GT slot: counter transfer)
         Stk_Withdraw = BnkToStk,
         Stk_Deposite = AbossToTora,
@@ -4634,6 +4635,7 @@ namespace Jallazo.Common
         [FieldDescription("涨停价")] HalfUpLimit = UpperLimitPrice,
         [FieldDescription("涨停价")] UpLmtPrice = UpperLimitPrice,
         [FieldDescription("涨停价")] 对手涨停 = UpperLimitPrice,
+        [FieldDescription("涨停价")] UPPER_LIMIT = UpperLimitPrice,
         [FieldDescription("跌停价")] LowerLmtPrice = LowerLimitPrice,
         [FieldDescription("跌停价")] LowerLimit = LowerLimitPrice,
         [FieldDescription("跌停价")] 跌停价 = LowerLimitPrice,
@@ -4678,6 +4680,7 @@ namespace Jallazo.Common
         [FieldDescription("NA")] pending = Ignore,
         [FieldDescription("NA")] UseDefault = Ignore,
         [FieldDescription("NA")] NoPriceType = Ignore,
+        [FieldDescription("NA")] SetPMonitorPriceTypeNO = Ignore,
         [FieldDescription("NA")] 无 = Ignore,
         VolumeWeight = Vwap,
         中间价 = MidPrice,

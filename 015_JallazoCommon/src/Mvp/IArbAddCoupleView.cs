@@ -1,7 +1,9 @@
 namespace Jallazo.Common.Mvp
 {
-    // 添加套利组合界面 (ArbAddCouplePresenter holds it; it calls no member of it)
-    public interface IArbAddCoupleView<T> where T : class
+    /// <summary>
+    /// 设置套利对界面View (ArbAddCouplePresenter 只保存它)
+    /// </summary>
+    public interface IArbAddCoupleView<T> : IViewBase<T> where T : class
     {
     }
 }
