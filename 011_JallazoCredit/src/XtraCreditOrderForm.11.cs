@@ -350,7 +350,7 @@ namespace Jallazo.Credit
 				this.gridViewCrtPostQuota.RefreshData();
 				// A null list is passed so the status recount gets no collateral data from this
 				// handler.
-				List<AppCreditTransferData> currentCollateralize = null;
+				List<AppCreditPositionQuotaData> currentCollateralize = null;
 				this.DoChangePositionQuotaCKEStatus(currentCollateralize);
 			}
 		}
@@ -376,7 +376,7 @@ namespace Jallazo.Credit
 					}
 					this.gridViewCrtPostQuota.RefreshData();
 				}
-				List<AppCreditTransferData> currentCollateralize = null;
+				List<AppCreditPositionQuotaData> currentCollateralize = null;
 				this.DoChangePositionQuotaCKEStatus(currentCollateralize);
 			}
 		}

@@ -176,7 +176,7 @@ namespace Jallazo.Credit
                 {
                     sumTradeVol += trade.TradeVolume;
                 }
-                int sumCancelVol = pOrder.VolumeCancel;
+                int sumCancelVol = pOrder.VolumeCanceled;
                 foreach (var child in pOrder.ChildOrderList)
                 {
                     sumCancelVol += child.Cancel.TradeVolume;
@@ -765,7 +765,7 @@ namespace Jallazo.Credit
                 var smartBuyOrder = OrderInsertTemplatePresenter.Default.MakeupCreditOrderInsertField(
                     securityID, chExchangeID, directionType, priceType, timeCondition, volumeCondition
                     , volume, price, String.Empty
-                    , -1, investorID, shareholderID);
+                    , -1, investorID, shareholderID, 0);
                 OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(smartBuyOrder,
                         AppWorkingFlowType.CreditSmartBuyOrderInsert,
                         -772, serverID);
@@ -776,7 +776,7 @@ namespace Jallazo.Credit
                 var setOrder = OrderInsertTemplatePresenter.Default.MakeupCreditOrderInsertField(
                     securityID, chExchangeID, directionType, priceType, timeCondition, volumeCondition
                     , volume, price, String.Empty
-                    , -1, investorID, shareholderID);
+                    , -1, investorID, shareholderID, 0);
                 // Non-smart orders go through the cross-node working flow with -1, while the smart
                 // path uses its own flow with -772.
                 OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(setOrder, AppWorkingFlowType.CreditShareCrossNodeOrderInsert, -1, serverID);

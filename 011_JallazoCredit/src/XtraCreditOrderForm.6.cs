@@ -179,8 +179,7 @@ namespace Jallazo.Credit
 
                         if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsShow)
                         {
-                            SplitApartBigOrderForm splitFrm = new SplitApartBigOrderForm();
-                            splitFrm.Show(security.SecurityName, volume, security, isLimit, false,  price, AppAssetType.AssetCredit, out isCanSelOrder, out lstOrders, false, isOut);
+                            SplitApartBigOrderUty.Show(security.SecurityName, volume, security, isLimit, false,  price, AppAssetType.AssetCredit, out isCanSelOrder, out lstOrders, false, isOut);
                             if (!isCanSelOrder && lstOrders != null) //如果继续就拆分成两个委托
                             {
                                 for (int i = 0; i < lstOrders.Count; i++)

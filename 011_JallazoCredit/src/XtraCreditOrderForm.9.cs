@@ -111,7 +111,7 @@ namespace Jallazo.Credit
                     ApiOrdType,
                     ApiStockVolumeConditionType.AnyVolume, urestQty, price, false, iReqID);
             }
-            else if (security.AllowLimitOrder())
+            else if (security.IsLimitPrice())
             {
                 // Limit path: the price is the opposite-side price for the order's direction.
                 // Without market data it stays 0.

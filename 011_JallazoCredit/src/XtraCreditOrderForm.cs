@@ -82,6 +82,7 @@ namespace Jallazo.Credit
         /// Null until an array is assigned. Indexing it before then throws NullReferenceException.
         /// </summary>
         private DevExpress.XtraGrid.Columns.GridColumn[] gcCrtRepayTransfer;//["证券代码"=>gridColumn5 ,"账户名"=>gridColumn6……]
+        private DevExpress.XtraGrid.Columns.GridColumn[] gcCrtPostQuota;
         /// <summary>
         /// Null until a column is created for it. The same holds for the two button editors
         /// declared after bsCrtRepayTransfer.

@@ -111,6 +111,13 @@ namespace Jallazo.Common.MetaData
             get { return DescriptionHelper.GetEnumFieldDescription((TTORATstpDirectionType)this.Direction); }
         }
         /// <summary>
+        /// 买卖方向(枚举)
+        /// </summary>
+        public TTORATstpDirectionType DirectionType
+        {
+            get { return (TTORATstpDirectionType)this.Direction; }
+        }
+        /// <summary>
         /// 委托价格
         /// </summary>
         public double Price { get; set; }
@@ -445,6 +452,11 @@ namespace Jallazo.Common.MetaData
         /// 已撤单数量
         /// </summary>
         public int VolumeCanceled { get; set; }
+
+        /// <summary>
+        /// 剩余数量(原委托量 - 已成交 - 已撤单)
+        /// </summary>
+        public int VolumeLeft { get { return VolumeTotalOriginal - VolumeTraded - VolumeCanceled; } }
 
         /// <summary>
         /// sinfo算法类型标记位
