@@ -424,7 +424,7 @@ namespace Jallazo.Common
         CMDT_StockMobileLogin = 238,
         CMDT_OpenStockYMDD = 239,
         CMDT_STOCK_CXZIJIN = 240,
-        CMDT_Arbitrage = 241,
+        CMDT_Arbitrage = ARBITRAGE_DK, // 股票菜单"期现套利"发出, 套利模块按 ARBITRAGE_DK 打开套利页面
         MSG_SEND_FormStockBoDuan = 242,
         DoOpenStockGuiZhai = 243,
         ShowDepositeForm = 244,
@@ -2891,6 +2891,14 @@ namespace Jallazo.Common
         OrderGreaterTriggSellMarketByCond = 2959,
         IfOnceTriggerThenCond = 2960,
         CondTriggerTypeMkSwitch = 2961,
+        // TORA 条件单触发类型 (ModifySingleCondSettingForm) that no member above stands for
+        TORA_TSTP_CTP_BracketPrice = 2962,
+        TORA_TSTP_CTP_MaxBidPrice = 2963,
+        TORA_TSTP_CTP_MinAskPrice = 2964,
+        TORA_TSTP_CTP_OverRiseLast_High = 2965,
+        TORA_TSTP_CTP_OvertumbleLast_Low = 2966,
+        TORA_TSTP_CTP_TriceLast_Decline = 2967,
+        TORA_TSTP_CTP_TriceLast_Growth = 2968,
         // names the code also uses for the members above
         DownToCrossPriceAndThenReboundPrice = DownBreakThenReboundTrigger,
         价格下破上穿反弹回落 = DownBreakThenReboundTrigger,
@@ -2939,6 +2947,12 @@ namespace Jallazo.Common
         PriceCond_ExceedCallback = CrossingCrossingCrossing,
         PriceCond_ExceedFall = CrossingCrossingDown,
         CondTrigger_Limit_QueVol_Close = CondCase_Volume,
+        TORA_TSTP_CTP_TriceLast_Low = DownBreakThenReboundTrigger,
+        TORA_TSTP_CTP_TriceLast_High = ReboundPriceTrigger,
+        TORA_TSTP_CTP_LimitUp_BidVolume = 触及涨停价排单数量触发,
+        TORA_TSTP_CTP_LimitDown_AskVolume = 触及跌停价排单数量触发,
+        TORA_TSTP_CTP_LimitUp_Open = CTT_LIMIT_UP_OPEN,
+        TORA_TSTP_CTP_LimitDown_Open = CTT_LIMIT_DOWN_OPEN,
     }
 
     /// <summary>
@@ -3089,6 +3103,14 @@ namespace Jallazo.Common
         POVData = TPOV,
         Iceberg = ICE,
         ICEBERGData = ICE,
+        TimeCond = TWAP,
+        LimitCond = TWAPWudang,
+        IndexTimeCond = TWAPAdd,
+        IndexLimitCond = TWAPAddWudang,
+        TimeBenchVolume = VWAP,
+        LimitBenchVolume = VWAPWudang,
+        LimitMarkat = TPOV,
+        TimeMarkat = ICE,
         ConditionOrder = TJD,
         TJDData = TJD,
         TakeProfitedOrder = ZYD,
@@ -3581,6 +3603,18 @@ namespace Jallazo.Common
         CrtTransferPosition = CreditTransferPosition,
         TransferCreditStkPosition = CreditTransferPosition,
         EICredit_Cross_Pos_Out = CreditTransferPosition,
+        NotifyDeposite = BankDepositeView,
+        // the asset module's deposit messages (YZ slot: bank transfer, GT slot: counter transfer)
+        Stk_Withdraw = BnkToStk,
+        Stk_Deposite = AbossToTora,
+        Stk_AcrsTrustNode = StockAcrsNode,
+        Stk_TransferPosition = StockTransferPosition,
+        Credit_Withdraw = BankToCredit,
+        Credit_Deposite = AbossToCredit,
+        Crt_AcrsTrustNode = CreditAcrsNode,
+        Crt_TransferPosition = CreditTransferPosition,
+        Optn_Withdraw = BankToOption,
+        Optn_Deposite = AbossToOption,
     }
 
     /// <summary>
@@ -4601,6 +4635,7 @@ namespace Jallazo.Common
         [FieldDescription("涨停价")] HalfUpLimit = UpperLimitPrice,
         [FieldDescription("涨停价")] UpLmtPrice = UpperLimitPrice,
         [FieldDescription("涨停价")] 对手涨停 = UpperLimitPrice,
+        [FieldDescription("涨停价")] UPPER_LIMIT = UpperLimitPrice,
         [FieldDescription("跌停价")] LowerLmtPrice = LowerLimitPrice,
         [FieldDescription("跌停价")] LowerLimit = LowerLimitPrice,
         [FieldDescription("跌停价")] 跌停价 = LowerLimitPrice,
@@ -4645,6 +4680,7 @@ namespace Jallazo.Common
         [FieldDescription("NA")] pending = Ignore,
         [FieldDescription("NA")] UseDefault = Ignore,
         [FieldDescription("NA")] NoPriceType = Ignore,
+        [FieldDescription("NA")] SetPMonitorPriceTypeNO = Ignore,
         [FieldDescription("NA")] 无 = Ignore,
         VolumeWeight = Vwap,
         中间价 = MidPrice,
