@@ -141,9 +141,8 @@ namespace Jallazo.Credit
 
                 }
 
-                creditOrderInputVw.InvestorId = pOrder.InvestorID;
-                creditOrderInputVw.ShareholderId = pOrder.ShareholderID;
-                creditOrderInputVw.UpdateCreditQuotaType(pOrder.CreditQuotaType);
+                creditOrderInputVw.UpdateInvestorAndShareholder(pOrder.InvestorID, pOrder.ShareholderID);
+                creditOrderInputVw.UpdateCrtSellType(pOrder.CreditQuotaType);
                 // The order's remaining volume caps the input.
                 creditOrderInputVw.UpdateMaxVolumeForPositionClick(pOrder.VolumeLeft, pOrder.DirectionType, false);
 

@@ -270,14 +270,14 @@ namespace Jallazo.Credit.conditional
                             // initialisation.
                             if (!item.CanRunning(false))
                                 continue;
-                            presenter.CopyOrder(item.CreateField(false));
+                            presenter.InputConditionalOrder(item.CreateField(false), item.ServerId);
                             break;
                         case CondOrderService.SK:
                         case CondOrderService.NodeCCO:
                             if (!item.CanRunning(false))
                                 continue;
                             if (presenter.IsSKCreditInit(item.CondOrderService == CondOrderService.NodeCCO, item.ServerId))
-                                presenter.CopyOrder(item.CreateSkField(false));
+                                presenter.InputConditionalOrder(item.CreateSkField(false));
                             break;
                     }
                 }

@@ -459,6 +459,26 @@ namespace Jallazo.Common.MetaData
         public int VolumeLeft { get { return VolumeTotalOriginal - VolumeTraded - VolumeCanceled; } }
 
         /// <summary>
+        /// 改单时在已成交量之外另计的成交; 缓存不另记时为空
+        /// </summary>
+        public System.Collections.Generic.List<AppCreditTradeData> TradeList { get; } = new System.Collections.Generic.List<AppCreditTradeData>();
+
+        /// <summary>
+        /// 拆出的子单; 缓存不另记时为空
+        /// </summary>
+        public System.Collections.Generic.List<AppCreditOrderData> ChildOrderList { get; } = new System.Collections.Generic.List<AppCreditOrderData>();
+
+        /// <summary>
+        /// 子单的撤单回报(TradeVolume 为撤单数量)
+        /// </summary>
+        public AppCreditTradeData Cancel { get; set; }
+
+        /// <summary>
+        /// 状态信息类型("C" 已撤)
+        /// </summary>
+        public string StatusMsgType { get; set; }
+
+        /// <summary>
         /// sinfo算法类型标记位
         /// </summary>
         public char SkStrategyType { get; set; }

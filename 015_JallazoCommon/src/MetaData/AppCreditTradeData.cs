@@ -80,6 +80,10 @@ namespace Jallazo.Common.MetaData
             }
         }
         public int Volume { get; set; }
+        /// <summary>
+        /// 成交数量(同 Volume)
+        /// </summary>
+        public int TradeVolume { get { return Volume; } }
         public string TradeDate { get; set; }
         public string TradeTime { get; set; }
         public string PbuID { get; set; }
