@@ -141,9 +141,8 @@ namespace Jallazo.Credit
 
                 }
 
-                creditOrderInputVw.InvestorId = pOrder.InvestorID;
-                creditOrderInputVw.ShareholderId = pOrder.ShareholderID;
-                creditOrderInputVw.UpdateCreditQuotaType(pOrder.CreditQuotaType);
+                creditOrderInputVw.UpdateInvestorAndShareholder(pOrder.InvestorID, pOrder.ShareholderID);
+                creditOrderInputVw.UpdateCrtSellType(pOrder.CreditQuotaType);
                 // The order's remaining volume caps the input.
                 creditOrderInputVw.UpdateMaxVolumeForPositionClick(pOrder.VolumeLeft, pOrder.DirectionType, false);
 
@@ -176,7 +175,7 @@ namespace Jallazo.Credit
                 {
                     sumTradeVol += trade.TradeVolume;
                 }
-                int sumCancelVol = pOrder.VolumeCancel;
+                int sumCancelVol = pOrder.VolumeCanceled;
                 foreach (var child in pOrder.ChildOrderList)
                 {
                     sumCancelVol += child.Cancel.TradeVolume;
@@ -765,7 +764,7 @@ namespace Jallazo.Credit
                 var smartBuyOrder = OrderInsertTemplatePresenter.Default.MakeupCreditOrderInsertField(
                     securityID, chExchangeID, directionType, priceType, timeCondition, volumeCondition
                     , volume, price, String.Empty
-                    , -1, investorID, shareholderID);
+                    , -1, investorID, shareholderID, 0);
                 OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(smartBuyOrder,
                         AppWorkingFlowType.CreditSmartBuyOrderInsert,
                         -772, serverID);
@@ -776,7 +775,7 @@ namespace Jallazo.Credit
                 var setOrder = OrderInsertTemplatePresenter.Default.MakeupCreditOrderInsertField(
                     securityID, chExchangeID, directionType, priceType, timeCondition, volumeCondition
                     , volume, price, String.Empty
-                    , -1, investorID, shareholderID);
+                    , -1, investorID, shareholderID, 0);
                 // Non-smart orders go through the cross-node working flow with -1, while the smart
                 // path uses its own flow with -772.
                 OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(setOrder, AppWorkingFlowType.CreditShareCrossNodeOrderInsert, -1, serverID);
