@@ -467,7 +467,7 @@ namespace Jallazo.S05TPOV
         private void AppendOrderUnit(S05CombOrderData comOrder)
         {
             Int32 minMarketSell, minmarketBuy, tradeUnitBuy, tradeUnitSell;
-            OrderOddLotCheckPresenter.Instance.GetOrderUnit(comOrder.szSecurityID, (Int32)comOrder.iExchangeID, out minMarketSell,
+            OrderOddLotCheckPresenter.Instance.GetOrderUnit(comOrder.szSecurityID, comOrder.iExchangeID, out minMarketSell,
                 out minmarketBuy, out tradeUnitBuy, out tradeUnitSell);
             comOrder.MinMarketOrderBuyVolume = minmarketBuy;
             comOrder.MinMarketOrderSellVolume = minMarketSell;
@@ -634,7 +634,7 @@ namespace Jallazo.S05TPOV
                 data.iTarget = userData.GVolume;
                 // Only the exact text 买入 means buy; any other value, including empty, becomes
                 // sell.
-                data.iDirection = userData.Direction == "买入" ? (Int32)SuanfaTraderDirection.Buy : (Int32)SuanfaTraderDirection.Sell;
+                data.iDirection = userData.Direction == "买入" ? (char)SuanfaTraderDirection.Buy : (char)SuanfaTraderDirection.Sell;
                 data.SuanFaMing = userData.SuanFa;
                 data.szBasket = basketName + "_" + time;
                 data.iInterTime = 30;

@@ -179,7 +179,7 @@ namespace Jallazo.S05TPOV
 
         private void EditSuanFaBtn_Click(object sender, EventArgs e)
         {
-            var orderData = gridViewCombOrder.GetSelectedDataNew<S05CombOrderData>(s05CombOrderDataBindingSource);
+            var orderData = gridViewCombOrder.GetSelectedData<S05CombOrderData>(s05CombOrderDataBindingSource);
             if (orderData != null)
             {
                 if (orderData.IsEditAllowed())
@@ -203,7 +203,7 @@ namespace Jallazo.S05TPOV
 
         private void EditSunfa()
         {
-            var orderData = gridViewCombOrder.GetSelectedDataNew<S05CombOrderData>(s05CombOrderDataBindingSource);
+            var orderData = gridViewCombOrder.GetSelectedData<S05CombOrderData>(s05CombOrderDataBindingSource);
             if (orderData != null)
             {
                 if (orderData.IsEditAllowed())
@@ -478,7 +478,7 @@ namespace Jallazo.S05TPOV
 
         private void GridCombOrder_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            mInterestedOrder = gridViewCombOrder.GetSelectedDataNew<S05CombOrderData>(s05CombOrderDataBindingSource);
+            mInterestedOrder = gridViewCombOrder.GetSelectedData<S05CombOrderData>(s05CombOrderDataBindingSource);
             UpdateMarketDllUserControl();
         }
 

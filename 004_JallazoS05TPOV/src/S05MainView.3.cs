@@ -467,6 +467,15 @@ namespace Jallazo.S05TPOV
         {
         }
 
+        // 本画面没有持仓和资金明细区, 两项推送不显示
+        public void UpdatePosition(List<AppCommonPositionData> pPositionColl)
+        {
+        }
+
+        public void UpdateToraOrderFundDetail(List<AppToraOrderFundDetailData> toraOrderFundDetail)
+        {
+        }
+
 
         /// <summary>
         /// Rebinds the algorithmic order grid to the chosen basket. "全部" means all baskets and
@@ -707,7 +716,7 @@ namespace Jallazo.S05TPOV
                         {
                             // The re-entered quantity is the total volume minus the volume already
                             // cancelled.
-                            int nVolume = selectData.VolumeTotal - selectData.VolumeCanceled;
+                            int nVolume = selectData.VolumeTotal - selectData.VolumeCancle;
                             var sec = PresenterHelper.FindSecurity(selectData.SecurityID + "." + selectData.ExchangeIDStr);
                             if (sec != null)
                             {
@@ -1007,7 +1016,7 @@ namespace Jallazo.S05TPOV
                         }
                         if (dRst == DialogResult.Yes)
                         {
-                            int nVolume = selectData.VolumeTotal - selectData.VolumeCanceled;
+                            int nVolume = selectData.VolumeTotal - selectData.VolumeCancle;
                             var sec = PresenterHelper.FindSecurity(selectData.SecurityID + "." + selectData.ExchangeIDStr);
                             if (sec != null)
                             {

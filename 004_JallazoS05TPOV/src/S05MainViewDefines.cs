@@ -188,4 +188,35 @@ namespace Jallazo.S05TPOV
     {
         public const bool CACHE_WRITE = false;
     }
+
+    /// <summary>
+    /// 旧版主画面新建算法单的算法页(与 StockAlgoType 序号一致)
+    /// </summary>
+    public enum AlgoType
+    {
+        ALGO_POV = 0,
+        ALGO_TWAP = 1,
+        ALGO_VWAP = 2,
+        ALGO_ICEBERG = 5,
+        /// <summary> TWAP+ </summary>
+        ALGO_ESOTWAP = 6
+    }
+
+    /// <summary>
+    /// 委托方向(买 '0' / 卖 '1')
+    /// </summary>
+    public enum ApiDirectionType
+    {
+        BUY = '0',
+        SELL = '1'
+    }
+
+    /// <summary>
+    /// 算法单方向(iDirection: 买 '0' / 卖 '1')
+    /// </summary>
+    public enum SuanfaTraderDirection
+    {
+        Buy = '0',
+        Sell = '1'
+    }
 }

@@ -1023,6 +1023,7 @@ namespace Jallazo.Common
         幽灵算法 = Suanfa,
         S05 = Suanfa,
         S07ComberOrder = Suanfa,
+        TPOVAlgorithmOutline = Suanfa,
     }
 
     /// <summary>
