@@ -175,7 +175,7 @@ namespace Jallazo.S07
 
             // The logged-in credit investor is the default; the combo box text is used only when
             // the account has more than one investor.
-            string investor = LoginAccountManager.Default.LoginedCreditAccount.CreditInvestorID;
+            string investor = Global.LoginedCreditInvestorID;
             if (continsMoreInverst)
                 investor = cmbInvestors.Text;
 
@@ -684,7 +684,7 @@ namespace Jallazo.S07
 
                 }
 
-                var invert = LoginAccountManager.Default.LoginedCreditAccount.CreditInvestorID;
+                var invert = Global.LoginedCreditInvestorID;
                 if (continsMoreInverst)
                     invert = cmbInvestors.Text;
                 //绑定持仓的Combox信息
@@ -721,7 +721,7 @@ namespace Jallazo.S07
 
                 //切换投资者股东号
                 if (!continsMoreInverst)
-                    InitShareHolderByInvertId(LoginAccountManager.Default.LoginedStockInvestorID, type);
+                    InitShareHolderByInvertId(Global.LoginedStockInvestorID, type);
                 else
                 {
                     InitShareHolderByInvertId(cmbInvestors.Text, type);

@@ -491,7 +491,7 @@ namespace Jallazo.S07
         {
             // Unregisters this view from the presenter so it is no longer attached after the form
             // closes.
-            presenter.RegisterView((IS07CreditEditView<S07CreditPresenter>)null);
+            presenter.RegisterView((IS07CreditEditView<Jallazo.BizAdapter.Mvp.S07CreditPresenter>)null);
         }
 
 

@@ -22,7 +22,7 @@ namespace Jallazo.S07.separate_make
         private void S05NewCombOrderForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Unregistering stops the presenter from keeping a reference to a closed view.
-            presenter.RegisterView((IS07CreditEditView<S07CreditPresenter>)null);
+            presenter.RegisterView((IS07CreditEditView<Jallazo.BizAdapter.Mvp.S07CreditPresenter>)null);
         }
 
         private void S07NewCombOrderForm_Load(object sender, EventArgs e)

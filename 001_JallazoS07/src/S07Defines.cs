@@ -1,0 +1,13 @@
+namespace Jallazo.S07
+{
+    /// <summary>
+    /// 算法名称(设置价格区间时区分算法页)
+    /// </summary>
+    public static class TradeYuSuanFa
+    {
+        public const string TPOV = "TPOV";
+        public const string TWAP = "TWAP";
+        public const string VWAP = "VWAP";
+        public const string TWAPAdd = "TWAPAdd";
+    }
+}
