@@ -29,7 +29,7 @@ namespace Jallazo.S07
         private const string CombOrderFilter_All = "--";
 
         // 当前兴趣的委托
-        private MarketDll_StS07Para mMarketDllS05Para = null;
+        private MarketDll_StS07Para mMarketDllS05Para;
         private S05CombOrderData mInterestedOrder = null;
 
         // 当前已绑定的控件id
