@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Framework.Layout;
 using Jallazo.Common;
+using Jallazo.Common.MetaData;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.Framework.LoginV2;
@@ -73,7 +74,7 @@ namespace SynoRia
                         // this message is dropped, not replayed after login.
                         if (!Global.FutureLogined())
                         {
-                            LoginV2.LoginV2Form frmBase = new LoginV2.LoginV2Form();
+                            LoginV2Form frmBase = new LoginV2Form();
                             frmBase.ShowDialog();
                             return;
                         }
@@ -112,7 +113,7 @@ namespace SynoRia
                     {
                         if (!Global.FutureLogined())
                         {
-                            LoginV2.LoginV2Form frmBase = new LoginV2.LoginV2Form();
+                            LoginV2Form frmBase = new LoginV2Form();
                             frmBase.ShowDialog();
                             return;
                         }

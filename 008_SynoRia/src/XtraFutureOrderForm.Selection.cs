@@ -217,5 +217,25 @@ namespace SynoRia
                 this.Hide();
             }));
         }
+
+        // 显示消息所指的数据页: 委托、成交或持仓
+        public void SetUpShowPage(CmdtShowType pageType)
+        {
+            this.BeginInvoke(new Action(() =>
+            {
+                switch (pageType)
+                {
+                    case CmdtShowType.Order:
+                        tabPane1.SelectedPage = tabNavigationPage1;
+                        break;
+                    case CmdtShowType.Trade:
+                        tabPane1.SelectedPage = tabNavigationPage2;
+                        break;
+                    case CmdtShowType.Position:
+                        tabPane1.SelectedPage = tabNavigationPage3;
+                        break;
+                }
+            }));
+        }
     }
 }

@@ -47,6 +47,14 @@ namespace Jallazo.BizAdapter
             tradeModel.evtCtpOrderUpdated += TradeModel_evtCtpOrderUpdated;
             tradeModel.evtCtpTradeUpdated += TradeModel_evtCtpTradeUpdated;
 
+            BasketCTPChildOrderRecordData.SupplementRequested += ChildOrder_SupplementRequested;
+        }
+
+        // 篮子补单: 剩余量以最近一笔委托的限价补发, 没有委托时按市价
+        private void ChildOrder_SupplementRequested(BasketCTPChildOrderRecordData record, string info)
+        {
+            var last = record.LatestOrderStatus;
+            HandleChildBDOrder(record, last != null, last != null ? (double)last.LimitPrice : 0, record.GetExeLeftVol(), record.HedgeFlag);
         }
 
         #endregion
@@ -176,6 +184,18 @@ namespace Jallazo.BizAdapter
 
                 basket.AddItems(items);
             }
+            return basket;
+        }
+
+        /// <summary>
+        /// 股指期货(中金所)持仓生成的篮子, 数量取可用持仓
+        /// </summary>
+        public GBasketData GenStockIndexPositionBasket()
+        {
+            GBasketData basket = new GBasketData("股指持仓");
+            List<AppCommonPositionData> posData = positionModel.GetCtpPositions();
+            if (posData != null)
+                basket.AddItems(posData.FindAll(x => x.CtpExchangeChn == "中金所").Select(x => x.ToBasketItem(true)).Where(x => x.Volume > 0).ToList());
             return basket;
         }
 
@@ -875,6 +895,7 @@ namespace Jallazo.BizAdapter
 
             tradeModel.evtCtpOrderUpdated -= TradeModel_evtCtpOrderUpdated;
             tradeModel.evtCtpTradeUpdated -= TradeModel_evtCtpTradeUpdated;
+            BasketCTPChildOrderRecordData.SupplementRequested -= ChildOrder_SupplementRequested;
         }
     }
 }

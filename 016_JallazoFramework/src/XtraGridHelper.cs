@@ -85,6 +85,24 @@ namespace Jallazo.Framework
 
 
         /// <summary>
+        /// 篮子交易的篮子列表、子单列表(股票与期货)选中的首行: 按数据源位置取BindingSource的绑定项, 没有或类型不符为null
+        /// </summary>
+        public static T GetSelectedBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetSelectedCTPBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetCTPSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+
+        private static T GetSelectedBindingItem<T>(GridView grid, BindingSource bs) where T : class
+        {
+            if (grid.SelectedRowsCount <= 0)
+                return null;
+            int realIndex = grid.GetDataSourceRowIndex(grid.GetSelectedRows()[0]);
+            if (realIndex < 0 || realIndex >= bs.Count)
+                return null;
+            return bs[realIndex] as T;
+        }
+
+        /// <summary>
         /// 获取当前选中的数据 泛型T代表数据结构体
         /// </summary>
         /// <typeparam name="T"></typeparam>

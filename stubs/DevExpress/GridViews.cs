@@ -218,6 +218,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
+        public event MouseEventHandler MouseWheel;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event EventHandler Layout;
@@ -228,7 +229,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouse(int kind, MouseEventArgs e)
         {
             var d = DXMouseEventArgs.GetMouseArgs(e);
-            if (kind == 0) MouseDown?.Invoke(this, d); else if (kind == 1) MouseUp?.Invoke(this, d); else MouseMove?.Invoke(this, d);
+            if (kind == 0) MouseDown?.Invoke(this, d); else if (kind == 1) MouseUp?.Invoke(this, d); else if (kind == 2) MouseMove?.Invoke(this, d); else MouseWheel?.Invoke(this, d);
         }
         internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         internal void RaiseKeyUp(KeyEventArgs e) { KeyUp?.Invoke(this, e); }

@@ -85,7 +85,7 @@ namespace SynoRia.Basket
 		{
 			try
 			{
-				string[] array = BizAdapter.Mvp.DynamicColumnsForBasketTradeEachSuanFa.visibleColumns(sfm);
+				string[] array = Jallazo.BizAdapter.Mvp.DynamicColumnsForBasketTradeEachSuanFa.visibleColumns(sfm);
 				if (array != null)
 				{
 					GridColumn[] array2 = multiLevelGridControl.gridView2.Columns.ToArray();
@@ -170,11 +170,11 @@ namespace SynoRia.Basket
 				{
 					if (System.Windows.Forms.MessageBox.Show(WaringHandleOrderCheck(cTPSelectedChdBaksetData), "提示", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
 					{
-						cTPSelectedChdBaksetData.SetSelceted(selected: true);
+						cTPSelectedChdBaksetData.SetSelceted(true);
 					}
 					else
 					{
-						cTPSelectedChdBaksetData.SetSelceted(selected: false);
+						cTPSelectedChdBaksetData.SetSelceted(false);
 					}
 				}
 				// The parent basket view is refreshed immediately so basket totals reflect the
@@ -519,7 +519,7 @@ namespace SynoRia.Basket
 				switch (num)
 				{
 				case 0:
-					presenter.HandleChildOrder(cTPSelectedChdBaksetData, isHoldingOrder: true);
+					presenter.HandleChildOrder(cTPSelectedChdBaksetData, true);
 					break;
 				case 4:
 				{
@@ -550,14 +550,14 @@ namespace SynoRia.Basket
 					if (cTPSelectedChdBaksetData.GetExeLeftVol() > 0)
 					{
 						int exeLeftVol = cTPSelectedChdBaksetData.GetExeLeftVol();
-						DoReplaceOrder(cTPSelectedChdBaksetData, cTPSelectedChdBaksetData.LatestOrderStatus, cTPSelectedChdBaksetData.parentBasket.BasketRecordID, isFuTrad: true, exeLeftVol);
+						DoReplaceOrder(cTPSelectedChdBaksetData, cTPSelectedChdBaksetData.LatestOrderStatus, cTPSelectedChdBaksetData.parentBasket.BasketRecordID, isBD: true, exeLeftVol);
 						break;
 					}
 					System.Windows.Forms.MessageBox.Show("当前状态无须补单");
 					break;
 				}
 				case 6:
-					presenter.HandleChildOrder(cTPSelectedChdBaksetData, isHoldingOrder: false);
+					presenter.HandleChildOrder(cTPSelectedChdBaksetData, false);
 					break;
 				case 8:
 				{
@@ -602,7 +602,7 @@ namespace SynoRia.Basket
 
 		private void ReOrderInput(AppCtpOrderData pOrder, string basketId)
 		{
-			BizAdapter.Mvp.PresenterHelper.FutureBasketOrderReplace(pOrder, basketId);
+			Jallazo.BizAdapter.Mvp.PresenterHelper.FutureBasketOrderReplace(pOrder, basketId);
 		}
 
 		private void RunSupplementOrder(BasketCTPTradeRecordData tradeRecord)

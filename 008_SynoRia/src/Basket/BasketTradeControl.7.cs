@@ -65,7 +65,7 @@ namespace SynoRia.Basket
                             // Splits the remaining volume into allowed lot sizes for this
                             // contract. Direction '0' is passed as buy (true), and the last
                             // order's limit price is passed through for the non-market case.
-                            List<SetOrderInfo> lst = this.presenter.GenFutureOrderList(x.SecurityID, vol, st, isMarket, x.LatestOrderStatus.Direction == '0' ? true : false, x.LatestOrderStatus.LimitPrice);
+                            var lst = this.presenter.GenFutureOrderList(x.SecurityID, vol, st, isMarket, x.LatestOrderStatus.Direction == '0' ? true : false, (double)x.LatestOrderStatus.LimitPrice);
                             if (lst != null)
                             {
                                 for (int si = 0; si < lst.Count; si++)

@@ -94,7 +94,7 @@ namespace SynoRia.Basket
             BaseData bsData = Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData();
             // Products whose ExchangeId is '2' are left out, so they never get a basket entry or a
             // combo box item.
-            SrtProductDatas = bsData.t_product.Where(x => { return x.ExchangeId != '2'; }).ToList();
+            SrtProductDatas = bsData.t_product.Where(x => { return x.exchangeId != "2"; }).ToList();
 
             List<BaseData_product> baseDt2 = null;
             List<BaseData_instrument> baseDt3 = null;
@@ -104,7 +104,7 @@ namespace SynoRia.Basket
             // Only product entries from exchanges other than '2' are added, matching the filter
             // applied to the base product list above. GetFutureCombinationData must have set
             // baseDt2 to a non-null list, otherwise FindAll throws here.
-            SrtProductDatas.AddRange(baseDt2.FindAll(c => c.ExchangeId != '2'));
+            SrtProductDatas.AddRange(baseDt2.FindAll(c => c.exchangeId != "2"));
             var InstumentIdLst = presenter.GetWholeInstruments();
 
             // SrtProductDatas has already been used by AddRange above, so this null check can
@@ -116,17 +116,17 @@ namespace SynoRia.Basket
                     // A basket is keyed by product name. When a later product has the same name as
                     // an earlier one, or as the holdings basket, it is skipped, so the first entry
                     // wins and basketSrc and bskName stay the same length and order.
-                    if (!bskName.Contains(p.ProductName))
+                    if (!bskName.Contains(p.productName))
                     {
-                        bskName.Add(p.ProductName);
+                        bskName.Add(p.productName);
 
                         // The product whose id equals SrtPositionIndexId gets a basket filled from
                         // index positions. Every other product gets an empty basket built from its
                         // product data.
-                        if (p.ProductId == SrtPositionIndexId)
-                            basketSrc[p.ProductName] = presenter.GenStockIndexPositionBasket();
+                        if (p.productId == SrtPositionIndexId)
+                            basketSrc[p.productName] = presenter.GenStockIndexPositionBasket();
                         else
-                            basketSrc[p.ProductName] = new GBasketData(p);
+                            basketSrc[p.productName] = new GBasketData(p);
                     }
                 });
             }

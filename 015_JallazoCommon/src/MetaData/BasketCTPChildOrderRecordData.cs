@@ -355,6 +355,16 @@ namespace Jallazo.Common.MetaData
             }
         }
 
+        /// <summary>
+        /// 补单: 由订阅的篮子presenter按剩余量补发
+        /// </summary>
+        public static event Action<BasketCTPChildOrderRecordData, string> SupplementRequested;
+
+        public void InputOrderSupplement(string info)
+        {
+            SupplementRequested?.Invoke(this, info);
+        }
+
         public void SetEndFlag()
         {
             // The end flag is set only on records that never started.

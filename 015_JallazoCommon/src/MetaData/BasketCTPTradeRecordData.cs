@@ -535,6 +535,14 @@ namespace Jallazo.Common.MetaData
             return false;
         }
 
+        /// <summary>
+        /// 补单前检查: 返回该子单可补的剩余量, 0为无须补单(没有剩余量, 或已有委托不容补单)
+        /// </summary>
+        public int SupplementOrder(BasketCTPChildOrderRecordData childOrderRec)
+        {
+            return AllBasketSupplement(childOrderRec.SecurityIdKey) ? childOrderRec.GetExeLeftVol() : 0;
+        }
+
         public bool AllowToraOrder(AppCtpOrderData orderData)
         {
             if (orderData.OrderStatus == '0')

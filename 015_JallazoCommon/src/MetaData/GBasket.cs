@@ -364,6 +364,11 @@ namespace Jallazo.Common.MetaData
 
         public string BasketType;
 
+        // 品种篮子: 以品种名称命名, 成分为空
+        public GBasketData(BaseData_product product) : this(product.productName)
+        {
+        }
+
         public GBasketData(string name)
         {
             this.BasketName = name;
