@@ -379,6 +379,8 @@ namespace Jallazo.SharedControls
             // The enum's numeric value is used as the page index. It must follow the designer
             // order of Pages: living orders, orders, trades, positions, funds.
             int idx = (int)pageType;
+            // Pages this control does not have (the stock control's index and history pages) are left alone.
+            if (idx >= this.lyt_TabPane.Pages.Count) return;
             this.lyt_TabPane.Pages[idx].PageVisible = enabled;
 
             if (this.lyt_TabPane.Pages[idx] == this.tnp_asset)
