@@ -396,6 +396,13 @@ namespace Jallazo.Spread
             isSpreadTradeUpdated = true;
         }
 
+        /// <summary>
+        /// 这一版窗口没有组合持仓表, 持仓推送不显示
+        /// </summary>
+        public void UpdateSpreadPosition(List<JallazoSpreadPositionDataItem> data)
+        {
+        }
+
         public void ShowMessage(string message)
         {
             // Marshalled to the UI thread because presenter callbacks may arrive on other threads.

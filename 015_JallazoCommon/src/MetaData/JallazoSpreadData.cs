@@ -142,6 +142,10 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
+                // A text set by the spread window wins (it shows the latest opening fill's cost
+                // even when zero).
+                if (positionCostText != null)
+                    return positionCostText;
                 // An opening fill with zero cost shows "--". Any other combination prints the cost
                 // with two decimals, zero included.
                 if ("0".Equals(combOffsetFlag) && positionCost == 0)
@@ -151,8 +155,9 @@ namespace Jallazo.Common.MetaData
                 else
                     return positionCost.ToString("f2");
             }
-
+            set { positionCostText = value; }
         }
+        private string positionCostText;
         public string spreadInstrumentId { get; set; }
         public string spreadInstrumentName { get; set; }
         public string spreadOrderId { get; set; }
