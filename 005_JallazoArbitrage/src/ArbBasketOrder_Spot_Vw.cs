@@ -96,7 +96,7 @@ namespace Jallazo.Arbitrage
             vw_tradedata.SetPositionActVsb(true);
             vw_tradedata.SetPositionSltColVsb(true);
             vw_tradedata.SetAddPositionBtnVisible(false); // 添加持仓按钮
-            vw_tradedata.SetPositionActColBtnVsb(OrderProp.eOrderAction.Query, false);
+            vw_tradedata.SetPositionActColBtnVsb(0, false);
             Jallazo.Framework.XtraGridHelper.InitAppGridViewGUI(vw_tradedata.gridViewOrder);
             Jallazo.Framework.XtraGridHelper.InitAppGridViewGUI(vw_tradedata.gridViewTrade);
             Jallazo.Framework.XtraGridHelper.InitAppGridViewGUI(vw_tradedata.gridViewPosition);
@@ -480,7 +480,7 @@ namespace Jallazo.Arbitrage
 
                         // A trade belongs to an order when their OrderSysId values match. Every
                         // listed order scans the full trade list.
-                        List<AppCommonFillData> fds = acfds.FindAll(x => x.OrderSysId == stkod.OrderSysId);
+                        List<AppCommonFillData> fds = acfds.FindAll(x => x.OrderSysId == stkod.OrderSysID);
                         if (fds != null && fds.Count > 0)
                             acfDatas.AddRange(fds);
                     }
