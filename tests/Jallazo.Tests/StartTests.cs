@@ -5,6 +5,9 @@ using System.Threading;
 using Jallazo.BizAdapter.Mvp;
 using Xunit;
 
+// The client's singletons and data files are shared by every test in the AppDomain: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Jallazo.Tests
 {
     /// <summary> The client's start-up work (InitApp), run as AppShell runs it: through LoginV2Presenter, AppProxyHandler and the WorkingFlow4 adapter it loads by name. </summary>
@@ -12,6 +15,17 @@ namespace Jallazo.Tests
     {
         /// <summary> The test folder, given the data files the build puts beside the exe (the code reads them from the working folder and from the base folder). </summary>
         internal static string AppFolder()
+        {
+            lock (copied)
+            {
+                if (copied.Count == 0) copied.Add(CopyDataFiles());
+                return copied[0];
+            }
+        }
+
+        private static readonly List<string> copied = new List<string>();
+
+        private static string CopyDataFiles()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             string built = Path.GetFullPath(Path.Combine(folder, "..", "..", "bin"));
@@ -30,23 +44,38 @@ namespace Jallazo.Tests
             Environment.CurrentDirectory = AppFolder();
         }
 
+        private static List<string> initMessages;
+        private static bool initFailed;
+
+        /// <summary> Runs InitApp once in the AppDomain, as AppShell does at start; the back end's jobs need it (it starts WriteModelManager). </summary>
+        internal static List<string> Started()
+        {
+            lock (copied)
+            {
+                if (initMessages != null) return initMessages;
+                var messages = new List<string>();
+                var done = new ManualResetEventSlim();
+                LoginV2Presenter.Instance.evtAppInited += (msg, isErr, isLast) =>
+                {
+                    lock (messages) messages.Add(msg);
+                    initFailed |= isErr;
+                    if (isLast) done.Set();
+                };
+
+                LoginV2Presenter.Instance.InitApp();
+
+                Assert.True(done.Wait(TimeSpan.FromSeconds(90)), string.Join(" | ", messages));
+                initMessages = messages;
+                return messages;
+            }
+        }
+
         [Fact]
         public void InitAppReportsEachStepAndFinishes()
         {
-            var messages = new List<string>();
-            var done = new ManualResetEventSlim();
-            bool failed = false;
-            LoginV2Presenter.Instance.evtAppInited += (msg, isErr, isLast) =>
-            {
-                lock (messages) messages.Add(msg);
-                failed |= isErr;
-                if (isLast) done.Set();
-            };
+            List<string> messages = Started();
 
-            LoginV2Presenter.Instance.InitApp();
-
-            Assert.True(done.Wait(TimeSpan.FromSeconds(90)), string.Join(" | ", messages));
-            Assert.False(failed, string.Join(" | ", messages));
+            Assert.False(initFailed, string.Join(" | ", messages));
             Assert.Equal(new[] { "开始初始化客户端", "正在初始化...", "正在加载码表数据", "正在加载基础数据配置...", "初始化完成" }, messages);
         }
     }
