@@ -292,6 +292,8 @@ namespace Jallazo.Common.structs
 		opSaleQueueP = 0x18c,
 		opS2B1st = 0x18d,
 		sopt_SamePartyBestPrice = 0x18e,
+		TWAPtRadio = 0x18f,
+		VWAPtRadio = 0x190,
 		// names the other parts use for the members above
 		[FieldDescription("对手价一")] sopt_SellPrice1 = Const_ST_PriceType_CounterPart1,
 		[FieldDescription("对手价一")] KICK_COUNTER_ONE = Const_ST_PriceType_CounterPart1,
@@ -397,6 +399,10 @@ namespace Jallazo.Common.structs
 		[FieldDescription("NA")] FixLimitPrice_Entrust = UserDeft,
 		[FieldDescription("NA")] PRICETYPE_FIX = UserDeft,
 		[FieldDescription("NA")] 限价 = UserDeft,
+		// the iceberg price combo's names, in its item order (对手价一, 本方价一, 最新价)
+		[FieldDescription("对手价一")] LAST = Const_ST_PriceType_CounterPart1,
+		[FieldDescription("本方价一")] COUNTER = Const_ST_PriceType_ownPart1,
+		[FieldDescription("最新价")] AGAINST = Const_ST_PriceType_LastPrice,
 	}
 
 	/// <summary>
