@@ -5,9 +5,6 @@ using System.Threading;
 using Jallazo.BizAdapter.Mvp;
 using Xunit;
 
-// The client's singletons and data files are shared by every test in the AppDomain: one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Jallazo.Tests
 {
     /// <summary> The client's start-up work (InitApp), run as AppShell runs it: through LoginV2Presenter, AppProxyHandler and the WorkingFlow4 adapter it loads by name. </summary>
