@@ -23,7 +23,7 @@ namespace Jallazo.Common.Utility
         {
             // A missing file is created empty, so later loads find a file. Loading that empty file
             // fails and is caught below, which returns an empty list.
-            if (!File.Exists(basketName))
+            if (!File.Exists(Path.GetFullPath(basketName)))
             {
                 File.Create(basketName).Dispose();
             }
