@@ -85,20 +85,12 @@ namespace Jallazo.Framework
 
 
         /// <summary>
-        /// 选中的篮子(按数据源序号从 bs 取; 无选中或类型不符为 null)
+        /// 篮子交易的篮子列表、子单列表(股票与期货)选中的首行: 按数据源位置取BindingSource的绑定项, 没有或类型不符为null
         /// </summary>
-        public static T GetSelectedBaksetData<T>(GridView grid, BindingSource bs) where T : class
-        {
-            return GetSelectedBindingItem<T>(grid, bs);
-        }
-
-        /// <summary>
-        /// 选中的篮子成分(同上, 用于成分表)
-        /// </summary>
-        public static T GetSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class
-        {
-            return GetSelectedBindingItem<T>(grid, bs);
-        }
+        public static T GetSelectedBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetSelectedCTPBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetCTPSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
 
         private static T GetSelectedBindingItem<T>(GridView grid, BindingSource bs) where T : class
         {
