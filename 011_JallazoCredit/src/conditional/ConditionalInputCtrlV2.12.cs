@@ -19,8 +19,6 @@ namespace Jallazo.Credit.conditional
     // 信用专用条件单录入控件
     public partial class ConditionalInputCtrlV2 : UserControl
     {
-        private static readonly object securityLocker = new object();
-        private static readonly object updateTipLock = new object();
         /// <summary>
         /// This matches only cancellable orders on the current security, compared by both exchange
         /// and code.

@@ -68,6 +68,8 @@ namespace Jallazo.Credit.conditional
         /// <summary>
         /// The next four fields only hold fixed enum values under field names.
         /// </summary>
+        private static readonly object securityLocker = new object();
+        private static readonly object updateTipLock = new object();
         private CondTriggerType CondTrgType = CondTriggerType.PriceCondType;
         private CondTriggerType StopProfitLossType = CondTriggerType.StopProfitLossType;
         private CondTriggerType PriceCondType = CondTriggerType.PriceCondType;
