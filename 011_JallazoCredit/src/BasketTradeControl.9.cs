@@ -485,7 +485,7 @@ namespace Jallazo.Credit {
                             currentSelectItem.GenStrageSettingFromS05Comboer();
                             stgSetting = currentSelectItem.childStragetSetting;
                         }
-                        BTRStrategySettingForm ssw = new BTRStrategySettingForm(stgSetting, currentSelectItem.SecurityID, true, "补单");
+                        BTRStrategySettingFormEx ssw = new BTRStrategySettingFormEx(stgSetting, currentSelectItem.SecurityID, true, "补单");
 
                         if (ssw.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                             BTRStrategySetting set2 = ssw.myBTRSetting;
