@@ -4803,7 +4803,7 @@ namespace Jallazo.Common
         WorkingFlowWhenGBasket = 4795,
         WorkSubETFCalcMin = AWFT_PUBLIC_CQC_MINETF,
         WriteLog = 4797,
-        WriteTradingLog_ = 4798,
+        WriteTradingLog_ = AWFT_SKWAY_ADDTRADERIGHTLOGOPRTSEQID,
         WRK_ALGO_CTP = CtpOrderAdd,
         XDC_CrtHstyOrder = 4800,
         XDC_CrtHstyTrade = 4801,

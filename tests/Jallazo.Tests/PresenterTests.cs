@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.RequestResponse;
+using Jallazo.Common.structs;
+using Jallazo.Common.Utility;
 using Xunit;
 
 namespace Jallazo.Tests
@@ -44,6 +50,68 @@ namespace Jallazo.Tests
             {
                 stock.TradeRightConfig = stockRight;
                 credit.TradeRightConfig = creditRight;
+            }
+        }
+
+        private sealed class RightsView : IXtraTradeRightLogView<TradeRightPresenter>
+        {
+            public readonly ManualResetEventSlim StockLogShown = new ManualResetEventSlim();
+            public List<TradeRightLog> StockLogs = new List<TradeRightLog>();
+            public string Code;
+            public TradeRightPresenter presenter { get; set; }
+            public void DisposeGuiDataSource() { }
+            public void ReLoadTradeRight() { }
+            public void UpdateStockTradeRightLog(List<TradeRightLog> logs)
+            {
+                if (!logs.Exists(x => x.SecurityId == Code)) return;
+                StockLogs = logs;
+                StockLogShown.Set();
+            }
+            public void UpdateCreditTradeRightLog(List<TradeRightLog> logs) { }
+            public void UpdateFutureTradeRightLog(List<TradeRightLog> logs) { }
+            public void UpdateOptionTradeRightLog(List<TradeRightLog> logs) { }
+        }
+
+        /// <summary>
+        /// An order the trading rights refuse goes no further; the refusal is filed by WriteModelManager for the rights
+        /// log view (TradeRightPresenter), kept in nativ for the next start, and the order screens hear the failure.
+        /// </summary>
+        [Fact]
+        public void RefusedOrderIsLoggedForTheRightsViewAndKept()
+        {
+            StartTests.Started();
+            CommonTradeConfig stock = PrivateSettingConfigManager.PrivateSetting.StockConfig;
+            TradeRightConfig stockRight = stock.TradeRightConfig;
+            var view = new RightsView { Code = "T" + DateTime.Now.Ticks % 100000 };
+            var presenter = new TradeRightPresenter(view);
+            var failed = new ManualResetEventSlim();
+            DlgHandleResponse onOrder = rsp =>
+            {
+                if (rsp.ResponseStatus == AppResponseStatus.BizError && rsp.ResponseMessage == "委托提交失败，无交易权限") failed.Set();
+            };
+            AppProxyHandler.Instance.RtnManageTrade += onOrder;
+            try
+            {
+                stock.TradeRightConfig = new TradeRightConfig { TradeRightType_Buy = (char)TradeRightType.ForbidAll, TradeRightType_Sell = (char)TradeRightType.AllowAll };
+
+                OrderInsertTemplatePresenter.Default.RequestOrderInsert(new CTORATstpInputOrderField
+                {
+                    SecurityID = view.Code, ExchangeID = '1', Direction = (char)ApiToraDirectionType.atdt_Buy, LimitPrice = 10, VolumeTotalOriginal = 100,
+                    OrderPriceType = (char)MonitorPriceType.LimitPrice, Operway = '3'
+                });
+
+                Assert.True(failed.Wait(TimeSpan.FromSeconds(10)), "no refusal for the order screens");
+                Assert.True(view.StockLogShown.Wait(TimeSpan.FromSeconds(10)), "no refusal in the rights log");
+                TradeRightLog shown = view.StockLogs.Find(x => x.SecurityId == view.Code);
+                Assert.Equal("股票被禁止买入", shown.Description);
+                Assert.Equal("SSE", shown.ExchangeId);
+                Assert.Contains(TradeRightLogger.ReadTradeRightLog(), x => x.SecurityId == view.Code && x.Description == "股票被禁止买入");
+            }
+            finally
+            {
+                AppProxyHandler.Instance.RtnManageTrade -= onOrder;
+                stock.TradeRightConfig = stockRight;
+                presenter.Dispose();
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Jallazo.Common.Utility
             }
 
             var retVal = value.ToString();
-            var fi = value.GetType().GetField(retVal);
+            var fi = Described(value, typeof(FieldDescriptionAttribute)) ?? value.GetType().GetField(retVal);
 
             // A value that is not exactly one named member prints as a number or a comma list, so
             // no field is found and "" is returned.
@@ -48,7 +48,7 @@ namespace Jallazo.Common.Utility
             }
 
             var retVal = value.ToString();
-            var fi = value.GetType().GetField(retVal);
+            var fi = Described(value, typeof(ChineseDescriptionAttribute)) ?? value.GetType().GetField(retVal);
 
             if (fi == null)
             {
@@ -73,7 +73,7 @@ namespace Jallazo.Common.Utility
             }
 
             var retVal = value.ToString();
-            var fi = value.GetType().GetField(retVal);
+            var fi = Described(value, typeof(HTMLDescriptionAttribute)) ?? value.GetType().GetField(retVal);
 
             if (fi == null)
             {
@@ -169,6 +169,15 @@ namespace Jallazo.Common.Utility
         public static int FindIndex<T>(this T[] array, T item)
         {
             return Array.FindIndex(array, val => val.Equals(item));
+        }
+
+        /// <summary>
+        /// 同值的枚举名 (别名) 中带该描述的那个; ToString 可能取到任一别名
+        /// </summary>
+        private static System.Reflection.FieldInfo Described(Enum value, Type attribute)
+        {
+            return value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .FirstOrDefault(f => f.IsDefined(attribute, false) && value.Equals(f.GetValue(null)));
         }
     }
 }

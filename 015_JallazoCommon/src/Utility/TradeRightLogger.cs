@@ -28,7 +28,7 @@ namespace Jallazo.Common.Utility
             var today = DateTime.Now.ToString("yyyyMMdd");
             try
             {
-                if (File.Exists("nativ\\tradeRightLog.csv"))
+                if (File.Exists(Path.GetFullPath("nativ\\tradeRightLog.csv")))
                 {
                     using (StreamReader sr = File.OpenText("nativ\\tradeRightLog.csv"))
                     {
