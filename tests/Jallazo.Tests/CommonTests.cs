@@ -49,6 +49,36 @@ namespace Jallazo.Tests
             Assert.False(UserCustomConifgHelper.Instance.GetUserCustomConifg(AppAssetType.AssetType_Stock, user).IsShowAssetDetail);
         }
 
+        /// <summary> The private trade settings (here the trading rights) are saved encrypted and are what the next start loads. </summary>
+        [Fact]
+        public void PrivateSettingsSavedEncryptedAreLoadedAtTheNextStart()
+        {
+            PrivateSettingConfig current = PrivateSettingConfigManager.PrivateSetting;
+            try
+            {
+                current.StockConfig.TradeRightConfig = new TradeRightConfig
+                {
+                    TradeRightType_Buy = (char)TradeRightType.ForbidPart,
+                    Securitis_FP_Buy = new System.Collections.Generic.List<TradeRightSecurity> { new TradeRightSecurity { SecurityId = "600000", ExchangeId = "SSE" } },
+                };
+                PrivateSettingConfigManager.SaveCfgToDrive();
+                Assert.DoesNotContain("600000", File.ReadAllText(Path.Combine("nativ", "private", "setting.json")));
+
+                PrivateSettingConfigManager.PrivateSetting = new PrivateSettingConfig();
+                PrivateSettingConfigManager.LoadCfgFromDrive();
+
+                TradeRightConfig loaded = PrivateSettingConfigManager.PrivateSetting.StockConfig.TradeRightConfig;
+                Assert.Equal((char)TradeRightType.ForbidPart, loaded.TradeRightType_Buy);
+                Assert.Equal("600000", Assert.Single(loaded.Securitis_FP_Buy).SecurityId);
+            }
+            finally
+            {
+                PrivateSettingConfigManager.PrivateSetting = current;
+                current.StockConfig.TradeRightConfig = new PrivateSettingConfig().StockConfig.TradeRightConfig;
+                PrivateSettingConfigManager.SaveCfgToDrive();
+            }
+        }
+
         /// <summary> A base-data line (fields split by ":#:", codes written as numbers) becomes the security the order forms use. </summary>
         [Fact]
         public void BaseDataStockLineIsParsedByPosition()
@@ -57,6 +87,7 @@ namespace Jallazo.Tests
 
             Assert.True(kc.IsStock);
             Assert.True(kc.IsSSE());
+            Assert.Equal("SSE", kc.ExchangeId);
             Assert.Equal("688001", kc.SecurityId);
             Assert.Equal("科创样本", kc.SecurityName);
             Assert.Equal('1', kc.ProductId);

@@ -29,7 +29,7 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public static void LoadCfgFromDrive()
         {
-            if (File.Exists(PRIVATE_SETTING_FILE)) {
+            if (File.Exists(Path.GetFullPath(PRIVATE_SETTING_FILE))) {
                 string data = "";
                 using (FileStream fileStream = new FileStream(PRIVATE_SETTING_FILE, FileMode.Open, FileAccess.Read)) {
                     using (StreamReader sr = new StreamReader(fileStream, System.Text.Encoding.UTF8)) {
