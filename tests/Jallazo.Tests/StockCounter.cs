@@ -77,6 +77,13 @@ namespace Jallazo.Tests
                 "LimitPrice", price, "InsertTime", "09:30:00", "InvestorID", "I000123", "ShareholderID", "A000123");
         }
 
+        /// <summary> A security as the counter answers the security query. </summary>
+        public static IntPtr Security(string securityID, char exchange, string name, int buyUnit, double tick)
+        {
+            return Struct("CTORATstpSecurityField", "SecurityID", securityID, "ExchangeID", exchange, "ShortSecurityName", name, "SecurityName", name,
+                "MarketID", exchange, "ProductID", '1', "SecurityType", 'a', "LimitBuyTradingUnit", buyUnit, "LimitSellTradingUnit", 1, "PriceTick", tick);
+        }
+
         public static IntPtr Ok()
         {
             return Struct("CTORATstpRspInfoField", "ErrorID", 0, "ErrorMsg", "");

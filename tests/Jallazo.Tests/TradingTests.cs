@@ -122,6 +122,30 @@ namespace Jallazo.Tests
             }
         }
 
+        /// <summary>
+        /// The securities the counter answers after login are filed by WriteModelManager into the instrument cache, where
+        /// the order forms find them by "code.exchange" (SSE, as the exchange is described) and read their trading units.
+        /// </summary>
+        [Fact]
+        public void CounterSecuritiesAreFoundByTheOrderFormsKey()
+        {
+            if (Volatile.Read(ref loginRsp) < 0) LogIn();
+            var listed = new ManualResetEventSlim();
+            using (var instruments = new MvpInstrumentModel())
+            {
+                instruments.OnSecurityListUpdated += (s, e) => listed.Set();
+
+                StockCounter.Push("OnRspQrySecurity", StockCounter.Security("600036", '1', "样本银行", 100, 0.01), StockCounter.Ok(), 0, true);
+
+                Assert.True(listed.Wait(TimeSpan.FromSeconds(30)), "no security list");
+                AppInstrumentData found = instruments.FindSecurity("600036.SSE");
+                Assert.NotNull(found);
+                Assert.Equal("样本银行", found.SecurityName);
+                Assert.Equal(100, found.OrderBuyUnit);
+                Assert.True(found.IsSSE());
+            }
+        }
+
         private static AppToraOrderData Find(TradeUpdateModel trades, int orderRef)
         {
             System.Collections.Generic.List<AppCtpOrderData> ctp;
