@@ -176,8 +176,10 @@ namespace Jallazo.Common.Utility
         /// </summary>
         private static System.Reflection.FieldInfo Described(Enum value, Type attribute)
         {
-            return value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
-                .FirstOrDefault(f => f.IsDefined(attribute, false) && value.Equals(f.GetValue(null)));
+            return described.GetOrAdd(Tuple.Create(value, attribute), k => value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .FirstOrDefault(f => f.IsDefined(attribute, false) && value.Equals(f.GetValue(null))));
         }
+
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<Tuple<Enum, Type>, System.Reflection.FieldInfo> described = new System.Collections.Concurrent.ConcurrentDictionary<Tuple<Enum, Type>, System.Reflection.FieldInfo>();
     }
 }
