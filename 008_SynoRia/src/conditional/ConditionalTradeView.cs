@@ -48,8 +48,12 @@ namespace SynoRia.conditional
                 return;
             presenter = new FutureConditionalTradePresenter();
             presenter.RegisterView(this);
+            // 先以未定页(-1)初始化(触发价类型取全集), 再设所属页, 按页调整布局与触发价类型
             foreach (var ctrl in inputCtrls)
+            {
                 ctrl.Ini(presenter);
+                ctrl.BelongPageID = (int)(ContingentTradeCase)ctrl.Tag;
+            }
 
             vw_tradedata.EnablePositionActionColumn = false;
             vw_tradedata.EnableTradeActionColumn = false;
@@ -160,7 +164,7 @@ namespace SynoRia.conditional
                 Tuple.Create("止盈止损", ContingentTradeCase.PositionCondOrder) };
             foreach (var p in pages)
             {
-                var ctrl = new ConditionalInputCtrl() { Dock = DockStyle.Fill, BelongPageID = (int)p.Item2 };
+                var ctrl = new ConditionalInputCtrl() { Dock = DockStyle.Fill, Tag = p.Item2 };
                 var page = new TabPage(p.Item1);
                 page.Controls.Add(ctrl);
                 this.tabInput.TabPages.Add(page);
