@@ -294,6 +294,8 @@ namespace Jallazo.Common.structs
 		sopt_SamePartyBestPrice = 0x18e,
 		TWAPtRadio = 0x18f,
 		VWAPtRadio = 0x190,
+		PTP_ON_MARKET_MIDDLE = 0x191,
+		PTP_ON_LIMIT_MIDDLE_P = 0x192,
 		// names the other parts use for the members above
 		[FieldDescription("对手价一")] sopt_SellPrice1 = Const_ST_PriceType_CounterPart1,
 		[FieldDescription("对手价一")] KICK_COUNTER_ONE = Const_ST_PriceType_CounterPart1,
