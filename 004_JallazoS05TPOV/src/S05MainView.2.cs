@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static Jallazo.Common.ProtoType.OrderAlgoRelation.Types;
 
 namespace Jallazo.S05TPOV
 {
@@ -180,7 +179,7 @@ namespace Jallazo.S05TPOV
 
         private void EditSuanFaBtn_Click(object sender, EventArgs e)
         {
-            var orderData = gridViewCombOrder.GetSelectedDataNew<S05CombOrderData>(s05CombOrderDataBindingSource);
+            var orderData = gridViewCombOrder.GetSelectedData<S05CombOrderData>(s05CombOrderDataBindingSource);
             if (orderData != null)
             {
                 if (orderData.IsEditAllowed())
@@ -204,7 +203,7 @@ namespace Jallazo.S05TPOV
 
         private void EditSunfa()
         {
-            var orderData = gridViewCombOrder.GetSelectedDataNew<S05CombOrderData>(s05CombOrderDataBindingSource);
+            var orderData = gridViewCombOrder.GetSelectedData<S05CombOrderData>(s05CombOrderDataBindingSource);
             if (orderData != null)
             {
                 if (orderData.IsEditAllowed())
@@ -479,7 +478,7 @@ namespace Jallazo.S05TPOV
 
         private void GridCombOrder_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            mInterestedOrder = gridViewCombOrder.GetSelectedDataNew<S05CombOrderData>(s05CombOrderDataBindingSource);
+            mInterestedOrder = gridViewCombOrder.GetSelectedData<S05CombOrderData>(s05CombOrderDataBindingSource);
             UpdateMarketDllUserControl();
         }
 

@@ -6,18 +6,12 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.Classes.MasterData;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.Framework.Layout;
-using Jallazo.Framework.Tristone;
-using Jallazo.Framework.Util;
-using Jallazo.Logger;
-using Jallazo.SharedControls.AssetViewer;
-using Jallazo.SharedControls.GridControlUtils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -473,6 +467,15 @@ namespace Jallazo.S05TPOV
         {
         }
 
+        // 本画面没有持仓和资金明细区, 两项推送不显示
+        public void UpdatePosition(List<AppCommonPositionData> pPositionColl)
+        {
+        }
+
+        public void UpdateToraOrderFundDetail(List<AppToraOrderFundDetailData> toraOrderFundDetail)
+        {
+        }
+
 
         /// <summary>
         /// Rebinds the algorithmic order grid to the chosen basket. "全部" means all baskets and
@@ -713,7 +716,7 @@ namespace Jallazo.S05TPOV
                         {
                             // The re-entered quantity is the total volume minus the volume already
                             // cancelled.
-                            int nVolume = selectData.VolumeTotal - selectData.VolumeCanceled;
+                            int nVolume = selectData.VolumeTotal - selectData.VolumeCancle;
                             var sec = PresenterHelper.FindSecurity(selectData.SecurityID + "." + selectData.ExchangeIDStr);
                             if (sec != null)
                             {
@@ -1013,7 +1016,7 @@ namespace Jallazo.S05TPOV
                         }
                         if (dRst == DialogResult.Yes)
                         {
-                            int nVolume = selectData.VolumeTotal - selectData.VolumeCanceled;
+                            int nVolume = selectData.VolumeTotal - selectData.VolumeCancle;
                             var sec = PresenterHelper.FindSecurity(selectData.SecurityID + "." + selectData.ExchangeIDStr);
                             if (sec != null)
                             {

@@ -1,16 +1,12 @@
-using DevExpress.Data.ChartDataSources;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using Google.Protobuf;
@@ -22,8 +18,6 @@ using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.CommonPart;
-using Jallazo.Framework.Oms;
-using Jallazo.Framework.TDFMarket;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Concurrent;
@@ -661,7 +655,7 @@ namespace Jallazo.S05TPOV
                                         MonitorPriceType.ByType53_XiaBenOpponBest,
                                          ApiStockTimeConditionType.Ipk49,
                                           ApiStockVolumeConditionType.Cpk49,
-                                          volume);
+                                          volume, 0);
                                 }
                                 else
                                 {

@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraScheduler;
 using Google.Protobuf.Collections;
 using System;
 using System.Collections.Generic;
@@ -29,6 +27,9 @@ namespace Jallazo.S05TPOV
 
         //目标标的
         private AppInstrumentData mTargetSecurity;
+
+        //目标标的的行情信息(名称.代码); 设计器中没有布局它的代码
+        private LabelControl marketInfoControl = new LabelControl();
 
         //可管理的列表数据
         private List<UserGMarketData> ManageList;

@@ -5,19 +5,10 @@ using DevExpress.XtraGrid.Views.Base;
 using Jallazo.BizAdapter;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.CFX;
-using Jallazo.Common.CFX.Packaging;
-using Jallazo.Common.Global.Enum;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.CSE;
-using Jallazo.Common.MetaData.HSG;
-using Jallazo.Common.params2;
 using Jallazo.Common.structs;
-using Jallazo.Common.UpdateInfoManager;
 using Jallazo.Common.Utility;
-using Jallazo.S05TPOV.GuiDataModel;
-using Jallazo.S05TPOV.ProtoMessage;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
@@ -205,7 +196,7 @@ namespace Jallazo.S05TPOV
                 shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.Asset_Stock, Investorid, (ToraExchangeType)ExchangeId);
             }
             // FindPositions filters on the exchange's enum description, not on its char.
-            string desc = Utility.DescriptionHelper.GetEnumFieldDescription(((ToraExchangeType)ExchangeId));
+            string desc = DescriptionHelper.GetEnumFieldDescription(((ToraExchangeType)ExchangeId));
             // Only the first position that matches the shareholder counts. No match gives 0.
             List<AppCommonPositionData> pdatalist = presenter.FindPositions(Investorid, SecurityId, desc)
                 .FindAll(x => x.ShareHolderID == shareHolder);
@@ -220,7 +211,7 @@ namespace Jallazo.S05TPOV
         {
             // The presenter stops holding this form as its view before the query presenter is
             // disposed.
-            this.presenter.RegisterView(null);
+            this.presenter.RegisterView((IS05EditView<S05Presenter>)null);
             QueryPrester.Dispose();
 
             // Without this, the singleton's event would keep a reference to the closed form and

@@ -1,9 +1,6 @@
 using Jallazo.BizAdapter;
-using Jallazo.BizAdapter.Glue.CdClient_v2;
-using Jallazo.Common.Constants;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utils;
 
 namespace Jallazo.S05TPOV
 {
@@ -53,6 +50,16 @@ namespace Jallazo.S05TPOV
                 // ignored.
                 mView.ResizeControl(width, height);
             }
+        }
+
+        /// <summary>
+        /// 创建主页面并加入平台Layout
+        /// </summary>
+        private void CreateS05View()
+        {
+            mView = new S05MainView_v2(AppLayoutManager);
+            AppLayoutManager.OnControlSizeSettled += AppLayoutManager_OnControlSizeSettled;
+            AppLayoutManager.AddPageView("算法交易(证券)", mView);
         }
     }
 }

@@ -184,6 +184,7 @@ namespace Jallazo.Common
         PVWAP方式 = 143,
         TWAPN = 144,
         RandomTWAP = 145,
+        TWAP_SLIDE = 146,
         // names the other parts use for the members above
         [FieldDescription("普通委托")] NormalTrade = Normal,
         [FieldDescription("普通委托")] NORMAL = Normal,
@@ -292,6 +293,7 @@ namespace Jallazo.Common
         [FieldDescription("TWAP+")] TWAPADD_Order = TWAPAdd,
         [FieldDescription("TWAP+")] TMTAdd = TWAPAdd,
         [FieldDescription("TWAP+")] PolicyUserDefined_TWAPADD = TWAPAdd,
+        [FieldDescription("TWAP+")] AlgoPack = TWAPAdd,
         [FieldDescription("TWAPPLUS")] TWAP_PLUS = TWAPPLUS,
         [FieldDescription("TWAPPLUS")] TimeWeightedAveragePricePlus = TWAPPLUS,
         [FieldDescription("TWAPPLUS")] TradeMethod_TWAPPlus = TWAPPLUS,
@@ -358,6 +360,7 @@ namespace Jallazo.Common
         NORMAL_CONDITIONAL = Condition,
         Conditional = Condition,
         Cond = Condition,
+        EP = Condition,
     }
 
 

@@ -218,6 +218,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
+        public event MouseEventHandler MouseWheel;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event EventHandler Layout;
@@ -228,7 +229,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouse(int kind, MouseEventArgs e)
         {
             var d = DXMouseEventArgs.GetMouseArgs(e);
-            if (kind == 0) MouseDown?.Invoke(this, d); else if (kind == 1) MouseUp?.Invoke(this, d); else MouseMove?.Invoke(this, d);
+            if (kind == 0) MouseDown?.Invoke(this, d); else if (kind == 1) MouseUp?.Invoke(this, d); else if (kind == 2) MouseMove?.Invoke(this, d); else MouseWheel?.Invoke(this, d);
         }
         internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         internal void RaiseKeyUp(KeyEventArgs e) { KeyUp?.Invoke(this, e); }
@@ -301,6 +302,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CustomColumnSortEventHandler CustomColumnSort;
+        public event EventHandler EndSorting;
         public event SelectionChangedEventHandler SelectionChanged;
         public event EventHandler ColumnFilterChanged;
         public event CancelEventHandler ShowingEditor;
@@ -389,6 +391,7 @@ namespace DevExpress.XtraGrid.Views.Base
             order.Sort(cmp);
             rows.Clear(); sourceIndex.Clear();
             foreach (int i in order) { rows.Add(oldRows[i]); sourceIndex.Add(oldIndex[i]); }
+            EndSorting?.Invoke(this, EventArgs.Empty);
         }
 
         static int Compare(object a, object b)
@@ -444,6 +447,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : DataRows.Field(GetRow(rowHandle), column.FieldName);
         public object GetRowCellValue(int rowHandle, string fieldName) => DataRows.Field(GetRow(rowHandle), fieldName);
+        public object GetFocusedRow() => GetRow(focusedRowHandle);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
 

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Padding = System.Windows.Forms.Padding;
 
 namespace Jallazo.Stock.conditional
 {
@@ -451,7 +452,7 @@ namespace Jallazo.Stock.conditional
             if (!string.IsNullOrEmpty(multiShareholder.InverstorId))
             {
                 // 账户ID
-                condOrderField.szAccountID = presenter.LoadAssetByInverstorId(condOrderField.szInvestorID)?.AccountId;
+                condOrderField.szAccountID = presenter.LoadAssetByInverstorId(condOrderField.szInvestorID, MtpNodeManger.Dft.CurSTKNodeId)?.AccountId;
             }
             // 成交优先
             condOrderField.szInfo = "sk.9";

@@ -5,19 +5,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Exceptions;
 using Jallazo.Common.Utility;
-using Jallazo.Common.Protocol.BIZPackage.STK;
-using Jallazo.Common.Utility.Json;
 using Jallazo.BizAdapter;
-using Jallazo.SharedControls.TraderGui;
 using Google.Protobuf.Collections;
 using Jallazo.BizAdapter.Mvp;
 using DevExpress.XtraGrid.Views.Grid;
 using Jallazo.S05TPOV.separate_make;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.MetaData.ParamSettings;
-using Jallazo.Common.Utility.User.Permission;
 using Jallazo.Common.structs;
 
 namespace Jallazo.S05TPOV.separate_make
@@ -35,6 +29,10 @@ namespace Jallazo.S05TPOV.separate_make
         string maxSellVolume = "--";
         //是否可以连续委托
         bool continsMoreInverst = true;
+        //新建算法单的状态: P 暂停(预埋)
+        char eStatus = 'P';
+        //篮子导入指令的价格区间上下限
+        double PriceUpperLimit, PriceLowerLimit;
         //算法价格类型，无万得对手价
         Enum[] suanfaPriceType = new Enum[] {
                  S05OrderPriceType.NOBODY5,

@@ -1,13 +1,11 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using S05.Common;
 using Jallazo.SharedControls;
 using System;
 using System.Linq;
@@ -15,11 +13,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using Jallazo.BizAdapter;
-using DevExpress.Data.Filtering;
-using Jallazo.SharedControls.GridInnerControl;
-using Jallazo.Framework.Utility.Config;
 using DevExpress.XtraBars.Navigation;
-using Jallazo.S05TPOV.Utility;
 using Google.Protobuf;
 using DevExpress.Utils.Extensions;
 
@@ -652,7 +646,7 @@ namespace Jallazo.S05TPOV.separate_make
         /// </summary>
         private void S05NewCombOrderForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.presenter.RegisterView(null);
+            this.presenter.RegisterView((IS05EditView<S05Presenter>)null);
             this.QueryPrester.Dispose();
             // Removing a new delegate works because delegates with the same target and method
             // compare equal.

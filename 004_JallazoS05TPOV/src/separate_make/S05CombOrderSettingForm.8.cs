@@ -7,25 +7,16 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraCharts;
 
 using Jallazo.Common;
-using Jallazo.Common.Global;
 using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.db;
-using Jallazo.Common.TGW2010.FES;
-using Jallazo.Common.Config;
-using Jallazo.Common.Cache;
-using Jallazo.Common.Constants;
 using Jallazo.BizAdapter.Mvp;
-using Jallazo.BizAdapter.TGW2010;
 using Jallazo.Framework.CommonPart;
 using Jallazo.SharedControls;
 
@@ -178,10 +169,10 @@ namespace Jallazo.S05TPOV.separate_make
 
         private void ICEBasketOrder()
         {
-            string directionId = string.Empty; string ShareholderID = string.Empty;
+            char directionId; string ShareholderID = string.Empty;
             string startTime, endTime;
             int orderFreq;
-            long icommondId;
+            int icommondId;
             if (!this.DoCheckOrderMaxAndMinVolume())
             {
                 return;
@@ -215,20 +206,19 @@ namespace Jallazo.S05TPOV.separate_make
                 // fires.
                 if (basketSrc.TryGetValue(TgtBasketName, out GBasketData basketData))
                 {
-                    // Each item is submitted separately, in list order. Its exchange is derived
-                    // from the security ID, not from the item.
+                    // Each item is submitted separately, in list order.
                     basketData.BasketItems.ForEach(basketItem =>
                     {
                         S05CombOrderData basketOrderData = new S05CombOrderData
                         {
                             SuanFaMing = SuanfaType.Iceberg,
                             MarketType = basketItem.MarketType,
-                            szSecurityID = basketItem.SecurityId,
+                            szSecurityID = basketItem.StockID,
                             SecurityName = basketItem.SecurityName,
                             iTarget = basketItem.Volume,
                             iDirection = Convert.ToChar(directionId),
-                            iExchangeID = MarketUtility.GetExchangeIdBySecurityId(basketItem.SecurityId),
-                            icommondId = icommondId,
+                            iExchangeID = GetExchangeId(basketItem.ExchangeID),
+                            iCommand = icommondId,
 
                             szStartTime = startTime,
                             szEndTime = endTime,

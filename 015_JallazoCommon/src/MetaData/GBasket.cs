@@ -35,6 +35,10 @@ namespace Jallazo.Common.MetaData
         public double LastPrice_D { get; set; }
         public double Money { get; set; }
         public string CreditQuotaType { get; set; }
+        //导入篮子的行号、备注、市场类型
+        public long ID { get; set; }
+        public string Remark { get; set; }
+        public string MarketType { get; set; }
 
         public string PriceTypeStr
         {
@@ -359,6 +363,11 @@ namespace Jallazo.Common.MetaData
         public string BasketName;
 
         public string BasketType;
+
+        // 品种篮子: 以品种名称命名, 成分为空
+        public GBasketData(BaseData_product product) : this(product.productName)
+        {
+        }
 
         public GBasketData(string name)
         {
