@@ -807,7 +807,7 @@ namespace Jallazo.Stock
         {
             MethodInvoker mi = new MethodInvoker(delegate ()
             {
-                hlxMapStrc[data.PrmKey] = data;
+                if (userPageDic.TryGetValue(data.SecurityID + "." + data.ExchangeID, out var page)) ((HLXSingleTradeControl)page.Controls[0]).UpdateMaxOrderVolume(data);
                 this.appHLXRightBindingSource.DataSource = hlxMapStrc.Values.ToList();
                 this.appHLXRightBindingSource.ResetBindings(false);
             });

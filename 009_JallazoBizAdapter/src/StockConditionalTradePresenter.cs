@@ -1116,6 +1116,36 @@ namespace Jallazo.BizAdapter
         }
 
         /// <summary>
+        /// 股票交易是否已登录
+        /// </summary>
+        public bool IsUserLogin => Global.StockLogined();
+
+        /// <summary>
+        /// 本地没有的合约(篮子成分股): 由行情缓存补上涨跌停价
+        /// </summary>
+        public void InitNoLocalInstrumentData(AppInstrumentData data)
+        {
+            AppMarketData market = PresenterHelper.FindCacheMarket(data.SecurityId, data.ExchangeIdStr);
+            if (market != null)
+            {
+                data.UpperLimitPrice = market.UpperLmtPrice;
+                data.LowerLimitPrice = market.LowerLmtPrice;
+            }
+        }
+
+        /// <summary>
+        /// 价格折合的最小变动价位个数
+        /// </summary>
+        public int GetPriceJumpCount(double price, AppInstrumentData data)
+        {
+            if (data.PriceTick <= 0)
+            {
+                return 0;
+            }
+            return (int)Math.Round(price / (double)data.PriceTick);
+        }
+
+        /// <summary>
         /// 股票条件单是否可以操作
         /// </summary>
         /// <param name="isSKV2"></param>

@@ -47,6 +47,14 @@ namespace Jallazo.Stock
         }
 
         /// <summary>
+        /// 最大可委托数量: 交给交易窗体显示
+        /// </summary>
+        public void UpdateMaxOrderVolume(APPToraMaxOrderFiledData data)
+        {
+            this.tradeForm.UpdateMaxVolume(data.MaxVolume);
+        }
+
+        /// <summary>
         /// 合约信息更新 (如涨跌停价): 交易窗体改用新的合约
         /// </summary>
         public void UpdateSpecificalSecurity(AppInstrumentData data)

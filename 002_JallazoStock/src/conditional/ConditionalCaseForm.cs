@@ -98,6 +98,56 @@ namespace Jallazo.Stock.conditional
             FormClosed += new FormClosedEventHandler(ConditionalCaseForm_FormClosed);
         }
 
+        /// <summary>
+        /// 复用的条件单
+        /// </summary>
+        public List<AppConditionalOrderData> condOrderDatas;
+        private DevExpress.XtraGrid.GridControl gcCopyOrders;
+
+        /// <summary>
+        /// 复用条件单: 列出所选条件单，点“复用”后按原参数重新录入；关闭时只隐藏，由视图再次填入
+        /// </summary>
+        public ConditionalCaseForm(ConditionalTradeViewV2 owner, List<AppConditionalOrderData> condOrderDatas)
+        {
+            this.presenter = owner.presenter;
+            this.condOrderDatas = condOrderDatas;
+            InitializeComponent();
+
+            BackColor = AppConstantString.AppGridBackColor;
+            this.Text = "复用条件单";
+            gcCopyOrders = new DevExpress.XtraGrid.GridControl();
+            gcCopyOrders.Dock = DockStyle.Fill;
+            SimpleButton btnCopy = new SimpleButton();
+            btnCopy.Text = "复用";
+            btnCopy.Dock = DockStyle.Bottom;
+            btnCopy.Click += BtnCopy_Click;
+            Controls.Add(gcCopyOrders);
+            Controls.Add(btnCopy);
+            RefreshData();
+            KeyPreview = true;
+            KeyUp += ConditionalCaseForm_KeyUp;
+            FormClosing += (s, e) =>
+            {
+                if (e.CloseReason == CloseReason.UserClosing)
+                {
+                    e.Cancel = true;
+                    Hide();
+                }
+            };
+        }
+
+        public void RefreshData()
+        {
+            gcCopyOrders.DataSource = null;
+            gcCopyOrders.DataSource = condOrderDatas;
+        }
+
+        private void BtnCopy_Click(object sender, EventArgs e)
+        {
+            condOrderDatas.ForEach(x => presenter.InputConditionalOrder(x.CreateField(), x.ServerId));
+            Hide();
+        }
+
         private void ConditionalCaseForm_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)

@@ -157,8 +157,6 @@ namespace Jallazo.Stock.conditional
         }
 
 
-        private TTORATstpContingentConditionType[] priceTriggerTypes = null;
-
         /// <summary>
         /// Rebuilds the trigger price condition list from the order type and, for opening orders,
         /// the trigger type. For any combination not matched, priceTriggerTypes keeps its previous

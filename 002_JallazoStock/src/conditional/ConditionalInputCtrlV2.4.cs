@@ -288,12 +288,12 @@ namespace Jallazo.Stock.conditional
                 {
                     CondOrderInputParam param1;
                     double orderPrice1;
-                    AppInstrumentData data = Utils.FindLocalInstrument(bd.InstrumentID);
+                    AppInstrumentData data = PresenterHelper.FindSecurity(bd.PrmKey);
                     if (data == null)
                     {
                         // Instruments missing from the local store get a minimal record built from
                         // the basket row. The presenter fills the rest before use.
-                        AppInstrumentData bad = new AppInstrumentData() { SecurityId = bd.InstrumentID, SecurityName = bd.InstrumentName, Symbol = bd.InstrumentID, ExchangeId = bd.ExchangeID };
+                        AppInstrumentData bad = new AppInstrumentData() { SecurityId = bd.StockID, SecurityName = bd.SecurityName, Symbol = bd.StockID, ExchangeId = bd.ExchangeID };
                         presenter.InitNoLocalInstrumentData(bad);
                         data = bad;
                     }
@@ -306,12 +306,12 @@ namespace Jallazo.Stock.conditional
                     }
                     if (CondOrderHelper.IsLimitCondTriggerType(CurCondTrgType))
                     {
-                        double upperLmtPice = bd.UpperLmtPrice;
-                        double lowerLmtPice = bd.LowerLmtPrice;
+                        double upperLmtPice = data.UpperLimitPrice;
+                        double lowerLmtPice = data.LowerLimitPrice;
                         // Jump counts are taken per item from that item's own limit prices and
                         // tick rules.
-                        int upperTriggerJump = presenter.GetPriceJumpCount(bd.UpperLmtPrice, data);
-                        int lowerTriggerJump = presenter.GetPriceJumpCount(bd.LowerLmtPrice, data);
+                        int upperTriggerJump = presenter.GetPriceJumpCount(data.UpperLimitPrice, data);
+                        int lowerTriggerJump = presenter.GetPriceJumpCount(data.LowerLimitPrice, data);
 
                         TTORATstpContingentConditionType cType = TTORATstpContingentConditionType.TTORA_CC_Immediately;
                         switch (CurCondTrgType)
@@ -395,7 +395,7 @@ namespace Jallazo.Stock.conditional
                         // The item's own limit prices bound the conversion; both jump counts are
                         // fixed at 1.
                         CondOrderHelper.TransferPriceToYield(contingentType,
-                         triggerPrice, bd.LowerLmtPrice, bd.UpperLmtPrice, 1, 1, queVolume, out param1, out orderPrice1);
+                         triggerPrice, data.LowerLimitPrice, data.UpperLimitPrice, 1, 1, queVolume, out param1, out orderPrice1);
                         contingentParam = param1.ContingentParam;
                     }
                 });
@@ -500,7 +500,7 @@ namespace Jallazo.Stock.conditional
                                 return;
                             }
 
-                            presenter.InputConditionalOrder(condOrderDatas.Select(t => t.CreateField(false, condOrderFunc)).ToList());
+                            condOrderDatas.ForEach(t => presenter.InputConditionalOrder(t.CreateField(false, condOrderFunc), t.ServerId));
                         }
                         else
                         {
@@ -524,7 +524,7 @@ namespace Jallazo.Stock.conditional
                                 return;
                             }
 
-                            presenter.InputConditionalOrder(condOrderDatas.Select(t => t.CreateSkField(false, condOrderFunc)).ToList());
+                            condOrderDatas.ForEach(t => presenter.InputConditionalOrder(t.CreateSkField(false, condOrderFunc)));
                         }
                     });
                 }
@@ -840,7 +840,7 @@ namespace Jallazo.Stock.conditional
                                     return;
                                 }
 
-                                presenter.InputConditionalOrder(condOrderData.CreateField(false, condOrderFunc));
+                                presenter.InputConditionalOrder(condOrderData.CreateField(false, condOrderFunc), condOrderData.ServerId);
                                 break;
 
                             case CondOrderService.Skyoption:

@@ -18,6 +18,14 @@ namespace Jallazo.Stock.conditional
     public partial class ConditionalInputCtrlV2 : UserControl
     {
         /// <summary>
+        /// 合约数据更新后重载证券列表
+        /// </summary>
+        public void UpdateSecuritySource()
+        {
+            InitSecurityDataSource(true);
+        }
+
+        /// <summary>
         /// 初始化证券列表数据源
         /// </summary>
         /// <param name="checkSecurity">是否检查之前的选中的证券存在在可选列表</param>

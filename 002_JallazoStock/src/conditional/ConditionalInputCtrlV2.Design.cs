@@ -208,7 +208,7 @@ namespace Jallazo.Stock.conditional
             this.lciVolumeTrgCond.Visibility = LayoutVisibility.Always;
             this.lciVolumeTrgUnit.Visibility = LayoutVisibility.Always;
             this.lciVolumeTrgCondTip.Visibility = LayoutVisibility.Always;
-            if (CondCase == ConditionVolumeControlType.Rate)
+            if (CondCase == CondTriggerType.CondCase_Volume)
             {
                 this.lciVolumeTrgCond2.Visibility = LayoutVisibility.Never;
             }

@@ -735,29 +735,29 @@ namespace Jallazo.Stock.conditional
                 {
                     // These three fields are overwritten on every order, whatever its type, before
                     // the type-specific fields below.
-                    x.dCondPrice = condSetting.CondPrice;
-                    x.AppendConditionPrice = condSetting.AppendConditionPrice;
-                    x.Volume = condSetting.Volume;
+                    x.dCondPrice = condSetting.TriggerPrice;
+                    x.AppendConditionPrice = condSetting.TriggerPrice2;
+                    x.iVolume = condSetting.Volume;
                     if (triggerType == CondTriggerType.PriceCond || triggerType == CondTriggerType.StopCond || triggerType == CondTriggerType.LimitCond)
                     {
-                        x.Direction = condSetting.Direction;
+                        x.cDirection = condSetting.Direction;
                         x.GTDate = condSetting.GTDate;
                         x.LivingTime = condSetting.LivingTime;
-                        x.cCondBasePriceType = (char)condSetting.CondBasePriceType;
+                        x.cCondBasePriceType = (char)condSetting.BasePriceType;
                         x.Rate = condSetting.Rate;
-                        x.cCondType = (char)condSetting.CondType;
+                        x.cCondType = (char)condSetting.TriggerPriceType;
                         x.cOrderPriceType = (char)condSetting.OrderPriceType;
                         x.cTrgOrderPriceType = (char)condSetting.TrgOrderPriceType;
-                        x.CondCase = condSetting.Case;
-                        x.CacheSpot = condSetting.IsCacheSpot;
+                        x.CondTriggerType = condSetting.Case;
+                        x.CondOrderService = condSetting.IsCacheSpot;
                         x.cExchangeID = (char)condSetting.ExchangeID;
                         x.ConditionPriceYD = condSetting.ConditionPriceYD;
                         x.CondBasePriceYD = condSetting.CondBasePriceYD;
                     }
                     else if (triggerType == CondTriggerType.PositionStopLoss || triggerType == CondTriggerType.PositionStopProfit || triggerType == CondTriggerType.ProfitPullBack)
                     {
-                        x.CondCase = condSetting.Case;
-                        x.CacheSpot = condSetting.IsCacheSpot;
+                        x.CondTriggerType = condSetting.Case;
+                        x.CondOrderService = condSetting.IsCacheSpot;
                     }
                     else if (triggerType == CondTriggerType.UpstopBuy || triggerType == CondTriggerType.DownstopBuy || triggerType == CondTriggerType.JumpBuy || triggerType == CondTriggerType.JumpSell || triggerType == CondTriggerType.BidJumpBuy || triggerType == CondTriggerType.AskJumpSell)
                     {
@@ -765,23 +765,23 @@ namespace Jallazo.Stock.conditional
                         // non-null here.
                         if (x.CondTriggerType == CondTriggerType.JumpBuy|| x.CondTriggerType == CondTriggerType.JumpSell)
                         {
-                            x.condOrderdata.ConditionPrice = condSetting.CondPrice;
-                            x.condOrderdata.AppendConditionPrice = condSetting.AppendConditionPrice;
-                            x.condOrderdata.Volume = condSetting.Volume;
+                            x.condOrderdata.ConditionPrice = condSetting.TriggerPrice;
+                            x.condOrderdata.AppendConditionPrice = condSetting.TriggerPrice2;
+                            x.condOrderdata.VolumeTotalOriginal = condSetting.Volume;
                             if (x.IsSkCond())
                             {
                                 // The child order stores the two prices crossed: its dCondPrice
                                 // takes the append price and its append price takes the condition
                                 // price. The export reads them in the same crossed order.
-                                x.childCondintialOrderData.dCondPrice = condSetting.AppendConditionPrice;
-                                x.childCondintialOrderData.appendConditionPrice = condSetting.CondPrice;
-                                x.childCondintialOrderData.cCondType = (char)condSetting.CondType;
-                                x.childCondintialOrderData.cCondBasePriceType = (char)condSetting.CondBasePriceType;
+                                x.childCondintialOrderData.dCondPrice = condSetting.TriggerPrice2;
+                                x.childCondintialOrderData.AppendConditionPrice = condSetting.TriggerPrice;
+                                x.childCondintialOrderData.cCondType = (char)condSetting.TriggerPriceType;
+                                x.childCondintialOrderData.cCondBasePriceType = (char)condSetting.BasePriceType;
                             }
                             x.condOrderdata.RelativeParam = condSetting.RelativeParam;
-                            x.condOrderdata.cOrderPriceType = (char)condSetting.OrderPriceType;
-                            x.condOrderdata.cTimeCondition = (char)condSetting.TimeCondition;
-                            x.condOrderdata.cVolumeCondition = (char)condSetting.VolumeCondition;
+                            x.condOrderdata.mOrderPriceType = (char)condSetting.OrderPriceType;
+                            x.condOrderdata.mTimeCondition = (char)condSetting.TimeCondition;
+                            x.condOrderdata.mVolumeCondition = (char)condSetting.VolumeCondition;
                             x.condOrderdata.LivingTime = condSetting.LivingTime;
                             x.condOrderdata.CondCase = condSetting.Case;
                             x.condOrderdata.CacheSpot = condSetting.IsCacheSpot;
@@ -790,30 +790,30 @@ namespace Jallazo.Stock.conditional
                         }
                         else
                         {
-                            x.Direction = condSetting.Direction;
+                            x.cDirection = condSetting.Direction;
                             x.GTDate = condSetting.GTDate;
                             x.LivingTime = condSetting.LivingTime;
-                            x.cCondType = (char)condSetting.CondType;
+                            x.cCondType = (char)condSetting.TriggerPriceType;
                             x.cOrderPriceType = (char)condSetting.OrderPriceType;
                             x.cTimeCondition = (char)condSetting.TimeCondition;
                             x.cVolumeCondition = (char)condSetting.VolumeCondition;
-                            x.CondCase = condSetting.Case;
-                            x.CacheSpot = condSetting.IsCacheSpot;
+                            x.CondTriggerType = condSetting.Case;
+                            x.CondOrderService = condSetting.IsCacheSpot;
                             x.cExchangeID = (char)condSetting.ExchangeID;
                         }
                     }
                     else if (x.CondTriggerType == CondTriggerType.VolumeCond)
                     {
-                        x.CondCase = condSetting.Case;
-                        x.Direction = condSetting.Direction;
+                        x.CondTriggerType = condSetting.Case;
+                        x.cDirection = condSetting.Direction;
                         x.GTDate = condSetting.GTDate;
                         x.LivingTime = condSetting.LivingTime;
-                        x.CacheSpot = condSetting.IsCacheSpot;
+                        x.CondOrderService = condSetting.IsCacheSpot;
                         x.cExchangeID = (char)condSetting.ExchangeID;
                     }
                     else if (x.CondTriggerType == CondTriggerType.UpStopAfterMarketBuy || x.CondTriggerType == CondTriggerType.DownStopAfterMarketBuy || x.CondTriggerType == CondTriggerType.UpStopAfterMarketSell || x.CondTriggerType == CondTriggerType.DownStopAfterMarketSell)
                     {
-                        x.CondCase = condSetting.Case;
+                        x.CondTriggerType = condSetting.Case;
                         x.cExchangeID = (char)condSetting.ExchangeID;
                         x.RelativeParam = condSetting.RelativeParam;
                         // SK orders keep the condition price on the row and others on
@@ -821,15 +821,15 @@ namespace Jallazo.Stock.conditional
                         // condOrderdata, so it must be non-null for both.
                         if (x.IsSkCond())
                         {
-                            x.dCondPrice = condSetting.CondPrice;
+                            x.dCondPrice = condSetting.TriggerPrice;
                         }
                         else
                         {
-                            x.condOrderdata.ConditionPrice = condSetting.CondPrice;
+                            x.condOrderdata.ConditionPrice = condSetting.TriggerPrice;
                         }
-                        x.condOrderdata.cOrderPriceType = (char)condSetting.OrderPriceType;
-                        x.condOrderdata.cTimeCondition = (char)condSetting.TimeCondition;
-                        x.condOrderdata.cVolumeCondition = (char)condSetting.VolumeCondition;
+                        x.condOrderdata.mOrderPriceType = (char)condSetting.OrderPriceType;
+                        x.condOrderdata.mTimeCondition = (char)condSetting.TimeCondition;
+                        x.condOrderdata.mVolumeCondition = (char)condSetting.VolumeCondition;
                         x.condOrderdata.LivingTime = condSetting.LivingTime;
                         x.condOrderdata.CacheSpot = condSetting.IsCacheSpot;
                     }

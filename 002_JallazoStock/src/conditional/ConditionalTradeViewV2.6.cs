@@ -15,6 +15,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTab;
 using Jallazo.BizAdapter;
+using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
@@ -376,6 +377,17 @@ namespace Jallazo.Stock.conditional
       InitTradeContralVisbale();
       RunLoad();
       LoginStockSkywayV2();
+    }
+
+    /// <summary>
+    /// 条件单的证券在本地合约中不存在时(如已退市)，在错误信息中注明
+    /// </summary>
+    private void CheckOrderIsExitShandeTT(AppConditionalOrderData condOrder)
+    {
+      if (PresenterHelper.FindSecurity(condOrder.SecurityID + "." + condOrder.cExchangeID) == null)
+      {
+        condOrder.EroStatus = "合约不存在";
+      }
     }
 
     /// <summary>

@@ -343,5 +343,17 @@ namespace Jallazo.Common.MetaData
         /// 买卖方向
         /// </summary>
         public char Direction { get; set; }
+
+        // 批量修改条件单时写回的其余参数(修改对话框不填的保持默认值)
+        public int Volume { get; set; }
+        public string GTDate { get; set; }
+        public string LivingTime { get; set; }
+        public double Rate { get; set; }
+        public CondTriggerType Case { get; set; }
+        public CondOrderService IsCacheSpot { get; set; }
+        public char ExchangeID { get; set; }
+        public double ConditionPriceYD { get; set; }
+        public double CondBasePriceYD { get; set; }
+        public string RelativeParam { get; set; }
     }
 }

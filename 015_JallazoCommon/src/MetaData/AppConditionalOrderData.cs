@@ -167,6 +167,28 @@ namespace Jallazo.Common.MetaData
         public string ServerId { get; set; }
 
         /// <summary>
+        /// 合约交易状态(0:交易 1:非交易): 9:15-15:00 为交易时段
+        /// </summary>
+        public int InstrumentStatus
+        {
+            get
+            {
+                TimeSpan now = DateTime.Now.TimeOfDay;
+                return (now >= new TimeSpan(9, 15, 0) && now < new TimeSpan(15, 0, 0)) ? 0 : 1;
+            }
+        }
+
+        /// <summary>
+        /// 交易账号是否已登录
+        /// </summary>
+        public bool Logined => Global.StockLogined();
+
+        /// <summary>
+        /// 条件单所在柜台
+        /// </summary>
+        public UnitUI CType { get; set; }
+
+        /// <summary>
         /// 触发价格类型1:价格2:最优五档即时成交剩余撤销3:最优五档即时成交剩余转限价4:对手方最优价格委托5:本方最优价格委托
         /// </summary>
         public char TrgOrderPriceType { get; set; }
@@ -175,6 +197,11 @@ namespace Jallazo.Common.MetaData
         //特殊属性
         public double Rate { get; set; }
         public string RateStr { get { return Rate.ToString("f2") + "%"; } }
+
+        // 批量修改条件单时写入的参数
+        public string GTDate { get; set; }
+        public double ConditionPriceYD { get; set; }
+        public double CondBasePriceYD { get; set; }
 
         public double PreClosePrice { get; set; }
 

@@ -893,6 +893,19 @@ namespace Jallazo.Common.MetaData
             }
         }
 
+        /// <summary>
+        /// 证券代码(篮子成分股建的本地合约用)
+        /// </summary>
+        public string Symbol { get; set; }
+
+        /// <summary>
+        /// 是否支持快速条件单(沪、深两市证券)
+        /// </summary>
+        public bool IsKindOfSK()
+        {
+            return IsSHOrSZ;
+        }
+
         public bool IsHK
         {
             get { return exchangeId == '3'; }

@@ -181,6 +181,13 @@ namespace Jallazo.Common.MetaData
         public decimal PriceTick { get; set; }
         public double PreClosePrice { get; set; }
 
+        // 批量修改条件单时写入的参数
+        public string LivingTime { get; set; }
+        public CondTriggerType CondCase { get; set; }
+        public CondOrderService CacheSpot { get; set; }
+        public double ConditionPriceYD { get; set; }
+        public double CondBasePriceYD { get; set; }
+
         public AppToraCondOrderData()
         { }
 

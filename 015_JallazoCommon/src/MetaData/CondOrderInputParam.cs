@@ -202,6 +202,21 @@ namespace Jallazo.Common.MetaData
         /// 是否双向条件单
         /// </summary>
         /// <returns></returns>
+        /// <summary>
+        /// 触发条件参数
+        /// </summary>
+        public double ContingentParam { get; set; }
+
+        /// <summary>
+        /// 触发条件参数1
+        /// </summary>
+        public double ContingentParam1 { get; set; }
+
+        /// <summary>
+        /// 委托方向
+        /// </summary>
+        public TTORATstpDirectionType StockDirectionType { get; set; }
+
         public bool IsSKCond()
         {
             // Both SK and SK_Fast count as two-way conditional orders; any new two-way service

@@ -1,3 +1,7 @@
+using System;
+using Jallazo.Common.MetaData;
+using Jallazo.Common4;
+
 namespace Jallazo.Common.Utility
 {
     public class CondOrderHelper
@@ -35,6 +39,35 @@ namespace Jallazo.Common.Utility
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// 由触发类型和涨跌停价换算条件单参数: 排单数量类触发以排队数量为参数、涨停(跌停)价为参数1，
+        /// 跌停排单为卖出，其余为买入；价格类触发的触发价限在跌停价与涨停价之间。委托价同参数1。
+        /// </summary>
+        public static void TransferPriceToYield(TTORATstpContingentConditionType cType, double triggerPrice, double lowerLmtPrice, double upperLmtPrice,
+            int upperTriggerJump, int lowerTriggerJump, int queVolume, out CondOrderInputParam param, out double orderPrice)
+        {
+            param = new CondOrderInputParam();
+            param.StockDirectionType = TTORATstpDirectionType.TTORA_D_Buy;
+            switch (cType)
+            {
+                case TTORATstpContingentConditionType.TTORA_CC_BiddingVolumeExEqual:
+                case TTORATstpContingentConditionType.TTORA_CC_BiddingPriceVolumeDvalueExEqual:
+                    param.ContingentParam = queVolume;
+                    param.ContingentParam1 = upperLmtPrice;
+                    break;
+                case TTORATstpContingentConditionType.TTORA_CC_BiddingRouteExEqual:
+                    param.ContingentParam = queVolume;
+                    param.ContingentParam1 = lowerLmtPrice;
+                    param.StockDirectionType = TTORATstpDirectionType.TTORA_D_Sell;
+                    break;
+                default:
+                    param.ContingentParam = Math.Min(Math.Max(triggerPrice, lowerLmtPrice), upperLmtPrice);
+                    param.ContingentParam1 = param.ContingentParam;
+                    break;
+            }
+            orderPrice = param.ContingentParam1;
         }
     }
 }

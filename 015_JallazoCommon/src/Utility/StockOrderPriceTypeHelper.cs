@@ -551,6 +551,26 @@ namespace Jallazo.Common.Utility
         public ApiStockVolumeConditionType SOPT_VolumeConditionType;
         public TTORATstpLotTypeType SOPT_LotType;
         public bool needProtection;
+        /// <summary>
+        /// 买卖方向(TTORATstpDirectionType)
+        /// </summary>
+        public char Direction;
+
+        /// <summary>
+        /// 以涨停价为委托价的限价组合
+        /// </summary>
+        public bool UpperLimited()
+        {
+            return SOPT_OrderPriceType == MonitorPriceType.LimitPrice;
+        }
+
+        /// <summary>
+        /// 以跌停价为委托价的限价组合
+        /// </summary>
+        public bool LowerLimited()
+        {
+            return SOPT_OrderPriceType == MonitorPriceType.LimitPrice;
+        }
 
         /// <summary>
         /// Leaves needProtection false and each enum at its zero value, not the defaults of the
