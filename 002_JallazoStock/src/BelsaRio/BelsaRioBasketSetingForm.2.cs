@@ -884,5 +884,227 @@ namespace Jallazo.Stock.BelsaRio
             InintrepositoryItemSpinEditFormat();
             SetBelsaRioParm("12");
         }
+
+        /// <summary>
+        /// 控件初始状态: 各单选/下拉选第一项，随之显示或隐藏对应的输入行，并绑定自选列表
+        /// </summary>
+        private void InitControlStatus()
+        {
+            rgBasePriceType.SelectedIndex = 0;
+            rgBasePriceType2.SelectedIndex = 0;
+            rgAreaDateTimeType.SelectedIndex = 0;
+            rgAreaDateTimeType2.SelectedIndex = 0;
+            rgMaxRoundType.SelectedIndex = 0;
+            rgcCancelType.SelectedIndex = 0;
+            cbTradeType.SelectedIndex = 0;
+            cbPriceMaxType.SelectedIndex = 0;
+            cbPriceMinType.SelectedIndex = 0;
+            rgPriceMaxPaidan.SelectedIndex = 0;
+            rgPriceMinPaidan.SelectedIndex = 0;
+            lciPriceMaxPaidan.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lciPriceMinPaidan.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            RgBasePriceType_SelectedIndexChanged(null, null);
+            RgAreaDateTimeType_SelectedIndexChanged(null, null);
+            RgAreaDateTimeType2_SelectedIndexChanged(null, null);
+            RgMaxRoundType_SelectedIndexChanged(null, null);
+            UpdateLKSecurity();
+        }
+
+        /// <summary>
+        /// 成分股表格的列顺序: 代码、启动价、价格区间、幅度、数量、净买卖量、轮次、排单参数
+        /// </summary>
+        private void SetColumnVisableIndex()
+        {
+            GridColumn[] cols = { colStockID, colBasePrice, colPriceMax, colPriceMin, colPriceType, colUpRange, colDownRange,
+                colVolume, colNetMaxBuyVol, colNetMaxSellVol, colMaxRound1, colStep, colInterval, colCancle };
+            for (int i = 0; i < cols.Length; i++)
+            {
+                cols[i].VisibleIndex = i;
+            }
+        }
+
+        /// <summary>
+        /// 勾选框 Tag 为参数编号: 勾选时把该项参数设到篮子全部成分股
+        /// </summary>
+        private void checkEdit1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (sender is CheckEdit ce && ce.Checked && ce.Tag is string tag)
+            {
+                SetBelsaRioParm(tag);
+            }
+        }
+
+        private void BelsaRioPriceParmControl1_pEditValueChangedHandleEvent()
+        {
+            UpAndDownRangeEditValveChanged();
+        }
+
+        /// <summary>
+        /// 涨卖/跌买幅度列的编辑格式: 比例为两位小数(0.01~100, -100~-0.01)，Tick 为整数
+        /// </summary>
+        private void InintrepositoryItemSpinEditFormat()
+        {
+            if (belsaRioPriceParmControl1.PanlMinSelecedIndex() == 0)
+            {
+                repositoryItemSpinEdit1.EditFormat.FormatString = "n2";
+                repositoryItemSpinEdit1.EditFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+                repositoryItemSpinEdit1.Increment = 0.01M;
+                repositoryItemSpinEdit1.MaxValue = 100;
+                repositoryItemSpinEdit1.MinValue = 0.01M;
+                repositoryItemSpinEdit1.IsFloatValue = true;
+                repositoryItemSpinEdit1.Mask.EditMask = "";
+                repositoryItemSpinEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
+
+                repositoryItemSpinEdit2.EditFormat.FormatString = "n2";
+                repositoryItemSpinEdit2.EditFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+                repositoryItemSpinEdit2.Increment = -0.01M;
+                repositoryItemSpinEdit2.MaxValue = -0.01M;
+                repositoryItemSpinEdit2.MinValue = -100;
+                repositoryItemSpinEdit2.IsFloatValue = true;
+                repositoryItemSpinEdit2.Mask.EditMask = "";
+                repositoryItemSpinEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
+                colUpRange.Caption = "涨卖(%)";
+                colDownRange.Caption = "跌买(%)";
+            }
+            else
+            {
+                repositoryItemSpinEdit2.IsFloatValue = false;
+                repositoryItemSpinEdit2.Mask.EditMask = "-\\d*";
+                repositoryItemSpinEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+                repositoryItemSpinEdit2.MaxValue = -1;
+                repositoryItemSpinEdit2.MinValue = -100000000;
+                repositoryItemSpinEdit2.Increment = -1;
+                repositoryItemSpinEdit2.EditFormat.FormatString = "";
+                repositoryItemSpinEdit2.EditFormat.FormatType = DevExpress.Utils.FormatType.None;
+
+                repositoryItemSpinEdit1.IsFloatValue = false;
+                repositoryItemSpinEdit1.Mask.EditMask = "\\d*";
+                repositoryItemSpinEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+                repositoryItemSpinEdit1.MaxValue = 100000000;
+                repositoryItemSpinEdit1.MinValue = 1;
+                repositoryItemSpinEdit1.Increment = 1;
+                repositoryItemSpinEdit1.EditFormat.FormatString = "";
+                repositoryItemSpinEdit1.EditFormat.FormatType = DevExpress.Utils.FormatType.None;
+                colUpRange.Caption = "涨卖(Tick)";
+                colDownRange.Caption = "跌买(Tick)";
+            }
+        }
+
+        /// <summary>
+        /// 把编号 tag 对应的参数设到所选篮子的全部成分股并刷新表格; 第一页读网格页的输入，否则读排单页的输入
+        /// </summary>
+        private void SetBelsaRioParm(string tag)
+        {
+            if (string.IsNullOrEmpty(SelBasket) || !mGBasketSrc.ContainsKey(SelBasket))
+            {
+                return;
+            }
+            List<BelsaRioParmData> gtPrmDataLst = mGBasketSrc[SelBasket];
+            if (gtPrmDataLst == null)
+            {
+                return;
+            }
+            bool isPyType = tabPane1.SelectedPageIndex == 0;
+            char flg = belsaRioPriceParmControl1.PanlMinSelecedIndex() == 0 ? 'a' : 'b';
+            foreach (BelsaRioParmData item in gtPrmDataLst)
+            {
+                switch (tag)
+                {
+                    case "0":
+                        item.dBasePrice = 0;
+                        break;
+                    case "1":
+                        item.iVolume = (int)(isPyType ? spe_OrderVolume.Value : spe_OrderVolume2.Value);
+                        break;
+                    case "2":
+                        item.dBasePrice = Math.Round((double)(isPyType ? speBasePrice.Value : speBasePrice2.Value), GetPriceTick((decimal)item.PriceTick));
+                        break;
+                    case "3":
+                        item.dPriceMax = GetMaxPriceByPencent(item.PrmKey);
+                        break;
+                    case "4":
+                        item.dPriceMin = GetMinPriceByPencent(item.PrmKey);
+                        break;
+                    case "5":
+                        item.cTriggerTypeStrUser = cbTradeType.SelectedItem.ToString();
+                        break;
+                    case "6":
+                        item.iMaxNetBuyVolume = (int)(isPyType ? spe_MaxVolume.Value : spe_MaxVolume2.Value);
+                        break;
+                    case "7":
+                        item.iMaxNetSellVolume = (int)(isPyType ? spe_MinVolume.Value : spe_MinVolume2.Value);
+                        break;
+                    case "8":
+                        item.iMaxRound = 0;
+                        break;
+                    case "9":
+                        item.iMaxRound = (int)spe_MaxRound.Value;
+                        break;
+                    case "12":
+                        item.cPriceType = flg;
+                        item.dUpperRange = belsaRioPriceParmControl1.GetdUpSellPrice(true, item.PriceTick);
+                        item.dLowerRange = belsaRioPriceParmControl1.GetdDownBuyPrice(true, item.PriceTick);
+                        break;
+                    case "13":
+                        item.iSteps = (int)speDeep.Value;
+                        break;
+                    case "14":
+                        item.IInterval = (int)speInteralTime.Value;
+                        break;
+                    case "15":
+                        item.cCancelType = rgcCancelType.SelectedIndex == 0 ? 'b' : 'a';
+                        item.SCancelTypeUser = rgcCancelType.SelectedIndex == 0 ? "不撤销" : "撤销";
+                        break;
+                }
+            }
+            this.gBasketItemDataBindingSource.DataSource = gtPrmDataLst;
+            this.gBasketItemDataBindingSource.ResetBindings(false);
+        }
+
+        /// <summary>
+        /// 价格上限: 涨停价(无涨跌幅限制时为昨收的1.1倍)或昨收按输入的涨跌幅; 自选中没有该证券时为-1
+        /// </summary>
+        public double GetMaxPriceByPencent(string PrmKey)
+        {
+            AppInstrumentData security = mLkSecuritySrc.Find(x => x.PrmKey == PrmKey);
+            if (security == null)
+            {
+                return -1;
+            }
+            bool byLimit = tabPane1.SelectedPageIndex == 0 ? cbPriceMaxType.SelectedIndex == 0 : rgPriceMaxPaidan.SelectedIndex == 0;
+            if (byLimit)
+            {
+                return security.IsLimitPrice() ? security.UpperLimitPrice : security.PreClosePrice * 1.1;
+            }
+            double rate = (double)(tabPane1.SelectedPageIndex == 0 ? spPriceMax.Value : spePriceMaxPaidan.Value);
+            return Math.Round(security.PreClosePrice * (1 + rate / 100.0), GetPriceTick(security.PriceTick));
+        }
+
+        /// <summary>
+        /// 价格下限: 跌停价(无涨跌幅限制时为昨收的0.9倍)或昨收按输入的涨跌幅; 自选中没有该证券时为-1
+        /// </summary>
+        public double GetMinPriceByPencent(string PrmKey)
+        {
+            AppInstrumentData security = mLkSecuritySrc.Find(x => x.PrmKey == PrmKey);
+            if (security == null)
+            {
+                return -1;
+            }
+            bool byLimit = tabPane1.SelectedPageIndex == 0 ? cbPriceMinType.SelectedIndex == 0 : rgPriceMinPaidan.SelectedIndex == 0;
+            if (byLimit)
+            {
+                return security.IsLimitPrice() ? security.LowerLimitPrice : security.PreClosePrice * 0.9;
+            }
+            double rate = (double)(tabPane1.SelectedPageIndex == 0 ? spPriceMin.Value : spePriceMinPaidan.Value);
+            return Math.Round(security.PreClosePrice * (1 + rate / 100.0), GetPriceTick(security.PriceTick));
+        }
+    }
+
+    /// <summary>
+    /// 推送给设置窗体的行情
+    /// </summary>
+    public class io
+    {
+        public AppMarketData pMarket { get; set; }
     }
 }
