@@ -209,6 +209,9 @@ namespace Jallazo.BizAdapter.Mvp
                 req.loginParaByNode = node;
                 AppProxyHandler.Instance.ManageLogin(req);
 
+                // 登录成功的节点成为该市场的当前节点(下单、查询按当前节点发送)
+                if (node != null)
+                    MtpNodeManger.Dft.AddNode(node);
                 if (node != null && market != "4")
                     LoginCQC(market, node.tradeAccount, node.passWord);
 
