@@ -731,29 +731,29 @@ namespace Jallazo.Stock.Basket
                 asset_new += subsAsset.AssetTotal - subsAsset.PreDeposit - subsAsset.LastMarketValue - subsAsset.PreUnDeliveredMoney - subsAsset.Deposit + subsAsset.Withdraw;
             }
 
-            lc_mt_asset1.Text = assetTotal.ToString("N2");
-            lc_mt_asset2.Text = asset_new.ToString("N2");
-            lc_mt_asset3.Text = assetMargin.ToString("N2");
-            lc_mt_asset5.Text = assetWithdrawable.ToString("N2");
-            lc_mt_asset6.Text = assetAvailable.ToString("N2");
-            lc_mt_asset7.Text = frozenCash.ToString("N2");
+            lc_mt_asset101.Text = assetTotal.ToString("N2");
+            lc_mt_asset102.Text = asset_new.ToString("N2");
+            lc_mt_asset103.Text = assetMargin.ToString("N2");
+            lc_mt_asset105.Text = assetWithdrawable.ToString("N2");
+            lc_mt_asset106.Text = assetAvailable.ToString("N2");
+            lc_mt_asset107.Text = frozenCash.ToString("N2");
 
             // Margin over total, for example 250,000 / 1,000,000 shows as 25.00%. When total is 0
             // or less, the previous text stays.
             if (assetTotal > 0)
             {
                 double ratio = assetMargin / assetTotal;
-                lc_mt_asset4.Text = ratio.ToString("P");
+                lc_mt_asset104.Text = ratio.ToString("P");
             }
 
             // At exactly zero the previous colour stays.
             if (asset_new > 0)
             {
-                lc_mt_asset2.ForeColor = AppConstantString.AppGridMarketUpForeColor;
+                lc_mt_asset102.ForeColor = AppConstantString.AppGridMarketUpForeColor;
             }
             else if (asset_new < 0)
             {
-                lc_mt_asset2.ForeColor = AppConstantString.AppGridMarketDownForeColor;
+                lc_mt_asset102.ForeColor = AppConstantString.AppGridMarketDownForeColor;
             }
         }
     }

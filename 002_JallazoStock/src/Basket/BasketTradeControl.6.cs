@@ -216,7 +216,7 @@ namespace Jallazo.Stock.Basket
 			RsDT3.MouseLeave += new EventHandler(this.RsDT3_MouseLeave);
 			RsDT3.MouseDown += new MouseEventHandler(this.RsDT3_MouseDown);
 			this.gridViewPosition.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.GridViewPosition_RowCellStyle);
-			this.layoutControlGroup7.CustomDrawBackground += new System.EventHandler<DevExpress.XtraEditors.GroupBackgroundCustomDrawEventArgs>(this.LayoutControlGroup4_CustomDrawBackground);
+			this.layoutControlGroup4.CustomDrawBackground += new System.EventHandler<DevExpress.XtraEditors.GroupBackgroundCustomDrawEventArgs>(this.LayoutControlGroup4_CustomDrawBackground);
 			// The position grid starts bound to an empty list, with room for 1000 rows before it
 			// grows.
 			appCommonPositionDataBindingSource.DataSource = new List<AppCommonPositionData>(1000);
@@ -234,8 +234,8 @@ namespace Jallazo.Stock.Basket
 			cke_KRNoTrade.CheckedChanged += new System.EventHandler(this.Cke_ZTNoTrade_CheckedChanged);
 			btnSmartPostion.Click += new System.EventHandler(this.Btn_smartMovePosition_Click);
 			btnSmartPostion.Appearance.BackColor = Jallazo.Common.AppConstantString.AppSkToolButtonBackColor;
-			lc_mt_asset5.Click += new System.EventHandler(this.lcYZZZ_Click);
-			lc_mt_asset6.Click += new System.EventHandler(this.lblGuozhai_Click);
+			lc_mt_asset105.Click += new System.EventHandler(this.lcYZZZ_Click);
+			lc_mt_asset106.Click += new System.EventHandler(this.lblGuozhai_Click);
 		}
 
 		private void CbeInvestors_SelectedIndexChanged(object sender, EventArgs e)
