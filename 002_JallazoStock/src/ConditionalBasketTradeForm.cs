@@ -24,6 +24,16 @@ namespace Jallazo.Stock
     public partial class ConditionalBasketTradeForm : XtraForm , IConditionalBasketTradeView<ConditionalBasketPresenter>
     {
         public int belongOrderTypeIndex = 0;
+
+        /// <summary>
+        /// 条件单篮子交易: orderTypeIndex 为条件单页所选的委托类型(0/1/2)
+        /// </summary>
+        public ConditionalBasketTradeForm(int orderTypeIndex)
+        {
+            belongOrderTypeIndex = orderTypeIndex;
+            InitializeComponent();
+            this.Load += ConditionalBasketTradeFormcs_Load;
+        }
         private TTORATstpContingentConditionType[] priceTriggerTypes;
         private Enum[] basketPolicys;
         private Enum[] holdingbasketPolicys;

@@ -118,12 +118,12 @@ namespace Jallazo.Stock
             this.LytManager.OpenPage("普通", "ETF篮子");
 
             // Any other target type only opens the page and leaves the current tab unchanged.
-            if (e.JumpToPage == BizAdapter.Mvp.ETFCompositePresenter.ETFViewType.EtfBasket)
+            if (e.JumpToPage == BizAdapter.Mvp.ETFCompositePresenter.ETFViewType.ETFBasketTradeView)
             {
                 etfMainLayout.SelectSWPage(this.pgEtfBasket);
                 etfBasketTradeView.SelectETFBasket(e);
             }
-            else if (e.JumpToPage == BizAdapter.Mvp.ETFCompositePresenter.ETFViewType.ETF)
+            else if (e.JumpToPage == BizAdapter.Mvp.ETFCompositePresenter.ETFViewType.ETFTradeView)
             {
                 etfMainLayout.SelectSWPage(this.pgEtf);
                 etfTradeView.SelectETF(e);

@@ -31,6 +31,11 @@ namespace Jallazo.BizAdapter
         /// </summary>
         private bool IsCredit = false;
 
+        public ConditionalBasketPresenter(bool isCredit)
+        {
+            IsCredit = isCredit;
+        }
+
 
         TTORATstpTriggerOrderPriceTypeType[] TrgOrderPriceTypes = {
         TTORATstpTriggerOrderPriceTypeType.TORA_TSTP_TOPT_ExecTimes,

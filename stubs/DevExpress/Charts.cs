@@ -327,6 +327,7 @@ namespace DevExpress.XtraCharts
     public class TextAnnotation : ChartElement
     {
         public TextAnnotation() { }
+        public TextAnnotation(string name) { Name = name; }
         public TextAnnotation(string name, string text) { Name = name; Text = text; }
         public string Name { get; set; }
         public string Text { get; set; }

@@ -90,7 +90,7 @@ namespace Jallazo.Stock.BelsaRio
             presenter.LoadSwMarketIp(out s05_marketip, out s05_marketport);
 
             var m_ip = new stMarketServer() { sIP = s05_marketip, iPort = s05_marketport };
-            var m_t_trigger = new TriggerPara(1, Trigger_M_History, this.Triggerfun_M2);
+            var m_t_trigger = new TriggerPara(1, Trigger_M_History, this.Triggerfun_M2, null, eTriggerSource.Default);
             m_telnetutil.Init(m_ip, m_t_trigger);
         }
 

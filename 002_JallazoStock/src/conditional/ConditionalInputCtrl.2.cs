@@ -470,7 +470,7 @@ namespace Jallazo.Stock.conditional
             }
             else
             {
-                presenter.InputConditionalOrder(initialCondOrder);
+                presenter.InputConditionalOrder(initialCondOrder, MtpNodeManger.Dft.CurSTKNodeId);
             }
         }
 

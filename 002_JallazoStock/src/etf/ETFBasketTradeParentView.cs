@@ -74,7 +74,7 @@ namespace Jallazo.Stock.etf
         public void RegisterETFBaskerOrderView(ETFCompositePresenter para)
         {
             presenter = para;
-            presenter.RegisterChildView(this, ETFCompositePresenter.ETFViewType.EvtView);
+            presenter.RegisterChildView(this, ETFCompositePresenter.ETFViewType.ETFBasketTradeView);
 
             gridLivingOrders.ConfigColumn("ETFBasket.OrderGrid");
             gridLivingOrders.DrawEditableBorder = false;
@@ -483,7 +483,7 @@ namespace Jallazo.Stock.etf
             // the order, using the current asset data.
             if (e.caption == "改单")
             {
-                var assetData = PresenterHelper.GetAssetData();
+                var assetData = PresenterHelper.GetAssetData(false);
                 var frm = new Jallazo.Framework.CommonPart.XtraToraReplaceForm(o, assetData);
                 frm.ShowDialog();
                 return;

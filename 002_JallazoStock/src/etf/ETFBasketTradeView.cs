@@ -156,7 +156,7 @@ namespace Jallazo.Stock.etf
                 filter += "Contains([ETFCurrenceReplaceStatusStr],'" + "跨市必须" + "')";
             }
 
-            gridEtfMember.AddFilter(filter);
+            gridEtfMember.AddFilter(filter, filter);
         }
         private void Ce_CashReplace_MouseClick(object sender, MouseEventArgs e)
         {
@@ -423,7 +423,7 @@ namespace Jallazo.Stock.etf
 
                         for (int i = 0; i < realm.Length; i++)
                         {
-                            m[i] = realm[i].ToBasketOrderMember();
+                            m[i] = realm[i].ToBasketOrderMember(false);
                             var ground = PresenterHelper.FindCacheMarket(m[i].SecurityID, m[i].ExchangeID);
                             m[i].UpdateBasketOrderDirection(basketOrderDirection);
                             m[i].UpdatePricePolicy(priceTypes[rg_orderpricepolicy.SelectedIndex], ground);
@@ -449,7 +449,7 @@ namespace Jallazo.Stock.etf
             // default of FB_Buy.
             cke_directionbuy.Checked = true;
 
-            var ud = PresenterHelper.GetLkSecurity();
+            var ud = PresenterHelper.GetLkSecurity(AppAssetType.StockXt);
 
             appInstrumentDataBindingSource.DataSource = ud;
 

@@ -53,7 +53,7 @@ namespace Jallazo.Stock.etf
                 etfOrderGrid.ConfigColumn("CommonOrderGrid");
 
                 presenter = pPresenter;
-                presenter.RegisterChildView(this, ETFCompositePresenter.ETFViewType.ETFOrderViewType);
+                presenter.RegisterChildView(this, ETFCompositePresenter.ETFViewType.ETFTradeView);
                 presenter.InitEtfLkSecurity();
                 presenter.IniEtfPositions();
                 presenter.IniEtfOrders();
