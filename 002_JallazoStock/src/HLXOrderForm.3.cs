@@ -807,7 +807,7 @@ namespace Jallazo.Stock
         {
             MethodInvoker mi = new MethodInvoker(delegate ()
             {
-                if (userPageDic.TryGetValue(data.SecurityID + "." + data.ExchangeID, out var page)) ((HLXSingleTradeControl)page.Controls[0]).UpdateMaxOrderVolume(data);
+                foreach (var page in userPageDic.Values) if (page.Controls[0] is HLXSingleTradeControl tab && tab.Security.SecurityId == data.SecurityID && tab.Security.exchangeId == data.ExchangeID) tab.UpdateMaxOrderVolume(data);
                 this.appHLXRightBindingSource.DataSource = hlxMapStrc.Values.ToList();
                 this.appHLXRightBindingSource.ResetBindings(false);
             });
