@@ -384,7 +384,7 @@ namespace Jallazo.Stock.conditional
     /// </summary>
     private void CheckOrderIsExitShandeTT(AppConditionalOrderData condOrder)
     {
-      if (PresenterHelper.FindSecurity(condOrder.SecurityID + "." + condOrder.cExchangeID) == null)
+      if (PresenterHelper.FindSecurity(condOrder.SecurityID + "." + condOrder.ExchangeIDStr) == null)
       {
         condOrder.EroStatus = "合约不存在";
       }
