@@ -1125,7 +1125,7 @@ namespace Jallazo.BizAdapter
         /// </summary>
         public void InitNoLocalInstrumentData(AppInstrumentData data)
         {
-            AppMarketData market = PresenterHelper.FindCacheMarket(data.SecurityId, data.ExchangeIdStr);
+            AppMarketData market = PresenterHelper.FindCacheMarket(data.SecurityId, data.ExchangeId);
             if (market != null)
             {
                 data.UpperLimitPrice = market.UpperLmtPrice;
