@@ -18,4 +18,22 @@ namespace Jallazo.Credit
     {
         public const char CHAR_NULL = '\0';
     }
+
+    /// <summary>
+    /// 篮子子单方向: 买入、卖出 (与子单 Direction 字符相同)
+    /// </summary>
+    internal enum BasketCreditDirection
+    {
+        Buy = '0',
+        Sell = '1',
+    }
+
+    /// <summary>
+    /// 数据格式说明窗体 (DataFormatForm) 的说明编号: 按数量调仓 (8) / 按金额调仓 (9)
+    /// </summary>
+    internal static class TableType
+    {
+        public const int SmartMovePositionByVolume = 8;
+        public const int SmartMovePositionByMoney = 9;
+    }
 }

@@ -175,7 +175,7 @@ namespace Jallazo.BizAdapter.Mvp
         /// (code.exchange, signed volume, investor, shareholder) and logs rejected rows one at a
         /// time with 1-based line numbers.
         /// </summary>
-        public BasketCreditTradeRecordData LoadCreditStandBasketDataV2(List<string> readDataList, string name, out string erroMsg, out List<ErrorLoadFileLog> errorLogs)
+        public BasketCreditTradeRecordData LoadCreditStandBasketDataV2(List<string> readDataList, string name, out string erroMsg, out List<ErrorLoadFileLog> errorLogs, string serverId = null)
         {
             // 需要以错误日志的形式 将暴涨数据显示到结果中
             errorLogs = new List<ErrorLoadFileLog>();
@@ -184,7 +184,7 @@ namespace Jallazo.BizAdapter.Mvp
             try
             {
                 // 构造BasketTradeRecordData
-                bk = new BasketCreditTradeRecordData();
+                bk = serverId == null ? new BasketCreditTradeRecordData() : new BasketCreditTradeRecordData(serverId);
                 bk.priceType = MonitorPriceType.MpLast;
                 // Only the basket-level direction type differs from the ordinary loader; each
                 // child's direction still comes from the sign of its volume.

@@ -13,6 +13,13 @@ namespace Jallazo.Common.MetaData
     public class CreditRunPositionBasketData : BasketCreditTradeRecordData
     {
         /// <summary>
+        /// 指定节点的调仓篮子
+        /// </summary>
+        public CreditRunPositionBasketData(string serverId) : base(serverId)
+        {
+        }
+
+        /// <summary>
         /// 买的方篮子使用：预计资金占用，卖方篮子使用：预计转为资金数量
         /// </summary>
         public double PredictBuyMoney { get; set; } = 0;
