@@ -2901,6 +2901,36 @@ namespace Jallazo.Common
         TORA_TSTP_CTP_OvertumbleLast_Low = 2966,
         TORA_TSTP_CTP_TriceLast_Decline = 2967,
         TORA_TSTP_CTP_TriceLast_Growth = 2968,
+        // 信用条件单 (Credit ConditionalInputCtrlV2) 比较的触发类型
+        [FieldDescription("闭环卖出")]
+        TrueSale = 2969,
+        [FieldDescription("涨跌幅10%")]
+        Pct10 = 2970,
+        [FieldDescription("涨跌幅2%")]
+        Pct2 = 2971,
+        [FieldDescription("涨跌幅5%")]
+        Pct5 = 2972,
+        [FieldDescription("单笔均价")]
+        SingleAveragePrice = 2973,
+        [FieldDescription("5分钟VWAP")]
+        FiveMinutesVWAP = 2974,
+        [FieldDescription("昨日VWAP")]
+        PreDayVWAP = 2975,
+        [FieldDescription("当日VWAP")]
+        DayVWAP = 2976,
+        [FieldDescription("昨日同时段VWAP")]
+        PreDayVWAP_SameTime = 2977,
+        [FieldDescription("昨日开盘30分钟VWAP")]
+        PreDayStart30MinVWAP = 2978,
+        [FieldDescription("股票一字跌停")]
+        STOCK_CLOSED_LIMIT = 2979,
+        [FieldDescription("股票卖出止盈")]
+        STOCK_SELL_STOP_PRO = 2980,
+        [FieldDescription("股票卖出止损")]
+        STOCK_SELL_STOP_LOSS = 2981,
+        [FieldDescription("股票跌停买入")]
+        STOCK_BUY_OPEN_DOWN = 2982,
+        CREDIT_CLOSED_LIMIT = TrueSale,
         // names the code also uses for the members above
         DownToCrossPriceAndThenReboundPrice = DownBreakThenReboundTrigger,
         价格下破上穿反弹回落 = DownBreakThenReboundTrigger,

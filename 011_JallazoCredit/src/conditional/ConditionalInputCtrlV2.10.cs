@@ -116,7 +116,7 @@ namespace Jallazo.Credit.conditional
         private void InitQueueAmount()
         {
             var pSecurity = LKCreditSecurity;
-            if (CondCase == CONDITIONAL_CASE.STOCK_CLOSED_LIMIT || CondCase == CONDITIONAL_CASE.STOCK_SELL_STOP_PRO || CondCase == CONDITIONAL_CASE.STOCK_SELL_STOP_LOSS)
+            if (CondCase == CondTriggerType.STOCK_CLOSED_LIMIT || CondCase == CondTriggerType.STOCK_SELL_STOP_PRO || CondCase == CondTriggerType.STOCK_SELL_STOP_LOSS)
             {
                 lcQueAmount.Text = "排队金额 ≤ 0.00";
                 teMonitorPrice.Text = "跌停价时 开始监控 ";
@@ -158,7 +158,7 @@ namespace Jallazo.Credit.conditional
                     }
                 }
             }
-            else if (CondCase == CONDITIONAL_CASE.STOCK_BUY_OPEN_DOWN)
+            else if (CondCase == CondTriggerType.STOCK_BUY_OPEN_DOWN)
             {
                 lcQueAmount.Text = "排队金额 ≤ 0.00";
                 teMonitorPrice.Text = "跌停价时 开始监控 ";
@@ -291,9 +291,9 @@ namespace Jallazo.Credit.conditional
             // can still be cancelled are offered.
             var orders = presenter.LoadAllOrders().FindAll(m => m.ExchangeID == security.ExchangeID && m.SecurityID == security.SecurityID && m.Cancellable());
             // For the credit closing case, only sell and credit-sell orders are offered.
-            if (CondCase == CONDITIONAL_CASE.CREDIT_CLOSED_LIMIT)
+            if (CondCase == CondTriggerType.CREDIT_CLOSED_LIMIT)
             {
-                orders = orders?.FindAll(m => m.Direction == ConstDefine.TORA_TSTP_D_Sell || m.Direction == ConstDefine.TORA_TSTP_D_CreditSell);
+                orders = orders?.FindAll(m => m.Direction == TTORATstpDirectionTypeString.SELL || m.Direction == TTORATstpDirectionTypeString.CREDITSELL);
             }
             lue_CancelOrder.Properties.DataSource = orders;
             glue_CancelOrder.Properties.DataSource = orders;
@@ -451,7 +451,7 @@ namespace Jallazo.Credit.conditional
         }
         private string GetDefaultShareholder(string investorID, char exchangeID)
         {
-            string shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.credit, investorID, exchangeID);
+            string shareHolder = LoginAccountManager.Default.GetStockShareholder(AppAssetType.credit, investorID, (ToraExchangeType)exchangeID);
             string marketKey = string.Format("{0}_{1}_{2}_{3}_{4}", AppAssetType.credit,
                                                                       Global.LoginedCreditUserIdAll,
                                                                       investorID, CurrentNodeID, exchangeID);//默认股东按不同账号，不同交易所来设置

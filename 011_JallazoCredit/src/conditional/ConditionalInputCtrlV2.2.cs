@@ -479,7 +479,7 @@ namespace Jallazo.Credit.conditional
                 if (security == null)
                     return;
                 var filteredOrders = presenter.LoadAllOrders().FindAll(m => m.ExchangeID == security.ExchangeID && m.SecurityID == security.SecurityID && m.Cancellable());
-                if (CondCase == CondCase.TrueSale) //闭环只允许平仓
+                if (CondCase == CondTriggerType.TrueSale) //闭环只允许平仓
                 {
                     filteredOrders = filteredOrders?.FindAll(m => m.Direction == '1' || m.Direction == 'j');
                 }

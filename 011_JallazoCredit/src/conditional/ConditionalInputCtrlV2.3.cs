@@ -378,7 +378,7 @@ namespace Jallazo.Credit.conditional
                 if (monitorCondOrder.IsCopyPart)
                 {
                     teTriggerPrice.Text = monitorCondOrder.dCondPrice.ToString();
-                    if (monitorCondOrder.CondTriggerType.IsLimitCondTriggerType())
+                    if (CondOrderHelper.IsLimitCondTriggerType(monitorCondOrder.CondTriggerType))
                     {
                         teQueVolume.Text = monitorCondOrder.RelativeParam;
                     }

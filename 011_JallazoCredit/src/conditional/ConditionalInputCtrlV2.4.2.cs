@@ -261,7 +261,7 @@ namespace Jallazo.Credit.conditional
                 // The first trigger price type whose description appears in the combo text wins.
                 // If none matches, FirstOrDefault returns the enum's default value. IsLimitPrice()
                 // then overrides the choice.
-                TTORATstpTriggerOrderPriceTypeType trgPriceType = TrgOrderPriceTypes.FirstOrDefault(p => cbeOrderPrice.Text.Contains(DescriptionHelper.GetEnumFieldDescription(p)));
+                TTORATstpTriggerOrderPriceTypeType trgPriceType = TrgOrderPriceTypes.FirstOrDefault(p => cbeOrderPriceType.Text.Contains(DescriptionHelper.GetEnumFieldDescription(p)));
                 if (IsLimitPrice()) trgPriceType = TTORATstpTriggerOrderPriceTypeType.LimitPrice;
                 // Every type other than AnyPrice is sent with the declared-price, good-for-day,
                 // any-volume combination.
@@ -389,7 +389,7 @@ namespace Jallazo.Credit.conditional
                                         // This return leaves only the lambda for this order, so
                                         // the remaining orders are still submitted.
                                         if (!condOrderData.CanRunning()) return;
-                                        presenter.InputConditionalOrder(condOrderData.CreateField(true, condOrderFunc));
+                                        presenter.InputConditionalOrder(condOrderData.CreateField(true, condOrderFunc), condOrderData.ServerId);
                                     }
                                     break;
                                 case CondOrderService.SKBask:
@@ -448,7 +448,7 @@ namespace Jallazo.Credit.conditional
                 if (condOrderType == CondOrderType.Stoploss
                     || (condOrderType == CondOrderType.Profit && (CurCondTrgType == CondTriggerType.DailyUpperLimit || CurCondTrgType == CondTriggerType.DailyLowerLimit)))
                 {//止损单
-                    var cachePosition = PresenterHelper.FindCreditCachePosition(multiShareholder.InverstorId, newSecurity.SecurityID, newSecurity.ExchangeIDStr);
+                    var cachePosition = PresenterHelper.FindCreditCachePosition(InvestorID, newSecurity.SecurityID, newSecurity.ExchangeIDStr);
                     if (cachePosition == null &&
                         MessageBox.Show(string.Format("没有对应的持仓信息，确定要建立{0}么？", condTriggerType), "提示", MessageBoxButtons.OKCancel)
                         != DialogResult.OK)
@@ -642,7 +642,7 @@ namespace Jallazo.Credit.conditional
                 // its fields.
                 var PriceType = PresenterHelper.GetOrderPriceType(newSecurity, ApiCreditDirectionType.Credit_FinancingBuy);
 
-                var trgPriceType = TrgOrderPriceTypes.FirstOrDefault(p => cbeOrderPrice.Text.Contains(DescriptionHelper.GetEnumFieldDescription(p)));
+                var trgPriceType = TrgOrderPriceTypes.FirstOrDefault(p => cbeOrderPriceType.Text.Contains(DescriptionHelper.GetEnumFieldDescription(p)));
                 if (IsLimitPrice()) trgPriceType = TTORATstpTriggerOrderPriceTypeType.LimitPrice;
                 switch (trgPriceType)
                 {
@@ -652,7 +652,7 @@ namespace Jallazo.Credit.conditional
                             // time and volume conditions when one exists. Without one, the
                             // defaults from GetOrderPriceType stay in place.
                             var combination = creditOPTHelper.UsingCombination.Find(listItem =>
-                                listItem.OrderPriceType == trgPriceType);
+                                listItem.SOPT_Name == SelectedOrderPriceType);
                             if (combination != null)
                             {
                                 PriceType.OrderPriceType = combination.SOPT_OrderPriceType;
@@ -715,7 +715,7 @@ namespace Jallazo.Credit.conditional
                     condTriggerPrice, 
                     queVolume, 
                     startTime, 
-                    endTime, "", ' ');
+                    endTime, "", ' ', CurrentNodeID);
 
                 // The parameter is collected before the run prompt. It is still lost if the user
                 // declines to run, because the method returns before raising OnCreateCondOrder.
@@ -772,7 +772,7 @@ namespace Jallazo.Credit.conditional
                                     // basket path uses the parameterless call.
                                     if (!condOrderData.CanRunning(true)) return;
                                     presenter.InputConditionalOrder(
-                                                condOrderData.CreateField(true, condOrderFunc));
+                                                condOrderData.CreateField(true, condOrderFunc), condOrderData.ServerId);
                                 }
                                 break;
                             case CondOrderService.SKBask:

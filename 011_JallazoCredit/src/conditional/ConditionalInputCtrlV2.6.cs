@@ -100,8 +100,8 @@ namespace Jallazo.Credit.conditional
                     this.lciProtectPrice.Visibility = LayoutVisibility.Never;
                     // Keep this trigger-type list the same as the one in ShowPriceTip, or the
                     // price tip will flicker between the two methods.
-                    if (CurCondTrgType == TcCondTrgType.Pct10 || CurCondTrgType == TcCondTrgType.Pct2 || CurCondTrgType == TcCondTrgType.Pct5 || CurCondTrgType == TcCondTrgType.SingleAveragePrice
-                        || CurCondTrgType == TcCondTrgType.FiveMinutesVWAP || CurCondTrgType == TcCondTrgType.PreDayVWAP || CurCondTrgType == TcCondTrgType.DayVWAP || CurCondTrgType == TcCondTrgType.PreDayVWAP_SameTime || CurCondTrgType == TcCondTrgType.PreDayStart30MinVWAP)
+                    if (CurCondTrgType == CondTriggerType.Pct10 || CurCondTrgType == CondTriggerType.Pct2 || CurCondTrgType == CondTriggerType.Pct5 || CurCondTrgType == CondTriggerType.SingleAveragePrice
+                        || CurCondTrgType == CondTriggerType.FiveMinutesVWAP || CurCondTrgType == CondTriggerType.PreDayVWAP || CurCondTrgType == CondTriggerType.DayVWAP || CurCondTrgType == CondTriggerType.PreDayVWAP_SameTime || CurCondTrgType == CondTriggerType.PreDayStart30MinVWAP)
                     {
                         lciPriceTip.Visibility = LayoutVisibility.Never;
                     }
@@ -152,8 +152,8 @@ namespace Jallazo.Credit.conditional
             var priceType = TrgOrderPriceTypes.FirstOrDefault(x => x.GetEnumFieldDescription() == SelectedOrderPriceType);
             if (!isBasket)
             {
-                if ((priceType == TTORATstpTriggerOrderPriceTypeType.IMMPriceType || IsLimitPrice()) && !(CurCondTrgType == TcCondTrgType.Pct10 ||
-                    CurCondTrgType == TcCondTrgType.Pct2 || CurCondTrgType == TcCondTrgType.Pct5 || CurCondTrgType == TcCondTrgType.SingleAveragePrice || CurCondTrgType == TcCondTrgType.FiveMinutesVWAP || CurCondTrgType == TcCondTrgType.PreDayVWAP || CurCondTrgType == TcCondTrgType.DayVWAP || CurCondTrgType == TcCondTrgType.PreDayVWAP_SameTime || CurCondTrgType == TcCondTrgType.PreDayStart30MinVWAP))
+                if ((priceType == TTORATstpTriggerOrderPriceTypeType.IMMPriceType || IsLimitPrice()) && !(CurCondTrgType == CondTriggerType.Pct10 ||
+                    CurCondTrgType == CondTriggerType.Pct2 || CurCondTrgType == CondTriggerType.Pct5 || CurCondTrgType == CondTriggerType.SingleAveragePrice || CurCondTrgType == CondTriggerType.FiveMinutesVWAP || CurCondTrgType == CondTriggerType.PreDayVWAP || CurCondTrgType == CondTriggerType.DayVWAP || CurCondTrgType == CondTriggerType.PreDayVWAP_SameTime || CurCondTrgType == CondTriggerType.PreDayStart30MinVWAP))
                     lciPriceTip.Visibility = LayoutVisibility.Always;
                 else
                 {

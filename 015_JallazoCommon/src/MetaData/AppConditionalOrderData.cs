@@ -1394,7 +1394,7 @@ namespace Jallazo.Common.MetaData
         /// The status text "发送中" works as a send-in-progress lock. When the flag is true it is set
         /// here, and only the caller can clear it by changing CondStatus.
         /// </summary>
-        public bool CanRunning(bool setSendFalg)
+        public bool CanRunning(bool setSendFalg = false)
         {
             if ("发送中".Equals(CondStatus))
             {
