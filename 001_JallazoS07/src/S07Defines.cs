@@ -10,4 +10,12 @@ namespace Jallazo.S07
         public const string VWAP = "VWAP";
         public const string TWAPAdd = "TWAPAdd";
     }
+
+    /// <summary>
+    /// S07MainViewFrm_v2 更新队列的任务类型(FuncType)：4 为算法单下单反馈
+    /// </summary>
+    public enum CreditSwingTaskType
+    {
+        UpdateTableCBOT = 4,
+    }
 }

@@ -652,7 +652,7 @@ namespace Jallazo.S07
                         if (sData != null)
                         {
 
-                            int iterTime = PresenterHelper.CalculateInterTime(sData, dtStartTime, dtEndTime, record.iTarget, true, cacleRetreat, record.ActiveOrderRetreatNum);
+                            int iterTime = PresenterHelper.CalculateInterTime(sData, dtStartTime, dtEndTime, record.iTarget, true, cacleRetreat);
                             record.iInterTime = iterTime;
                         }
                     }

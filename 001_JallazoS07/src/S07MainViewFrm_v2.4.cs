@@ -203,7 +203,7 @@ namespace Jallazo.S07
                     AdSZBaskertToComberId(itm.szBasket, itm.szCombOrderID);
                     // Each loaded order is also pushed onto ProxyQueue, so RunQueue handles it
                     // again after this method returns.
-                    S05CombCreditTaskOrderData ss = new S05CombCreditTaskOrderData(itm, SKOperationType.CombOrder_AddAttrs, queueType: 1);
+                    S05CombCreditTaskOrderData ss = new S05CombCreditTaskOrderData(itm, SKOperationType.CombOrder_AddAttrs, funType: 1);
                     ProxyQueue.Enqueue(ss);
                 }
             }
@@ -269,7 +269,7 @@ namespace Jallazo.S07
         {
             if (data.InsertOrderTime == DateTime.MinValue)
                 data.InsertOrderTime = DateTime.Now;
-            S05CombCreditTaskOrderData ss = new S05CombCreditTaskOrderData(data, pOptType, queueType: 1);
+            S05CombCreditTaskOrderData ss = new S05CombCreditTaskOrderData(data, pOptType, funType: 1);
             ProxyQueue.Enqueue(ss);
         }
 

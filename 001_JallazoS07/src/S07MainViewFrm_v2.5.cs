@@ -864,7 +864,11 @@ namespace Jallazo.S07
                                         break;
                                     }
                                     OrderInsertTemplatePresenter.Default.RequestCreditOrderReInsert(pOrder, security,
-                                        (ApiCreditDirectionType)pOrder.Direction, wtvol);
+                                        (ApiCreditDirectionType)pOrder.Direction,
+                                        MonitorPriceType.ByType53_XiaBenOpponBest,
+                                        ApiStockTimeConditionType.Ipk49,
+                                        ApiStockVolumeConditionType.Cpk49,
+                                        wtvol, 0);
                                 }
                                 else
                                 {

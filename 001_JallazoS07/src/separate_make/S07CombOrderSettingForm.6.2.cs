@@ -10,17 +10,13 @@ using System.Text;
 using Jallazo.Common.structs;
 using DevExpress.XtraEditors.Controls;
 using System.Globalization;
-using Jallazo.Common.Impl;
 using Jallazo.Framework.CommonPart;
-using Jallazo.BizAdapter.CommonAPIMgr;
-using Jallazo.GUICommon.S06CommonForm;
 using Jallazo.Common.Utility;
 using Jallazo.Common.MetaData;
 using Jallazo.Common;
 using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.CrossDllMessage;
-using Jallazo.BizAdapter.Common;
 
 namespace Jallazo.S07.separate_make
 {
@@ -750,8 +746,8 @@ namespace Jallazo.S07.separate_make
                     {
                         var gData = new S05CombOrderData
                         {
-                            szSecurityID = it.Security.SecurityID,
-                            iExchangeID = it.Security.ExchangeID,
+                            szSecurityID = it.StockID,
+                            iExchangeID = GetExchangeId(it.ExchangeID),
                             iDirection = directionId,
                             iDepth = depth,
                             dRatio = ratio,
@@ -760,16 +756,16 @@ namespace Jallazo.S07.separate_make
                             iInterTime = orderFreq,
                             SuanFaMing = "POV",
                             InvestorID = InvestorsID,
-                            ShareHolderID = it.ShareHolderID,
+                            ShareHolderID = it.ShareHolderId,
                             PriceType = 'a',
                             Priority = 'a',
                             VIPType = 'M',
                             OrderType = 'c',
-                            CommDiffId = commonid,
+                            iCommand = commonid,
                         };
                         // iTarget is computed after gData is built, because the percentage
                         // policies read its direction and security.
-                        gData.iTarget = GetBasketOrderVol(it.ShareTotal, gData);
+                        gData.iTarget = GetBasketOrderVol(it.Volume, gData);
                         switch (limitPriceType)
                         {
                             case 0:
@@ -789,7 +785,7 @@ namespace Jallazo.S07.separate_make
                                 gData.dPriceLowerLimit = PriceLowerLimit;
                                 break;
                         }
-                        presenter.TargetBasketOrder(gData);
+                        presenter.OprtCombOrder(gData, SKOperationType.Insert, false);
                     });
                 }
                 this.CloseEvent?.Invoke();

@@ -36,7 +36,7 @@ namespace Jallazo.S07.separate_make
             // The combo items and suanfaPriceType share the same index order. RadioTypeShow
             // decides whether this price type offers limit price fields at all.
             var selectItem = suanfaPriceType[cbVWAPPriceType.SelectedIndex];
-            if (RadioTypeShow(selectItem))
+            if (RadioTypeShow((S05OrderPriceType)selectItem))
             {
                 this.cmbLimitPriceTypeVWAP.Enabled = true;              
                 this.LciVwapType.Visibility = LayoutVisibility.Always;

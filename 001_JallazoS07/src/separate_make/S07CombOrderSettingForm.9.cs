@@ -671,7 +671,7 @@ namespace Jallazo.S07.separate_make
                 case BasketTradePolicyType.TradeHolding:
                     lciRatio.Visibility = lciRatio2.Visibility = LayoutVisibility.Always;
                     lciBasketVol.Visibility = LayoutVisibility.Never;
-                    var basketData = presenter.GenStockPositionBasket();
+                    var basketData = presenter.GenStockPositionBasket(true);
                     if (basketData != null) basketSrc[basketData.BasketName] = basketData;
                     cbeBaskets.SelectedIndex = 0;
                     break;

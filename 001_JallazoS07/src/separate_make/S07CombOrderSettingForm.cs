@@ -194,7 +194,7 @@ namespace Jallazo.S07.separate_make
 			// selected again after the list is rebuilt.
 			string text = cbeBaskets.Text;
 			basketSrc.Clear();
-			Jallazo.BizAdapter.Mvp.CommonPresenter.Default.UpdateCreditBasketSrc(basketSrc, showHoldingOption: true);
+			Jallazo.BizAdapter.Mvp.CommonPresenter.Default.UpdateCreditBasketSrc(basketSrc, isLoadPos: true);
 			List<Jallazo.Common.MetaData.GBasketData> existingBaskets = presenter.GetExistingBaskets(false);
 			if (existingBaskets != null)
 			{
@@ -381,7 +381,7 @@ namespace Jallazo.S07.separate_make
 			if (mOperatingType == SKOperationType.SK_STOCk_CREDIT_QUERY && mEditingOrder != null)
 			{
 				lueSecurity.SetupEditValue(mEditingOrder.szSecurityID + "." + mEditingOrder.ExchangeID);
-				lueSecurity.SetupEnabled(value: false);
+				lueSecurity.SetupEnabled(enabled: false);
 				UpdateDefaultBtn();
 				// '0' means buy (index 0). Any other character selects sell.
 				rdDirection.SelectedIndex = ((mEditingOrder.iDirection == '0') ? 0 : 1);

@@ -1017,6 +1017,7 @@ namespace Jallazo.Common
         ALL, Login, Basket, Suanfa, 
         // names the other parts use for the members above
         APP_HELP = ALL,
+        About = ALL,
         BasketTradeTip = Basket,
         Credit_Basket = Basket,
         QMBaskets = Basket,

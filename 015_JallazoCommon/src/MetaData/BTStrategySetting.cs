@@ -337,6 +337,63 @@ namespace Jallazo.Common.MetaData
             set { _Direction = value; _DirectionChanged = true; }
         }
 
+        //两融算法(S07)的平仓与超盘参数：S07MainViewFrm_v2 按各自的变化标记写回算法单
+        private char _actionType;
+        public char actionType
+        {
+            get { return _actionType; }
+            set { _actionType = value; _actionTypeChanged = true; }
+        }
+        private int _pingCangType;
+        public int pingCangType
+        {
+            get { return _pingCangType; }
+            set { _pingCangType = value; _pingCangTypeChanged = true; }
+        }
+        private int _giveUpVol;
+        public int giveUpVol
+        {
+            get { return _giveUpVol; }
+            set { _giveUpVol = value; _giveUpVolChanged = true; }
+        }
+        private int _applyVol;
+        public int applyVol
+        {
+            get { return _applyVol; }
+            set { _applyVol = value; _applyVolChanged = true; }
+        }
+        private int _chaoPanType;
+        public int chaoPanType
+        {
+            get { return _chaoPanType; }
+            set { _chaoPanType = value; _chaoPanTypeChanged = true; }
+        }
+        private double _percentJiaQian;
+        public double percentJiaQian
+        {
+            get { return _percentJiaQian; }
+            set { _percentJiaQian = value; _percentJiaQianChanged = true; }
+        }
+        private double _percentJiaHou;
+        public double percentJiaHou
+        {
+            get { return _percentJiaHou; }
+            set { _percentJiaHou = value; _percentJiaHouChanged = true; }
+        }
+        //超盘价格区间：前后两端共用一个变化标记
+        private double _chaoPanJiaQian;
+        public double chaoPanJiaQian
+        {
+            get { return _chaoPanJiaQian; }
+            set { _chaoPanJiaQian = value; _chaoPanRangeChanged = true; }
+        }
+        private double _chaoPanJiaHou;
+        public double chaoPanJiaHou
+        {
+            get { return _chaoPanJiaHou; }
+            set { _chaoPanJiaHou = value; _chaoPanRangeChanged = true; }
+        }
+
 
 		/// <summary>
 		/// 计划执行方式 TMV、目标、资金权重、冲击成本
@@ -618,6 +675,15 @@ namespace Jallazo.Common.MetaData
         public bool _TimeDelayChanged = false;
         public bool _EndTimeDelayChanged = false;
         public bool __VolumeCheckMinChanged = false;
+        public bool _actionTypeChanged = false;
+        public bool _pingCangTypeChanged = false;
+        public bool _giveUpVolChanged = false;
+        public bool _applyVolChanged = false;
+        public bool _chaoPanTypeChanged = false;
+        public bool _percentJiaQianChanged = false;
+        public bool _percentJiaHouChanged = false;
+        public bool _chaoPanRangeChanged = false;
+        public bool _ActiveOrderRetreatNumChanged = false;
 
         /// <summary>
         /// 重置文件变化

@@ -618,6 +618,16 @@ namespace Jallazo.Common.MetaData
         public string MarketType;
         //隐藏功能TWAP\VWAP 最小成交量
         public int iVolumeMin { get; set; } = 0;
+        //两融算法(S07)：平仓方式、超盘参数，由设置界面写入
+        public char cActionType;
+        public int iPingCangType;
+        public int giveUpVol;
+        public int applyVol;
+        public int chaoPanType;
+        public double percentJiaQian;
+        public double percentJiaHou;
+        public double chaoPanJiaQian;
+        public double chaoPanJiaHou;
 
         /// <summary>
         /// The minimum volume applies only to TWAP and VWAP. For those, 0 means no limit.
