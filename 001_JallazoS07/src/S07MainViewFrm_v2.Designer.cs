@@ -30,6 +30,7 @@ public partial class S07MainViewFrm_v2
         gridS5Order = new GridControl();
         appToraOrderDataBindingSource = new BindingSource(components);
         gridViewS5Order = new GridView();
+        colSecurityNameOrder = new GridColumn();
         colHolderIdOrder = new GridColumn();
         colStockIDOrder = new GridColumn();
         colStockNamesOrder = new GridColumn();
@@ -51,6 +52,7 @@ public partial class S07MainViewFrm_v2
         gridS5Trade = new GridControl();
         appCommonFillDataBindingSource = new BindingSource(components);
         gridViewS5Trade = new GridView();
+        colTradeSecurityName = new GridColumn();
         colTradeDirectionStr = new GridColumn();
         colTradeFillStockName = new GridColumn();
         colTradeStockName = new GridColumn();
@@ -78,6 +80,7 @@ public partial class S07MainViewFrm_v2
         gridControl1 = new GridControl();
         appToraLiveeOrderDataBindingSource = new BindingSource(components);
         gridLiveOrderView = new GridView();
+        gridColumn4 = new GridColumn();
         gridColumn5 = new GridColumn();
         gridColumn7 = new GridColumn();
         gridColumn8 = new GridColumn();
@@ -395,6 +398,7 @@ public partial class S07MainViewFrm_v2
         // 
         gridViewS5Order.ColumnPanelRowHeight = 0;
         gridViewS5Order.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        colSecurityNameOrder,
         colHolderIdOrder,
         colStockIDOrder,
         colStockNamesOrder,
@@ -426,7 +430,13 @@ public partial class S07MainViewFrm_v2
         gridViewS5Order.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] { new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colTimeOrder, DevExpress.Data.ColumnSortOrder.Descending) });
         gridViewS5Order.ViewCaptionHeight = 0;
         // 
+        // colSecurityNameOrder
         // 
+        colSecurityNameOrder.Caption = "资金账号";
+        colSecurityNameOrder.FieldName = "AccountID";
+        colSecurityNameOrder.Name = "colSecurityNameOrder";
+        colSecurityNameOrder.Visible = true;
+        colSecurityNameOrder.VisibleIndex = 0;
         // 
         // gridColumn20
         // 
@@ -489,7 +499,7 @@ public partial class S07MainViewFrm_v2
         // colLimitPriceOrder
         // 
         colLimitPriceOrder.Caption = "委托价格";
-        colLimitPriceOrder.FieldName = "Pirce";
+        colLimitPriceOrder.FieldName = "Price";
         colLimitPriceOrder.Name = "colLimitPriceOrder";
         colLimitPriceOrder.Visible = true;
         colLimitPriceOrder.VisibleIndex = 8;
@@ -616,6 +626,7 @@ public partial class S07MainViewFrm_v2
         // 
         gridViewS5Trade.ColumnPanelRowHeight = 0;
         gridViewS5Trade.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        colTradeSecurityName,
         colTradeDirectionStr,
         colTradeFillStockName,
         colTradeStockName,
@@ -643,12 +654,19 @@ public partial class S07MainViewFrm_v2
         gridViewS5Trade.RowHeight = 0;
         gridViewS5Trade.ViewCaptionHeight = 0;
         // 
+        // colTradeSecurityName
         // 
+        colTradeSecurityName.Caption = "资金账号";
+        colTradeSecurityName.FieldName = "AccountID";
+        colTradeSecurityName.Name = "colTradeSecurityName";
+        colTradeSecurityName.OptionsColumn.AllowEdit = false;
+        colTradeSecurityName.Visible = true;
+        colTradeSecurityName.VisibleIndex = 0;
         // 
         // gridColumn22
         // 
         gridColumn22.Caption = "客户号";
-        gridColumn22.FieldName = "InvestorId";
+        gridColumn22.FieldName = "InvestorID";
         gridColumn22.MinWidth = 22;
         gridColumn22.Name = "gridColumn22";
         gridColumn22.OptionsColumn.AllowEdit = false;
@@ -659,7 +677,7 @@ public partial class S07MainViewFrm_v2
         // colTradeDirectionStr
         // 
         colTradeDirectionStr.Caption = "股东代码";
-        colTradeDirectionStr.FieldName = "ShareHolderId";
+        colTradeDirectionStr.FieldName = "ShareholderID";
         colTradeDirectionStr.Name = "colTradeDirectionStr";
         colTradeDirectionStr.OptionsColumn.AllowEdit = false;
         colTradeDirectionStr.Visible = true;
@@ -668,7 +686,7 @@ public partial class S07MainViewFrm_v2
         // colTradeFillStockName
         // 
         colTradeFillStockName.Caption = "股票代码";
-        colTradeFillStockName.FieldName = "SecurityId";
+        colTradeFillStockName.FieldName = "SecurityID";
         colTradeFillStockName.Name = "colTradeFillStockName";
         colTradeFillStockName.OptionsColumn.AllowEdit = false;
         colTradeFillStockName.Visible = true;
@@ -705,7 +723,7 @@ public partial class S07MainViewFrm_v2
         colTradePriceTrade.Caption = "成交价格";
         colTradePriceTrade.DisplayFormat.FormatString = "f3";
         colTradePriceTrade.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-        colTradePriceTrade.FieldName = "FillPrice";
+        colTradePriceTrade.FieldName = "Price";
         colTradePriceTrade.MinWidth = 22;
         colTradePriceTrade.Name = "colTradePriceTrade";
         colTradePriceTrade.OptionsColumn.AllowEdit = false;
@@ -716,7 +734,7 @@ public partial class S07MainViewFrm_v2
         // colTradeVolume
         // 
         colTradeVolume.Caption = "成交数量";
-        colTradeVolume.FieldName = "FillAmount";
+        colTradeVolume.FieldName = "Volume";
         colTradeVolume.MinWidth = 22;
         colTradeVolume.Name = "colTradeVolume";
         colTradeVolume.OptionsColumn.AllowEdit = false;
@@ -902,6 +920,7 @@ public partial class S07MainViewFrm_v2
         // 
         gridLiveOrderView.ColumnPanelRowHeight = 0;
         gridLiveOrderView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        gridColumn4,
         gridColumn5,
         gridColumn7,
         gridColumn8,
@@ -946,7 +965,15 @@ public partial class S07MainViewFrm_v2
         gridColumn1.VisibleIndex = 0;
         gridColumn1.Width = 31;
         // 
+        // gridColumn4
         // 
+        gridColumn4.Caption = "资金账号";
+        gridColumn4.FieldName = "AccountID";
+        gridColumn4.Name = "gridColumn4";
+        gridColumn4.OptionsColumn.AllowEdit = false;
+        gridColumn4.Visible = true;
+        gridColumn4.VisibleIndex = 1;
+        gridColumn4.Width = 67;
         // 
         // gridColumn21
         // 
@@ -1019,7 +1046,7 @@ public partial class S07MainViewFrm_v2
         // gridColumn10
         // 
         gridColumn10.Caption = "委托价格";
-        gridColumn10.FieldName = "Pirce";
+        gridColumn10.FieldName = "Price";
         gridColumn10.Name = "gridColumn10";
         gridColumn10.OptionsColumn.AllowEdit = false;
         gridColumn10.Visible = true;
@@ -1330,7 +1357,7 @@ public partial class S07MainViewFrm_v2
         // colTradeShareHolderId
         // 
         colTradeShareHolderId.Caption = "股东代码";
-        colTradeShareHolderId.FieldName = "ShareHolderID";
+        colTradeShareHolderId.FieldName = "ShareholderID";
         colTradeShareHolderId.Name = "colTradeShareHolderId";
         colTradeShareHolderId.OptionsColumn.AllowEdit = false;
         colTradeShareHolderId.Visible = true;
@@ -1418,7 +1445,7 @@ public partial class S07MainViewFrm_v2
         // colPositionVol
         // 
         colPositionVol.Caption = "当前持仓";
-        colPositionVol.FieldName = "Position";
+        colPositionVol.FieldName = "CurrentPosition";
         colPositionVol.Name = "colPositionVol";
         colPositionVol.OptionsColumn.AllowEdit = false;
         colPositionVol.Visible = true;
@@ -1440,7 +1467,7 @@ public partial class S07MainViewFrm_v2
         colPositionCurPrice.Caption = "当前价格";
         colPositionCurPrice.DisplayFormat.FormatString = "f3";
         colPositionCurPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-        colPositionCurPrice.FieldName = "CurPrice";
+        colPositionCurPrice.FieldName = "LastPrice";
         colPositionCurPrice.Name = "colPositionCurPrice";
         colPositionCurPrice.OptionsColumn.AllowEdit = false;
         colPositionCurPrice.Visible = true;
