@@ -588,6 +588,7 @@ namespace DevExpress.XtraEditors
         object editValue;
         int syncing;
         object lastRaised;
+        bool applying; // items filled in at EndInit: the designer's preset value is selected without raising events
 
         public ComboBoxEdit() : base(new ComboBox())
         {
@@ -647,6 +648,7 @@ namespace DevExpress.XtraEditors
         void OnComboSelectedIndexChanged()
         {
             if (Combo.SelectedIndex >= 0 && syncing == 0) editValue = Combo.SelectedItem;
+            if (applying) return;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseSelectedIndexChanged(this);
             RaiseIfChanged();
@@ -674,7 +676,9 @@ namespace DevExpress.XtraEditors
                 Combo.Items.Clear();
                 foreach (var item in Properties.Items) if (item != null) Combo.Items.Add(item);
                 Combo.EndUpdate();
+                applying = true;
                 Select(keep);
+                applying = false;
             }
             if (Properties.DropDownRows > 0) Combo.MaxDropDownItems = Properties.DropDownRows;
             syncing--;
