@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Jallazo.Framework.CommonPart;
+using Jallazo.Framework.Layout;
+using Jallazo.ModuleController;
+using Xunit;
+
+namespace Jallazo.Tests
+{
+    /// <summary> Jallazo.Framework's shell: the tab layout AppShell builds, the modules AppModuleLoader loads into it by name, their menus and pages. </summary>
+    public class ShellTests
+    {
+        public ShellTests()
+        {
+            Environment.CurrentDirectory = StartTests.AppFolder();
+        }
+
+        /// <summary> The shell as AppShell builds it: a form and its XtraTabLayoutManager (created on the test thread, without a handle). </summary>
+        internal static XtraTabLayoutManager Shell()
+        {
+            var shell = new XtraForm();
+            var layout = new XtraTabLayoutManager();
+            layout.Init(shell, null, new JallaZoMessageFrm(), new MarketMessageForm(), new AutoTradeFrm());
+            return layout;
+        }
+
+        internal static List<ModuleMenuItemData> Menus(XtraTabLayoutManager layout)
+        {
+            var items = (Dictionary<int, ModuleMenuItemData>)typeof(XtraTabLayoutManager).GetField("AllModuleMenuItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+            return items.Values.ToList();
+        }
+
+        internal static ModuleMenuItemData Menu(XtraTabLayoutManager layout, string root, string caption)
+        {
+            ModuleMenuItemData item = Menus(layout).SingleOrDefault(m => m.MenuRootCaption == root && m.MenuItemCaption == caption);
+            Assert.True(item != null, root + "/" + caption + " not in the menus");
+            return item;
+        }
+
+        /// <summary> Loads a module by name the way AppModuleLoader does (its loadModule: AppModuleData, Assembly.Load, CreateInstance, SetLayout, AddService). </summary>
+        internal static void Load(IAppLayoutManager layout, string assembly, string entry)
+        {
+            Type dataType = typeof(AppModuleLoader).Assembly.GetType("Jallazo.ModuleController.AppModuleData");
+            object data = Activator.CreateInstance(dataType, true);
+            dataType.GetProperty("AppModuleName").SetValue(data, assembly);
+            dataType.GetProperty("AppModuleEntryPoint").SetValue(data, entry);
+            try
+            {
+                typeof(AppModuleLoader).GetMethod("loadModule", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new AppModuleLoader(layout), new[] { data });
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+
+        /// <summary> The modules AppModuleProfile lists, as (assembly, entry point) pairs. </summary>
+        private static List<Tuple<string, string>> Profile()
+        {
+            Type profileType = typeof(AppModuleLoader).Assembly.GetType("Jallazo.ModuleController.AppModuleProfile");
+            object profile = Activator.CreateInstance(profileType, true);
+            var list = (System.Collections.IEnumerable)profileType.GetMethod("LoadModules").Invoke(profile, null);
+            var result = new List<Tuple<string, string>>();
+            foreach (object d in list)
+                result.Add(Tuple.Create((string)d.GetType().GetProperty("AppModuleName").GetValue(d), (string)d.GetType().GetProperty("AppModuleEntryPoint").GetValue(d)));
+            return result;
+        }
+
+        /// <summary>
+        /// Start: the modules of AppModuleProfile (those whose controllers compile: Stock, Credit and S07 not yet) are
+        /// loaded by name and put their menu items into the shell's menus, each item built and wired.
+        /// </summary>
+        [Fact]
+        public void ProfiledModulesLoadByNameAndFillTheShellMenus()
+        {
+            XtraTabLayoutManager layout = Shell();
+            var notYet = new[] { "Jallazo.Stock", "Jallazo.Credit", "Jallazo.S07" };
+            List<Tuple<string, string>> profile = Profile();
+            Assert.Contains(Tuple.Create("Jallazo.GBasket", "Jallazo.GBasket.GBasketController"), profile);
+
+            foreach (Tuple<string, string> module in profile.Where(m => !notYet.Contains(m.Item1)))
+                Load(layout, module.Item1, module.Item2.Substring(module.Item1.Length + 1));
+
+            foreach (var item in new[] { "系统/登录", "帮助/关于", "期货/期货交易", "期权/期权交易", "组合/全局篮子管理", "资产/我的资产" })
+            {
+                string[] p = item.Split('/');
+                Menu(layout, p[0], p[1]);
+            }
+            List<ModuleMenuItemData> menus = Menus(layout);
+            Assert.All(menus, m => Assert.NotNull(m.MenuBtnLink));
+            Assert.All(menus.Where(m => !m.IsSecondLevelMenu), m => Assert.Equal(m.Id, m.IsCheckItemMenu ? m.MenuCheckBtn.Id : m.MenuBtn.Id));
+        }
+
+        /// <summary>
+        /// A menu click opens the module's page: the first time the page joins the tabs, is selected and the view is
+        /// told its size; closing hides it; the next click shows the same page again without a new size.
+        /// </summary>
+        [Fact]
+        public void MenuClickOpensTheModulesPageAndCloseHidesIt()
+        {
+            XtraTabLayoutManager layout = Shell();
+            layout.OwnerForm.Show();
+            Application.DoEvents();
+            var sized = new List<string>();
+            layout.OnControlSizeSettled += (caption, w, h) => sized.Add(caption);
+            try
+            {
+                Load(layout, "Jallazo.S02Etf", "S02EtfController");
+                ModuleMenuItemData menu = Menu(layout, "组合", "ETF市场套利");
+
+                menu.MenuBtn.PerformClick();
+
+                Assert.Equal("ETF市场套利", layout.CurPageCaption);
+                Assert.Equal(new[] { "ETF市场套利" }, sized);
+
+                var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(XtraTabLayoutManager).GetField("TabLayout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+                DevExpress.XtraTab.XtraTabPage page = tabs.SelectedTabPage;
+                Assert.Contains(page.Controls.Cast<Control>(), c => c.GetType().Name == "XtraS02EtfView");
+                layout.ClosePage("", "ETF市场套利");
+                Assert.False(page.PageVisible);
+
+                menu.MenuBtn.PerformClick();
+                Assert.True(page.PageVisible);
+                Assert.Same(page, tabs.SelectedTabPage);
+                Assert.Single(sized);
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary>
+        /// The shell's menu rules: an item is hung under its root or under the sub-menu named by MenuSecondRootCaption,
+        /// a click runs its delegate (a check item its check delegate, with its state), and the three 普通 items have their function keys.
+        /// </summary>
+        [Fact]
+        public void MenuItemsHangUnderTheirRootsAndFunctionKeysCallTheirItems()
+        {
+            XtraTabLayoutManager layout = Shell();
+            var clicked = new List<string>();
+            bool? checkedState = null;
+            var sub = new ModuleMenuItemData { MenuRootCaption = "普通", MenuItemCaption = "查询", IsSecondLevelMenu = true, MenuItemVisibility = true };
+            layout.InitModuleMenuItm(new List<ModuleMenuItemData>
+            {
+                new ModuleMenuItemData { MenuRootCaption = "普通", MenuItemCaption = "证券交易", MenuItemVisibility = true, MenuBtnClick = () => clicked.Add("证券交易") },
+                sub,
+                new ModuleMenuItemData { MenuRootCaption = "普通", MenuSecondRootCaption = "查询", MenuItemCaption = "成交", MenuItemVisibility = true, MenuBtnClick = () => clicked.Add("成交") },
+            });
+            layout.InitModuleMenuItm(new ModuleMenuItemData { MenuRootCaption = "视图", MenuItemCaption = "置顶", IsCheckItemMenu = true, IsChecked = true, MenuItemVisibility = true, MenuCheckBtnClick = c => checkedState = c });
+
+            Assert.Contains(Menu(layout, "普通", "成交").MenuBtn, sub.SecondMenu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item));
+
+            layout.CallFunctionMenu("F5");
+            Menu(layout, "普通", "成交").MenuBtn.PerformClick();
+            Menu(layout, "视图", "置顶").MenuCheckBtn.PerformClick();
+
+            Assert.Equal(new[] { "证券交易", "成交" }, clicked);
+            Assert.True(checkedState);
+        }
+    }
+}
