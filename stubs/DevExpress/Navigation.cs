@@ -118,7 +118,7 @@ namespace DevExpress.XtraBars.Navigation
                 if (p.Parent != this) Controls.Add(p);
                 p.Visible = p == selected;
             }
-            if (selected != null && !selected.PageVisible && this is TabPane)
+            if (selected != null && !selected.PageVisible && this is NavigationPane)
             {
                 foreach (var p in Pages) if (p.PageVisible) { SelectedPage = p; break; }
             }
@@ -154,29 +154,30 @@ namespace DevExpress.XtraBars.Navigation
         public DefaultBoolean ShowExpandButton { get; set; }
     }
 
-    // Page headers are a row of buttons across the top; the selected page fills the rest.
-    public class TabPane : NavigationFrame
+    // Page buttons down the left side; the selected page fills the rest. TabPane derives from it.
+    public class NavigationPane : NavigationFrame
     {
         protected readonly FlowLayoutPanel headers = new FlowLayoutPanel { WrapContents = false, AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-        bool showHeaders = true;
 
-        public TabPane()
+        public NavigationPane()
         {
+            headers.FlowDirection = FlowDirection.TopDown;
             Controls.Add(headers);
         }
 
         public Size RegularSize { get; set; }
-        public XtraEditors.Alignment TabAlignment { get; set; }
-        public new TabNavigationPage SelectedPage { get => base.SelectedPage as TabNavigationPage; set => base.SelectedPage = value; }
-        public TabPaneProperties PageProperties { get; } = new TabPaneProperties();
-        public TabPaneProperties Properties => PageProperties;
+        public NavigationPaneState State { get; set; }
+        public NavigationPanePageProperties PageProperties { get; } = new NavigationPanePageProperties();
+        public new NavigationPageBase SelectedPage { get => ((NavigationFrame)this).SelectedPage; set => ((NavigationFrame)this).SelectedPage = value; }
+        public object Images { get; set; }
 
         internal override Rectangle PageArea
         {
-            get { var r = ClientRectangle; int h = showHeaders ? headers.Height : 0; return new Rectangle(r.X, r.Y + h, r.Width, Math.Max(0, r.Height - h)); }
+            get { var r = ClientRectangle; int w = headers.Controls.Count == 0 ? 0 : 100; return new Rectangle(r.X + w, r.Y, Math.Max(0, r.Width - w), r.Height); }
         }
 
-        internal override void ShowHeaders()
+        // one button per visible page
+        internal void FillHeaders()
         {
             headers.SuspendLayout();
             foreach (Control c in headers.Controls) c.Dispose();
@@ -189,45 +190,51 @@ namespace DevExpress.XtraBars.Navigation
                 b.Click += (s, e) => ((NavigationFrame)this).SelectedPage = page;
                 headers.Controls.Add(b);
             }
-            if (!(this is NavigationPane)) headers.FlowDirection = TabAlignment == XtraEditors.Alignment.Far ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
             headers.ResumeLayout();
+        }
+
+        internal override void ShowHeaders()
+        {
+            FillHeaders();
+            foreach (Control c in headers.Controls) { c.AutoSize = false; c.Size = new Size(98, 26); }
+        }
+
+        internal virtual void PlaceHeaders() { headers.Bounds = new Rectangle(0, 0, headers.Controls.Count == 0 ? 0 : 100, ClientSize.Height); }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            PlaceHeaders();
+            base.OnLayout(e);
+        }
+    }
+
+    // Page headers are a row of buttons across the top; the selected page fills the rest.
+    public class TabPane : NavigationPane
+    {
+        bool showHeaders = true;
+
+        public TabPane() { headers.FlowDirection = FlowDirection.LeftToRight; }
+
+        public XtraEditors.Alignment TabAlignment { get; set; }
+        public new TabNavigationPage SelectedPage { get => ((NavigationFrame)this).SelectedPage as TabNavigationPage; set => ((NavigationFrame)this).SelectedPage = value; }
+        public new TabPaneProperties PageProperties { get; } = new TabPaneProperties();
+        public TabPaneProperties Properties => PageProperties;
+
+        internal override Rectangle PageArea
+        {
+            get { var r = ClientRectangle; int h = showHeaders ? headers.Height : 0; return new Rectangle(r.X, r.Y + h, r.Width, Math.Max(0, r.Height - h)); }
+        }
+
+        internal override void ShowHeaders()
+        {
+            FillHeaders();
+            headers.FlowDirection = TabAlignment == XtraEditors.Alignment.Far ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
             headers.Height = headers.Controls.Count == 0 ? 0 : 26;
             showHeaders = PageProperties.ShowTabHeader != DefaultBoolean.False;
             headers.Visible = showHeaders;
         }
 
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            headers.Bounds = new Rectangle(0, 0, ClientSize.Width, headers.Height);
-            base.OnLayout(e);
-        }
-    }
-
-    // Page buttons down the left side.
-    public class NavigationPane : TabPane
-    {
-        public NavigationPane() { headers.FlowDirection = FlowDirection.TopDown; }
-        public NavigationPaneState State { get; set; }
-        public new NavigationPanePageProperties PageProperties { get; } = new NavigationPanePageProperties();
-        public new NavigationPageBase SelectedPage { get => ((NavigationFrame)this).SelectedPage; set => ((NavigationFrame)this).SelectedPage = value; }
-        public object Images { get; set; }
-
-        internal override Rectangle PageArea
-        {
-            get { var r = ClientRectangle; int w = headers.Controls.Count == 0 ? 0 : 100; return new Rectangle(r.X + w, r.Y, Math.Max(0, r.Width - w), r.Height); }
-        }
-
-        internal override void ShowHeaders()
-        {
-            base.ShowHeaders();
-            foreach (Control c in headers.Controls) { c.AutoSize = false; c.Size = new Size(98, 26); }
-        }
-
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-            headers.Bounds = new Rectangle(0, 0, headers.Controls.Count == 0 ? 0 : 100, ClientSize.Height);
-        }
+        internal override void PlaceHeaders() { headers.Bounds = new Rectangle(0, 0, ClientSize.Width, headers.Height); }
     }
 
     public class NavigationPanePageProperties

@@ -172,7 +172,6 @@ namespace Jallazo.Common.structs
 		N_excutePrice_With_LimitPrice = 0x114,
 		MK = 0x115,
 		Opt = 0x116,
-		B = 0x117,
 		防守方最优价 = 0x118,
 		最优价撤余单 = 0x119,
 		MIDPRICE = 0x11a,
@@ -196,11 +195,9 @@ namespace Jallazo.Common.structs
 		opPurImmediate = 0x12c,
 		EXTERN_ORDERPRICE_SELF_CURRCONNVWAPMID = 0x12d,
 		sjsl5 = 0x12e,
-		delayOpen集合竞价时段委托买入指令 = 0x12f,
 		OPP_RivalPrice = 0x130,
 		OPP_LimitPrice = 0x131,
 		OPP_FiveLevelPrice = 0x132,
-		Q = 0x133,
 		MY_AskPrice_1 = 0x134,
 		CP_Scheme = 0x135,
 		OP_ASK = 0x136,
@@ -397,6 +394,11 @@ namespace Jallazo.Common.structs
 		[FieldDescription("NA")] FixLimitPrice_Entrust = UserDeft,
 		[FieldDescription("NA")] PRICETYPE_FIX = UserDeft,
 		[FieldDescription("NA")] 限价 = UserDeft,
+		// the algorithm price table of the shared strategy form (最优五档转撤销, 对手方最优, 本方最优, 最新价) and its
+		// two defaults, as the credit copy of the form names them (对方最优价格 for TWAP, 本方最优 for the rest)
+		[FieldDescription("最优五档转撤销")] delayOpen集合竞价时段委托买入指令 = Const_ST_PriceType_FiveAndCancel,
+		[FieldDescription("对手方最优")] B = BestPrice,
+		[FieldDescription("本方最优")] Q = HomeBestPrice,
 		// the iceberg price combo's names, in its item order (对手价一, 本方价一, 最新价)
 		[FieldDescription("对手价一")] LAST = Const_ST_PriceType_CounterPart1,
 		[FieldDescription("本方价一")] COUNTER = Const_ST_PriceType_ownPart1,
