@@ -588,7 +588,6 @@ namespace DevExpress.XtraEditors
         object editValue;
         int syncing, applying;
         object lastRaised;
-        bool applying; // items filled in at EndInit: the designer's preset value is selected without raising events
 
         public ComboBoxEdit() : base(new ComboBox())
         {
@@ -650,7 +649,6 @@ namespace DevExpress.XtraEditors
             // items (re)applied, e.g. at EndInit: the edit value stays the same, so nothing is raised
             if (applying > 0) return;
             if (Combo.SelectedIndex >= 0 && syncing == 0) editValue = Combo.SelectedItem;
-            if (applying) return;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseSelectedIndexChanged(this);
             RaiseIfChanged();
@@ -679,9 +677,7 @@ namespace DevExpress.XtraEditors
                 Combo.Items.Clear();
                 foreach (var item in Properties.Items) if (item != null) Combo.Items.Add(item);
                 Combo.EndUpdate();
-                applying = true;
                 Select(keep);
-                applying = false;
             }
             if (Properties.DropDownRows > 0) Combo.MaxDropDownItems = Properties.DropDownRows;
             applying--;
