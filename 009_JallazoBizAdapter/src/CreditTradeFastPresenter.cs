@@ -98,6 +98,11 @@ namespace Jallazo.BizAdapter
         private readonly Dictionary<string, APPHLXData> hlxMapStrc;
 
         /// <summary>
+        /// 两融火流星页面最近一次回调写入的权限与资金
+        /// </summary>
+        public APPHLXData HLXData { get; } = new APPHLXData();
+
+        /// <summary>
         /// InitUrl and InitUserInfo must run first, because the status URL is built from the
         /// template and investorId they set. loginModel must exist before
         /// StockFConceptPresenter.Init reads its token.

@@ -120,7 +120,7 @@ namespace Jallazo.Credit
             // ignored. The flag is passed negated.
             if (e.assetType == AppAssetType.CreditAccountType && !Global.IsCRTMultiNode)
             {
-                ChangeAssetDisplay(!e.userConfig.IsShowAssetDetail);
+                ChangeAssetDisplay(!e.userConfig.IsShowAssetDetail, false);
             }
         }
 

@@ -501,7 +501,7 @@ namespace Jallazo.Credit
             // clicked label. The same string is used both for the asset lookup and as the message
             // Data.
             string investor = GetServerIDByClickedLabel(sender);
-            CreditAssetData data = PresenterHelper.GetCreditAssetDataByServerID(investor);
+            AppCreditTradingAccountData data = PresenterHelper.GetCreditAssetDataByServerID(investor);
             NtfyDepositeFormMsg depositeFormMsg = new NtfyDepositeFormMsg(CrossDllMessageType.NtfyCreditTransferForm)
             {
                 mDepositeType = DepositeType.CreditBankTransfer,

@@ -266,7 +266,7 @@ namespace Jallazo.Credit
             cots.ForEach(x => condOrderSrc[x.PrmKey] = x);
             cots2.ForEach(x => condOrderSrc[x.PrmKey] = x);
             if (condOrderSrc != null)
-                condOrderSrc.Values.ToList().ForEach(ta);
+                condOrderSrc.Values.ToList().ForEach(ResolveTriggerOrders);
 
             // These calls must follow the fill of condOrderSrc, which ExplainConditonalOrder looks
             // up. The trades run after the orders because ExplainConditonalTrader drops any trade

@@ -244,11 +244,11 @@ namespace Jallazo.Credit
                 //如果已经有火流星权限信息页面，则将其关闭
                 ShowMessage(callBackR);
                 //权限查询/签约/解约
-                this.presenter.HLXData.InverstroId = callBackR.InverstroId;
+                this.presenter.HLXData.InverstroId = callBackR.InverstorId;
                 this.presenter.HLXData.ZDFund = callBackR.ZDFund;
                 this.presenter.HLXData.DTFund = callBackR.DTFund;
                 this.presenter.HLXData.ZHSFund = callBackR.ZHSFund;
-                this.presenter.HLXData.ZDTBFund = callBackR.ZDTBStatus;
+                this.presenter.HLXData.ZDTBFund = callBackR.ZTBStatus;
                 this.presenter.HLXData.DTBFund = callBackR.DTBStatus;
                 this.presenter.HLXData.LXZDTBFund = callBackR.LxZDBStatus;
                 this.presenter.HLXData.LXZDFund = callBackR.LxZDStatus;
@@ -260,7 +260,24 @@ namespace Jallazo.Credit
             };
             this.updateGuiByInvoke(m);
         }
-        
+
+        /// <summary>
+        /// 把回调写入 presenter.HLXData 的签约状态带到当前火流星数据 (签约/解约对话框读取 ZTBRight、DTBRight)
+        /// </summary>
+        private void AssignHLXData()
+        {
+            CurrentHLXData.InverstroId = this.presenter.HLXData.InverstroId;
+            CurrentHLXData.ZTBRight = this.ZTBRight = this.presenter.HLXData.ZDTBFund;
+            CurrentHLXData.DTBRight = this.DTBRight = this.presenter.HLXData.DTBFund;
+        }
+
+        /// <summary>
+        /// V2 登录完成后重新加载火流星页面数据
+        /// </summary>
+        private void InitHLXTrade_V2()
+        {
+            this.updateGuiByInvoke(InitData);
+        }
 
         private void ShowMessage(HLXFastTradeCallBack callBackR)
         {

@@ -79,7 +79,7 @@ namespace Jallazo.Credit
                 {
                     // A parent update is pushed into the child that holds a copy of it, and the
                     // child's condition type is derived again.
-                    case (int)TradeRelatedPanelUc.ContinConditionenum.ParentCondition:
+                    case (int)EConditionOrderType.CTP_MARKET_PARENT:
                         var childSub = condOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
                         if (childSub != null)
                         {
@@ -90,7 +90,7 @@ namespace Jallazo.Credit
                     // A child finds its parent through childszCondOrderID. If the parent has not
                     // arrived yet, the link is made later when the parent's own update runs the
                     // case above.
-                    case (int)TradeRelatedPanelUc.ContinConditionenum.ChildCondition:
+                    case (int)EConditionOrderType.CTP_MARKET_CHILD:
                         var conderId = orderData.childszCondOrderID;
                         var condParent = condOrderSrc.Values.ToList().Find(x => x.szCondOrderID == conderId);
                         if (condParent != null)
@@ -105,7 +105,7 @@ namespace Jallazo.Credit
                 }
                 // Parents never get trigger rows. Any other order with none gets one initial row
                 // so the grid has something to show under it.
-                if (orderData.ContingentConditionType != (int)TradeRelatedPanelUc.ContinConditionenum.ParentCondition)
+                if (orderData.ContingentConditionType != (int)EConditionOrderType.CTP_MARKET_PARENT)
                 {
                     if (orderData.TriggerOrders.Count <= 0)
                     {
@@ -117,7 +117,7 @@ namespace Jallazo.Credit
                 // are marked instead.
                 if (orderData.IsCancled() || orderData.IsEnd())
                 {
-                    if (orderData.ContingentConditionType == (int)TradeRelatedPanelUc.ContinConditionenum.ParentCondition)
+                    if (orderData.ContingentConditionType == (int)EConditionOrderType.CTP_MARKET_PARENT)
                     {
                         var childCond = condOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
                         if (childCond != null)
@@ -168,7 +168,7 @@ namespace Jallazo.Credit
             {
                 // Parents are skipped because their orders are attached to the child that
                 // references them.
-                if (condOrder.ContingentConditionType == (int)TradeRelatedPanelUc.ContinConditionenum.ParentCondition)
+                if (condOrder.ContingentConditionType == (int)EConditionOrderType.CTP_MARKET_PARENT)
                 {
                     continue;
                 }

@@ -23,7 +23,6 @@ namespace Jallazo.Credit
 {
     public partial class HLXOrderForm_V2 : XtraUserControl, ICreditHLXOrderView<CreditTradeFastPresenter>, IView<CreditTradeFastPresenter>, IViewDisposeGuiDataSource
     {
-        private static readonly Object securityLocker = new Object();
         #region 私有方法
 
         /// <summary>

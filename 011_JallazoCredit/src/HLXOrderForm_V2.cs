@@ -545,6 +545,11 @@ namespace Jallazo.Credit
             // live.
             this.Invoke(new EventHandler(HandleAccountValueUpdated));
         }
+
+        private void HandleAccountValueUpdated(object sender, EventArgs e)
+        {
+            appCommonPositionDataBindingSource.ResetBindings(false);
+        }
         #endregion
 
         #region 公共方法

@@ -24,6 +24,14 @@ namespace Jallazo.SharedControls
         }
 
         /// <summary>
+        /// 按当前过滤条件重建列表 (两融火流星页面 RefreshFilter 调用)
+        /// </summary>
+        public void ReloadFilterView()
+        {
+            gridControl1.RefreshDataSource();
+        }
+
+        /// <summary>
         /// 清除数据
         /// </summary>
         public void ClearGui()

@@ -144,6 +144,10 @@ namespace Jallazo.SharedControls
             }
         }
 
+        // 两融火流星页面 (HLXOrderForm_V2.InitControlDataBinding) 重新绑定前清除绑定的两个账号下拉框: 投资者、股东
+        public ComboBoxEdit cmbHgtID => mtInvsetorId;
+        public ComboBoxEdit cmbGzyID => mtShareholder;
+
         public string InputPrice
         {
             get { return tePrice.Text; }

@@ -3684,6 +3684,7 @@ namespace Jallazo.Common
         Single = 23,
         Current = 24,
         SubDisplay = 25,
+        owner = 26,
         // names the other parts use for the members above
         Inited = Initialized,
         Normal = Shown,

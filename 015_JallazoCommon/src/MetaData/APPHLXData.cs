@@ -39,5 +39,15 @@ namespace Jallazo.Common.MetaData {
             }
         }
 
+        // 两融火流星: 回调带回的资金与各板签约状态
+        public double ZDFund { get; set; }
+        public double DTFund { get; set; }
+        public double ZHSFund { get; set; }
+        public bool ZDTBFund { get; set; }
+        public bool DTBFund { get; set; }
+        public bool LXZDTBFund { get; set; }
+        public bool LXZDFund { get; set; }
+        public bool CallFund { get; set; }
+
     }
 }

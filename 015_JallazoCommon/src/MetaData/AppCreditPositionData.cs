@@ -748,6 +748,20 @@ namespace Jallazo.Common.MetaData
         }
 
         /// <summary>
+        /// 用 data 的值覆盖本对象的全部字段 (对象引用不变, 持有它的界面读到新值)
+        /// </summary>
+        public void SetValue(AppCreditPositionData data)
+        {
+            for (Type t = typeof(AppCreditPositionData); t != null; t = t.BaseType)
+            {
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    f.SetValue(this, f.GetValue(data));
+                }
+            }
+        }
+
+        /// <summary>
         /// Field-by-field copy. UpperLimitPrice, LowerLimitPrice and DailyProfitRatio are not
         /// copied and stay 0 in the copy.
         /// </summary>

@@ -14,5 +14,11 @@ namespace Jallazo.Common.MetaData
         public bool DTBStatus;
         public string Message;
         public string InverstorId;
+        // 火流星资金与连续涨跌停签约状态 (两融火流星页面读取)
+        public double ZDFund;
+        public double DTFund;
+        public double ZHSFund;
+        public bool LxZDBStatus;
+        public bool LxZDStatus;
     }
 }
