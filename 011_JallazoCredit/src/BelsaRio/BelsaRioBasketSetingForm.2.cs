@@ -486,5 +486,49 @@ namespace Jallazo.Credit.BelsaRio {
             }
             return ct;
         }
+
+        /// <summary>
+        /// 控件初始状态: 各单选/下拉选第一项，随之显示或隐藏对应的输入行，并绑定自选列表
+        /// </summary>
+        private void InitControlStatus() {
+            rgBasePriceType.SelectedIndex = 0;
+            rgBasePriceType2.SelectedIndex = 0;
+            rgAreaDateTimeType.SelectedIndex = 0;
+            rgAreaDateTimeType2.SelectedIndex = 0;
+            rgMaxRoundType.SelectedIndex = 0;
+            rgcCancelType.SelectedIndex = 0;
+            cbTradeType.SelectedIndex = 0;
+            cbPriceMaxType.SelectedIndex = 0;
+            cbPriceMinType.SelectedIndex = 0;
+            rgPriceMaxPaidan.SelectedIndex = 0;
+            rgPriceMinPaidan.SelectedIndex = 0;
+            lciPriceMaxPaidan.Visibility = LayoutVisibility.Never;
+            lciPriceMinPaidan.Visibility = LayoutVisibility.Never;
+            RgBasePriceType_SelectedIndexChanged(null, null);
+            RgAreaDateTimeType_SelectedIndexChanged(null, null);
+            RgAreaDateTimeType2_SelectedIndexChanged(null, null);
+            RgMaxRoundType_SelectedIndexChanged(null, null);
+            UpdateLKSecurity();
+        }
+
+        /// <summary>
+        /// 成分股表格的列顺序: 代码、启动价、价格区间、幅度、数量、净买卖量、轮次、排单参数
+        /// </summary>
+        private void SetColumnVisableIndex() {
+            DevExpress.XtraGrid.Columns.GridColumn[] cols = { colStockID, colBasePrice, colPriceMax, colPriceMin, colPriceType, colUpRange, colDownRange,
+                colVolume, colNetMaxBuyVol, colNetMaxSellVol, colMaxRound1, colStep, colInterval, colCancle };
+            for (int i = 0; i < cols.Length; i++) {
+                cols[i].VisibleIndex = i;
+            }
+        }
+
+        /// <summary>
+        /// 勾选框 Tag 为参数编号: 勾选时把该项参数设到篮子全部成分股
+        /// </summary>
+        private void checkEdit1_CheckedChanged(object sender, EventArgs e) {
+            if (sender is CheckEdit ce && ce.Checked && ce.Tag is string tag) {
+                SetBelsaRioParm(tag);
+            }
+        }
     }
 }
