@@ -26,6 +26,8 @@ namespace Jallazo.Credit.conditional
 {
     public partial class CombCondBasketTradeForm : XtraForm, ICrtCombCondBasketTradeView<CreditCombCondTradePresenter>
     {
+        public CreditCombCondTradePresenter presenter { get; set; }
+
         private void InitGUI()
         {
             this.Dock = DockStyle.Fill;
