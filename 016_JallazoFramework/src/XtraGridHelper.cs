@@ -90,6 +90,8 @@ namespace Jallazo.Framework
         public static T GetSelectedBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
         public static T GetSelectedCTPBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
         public static T GetSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetSelectedCreditBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
+        public static T GetSelectedCreditChdBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
         public static T GetCTPSelectedChdBaksetData<T>(GridView grid, BindingSource bs) where T : class => GetSelectedBindingItem<T>(grid, bs);
 
         private static T GetSelectedBindingItem<T>(GridView grid, BindingSource bs) where T : class
