@@ -606,7 +606,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedValueChanged;
         public event ClosedEventHandler Closed;
         public object MenuManager { get; set; }
-        public object SelectedItem { get => Combo.SelectedItem; set => Select(value); }
+        // With no list item selected it reads the edit value, as the editor does (a designer's EditValue "" reads "").
+        public object SelectedItem { get => Combo.SelectedIndex >= 0 ? Combo.SelectedItem : EditValue; set => Select(value); }
         public string SelectedText { get => Combo.SelectedText; set => Combo.SelectedText = value; }
         public bool IsPopupOpen => Combo.DroppedDown;
         public void ShowPopup() { Combo.DroppedDown = true; }

@@ -127,7 +127,8 @@ namespace DevExpress.Utils
         internal void ApplyTo(Control c)
         {
             if (!foreColor.IsEmpty) c.ForeColor = foreColor;
-            if (!backColor.IsEmpty) c.BackColor = backColor;
+            // A see-through colour is left to the parent's (ambient) back colour: most Windows Forms controls refuse it.
+            if (!backColor.IsEmpty && backColor.A == 255) c.BackColor = backColor;
             if (font != null) c.Font = font;
         }
     }

@@ -389,6 +389,12 @@ namespace Jallazo.Credit.conditional
 
         #region "载入"
 
+        public ConditionalInputCtrlV2()
+        {
+            InitializeComponent();
+            this.Load += ConditionalInputCtrlV2_Load;
+        }
+
         private void ConditionalInputCtrlV2_Load(object sender, EventArgs e)
         {
             // The default trigger time is the moment the control loads.
