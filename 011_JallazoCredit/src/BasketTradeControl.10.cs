@@ -545,7 +545,7 @@ namespace Jallazo.Credit
 
                                 // In modify mode the Twap sizing depends on the child's current
                                 // method, not on the method chosen in the dialog.
-                                if (stx.childStragetSetting._TradeMethod == TradeMethodType.Twap)
+                                if (stx.childStragetSetting.TradeMethod == TradeMethodType.Twap)
                                 {
                                     tmpSetting = nw_settings.CloneEx();
                                     if (nw_settings.VolumeWarning)

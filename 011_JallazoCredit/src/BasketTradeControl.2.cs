@@ -18,6 +18,7 @@ using Jallazo.BizAdapter;
 using Jallazo.Framework;
 using Jallazo.Framework.CommonPart;
 using Jallazo.Framework.Layout;
+using Jallazo.SharedControls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Data;
 using System.Collections.Concurrent;

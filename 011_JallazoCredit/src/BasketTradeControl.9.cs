@@ -1,5 +1,6 @@
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.structs;
 using Jallazo.Common.Mvp;
 using Jallazo.Framework;
 using Jallazo.SharedControls;
