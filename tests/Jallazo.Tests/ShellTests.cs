@@ -41,6 +41,13 @@ namespace Jallazo.Tests
             return item;
         }
 
+        /// <summary> The control on the selected tab page. </summary>
+        internal static Control Page(XtraTabLayoutManager layout)
+        {
+            var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(XtraTabLayoutManager).GetField("TabLayout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+            return tabs.SelectedTabPage.Controls[0];
+        }
+
         /// <summary> Loads a module by name the way AppModuleLoader does (its loadModule: AppModuleData, Assembly.Load, CreateInstance, SetLayout, AddService). </summary>
         internal static void Load(IAppLayoutManager layout, string assembly, string entry)
         {
