@@ -41,6 +41,28 @@ namespace Jallazo.Tests
             return item;
         }
 
+        /// <summary>
+        /// While it lasts, the cross-module message bus holds only the handlers added meanwhile: the app loads each
+        /// module once, so controllers loaded by earlier tests (into shells since closed) are taken off, then put back.
+        /// </summary>
+        internal sealed class MessageBus : IDisposable
+        {
+            private static readonly FieldInfo handlers = typeof(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler).GetField("evtHandleCrsDllMessage", BindingFlags.NonPublic | BindingFlags.Instance);
+            private readonly object saved = handlers.GetValue(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance);
+
+            public MessageBus() { handlers.SetValue(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance, null); }
+
+            public void Dispose() { handlers.SetValue(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance, saved); }
+        }
+
+        /// <summary> Base data as the downloader hands it to the cache after the start (here an empty package: no server). </summary>
+        internal static void BaseDataLoaded()
+        {
+            var cache = (Jallazo.Common.Mvp.IWriteSwBaseDataModel)Jallazo.Cache.Mvp.AppCacheFactory.GetCacheInstance("SwBaseCache");
+            if (Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData() == null)
+                cache.WriteSwBaseData(null, new Jallazo.Common.MetaData.BaseData());
+        }
+
         /// <summary> The control on the selected tab page. </summary>
         internal static Control Page(XtraTabLayoutManager layout)
         {
@@ -89,8 +111,9 @@ namespace Jallazo.Tests
             List<Tuple<string, string>> profile = Profile();
             Assert.Contains(Tuple.Create("Jallazo.GBasket", "Jallazo.GBasket.GBasketController"), profile);
 
-            foreach (Tuple<string, string> module in profile.Where(m => !notYet.Contains(m.Item1)))
-                Load(layout, module.Item1, module.Item2.Substring(module.Item1.Length + 1));
+            using (new MessageBus())
+                foreach (Tuple<string, string> module in profile.Where(m => !notYet.Contains(m.Item1)))
+                    Load(layout, module.Item1, module.Item2.Substring(module.Item1.Length + 1));
 
             foreach (var item in new[] { "系统/登录", "帮助/关于", "期货/期货交易", "期权/期权交易", "组合/全局篮子管理", "资产/我的资产" })
             {

@@ -28,6 +28,7 @@ namespace Jallazo.Tests
             StartTests.Started();
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
+            var bus = new ShellTests.MessageBus();
             var messages = new List<CrossDllMessage>();
             HandleCrossDllMessage record = m => messages.Add(m);
             CrossDllMessageHandler.Instance.evtHandleCrsDllMessage += record;
@@ -51,7 +52,7 @@ namespace Jallazo.Tests
             }
             finally
             {
-                CrossDllMessageHandler.Instance.evtHandleCrsDllMessage -= record;
+                bus.Dispose();
                 layout.OwnerForm.Close();
             }
         }
