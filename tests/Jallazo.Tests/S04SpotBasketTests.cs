@@ -27,28 +27,6 @@ namespace Jallazo.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        /// <summary> Closes the message boxes a click opens (on the test thread, from the box's own modal loop) and keeps their texts. </summary>
-        private static List<string> Click(SimpleButton button)
-        {
-            var texts = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.GetType().Name.Contains("MessageBox")) continue;
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                        f.Close();
-                    }
-                };
-                timer.Start();
-                button.PerformClick();
-            }
-            return texts;
-        }
-
         /// <summary>
         /// The user opens 股票篮子, a basket the back end answers with reaches the order form; a TWAP order whose end is
         /// not after its start is refused with a message and nothing is sent; a valid one leaves as a new basket order
@@ -95,10 +73,10 @@ namespace Jallazo.Tests
                         Field<SpinEdit>(form, "speOrderFreq").Value = 30;
                         var button = Field<SimpleButton>(form, "reqCreateOrderBtn");
 
-                        Assert.Equal(new[] { "策略运行结束时间不能早于开始时间" }, Click(button));
+                        Assert.Equal(new[] { "策略运行结束时间不能早于开始时间" }, ShellTests.MessagesDuring(button.PerformClick));
 
                         Field<TimeSpanEdit>(form, "tseEndTime").Text = "11:00:00";
-                        Assert.Empty(Click(button));
+                        Assert.Empty(ShellTests.MessagesDuring(button.PerformClick));
 
                         var request = sent.Next<ManageSkS04Request>("ManageSkS04", AppWorkingFlowType.NewtS4BasketOrder);
                         Assert.Empty(sent.All().Where(s => s.Item1 == "ManageSkS04" && s.Item2.WorkingFlowType == AppWorkingFlowType.NewtS4BasketOrder));

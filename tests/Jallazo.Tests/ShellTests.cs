@@ -63,6 +63,28 @@ namespace Jallazo.Tests
                 cache.WriteSwBaseData(null, new Jallazo.Common.MetaData.BaseData());
         }
 
+        /// <summary> Closes the message boxes an action opens (on the test thread, from the box's own modal loop) and keeps their texts. </summary>
+        internal static List<string> MessagesDuring(Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.GetType().Name.Contains("MessageBox")) continue;
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
         /// <summary> The control on the selected tab page. </summary>
         internal static Control Page(XtraTabLayoutManager layout)
         {
