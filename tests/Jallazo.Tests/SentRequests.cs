@@ -47,7 +47,7 @@ namespace Jallazo.Tests
                     }
                 }
                 TimeSpan left = end - DateTime.UtcNow;
-                if (left <= TimeSpan.Zero || !arrived.Wait(left)) throw new TimeoutException(method + " " + flow + " not sent");
+                if (left <= TimeSpan.Zero || !arrived.Wait(left)) throw new TimeoutException(method + " " + flow + " not sent; sent: " + string.Join(", ", All().ConvertAll(x => x.Item1 + " " + x.Item2.WorkingFlowType)));
             }
         }
 
