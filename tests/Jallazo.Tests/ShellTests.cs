@@ -41,6 +41,57 @@ namespace Jallazo.Tests
             return item;
         }
 
+        /// <summary>
+        /// While it lasts, the cross-module message bus holds only the handlers added meanwhile: the app loads each
+        /// module once, so controllers loaded by earlier tests (into shells since closed) are taken off, then put back.
+        /// </summary>
+        internal sealed class MessageBus : IDisposable
+        {
+            private static readonly FieldInfo handlers = typeof(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler).GetField("evtHandleCrsDllMessage", BindingFlags.NonPublic | BindingFlags.Instance);
+            private readonly object saved = handlers.GetValue(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance);
+
+            public MessageBus() { handlers.SetValue(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance, null); }
+
+            public void Dispose() { handlers.SetValue(Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance, saved); }
+        }
+
+        /// <summary> Base data as the downloader hands it to the cache after the start (here an empty package: no server). </summary>
+        internal static void BaseDataLoaded()
+        {
+            var cache = (Jallazo.Common.Mvp.IWriteSwBaseDataModel)Jallazo.Cache.Mvp.AppCacheFactory.GetCacheInstance("SwBaseCache");
+            if (Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData() == null)
+                cache.WriteSwBaseData(null, new Jallazo.Common.MetaData.BaseData());
+        }
+
+        /// <summary> Closes the message boxes an action opens (on the test thread, from the box's own modal loop) and keeps their texts. </summary>
+        internal static List<string> MessagesDuring(Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.GetType().Name.Contains("MessageBox")) continue;
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
+        /// <summary> The control on the selected tab page. </summary>
+        internal static Control Page(XtraTabLayoutManager layout)
+        {
+            var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(XtraTabLayoutManager).GetField("TabLayout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+            return tabs.SelectedTabPage.Controls[0];
+        }
+
         /// <summary> Loads a module by name the way AppModuleLoader does (its loadModule: AppModuleData, Assembly.Load, CreateInstance, SetLayout, AddService). </summary>
         internal static void Load(IAppLayoutManager layout, string assembly, string entry)
         {
@@ -82,8 +133,9 @@ namespace Jallazo.Tests
             List<Tuple<string, string>> profile = Profile();
             Assert.Contains(Tuple.Create("Jallazo.GBasket", "Jallazo.GBasket.GBasketController"), profile);
 
-            foreach (Tuple<string, string> module in profile.Where(m => !notYet.Contains(m.Item1)))
-                Load(layout, module.Item1, module.Item2.Substring(module.Item1.Length + 1));
+            using (new MessageBus())
+                foreach (Tuple<string, string> module in profile.Where(m => !notYet.Contains(m.Item1)))
+                    Load(layout, module.Item1, module.Item2.Substring(module.Item1.Length + 1));
 
             foreach (var item in new[] { "系统/登录", "帮助/关于", "期货/期货交易", "期权/期权交易", "组合/全局篮子管理", "资产/我的资产" })
             {
