@@ -586,7 +586,7 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ButtonEdit
     {
         object editValue;
-        int syncing, applying;
+        int syncing;
         object lastRaised;
         bool applying; // items filled in at EndInit: the designer's preset value is selected without raising events
 
@@ -647,8 +647,6 @@ namespace DevExpress.XtraEditors
 
         void OnComboSelectedIndexChanged()
         {
-            // items (re)applied, e.g. at EndInit: the edit value stays the same, so nothing is raised
-            if (applying > 0) return;
             if (Combo.SelectedIndex >= 0 && syncing == 0) editValue = Combo.SelectedItem;
             if (applying) return;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
@@ -667,7 +665,6 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
             if (Combo == null) return;
             syncing++;
-            applying++;
             var style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             if (Combo.DropDownStyle != style) Combo.DropDownStyle = style;
             bool same = Combo.Items.Count == Properties.Items.Count;
@@ -684,7 +681,6 @@ namespace DevExpress.XtraEditors
                 applying = false;
             }
             if (Properties.DropDownRows > 0) Combo.MaxDropDownItems = Properties.DropDownRows;
-            applying--;
             syncing--;
         }
     }
