@@ -195,7 +195,7 @@ namespace Jallazo.Credit
                             {
                                 return;
                             }
-                            nw_settings = frmBTRteIndiv.mySettingsV2;
+                            nw_settings = frmBTRteIndiv.myBTRSetting;
 
                             if (System.Windows.Forms.MessageBox.Show(string.Format("当前篮子共有{0}条需要补单,是否立即执行？", instLostCount + suanOrderLost), "执行提示", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                             {
@@ -362,7 +362,7 @@ namespace Jallazo.Credit
 
             // Counts the distinct strategy types among selected executable children. More than one
             // switches the dialog to mixed mode and asks before overwriting them all.
-            var rowCount = record.ChildOrderRecords.FindAll(x => x.ExeSelected && x.CanBeExcute).GroupBy(x => x.ChdBasketPostionExcuteType).ToArray().Length;
+            var rowCount = record.ChildOrderRecords.FindAll(x => x.ExeSelected && x.CanBeExcute).GroupBy(x => x.childStragetSetting?.TradeMethod).ToArray().Length;
             // The first selected executable child decides the direction and seeds the dialog. The
             // early return below guarantees it is non-null from here on.
             var childItem = record.ChildOrderRecords.Find(x => x.ExeSelected && x.CanBeExcute);
@@ -392,8 +392,8 @@ namespace Jallazo.Credit
 
 
             // GOLD children are left out of the buy and sell counts passed to the dialog.
-            var buyChidlren = record.ChildOrderRecords.FindAll(x => x.ExeSelected && (x.CanBeExcute && x.ChdBasketPostionExcuteType != TradeMethodType.GOLD) && (x.Direction == ExcuteDirection.Buy || x.Direction == ExcuteDirection.PO_Buy));
-            var sellChidlren = record.ChildOrderRecords.FindAll(x => x.ExeSelected && (x.CanBeExcute && x.ChdBasketPostionExcuteType != TradeMethodType.GOLD) && (x.Direction == ExcuteDirection.Sell || x.Direction == ExcuteDirection.PO_Sale));
+            var buyChidlren = record.ChildOrderRecords.FindAll(x => x.ExeSelected && (x.CanBeExcute && x.childStragetSetting?.TradeMethod != TradeMethodType.GOLD) && (x.Direction == ExcuteDirection.Buy || x.Direction == ExcuteDirection.PO_Buy));
+            var sellChidlren = record.ChildOrderRecords.FindAll(x => x.ExeSelected && (x.CanBeExcute && x.childStragetSetting?.TradeMethod != TradeMethodType.GOLD) && (x.Direction == ExcuteDirection.Sell || x.Direction == ExcuteDirection.PO_Sale));
 
             //自动计算多空后 买入|卖出	模式需要勾选两个，为了方便设置参数 此处需要单独处理下
             var supBuyChidlren = record.ChildOrderRecords.FindAll(x => x.ExeSelected && (x.CanBeExcute || x.canBeExcute_Supplement) && x.Direction == ExcuteDirection.Supp_Sale);
@@ -524,7 +524,7 @@ namespace Jallazo.Credit
                     // method is also Twap. Otherwise it stays No, which takes the rate-based
                     // sizing.
                     DialogResult rstTwap = DialogResult.No;
-                    if (record.ChildOrderRecords.Find(x => x.ExeSelected && x.CanBeExcute && x.ChdBasketPostionExcuteType == TradeMethodType.Twap) != null
+                    if (record.ChildOrderRecords.Find(x => x.ExeSelected && x.CanBeExcute && x.childStragetSetting?.TradeMethod == TradeMethodType.Twap) != null
                         && nw_settings.TradeMethod == TradeMethodType.Twap
                         )
                     {
@@ -587,7 +587,7 @@ namespace Jallazo.Credit
                             {
                                 // Without modify, Twap sizing applies only when both the new
                                 // method and the child's recorded method are Twap.
-                                if (nw_settings.TradeMethod == TradeMethodType.Twap && stx.ChdBasketPostionExcuteType == TradeMethodType.Twap)
+                                if (nw_settings.TradeMethod == TradeMethodType.Twap && stx.childStragetSetting?.TradeMethod == TradeMethodType.Twap)
                                 {
                                     tmpSetting = nw_settings.CloneEx();
 
@@ -619,9 +619,9 @@ namespace Jallazo.Credit
                                 }
 
                                 stx.childStragetSetting = nw_settings.CloneEx();
-                                // The method type is recorded on the child, so the grouping by
-                                // ChdBasketPostionExcuteType sees the new strategy next time.
-                                stx.ChdBasketPostionExcuteType = nw_settings.TradeMethod;
+                                // The method type is recorded on the child's setting, so the grouping by
+                                // strategy sees the new strategy next time.
+                                stx.childStragetSetting.TradeMethod = nw_settings.TradeMethod;
                                 // In smart buy mode, children not already in a Supp direction are
                                 // redirected. A child with a credit position goes to Supp_Sale if
                                 // it is a sell or has nothing saleable, and to PO_Buy otherwise. A

@@ -129,7 +129,7 @@ namespace Jallazo.Credit {
                     // The cancel-frequency warning needs the row ticked and executable, and
                     // IsCreateStragegyOrderReady must return 1.
                     if (currentSelectItem.ExeSelected && currentSelectItem.CanBeExcute && PresenterHelper.WaringCancleOderCntRunS05ComberOrder(currentSelectItem.childStragetSetting, currentSelectItem.Direction)) {
-                        if (currentSelectItem.IsCreateStragegyOrderReady(currentSelectItem.parentBasket.cancleOrderCnt, false) == 1) {
+                        if (currentSelectItem.IsCreateStragegyOrderReady(false) == 1) {
                             if (MessageBox.Show(currentSelectItem.SecurityID + "." + currentSelectItem.SecurityName + "股票算法，有可能频繁撤单导致产生流量费用，确定要继续么？", "交易提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) {
                                 return;
                             }

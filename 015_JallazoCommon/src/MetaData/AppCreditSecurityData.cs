@@ -796,5 +796,10 @@ namespace Jallazo.Common.MetaData
                 return digits;
             }
         }
+
+        // 信用持仓：智能买入时据此决定子单方向（BasketTradeControl.ChangeStageSetting 用）
+        public bool HasCreditPosition { get; set; }
+        public int CanSaleVolume { get; set; }
+        public double TCreditPosition { get; set; }
     }
 }

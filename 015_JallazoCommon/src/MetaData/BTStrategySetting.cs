@@ -1042,5 +1042,19 @@ namespace Jallazo.Common.MetaData
 
             return item;
         }
+
+        // 信用篮子重设参数（BasketTradeControl.ChangeStageSetting）用到的成员
+        public bool VolumeWarning = false;          // TWAP 按量拆单需确认
+        public string _TeadeMethodStatus = "";      // 子单策略状态：节点重算、节点补单
+        public string tradeMethodStatus = "";       // 设置窗体所选方向，如 智能买入
+        public int volumeF = 0;                     // 拆单次数
+        public int volumeV = 0;                     // 每次委托量
+        public int volumeU = 0;                     // 拆单份数
+        public double volumeRate = 0;               // 每次委托量占比（%）
+
+        public BTRStrategySetting CloneEx()
+        {
+            return (BTRStrategySetting)this.MemberwiseClone();
+        }
     }
 }

@@ -3314,5 +3314,9 @@ namespace Jallazo.Common.MetaData
         }
 
 
+
+        // 自动计算多空后补单可执行、分配的持仓量（BasketTradeControl.ChangeStageSetting 用）
+        public bool canBeExcute_Supplement = false;
+        public int PositionAllocate = 0;
     }
 }
