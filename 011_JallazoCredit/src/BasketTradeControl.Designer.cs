@@ -510,6 +510,17 @@ namespace Jallazo.Credit
             InitializeComponentPart4();
             InitializeComponentPart5();
             InitializeComponentPart6();
+            // 信用版独有的事件
+            basketChildTradeAgainActionBtnEdit.ButtonClick += BasketChildTradeActionAgianBtnEdit_ButtonClick;
+            basketChildTradeAgainActionBtnAbleEdit.ButtonClick += BasketChildTradeActionAgianBtnEdit_ButtonClick;
+            basketChildTradeAgainActionBtnEnAbleEdit.ButtonClick += BasketChildTradeActionAgianBtnEdit_ButtonClick;
+            childRecordPriceTextEdit.EditValueChanging += ChildRecordPriceTextEdit_EditValueChanging;
+            childRecordVolumeTextEdit.EditValueChanging += ChildRecordVolumeTextEdit_EditValueChanging;
+            btn_RefshStatus.Click += btn_RefshStatus_Click;
+            lblSetting.Click += lblSetting_Click;
+            lblTradeConfi.Click += lblTradeConfi_Click;
+            multiLevelGridControl.Load += multiLevelGridControl_Load;
+            tabPane1.SelectedPageChanged += tabPane1_SelectedPageChanged;
         }
 
         private void InitializeComponentPart2()
