@@ -521,6 +521,7 @@ namespace Jallazo.Credit
             lblTradeConfi.Click += lblTradeConfi_Click;
             multiLevelGridControl.Load += multiLevelGridControl_Load;
             tabPane1.SelectedPageChanged += tabPane1_SelectedPageChanged;
+            lcHideAsset.Click += lcHideAsset_Click;
         }
 
         private void InitializeComponentPart2()
