@@ -66,7 +66,7 @@ namespace Jallazo.Tests
                         Field<SpinEdit>(form, "speTargetBasis").Value = 12.5m;
                         Field<SpinEdit>(form, "speTargetVolume").Value = 3;
                         Field<RadioGroup>(form, "rgOrderOffset").SelectedIndex = 1;
-                        Field<SimpleButton>(form, "reqBuyBtn").PerformClick();
+                        Assert.Empty(ShellTests.MessagesDuring(Field<SimpleButton>(form, "reqBuyBtn").PerformClick));
 
                         S03CombOrderData order = sent.Next<ManageSkS03Request>("ManageSkS03", AppWorkingFlowType.NewtS3Order).S3OrderToOprt;
                         Assert.Equal("S3T1", order.sInstrumentID);
