@@ -343,6 +343,12 @@ namespace Jallazo.Stock.conditional
             InitSecurityDataSource(true);
         }
 
+        public ConditionalInputCtrlV2()
+        {
+            InitializeComponent();
+            this.Load += ConditionalInputCtrlV2_Load;
+        }
+
         private void ConditionalInputCtrlV2_Load(object sender, EventArgs e)
         {
             teTriggerTime.EditValue = DateTime.Now;
