@@ -586,7 +586,7 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ButtonEdit
     {
         object editValue;
-        int syncing;
+        int syncing, applying;
         object lastRaised;
 
         public ComboBoxEdit() : base(new ComboBox())
@@ -647,6 +647,8 @@ namespace DevExpress.XtraEditors
 
         void OnComboSelectedIndexChanged()
         {
+            // items (re)applied, e.g. at EndInit: the edit value stays the same, so nothing is raised
+            if (applying > 0) return;
             if (Combo.SelectedIndex >= 0 && syncing == 0) editValue = Combo.SelectedItem;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseSelectedIndexChanged(this);
@@ -664,6 +666,7 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
             if (Combo == null) return;
             syncing++;
+            applying++;
             var style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             if (Combo.DropDownStyle != style) Combo.DropDownStyle = style;
             bool same = Combo.Items.Count == Properties.Items.Count;
@@ -678,6 +681,7 @@ namespace DevExpress.XtraEditors
                 Select(keep);
             }
             if (Properties.DropDownRows > 0) Combo.MaxDropDownItems = Properties.DropDownRows;
+            applying--;
             syncing--;
         }
     }
