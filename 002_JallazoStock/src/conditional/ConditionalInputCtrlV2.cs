@@ -345,6 +345,16 @@ namespace Jallazo.Stock.conditional
 
         public ConditionalInputCtrlV2()
         {
+            // the fields' starting values, as Credit's copy declares them
+            TrgOrderPriceTypes = new[] { TTORATstpTriggerOrderPriceTypeType.TORA_TSTP_GTOP_OrderPrice, TTORATstpTriggerOrderPriceTypeType.TORA_TSTP_GTOP_MarketPrice };
+            CondTrgType = CondTriggerType.PriceCondType;
+            StopProfitLossType = CondTriggerType.StopProfitLossType;
+            PriceCondType = CondTriggerType.PriceCondType;
+            LimitCondType = CondTriggerType.LimitCondType;
+            basketPolicys = new Enum[] { BasketTradePolicyType.Uniform, BasketTradePolicyType.AllStocksOneShot, BasketTradePolicyType.AllStocksPartFinished };
+            holdingbasketPolicys = new Enum[] { BasketTradePolicyType.Uniform, BasketTradePolicyType.AllStocksOneShot, BasketTradePolicyType.AllStocksPartFinished };
+            PreOrderPolicyType = BasketTradePolicyType.Uniform;
+            orderSysId = new List<string>();
             InitializeComponent();
             this.Load += ConditionalInputCtrlV2_Load;
         }

@@ -1,0 +1,52 @@
+extern alias S07Module;
+extern alias CreditModule;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Jallazo.Framework.Layout;
+using Jallazo.ModuleController;
+using Xunit;
+
+namespace Jallazo.Tests
+{
+    /// <summary> Jallazo.S07: the 算法交易(两融) page, which the credit module's menu opens. </summary>
+    public class S07Tests
+    {
+        public S07Tests()
+        {
+            Environment.CurrentDirectory = StartTests.AppFolder();
+        }
+
+        /// <summary>
+        /// With S07 and Credit loaded, 两融/算法交易 opens S07's page: it joins the tabs, is selected, and the size the
+        /// shell settles for it reaches the view.
+        /// </summary>
+        [Fact]
+        public void CreditAlgoTradeMenuOpensTheS07Page()
+        {
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            var sized = new List<string>();
+            layout.OnControlSizeSettled += (caption, w, h) => sized.Add(caption);
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.S07", "S07TPOVController");
+                    ShellTests.Load(layout, "Jallazo.Credit", "CreditModuleController");
+                    ShellTests.Menu(layout, "两融", "算法交易").MenuBtn.PerformClick();
+                    Application.DoEvents();
+
+                    Assert.Equal("算法交易(两融)", layout.CurPageCaption);
+                    Assert.IsType<S07Module::Jallazo.S07.S07MainViewFrm_v2>(ShellTests.Page(layout));
+                    Assert.Equal(new[] { "算法交易(两融)" }, sized);
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,91 @@
+extern alias StockModule;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Jallazo.Common4;
+using Jallazo.Framework.Layout;
+using Jallazo.SharedControls;
+using StockModule::Jallazo.Stock;
+using Xunit;
+
+namespace Jallazo.Tests
+{
+    /// <summary> Jallazo.Stock: its menus, pages and the stock order form. </summary>
+    public class StockTests
+    {
+        public StockTests()
+        {
+            Environment.CurrentDirectory = StartTests.AppFolder();
+        }
+
+        /// <summary> The user opens 普通/条件单: the module's conditional order page is shown in the tabs. </summary>
+        [Fact]
+        public void ConditionalOrderMenuOpensTheConditionalOrderPage()
+        {
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
+                    ShellTests.Menu(layout, "普通", "条件单").MenuBtn.PerformClick();
+                    Application.DoEvents();
+
+                    Assert.Equal("条件单(证券)", layout.CurPageCaption);
+                    Assert.IsType<StockModule::Jallazo.Stock.conditional.ConditionalTradeViewV2>(ShellTests.Page(layout));
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary> Without a stock login (refused on this machine) 普通/证券交易 opens no order form. </summary>
+        [Fact]
+        public void SecurityTradeMenuOpensNoOrderFormWithoutALogin()
+        {
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            using (new ShellTests.MessageBus())
+            {
+                ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
+                Assert.False(Jallazo.Common.Global.StockLogined());
+
+                ShellTests.Menu(layout, "普通", "证券交易").MenuBtn.PerformClick();
+                Application.DoEvents();
+
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is XtraStockOrderForm);
+            }
+        }
+
+        /// <summary>
+        /// The order form's checks before a buy leaves: a volume of 0 and a price of 0 are each refused with their
+        /// message, and nothing is sent.
+        /// </summary>
+        [Fact]
+        public void BuyWithoutVolumeOrPriceIsRefusedAndNotSent()
+        {
+            StartTests.Started();
+            using (var sent = new SentRequests())
+            using (var form = new XtraStockOrderForm())
+            {
+                MethodInfo buy = typeof(XtraStockOrderForm).GetMethod("BuyOrderInput", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<int, double, string[]> order = (volume, price) => ShellTests.MessagesDuring(() => buy.Invoke(form, new object[]
+                {
+                    new StockOrderInputSubmitPara
+                    {
+                        DirectionType = TTORATstpDirectionType.TORA_TSTP_D_Buy, Security = new Jallazo.Common.MetaData.AppInstrumentData(),
+                        InvestorID = "I000123", ShareholderID = "A000123", PriceType = "限价", Volume = volume, Price = price,
+                    },
+                    false,
+                })).ToArray();
+
+                Assert.Equal(new[] { "无效委托量" }, order(0, 10.5));
+                Assert.Equal(new[] { "无效委托价格" }, order(100, 0));
+                Assert.Empty(sent.All());
+            }
+        }
+    }
+}
