@@ -1,0 +1,35 @@
+extern alias CreditModule;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Jallazo.Framework.Layout;
+using Xunit;
+
+namespace Jallazo.Tests
+{
+    /// <summary> Jallazo.Credit: its menus and the credit order form. </summary>
+    public class CreditTests
+    {
+        public CreditTests()
+        {
+            Environment.CurrentDirectory = StartTests.AppFolder();
+        }
+
+        /// <summary> Without a credit login (refused on this machine) 两融/两融交易 opens no credit order form. </summary>
+        [Fact]
+        public void CreditTradeMenuOpensNoOrderFormWithoutALogin()
+        {
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            using (new ShellTests.MessageBus())
+            {
+                ShellTests.Load(layout, "Jallazo.Credit", "CreditModuleController");
+                Assert.False(Jallazo.Common.Global.CreditLogined());
+
+                ShellTests.Menu(layout, "两融", "两融交易").MenuBtn.PerformClick();
+                Application.DoEvents();
+
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CreditModule::Jallazo.Credit.XtraCreditOrderForm);
+            }
+        }
+    }
+}
