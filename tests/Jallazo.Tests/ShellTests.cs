@@ -109,44 +109,6 @@ namespace Jallazo.Tests
             }
         }
 
-        /// <summary> The modules AppModuleProfile lists, as (assembly, entry point) pairs. </summary>
-        private static List<Tuple<string, string>> Profile()
-        {
-            Type profileType = typeof(AppModuleLoader).Assembly.GetType("Jallazo.ModuleController.AppModuleProfile");
-            object profile = Activator.CreateInstance(profileType, true);
-            var list = (System.Collections.IEnumerable)profileType.GetMethod("LoadModules").Invoke(profile, null);
-            var result = new List<Tuple<string, string>>();
-            foreach (object d in list)
-                result.Add(Tuple.Create((string)d.GetType().GetProperty("AppModuleName").GetValue(d), (string)d.GetType().GetProperty("AppModuleEntryPoint").GetValue(d)));
-            return result;
-        }
-
-        /// <summary>
-        /// Start: the modules of AppModuleProfile (those whose controllers compile: Stock, Credit and S07 not yet) are
-        /// loaded by name and put their menu items into the shell's menus, each item built and wired.
-        /// </summary>
-        [Fact]
-        public void ProfiledModulesLoadByNameAndFillTheShellMenus()
-        {
-            XtraTabLayoutManager layout = Shell();
-            var notYet = new[] { "Jallazo.Stock", "Jallazo.Credit", "Jallazo.S07" };
-            List<Tuple<string, string>> profile = Profile();
-            Assert.Contains(Tuple.Create("Jallazo.GBasket", "Jallazo.GBasket.GBasketController"), profile);
-
-            using (new MessageBus())
-                foreach (Tuple<string, string> module in profile.Where(m => !notYet.Contains(m.Item1)))
-                    Load(layout, module.Item1, module.Item2.Substring(module.Item1.Length + 1));
-
-            foreach (var item in new[] { "系统/登录", "帮助/关于", "期货/期货交易", "期权/期权交易", "组合/全局篮子管理", "资产/我的资产" })
-            {
-                string[] p = item.Split('/');
-                Menu(layout, p[0], p[1]);
-            }
-            List<ModuleMenuItemData> menus = Menus(layout);
-            Assert.All(menus, m => Assert.NotNull(m.MenuBtnLink));
-            Assert.All(menus.Where(m => !m.IsSecondLevelMenu), m => Assert.Equal(m.Id, m.IsCheckItemMenu ? m.MenuCheckBtn.Id : m.MenuBtn.Id));
-        }
-
         /// <summary>
         /// A menu click opens the module's page: the first time the page joins the tabs, is selected and the view is
         /// told its size; closing hides it; the next click shows the same page again without a new size.

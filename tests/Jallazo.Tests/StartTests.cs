@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Jallazo.BizAdapter.Mvp;
+using Jallazo.Framework;
+using Jallazo.Framework.Layout;
 using Xunit;
 
 namespace Jallazo.Tests
@@ -74,6 +78,45 @@ namespace Jallazo.Tests
 
             Assert.False(initFailed, string.Join(" | ", messages));
             Assert.Equal(new[] { "开始初始化客户端", "正在初始化...", "正在加载码表数据", "正在加载基础数据配置...", "初始化完成" }, messages);
+        }
+
+        /// <summary>
+        /// The start as Program.Main runs it, without the message loop: AppShell, then LoadAssemblies, whose task runs
+        /// AppModuleLoader over the ten modules of AppModuleProfile (each loaded by name, its AddService run) and only
+        /// then marks the start done. Each module's menus are then in the shell's menus, each built and wired, the algorithm modules' pages in its tabs.
+        /// </summary>
+        [Fact]
+        public void ShellLoadsEveryModuleOfTheProfile()
+        {
+            Started();
+            var shell = new AppShell();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    shell.LoadAssemblies();
+                    DateTime until = DateTime.Now.AddSeconds(90);
+                    while (!shell.IsAppInitDone && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                }
+                Assert.True(shell.IsAppInitDone, "the module loader stopped before the last module");
+
+                var layout = (XtraTabLayoutManager)typeof(AppShell).GetField("AppLayoutManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell);
+                foreach (string item in new[] { "系统/登录", "期货/期货交易", "普通/证券交易", "两融/两融交易", "期权/期权交易", "组合/全局篮子管理", "资产/我的资产" })
+                    ShellTests.Menu(layout, item.Split('/')[0], item.Split('/')[1]);
+                List<ModuleMenuItemData> menus = ShellTests.Menus(layout);
+                Assert.All(menus, m => Assert.NotNull(m.MenuBtnLink));
+                Assert.All(menus.FindAll(m => !m.IsSecondLevelMenu), m => Assert.Equal(m.Id, m.IsCheckItemMenu ? m.MenuCheckBtn.Id : m.MenuBtn.Id));
+                var pages = (System.Collections.IDictionary)typeof(XtraTabLayoutManager).GetField("AllPages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+                Assert.True(pages.Contains("算法交易(证券)") && pages.Contains("算法交易(两融)"), "the S05/S07 pages are not registered");
+            }
+            finally
+            {
+                shell.Dispose();
+            }
         }
     }
 }
