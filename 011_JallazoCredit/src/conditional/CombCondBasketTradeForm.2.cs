@@ -245,15 +245,15 @@ namespace Jallazo.Credit.conditional
                         combCondOrderSrc.Add(new AppCombCondBasketOrderData()
                         {
                             Selected = false,
-                            SecurityID = x.SecurityID,
-                            ExchangeID = x.ExchangeID,
-                            Direction = atdt,
+                            SecurityID = x.StockID,
+                            ExchangeID = (char)x.ExchangeID.GetEnumByDescription<TTORATstpExchangeIDType>(),
+                            Direction = (char)atdt,
                             CondLogic = condLogic,
                             CondParam = condParam,
                             Volume = x.Volume,
-                            OrderPrice = x.OrderPrice,
+                            OrderPrice = x.LastPrice_D,
                             OrderPriceType = "自定义价格",
-                            Value = x.Value,
+                            Value = x.Money,
                             PriceTick = 0,
                         });
                     });

@@ -22,13 +22,13 @@ namespace Jallazo.Credit.conditional
             {
                 rowData.OrderPrice = 0;
 
-                if (rowData.ExchangeID == Jallazo.Common4.TTORATstpExchangeIDType.SSE)
+                if (rowData.ExchangeID == (char)Jallazo.Common4.TTORATstpExchangeIDType.SSE)
                 {
                     if (!TrgOrderPriceTypes.Select(t => { return Jallazo.Common.Utility.DescriptionHelper.GetEnumFieldDescription(t); }).Contains(v))
                     {
                         var creditSec = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCreditSecurity(rowData.SecurityID + "." + rowData.ExchangeIDStr);
                         if (creditSec != null)
-                            rowData.OrderPrice = rowData.Direction == Jallazo.Common4.TTORATstpTradeDirectionType.THOST_FTDC_D_Buy ? creditSec.UpperLimitPrice : creditSec.LowerLimitPrice;
+                            rowData.OrderPrice = rowData.Direction == (char)Jallazo.Common4.TTORATstpDirectionType.THOST_FTDC_D_Buy ? creditSec.UpperLimitPrice : creditSec.LowerLimitPrice;
                     }
                 }
             }

@@ -15,7 +15,7 @@ using Jallazo.Framework.Layout;
 namespace Jallazo.Credit.conditional
 {
     /// <summary>
-    /// 组合条件单(两融)页面: 组合条件单列表(运行/暂停/删除), 组合条件委托与成交
+    /// 组合条件单(两融)页面: 组合条件单列表(新建/运行/暂停/删除), 组合条件委托与成交
     /// </summary>
     public class CombCondTradeViewV2 : UserControl, ICreditCombCondTradeView<CreditCombCondTradePresenter>
     {
@@ -42,10 +42,11 @@ namespace Jallazo.Credit.conditional
                 "Price", "成交价", "Volume", "成交数量");
             gridTrades.Height = 160;
             PanelControl pnlButtons = new PanelControl() { Dock = DockStyle.Top, Height = 36 };
-            SimpleButton btnRun = new SimpleButton() { Text = "运行", Left = 8, Top = 6, Width = 80 };
-            SimpleButton btnPause = new SimpleButton() { Text = "暂停", Left = 94, Top = 6, Width = 80 };
-            SimpleButton btnDelete = new SimpleButton() { Text = "删除", Left = 180, Top = 6, Width = 80 };
-            pnlButtons.Controls.AddRange(new Control[] { btnRun, btnPause, btnDelete });
+            SimpleButton btnNew = new SimpleButton() { Text = "新建", Left = 8, Top = 6, Width = 80 };
+            SimpleButton btnRun = new SimpleButton() { Text = "运行", Left = 94, Top = 6, Width = 80 };
+            SimpleButton btnPause = new SimpleButton() { Text = "暂停", Left = 180, Top = 6, Width = 80 };
+            SimpleButton btnDelete = new SimpleButton() { Text = "删除", Left = 266, Top = 6, Width = 80 };
+            pnlButtons.Controls.AddRange(new Control[] { btnNew, btnRun, btnPause, btnDelete });
             this.Controls.Add(pnlButtons);
             gridCondOrders = PlainGrid.Create(this, DockStyle.Top,
                 "SzCondOrderID", "条件单号", "SecurityID", "代码", "SecurityName", "名称", "ExchangeIDStr", "市场", "DirectionStr", "方向",
@@ -56,6 +57,7 @@ namespace Jallazo.Credit.conditional
 
             btnRun.Click += (s, e) => PlainGrid.Selected<AppCombCondOrderData>(gridCondOrders).ForEach(x => presenter.UpdateConditionalOrder(x, CombCondOrderStatusType.COST_Initial));
             btnPause.Click += (s, e) => PlainGrid.Selected<AppCombCondOrderData>(gridCondOrders).ForEach(x => presenter.UpdateConditionalOrder(x, CombCondOrderStatusType.COST_Create));
+            btnNew.Click += BtnNew_Click;
             btnDelete.Click += BtnDelete_Click;
             this.Load += CombCondTradeViewV2_Load;
             this.Disposed += (s, e) => presenter.Dispose();
@@ -69,6 +71,13 @@ namespace Jallazo.Credit.conditional
             UpdateCombCondOrders(presenter.GetCurCrtCombCondOrders());
             presenter.QryCombCondData();
             presenter.AsnyGetIniTradeData();
+        }
+
+        private void BtnNew_Click(object sender, EventArgs e)
+        {
+            CombCondBasketTradeForm frm = new CombCondBasketTradeForm(presenter);
+            presenter.RegisterBasketView(frm);
+            frm.Show(layoutManager.OwnerForm);
         }
 
         private void BtnDelete_Click(object sender, EventArgs e)

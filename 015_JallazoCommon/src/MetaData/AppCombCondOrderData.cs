@@ -409,6 +409,11 @@ namespace Jallazo.Common.MetaData
     {
         public int Key;
 
+        /// <summary>
+        /// 篮子金额 (篮子条目的金额)
+        /// </summary>
+        public double Value { get; set; }
+
 
         /// <summary>
         /// 交易所代码
