@@ -122,22 +122,20 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// Start: the modules of AppModuleProfile (those whose controllers compile: Stock, Credit and S07 not yet) are
-        /// loaded by name and put their menu items into the shell's menus, each item built and wired.
+        /// Start: the modules of AppModuleProfile are loaded by name and put their menu items into the shell's menus, each item built and wired.
         /// </summary>
         [Fact]
         public void ProfiledModulesLoadByNameAndFillTheShellMenus()
         {
             XtraTabLayoutManager layout = Shell();
-            var notYet = new[] { "Jallazo.Stock", "Jallazo.Credit", "Jallazo.S07" };
             List<Tuple<string, string>> profile = Profile();
             Assert.Contains(Tuple.Create("Jallazo.GBasket", "Jallazo.GBasket.GBasketController"), profile);
 
             using (new MessageBus())
-                foreach (Tuple<string, string> module in profile.Where(m => !notYet.Contains(m.Item1)))
+                foreach (Tuple<string, string> module in profile)
                     Load(layout, module.Item1, module.Item2.Substring(module.Item1.Length + 1));
 
-            foreach (var item in new[] { "系统/登录", "帮助/关于", "期货/期货交易", "期权/期权交易", "组合/全局篮子管理", "资产/我的资产" })
+            foreach (var item in new[] { "系统/登录", "帮助/关于", "期货/期货交易", "期权/期权交易", "组合/全局篮子管理", "资产/我的资产", "普通/证券交易", "两融/两融交易" })
             {
                 string[] p = item.Split('/');
                 Menu(layout, p[0], p[1]);
