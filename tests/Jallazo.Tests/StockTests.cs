@@ -60,6 +60,16 @@ namespace Jallazo.Tests
             }
         }
 
+        /// <summary> What the order input hands the form when the user presses buy or sell (the input's GetOrderInputSubmitPara). </summary>
+        private static StockOrderInputSubmitPara Para(TTORATstpDirectionType direction, int volume, double price)
+        {
+            return new StockOrderInputSubmitPara
+            {
+                DirectionType = direction, InvestorID = "I000123", ShareholderID = "A000123", PriceType = "限价", Volume = volume, Price = price,
+                Security = new Jallazo.Common.MetaData.AppInstrumentData { SecurityId = "600000", ExchangeId = "SSE", exchangeId = '1' },
+            };
+        }
+
         /// <summary>
         /// The order form's checks before a buy leaves: a volume of 0 and a price of 0 are each refused with their
         /// message, and nothing is sent.
@@ -74,17 +84,29 @@ namespace Jallazo.Tests
                 MethodInfo buy = typeof(XtraStockOrderForm).GetMethod("BuyOrderInput", BindingFlags.NonPublic | BindingFlags.Instance);
                 Func<int, double, string[]> order = (volume, price) => ShellTests.MessagesDuring(() => buy.Invoke(form, new object[]
                 {
-                    new StockOrderInputSubmitPara
-                    {
-                        DirectionType = TTORATstpDirectionType.TORA_TSTP_D_Buy, Security = new Jallazo.Common.MetaData.AppInstrumentData(),
-                        InvestorID = "I000123", ShareholderID = "A000123", PriceType = "限价", Volume = volume, Price = price,
-                    },
+                    Para(TTORATstpDirectionType.TORA_TSTP_D_Buy, volume, price),
                     false,
                 })).ToArray();
 
                 Assert.Equal(new[] { "无效委托量" }, order(0, 10.5));
                 Assert.Equal(new[] { "无效委托价格" }, order(100, 0));
                 Assert.Empty(sent.All());
+            }
+        }
+
+        /// <summary> A sell of a security the account holds none of needs the user's yes: declined, nothing is sent. </summary>
+        [Fact]
+        public void SellWithoutAHoldingAsksAndDeclinedSendsNothing()
+        {
+            StartTests.Started();
+            using (var sent = new SentRequests())
+            using (var form = new XtraStockOrderForm())
+            {
+                MethodInfo sell = typeof(XtraStockOrderForm).GetMethod("SellOrderInput", BindingFlags.NonPublic | BindingFlags.Instance);
+                StockOrderInputSubmitPara para = Para(TTORATstpDirectionType.TORA_TSTP_D_Sell, 100, 10.5);
+
+                Assert.Equal(new[] { "检测到该股票没有持仓，是否继续执行?" }, ShellTests.MessagesDuring(() => sell.Invoke(form, new object[] { para, false })));
+                Assert.DoesNotContain(sent.All(), r => r.Item1 == "ManageOrder");
             }
         }
     }
