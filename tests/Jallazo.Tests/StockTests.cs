@@ -1,5 +1,6 @@
 extern alias StockModule;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -35,6 +36,36 @@ namespace Jallazo.Tests
 
                     Assert.Equal("条件单(证券)", layout.CurPageCaption);
                     Assert.IsType<StockModule::Jallazo.Stock.conditional.ConditionalTradeViewV2>(ShellTests.Page(layout));
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary> On the 条件单 page, 下单 with no security picked is refused with its message and creates no conditional order. </summary>
+        [Fact]
+        public void ConditionalOrderWithoutASecurityIsRefused()
+        {
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
+                    ShellTests.Menu(layout, "普通", "条件单").MenuBtn.PerformClick();
+                    Application.DoEvents();
+                    Control view = ShellTests.Page(layout);
+                    var input = (Control)view.GetType().GetField("conditionalInputCtrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                    var insert = (Control)input.GetType().GetField("btnInsert", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(input);
+                    var created = new List<object>();
+                    ((StockModule::Jallazo.Stock.conditional.ConditionalInputCtrlV2)input).OnCreateCondOrder += (s, e) => created.Add(e);
+
+                    Assert.Equal(new[] { "无效的合约." }, ShellTests.MessagesDuring(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(insert, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) })));
+                    Assert.Empty(created);
                 }
             }
             finally
