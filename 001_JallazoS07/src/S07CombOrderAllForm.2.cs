@@ -69,7 +69,7 @@ namespace Jallazo.S07
 				}
 				// Fills the shareholder only when the row has none, so a choice already made is
 				// kept. This uses the credit asset type, and the first account returned wins.
-				List<string> stockShareholderAll = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Credit, s05CombOrderData.InvestorID, (int)s05CombOrderData.iExchangeID);
+				List<string> stockShareholderAll = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Credit, s05CombOrderData.InvestorID, s05CombOrderData.iExchangeID);
 				if (stockShareholderAll != null && stockShareholderAll.Count > 0 && string.IsNullOrEmpty(s05CombOrderData.ShareHolderTmep))
 				{
 					s05CombOrderData.ShareHolderTmep = stockShareholderAll[0];
@@ -500,7 +500,7 @@ namespace Jallazo.S07
 						break;
 					case 11:
 					{
-						List<string> stockShareholderAll = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Stock, s05CombOrderData.InvestorID, (int)s05CombOrderData.iExchangeID);
+						List<string> stockShareholderAll = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Stock, s05CombOrderData.InvestorID, s05CombOrderData.iExchangeID);
 						if (stockShareholderAll != null && stockShareholderAll.Count > 0)
 						{
 							s05CombOrderData.ShareHolderTmep = stockShareholderAll[0];

@@ -398,7 +398,7 @@ namespace Jallazo.S07
                 S05CombOrderData single = new S05CombOrderData();
                
 
-                single.iExchangeID = Jallazo.Common.Utility.EnumTranslateHelper.Instance.GetEnumByValue<ToraExchangeId>("ToraExchangeId", item.ExchangeID);
+                single.iExchangeID = Jallazo.Common.Utility.EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", item.ExchangeID);
                 single.szSecurityID = item.StockID;
                 single.iTarget = item.Volume;
                 single.iInputVolume = item.Volume;
