@@ -30,7 +30,7 @@ namespace Jallazo.Tests
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             string built = Path.GetFullPath(Path.Combine(folder, "..", "..", "bin"));
-            foreach (string dir in new[] { "nativ", "UP" })
+            foreach (string dir in new[] { "nativ", "nativ/private", "UP" })
             {
                 Directory.CreateDirectory(Path.Combine(folder, dir));
                 foreach (string file in Directory.GetFiles(Path.Combine(built, dir)))
