@@ -415,7 +415,7 @@ namespace Jallazo.S07
         /// <param name="e"></param>
         private void EditSuanFaBtn_Click(object sender, EventArgs e)
         {
-            S05CombOrderData selectData = XtraGridHelper.GetSelectedDataNew<S05CombOrderData>(this.gridViewCombOrder, this.s05CombOrderDataBindingSource);
+            S05CombOrderData selectData = XtraGridHelper.GetSelectedData<S05CombOrderData>(this.gridViewCombOrder, this.s05CombOrderDataBindingSource);
             if (selectData != null)
             {
                 if (!selectData.IsEditAllowed())
@@ -432,7 +432,7 @@ namespace Jallazo.S07
 
         private void EditSunfa()
         {
-            S05CombOrderData selectData = XtraGridHelper.GetSelectedDataNew<S05CombOrderData>(this.gridViewCombOrder, this.s05CombOrderDataBindingSource);
+            S05CombOrderData selectData = XtraGridHelper.GetSelectedData<S05CombOrderData>(this.gridViewCombOrder, this.s05CombOrderDataBindingSource);
             if (selectData != null)
             {
                 if (!selectData.IsEditAllowed())
@@ -722,7 +722,7 @@ namespace Jallazo.S07
         private void GridCombOrder_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             livingOrderFocusRowIndex = this.gridViewCombOrder.FocusedRowHandle;
-            this.mInterestedOrder = XtraGridHelper.GetSelectedDataNew<S05CombOrderData>(this.gridViewCombOrder, this.s05CombOrderDataBindingSource);
+            this.mInterestedOrder = XtraGridHelper.GetSelectedData<S05CombOrderData>(this.gridViewCombOrder, this.s05CombOrderDataBindingSource);
             UpdateMarketDllUserControl();
         }
 

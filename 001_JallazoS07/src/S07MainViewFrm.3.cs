@@ -764,19 +764,19 @@ namespace Jallazo.S07
                         switch (PrivateSettingConfigManager.PrivateSetting.TradeCommonSet_Credit.LivingOrderDirectFill_MarketOrderType_ZQ+1)
                         {
                             case 1:
-                                price = pOrder.Direction == (char)OrderDirection.Buy ? pMarket.BidPrice1 : pMarket.AskPrice1;
+                                price = pOrder.Direction == (char)ApiCreditDirectionType.Buy ? pMarket.BidPrice1 : pMarket.AskPrice1;
                                 break;
                             case 2:
-                                price = pOrder.Direction == (char)OrderDirection.Buy ? pMarket.BidPrice2 : pMarket.AskPrice2;
+                                price = pOrder.Direction == (char)ApiCreditDirectionType.Buy ? pMarket.BidPrice2 : pMarket.AskPrice2;
                                 break;
                             case 3:
-                                price = pOrder.Direction == (char)OrderDirection.Buy ? pMarket.BidPrice3 : pMarket.AskPrice3;
+                                price = pOrder.Direction == (char)ApiCreditDirectionType.Buy ? pMarket.BidPrice3 : pMarket.AskPrice3;
                                 break;
                             case 4:
-                                price = pOrder.Direction == (char)OrderDirection.Buy ? pMarket.BidPrice4 : pMarket.AskPrice4;
+                                price = pOrder.Direction == (char)ApiCreditDirectionType.Buy ? pMarket.BidPrice4 : pMarket.AskPrice4;
                                 break;
                             case 5:
-                                price = pOrder.Direction == (char)OrderDirection.Buy ? pMarket.BidPrice5 : pMarket.AskPrice5;
+                                price = pOrder.Direction == (char)ApiCreditDirectionType.Buy ? pMarket.BidPrice5 : pMarket.AskPrice5;
                                 break;
                             default:
                                 price = pMarket.LastPrice;
@@ -786,7 +786,7 @@ namespace Jallazo.S07
                     // A bond is re-sent even when no market data is cached, in which case the
                     // price stays 0.
                     OrderInsertTemplatePresenter.Default.RequestCreditOrderReInsert(pOrder, security,
-                                    (ApiCreditDirectionType)pOrder.Direction, ApiMonitorPriceType.By1Price_83,
+                                    (ApiCreditDirectionType)pOrder.Direction, MonitorPriceType.BidPrice1,
                                        ApiStockTimeConditionType.CancelOther_51,ApiStockVolumeConditionType.Any,
                                         Volume, price, false, -1);
                     return;
@@ -819,7 +819,7 @@ namespace Jallazo.S07
                                 }
                             }
                             OrderInsertTemplatePresenter.Default.RequestCreditOrderReInsert(pOrder, security,
-                                (ApiCreditDirectionType)pOrder.Direction, ApiMonitorPriceType.LastPrice_86,
+                                (ApiCreditDirectionType)pOrder.Direction, MonitorPriceType.LastPrice,
                                 ApiStockTimeConditionType.CancelOther_51, ApiStockVolumeConditionType.Any, Volume, price, false, -1);
                         }
                         else
@@ -834,7 +834,7 @@ namespace Jallazo.S07
                                 }
                             }
                             OrderInsertTemplatePresenter.Default.RequestCreditOrderReInsert(pOrder, security,
-                                (ApiCreditDirectionType)pOrder.Direction, ApiMonitorPriceType.LastPrice_86,
+                                (ApiCreditDirectionType)pOrder.Direction, MonitorPriceType.LastPrice,
                                 ApiStockTimeConditionType.CancelWithinDay_49, ApiStockVolumeConditionType.Any, Volume, price, false, -1);
                         }
 

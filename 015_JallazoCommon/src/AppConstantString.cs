@@ -1363,6 +1363,20 @@ namespace Jallazo.Common
         public const char OrderTriggerTypeStr_DJ = 'b';
         public const char BelsaRioCreditType_SPOT = 'a';
 
+        /// <summary>
+        /// 算法单(S05CombOrderData.iStatus)状态: 与 StServerS13CombOrderStatus 同值, P 新建 I 未执行 R 运行 T 触发 S 暂停 E 结束 F 失败 G 触发失败
+        /// </summary>
+        public const char szExchInE = 'E';
+        public const char szExchInF = 'F';
+        public const char szExchInG = 'G';
+        public const char szExchInH = 'H';
+        public const char szExchInI = 'I';
+        public const char szExchInP = 'P';
+        public const char szExchInQ = 'Q';
+        public const char szExchInR = 'R';
+        public const char szExchInS = 'S';
+        public const char szExchInT = 'T';
+
 
         #endregion
 
