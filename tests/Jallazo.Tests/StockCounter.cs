@@ -39,7 +39,7 @@ namespace Jallazo.Tests
             Answer("CTORATstpTraderApi_ReqUserLogin", (api, args) => 0);
         }
 
-        private static void Answer(string member, Func<NativeObject, object[], object> answer)
+        internal static void Answer(string member, Func<NativeObject, object[], object> answer)
         {
             lock (NativeHeap.Answers) NativeHeap.Answers[member] = (api, args) =>
             {
@@ -49,7 +49,7 @@ namespace Jallazo.Tests
         }
 
         /// <summary> Calls the client's handler on the callback object registered with this API object; the request reports success. </summary>
-        private static object Reply(NativeObject api, string on, params object[] args)
+        internal static object Reply(NativeObject api, string on, params object[] args)
         {
             NativeHeap.Callback(NativeHeap.Spi(api.Handle), on, args);
             return 0;
@@ -89,7 +89,7 @@ namespace Jallazo.Tests
             return Struct("CTORATstpRspInfoField", "ErrorID", 0, "ErrorMsg", "");
         }
 
-        private static IntPtr Struct(string type, params object[] fields)
+        internal static IntPtr Struct(string type, params object[] fields)
         {
             IntPtr p = NativeHeap.New(type);
             for (int i = 0; i < fields.Length; i += 2) NativeHeap.SetField(p, (string)fields[i], fields[i + 1]);
