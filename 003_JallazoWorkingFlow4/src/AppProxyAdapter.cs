@@ -1954,10 +1954,10 @@ namespace Jallazo.WorkingFlow4
             switch (req.WorkingFlowType)
             {
                 case AppWorkingFlowType.AddGBasket:
-                    stServerApiAdapter.OperateGBasket(para.mTargetBasket, SKOperationType.SKOperation_Add, false);
+                    stServerApiAdapter.OperateGBasket(para.mTargetBasket, SKOperationType.Create, false);
                     break;
                 case AppWorkingFlowType.DelGBasket:
-                    stServerApiAdapter.OperateGBasket(para.mTargetBasket, SKOperationType.SKOperation_Mod, para.isDelAll);
+                    stServerApiAdapter.OperateGBasket(para.mTargetBasket, SKOperationType.Del, para.isDelAll);
                     break;
             }
         }
@@ -2740,7 +2740,7 @@ namespace Jallazo.WorkingFlow4
             switch (req.WorkingFlowType)
             {
                 case (AppWorkingFlowType.SK_S11_ADD):
-                    stServerApiAdapter.SkS11OperateStockPosManOrders(para.PosManFld, SKOperationType.SKOperation_Add);
+                    stServerApiAdapter.SkS11OperateStockPosManOrders(para.PosManFld, SKOperationType.CreateAndActive);
                     break;
                 case (AppWorkingFlowType.SK_S11_MOD):
                     stServerApiAdapter.SkS11OperateStockPosManOrders(para.PosManFld, SKOperationType.SKOperation_Mod);
@@ -2771,7 +2771,7 @@ namespace Jallazo.WorkingFlow4
             switch (req.WorkingFlowType)
             {
                 case (AppWorkingFlowType.SK_S12_ADD):
-                    stCreditServerApiAdapter.SkS12OperateCreditPosManOrders(para.PosManFld, SKOperationType.SKOperation_Add);
+                    stCreditServerApiAdapter.SkS12OperateCreditPosManOrders(para.PosManFld, SKOperationType.CreateAndRun);
                     break;
                 case (AppWorkingFlowType.SK_S12_MOD):
                     stCreditServerApiAdapter.SkS12OperateCreditPosManOrders(para.PosManFld, SKOperationType.SKOperation_Mod);
@@ -2813,7 +2813,7 @@ namespace Jallazo.WorkingFlow4
                     }
                     else
                     {
-                        stServerApiAdapter.SkS15GTStockGridTradeOrders(param, SKOperationType.SKOperation_Add);
+                        stServerApiAdapter.SkS15GTStockGridTradeOrders(param, SKOperationType.CreateAndActive);
                     }
                     break;
                 case AppWorkingFlowType.SK_S15_GT_START:
@@ -2888,7 +2888,7 @@ namespace Jallazo.WorkingFlow4
                         }
                         else
                         {
-                            stServerApiAdapter.SkS15GTStockGridTradeOrders(param2, SKOperationType.SKOperation_Del);
+                            stServerApiAdapter.SkS15GTStockGridTradeOrders(param2, SKOperationType.Stop);
                         }
                     }
                     break;

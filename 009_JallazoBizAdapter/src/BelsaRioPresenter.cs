@@ -287,7 +287,7 @@ namespace Jallazo.BizAdapter
         }
 
         /// <summary>
-        /// Orders are sent as S15 requests and tasks as S19 requests. Records of any other
+        /// Normal grids are sent as S15 requests and 排单 grids as S19 requests. Records of any other
         /// BelsaRioType, and options without a case, send nothing. Cancel is skipped for records
         /// whose cStatus is 'F'. Suspend and CancelSuspend go through
         /// OrderInsertTemplatePresenter.Default; every other option goes straight to the proxy.
@@ -301,10 +301,16 @@ namespace Jallazo.BizAdapter
                     ManageSkS15Request orderpara = null;
                     ManageSkS19Request orderpara1 = null;
 
-                    if (x.BelsaRioType == BelsaRioType.Order)
+                    if (x.BelsaRioType == BelsaRioType.Noral)
                     {
                         switch (option)
                         {
+                            case BelsaRioOption.Create:
+                                orderpara = new ManageSkS15Request(AppWorkingFlowType.SK_S15_GT_ADD);
+                                break;
+                            case BelsaRioOption.Del:
+                                orderpara = new ManageSkS15Request(AppWorkingFlowType.SK_S15_GT_REMOVE);
+                                break;
                             case BelsaRioOption.Suspend:
                                 orderpara = new ManageSkS15Request(AppWorkingFlowType.GTR_SUSPEND);
                                 break;
@@ -341,10 +347,16 @@ namespace Jallazo.BizAdapter
                             }
                         }
                     }
-                    else if (x.BelsaRioType == BelsaRioType.Task)
+                    else if (x.BelsaRioType == BelsaRioType.Paidan)
                     {
                         switch (option)
                         {
+                            case BelsaRioOption.Create:
+                                orderpara1 = new ManageSkS19Request(AppWorkingFlowType.SK_S19_GT_ADD);
+                                break;
+                            case BelsaRioOption.Del:
+                                orderpara1 = new ManageSkS19Request(AppWorkingFlowType.SK_S19_GT_REMOVE);
+                                break;
                             case BelsaRioOption.Suspend:
                                 orderpara1 = new ManageSkS19Request(AppWorkingFlowType.GTR_TaskSUSPEND);
                                 break;
@@ -393,7 +405,7 @@ namespace Jallazo.BizAdapter
         {
             if (data != null)
             {
-                if (data.BelsaRioType == BelsaRioType.Order)
+                if (data.BelsaRioType == BelsaRioType.Noral)
                 {
                     ManageSkS15Request orderpara = null;
                     switch (option)
@@ -427,7 +439,7 @@ namespace Jallazo.BizAdapter
                         AppProxyHandler.Instance.ManageSkS15(orderpara);
                     }
                 }
-                else if (data.BelsaRioType == BelsaRioType.Task)
+                else if (data.BelsaRioType == BelsaRioType.Paidan)
                 {
                     ManageSkS19Request orderpara1 = null;
                     switch (option)

@@ -158,6 +158,16 @@ namespace Jallazo.BizAdapter.Mvp
                     }
                     this.accountView?.OnRltAccountUpdated();
                     break;
+                // 策略服务端(组合前置)的证券/两融初始化完成: 显示其菜单
+                case AppWorkingFlowType.ManageSKInit:
+                case AppWorkingFlowType.ManageCrtSKInit:
+                case AppWorkingFlowType.ManageFastCrtSKInit:
+                    if (this.accountView != null && !string.IsNullOrEmpty(lRsp.ResponseMessage))
+                        this.accountView.UpdateProgress(lRsp.ResponseMessage);
+                    if (lRsp.ResponseStatus != AppResponseStatus.Error)
+                        MessagePresenter.Instance.Publish(AppConstantString.Message_EventOnShowMenu,
+                            lRsp.workingFlowType == AppWorkingFlowType.ManageSKInit ? ApiLoginType.登录_证券组合前置 : ApiLoginType.登录_信用组合前置);
+                    break;
                 default:
                     // 其余登录过程消息作为进度显示
                     if (this.accountView != null && !string.IsNullOrEmpty(lRsp.ResponseMessage))

@@ -333,7 +333,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             string str = string.Empty;
             switch (operationType)
             {
-                case SKOperationType.Create:
+                case SKOperationType.Add:
                     reqRes = StServerUtility.ReqSK_AddUserDefineMsg(orderData, skId);
                     str = reqRes == 0 ? "bradaria-发送创建自定义策略成功" : $"bradaria-发送创建自定义策略失败:[{reqRes}]";
                     TraceHelper.Default.Trade(str);
@@ -405,7 +405,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             string str = string.Empty;
             switch (operationType)
             {
-                case SKOperationType.Create:
+                case SKOperationType.Add:
                     reqRes = StServerUtility.ReqSK_AddUserDefineMsg(orderData, seqId);
                     str = reqRes == 0 ? "bradaria-发送创建自定义策略成功" : $"bradaria-发送创建自定义策略失败:[{reqRes}]";
                     TraceHelper.Default.Trade(str);

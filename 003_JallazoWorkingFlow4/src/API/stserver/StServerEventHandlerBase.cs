@@ -204,6 +204,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             pendingStockInitSeqs.TryRemove(sequenceid, out nodeId);
             var node = ResolveStkNode(nodeId);
             if (node != null) node.isSKInit = success;
+            if (success) Global.SkStockQryInitDone = true;
             SendInitResponse(AppWorkingFlowType.ManageSKInit, ApiLoginType.Skyway, node?.nodeId ?? nodeId, success, msg);
         }
 
@@ -213,6 +214,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             pendingStockFastInitSeqs.TryRemove(sequenceid, out nodeId);
             var node = ResolveStkNode(nodeId);
             if (node != null) node.isSKV2Init = success;
+            if (success) Global.SkV2StockQryInitDone = true;
             SendInitResponse(AppWorkingFlowType.ManageSKInit, ApiLoginType.Skyway, node?.nodeId ?? nodeId, success, msg);
         }
 
@@ -222,6 +224,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             pendingCreditInitSeqs.TryRemove(sequenceid, out nodeId);
             var node = ResolveCrtNode(nodeId);
             if (node != null) node.isSKInit = success;
+            if (success) Global.SkCreditQryBaseDone = true;
             SendInitResponse(AppWorkingFlowType.ManageCrtSKInit, ApiLoginType.SkCredit, node?.nodeId ?? nodeId, success, msg);
         }
 
@@ -231,6 +234,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
             pendingCreditFastInitSeqs.TryRemove(sequenceid, out nodeId);
             var node = ResolveCrtNode(nodeId);
             if (node != null) node.isSKV2Init = success;
+            if (success) Global.SkV2CreditQryBaseDone = true;
             SendInitResponse(AppWorkingFlowType.ManageFastCrtSKInit, ApiLoginType.SkCredit, node?.nodeId ?? nodeId, success, msg);
         }
 
