@@ -572,7 +572,7 @@ namespace Jallazo.Common
         New = Create,
         CreateStrategy = Create,
         CreateComb = Create,
-        Clone = Create,
+        Clone = Add,
         NEWT_NO_NOTICE = Add,
         SKOperationTypeNew = Create,
         RealNew = Create,

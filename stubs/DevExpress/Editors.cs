@@ -697,7 +697,8 @@ namespace DevExpress.XtraEditors
         protected LookUpEditBase() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList })
         {
             Combo.SelectedIndexChanged += (s, e) => OnComboSelectedIndexChanged();
-            Combo.DropDown += (s, e) => { QueryPopUp?.Invoke(this, new CancelEventArgs()); BeforePopup?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); LookUpProperties.RaisePopup(this); };
+            // the list shows the data source's rows as they are when it opens (a list filled in place raises no change)
+            Combo.DropDown += (s, e) => { RefreshItems(); QueryPopUp?.Invoke(this, new CancelEventArgs()); BeforePopup?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); LookUpProperties.RaisePopup(this); };
             Combo.DropDownClosed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); LookUpProperties.RaiseClosed(this); };
         }
 
@@ -745,6 +746,7 @@ namespace DevExpress.XtraEditors
             if (Equals(value, editValue)) return;
             if (!RaiseEditValueChanging(editValue, value)) { SelectByValue(); return; }
             editValue = value;
+            SelectByValue(); // a changing handler may have rebuilt the list (a new display member)
             OnEditValueChanged();
         }
 

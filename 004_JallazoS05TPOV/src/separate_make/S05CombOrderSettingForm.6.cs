@@ -75,7 +75,7 @@ namespace Jallazo.S05TPOV.separate_make
                     szNode = CurrentNodeID + "|" + szInvestorID
                 };
                 this.mEditingOrder.iInterTimeType = this.cbeTwapInterTime.SelectedIndex;
-                this.mEditingOrder.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex];
+                this.mEditingOrder.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex == -1 ? 0 : this.cbTwapPriceType.SelectedIndex];
                 // Only the first two choices map to a priority. Any other index leaves Priority
                 // unset.
                 switch (this.cbVolumeType.SelectedIndex)
@@ -112,7 +112,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 // The ratio or tick offset is set only for price types that RadioTypeShow accepts.
                 // Otherwise both keep the initial values of S05CombOrderData.
-                if (RadioTypeShow((S05OrderPriceType)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex]))
+                if (RadioTypeShow((S05OrderPriceType)this.suanfaPriceType[this.cbTwapPriceType.SelectedIndex == -1 ? 0 : this.cbTwapPriceType.SelectedIndex]))
                 {
                     if (this.cmbTwapRadioType.SelectedIndex == 0)
                     {
