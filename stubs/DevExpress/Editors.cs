@@ -461,6 +461,12 @@ namespace DevExpress.XtraEditors
             ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, button);
         }
+
+        // Mono's combo list closes before it takes the row clicked: Closed is raised once the pick is taken, as the suite raises it.
+        protected void AfterPick(Action closed)
+        {
+            if (IsHandleCreated && !IsDisposed) BeginInvoke(closed); else closed();
+        }
     }
 
     public class MemoEdit : TextEdit
@@ -594,7 +600,7 @@ namespace DevExpress.XtraEditors
             Combo.SelectedIndexChanged += (s, e) => OnComboSelectedIndexChanged();
             Combo.SelectedValueChanged += (s, e) => SelectedValueChanged?.Invoke(this, e);
             Combo.DropDown += (s, e) => Properties.RaisePopup(this);
-            Combo.DropDownClosed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); Properties.RaiseClosed(this); };
+            Combo.DropDownClosed += (s, e) => AfterPick(() => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); Properties.RaiseClosed(this); });
             ApplyProperties();
         }
 
@@ -698,7 +704,7 @@ namespace DevExpress.XtraEditors
         {
             Combo.SelectedIndexChanged += (s, e) => OnComboSelectedIndexChanged();
             Combo.DropDown += (s, e) => { QueryPopUp?.Invoke(this, new CancelEventArgs()); BeforePopup?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); LookUpProperties.RaisePopup(this); };
-            Combo.DropDownClosed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); LookUpProperties.RaiseClosed(this); };
+            Combo.DropDownClosed += (s, e) => AfterPick(() => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); LookUpProperties.RaiseClosed(this); });
         }
 
         ComboBox Combo => (ComboBox)box;
@@ -745,6 +751,8 @@ namespace DevExpress.XtraEditors
             if (Equals(value, editValue)) return;
             if (!RaiseEditValueChanging(editValue, value)) { SelectByValue(); return; }
             editValue = value;
+            // a Changing handler that sets the properties reloads the list on the old value: the list shows the pick again
+            SelectByValue();
             OnEditValueChanged();
         }
 
