@@ -565,7 +565,6 @@ namespace Jallazo.Stock
             // dtOrderStartDate
             // 
             this.dtOrderStartDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderStartDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderStartDate.Location = new System.Drawing.Point(120, 323);
@@ -577,7 +576,6 @@ namespace Jallazo.Stock
             // dtOrderEndDate
             // 
             this.dtOrderEndDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderEndDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderEndDate.Location = new System.Drawing.Point(409, 323);
@@ -1043,7 +1041,6 @@ namespace Jallazo.Stock
             // dtOrderStartDate2
             // 
             this.dtOrderStartDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderStartDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate2.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderStartDate2.Location = new System.Drawing.Point(121, 281);
@@ -1055,7 +1052,6 @@ namespace Jallazo.Stock
             // dtOrderEndDate2
             // 
             this.dtOrderEndDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderEndDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate2.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderEndDate2.Location = new System.Drawing.Point(404, 281);

@@ -415,7 +415,7 @@ namespace Jallazo.OptionTrade
 
                 // Requests are sorted newest first by InsertTime only. InsertDate is not part of
                 // the sort.
-                this.bsExercise.DataSource = data.OrderByDescending(x=> x.InsertTime);
+                this.bsExercise.DataSource = data.OrderByDescending(x=> x.InsertTime).ToList();
                 this.bsExercise.ResetBindings(false);
                 this.gvExercises.TopRowIndex = topHandle;
                 this.gvExercises.SelectRow(_rowIndex);

@@ -484,7 +484,7 @@ namespace SynoRia
             {
                 // Orders are shown newest first. An empty list binds null instead of an empty
                 // sequence.
-                this.bsSpreadOrder.DataSource = data.OrderByDescending(x => x.orderCreateTime);
+                this.bsSpreadOrder.DataSource = data.OrderByDescending(x => x.orderCreateTime).ToList();
                 if (data.Count <= 0)
                 {
                     this.bsSpreadOrder.DataSource = null;
@@ -524,7 +524,7 @@ namespace SynoRia
             this.BeginInvoke(new Action(() =>
             {
                 // Trades are shown newest by createTime first. An empty list binds null.
-                this.bsSpreadTrade.DataSource = this.spreadTradeSrc.OrderByDescending(x => x.createTime);
+                this.bsSpreadTrade.DataSource = this.spreadTradeSrc.OrderByDescending(x => x.createTime).ToList();
                 if (this.spreadTradeSrc.Count <= 0)
                 {
                     this.bsSpreadTrade.DataSource = null;

@@ -53,7 +53,7 @@ namespace SynoRia
             if (instituteInst != null)
             {
                 this.spreadInstSrc.AddRange(instituteInst);
-                this.bsSpreadInst.DataSource = instituteInst;
+                this.bsSpreadInst.DataSource = instituteInst.ToList();
             };
 
             var asset = presenter.LoadFutureAsset();

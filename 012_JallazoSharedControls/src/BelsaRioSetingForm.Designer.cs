@@ -567,7 +567,6 @@ namespace Jallazo.SharedControls
             // dtOrderEndDate
             // 
             this.dtOrderEndDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderEndDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate.Font = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderEndDate.Location = new System.Drawing.Point(98, 436);
@@ -579,7 +578,6 @@ namespace Jallazo.SharedControls
             // dtOrderStartDate
             // 
             this.dtOrderStartDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderStartDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate.Font = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderStartDate.Location = new System.Drawing.Point(98, 412);

@@ -371,7 +371,7 @@ namespace Jallazo.MyAsset
 			{
 				// This binds the incoming list itself, sorted newest first by orderCreateTime. An
 				// empty list sets the source to null instead of binding an empty sequence.
-				bsSpreadOrder.DataSource = data.OrderByDescending(x=>x.orderCreateTime);
+				bsSpreadOrder.DataSource = data.OrderByDescending(x=>x.orderCreateTime).ToList();
 				if (data.Count <= 0)
 				{
 					bsSpreadOrder.DataSource = null;
@@ -459,9 +459,8 @@ namespace Jallazo.MyAsset
 
 			BeginInvoke(new Action(() =>
 			{
-				// The sorted sequence is built from spreadTradeSrc and is enumerated when the grid
-				// reads it. An empty list unbinds the source as in the spread order grid.
-				bsSpreadTrade.DataSource = spreadTradeSrc.OrderByDescending(x=>x.createTime);
+				// The sorted copy of spreadTradeSrc is bound. An empty list unbinds the source as in the spread order grid.
+				bsSpreadTrade.DataSource = spreadTradeSrc.OrderByDescending(x=>x.createTime).ToList();
 				if (spreadTradeSrc.Count <= 0)
 				{
 					bsSpreadTrade.DataSource = null;

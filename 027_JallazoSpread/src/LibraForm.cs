@@ -278,7 +278,7 @@ namespace Jallazo.Spread
                         this.BeginInvoke(
                         new Action(() =>
                         {
-                            bsSpreadTrade.DataSource = spreadTradeSrc.OrderByDescending(x => x.createTime);
+                            bsSpreadTrade.DataSource = spreadTradeSrc.OrderByDescending(x => x.createTime).ToList();
                             if (!(spreadTradeSrc.Count > 0))
                             {
                                 // With no trades the source is cleared to null, so the grid shows
@@ -376,7 +376,7 @@ namespace Jallazo.Spread
                     {
                         // The grid binds to the incoming list sorted by newest order creation
                         // time, not to spreadOrderSrc.
-                        bsSpreadOrder.DataSource = data.OrderByDescending(x => x.orderCreateTime);
+                        bsSpreadOrder.DataSource = data.OrderByDescending(x => x.orderCreateTime).ToList();
                         if (!(data.Count > 0))
                         {
                             bsSpreadOrder.DataSource = null;

@@ -1,9 +1,13 @@
+extern alias StockModule;
+extern alias CreditModule;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.MyAsset;
 using Jallazo.SharedControls;
@@ -11,7 +15,7 @@ using Xunit;
 
 namespace Jallazo.Tests
 {
-    /// <summary> What the client does under Mono as it does on Windows: drop-down picks (DevExpress stand-in). </summary>
+    /// <summary> What the client does under Mono as it does on Windows: drop-down picks (DevExpress stand-in), windows whose designers Mono refuses. </summary>
     public class MonoTests
     {
         public MonoTests()
@@ -66,6 +70,65 @@ namespace Jallazo.Tests
 
                 Pick(lookup, 2);
                 Assert.Equal("601318", Field<AppInstrumentData>(form, "monitorSecurity")?.SecurityId);
+            }
+        }
+
+        /// <summary>
+        /// The grid-trading dialogs, whose designers set their date pickers' calendars (Mono's DateTimePicker refuses a
+        /// transparent one), open: 普通>策略交易>网格交易's 新建 and 两融>策略交易>网格交易's 普通网格 with its settings views.
+        /// </summary>
+        [Fact]
+        public void GridTradingDialogsOpen()
+        {
+            StartTests.Started();
+            bool multiNode = Global.IsCRTMultiNode;
+            Global.IsCRTMultiNode = true;
+            try
+            {
+                using (var stock = new StockModule::Jallazo.Stock.BelsaRioSetingForm(false))
+                using (var credit = new CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2(Jallazo.Common.BelsaRioType.普通网格交易))
+                {
+                    stock.Show();
+                    credit.Show();
+                    Application.DoEvents();
+
+                    Assert.True(stock.Visible);
+                    Assert.Equal("普通网格", credit.Text);
+                    Assert.IsType<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSglNormalSettingVw>(Assert.Single(Field<Control>(credit, "tab_pg_spsecurity").Controls.Cast<Control>()));
+                }
+            }
+            finally
+            {
+                Global.IsCRTMultiNode = multiNode;
+            }
+        }
+
+        /// <summary> 期货>天秤座 opens (Mono's BindingSource cannot restart a query) and lists the spreads in trading. </summary>
+        [Fact]
+        public void LibraFormOpensWithTheTradingSpreads()
+        {
+            StartTests.Started();
+            ShellTests.BaseDataLoaded();
+            List<BaseData_spread_instrument> spreads = Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData().t_spread_instrument;
+            var trading = new BaseData_spread_instrument("SP1.DCE,DCE,m,SP m2501&m2505,豆粕跨期,,,,,,,,,,,,Y");
+            var closed = new BaseData_spread_instrument("SP2.DCE,DCE,m,SP m2505&m2509,豆粕跨期,,,,,,,,,,,,N");
+            spreads.Add(trading);
+            spreads.Add(closed);
+            try
+            {
+                using (var form = new SynoRia.LibraForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+
+                    var listed = Field<BindingSource>(Field<Control>(form, "libraInputCtrl"), "bsSpreadInst");
+                    Assert.Same(trading, Assert.Single(listed.Cast<object>()));
+                }
+            }
+            finally
+            {
+                spreads.Remove(trading);
+                spreads.Remove(closed);
             }
         }
     }

@@ -585,7 +585,6 @@ namespace Jallazo.Credit.BelsaRio
             this.rgAreaDateTimeType.StyleController = this.layoutControl2;
             this.rgAreaDateTimeType.TabIndex = 6;
             this.dtOrderStartDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderStartDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderStartDate.Location = new System.Drawing.Point(120, 323);
@@ -594,7 +593,6 @@ namespace Jallazo.Credit.BelsaRio
             this.dtOrderStartDate.Size = new System.Drawing.Size(177, 26);
             this.dtOrderStartDate.TabIndex = 8;
             this.dtOrderEndDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderEndDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderEndDate.Location = new System.Drawing.Point(409, 323);
@@ -970,7 +968,6 @@ namespace Jallazo.Credit.BelsaRio
             this.speDeep.StyleController = this.layoutControl3;
             this.speDeep.TabIndex = 2;
             this.dtOrderStartDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderStartDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate2.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderStartDate2.Location = new System.Drawing.Point(121, 281);
@@ -979,7 +976,6 @@ namespace Jallazo.Credit.BelsaRio
             this.dtOrderStartDate2.Size = new System.Drawing.Size(170, 26);
             this.dtOrderStartDate2.TabIndex = 8;
             this.dtOrderEndDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderEndDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate2.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderEndDate2.Location = new System.Drawing.Point(404, 281);

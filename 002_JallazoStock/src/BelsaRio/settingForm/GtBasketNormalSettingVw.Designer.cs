@@ -583,7 +583,6 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             // dtOrderEndDate
             // 
             this.dtOrderEndDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderEndDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderEndDate.Location = new System.Drawing.Point(316, 314);
@@ -594,7 +593,6 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             // dtOrderStartDate
             // 
             this.dtOrderStartDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderStartDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderStartDate.Location = new System.Drawing.Point(167, 314);

@@ -345,7 +345,6 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             // dtOrderStartDate2
             // 
             this.dtOrderStartDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderStartDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderStartDate2.Location = new System.Drawing.Point(141, 284);
@@ -356,7 +355,6 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             // dtOrderEndDate2
             // 
             this.dtOrderEndDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderEndDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderEndDate2.Location = new System.Drawing.Point(359, 284);

@@ -476,7 +476,6 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             // dtOrderStartDate2
             // 
             this.dtOrderStartDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderStartDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderStartDate2.Location = new System.Drawing.Point(137, 263);
@@ -488,7 +487,6 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             // dtOrderEndDate2
             // 
             this.dtOrderEndDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderEndDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderEndDate2.Location = new System.Drawing.Point(365, 263);

@@ -369,7 +369,6 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             // dtOrderStartDate2
             // 
             this.dtOrderStartDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderStartDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderStartDate2.Location = new System.Drawing.Point(141, 287);
@@ -380,7 +379,6 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             // dtOrderEndDate2
             // 
             this.dtOrderEndDate2.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dtOrderEndDate2.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate2.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtOrderEndDate2.Location = new System.Drawing.Point(411, 287);

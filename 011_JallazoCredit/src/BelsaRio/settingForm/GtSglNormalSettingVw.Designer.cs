@@ -625,7 +625,6 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             // dtOrderStartDate
             // 
             this.dtOrderStartDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderStartDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderStartDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderStartDate.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderStartDate.Location = new System.Drawing.Point(167, 317);
@@ -636,7 +635,6 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             // dtOrderEndDate
             // 
             this.dtOrderEndDate.CalendarFont = new System.Drawing.Font("Tahoma", 10.8F);
-            this.dtOrderEndDate.CalendarMonthBackground = System.Drawing.Color.Transparent;
             this.dtOrderEndDate.CustomFormat = "yyyy-MM-dd";
             this.dtOrderEndDate.Font = new System.Drawing.Font("Tahoma", 9F);
             this.dtOrderEndDate.Location = new System.Drawing.Point(370, 317);
