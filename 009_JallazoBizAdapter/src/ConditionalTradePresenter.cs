@@ -718,11 +718,11 @@ namespace Jallazo.BizAdapter
         /// </summary>
         private string getCondOrderPath()
         {
-            if (!Directory.Exists("nativ\\CrtCondOrder\\"))
+            if (!Directory.Exists("nativ/CrtCondOrder/"))
             {
-                Directory.CreateDirectory("nativ\\CrtCondOrder\\");
+                Directory.CreateDirectory("nativ/CrtCondOrder/");
             }
-            return "nativ\\CrtCondOrder\\" + Global.LoginedCreditUserIdAll + ".json";
+            return "nativ/CrtCondOrder/" + Global.LoginedCreditUserIdAll + ".json";
         }
 
         public GBasketData GenCreditPositionBasket(bool weightVolumeFromUsefulPosition)

@@ -237,11 +237,11 @@ namespace Jallazo.BizAdapter
 
         private string GetYmdPath()
         {
-            if (!Directory.Exists(@"nativ\ymd\"))
+            if (!Directory.Exists("nativ/ymd/"))
             {
-                Directory.CreateDirectory(@"nativ\ymd\");
+                Directory.CreateDirectory("nativ/ymd/");
             }
-            return @"nativ\ymd\c_" + Global.LoginedCreditInvestorID + ".json";
+            return "nativ/ymd/c_" + Global.LoginedCreditInvestorID + ".json";
         }
         #endregion
         

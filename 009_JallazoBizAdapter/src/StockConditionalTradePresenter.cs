@@ -1200,13 +1200,13 @@ namespace Jallazo.BizAdapter
         private string getCondOrderPath()
         {
             //将创建态预埋单存放在本地Nativ/CondOrder目录下GlobalSetting.LoginedStockUserIdAll对应的文件中
-            if (!Directory.Exists("nativ\\CondOrder\\"))
+            if (!Directory.Exists("nativ/CondOrder/"))
             {
-                Directory.CreateDirectory("nativ\\CondOrder\\");
+                Directory.CreateDirectory("nativ/CondOrder/");
             }
             // The path is relative, so it resolves against the process's current directory. There
             // is one file per value of Global.LoginedStockUserIdAll.
-            string filePath = "nativ\\CondOrder\\" + Global.LoginedStockUserIdAll + ".json";
+            string filePath = "nativ/CondOrder/" + Global.LoginedStockUserIdAll + ".json";
             return filePath;
         }
 

@@ -267,11 +267,11 @@ namespace Jallazo.BizAdapter
         /// </summary>
         private string GetYmdPath()
         {
-            if (!Directory.Exists(@"nativ\ymd\"))
+            if (!Directory.Exists("nativ/ymd/"))
             {
-                Directory.CreateDirectory(@"nativ\ymd\");
+                Directory.CreateDirectory("nativ/ymd/");
             }
-            return @"nativ\ymd\s_" + Global.LoginedStockInvestorID + ".json";
+            return "nativ/ymd/s_" + Global.LoginedStockInvestorID + ".json";
         }
         #endregion
 

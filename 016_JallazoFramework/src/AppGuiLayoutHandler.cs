@@ -17,6 +17,8 @@ namespace Jallazo.Framework
 
         public static void LoadGridViewLayout(GridView pGridView, String pGridViewLayoutName)
         {
+            // Callers name the file with backslashes; '/' is taken as the separator on every system.
+            pGridViewLayoutName = pGridViewLayoutName.Replace('\\', '/');
             // With no saved file the grid keeps its current layout and nothing is logged.
             if (!File.Exists(pGridViewLayoutName))
             {
@@ -38,6 +40,7 @@ namespace Jallazo.Framework
         {
             try
             {
+                pGridViewLayoutName = pGridViewLayoutName.Replace('\\', '/');
                 String lDirPath = Path.GetDirectoryName(pGridViewLayoutName);
                 // A bare file name gives an empty directory, so the file is written to the current
                 // directory.

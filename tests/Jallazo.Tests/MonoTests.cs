@@ -3,19 +3,22 @@ extern alias CreditModule;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Framework.Layout;
 using Jallazo.MyAsset;
 using Jallazo.SharedControls;
 using Xunit;
 
 namespace Jallazo.Tests
 {
-    /// <summary> What the client does under Mono as it does on Windows: drop-down picks (DevExpress stand-in), windows whose designers Mono refuses. </summary>
+    /// <summary> What the client does under Mono as it does on Windows: folders it makes, drop-down picks (DevExpress stand-in), windows whose designers Mono refuses. </summary>
     public class MonoTests
     {
         public MonoTests()
@@ -31,6 +34,67 @@ namespace Jallazo.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary> 普通>条件单 as the user opens it: the page in a new shell (the client after a restart). </summary>
+        private static Control OpenConditionalOrderPage(XtraTabLayoutManager layout)
+        {
+            layout.OwnerForm.Show();
+            ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
+            ShellTests.Menu(layout, "普通", "条件单").MenuBtn.PerformClick();
+            Application.DoEvents();
+            return ShellTests.Page(layout);
+        }
+
+        /// <summary>
+        /// A condition order created on the 条件单 page is kept in the page's local file, in the nested folder
+        /// nativ/CondOrder, and the page of the restarted client shows it again.
+        /// </summary>
+        [Fact]
+        public void CreatedConditionOrderIsKeptInNativCondOrderAndShownAfterARestart()
+        {
+            StartTests.Started();
+            string file = Path.Combine("nativ", "CondOrder", Global.LoginedStockUserIdAll + ".json");
+            File.Delete(file);
+            bool multiNode = Global.IsSTKMultiNode;
+            Global.IsSTKMultiNode = true;
+            var order = new CondOrderInputParam { TimeId = "T" + DateTime.Now.Ticks, SecurityID = "600000", SecurityName = "样本银行", ExchangeID = '1', Direction = '0', Volume = 100, LimitPrice = 10.5, AssetType = AppAssetType.Stock };
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    XtraTabLayoutManager before = ShellTests.Shell();
+                    try
+                    {
+                        Control page = OpenConditionalOrderPage(before);
+                        page.GetType().GetMethod("ConditionalInputCtrl_OnCreateCondOrder", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(page, new object[] { null, new CondOrderCreateEventArgs { InputParams = new List<CondOrderInputParam> { order } } });
+                    }
+                    finally
+                    {
+                        before.OwnerForm.Close();
+                    }
+                }
+                Assert.True(File.Exists(file), file);
+
+                using (new ShellTests.MessageBus())
+                {
+                    XtraTabLayoutManager after = ShellTests.Shell();
+                    try
+                    {
+                        var shown = Field<System.Collections.IDictionary>(OpenConditionalOrderPage(after), "condOrderSrc");
+                        Assert.True(shown.Contains(order.TimeId));
+                    }
+                    finally
+                    {
+                        after.OwnerForm.Close();
+                    }
+                }
+            }
+            finally
+            {
+                Global.IsSTKMultiNode = multiNode;
+            }
         }
 
         /// <summary> The user clicks into the editor, opens its list and clicks the row (Mono's list closes on the mouse-up). </summary>
@@ -57,7 +121,8 @@ namespace Jallazo.Tests
         public void BatchOrderSecurityPickedFromTheListIsTheFormsSecurity()
         {
             StartTests.Started();
-            using (var form = new BatchStockOrderForm())
+            var form = new BatchStockOrderForm();
+            try
             {
                 form.Show();
                 Application.DoEvents();
@@ -71,6 +136,10 @@ namespace Jallazo.Tests
                 Pick(lookup, 2);
                 Assert.Equal("601318", Field<AppInstrumentData>(form, "monitorSecurity")?.SecurityId);
             }
+            finally
+            {
+                form.Close();
+            }
         }
 
         /// <summary>
@@ -83,22 +152,23 @@ namespace Jallazo.Tests
             StartTests.Started();
             bool multiNode = Global.IsCRTMultiNode;
             Global.IsCRTMultiNode = true;
+            Form stock = null, credit = null;
             try
             {
-                using (var stock = new StockModule::Jallazo.Stock.BelsaRioSetingForm(false))
-                using (var credit = new CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2(Jallazo.Common.BelsaRioType.普通网格交易))
-                {
-                    stock.Show();
-                    credit.Show();
-                    Application.DoEvents();
+                stock = new StockModule::Jallazo.Stock.BelsaRioSetingForm(false);
+                credit = new CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2(BelsaRioType.普通网格交易);
+                stock.Show();
+                credit.Show();
+                Application.DoEvents();
 
-                    Assert.True(stock.Visible);
-                    Assert.Equal("普通网格", credit.Text);
-                    Assert.IsType<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSglNormalSettingVw>(Assert.Single(Field<Control>(credit, "tab_pg_spsecurity").Controls.Cast<Control>()));
-                }
+                Assert.True(stock.Visible);
+                Assert.Equal("普通网格", credit.Text);
+                Assert.IsType<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSglNormalSettingVw>(Assert.Single(Field<Control>(credit, "tab_pg_spsecurity").Controls.Cast<Control>()));
             }
             finally
             {
+                stock?.Close();
+                credit?.Close();
                 Global.IsCRTMultiNode = multiNode;
             }
         }
@@ -114,19 +184,18 @@ namespace Jallazo.Tests
             var closed = new BaseData_spread_instrument("SP2.DCE,DCE,m,SP m2505&m2509,豆粕跨期,,,,,,,,,,,,N");
             spreads.Add(trading);
             spreads.Add(closed);
+            var form = new SynoRia.LibraForm();
             try
             {
-                using (var form = new SynoRia.LibraForm())
-                {
-                    form.Show();
-                    Application.DoEvents();
+                form.Show();
+                Application.DoEvents();
 
-                    var listed = Field<BindingSource>(Field<Control>(form, "libraInputCtrl"), "bsSpreadInst");
-                    Assert.Same(trading, Assert.Single(listed.Cast<object>()));
-                }
+                var listed = Field<BindingSource>(Field<Control>(form, "libraInputCtrl"), "bsSpreadInst");
+                Assert.Same(trading, Assert.Single(listed.Cast<object>()));
             }
             finally
             {
+                form.Close();
                 spreads.Remove(trading);
                 spreads.Remove(closed);
             }

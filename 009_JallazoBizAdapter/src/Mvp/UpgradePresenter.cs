@@ -71,7 +71,7 @@ namespace Jallazo.BizAdapter.Mvp
             var url = DownLoadUrl + "Update.exe";
 
             var path2 = System.Environment.CurrentDirectory + @"\UP\upback\Update.exe";
-            var path3 = System.Environment.CurrentDirectory + @"\UP\upback";
+            var path3 = System.Environment.CurrentDirectory + "/UP/upback";
             try
             {
                 var a = HttpDownload(url, path2, path3);

@@ -89,13 +89,13 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         private string getSmartBuyPath()
         {
-            if (Directory.Exists(@"nativ\BasketCell\") == false)
+            if (Directory.Exists("nativ/BasketCell/") == false)
             {
-                Directory.CreateDirectory(@"nativ\BasketCell\");
+                Directory.CreateDirectory("nativ/BasketCell/");
             }
             // This file is keyed by the logged-in stock investor ID, while the trade configs use
             // the node's trade account.
-            return @"nativ\BasketCell\" + Global.LoginedStockInvestorID  + ".json";
+            return "nativ/BasketCell/" + Global.LoginedStockInvestorID  + ".json";
         }
     }
 
@@ -165,12 +165,12 @@ namespace Jallazo.Common.MetaData
 
         private string getSmartBuyPath()
         {
-            if (Directory.Exists(@"nativ\CreditBasketCell\") == false)
+            if (Directory.Exists("nativ/CreditBasketCell/") == false)
             {
-                Directory.CreateDirectory(@"nativ\CreditBasketCell\");
+                Directory.CreateDirectory("nativ/CreditBasketCell/");
             }
             // The credit investor ID keeps these column settings apart from the stock basket ones.
-            return @"nativ\CreditBasketCell\" + Global.LoginedCreditInvestorID + ".json";
+            return "nativ/CreditBasketCell/" + Global.LoginedCreditInvestorID + ".json";
         }
     }
     /// <summary>
@@ -272,12 +272,12 @@ namespace Jallazo.Common.MetaData
 
         private string getSmartBuyPath()
         {
-            if (Directory.Exists(@"nativ\smartbuy\") == false)
+            if (Directory.Exists("nativ/smartbuy/") == false)
             {
-                Directory.CreateDirectory(@"nativ\smartbuy\");
+                Directory.CreateDirectory("nativ/smartbuy/");
             }
             // CurCRTNode must be set before Load or Dump, since its tradeAccount names the file.
-            return @"nativ\smartbuy\" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
+            return "nativ/smartbuy/" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
         }
     }
 
@@ -350,13 +350,13 @@ namespace Jallazo.Common.MetaData
 
         private string getSmartBuyPath()
         {
-            if (Directory.Exists(@"nativ\CreditBasketTrade\") == false)
+            if (Directory.Exists("nativ/CreditBasketTrade/") == false)
             {
-                Directory.CreateDirectory(@"nativ\CreditBasketTrade\");
+                Directory.CreateDirectory("nativ/CreditBasketTrade/");
             }
             // This is keyed by the credit node's trade account, kept apart from the stock
             // BasketTrade folder.
-            return @"nativ\CreditBasketTrade\" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
+            return "nativ/CreditBasketTrade/" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
         }
     }
 
@@ -432,12 +432,12 @@ namespace Jallazo.Common.MetaData
 
         private string getSmartBuyPath()
         {
-            if (Directory.Exists(@"nativ\BasketTrade\") == false)
+            if (Directory.Exists("nativ/BasketTrade/") == false)
             {
-                Directory.CreateDirectory(@"nativ\BasketTrade\");
+                Directory.CreateDirectory("nativ/BasketTrade/");
             }
             // CurSTKNode must be set before Load or Dump, since its tradeAccount names the file.
-            return @"nativ\BasketTrade\" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + ".json";
+            return "nativ/BasketTrade/" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + ".json";
         }
     }
 
@@ -554,9 +554,9 @@ namespace Jallazo.Common.MetaData
         {
             // This shares the smartbuy folder with CreditSmartBuyConfig. The "_pricelock_" suffix
             // keeps the two file names apart.
-            if (Directory.Exists(@"nativ\smartbuy\") == false)
+            if (Directory.Exists("nativ/smartbuy/") == false)
             {
-                Directory.CreateDirectory(@"nativ\smartbuy\");
+                Directory.CreateDirectory("nativ/smartbuy/");
             }
             string tradeAccount = "";
             if (market == AppAssetType.AssetType_Stock
@@ -567,10 +567,10 @@ namespace Jallazo.Common.MetaData
                 switch(directionType)
                 {
                     case TTORATstpDirectionType.TORA_TSTP_D_Buy:
-                        tradeAccount= @"nativ\smartbuy\\" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + @"_s_pricelock_0.json";
+                        tradeAccount= "nativ/smartbuy//" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + @"_s_pricelock_0.json";
                         break;
                     case TTORATstpDirectionType.TORA_TSTP_D_Sell:
-                        tradeAccount= @"nativ\smartbuy\\" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + @"_s_pricelock_1.json";
+                        tradeAccount= "nativ/smartbuy//" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + @"_s_pricelock_1.json";
                         break;
                 }
             }
@@ -583,11 +583,11 @@ namespace Jallazo.Common.MetaData
                     // file, so both see the same lock settings.
                     case TTORATstpDirectionType.TORA_TSTP_D_CreditBuy:
                     case TTORATstpDirectionType.TORA_TSTP_D_Buy:
-                        tradeAccount= @"nativ\smartbuy\\" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + @"_c_pricelock_0.json";
+                        tradeAccount= "nativ/smartbuy//" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + @"_c_pricelock_0.json";
                         break;
                     case TTORATstpDirectionType.TORA_TSTP_D_CreditSell:
                     case TTORATstpDirectionType.TORA_TSTP_D_Sell:
-                        tradeAccount= @"nativ\smartbuy\\" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + @"_c_pricelock_1.json";
+                        tradeAccount= "nativ/smartbuy//" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + @"_c_pricelock_1.json";
                         break;
                 }
             }

@@ -93,25 +93,25 @@ namespace Jallazo.Common.MetaData
         {
             if (type == AppAssetType.AssetType_Stock)
             {
-                if (!Directory.Exists("nativ\\BasketTrade\\"))
+                if (!Directory.Exists("nativ/BasketTrade/"))
                 {
-                    Directory.CreateDirectory("nativ\\BasketTrade\\");
+                    Directory.CreateDirectory("nativ/BasketTrade/");
                 }
             }
             else if (type == AppAssetType.AssetType_Credit)
             {
-                if (!Directory.Exists("nativ\\CreditBasketTrade\\"))
+                if (!Directory.Exists("nativ/CreditBasketTrade/"))
                 {
-                    Directory.CreateDirectory("nativ\\CreditBasketTrade\\");
+                    Directory.CreateDirectory("nativ/CreditBasketTrade/");
                 }
             }
             if (type == AppAssetType.AssetType_Stock)
             {
-                return "nativ\\BasketTrade\\" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + ".json";
+                return "nativ/BasketTrade/" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + ".json";
             }
             else if (type == AppAssetType.AssetType_Credit)
             {
-                return "nativ\\CreditBasketTrade\\" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
+                return "nativ/CreditBasketTrade/" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
             }
             return null;
         }
@@ -250,20 +250,20 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         private string getSmartBuyPath(AppAssetType type = AppAssetType.AssetType_Stock)
         {
-            if (!Directory.Exists("nativ\\BasketShow\\"))
+            if (!Directory.Exists("nativ/BasketShow/"))
             {
-                Directory.CreateDirectory("nativ\\BasketShow\\");
+                Directory.CreateDirectory("nativ/BasketShow/");
             }
             if (type == AppAssetType.AssetType_Stock)
             {
-                return "nativ\\BasketShow\\" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + ".json";
+                return "nativ/BasketShow/" + MtpNodeManger.Dft.CurSTKNode.tradeAccount + ".json";
             }
             else if (type == AppAssetType.AssetType_Credit)
             {
-                return "nativ\\BasketShow\\" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
+                return "nativ/BasketShow/" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json";
             }
             // Any type other than stock or credit uses the last futures node's account.
-            return "nativ\\BasketShow\\" + MtpNodeManger.Dft.LastCTPNode.tradeAccount + ".json";
+            return "nativ/BasketShow/" + MtpNodeManger.Dft.LastCTPNode.tradeAccount + ".json";
         }
     }
 }

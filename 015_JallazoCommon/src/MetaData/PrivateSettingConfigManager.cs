@@ -12,7 +12,7 @@ namespace Jallazo.Common.MetaData
         /// <summary>
         /// The path is relative, so it resolves against the process's current working directory.
         /// </summary>
-        private const string PRIVATE_SETTING_FILE = "nativ\\private\\setting.json";
+        private const string PRIVATE_SETTING_FILE = "nativ/private/setting.json";
 
         #region 配置参数
         /// <summary>

@@ -46,7 +46,7 @@ namespace Jallazo.Common.MetaData
             // File name example: investor "123" with a stock asset type gives
             // nativ\smartbuy\123_s_volumeLock.json. Every non-stock asset type shares the "_c"
             // file.
-            string path = "nativ\\smartbuy\\" + investorID;
+            string path = "nativ/smartbuy/" + investorID;
             if (assetType == AppAssetType.AssetType_Stock)
             {
                 path += "_s";
@@ -100,7 +100,7 @@ namespace Jallazo.Common.MetaData
                 return;
             }
 
-            string path = "nativ\\smartbuy\\" + cfg.InvestorID;
+            string path = "nativ/smartbuy/" + cfg.InvestorID;
             if (assetType == AppAssetType.AssetType_Stock)
             {
                 path += "_s";

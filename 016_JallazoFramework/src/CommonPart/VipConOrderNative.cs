@@ -110,7 +110,7 @@ namespace Jallazo.Framework.CommonPart
             string origDir = Directory.GetCurrentDirectory();
             // Built from the current directory, not the application base directory, so the log
             // folder follows wherever the process was started.
-            string nativeRoot = Path.Combine(origDir, "nativ\\viplog");
+            string nativeRoot = Path.Combine(origDir, "nativ/viplog");
             // CreateDirectory also creates nativ\viplog and does nothing if the folders already
             // exist.
             Directory.CreateDirectory(Path.Combine(nativeRoot, "log"));

@@ -37,7 +37,7 @@ namespace Jallazo.WorkingFlow4.API.credit
             isConnected = false;
             isUserReqReLogin = true;
 
-            var flowFilesDir = "flows\\credit\\\\" + node.tradeAccount + "_" + node.nodeId + "\\";
+            var flowFilesDir = "flows/credit//" + node.tradeAccount + "_" + node.nodeId + "/";
             if (!System.IO.Directory.Exists(flowFilesDir)) System.IO.Directory.CreateDirectory(flowFilesDir);
 
             creditTraderApi = CTORATstpTraderApi.CreateTstpTraderApi(flowFilesDir, false);

@@ -75,10 +75,10 @@ namespace Jallazo.WorkingFlow4.API.future
         public void InitFutureTrader()
         {
             isUserReqReLogin = true;
-            // Per-account folder handed to the API, for example "flows\futuretd\\123\" for account
+            // Per-account folder handed to the API, for example "flows/futuretd//123/" for account
             // 123, relative to the working directory. CreateDirectory also creates any missing
             // parent folders.
-            string path = "flows\\futuretd\\\\" + accountID + "\\";
+            string path = "flows/futuretd//" + accountID + "/";
 
             if (!Directory.Exists(path))
             {

@@ -230,7 +230,7 @@ namespace Jallazo.WorkingFlow4.API.option
             MtpNodeManger.Dft.LastOPTNode = para;
             // Each account and node pair gets its own flow directory, so two logins do not share
             // the API's local flow files.
-            var dirPath = @"flows\optiontd\\" + node.tradeAccount + "_" + node.nodeId + @"\";
+            var dirPath = "flows/optiontd//" + node.tradeAccount + "_" + node.nodeId + "/";
 
             if (!Directory.Exists(dirPath))
                 Directory.CreateDirectory(dirPath);

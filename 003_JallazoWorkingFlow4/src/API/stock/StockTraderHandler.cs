@@ -43,7 +43,7 @@ namespace Jallazo.WorkingFlow4.API.stock
             isConnected = false;
             isUserReqReLogin = true;
 
-            string toraTDPath = @"flows\stocktd\" + "\\" + this.node.tradeAccount + "_" + this.node.nodeId + "\\";
+            string toraTDPath = "flows/stocktd/" + "/" + this.node.tradeAccount + "_" + this.node.nodeId + "/";
             if (!Directory.Exists(toraTDPath))//创建trader流文件
             {
                 Directory.CreateDirectory(toraTDPath);
