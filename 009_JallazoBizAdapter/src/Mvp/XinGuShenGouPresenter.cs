@@ -179,6 +179,7 @@ namespace Jallazo.BizAdapter.Mvp
             {
                 ManageOrderRequest request = new ManageOrderRequest(AppWorkingFlowType.CreditOrderInsert);
                 request.mCreditOrderToPlc = orderField;
+                request.nodeId = serverId;
                 OrderInsertTemplatePresenter.Default.OrderInsertRequest(request);
             }
             else
