@@ -400,7 +400,7 @@ namespace Jallazo.WorkingFlow4.API
                 case AppWorkingFlowType.OnRspQryIPOQuota:
                     return api.ReqQryIPOQuota(new Crt.CTORATstpQryIPOQuotaField(), id);
                 case AppWorkingFlowType.OnRspQrySeOPOInfo:
-                    return api.ReqQryIPOInfo(new Crt.CTORATstpQryIPOInfoField(), id);
+                    return api.ReqQryRationalInfo(new Crt.CTORATstpQryRationalInfoField(), id);
                 case AppWorkingFlowType.OnOtherUpdateCreditTrade:
                     return api.ReqQryOrder(new Crt.CTORATstpQryOrderField(), id);
                 case AppWorkingFlowType.OnMtpRspQryAssetDone:
