@@ -579,20 +579,23 @@ namespace Jallazo.SharedControls
                 // The NORMAL case ignores the saved setting and always selects price type C for
                 // buying and Hold for selling.
                 case TradeMethodType.NORMAL://合同类型：NORMAL
-                      cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, 
+                      var buyIdx = DescriptionHelper.FindIndex(priceTypes, 
                           MonitorPriceType.C);
                       // If the default price type is not in priceTypes, the combo falls back to
-                      // index 6, which requires the list to have at least seven entries.
-                      if (cbeNormalPriceType.SelectedIndex == -1)
+                      // index 6 (the list has at least seven entries) before it is assigned, since
+                      // the change handlers read the index.
+                      if (buyIdx == -1)
                       {
-                          cbeNormalPriceType.SelectedIndex = 6;
+                          buyIdx = 6;
                       }
-                      cbeNormalPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(priceTypes,
+                      cbeNormalPriceType.SelectedIndex = buyIdx;
+                      var sellIdx = DescriptionHelper.FindIndex(priceTypes,
                           MonitorPriceType.Hold);
-                      if (cbeNormalPriceType_Sell.SelectedIndex == -1)
+                      if (sellIdx == -1)
                       {
-                          cbeNormalPriceType_Sell.SelectedIndex = 6;
+                          sellIdx = 6;
                       }
+                      cbeNormalPriceType_Sell.SelectedIndex = sellIdx;
                       sfTabPanel.SelectedPage = NormalTradePage;
                     break;
             }

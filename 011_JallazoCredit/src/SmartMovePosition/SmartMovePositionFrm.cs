@@ -419,7 +419,7 @@ namespace Jallazo.Credit.SmartMovePosition
             this.gridViewRunBasket.RowCellStyle += GridViewRunBasket_RowCellStyle;
             this.lcHelp.Click += LcHelp_Click;
             lueSecuritys.ShowAddButtonForGBasket();
-            lueSecuritys.Init(AppAssetType.AssetType_Stock);
+            lueSecuritys.Init(AppAssetType.Credit);
             lueSecuritys.OnButtonClicked += LueSecuritys_OnButtonClicked;
             InitBasePositionGrid();
             InitTargetPositionGrid();
