@@ -31,6 +31,8 @@ namespace Jallazo.Credit
 
         DeepOrderBasketControl deepOrderView;
 
+        DeepOrderQueryView deepOrderQueryView;
+
         ConditionalTradeViewV2 conditionalView;
 
         CombCondTradeViewV2 combCondTradeView;
@@ -83,6 +85,8 @@ namespace Jallazo.Credit
             // example MenuCommand_LanZi with "篮子交易(两融)".
             this.AppLayoutManager.AddPageView("篮子交易(两融)", basketTradeView);
             this.AppLayoutManager.AddPageView("母单下达(两融)", deepOrderView);
+            deepOrderQueryView = new DeepOrderQueryView(this.AppLayoutManager);
+            this.AppLayoutManager.AddPageView("综合查询", deepOrderQueryView);
 
             //添加在菜单策略交易模块中
             conditionalView = new ConditionalTradeViewV2(AppLayoutManager);
@@ -964,7 +968,7 @@ namespace Jallazo.Credit
 			// Fund transfers are not opened here. A message is sent, and its DepositeType selects
 			// the transfer kind for whichever module handles it.
 			NtfyDepositeFormMsg form = new NtfyDepositeFormMsg(CrossDllMessageType.ShowDepositeForm_InCredit);
-			form.mDepositeType = DepositeType.DB;
+			form.mDepositeType = DepositeType.Credit_Deposite;
 			CrossDllMessageHandler.Instance.SendMessage(form);
 		}
 
@@ -978,14 +982,14 @@ namespace Jallazo.Credit
 		private void MenuCommand_ZQYinZheng()
 		{
 			NtfyDepositeFormMsg form = new NtfyDepositeFormMsg(CrossDllMessageType.ShowDepositeForm_InCredit);
-			form.mDepositeType = DepositeType.YZ;
+			form.mDepositeType = DepositeType.Credit_Withdraw;
 			CrossDllMessageHandler.Instance.SendMessage(form);
 		}
 
 		private void MenuCommand_ZiJinNeiZhuan()
 		{
 			NtfyDepositeFormMsg form = new NtfyDepositeFormMsg(CrossDllMessageType.ShowDepositeForm_InCredit);
-			form.mDepositeType = DepositeType.ZJNZ;
+			form.mDepositeType = DepositeType.Crt_AcrsTrustNode;
 			CrossDllMessageHandler.Instance.SendMessage(form);
 
 		}
