@@ -302,7 +302,7 @@ namespace Jallazo.OptionTrade
             // A text of "NA" does not parse, so maxVolume stays 0 and any positive quantity goes
             // through the over-maximum confirmation.
             int.TryParse(teMaxLockVol.Text, out maxVolume);
-            int.TryParse(seLockVol.Text, out lockVol);
+            lockVol = (int)seLockVol.Value;
             // Zero and negative quantities are rejected outright.
             if(lockVol <= 0)
             {

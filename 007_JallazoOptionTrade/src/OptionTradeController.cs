@@ -305,7 +305,7 @@ namespace Jallazo.OptionTrade
             // current option assets, and the deposit type marks it as a bank transfer or an
             // inter-counter transfer.
             NtfyDepositeFormMsg messge = new NtfyDepositeFormMsg(CrossDllMessageType.MESSAGE_DEPOSITE);
-            messge.mDepositeType = DepositeType.OptionStockDeposite;
+            messge.mDepositeType = DepositeType.Optn_Withdraw;
             messge.mOptionAsset = PresenterHelper.GetOptionAssetData();
             CrossDllMessageHandler.Instance.SendMessage(messge);
         }
@@ -313,7 +313,7 @@ namespace Jallazo.OptionTrade
         void command_OptionZiJinDiaoBo()
         {
             NtfyDepositeFormMsg messge = new NtfyDepositeFormMsg(CrossDllMessageType.MESSAGE_DEPOSITE);
-            messge.mDepositeType = DepositeType.BranchCashDeposite;
+            messge.mDepositeType = DepositeType.Optn_Deposite;
             messge.mOptionAsset = PresenterHelper.GetOptionAssetData();
             CrossDllMessageHandler.Instance.SendMessage(messge);
         }

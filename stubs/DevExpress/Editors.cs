@@ -982,11 +982,13 @@ namespace DevExpress.XtraEditors
         public void EndInit() { UpdateText(); }
     }
 
-    // A panel of radio buttons made from Properties.Items.
+    // A panel of radio buttons made from Properties.Items. As in the suite, the selection follows EditValue (null
+    // at first): the first item whose value equals it is selected, so items made without values start on the first.
     public class RadioGroup : Panel, BaseEdit, ISupportInitialize
     {
         string toolTip;
         int selectedIndex = -1;
+        object editValue;
         int building;
         readonly List<RadioButton> buttons = new List<RadioButton>();
 
@@ -1011,21 +1013,34 @@ namespace DevExpress.XtraEditors
             {
                 if (value < -1 || value >= Properties.Items.Count) value = -1;
                 if (selectedIndex == value) return;
-                selectedIndex = value;
-                building++;
-                for (int i = 0; i < buttons.Count; i++) buttons[i].Checked = i == value;
-                building--;
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                Properties.RaiseSelectedIndexChanged(this);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-                Properties.RaiseEditValueChanged(this);
+                Choose(value, value >= 0 ? Properties.Items[value].Value : null);
             }
+        }
+
+        void Choose(int index, object value)
+        {
+            editValue = value;
+            if (selectedIndex == index) return;
+            selectedIndex = index;
+            building++;
+            for (int i = 0; i < buttons.Count; i++) buttons[i].Checked = i == index;
+            building--;
+            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseSelectedIndexChanged(this);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
         }
 
         public object EditValue
         {
-            get => selectedIndex >= 0 && selectedIndex < Properties.Items.Count ? Properties.Items[selectedIndex].Value : null;
-            set => SelectedIndex = Properties.Items.GetItemIndexByValue(value);
+            get => editValue;
+            set => Choose(Synced(value), value);
+        }
+
+        int Synced(object value)
+        {
+            if (selectedIndex >= 0 && selectedIndex < Properties.Items.Count && Equals(Properties.Items[selectedIndex].Value, value)) return selectedIndex;
+            return Properties.Items.GetItemIndexByValue(value);
         }
 
         void Rebuild()
@@ -1034,6 +1049,7 @@ namespace DevExpress.XtraEditors
             SuspendLayout();
             foreach (var b in buttons) { Controls.Remove(b); b.Dispose(); }
             buttons.Clear();
+            selectedIndex = Synced(editValue);
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 int index = i;
@@ -1053,7 +1069,6 @@ namespace DevExpress.XtraEditors
                 buttons.Add(b);
                 Controls.Add(b);
             }
-            if (selectedIndex >= Properties.Items.Count) selectedIndex = -1;
             ResumeLayout();
             building--;
             PerformLayout();

@@ -280,10 +280,11 @@ namespace DevExpress.XtraEditors.Mask
             if (name == "mask" || name == "MaskExpression") EditMask = Convert.ToString(value);
         }
 
-        // Decimal places a numeric mask like "n2", "f3" or "#0.00" asks for, or -1.
+        // Decimal places a numeric mask like "n2", "f3" or "#0.00" asks for, or -1 (also for a regular expression, whose '.' is no decimal point).
         internal int Decimals()
         {
             string m = EditMask ?? "";
+            if (MaskType == MaskType.RegEx || MaskType == MaskType.Regular) return -1;
             if (m.Length >= 1 && "nNfFcCpP".IndexOf(m[0]) >= 0 && (m.Length == 1 || char.IsDigit(m[1])))
                 return m.Length == 1 ? 2 : int.Parse(new string(Array.FindAll(m.Substring(1).ToCharArray(), char.IsDigit)));
             int dot = m.IndexOf('.');
