@@ -4800,7 +4800,7 @@ namespace Jallazo.Common
         WorkingFlowSkS11StopPosManRst = 4792,
         WorkingFlowSkS11UptPosManRst = 4793,
         WorkingFlowSkSGAddSpotBasketRst = 4794,
-        WorkingFlowWhenGBasket = 4795,
+        WorkingFlowWhenGBasket = AWFT_SKWAY_INQUERY_GBASKET,
         WorkSubETFCalcMin = AWFT_PUBLIC_CQC_MINETF,
         WriteLog = 4797,
         WriteTradingLog_ = AWFT_SKWAY_ADDTRADERIGHTLOGOPRTSEQID,

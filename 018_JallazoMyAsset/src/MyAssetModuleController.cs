@@ -194,6 +194,8 @@ namespace Jallazo.MyAsset
                 mainSecondMenu,
                 mainSecondMenu_LSXXCX,
                 mainSecondMenu_DRXXCX,
+                mainSecondMenu_BZJCX,
+                mainSecondMenu_SXFCX,
                 mainSecondMenu_ZCFX,
             };
             AppLayoutManager.InitModuleMenuItm(mnList);

@@ -67,5 +67,72 @@ namespace Jallazo.Tests
                 Directory.Delete(Path.GetDirectoryName(file), true);
             }
         }
+
+        /// <summary>
+        /// 组合 › 全局篮子管理 opens the global basket manager (GBasketManageForm, the strategy server's baskets); 装载 with a
+        /// CSV picked in its file dialog lists the basket under the file's name and, with no strategy-server login, saves it
+        /// as a local basket in the basket cache the other basket views read.
+        /// </summary>
+        [Fact]
+        public void GlobalBasketMenuLoadsACsvAndSavesItAsALocalBasket()
+        {
+            StartTests.Started();
+            string name = "全局" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string file = Path.Combine(Path.GetTempPath(), name + ".csv");
+            File.WriteAllText(file, "600000.SH,1000\r\n000001.SZ,500\r\n", Encoding.ASCII);
+            Jallazo.Framework.Layout.XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            GBasketManageForm form = null;
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.GBasket", "GBasketController");
+                    ShellTests.Menu(layout, "组合", "全局篮子管理").MenuBtn.PerformClick();
+                    form = Application.OpenForms.OfType<GBasketManageForm>().Single();
+                    Application.DoEvents();
+
+                    var reader = (OpenFileDialog)Field(form, "BasketFileReader");
+                    PickFile(reader, file, ((DevExpress.XtraEditors.SimpleButton)Field(form, "btn_Load")).PerformClick);
+
+                    Assert.Contains(name, ((DevExpress.XtraEditors.ComboBoxEdit)Field(form, "cmb_privateBaskets")).Properties.Items.Cast<object>().Select(i => i.ToString()));
+                    GBasketData saved = null;
+                    using (var baskets = new Jallazo.Cache.Mvp.GBasketModel())
+                        for (int i = 0; i < 100 && saved == null; i++, System.Threading.Thread.Sleep(50))
+                            saved = baskets.GetLocalBaskets().Find(b => b.BasketName == name);
+                    Assert.NotNull(saved);
+                    Assert.Equal(new[] { "600000:1000", "000001:500" }, saved.BasketItems.Select(i => i.StockID + ":" + i.Volume));
+                }
+            }
+            finally
+            {
+                form?.Close();
+                layout.OwnerForm.Close();
+                File.Delete(file);
+            }
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary> Runs the click that opens the file dialog and, in the dialog (Mono's own), types the file name and presses its open button. </summary>
+        private static void PickFile(FileDialog dialog, string file, Action click)
+        {
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var box = (Form)typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                    if (box == null || !box.Visible) return;
+                    timer.Stop();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                };
+                timer.Start();
+                click();
+            }
+        }
     }
 }

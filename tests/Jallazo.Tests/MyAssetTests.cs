@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Jallazo.Common;
+using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
+using Jallazo.SharedControls;
 using Xunit;
 
 namespace Jallazo.Tests
@@ -52,6 +57,59 @@ namespace Jallazo.Tests
                     layout.OwnerForm.Close();
                 }
             }
+        }
+
+        /// <summary>
+        /// 资产 › 综合查询 › 保证金率查询 and 手续费率查询 are in the menu and open their windows; 查询 with no contract picked is
+        /// refused, and with a futures contract picked sends the margin-rate (and commission-rate) query for it.
+        /// </summary>
+        [Fact]
+        public void RateQueryMenusOpenTheirFormsAndQueryThePickedContract()
+        {
+            StartTests.Started();
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            var contract = new Jallazo.Common.MetaData.AppInstrumentData { SecurityId = "rb2501", ExchangeId = "SHFE", SecurityName = "螺纹钢2501" };
+            try
+            {
+                using (new ShellTests.MessageBus())
+                using (var sent = new SentRequests())
+                {
+                    ShellTests.Load(layout, "Jallazo.MyAsset", "MyAssetModuleController");
+                    var queries = ShellTests.Menu(layout, "资产", "综合查询").SecondMenu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().ToList();
+
+                    foreach (string caption in new[] { "保证金率查询", "手续费率查询" })
+                    {
+                        ModuleMenuItemData menu = ShellTests.Menu(layout, "资产", caption);
+                        Assert.Contains(menu.MenuBtnLink, queries);
+                        menu.MenuBtn.PerformClick();
+                        Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == caption);
+                        Application.DoEvents();
+                        var button = (DevExpress.XtraEditors.SimpleButton)Field(form, "btnQry");
+
+                        Assert.Equal(new[] { "无效的合约." }, ShellTests.MessagesDuring(button.PerformClick));
+                        var picker = (SecurityLookupEditor)Field(form, "lueSecurity");
+                        picker.InitDataSource(new List<Jallazo.Common.MetaData.AppInstrumentData> { contract });
+                        picker.SetupEditValue(contract.PrmKey);
+                        button.PerformClick();
+                        form.Close();
+                    }
+
+                    var margin = sent.Next<ManageQueryPositionRequest>("ManageQueryPosition", AppWorkingFlowType.FLOW_MANAGE_INSTRUMENT_MARGIN_RATE);
+                    Assert.Equal("rb2501/SHFE", margin.CtpQryInstMarginRate.InstrumentID + "/" + margin.CtpQryInstMarginRate.ExchangeID);
+                    var fee = sent.Next<ManageQueryPositionRequest>("ManageQueryPosition", AppWorkingFlowType.FLOW_MANAGE_INSTRUMENT_COMMISSIONRATE);
+                    Assert.Equal("rb2501/SHFE", fee.CtpQryInstCommissionRate.InstrumentID + "/" + fee.CtpQryInstCommissionRate.ExchangeID);
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+
+        internal static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
         }
     }
 }
