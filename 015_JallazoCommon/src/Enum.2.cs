@@ -3871,7 +3871,7 @@ namespace Jallazo.Common
         All = 2,
         不限 = All,
         Grid = 3,
-        GT = 4,
+        GT = Noral,
         PairTrade = 5,
         S16 = 6,
         FutrGT = 7,
