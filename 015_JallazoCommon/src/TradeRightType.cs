@@ -34,12 +34,8 @@ namespace Jallazo.Common
         /// </summary>
         [FieldDescription("允许部分")]
         AllowPart = '3',
-        // states the other parts use that no member above stands for
-        Arbitrage_Trade = 52,
-        Simple_Trade = 53,
-        MMRT_Trade = 54,
-        Crossborder_Trade = 55,
-        // names the other parts use for the members above
+        // names the other parts use for the members above (GlobalConfigForm lists its four
+        // radio items, 允许全部/禁止全部/禁止部分/允许部分, under the last four)
         [FieldDescription("允许全部")] Normal = AllowAll,
         [FieldDescription("允许全部")] ALL = AllowAll,
         [FieldDescription("禁止全部")] NONE = ForbidAll,
@@ -47,6 +43,10 @@ namespace Jallazo.Common
         [FieldDescription("禁止部分")] FP = ForbidPart,
         [FieldDescription("允许部分")] AllowPatial = AllowPart,
         [FieldDescription("允许部分")] AP = AllowPart,
+        [FieldDescription("允许全部")] Arbitrage_Trade = AllowAll,
+        [FieldDescription("禁止全部")] Simple_Trade = ForbidAll,
+        [FieldDescription("禁止部分")] MMRT_Trade = ForbidPart,
+        [FieldDescription("允许部分")] Crossborder_Trade = AllowPart,
     }
 
 

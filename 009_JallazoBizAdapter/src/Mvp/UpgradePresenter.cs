@@ -38,7 +38,7 @@ namespace Jallazo.BizAdapter.Mvp
         public bool DoNeedUpdateexe()
         {
             var url = Environment.CurrentDirectory + @"\UP\Update.exe";
-            var ver = FileVersionInfo.GetVersionInfo(url);
+            var ver = File.Exists(url) ? FileVersionInfo.GetVersionInfo(url) : null;
             if (ver == null) return false;
             var me = Environment.CurrentDirectory + @"\UP\updateServer.json";
             var metaurl = DownLoadUrl + "updateServer.json";
@@ -223,7 +223,7 @@ namespace Jallazo.BizAdapter.Mvp
         {
             GetVersion();
             //分类时可能为空
-            if (updatData == null || CurrentVersion == null) return false;
+            if (updatData == null || string.IsNullOrEmpty(updatData.verson) || CurrentVersion == null) return false;
             if (updatData.verson == CurrentVersion)
                 return false;
             if (isCoerce && updatData.updateInfo.Contains("Coerce"))

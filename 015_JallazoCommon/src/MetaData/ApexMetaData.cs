@@ -2314,7 +2314,6 @@ namespace Jallazo.Common
         Serivce = 15,
         FangZhen = 16,
         kPrivateEnv = 17,
-        TestProduction = 18,
         AL_TAOBAO = 19,
         TTS = 20,
         Emulate = 21,
@@ -2323,6 +2322,8 @@ namespace Jallazo.Common
         eSimulate = 24,
         // names the code also uses for the members above
         NSightEnvironment = NSight,
+        // the node form asks the server lists of N视界仿真 (not production) under this name
+        TestProduction = NSight,
         Prd = Production,
         Product = Production,
         Real = Production,

@@ -458,7 +458,8 @@ namespace Jallazo.Framework.LoginV2
 
         /// <summary>
         /// Returns false when the market has exactly one node. In that case SelectedNodeItems is
-        /// already filled and the dialog can be skipped. It also sets tokenAndNodes, which Load
+        /// already filled and the dialog can be skipped. With no node it also returns false, with
+        /// SelectedNodeItems empty. It also sets tokenAndNodes, which Load
         /// needs to build the tree, so it must run before the form is shown.
         /// </summary>
         public bool NeedShowDialog()
@@ -573,7 +574,11 @@ namespace Jallazo.Framework.LoginV2
                 return false;
             }
             else
-                return true;
+            {
+                // With no node there is nothing to choose: the login form then says so.
+                this.SelectedNodeItems = new List<StandardAuthResponse_MarketItem_SelectedMarketItem>();
+                return market != null && market.nodes.Count > 1;
+            }
         }
 
         /// <summary>
