@@ -598,6 +598,8 @@ namespace Jallazo.Framework
 
         private void CheckNotice()
         {
+            Task.Run(ShowNotice);
+            CheckForIPO();
         }
 
         /// <summary>

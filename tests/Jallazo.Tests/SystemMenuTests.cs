@@ -111,14 +111,27 @@ namespace Jallazo.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
-        /// <summary> A shell (shown) with SystemController loaded as AppModuleLoader loads it. </summary>
-        internal static XtraTabLayoutManager SystemShell()
+        /// <summary>
+        /// A shell (shown) with SystemController loaded as AppModuleLoader loads it, on a message bus of its own while it lasts
+        /// (ShellTests.MessageBus): closing it takes the controller's handlers off again.
+        /// </summary>
+        internal sealed class SystemSession : IDisposable
         {
-            XtraTabLayoutManager layout = ShellTests.Shell();
-            layout.OwnerForm.Show();
-            Application.DoEvents();
-            ShellTests.Load(layout, "Jallazo.Framework", "SystemController");
-            return layout;
+            private readonly ShellTests.MessageBus bus = new ShellTests.MessageBus();
+            public readonly XtraTabLayoutManager Layout = ShellTests.Shell();
+
+            public SystemSession()
+            {
+                Layout.OwnerForm.Show();
+                Application.DoEvents();
+                ShellTests.Load(Layout, "Jallazo.Framework", "SystemController");
+            }
+
+            public void Dispose()
+            {
+                Layout.OwnerForm.Close();
+                bus.Dispose();
+            }
         }
 
         /// <summary> Closes the windows a test left open (the login dialog hides itself on close). </summary>
@@ -183,10 +196,10 @@ namespace Jallazo.Tests
         [Fact]
         public void OptionLoginIsRefusedOnAVirtualMachine()
         {
-            XtraTabLayoutManager layout = SystemShell();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
             try
             {
-                using (new ShellTests.MessageBus())
                 {
                     List<string> messages = Drive(() => ShellTests.Menu(layout, "系统", "登录").MenuBtn.PerformClick(),
                         OnForm<Jallazo.Framework.LoginV2.LoginV2Form>(f => MouseClick(Field<Control>(f, "btnOption"))),
@@ -198,7 +211,7 @@ namespace Jallazo.Tests
             }
             finally
             {
-                layout.OwnerForm.Close();
+                session.Dispose();
             }
         }
 
@@ -207,10 +220,10 @@ namespace Jallazo.Tests
         public void SimulationLoginWithoutANodeSaysSo()
         {
             StartTests.Started();
-            XtraTabLayoutManager layout = SystemShell();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
             try
             {
-                using (new ShellTests.MessageBus())
                 {
                     List<string> messages = Drive(() => ShellTests.Menu(layout, "系统", "登录").MenuBtn.PerformClick(),
                         OnForm<Jallazo.Framework.LoginV2.LoginV2Form>(f => MouseClick(Field<Control>(f, "btnStock"))),
@@ -223,7 +236,7 @@ namespace Jallazo.Tests
             }
             finally
             {
-                layout.OwnerForm.Close();
+                session.Dispose();
             }
         }
 
@@ -235,10 +248,10 @@ namespace Jallazo.Tests
         public void FuturesLoginGoesOutToTheSeatPicked()
         {
             StartTests.Started();
-            XtraTabLayoutManager layout = SystemShell();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
             try
             {
-                using (new ShellTests.MessageBus())
                 using (var sent = new SentRequests())
                 {
                     ManageLoginRequest login = null;
@@ -260,7 +273,7 @@ namespace Jallazo.Tests
             }
             finally
             {
-                layout.OwnerForm.Close();
+                session.Dispose();
             }
         }
             /// <summary>
@@ -270,13 +283,13 @@ namespace Jallazo.Tests
         [Fact]
         public void UpdateReportsNoServerAndAFileWithoutVersionIsNoNewVersion()
         {
-            XtraTabLayoutManager layout = SystemShell();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
             string server = AppConfig.Instance.Update_ServerPath;
             string version = Global.CurrentVersion;
             Global.CurrentVersion = "1.0.0.0";
             try
             {
-                using (new ShellTests.MessageBus())
                 {
                     ModuleMenuItemData update = ShellTests.Menu(layout, "系统", "升级");
                     Assert.Equal(new[] { "无法下载更新文件" }, Drive(() => update.MenuBtn.PerformClick()));
@@ -292,7 +305,7 @@ namespace Jallazo.Tests
             {
                 Global.CurrentVersion = version;
                 AppConfig.Instance.Update_ServerPath = server;
-                layout.OwnerForm.Close();
+                session.Dispose();
             }
         }
 
@@ -303,10 +316,10 @@ namespace Jallazo.Tests
         [Fact]
         public void SettingsConfirmSavesAFreshConfiguration()
         {
-            XtraTabLayoutManager layout = SystemShell();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
             try
             {
-                using (new ShellTests.MessageBus())
                 {
                     var stock = PrivateSettingConfigManager.PrivateSetting.StockConfig.TradeRightConfig;
                     stock.TradeRightType_Buy = '0';
@@ -329,7 +342,7 @@ namespace Jallazo.Tests
             }
             finally
             {
-                layout.OwnerForm.Close();
+                session.Dispose();
             }
         }
 
@@ -337,12 +350,12 @@ namespace Jallazo.Tests
         [Fact]
         public void AboutShowsTheVersion()
         {
-            XtraTabLayoutManager layout = SystemShell();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
             string version = Global.CurrentVersion;
             Global.CurrentVersion = "1.2.3.4";
             try
             {
-                using (new ShellTests.MessageBus())
                 {
                     ShellTests.Menu(layout, "帮助", "关于").MenuBtn.PerformClick();
                     var about = Find<Jallazo.Framework.CommonPart.AppInfoForm>();
@@ -354,7 +367,7 @@ namespace Jallazo.Tests
             finally
             {
                 Global.CurrentVersion = version;
-                layout.OwnerForm.Close();
+                session.Dispose();
             }
         }
 
@@ -362,10 +375,10 @@ namespace Jallazo.Tests
         [Fact]
         public void SuggestionAsksForTextThenThanks()
         {
-            XtraTabLayoutManager layout = SystemShell();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
             try
             {
-                using (new ShellTests.MessageBus())
                 {
                     ShellTests.Menu(layout, "帮助", "问题建议").MenuBtn.PerformClick();
                     var form = Find<Jallazo.Framework.CommonPart.SuggestionForm>();
@@ -379,7 +392,164 @@ namespace Jallazo.Tests
             }
             finally
             {
-                layout.OwnerForm.Close();
+                session.Dispose();
+            }
+        }
+            /// <summary>
+        /// What drives the program in the 退出 test: it starts Program.Main, and once the main window is up clicks 系统>退出,
+        /// answers OK to the questions (printing them) and prints each account type logged out; the program ends itself.
+        /// </summary>
+        private const string ExitDriver = @"
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+static class ExitDriver
+{
+    static void Main()
+    {
+        Type program = Assembly.LoadFrom(""Jallazo.App.v2.exe"").GetType(""Jallazo.App.Program"");
+        var main = new Thread(() => program.GetMethod(""Main"", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+        main.SetApartmentState(ApartmentState.STA);
+        main.Start();
+        Jallazo.Framework.AppShell shell = null;
+        while (shell == null || !shell.IsHandleCreated || !shell.IsAppInitDone)
+        {
+            Thread.Sleep(100);
+            shell = (Jallazo.Framework.AppShell)program.GetField(""fm_main"", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+        Jallazo.Common.Mvp.AppAccountLogouedHandler.Default.OnAccountLogouted += (s, e) => Console.WriteLine(""logged out: "" + (int)e.LogoutedAccountType);
+        shell.BeginInvoke(new Action(() =>
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains(""MessageBox"") && f.Visible).ToList())
+                {
+                    Console.WriteLine(""message: "" + ((string)f.GetType().GetField(""msgbox_text"", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Replace(""\r\n"", "" ""));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            object layout = typeof(Jallazo.Framework.AppShell).GetField(""AppLayoutManager"", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell);
+            var items = (System.Collections.Generic.Dictionary<int, Jallazo.Framework.Layout.ModuleMenuItemData>)layout.GetType().GetField(""AllModuleMenuItems"", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
+            Console.WriteLine(""click 系统>退出"");
+            items.Values.Single(m => m.MenuRootCaption == ""系统"" && m.MenuItemCaption == ""退出"").MenuBtn.PerformClick();
+        }));
+    }
+}";
+
+        /// <summary>
+        /// 系统>退出, run on the program itself (a copy of the built folder, in a process of its own): after the user's OK
+        /// every account type is logged out, the window position is saved to the settings and the process ends.
+        /// </summary>
+        [Fact]
+        public void ExitLogsOutSavesAndEndsTheProcess()
+        {
+            string built = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin"));
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jallazo-exit-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                foreach (string dir in new[] { "", "nativ", "UP" })
+                {
+                    System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, dir));
+                    foreach (string file in System.IO.Directory.GetFiles(System.IO.Path.Combine(built, dir)))
+                        System.IO.File.Copy(file, System.IO.Path.Combine(folder, dir, System.IO.Path.GetFileName(file)));
+                }
+                System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "ExitDriver.cs"), ExitDriver);
+                Assert.Equal("", Run(folder, "mcs", "-nologo -out:ExitDriver.exe -r:System.Windows.Forms.dll -r:Jallazo.Framework.dll -r:Jallazo.Common.dll -r:DevExpress.StandIn.dll ExitDriver.cs", 60).Item2.Trim());
+
+                Tuple<int, string> run = Run(folder, "mono", "ExitDriver.exe", 120);
+                string output = run.Item2;
+
+                Assert.True(run.Item1 == 137, "the process did not end by itself (" + run.Item1 + "): " + output);
+                Assert.Contains("message: 确定要退出窗口吗？ 退出后所有已登录账户将一起登出。", output);
+                foreach (AppAssetType asset in new[] { AppAssetType.AssetType_Stock, AppAssetType.AssetType_Credit, AppAssetType.AssetType_Option, AppAssetType.AssetType_Future })
+                    Assert.Contains("logged out: " + (int)asset, output);
+                string settings = Jallazo.Common.Utility.AESCoder.decrypt(System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "nativ", "private", "setting.json")));
+                Assert.Matches("\"Sys_MainForm_LastPosition\":\"[0-9-]+;", settings);
+            }
+            finally
+            {
+                try { System.IO.Directory.Delete(folder, true); } catch (System.IO.IOException) { }
+            }
+        }
+
+        /// <summary> Runs a program in a folder and returns its exit code and output (killed after the given seconds). </summary>
+        private static Tuple<int, string> Run(string folder, string program, string arguments, int seconds)
+        {
+            var start = new System.Diagnostics.ProcessStartInfo(program, arguments)
+            {
+                WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
+            };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var p = System.Diagnostics.Process.Start(start))
+            {
+                var output = new System.Text.StringBuilder();
+                p.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                p.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
+                if (!p.WaitForExit(seconds * 1000))
+                {
+                    p.Kill();
+                    p.WaitForExit();
+                    return Tuple.Create(-1, output.ToString());
+                }
+                p.WaitForExit();
+                lock (output) return Tuple.Create(p.ExitCode, output.ToString());
+            }
+        }
+            /// <summary>
+        /// The notices the shell checks once it is shown (CheckNotice): the notice server's notices open the notice window,
+        /// and closing it goes on to the login dialog; today's new-share subscriptions are announced to the modules.
+        /// </summary>
+        [Fact]
+        public void ShownShellShowsTheNoticesThenTheLogin()
+        {
+            StartTests.Started();
+            var session = new SystemSession();
+            XtraTabLayoutManager layout = session.Layout;
+            var shell = new Jallazo.Framework.AppShell();
+            string noticeUrl = AppConfig.Instance.Notice_Url, ipoUrl = AppConfig.Instance.XinGu_Today;
+            string warning = PrivateSettingConfigManager.PrivateSetting.IPO_Warnning;
+            PrivateSettingConfigManager.PrivateSetting.IPO_Warnning = null;
+            var ipo = new List<string>();
+            try
+            {
+                using (var local = new LocalServer(new Dictionary<string, string>
+                {
+                    { "/jixing/notice", "{\"code\":200,\"message\":\"SUCCESS\",\"data\":[{\"id\":1,\"title\":\"系统维护通知\",\"content\":\"<p>今晚22:00系统维护</p>\",\"createTime\":\"2024-05-06\"}]}" },
+                    { "/xingu/today", "{\"code\":200,\"message\":\"SUCCESS\",\"data\":[{\"purchaseId\":\"787001\",\"name\":\"样本新股\",\"exchangeId\":\"SSE\",\"price\":\"10.00\",\"unit\":500}]}" },
+                }))
+                {
+                    Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.evtHandleCrsDllMessage += m =>
+                    {
+                        if (m.mMessageType == CrossDllMessageType.ShowMenuQueryTodayIpo) lock (ipo) ipo.Add(m.CrossMsg);
+                    };
+                    AppConfig.Instance.Notice_Url = local.Url + "jixing/notice";
+                    AppConfig.Instance.XinGu_Today = local.Url + "xingu/today";
+                    IntPtr handle = shell.Handle;
+                    string notice = null;
+
+                    Drive(() => typeof(Jallazo.Framework.AppShell).GetMethod("CheckNotice", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shell, null),
+                        OnForm<Jallazo.Framework.CommonPart.NoticeForm>(f => { notice = Field<Control>(f, "meNotice").Text; f.Close(); }),
+                        OnForm<Jallazo.Framework.LoginV2.LoginV2Form>(f => f.Close()));
+
+                    Assert.Contains("系统维护通知", notice);
+                    Assert.Contains("今晚22:00系统维护", notice);
+                    Assert.True(Until(() => { lock (ipo) return ipo.Count > 0; }, 10), "no new-share notice");
+                    Assert.Equal(new[] { "1" }, ipo);
+                }
+            }
+            finally
+            {
+                AppConfig.Instance.Notice_Url = noticeUrl;
+                AppConfig.Instance.XinGu_Today = ipoUrl;
+                PrivateSettingConfigManager.PrivateSetting.IPO_Warnning = warning;
+                shell.Dispose();
+                session.Dispose();
             }
         }
     }

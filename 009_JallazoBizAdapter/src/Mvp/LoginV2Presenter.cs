@@ -541,7 +541,7 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
-        /// 注销该市场的全部节点并隐藏其菜单; All 注销四个市场
+        /// 注销该市场的全部节点, 通知各模块该市场已登出(清除其节点与当前账户)并隐藏其菜单; All 注销四个市场
         /// </summary>
         public void LogoutAccount(ApiLoginType loginType)
         {
@@ -553,16 +553,26 @@ namespace Jallazo.BizAdapter.Mvp
             }
 
             AppWorkingFlowType wfType;
+            AppAssetType assetType;
             switch (GetMarketCode(loginType))
             {
-                case "1": wfType = AppWorkingFlowType.LogoutToraTd; break;
-                case "2": wfType = AppWorkingFlowType.LogoutCreditTd; break;
-                case "3": wfType = AppWorkingFlowType.LogoutOptionTd; break;
-                default: wfType = AppWorkingFlowType.LogoutCtpTd; break;
+                case "1": wfType = AppWorkingFlowType.LogoutToraTd; assetType = AppAssetType.AssetType_Stock; break;
+                case "2": wfType = AppWorkingFlowType.LogoutCreditTd; assetType = AppAssetType.AssetType_Credit; break;
+                case "3": wfType = AppWorkingFlowType.LogoutOptionTd; assetType = AppAssetType.AssetType_Option; break;
+                default: wfType = AppWorkingFlowType.LogoutCtpTd; assetType = AppAssetType.AssetType_Future; break;
             }
             ManageLoginRequest req = new ManageLoginRequest(wfType);
             req.isExitAll = true;
             AppProxyHandler.Instance.ManageLogin(req);
+
+            AppAccountLogouedHandler.Default.Logoted(assetType, true);
+            switch (assetType)
+            {
+                case AppAssetType.AssetType_Stock: Global.LoginedStockUserId = null; break;
+                case AppAssetType.AssetType_Credit: Global.LoginedCreditUserId = null; break;
+                case AppAssetType.AssetType_Option: Global.LoginedOptionUserId = null; break;
+                default: Global.LoginedFutureUserId = null; break;
+            }
 
             if (this.evtOnHideMenu != null) this.evtOnHideMenu(loginType);
         }
