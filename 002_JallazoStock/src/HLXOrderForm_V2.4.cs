@@ -99,6 +99,8 @@ namespace Jallazo.Stock
             #endregion
 
             #region OffLine
+            // 签约状态未应答前不显示费用选项
+            AssignOfflineStatus();
             presenter.AsyncGetOfflineStatus();
             #endregion
 

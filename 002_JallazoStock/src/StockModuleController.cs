@@ -76,6 +76,7 @@ namespace Jallazo.Stock
             hlxFrm = new HLXOrderForm_V2(this.AppLayoutManager);
             hlxFrm2 = new HLXOrderForm(this.AppLayoutManager);
             belsaRioMainView = new BelsaRio.BelsaRioMainControl(this.AppLayoutManager);
+            autoTrade = new AutomaticTradePresenter();
 
             // 添加界面控件
             this.AppLayoutManager.AddPageView("ETF套利", this.fundHedgeView);
@@ -886,7 +887,7 @@ namespace Jallazo.Stock
         {
             AppAssetData mStockAsset = PresenterHelper.GetAssetData(false);
             var crsMess = new NtfyDepositeFormMsg(CrossDllMessageType.CMDT_STOCK_YINZHENG);
-            crsMess.mDepositeType = DepositeType.DT_BTOF;
+            crsMess.mDepositeType = DepositeType.Stk_Withdraw;
             crsMess.mAsset = mStockAsset;
             CrossDllMessageHandler.Instance.SendMessage(crsMess);
         }
@@ -911,7 +912,7 @@ namespace Jallazo.Stock
         private void MenuCommand_ZQZiJinNeiZhuan()
         {
             var crsMess = new NtfyDepositeFormMsg(CrossDllMessageType.CMDT_STOCK_YINZHENG);
-            crsMess.mDepositeType = DepositeType.DP_Inner_Transfee;
+            crsMess.mDepositeType = DepositeType.Stk_AcrsTrustNode;
             CrossDllMessageHandler.Instance.SendMessage(crsMess);
         }
         /// <summary>

@@ -1,5 +1,6 @@
 #region Using Directives
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
@@ -22,6 +23,28 @@ namespace Jallazo.Stock
     {
 
         #region Constructors
+        public XtraStockOrderForm()
+        {
+            stockInstSrc = new List<AppInstrumentData>();
+            tradeMapSrc = new Dictionary<string, AppCommonFillData>();
+            assestDataSrc = new Dictionary<string, AppAssetData>();
+
+            InitializeComponent();
+            InitGUI();
+
+            this.btn_OneClickPartTrade.Click += btn_OneCile_Part_Click;
+            gridPosition.Click += GridControl_Click;
+            gridOrder.Click += GridControl_Click;
+            gridTrade.Click += GridControl_Click;
+            gridLiveOrder.Click += GridControl_Click;
+            gv_Assest.Click += GridControl_Click;
+
+            UserCustomConifgHelper.Instance.OnUserCustomConfigUpdated += Instance_OnUserCustomConfigUpdated;
+            this.Load += XtraStockOrderForm_Load;
+            this.Disposed += XtraStockOrderForm_Disposed;
+
+            DevExpress.Mvvm.Messenger.Default.Register<string>(this, OnStringMessage);
+        }
         #endregion
         #region A member
         #endregion

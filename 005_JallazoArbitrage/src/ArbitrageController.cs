@@ -52,8 +52,9 @@ namespace Jallazo.Arbitrage
                         // just reopen it.
                         if (vw_arb == null)
                         {
-                            vw_arb = new ArbMainVw();
-                            vw_arb.InitGui();
+                            var vw = new ArbMainVw();
+                            vw.InitGui();
+                            vw_arb = vw;
                             AppLayoutManager.AddPageView("期现套利", vw_arb);
                         }
                         AppLayoutManager.OpenPage("", "期现套利");

@@ -1,4 +1,4 @@
-namespace Jallazo.SharedControls
+﻿namespace Jallazo.SharedControls
 {
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;
@@ -728,6 +728,7 @@ namespace Jallazo.SharedControls
 
         private void InitLivingOrderGrid()
         {
+            livingOrderDisplayControl.InitLivingOrderGrid();
         }
     }
 }

@@ -685,8 +685,8 @@ namespace Jallazo.Stock.Basket
 
         private void LcHideAsset_Click(object sender, EventArgs e)
         {
-            // True while layoutControlItem51 is currently always visible.
-            var tag = layoutControlItem51.Visibility == LayoutVisibility.Always;
+            // True while layoutControlItem102 is currently always visible.
+            var tag = layoutControlItem102.Visibility == LayoutVisibility.Always;
             ChangeAssetDisplay(tag, false);
         }
 

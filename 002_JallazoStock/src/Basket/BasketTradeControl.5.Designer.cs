@@ -3,12 +3,12 @@ namespace Jallazo.Stock.Basket
     partial class BasketTradeControl
     {
         void ChangeAssetDisplay(bool vsb, bool isSave) {
-            foreach (var item in new DevExpress.XtraLayout.LayoutControlItem[] { layoutControlItem51, layoutControlItem52, layoutControlItem53, layoutControlItem54, layoutControlItem55, layoutControlItem56 }) {
+            foreach (var item in new DevExpress.XtraLayout.LayoutControlItem[] { layoutControlItem102, layoutControlItem103, layoutControlItem104, layoutControlItem105, layoutControlItem106, layoutControlItem107 }) {
                 if (vsb) {
-                    lcHideAsset.ImageOptions.Image = imgs_topmost.Images[2];
+                    lcHideAsset109.ImageOptions.Image = imgs_topmost.Images[2];
                     item.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 } else {
-                    lcHideAsset.ImageOptions.Image = imgs_topmost.Images[3];
+                    lcHideAsset109.ImageOptions.Image = imgs_topmost.Images[3];
                     item.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 }
             }

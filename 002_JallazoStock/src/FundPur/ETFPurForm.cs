@@ -511,8 +511,8 @@ namespace Jallazo.Stock.FundPur
         }
 
         /// <summary>
-        /// Validation only checks that the lookup result casts to ETF data. A null result passes
-        /// the cast, so a missing selection still returns true.
+        /// Validation only checks that the lookup result is ETF data; a missing selection or
+        /// another kind of result is an invalid code.
         /// </summary>
         protected override bool CheckInputValidation(out string errMsg)
         {
@@ -520,13 +520,14 @@ namespace Jallazo.Stock.FundPur
             try
             {
                 var vetfIns = (AppEtfInstrumentData)this.inputCtrl.LookupResult;
-                return true;
+                if (vetfIns != null)
+                    return true;
             }
             catch
             {
-                errMsg = "无效的申赎代码";
             }
 
+            errMsg = "无效的申赎代码";
             return false;
         }
 

@@ -946,8 +946,8 @@ namespace Jallazo.Stock.conditional
         /// </summary>
         private void BtnInsert_MouseClick(object sender, MouseEventArgs e)
         {
-            // For the sell direction this button cancels instead of inserting.
-            if (this.condOrderDirection == TTORATstpDirectionType.TTORA_D_Sell)
+            // In cancel mode this button cancels instead of inserting.
+            if (this.condOrderDirection == TTORATstpDirectionType.撤单)
             {
                 this.DoCondOrderCancel(this.condOrderDirection);
                 return;

@@ -37,7 +37,7 @@ namespace Jallazo.Stock.conditional
         private CondTriggerType LimitCondType;
         private CondOrderType condOrderType;
         private CondTriggerType defaultCondTrgType;
-        public TTORATstpDirectionType condOrderDirection;
+        public TTORATstpDirectionType condOrderDirection = TTORATstpDirectionType.Buy;
         private Enum[] basketPolicys;
         private Enum[] holdingbasketPolicys;
         private BasketTradePolicyType PreOrderPolicyType;

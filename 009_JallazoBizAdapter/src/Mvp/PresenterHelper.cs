@@ -3138,9 +3138,9 @@ namespace Jallazo.BizAdapter.Mvp
             data.CorrespondingIndex = coupleIndex;
 
             data.LegFut = new ArbLegData(AppAssetType.Future);
-            // Without a main contract or its instrument, the futures leg stays empty, and likewise
-            // the stock leg stays empty without a matching basket.
-            BaseData_instrument_futures_main data1 = baseData.t_instrument_futures_main.Find(x => x.productId == cffexID);
+            // Without base data, a main contract or its instrument, the futures leg stays empty, and
+            // likewise the stock leg stays empty without a matching basket.
+            BaseData_instrument_futures_main data1 = baseData?.t_instrument_futures_main.Find(x => x.productId == cffexID);
             if (data1 != null)
             {
                 AppInstrumentData subIns = FindFutureSecurity(data1.instrumentId + "." + data1.exchangeId);
@@ -3764,6 +3764,9 @@ namespace Jallazo.BizAdapter.Mvp
         {
             var jsonStr = ApiHttpRequest.HttpRequestUrl(AppConfig.Instance.RepurchaseBondServer, 5000);
             RepurchaseBondJsonData repurchaseBondData = JsonHelper.DeserializeAppData<RepurchaseBondJsonData>(jsonStr);
+            // 服务无应答: 空列表, 下次打开再取
+            if (repurchaseBondData == null)
+                return new List<AppRepurchaseBondData>();
             var data = repurchaseBondData.data.ToRepurchaseBondData();
             instModel.RepurchaseBonds = data;
             return data;
