@@ -703,7 +703,8 @@ namespace DevExpress.XtraEditors
         protected LookUpEditBase() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList })
         {
             Combo.SelectedIndexChanged += (s, e) => OnComboSelectedIndexChanged();
-            Combo.DropDown += (s, e) => { QueryPopUp?.Invoke(this, new CancelEventArgs()); BeforePopup?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); LookUpProperties.RaisePopup(this); };
+            // the list shows the data source's rows as they are when it opens (a list filled in place raises no change)
+            Combo.DropDown += (s, e) => { RefreshItems(); QueryPopUp?.Invoke(this, new CancelEventArgs()); BeforePopup?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); LookUpProperties.RaisePopup(this); };
             Combo.DropDownClosed += (s, e) => AfterPick(() => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); LookUpProperties.RaiseClosed(this); });
         }
 
