@@ -15,15 +15,15 @@ namespace Jallazo.Tests
             Environment.CurrentDirectory = StartTests.AppFolder();
         }
 
-        /// <summary> Without a credit login (refused on this machine) 两融/两融交易 opens no credit order form. </summary>
+        /// <summary> Without a credit login 两融/两融交易 opens no credit order form (a login another test made is set aside meanwhile). </summary>
         [Fact]
         public void CreditTradeMenuOpensNoOrderFormWithoutALogin()
         {
             XtraTabLayoutManager layout = ShellTests.Shell();
+            using (CreditCounter.Aside())
             using (new ShellTests.MessageBus())
             {
                 ShellTests.Load(layout, "Jallazo.Credit", "CreditModuleController");
-                Assert.False(Jallazo.Common.Global.CreditLogined());
 
                 ShellTests.Menu(layout, "两融", "两融交易").MenuBtn.PerformClick();
                 Application.DoEvents();

@@ -26,6 +26,7 @@ namespace Jallazo.Tests
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
             string mobile = Global.LoginedMobileNo;
+            using (StockCounter.Aside())
             using (new ShellTests.MessageBus())
             {
                 try

@@ -74,15 +74,15 @@ namespace Jallazo.Tests
             }
         }
 
-        /// <summary> Without a stock login (refused on this machine) 普通/证券交易 opens no order form. </summary>
+        /// <summary> Without a stock login 普通/证券交易 opens no order form (a login another test made is set aside meanwhile). </summary>
         [Fact]
         public void SecurityTradeMenuOpensNoOrderFormWithoutALogin()
         {
             XtraTabLayoutManager layout = ShellTests.Shell();
+            using (StockCounter.Aside())
             using (new ShellTests.MessageBus())
             {
                 ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
-                Assert.False(Jallazo.Common.Global.StockLogined());
 
                 ShellTests.Menu(layout, "普通", "证券交易").MenuBtn.PerformClick();
                 Application.DoEvents();

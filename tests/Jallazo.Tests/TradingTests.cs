@@ -1,77 +1,104 @@
 using System;
 using System.Threading;
-using Jallazo.BizAdapter.Mvp;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.Mvp;
 using Xunit;
 
 namespace Jallazo.Tests
 {
     /// <summary>
-    /// A stock account's login and an order, as the app routes them: presenter, AppProxyHandler, the WorkingFlow4
-    /// adapter and its TORA trader, the counter (StockCounter), then the answers back through WriteModelManager
-    /// into the caches and the presenters.
+    /// The trading accounts' logins (stock, credit, option, futures) and a stock order, as the app routes them: presenter,
+    /// AppProxyHandler, the WorkingFlow4 adapter and its trader, the counters (StockCounter, CreditCounter, OptionCounter,
+    /// FutureCounter), then the answers back through WriteModelManager into the caches and the presenters.
     /// </summary>
     public class TradingTests
     {
-        private static readonly StandardAuthResponse_MarketItem_SelectedMarketItem node = new StandardAuthResponse_MarketItem_SelectedMarketItem
-        {
-            tradeMarket = "1", nodeId = "91", nodeName = "测试节点", tradeAccount = "000123", tradeFront = "tcp://127.0.0.1:6500"
-        };
-        private static int loginRsp = -1;
-
         public TradingTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
-            StockCounter.Open();
         }
 
-        private sealed class AccountView : IAccountLoginV2Form
-        {
-            public readonly ManualResetEventSlim Answered = new ManualResetEventSlim();
-            public int Total, Errors;
-            public string Message;
-            public void ShowErrMsg(string pErrMsg) { }
-            public bool ShowErrMsgYesOrNo(string pErrMsg) { return false; }
-            public void UpdateProgress(string pLog) { }
-            public void AccountLoginRsp(bool success, string pErrMsg, int pErrId) { }
-            public void AccountLoginRsp(int totCnt, int errCnt, string errMsg, int errorId, int broderType)
-            {
-                Total = totCnt;
-                Errors = errCnt;
-                Message = errMsg;
-                Answered.Set();
-            }
-            public void StandardAuthDone(bool success) { }
-            public void OnRltAccountUpdated() { }
-        }
-
-        /// <summary> Starts the node's trader once for the tests of this class (the client keeps one trader a node). </summary>
-        private static AccountView LogIn()
-        {
-            StartTests.Started();
-            var view = new AccountView();
-            LoginV2Presenter.Instance.RegisterAccountView(view);
-            LoginV2Presenter.Instance.LoginApi(new[] { node }, "secret", false);
-            Assert.True(view.Answered.Wait(TimeSpan.FromSeconds(30)), "no login answer");
-            Interlocked.Exchange(ref loginRsp, view.Errors);
-            return view;
-        }
-
-        /// <summary> The compliance rule: where the disk serial cannot be read (here, under Mono), the login is refused before the password is sent. </summary>
+        /// <summary>
+        /// The stock login as the account form sends it: the compliance gate refuses it before the password is sent (the
+        /// disk serial cannot be read under Mono) and the view is told so; the counter's successful answer then logs the
+        /// account in: the view is told success once, the node is the current stock node, and the answers to the client's
+        /// queries are in the caches the views read (shareholders, securities, the position and the funds).
+        /// </summary>
         [Fact]
-        public void StockLoginIsRefusedWhereTheHardwareCannotBeRead()
+        public void StockLoginRefusedAtTheGateIsLoggedInByTheCountersAnswer()
         {
-            AccountView view = LogIn();
+            AccountView view = StockCounter.LogIn();
 
-            Assert.Equal(1, view.Total);
-            Assert.Equal(1, view.Errors);
-            Assert.Equal("无法获取硬件信息！根据合规要求，交易终端必须在物理机登录。", view.Message);
-            Assert.True(StockCounter.Sent.ContainsKey("CTORATstpTraderApi_ReqGetConnectionInfo"));
+            Assert.Equal(new[] { "1/1 无法获取硬件信息！根据合规要求，交易终端必须在物理机登录。", "1/0" }, view.Told);
             Assert.False(StockCounter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserLogin"));
-            Assert.Null(MtpNodeManger.Dft.CurSTKNode);
+            Assert.True(Global.StockLogined());
+            Assert.Same(StockCounter.Node, MtpNodeManger.Dft.CurSTKNode);
+            Assert.Equal(new[] { "A000123", "0000123" }, LoginAccountManager.Default.GetStockShareHolderItem(AppAssetType.AssetType_Stock, "91").ConvertAll(x => x.ShareholderID));
+            using (var instruments = new MvpInstrumentModel()) Assert.Equal("平安银行", instruments.FindSecurity("000001.SZSE").SecurityName);
+            AppCommonPositionData position = Counter.Positions.GetToraPositionsByServerID("91").Find(x => x.SecurityID == "600000");
+            Assert.Equal(new[] { 1000, 800 }, new[] { position.Position, position.AvailablePosition });
+            Assert.Equal(100000.0, Counter.Assets.GetToraAssetByServerID("91").AssetAvailable);
+        }
+
+        /// <summary>
+        /// The credit login, the same way behind its gate: refused, then logged in by the counter's answer; the view is told
+        /// the refusal and then success once (one node answered twice counts once), and the credit caches hold the answers.
+        /// </summary>
+        [Fact]
+        public void CreditLoginRefusedAtTheGateIsLoggedInByTheCountersAnswer()
+        {
+            AccountView view = CreditCounter.LogIn();
+
+            Assert.Equal(new[] { "1/1 无法获取硬件信息！根据合规要求，交易终端必须在物理机登录。", "1/0" }, view.Told);
+            Assert.False(CreditCounter.Counter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserLogin"));
+            Assert.True(Global.CreditLogined());
+            Assert.Same(CreditCounter.Node, MtpNodeManger.Dft.CurCRTNode);
+            Assert.Equal(new[] { "E000223", "0600223" }, LoginAccountManager.Default.GetStockShareHolderItem(AppAssetType.AssetType_Credit, "92").ConvertAll(x => x.ShareholderID));
+            AppCreditPositionData position = Counter.Positions.GetCreditPositionsByServerID("92").Find(x => x.SecurityID == "600000");
+            Assert.Equal(new[] { 2000, 1500 }, new[] { position.CurrentPosition, position.AvailablePosition });
+            Assert.Equal(200000.0, Counter.Assets.GetCreditAssetByServerID("92").UsefulMoney);
+        }
+
+        /// <summary>
+        /// The futures login (no compliance gate): the client authenticates with the node's code, logs in with the broker id
+        /// its orders carry and confirms the settlement; the counter answers each, the view is told success once, the
+        /// module is logged in (Global.FutureLogined) and the queried position and funds are in the caches.
+        /// </summary>
+        [Fact]
+        public void FutureLoginIsAnsweredByTheCounterAndLogsTheAccountIn()
+        {
+            AccountView view = FutureCounter.LogIn();
+
+            Assert.Equal(new[] { "1/0" }, view.Told);
+            Func<string, string, object> sent = (member, field) => StockCounter.Field(FutureCounter.Counter.Sent["CThostFtdcTraderApi_" + member], field);
+            Assert.Equal(new object[] { "10010", "8000123", "0000000000000000" }, new[] { sent("ReqAuthenticate", "BrokerID"), sent("ReqAuthenticate", "UserID"), sent("ReqAuthenticate", "AuthCode") });
+            Assert.Equal(new object[] { "10010", "8000123", "secret" }, new[] { sent("ReqUserLogin", "BrokerID"), sent("ReqUserLogin", "UserID"), sent("ReqUserLogin", "Password") });
+            Assert.Equal(new object[] { "10010", "8000123", "20240105" }, new[] { sent("ReqSettlementInfoConfirm", "BrokerID"), sent("ReqSettlementInfoConfirm", "InvestorID"), sent("ReqSettlementInfoConfirm", "ConfirmDate") });
+            Assert.True(Global.FutureLogined());
+            Assert.Equal("8000123", Global.LoginedFutureUserId);
+            AppCommonPositionData position = Counter.Positions.GetCtpPositions().Find(x => x.SecurityID == "rb2501");
+            Assert.Equal(new[] { 2, 2 }, new[] { position.Position, position.AvailablePosition });
+            Assert.Equal(500000.0, Counter.Assets.GetCtpAsset().AssetAvailable);
+        }
+
+        /// <summary>
+        /// The option login at the trader level (LoginV2Presenter.LoginApi), behind the trader's gate: refused, then logged
+        /// in by the counter's answer; the view is told success once and the option caches hold the queried answers.
+        /// </summary>
+        [Fact]
+        public void OptionLoginRefusedAtTheGateIsLoggedInByTheCountersAnswer()
+        {
+            AccountView view = OptionCounter.LogIn();
+
+            Assert.Equal(new[] { "1/1 无法获取硬件信息！根据合规要求，交易终端必须在物理机登录。", "1/0" }, view.Told);
+            Assert.False(OptionCounter.Counter.Sent.ContainsKey("CTORATstpSPTraderApi_ReqUserLogin"));
+            Assert.True(Global.OptionLogined());
+            Assert.Same(OptionCounter.Node, MtpNodeManger.Dft.CurOPTNode);
+            Assert.Equal(new[] { "O000323", "0800323" }, LoginAccountManager.Default.GetStockShareHolderItem(AppAssetType.AssetType_Option, "93").ConvertAll(x => x.ShareholderID));
+            AppOptionPositionData position = Counter.Positions.GetOptionPositions().Find(x => x.SecurityID == "10004000");
+            Assert.Equal(new[] { 10, 8 }, new[] { position.Position, position.UsefulPosition });
+            Assert.Equal(300000.0, Counter.Assets.GetOptionAsset()[0].UsefulMoney);
         }
 
         /// <summary>
@@ -81,7 +108,7 @@ namespace Jallazo.Tests
         [Fact]
         public void CounterOrderReportsReachTheOrderCacheAndQueriesDoNotRollThemBack()
         {
-            if (Volatile.Read(ref loginRsp) < 0) LogIn();
+            StockCounter.LogIn();
             var reported = new SemaphoreSlim(0);
             var seen = new System.Collections.Generic.List<AppToraOrderData>();
             bool multiNode = Global.IsSTKMultiNode;
@@ -129,7 +156,7 @@ namespace Jallazo.Tests
         [Fact]
         public void CounterSecuritiesAreFoundByTheOrderFormsKey()
         {
-            if (Volatile.Read(ref loginRsp) < 0) LogIn();
+            StockCounter.LogIn();
             var listed = new ManualResetEventSlim();
             using (var instruments = new MvpInstrumentModel())
             {

@@ -497,19 +497,19 @@ namespace Jallazo.WorkingFlow4.API
                 case AppWorkingFlowType.QryAllInstrument:
                     return api.ReqQryInstrument(new Ctp.CThostFtdcQryInstrumentField(), id);
                 case AppWorkingFlowType.QryAllAccount:
-                    return api.ReqQryTradingAccount(new Ctp.CThostFtdcQryTradingAccountField { BrokerID = Global.HuaXinBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
+                    return api.ReqQryTradingAccount(new Ctp.CThostFtdcQryTradingAccountField { BrokerID = Global.VelsaToBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
                 case AppWorkingFlowType.QryOpenSeatInfo:
-                    return api.ReqQryTradingCode(new Ctp.CThostFtdcQryTradingCodeField { BrokerID = Global.HuaXinBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
+                    return api.ReqQryTradingCode(new Ctp.CThostFtdcQryTradingCodeField { BrokerID = Global.VelsaToBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
                 case AppWorkingFlowType.QryOpenOrderCount:
                     return api.ReqQryInvestor(new Ctp.CThostFtdcQryInvestorField(), id);
                 case AppWorkingFlowType.QryOpenPosition:
                     return api.ReqQryInvestorPosition(new Ctp.CThostFtdcQryInvestorPositionField(), id);
                 case AppWorkingFlowType.QryOpenOrder:
-                    return api.ReqQryOrder(new Ctp.CThostFtdcQryOrderField { BrokerID = Global.HuaXinBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
+                    return api.ReqQryOrder(new Ctp.CThostFtdcQryOrderField { BrokerID = Global.VelsaToBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
                 case AppWorkingFlowType.QryOpenTrade:
-                    return api.ReqQryTrade(new Ctp.CThostFtdcQryTradeField { BrokerID = Global.HuaXinBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
+                    return api.ReqQryTrade(new Ctp.CThostFtdcQryTradeField { BrokerID = Global.VelsaToBrokerId, InvestorID = Global.LoginedFutureInvestorID }, id);
                 case AppWorkingFlowType.QrySettlementInfo:
-                    return api.ReqQrySettlementInfo(new Ctp.CThostFtdcQrySettlementInfoField { BrokerID = Global.HuaXinBrokerId, InvestorID = Global.LoginedFutureInvestorID, TradingDay = para as string }, id);
+                    return api.ReqQrySettlementInfo(new Ctp.CThostFtdcQrySettlementInfoField { BrokerID = Global.VelsaToBrokerId, InvestorID = Global.LoginedFutureInvestorID, TradingDay = para as string }, id);
                 case AppWorkingFlowType.GetInstMarginRate:
                 case AppWorkingFlowType.query_CtpInstrumentMarginRate:
                     return api.ReqQryInstrumentMarginRate(para as Ctp.CThostFtdcQryInstrumentMarginRateField ?? new Ctp.CThostFtdcQryInstrumentMarginRateField(), id);

@@ -33,10 +33,9 @@ namespace Jallazo.BizAdapter.Mvp
         private bool findFastestNode = false;
         private readonly AutoResetEvent nodeInfoEvent = new AutoResetEvent(false);
 
-        // 本次 LoginApi 的节点、应答数与失败数, 全部应答后回报登录框
+        // 本次 LoginApi 的节点与各节点的应答(是否失败; 同一节点再应答时以后一次为准), 全部应答后回报登录框
         private List<StandardAuthResponse_MarketItem_SelectedMarketItem> loginNodes = new List<StandardAuthResponse_MarketItem_SelectedMarketItem>();
-        private int loginDone = 0;
-        private int loginErr = 0;
+        private Dictionary<object, bool> loginFailed = new Dictionary<object, bool>();
         private string lastErrMsg = string.Empty;
         private int lastErrId = 0;
         private bool needClosed = true;
@@ -198,7 +197,6 @@ namespace Jallazo.BizAdapter.Mvp
 
             if (rsp.ResponseStatus == AppResponseStatus.Error)
             {
-                loginErr++;
                 lastErrMsg = rsp.ResponseMessage;
                 lastErrId = rsp.ErrorID;
             }
@@ -218,8 +216,11 @@ namespace Jallazo.BizAdapter.Mvp
                 MessagePresenter.Instance.Publish(AppConstantString.Message_EventOnShowMenu, loginType);
             }
 
-            loginDone++;
-            if (loginDone >= loginNodes.Count)
+            // 应答所属节点: 应答带的本次节点, 否则该市场尚未应答的第一个节点(被拒的应答不带节点)
+            object answered = loginNodes.Contains(rsp.Node) ? rsp.Node : loginNodes.Find(x => x.tradeMarket == market && !loginFailed.ContainsKey(x));
+            loginFailed[answered ?? (object)node ?? market] = rsp.ResponseStatus == AppResponseStatus.Error;
+            int loginErr = loginFailed.Values.Count(x => x);
+            if (loginFailed.Count >= loginNodes.Count)
             {
                 this.accountView?.AccountLoginRsp(loginNodes.Count, loginErr, lastErrMsg, lastErrId, -1);
                 if (loginErr < loginNodes.Count)
@@ -419,8 +420,7 @@ namespace Jallazo.BizAdapter.Mvp
         {
             this.loginNodes = new List<StandardAuthResponse_MarketItem_SelectedMarketItem>(nodes);
             this.needClosed = pNeedClosed;
-            this.loginDone = 0;
-            this.loginErr = 0;
+            this.loginFailed = new Dictionary<object, bool>();
             this.lastErrMsg = string.Empty;
             this.lastErrId = 0;
         }

@@ -289,7 +289,7 @@ namespace Jallazo.WorkingFlow4.API.future
                 if (string.IsNullOrEmpty(futureServer.FutureAuthCode))//无需授权信息
                 {
                     userLoginFld = new CThostFtdcReqUserLoginField();
-                    userLoginFld.BrokerID = Global.HuaXinBrokerId;
+                    userLoginFld.BrokerID = Global.VelsaToBrokerId;
                     userLoginFld.UserID = accountID;
                     userLoginFld.UserProductInfo = futureServer.FutuerProductInfo;
                     userLoginFld.Password = accountPass;
@@ -298,7 +298,7 @@ namespace Jallazo.WorkingFlow4.API.future
                 else
                 {
                     userAuthenFld = new CThostFtdcReqAuthenticateField();
-                    userAuthenFld.BrokerID = Global.HuaXinBrokerId;
+                    userAuthenFld.BrokerID = Global.VelsaToBrokerId;
                     userAuthenFld.UserID = accountID;
                     userAuthenFld.AuthCode = futureServer.FutureAuthCode;
                     userAuthenFld.UserProductInfo = futureServer.FutuerProductInfo;
@@ -360,7 +360,7 @@ namespace Jallazo.WorkingFlow4.API.future
             {
                 //发送主柜台授权信息
                 userLoginFld = new CThostFtdcReqUserLoginField();
-                userLoginFld.BrokerID = Global.HuaXinBrokerId;
+                userLoginFld.BrokerID = Global.VelsaToBrokerId;
                 userLoginFld.UserID = accountID;
                 userLoginFld.UserProductInfo = futureServer.FutuerProductInfo;
                 userLoginFld.Password = accountPass;
@@ -409,6 +409,7 @@ namespace Jallazo.WorkingFlow4.API.future
                 }
 
                 Global.LoginedFutureInvestorID = accountID;
+                Global.LoginedFutureUserId = accountID;
 
                 string tAPIVersion = CThostFtdcTraderApi.GetApiVersion();
 
