@@ -167,6 +167,8 @@ namespace Jallazo.Common4
 		BROKERDIRECTION_RZRQ_TTOR_BUY = TORA_TSTP_D_CreditBuy,
 		Credit_Orild_Direction_Buy = TORA_TSTP_D_CreditBuy,
 		XOTSTI_DirMarginCredit = TORA_TSTP_D_CreditBuy,
+		// the buy the credit order presenter limits by the usable margin
+		CollateralBuy = TORA_TSTP_D_CreditBuy,
 
 		/// <summary>
 		/// 融券卖出
@@ -174,6 +176,7 @@ namespace Jallazo.Common4
 		[Jallazo.Common.Utility.FieldDescription("融券卖出")]
 		TORA_TSTP_D_CreditSell = 'j',
 		CreditSell = TORA_TSTP_D_CreditSell,
+		CollateralSell = TORA_TSTP_D_CreditSell,
 		CreditSell_SRFZ = TORA_TSTP_D_CreditSell,
 		TORA_TSTP_D_Sell_Credit = TORA_TSTP_D_CreditSell,
 		TORA_TSTP_D_Credit_Sell = TORA_TSTP_D_CreditSell,
@@ -321,7 +324,6 @@ namespace Jallazo.Common4
 		TORA_TSTP_D_CollateralBuy = 'J',
 		TORA_TSTP_D_CollateralSell = 'K',
 		TORA_TSTP_D_Credit_Buy = 'L',
-		CollateralBuy = 'M',
 		Position = 'N',
 		TORA_TSTP_D_SpcBuy = 'O',
 		ALL = 'P',
@@ -341,7 +343,6 @@ namespace Jallazo.Common4
 		FASIT_FTDC_D_Borrow = 's',
 		TORA_TSTP_D_Credit = 'y',
 		Credit = 'z',
-		CollateralSell = 'c',
 		OUT = '!',
 		TORA_TSTP_D_ApiCRDBuy = '#',
 		ToraTstpD_Credit_MarginBuy = '$',
