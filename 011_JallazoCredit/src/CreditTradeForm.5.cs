@@ -497,7 +497,7 @@ namespace Jallazo.Credit
                       (char)hedgeType,
                       "",
                       "",
-                      "");
+                      CurrentNodeID);
                 }
             }
             catch { }
@@ -520,7 +520,7 @@ namespace Jallazo.Credit
               (char)hedgeType,
               "",
               "",
-              "");
+              CurrentNodeID);
         }
 
         /// <summary>
