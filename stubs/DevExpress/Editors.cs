@@ -622,7 +622,12 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get => Combo.SelectedIndex;
-            set => Combo.SelectedIndex = value >= -1 && value < Combo.Items.Count ? value : -1;
+            // the suite's list is Properties.Items itself: items added inside BeginUpdate can be selected before EndUpdate
+            set
+            {
+                if (Combo.Items.Count != Properties.Items.Count) ApplyProperties();
+                Combo.SelectedIndex = value >= -1 && value < Combo.Items.Count ? value : -1;
+            }
         }
 
         public override object EditValue
