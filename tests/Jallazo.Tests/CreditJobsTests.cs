@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Xunit;
 
@@ -18,13 +19,23 @@ namespace Jallazo.Tests
         public CreditJobsTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
+            CreditCounter.Open();
+            // the counter also answers the inquiries the credit forms make (empty), as it answers the queries
+            foreach (string inquiry in new[] { "JZFund", "BankAccountFund", "MaxOrderVolume", "StockPosition" })
+            {
+                string on = "OnRspInquiry" + inquiry;
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqInquiry" + inquiry, (api, args) => inquiry == "StockPosition"
+                    ? StockCounter.Reply(api, on, IntPtr.Zero, CreditCounter.Counter.Ok(), args[1], true)
+                    : StockCounter.Reply(api, on, IntPtr.Zero, CreditCounter.Counter.Ok(), args[1]));
+            }
         }
 
-        /// <summary> A shown shell with the credit module (and the others named) loaded as the app loads them; the test runs inside. </summary>
+        /// <summary> Behind the credit login (CreditCounter), a shown shell with the credit module (and the others named) loaded as the app loads them; the test runs inside. </summary>
         private static void InShell(Action<XtraTabLayoutManager> test, params string[] modules)
         {
             StartTests.Started();
             ShellTests.BaseDataLoaded();
+            CreditCounter.LogIn();
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
             try
@@ -52,7 +63,8 @@ namespace Jallazo.Tests
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             act();
-            Pump(200);
+            // the transfer forms look their account up on a thread of their own (once a second) before they are closed
+            Pump(1500);
             List<T> opened = Application.OpenForms.OfType<T>().Where(f => !before.Contains(f)).ToList();
             foreach (T f in opened) f.Close();
             return opened;
@@ -211,6 +223,214 @@ namespace Jallazo.Tests
                 state.Item2.Add(context.Request.HttpMethod + " " + reader.ReadToEnd());
             context.Response.StatusCode = 200;
             context.Response.Close();
+        }
+        internal static T Field<T>(object o, string name) where T : class
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary> Answers the message boxes an action opens with the given button (on the test thread) and keeps their texts. </summary>
+        private static List<string> Answering(DialogResult answer, Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.GetType().Name.Contains("MessageBox")) continue;
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
+        private static IntPtr CreditOrder(int orderRef, string securityID, char status, int volume, double price, char direction = '0')
+        {
+            return StockCounter.Struct("CTORATstpOrderField", "FrontID", 1, "SessionID", 17, "OrderRef", orderRef, "OrderSysID", "C" + orderRef,
+                "SecurityID", securityID, "ExchangeID", securityID.StartsWith("6") ? '1' : '2', "Direction", direction, "OrderStatus", status, "VolumeTotalOriginal", volume,
+                "LimitPrice", price, "InsertTime", "09:30:00", "InvestorID", "I000223", "ShareholderID", securityID.StartsWith("6") ? "E000223" : "0600223");
+        }
+
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        private static IntPtr Debt(string id, char type, string securityID, int volume, double amount)
+        {
+            return StockCounter.Struct("CTORATstpCreditDebtField", "CreditDebtID", id, "CreditDebtType", type, "CreditDebtStatus", '0', "CreditQuotaType", '0',
+                "InvestorID", "I000223", "ExchangeID", securityID.StartsWith("6") ? '1' : '2', "MarketID", securityID.StartsWith("6") ? '1' : '2',
+                "ShareholderID", securityID.StartsWith("6") ? "E000223" : "0600223", "SecurityID", securityID, "OpenDate", "20240102",
+                "Volume", volume, "Amount", amount, "UnpaidVolume", volume, "UnpaidAmount", amount);
+        }
+
+        /// <summary> A credit order ("security direction volume@price debt node") or transfer ("security direction volume debt node") as sent. </summary>
+        private static string Describe(ManageOrderRequest r, bool transfer)
+        {
+            if (transfer)
+                return string.Join(" ", r.mCreditTransfer.SecurityID, r.mCreditTransfer.Direction, r.mCreditTransfer.VolumeTotalOriginal, r.mCreditTransfer.CreditDebtID, r.nodeId);
+            return string.Join(" ", r.mCreditOrderToPlc.SecurityID, r.mCreditOrderToPlc.Direction, r.mCreditOrderToPlc.VolumeTotalOriginal + "@" + r.mCreditOrderToPlc.LimitPrice, r.mCreditOrderToPlc.CreditDebtID, r.nodeId);
+        }
+
+        private static void ClickGrid(Control grid)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary> What the client sent the credit counter through an entry point, once it has (waits up to 10 s); the earlier call is forgotten first by Forget. </summary>
+        private static PELBELIX.Native.NativeObject Sent(string member)
+        {
+            PELBELIX.Native.NativeObject sent = null;
+            Assert.True(AccountView.Until(() => { lock (CreditCounter.Counter.Sent) return CreditCounter.Counter.Sent.TryGetValue(member, out sent); }), member + " not sent");
+            return sent;
+        }
+
+        private static void Forget(string member)
+        {
+            lock (CreditCounter.Counter.Sent) CreditCounter.Counter.Sent.Remove(member);
+        }
+
+        /// <summary>
+        /// 两融交易: a 担保品买入 typed into the order form (000001, 10.5, 300 shares) and confirmed reaches the credit counter;
+        /// the counter's reports of it and of a 融资买入 both show among the live orders.
+        /// </summary>
+        [Fact]
+        public void CreditOrderIsSentAndTheCountersReportsShowAsLiveOrders()
+        {
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                ShellTests.Menu(layout, "两融", "两融交易").MenuBtn.PerformClick();
+                Pump(300);
+                var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.XtraCreditOrderForm>().Single();
+                try
+                {
+                    var input = Field<Jallazo.SharedControls.StockOrderInputVw>(form, "creditOrderInputVw");
+                    MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security"), 0);
+                    Field<Control>(input, "tePrice").Text = "10.5";
+                    Field<Control>(input, "teVolume").Text = "300";
+
+                    Assert.Equal(new[] { "确定下单吗？" }, Answering(DialogResult.Yes, () => Click(Field<Control>(input, "smbtnDirection"))));
+                    PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+                    Assert.Equal(new object[] { "000001", '0', 300, 10.5, "0600223" },
+                        new[] { "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "ShareholderID" }.Select(f => StockCounter.Field(order, f)));
+
+                    CreditCounter.Push("OnRtnOrder", CreditOrder(801, "000001", '2', 300, 10.5));
+                    CreditCounter.Push("OnRtnOrder", CreditOrder(802, "600000", '2', 200, 11.5, 'i'));
+                    var live = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
+                    Func<List<string>> shown = () => Enumerable.Range(0, live.RowCount).Select(i => (AppCreditOrderData)live.GetRow(i)).Where(o => o.OrderSysID.StartsWith("C8"))
+                        .Select(o => o.SecurityID + " " + o.DirectionStr).OrderBy(x => x).ToList();
+                    for (DateTime end = DateTime.UtcNow.AddSeconds(10); shown().Count < 2 && DateTime.UtcNow < end;) Pump(100);
+                    Assert.Equal(new[] { "000001 买入", "600000 融资买入" }, shown());
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// 还款还券, each kind from its option with the form's own inputs, against the counter's debts (D1: 融资 on 600000,
+        /// D2: 融券 500 of 000001): 直接还款 (refused without an amount, then 1000 transferred), 直接还券 (D2's 500 shares),
+        /// 担保品划入, 卖券还款 (sells 600000 against D1), 买券还券 (buys 000001 against D2) and 融资买入.
+        /// </summary>
+        [Fact]
+        public void RepayFormSendsEachKindOfRepayment()
+        {
+            IntPtr[] debts;
+            CreditCounter.Counter.Rows.TryGetValue("OnRspQryCreditDebt", out debts);
+            CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = new[] { Debt("D1", '0', "600000", 1000, 10500.0), Debt("D2", '1', "000001", 500, 6000.0) };
+            try
+            {
+                InShell(layout =>
+                {
+                    ShellTests.Menu(layout, "两融", "还款还券").MenuBtn.PerformClick();
+                    Pump(300);
+                    var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.CreditTradeForm>().Single();
+                    try
+                    {
+                        var messages = new List<string>();
+                        Func<string, Action, AppRequest> place = (option, input) =>
+                        {
+                            Click(Field<Control>(form, option));
+                            Pump(500);
+                            input();
+                            using (var sent = new SentRequests())
+                            {
+                                messages.AddRange(Answering(DialogResult.Yes, () => Click(Field<Control>(form, "btnDebtOrderPlace"))));
+                                Func<AppRequest> request = () => sent.All().Select(x => x.Item2).FirstOrDefault(x => x is ManageOrderRequest || x is ManageDeposite40Request);
+                                for (DateTime end = DateTime.UtcNow.AddSeconds(2); request() == null && DateTime.UtcNow < end;) Thread.Sleep(20);
+                                return request();
+                            }
+                        };
+                        Action<string, decimal> spin = (name, value) => Field<DevExpress.XtraEditors.SpinEdit>(form, name).Value = value;
+                        Action<string> pickDebt = name =>
+                        {
+                            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView" + name);
+                            for (DateTime end = DateTime.UtcNow.AddSeconds(5); view.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                            view.FocusedRowHandle = 0;
+                            view.SelectRow(0);
+                            ClickGrid(Field<Control>(form, "grid" + name));
+                        };
+                        Func<AppRequest, string> order = r => Describe((ManageOrderRequest)r, false);
+                        Func<AppRequest, string> transfer = r => Describe((ManageOrderRequest)r, true);
+
+                        Assert.Null(place("chkDirectRepayMoney", () => Field<Control>(form, "textRepayMoneyVolume").Text = ""));
+                        Assert.Equal(new[] { "无效金额" }, messages);
+                        var fund = (ManageDeposite40Request)place("chkDirectRepayMoney", () => Field<Control>(form, "textRepayMoneyVolume").Text = "1000");
+                        Assert.Equal("1000 f 92", fund.CreditInputTransferFundField.Amount + " " + fund.CreditInputTransferFundField.TransferDirection + " " + fund.nodeId);
+                        Assert.Equal("000001 m 500 D2 92", transfer(place("chkDirectRepaySecurity", () => pickDebt("CrtSellDebt"))));
+                        Assert.Equal("000001 a 100  92", transfer(place("chkDanBaoPin", () =>
+                        {
+                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueDbpSecurity"), "lue_Security"), 0);
+                            Field<Control>(form, "textDbp_Volume").Text = "100";
+                        })));
+                        Assert.Equal("600000 k 100@10.5 D1 92", order(place("chkSellSecurityRepayMoney", () =>
+                        {
+                            pickDebt("CrtBuyDebt");
+                            spin("spinRepaySecurity_ShuLiang", 100);
+                            spin("spinRepaySecurity_JiaGe", 10.5m);
+                        })));
+                        Assert.Equal("000001 l 100@12 D2 92", order(place("chkBuySecurityRepaySecurity", () =>
+                        {
+                            pickDebt("CrtSellDebt");
+                            spin("spinRepaySecurity_ShuLiang", 100);
+                            spin("spinRepaySecurity_JiaGe", 12m);
+                        })));
+                        Assert.Equal("000001 i 200@10.5  92", order(place("chkCreditBuy", () =>
+                        {
+                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecurity"), "lue_Security"), 0);
+                            spin("spinVolume", 200);
+                            spin("spinPrice", 10.5m);
+                        })));
+                        Assert.Equal(new[] { "无效金额" }, messages);
+                    }
+                    finally
+                    {
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                if (debts == null) CreditCounter.Counter.Rows.Remove("OnRspQryCreditDebt");
+                else CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = debts;
+            }
         }
     }
 }
