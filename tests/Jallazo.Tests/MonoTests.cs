@@ -97,6 +97,70 @@ namespace Jallazo.Tests
             }
         }
 
+        /// <summary> 普通>策略交易>预埋单 as the user opens it (the page, not the window: the default setting), in a new shell. </summary>
+        private static Control OpenPreplacedOrderPage(XtraTabLayoutManager layout)
+        {
+            layout.OwnerForm.Size = new Size(1600, 1000);
+            layout.OwnerForm.Show();
+            ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
+            ShellTests.Menu(layout, "普通", "预埋单").MenuBtn.PerformClick();
+            Application.DoEvents();
+            Application.DoEvents();
+            return ShellTests.Page(layout);
+        }
+
+        /// <summary>
+        /// On the 预埋单 page the user picks 600000, types a price and a volume and presses 买入预埋: the pre-placed order
+        /// is saved in the nested folder nativ/ymd, and the page of the restarted client lists it again.
+        /// </summary>
+        [Fact]
+        public void PreplacedStockOrderIsSavedInNativYmdAndListedAfterARestart()
+        {
+            StockCounter.LogIn();
+            string file = Path.Combine("nativ", "ymd", "s_" + Global.LoginedStockInvestorID + ".json");
+            File.Delete(file);
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager before = ShellTests.Shell();
+                try
+                {
+                    Control page = OpenPreplacedOrderPage(before);
+                    var input = Field<StockOrderInputVw>(page, "vw_order_input");
+                    LookUpEdit lookup = Field<LookUpEdit>(Field<SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security");
+                    var rows = ((ComboBox)lookup.Controls[0]).Items.Cast<AppInstrumentData>().ToList();
+                    Pick(lookup, rows.FindIndex(r => r.SecurityId == "600000"));
+                    Field<TextEdit>(input, "tePrice").Text = "10.5";
+                    Field<TextEdit>(input, "teVolume").Text = "200";
+
+                    Assert.Empty(ShellTests.MessagesDuring(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Field<Control>(input, "smbtnDirection"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) })));
+                }
+                finally
+                {
+                    before.OwnerForm.Close();
+                }
+            }
+            Assert.True(File.Exists(file), file);
+
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager after = ShellTests.Shell();
+                try
+                {
+                    var listed = (List<AppStockYmdOrderData>)Field<BindingSource>(OpenPreplacedOrderPage(after), "bs_ymd").DataSource;
+                    AppStockYmdOrderData order = Assert.Single(listed);
+                    Assert.Equal("600000", order.SecurityID);
+                    Assert.Equal(200, order.volume);
+                    Assert.Equal(10.5, order.price);
+                    Assert.Equal(StockCounter.Node.nodeId, order.ServerID);
+                }
+                finally
+                {
+                    after.OwnerForm.Close();
+                }
+            }
+        }
+
         /// <summary> The user clicks into the editor, opens its list and clicks the row (Mono's list closes on the mouse-up). </summary>
         internal static void Pick(Control editor, int row)
         {
