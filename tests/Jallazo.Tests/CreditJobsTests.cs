@@ -169,61 +169,91 @@ namespace Jallazo.Tests
         [Fact]
         public void CreditLineChangeIsPostedToItsService()
         {
+            StartTests.Started();
             string url = AppConfig.Instance.SXED_Url;
-            var listener = new System.Net.HttpListener();
-            int port = 18000 + new Random().Next(1000);
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/sxed/");
-            listener.Start();
-            var posted = new System.Collections.Concurrent.BlockingCollection<string>();
-            listener.BeginGetContext(Answer, Tuple.Create(listener, posted));
-            AppConfig.Instance.SXED_Url = "http://127.0.0.1:" + port + "/sxed/";
-            try
+            using (var service = new Service(""))
             {
-                InShell(layout =>
+                AppConfig.Instance.SXED_Url = service.Url;
+                try
                 {
-                    List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-                    ShellTests.Menu(layout, "两融", "授信额度变更").MenuBtn.PerformClick();
-                    var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.SXEDForm>().Single(f => !before.Contains(f));
-                    try
+                    InShell(layout =>
                     {
-                        var amount = (DevExpress.XtraEditors.SpinEdit)typeof(CreditModule::Jallazo.Credit.SXEDForm).GetField("seAmount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                        var apply = (DevExpress.XtraEditors.SimpleButton)typeof(CreditModule::Jallazo.Credit.SXEDForm).GetField("btnApply", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                        ShellTests.Menu(layout, "两融", "授信额度变更").MenuBtn.PerformClick();
+                        var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.SXEDForm>().Single(f => !before.Contains(f));
+                        try
+                        {
+                            var apply = Field<DevExpress.XtraEditors.SimpleButton>(form, "btnApply");
+                            Assert.Equal(new[] { "请输入申请的融资授信额度" }, ShellTests.MessagesDuring(apply.PerformClick));
+                            Field<DevExpress.XtraEditors.SpinEdit>(form, "seAmount").Value = 100000;
+                            apply.PerformClick();
 
-                        Assert.Equal(new[] { "请输入申请的融资授信额度" }, ShellTests.MessagesDuring(apply.PerformClick));
-                        amount.Value = 100000;
-                        apply.PerformClick();
-
-                        string body = null;
-                        while (body == null || !body.StartsWith("POST "))
-                            Assert.True(posted.TryTake(out body, TimeSpan.FromSeconds(10)), "nothing posted");
-                        Assert.Contains("rzsxsqed=100000&rqsxsqed=0&", body);
-                    }
-                    finally
-                    {
-                        form.Close();
-                    }
-                });
+                            string body = service.Next("POST ");
+                            Assert.Contains("ywzh=I000223&rzsxsqed=100000&rqsxsqed=0&", body);
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    });
+                }
+                finally
+                {
+                    AppConfig.Instance.SXED_Url = url;
+                }
             }
-            finally
+        }
+
+        /// <summary> A service the settings point at (a listener on 127.0.0.1): answers every request with one reply and keeps each request's method, path and body. </summary>
+        private sealed class Service : IDisposable
+        {
+            private readonly System.Net.HttpListener listener = new System.Net.HttpListener();
+            private readonly System.Collections.Concurrent.BlockingCollection<string> requests = new System.Collections.Concurrent.BlockingCollection<string>();
+            private readonly string reply;
+            public readonly string Url;
+
+            public Service(string reply)
             {
-                AppConfig.Instance.SXED_Url = url;
+                this.reply = reply;
+                Url = "http://127.0.0.1:" + (18000 + new Random().Next(2000)) + "/" + Guid.NewGuid().ToString("N").Substring(0, 8) + "/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                listener.BeginGetContext(Answer, null);
+            }
+
+            private void Answer(IAsyncResult ar)
+            {
+                System.Net.HttpListenerContext context;
+                try { context = listener.EndGetContext(ar); }
+                catch (Exception) { return; }
+                listener.BeginGetContext(Answer, null);
+                using (var reader = new System.IO.StreamReader(context.Request.InputStream))
+                    requests.Add(context.Request.HttpMethod + " " + context.Request.Url.PathAndQuery + " " + reader.ReadToEnd());
+                byte[] body = System.Text.Encoding.UTF8.GetBytes(reply);
+                context.Response.ContentType = "application/json; charset=utf-8";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+
+            /// <summary> The next request starting with the text given (waits up to 10 s). </summary>
+            public string Next(string start)
+            {
+                string request = null;
+                var seen = new List<string>();
+                while (request == null || !request.StartsWith(start))
+                {
+                    Assert.True(requests.TryTake(out request, TimeSpan.FromSeconds(10)), "no request " + start + " among " + string.Join(" | ", seen));
+                    seen.Add(request);
+                }
+                return request;
+            }
+
+            public void Dispose()
+            {
                 listener.Close();
             }
         }
 
-        /// <summary> The test's credit-line service: keeps each request's method and body, answers an empty reply. </summary>
-        private static void Answer(IAsyncResult ar)
-        {
-            var state = (Tuple<System.Net.HttpListener, System.Collections.Concurrent.BlockingCollection<string>>)ar.AsyncState;
-            System.Net.HttpListenerContext context;
-            try { context = state.Item1.EndGetContext(ar); }
-            catch (Exception) { return; }
-            state.Item1.BeginGetContext(Answer, state);
-            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
-                state.Item2.Add(context.Request.HttpMethod + " " + reader.ReadToEnd());
-            context.Response.StatusCode = 200;
-            context.Response.Close();
-        }
         internal static T Field<T>(object o, string name) where T : class
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
@@ -432,5 +462,50 @@ namespace Jallazo.Tests
                 else CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = debts;
             }
         }
-    }
+    
+        /// <summary>
+        /// 新股申购: today's offering (from the new-issue service the settings name) is listed for the account with the
+        /// quota the counter answers and, with 一键申购, subscribed at the counter on the account's node.
+        /// </summary>
+        [Fact]
+        public void NewIssueIsSubscribedOnTheAccountsNode()
+        {
+            StartTests.Started();
+            string url = AppConfig.Instance.XinGu_Today;
+            using (var service = new Service("{\"code\":0,\"message\":\"SUCCESS\",\"data\":[{\"purchaseId\":\"732901\",\"name\":\"测试发行\",\"exchangeId\":\"SSE\",\"price\":\"12.30\",\"qtyUpperLimit\":10000,\"type\":1,\"unit\":1000}]}"))
+            {
+                AppConfig.Instance.XinGu_Today = service.Url;
+                try
+                {
+                    InShell(layout =>
+                    {
+                        CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                        Forget("CTORATstpTraderApi_ReqOrderInsert");
+                        CreditCounter.Push("OnRspQryIPOQuota", StockCounter.Struct("CTORATstpIPOQuotaField", "InvestorID", "I000223", "ShareholderID", "E000223",
+                            "MarketID", '1', "MaxVolume", 5000, "KCMaxVolume", 0), CreditCounter.Counter.Ok(), 0, true);
+                        ShellTests.Menu(layout, "两融", "新股申购").MenuBtn.PerformClick();
+                        var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.CreditXinGuShenGouForm>().Single();
+                        try
+                        {
+                            var today = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewTodayXinGu");
+                            for (DateTime end = DateTime.UtcNow.AddSeconds(10); today.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                            Click(Field<Control>(form, "xinGuShenGouBtn"));
+
+                            PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+                            Assert.Equal(new object[] { "732901", '4', 5000, 12.3, "I000223", "E000223" },
+                                new[] { "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "InvestorID", "ShareholderID" }.Select(f => StockCounter.Field(order, f)));
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    });
+                }
+                finally
+                {
+                    AppConfig.Instance.XinGu_Today = url;
+                }
+            }
+        }
+}
 }
