@@ -299,11 +299,17 @@ namespace Jallazo.Tests
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
-        private static IntPtr Debt(string id, char type, string securityID, int volume, double amount)
+        /// <summary> The credit counter's debts in these tests: D1, a 融资 debt on 600000 expiring in 5 days, and D2, a 融券 debt of 500 000001. </summary>
+        private static IntPtr[] Debts()
+        {
+            return new[] { Debt("D1", '0', "600000", 1000, 10500.0, DateTime.Today.AddDays(5).ToString("yyyyMMdd")), Debt("D2", '1', "000001", 500, 6000.0, "20991231") };
+        }
+
+        private static IntPtr Debt(string id, char type, string securityID, int volume, double amount, string expireDate)
         {
             return StockCounter.Struct("CTORATstpCreditDebtField", "CreditDebtID", id, "CreditDebtType", type, "CreditDebtStatus", '0', "CreditQuotaType", '0',
                 "InvestorID", "I000223", "ExchangeID", securityID.StartsWith("6") ? '1' : '2', "MarketID", securityID.StartsWith("6") ? '1' : '2',
-                "ShareholderID", securityID.StartsWith("6") ? "E000223" : "0600223", "SecurityID", securityID, "OpenDate", "20240102",
+                "ShareholderID", securityID.StartsWith("6") ? "E000223" : "0600223", "SecurityID", securityID, "OpenDate", "20240102", "ExpireDate", expireDate,
                 "Volume", volume, "Amount", amount, "UnpaidVolume", volume, "UnpaidAmount", amount);
         }
 
@@ -384,7 +390,7 @@ namespace Jallazo.Tests
         {
             IntPtr[] debts;
             CreditCounter.Counter.Rows.TryGetValue("OnRspQryCreditDebt", out debts);
-            CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = new[] { Debt("D1", '0', "600000", 1000, 10500.0), Debt("D2", '1', "000001", 500, 6000.0) };
+            CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = Debts();
             try
             {
                 InShell(layout =>
@@ -507,5 +513,59 @@ namespace Jallazo.Tests
                 }
             }
         }
-}
+
+        /// <summary>
+        /// 合约展期: for a personal account (the user service the settings name says so), the 融资 debt expiring within
+        /// 15 days is listed picked, and 融资展期 sends its extension to the counter on the debt's node.
+        /// </summary>
+        [Fact]
+        public void DebtDueSoonIsExtendedAtTheCounter()
+        {
+            StartTests.Started();
+            string url = AppConfig.Instance.CreditGetUserData_Url;
+            IntPtr[] debts;
+            CreditCounter.Counter.Rows.TryGetValue("OnRspQryCreditDebt", out debts);
+            CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = Debts();
+            using (var service = new Service("{\"code\":\"200\",\"data\":{\"khlb\":\"0\"}}"))
+            {
+                AppConfig.Instance.CreditGetUserData_Url = service.Url;
+                try
+                {
+                    InShell(layout =>
+                    {
+                        CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqDebtExtend", (api, args) => 0);
+                        Forget("CTORATstpTraderApi_ReqDebtExtend");
+                        CreditModule::Jallazo.Credit.DebtExtendForm form = null;
+                        ShellTests.Menu(layout, "两融", "合约展期").MenuBtn.PerformClick();
+                        form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.DebtExtendForm>().Single();
+                        try
+                        {
+                            // the debts as the counter answers the client's query of them (made at the login, and by the form after an extension)
+                            form.presenter.QueryCreditDebt();
+                            var debtsDue = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExtendableLongDebt");
+                            for (DateTime end = DateTime.UtcNow.AddSeconds(10); debtsDue.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+
+                            Assert.Equal(new[] { "融资展期数量1条，是否立即展期？" }, Answering(DialogResult.Yes, () =>
+                            {
+                                Field<DevExpress.XtraEditors.SimpleButton>(form, "btn_Buy").PerformClick();
+                                Pump(1000);
+                            }));
+                            PELBELIX.Native.NativeObject extend = Sent("CTORATstpTraderApi_ReqDebtExtend");
+                            Assert.Equal(new object[] { "D1", "600000", "I000223" }, new[] { "CreditDebtID", "SecurityID", "InvestorID" }.Select(f => StockCounter.Field(extend, f)));
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    });
+                }
+                finally
+                {
+                    AppConfig.Instance.CreditGetUserData_Url = url;
+                    if (debts == null) CreditCounter.Counter.Rows.Remove("OnRspQryCreditDebt");
+                    else CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = debts;
+                }
+            }
+        }
+    }
 }
