@@ -567,5 +567,132 @@ namespace Jallazo.Tests
                 }
             }
         }
+    
+        /// <summary>
+        /// A form opened from its menu lists what the counter answered to the client's login query (pushed here again,
+        /// since the login may have been made before); the first row is picked, the volume typed, the button clicked:
+        /// what reaches the counter.
+        /// </summary>
+        private static PELBELIX.Native.NativeObject OrderFromList<TForm>(string menu, string answer, IntPtr row, string grid, string button, int volume) where TForm : Form
+        {
+            PELBELIX.Native.NativeObject order = null;
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                CreditCounter.Push(answer, row, CreditCounter.Counter.Ok(), 0, true);
+                Pump(300);
+                ShellTests.Menu(layout, "两融", menu).MenuBtn.PerformClick();
+                TForm form = Application.OpenForms.OfType<TForm>().Single();
+                try
+                {
+                    var list = Field<DevExpress.XtraGrid.GridControl>(form, grid);
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)list.MainView;
+                    for (DateTime end = DateTime.UtcNow.AddSeconds(10); view.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                    view.FocusedRowHandle = 0;
+                    view.SelectRow(0);
+                    ClickGrid(list);
+                    Field<DevExpress.XtraEditors.SpinEdit>(form, "seVolume").Value = volume;
+                    var all = new List<Control>();
+                    Action<Control> walk = null;
+                    walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
+                    walk(form);
+                    ((DevExpress.XtraEditors.SimpleButton)all.Single(c => c is DevExpress.XtraEditors.SimpleButton && c.Text == button)).PerformClick();
+                    order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
+            return order;
+        }
+
+        private static object[] Fields(PELBELIX.Native.NativeObject sent, params string[] fields)
+        {
+            return fields.Select(f => StockCounter.Field(sent, f)).ToArray();
+        }
+
+        /// <summary> 债券转股: the counter's conversion bond picked, 10 converted: the conversion order (its conversion code, 't') reaches the counter. </summary>
+        [Fact]
+        public void BondIsConvertedAtTheCounter()
+        {
+            PELBELIX.Native.NativeObject order = OrderFromList<CreditModule::Jallazo.Credit.ConversionBondForm>("债券转股", "OnRspQryBondConversionInfo",
+                StockCounter.Struct("CTORATstpBondConversionInfoField", "SecurityID", "113901", "ExchangeID", '1', "MarketID", '1', "ConvertOrderID", "191901",
+                    "ConvertName", "测试转股", "ConvertPrice", 8.5, "ConvertVolMin", 10, "ConvertVolMax", 100000, "ConvertVolUnit", 10, "BeginDate", "20240101", "EndDate", "20991231"),
+                "gridBonds", "转股", 10);
+
+            Assert.Equal(new object[] { "191901", 't', 10, "I000223", "E000223" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+        }
+
+        /// <summary> 债券回售: the counter's put-back bond picked, 10 put back: the put-back order (its put-back code, 'u') reaches the counter. </summary>
+        [Fact]
+        public void BondIsPutBackAtTheCounter()
+        {
+            PELBELIX.Native.NativeObject order = OrderFromList<CreditModule::Jallazo.Credit.BondPutbackForm>("债券回售", "OnRspQryBondPutbackInfo",
+                StockCounter.Struct("CTORATstpBondPutbackInfoField", "SecurityID", "113902", "ExchangeID", '1', "MarketID", '1', "PutbackOrderID", "182902",
+                    "PutbackName", "测试回售", "PutbackPrice", 100.2, "PutbackVolMin", 10, "PutbackVolMax", 100000, "PutbackVolUnit", 10,
+                    "PutbackBeginDate", "20240101", "PutbackEndDate", "20991231"),
+                "gridBonds", "回售", 10);
+
+            Assert.Equal(new object[] { "182902", 'u', 10, "I000223", "E000223" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+        }
+
+        /// <summary> 配股配债: the login asks the counter for its rights issues; the one it answers is listed; picked and 1000 subscribed: the order ('f') reaches the counter. </summary>
+        [Fact]
+        public void RightsIssueIsSubscribedAtTheCounter()
+        {
+            PELBELIX.Native.NativeObject order = OrderFromList<CreditModule::Jallazo.Credit.PGPZNewForm>("配股配债", "OnRspQryRationalInfo",
+                StockCounter.Struct("CTORATstpRationalInfoField", "TradingDay", "20240105", "SecurityID", "700000", "ExchangeID", '1', "MarketID", '1', "Price", 5.2,
+                    "SecurityName", "测试配股", "UnderlyingSecurityID", "600000", "MaxVolume", 3000, "MinVolume", 100, "VolumeUnit", 100),
+                "gridRats", "配售", 1000);
+
+            Assert.Equal(new object[] { "700000", 'f', 1000, 5.2, "E000223" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "ShareholderID"));
+            lock (CreditCounter.Counter.Sent) Assert.True(CreditCounter.Counter.Sent.ContainsKey("CTORATstpTraderApi_ReqQryRationalInfo"), "the login asks for no rights issues");
+        }
+    
+        /// <summary>
+        /// 担保品划转: the batch dialog lists the account's credit positions (600000, 2000 held); the first picked and
+        /// 划转 confirmed, its transfer out (2000 shares) reaches the counter on the account's node.
+        /// </summary>
+        [Fact]
+        public void CollateralIsTransferredOutAtTheCounter()
+        {
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqCreditTransfer", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqCreditTransfer");
+                var texts = new List<string>();
+                PELBELIX.Native.NativeObject transfer = null;
+                using (var user = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // what the user does in the dialog, from its own modal loop
+                    user.Tick += (s, e) =>
+                    {
+                        var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.BatchCollateralForm>().FirstOrDefault();
+                        if (form == null) return;
+                        var panel = Field<Control>(form, "cntView");
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gridViewBatchCollateralTransfer");
+                        if (view.RowCount == 0) return;
+                        user.Stop();
+                        try
+                        {
+                            ((CreditModule::Jallazo.Credit.BatchCollateralDataItem)view.GetRow(0)).IsSelected = true;
+                            texts.AddRange(Answering(DialogResult.Yes, () => Click(Field<Control>(panel, "btnDoTransfer"))));
+                            transfer = Sent("CTORATstpTraderApi_ReqCreditTransfer");
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    };
+                    user.Start();
+                    ShellTests.Menu(layout, "两融", "担保品划转").MenuBtn.PerformClick();
+                }
+
+                Assert.Equal(new[] { "确认要划转选中的1只证券？" }, texts);
+                Assert.Equal(new object[] { "600000", 2000, "I000223", "E000223" }, Fields(transfer, "SecurityID", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+            });
+        }
     }
 }
