@@ -277,7 +277,10 @@ namespace Jallazo.Tests
                         if (!f.GetType().Name.Contains("MessageBox")) continue;
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                        f.DialogResult = answer;
+                        // a yes is the box's OK where it has no Yes
+                        FieldInfo kind = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                        var buttons = kind != null ? (MessageBoxButtons)kind.GetValue(f) : MessageBoxButtons.YesNo;
+                        f.DialogResult = answer == DialogResult.Yes && (buttons == MessageBoxButtons.OK || buttons == MessageBoxButtons.OKCancel) ? DialogResult.OK : answer;
                     }
                 };
                 timer.Start();
@@ -593,11 +596,7 @@ namespace Jallazo.Tests
                     view.SelectRow(0);
                     ClickGrid(list);
                     Field<DevExpress.XtraEditors.SpinEdit>(form, "seVolume").Value = volume;
-                    var all = new List<Control>();
-                    Action<Control> walk = null;
-                    walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
-                    walk(form);
-                    ((DevExpress.XtraEditors.SimpleButton)all.Single(c => c is DevExpress.XtraEditors.SimpleButton && c.Text == button)).PerformClick();
+                    Button(form, button).PerformClick();
                     order = Sent("CTORATstpTraderApi_ReqOrderInsert");
                 }
                 finally
@@ -606,6 +605,16 @@ namespace Jallazo.Tests
                 }
             });
             return order;
+        }
+
+        /// <summary> The button with this caption in the window. </summary>
+        private static DevExpress.XtraEditors.SimpleButton Button(Control window, string caption)
+        {
+            var all = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
+            walk(window);
+            return (DevExpress.XtraEditors.SimpleButton)all.Single(c => c is DevExpress.XtraEditors.SimpleButton && c.Text == caption);
         }
 
         private static object[] Fields(PELBELIX.Native.NativeObject sent, params string[] fields)
@@ -694,5 +703,38 @@ namespace Jallazo.Tests
                 Assert.Equal(new object[] { "600000", 2000, "I000223", "E000223" }, Fields(transfer, "SecurityID", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
             });
         }
-    }
+    
+        /// <summary>
+        /// 条件单: a condition order typed in (条件买入 000001, triggered at 10.2, 200 shares) is listed; selected alone and
+        /// 运行 confirmed, it is placed with the counter's condition-order service on the account's node.
+        /// </summary>
+        [Fact]
+        public void ConditionOrderRunsAtTheCounter()
+        {
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqCondOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqCondOrderInsert");
+                ShellTests.Menu(layout, "两融", "条件单").MenuBtn.PerformClick();
+                Pump(300);
+                Control view = ShellTests.Page(layout);
+                var input = Field<Control>(view, "conditionalInputCtrl");
+                Field<DevExpress.XtraEditors.SimpleButton>(input, "btnCondBuy").PerformClick();
+                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lueSecurity"), "lue_Security"), 0);
+                Field<Control>(input, "teTriggerPrice").Text = "10.2";
+                Field<Control>(input, "teOrderVolume").Text = "200";
+                var orders = Field<System.Collections.IDictionary>(view, "condOrderSrc");
+                List<object> before = orders.Values.Cast<object>().ToList();
+                Answering(DialogResult.Yes, () => Click(Field<Control>(input, "btnInsert")));
+                AppConditionalOrderData mine = orders.Values.Cast<AppConditionalOrderData>().Single(o => !before.Contains(o));
+                foreach (AppConditionalOrderData o in orders.Values) o.IsSelected = o == mine;
+
+                List<string> asked = Answering(DialogResult.Yes, () => Button(view, "运行").PerformClick());
+                Assert.Equal("确定运行选中的1条条件单吗？", asked.First());
+                PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqCondOrderInsert");
+                Assert.Equal(new object[] { "000001", '0', 200, 10.2, "I000223", "0600223" },
+                    Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "ConditionPrice", "InvestorID", "ShareholderID"));
+            });
+        }
+}
 }
