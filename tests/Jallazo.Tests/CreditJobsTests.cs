@@ -736,5 +736,52 @@ namespace Jallazo.Tests
                     Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "ConditionPrice", "InvestorID", "ShareholderID"));
             });
         }
+        /// <summary>
+        /// 智能调仓: the security box lists the account's credit securities; one added to the target, the run positions
+        /// are worked out against the holdings (600000 sold down, 000001 bought), and 创建篮子, confirmed, opens the
+        /// basket's settings dialog (closed here: nothing is created).
+        /// </summary>
+        [Fact]
+        public void SmartRebalanceWorksOutTheRunAndOpensTheBasketSettings()
+        {
+            InShell(layout =>
+            {
+                ShellTests.Menu(layout, "两融", "智能调仓").MenuBtn.PerformClick();
+                Pump(300);
+                var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.SmartMovePosition.SmartMovePositionFrm>().Single();
+                try
+                {
+                    var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecuritys"), "lue_Security");
+                    Assert.Equal(2, ((ComboBox)box.Controls[0]).Items.Count);
+                    MonoTests.Pick(box, 0);
+                    Answering(DialogResult.Yes, () => typeof(DevExpress.XtraEditors.ButtonEdit).GetMethod("PerformButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(box, new object[] { box.Properties.Buttons[1] }));
+                    Pump(300);
+                    var run = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewRunChilds");
+                    Assert.Equal(new[] { "000001 0", "600000 1" }, Enumerable.Range(0, run.RowCount).Select(i => (CreditRunPotionChildData)run.GetRow(i))
+                        .Select(r => r.SecurityID + " " + r.Direction).OrderBy(x => x));
+
+                    string settings = null;
+                    using (var user = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        user.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<Jallazo.SharedControls.BTRStrategySettingFormEx>().FirstOrDefault();
+                            if (dialog == null) return;
+                            user.Stop();
+                            settings = dialog.Text;
+                            dialog.Close();
+                        };
+                        user.Start();
+                        Assert.Equal(new[] { "共选中2条执行仓位，确认创建吗？" }, Answering(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCreateNormalBasket").PerformClick()));
+                    }
+                    Assert.Equal("篮子参数设置", settings);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
+        }
 }
 }
