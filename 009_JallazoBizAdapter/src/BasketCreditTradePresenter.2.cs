@@ -1037,6 +1037,25 @@ namespace Jallazo.BizAdapter
             }
             return false;
         }
+        /// <summary>
+        /// Sends a basket child's order as a credit order on the basket's node (the current credit
+        /// node when the basket has none). The credit adapter drops orders without a node and has
+        /// no basket-start working flow of its own.
+        /// </summary>
+        private static void SendChildOrder(CTORATstpInputOrderField order, BasketCreditTradeRecordData basket, int requestID)
+        {
+            string nodeId = basket?.ServerId;
+            if (string.IsNullOrEmpty(nodeId))
+            {
+                nodeId = MtpNodeManger.Dft.CurCRTNodeId;
+            }
+            ManageOrderRequest request = new ManageOrderRequest(AppWorkingFlowType.OrderPlaceWorkFlowCredit);
+            request.mCreditOrderToPlc = order;
+            request.OrderRequestID = requestID;
+            request.nodeId = nodeId;
+            OrderInsertTemplatePresenter.Default.OrderInsertRequest(request);
+        }
+
         public void HandleBTROrder(BasketCreditTradeRecordData record, bool isStart)
         {
             if (isStart)
@@ -1100,10 +1119,12 @@ namespace Jallazo.BizAdapter
                                 else
                                 {
                                     var xtpOrder = x.CreateOrder(true);
-                                    if (x.SmartType == BasketSmartType.ExcuteNormalOrder)
+                                    // A child loaded from a basket file keeps SmartType None
+                                    // (nothing sets ExcuteNormalOrder) and goes as the plain order
+                                    // it is.
+                                    if (x.SmartType == BasketSmartType.ExcuteNormalOrder || x.SmartType == BasketSmartType.None)
                                     {
-                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(xtpOrder,
-                                            AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1);
+                                        SendChildOrder(xtpOrder, record, -1);
                                     }
                                     else if (x.SmartType == BasketSmartType.ExcuteMarketOrder)
                                     {
@@ -1112,15 +1133,13 @@ namespace Jallazo.BizAdapter
                                         // discarded for market orders.
                                         xtpOrder.Direction = '0';//市价才是买入
 
-                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
-                                             AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                                        SendChildOrder(xtpOrder, record, -773);
                                     }
                                     else if (x.SmartType == BasketSmartType.ExcuteCreditMarketOrder)
                                     {
                                         xtpOrder.Direction = 'i';//融资融券买入
 
-                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
-                                            AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                                        SendChildOrder(xtpOrder, record, -773);
                                     }
                                 }
 
@@ -1278,8 +1297,7 @@ namespace Jallazo.BizAdapter
                         var orderList = record.CreateOrderList();
                         if (orderList != null)
                         {
-                            orderList.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x,
-                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1));
+                            orderList.ForEach(x => SendChildOrder(x, record.parentBasket, -1));
                         }
                     }
                     else if (direction == 'l')
@@ -1287,8 +1305,7 @@ namespace Jallazo.BizAdapter
                         var orderList = record.CreateOrderListForBuyRepay();
                         if (orderList != null)
                         {
-                            orderList.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x,
-                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1));
+                            orderList.ForEach(x => SendChildOrder(x, record.parentBasket, -1));
                         }
                     }
                     else if (direction == 'm')
@@ -1307,22 +1324,19 @@ namespace Jallazo.BizAdapter
                             return;
                         }
                         var xtpOrder = record.CreateOrder(true);
-                        if (record.SmartType == BasketSmartType.ExcuteNormalOrder)
+                        if (record.SmartType == BasketSmartType.ExcuteNormalOrder || record.SmartType == BasketSmartType.None)
                         {
-                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(xtpOrder,
-                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1);
+                            SendChildOrder(xtpOrder, record.parentBasket, -1);
                         }
                         else if (record.SmartType == BasketSmartType.ExcuteMarketOrder)
                         {
                             xtpOrder.Direction = '0';
-                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
-                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                            SendChildOrder(xtpOrder, record.parentBasket, -773);
                         }
                         else if (record.SmartType == BasketSmartType.ExcuteCreditMarketOrder)
                         {
                             xtpOrder.Direction = 'i';
-                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
-                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                            SendChildOrder(xtpOrder, record.parentBasket, -773);
                         }
                     }
                 }

@@ -267,6 +267,12 @@ namespace Jallazo.Tests
         /// <summary> Answers the message boxes an action opens with the given button (on the test thread) and keeps their texts. </summary>
         private static List<string> Answering(DialogResult answer, Action act)
         {
+            return Answering(text => answer, act);
+        }
+
+        /// <summary> Answers each message box by its text. </summary>
+        private static List<string> Answering(Func<string, DialogResult> answerTo, Action act)
+        {
             var texts = new List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
@@ -276,7 +282,9 @@ namespace Jallazo.Tests
                     {
                         if (!f.GetType().Name.Contains("MessageBox")) continue;
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        string said = text != null ? (string)text.GetValue(f) : f.Text;
+                        texts.Add(said);
+                        DialogResult answer = answerTo(said);
                         // a yes is the box's OK where it has no Yes
                         FieldInfo kind = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
                         var buttons = kind != null ? (MessageBoxButtons)kind.GetValue(f) : MessageBoxButtons.YesNo;
@@ -782,6 +790,64 @@ namespace Jallazo.Tests
                     form.Close();
                 }
             });
+        }
+        /// <summary>
+        /// 篮子交易: a basket file (600000 100, 000001 200) loaded into the page (what 装载 does once its file is picked)
+        /// shows as one basket of two children, and 启动 confirmed sends both as credit buys on the account's node.
+        /// </summary>
+        [Fact]
+        public void BasketIsLoadedAndStartedAtTheCounter()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jallazo-credit-" + Guid.NewGuid().ToString("N").Substring(0, 8), "两融篮子.csv");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            System.IO.File.WriteAllText(file, "600000.SH,100\r\n000001.SZ,200\r\n");
+            try
+            {
+                InShell(layout =>
+                {
+                    var orders = new List<string>();
+                    CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) =>
+                    {
+                        var order = (PELBELIX.Native.NativeObject)args[0];
+                        lock (orders) orders.Add(string.Join(" ", new[] { "SecurityID", "Direction", "VolumeTotalOriginal" }.Select(f => StockCounter.Field(order, f))));
+                        return 0;
+                    });
+                    ShellTests.Menu(layout, "两融", "篮子交易").MenuBtn.PerformClick();
+                    Pump(500);
+                    Control page = ShellTests.Page(layout);
+                    Field<OpenFileDialog>(page, "BasketFileReader").FileName = file;
+
+                    var said = Answering(text => text.StartsWith("是否批量修改") ? DialogResult.No : DialogResult.Yes, () =>
+                    {
+                        var load = System.Threading.Tasks.Task.Run(() => page.GetType().GetMethod("UserMarketLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null));
+                        for (DateTime end = DateTime.UtcNow.AddSeconds(10); !load.IsCompleted && DateTime.UtcNow < end;) Pump(50);
+                        Assert.True(load.IsCompleted, "the basket did not load");
+                        Assert.Null(load.Exception);
+                    });
+                    Assert.Equal(new[] { "两融篮子.csv已全部装载2条", "是否批量修改成分股交易参数？" }, said);
+                    Pump(500);
+                    var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewBasket");
+                    Assert.Equal(1, baskets.RowCount);
+                    var basket = (BasketCreditTradeRecordData)baskets.GetRow(0);
+                    Assert.Equal(new[] { "600000 100", "000001 200" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.exeVolume));
+
+                    said = Answering(DialogResult.Yes, () =>
+                    {
+                        Field<DevExpress.XtraEditors.SimpleButton>(page, "btn_RunBasket").PerformClick();
+                        for (DateTime end = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < end;)
+                        {
+                            Pump(100);
+                            lock (orders) if (orders.Count >= 2) break;
+                        }
+                    });
+                    Assert.Equal(new[] { "总共可运行篮子数量1条，是否立即运行？" }, said);
+                    lock (orders) Assert.Equal(new[] { "000001 0 200", "600000 0 100" }, orders.OrderBy(o => o));
+                });
+            }
+            finally
+            {
+                System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
+            }
         }
 }
 }
