@@ -82,6 +82,7 @@ namespace Jallazo.Tests
         [Fact]
         public void TransferMenusOpenTheCreditTransferForms()
         {
+            CreditCounter.LogIn();
             InShell(layout =>
             {
                 Func<string, Action> click = caption => () => ShellTests.Menu(layout, "两融", caption).MenuBtn.PerformClick();

@@ -15,6 +15,7 @@ namespace Jallazo.Tests
     ///   8000123), the instrument cache holds rb2501 (SHFE), the position cache a long position of 2 rb2501, the asset
     ///   cache the funds (500000 available). The queries go out one a second, so the first LogIn takes about 6 s.
     ///   It returns the account view.
+    /// - Aside(): until disposed, the state without a futures login (for tests of it, whatever ran before).
     /// - Open(): only the calls are answered; Push(on, ...): a report or query answer to the futures trader (Order
     ///   builds an order report); Counter.Answer(member, ...): another entry point; Counter.Sent: what the client sent.
     /// </summary>
@@ -64,6 +65,12 @@ namespace Jallazo.Tests
                     "PosiDirection", '2', "HedgeFlag", '1', "PositionDate", '1', "TradingDay", "20240105", "YdPosition", 2, "Position", 2, "TodayPosition", 0,
                     "OpenCost", 70000.0, "PositionCost", 70000.0, "UseMargin", 7000.0),
             };
+        }
+
+        /// <summary> Sets a futures login aside (Global.FutureLogined() is false) until disposed, for the tests of the state without one. </summary>
+        public static IDisposable Aside()
+        {
+            return new LoginAside(() => Global.LoginedFutureUserId, v => Global.LoginedFutureUserId = v);
         }
 
         /// <summary> Logs the futures account in (see the class summary); idempotent. </summary>

@@ -16,6 +16,7 @@ namespace Jallazo.Tests
     ///   option shareholders O000323 (SSE) and 0800323 (SZSE) of investor I000323, the option contract 10004000
     ///   (50ETF购1月2500, SSE, underlying 510050) is answered, the position cache holds 10 long 10004000 (8 available),
     ///   the asset cache the funds (300000 available). It returns the account view.
+    /// - Aside(): until disposed, the state without an option login (for tests of it, whatever ran before).
     /// - Open(): only the connect calls and the queries are answered; Push(on, ...): a report or query answer to the
     ///   option trader; Counter.Answer(member, ...): another entry point; Counter.Sent: what the client sent.
     /// </summary>
@@ -59,6 +60,12 @@ namespace Jallazo.Tests
             {
                 Struct("CTORATstpSPTradingAccountField", "AccountID", "000323", "DepartmentID", "0001", "CurrencyID", '1', "UsefulMoney", 300000.0, "FetchLimit", 250000.0),
             };
+        }
+
+        /// <summary> Sets an option login aside (Global.OptionLogined() is false) until disposed, for the tests of the state without one. </summary>
+        public static IDisposable Aside()
+        {
+            return new LoginAside(() => Global.LoginedOptionUserId, v => Global.LoginedOptionUserId = v);
         }
 
         /// <summary> Logs the option account in behind the gate (see the class summary); idempotent. </summary>

@@ -104,23 +104,27 @@ namespace Jallazo.Tests
         public void OptionTransferMenusOpenTheirTransferWindows()
         {
             StartTests.Started();
+            OptionCounter.LogIn();
             using (new ShellTests.MessageBus())
             using (var sent = new SentRequests())
             {
                 XtraTabLayoutManager layout = OptionShell();
-                Func<char> queried = () => sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.OptionReqQueryBankAccountDetail).OptionQryFundTransferDetailField.TransferDirection;
+                Func<SentRequests, char> queried = s => s.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.OptionReqQueryBankAccountDetail).OptionQryFundTransferDetailField.TransferDirection;
 
                 ShellTests.Menu(layout, "期权", "银衍转账").MenuBtn.PerformClick();
                 Form bank = OpenForm("银衍转账");
-                Assert.Equal('3', queried());
+                Assert.Equal('3', queried(sent));
                 bank.Close();
 
-                ModuleMenuItemData counters = ShellTests.Menu(layout, "期权", "柜台间资金调拨");
-                Assert.Equal("柜台间调拨", counters.MenuSecondRootCaption);
-                counters.MenuBtn.PerformClick();
-                Form counter = OpenForm("柜台间资金调拨（期权）");
-                Assert.Equal(new[] { '3', '2' }, new[] { queried(), queried() });
-                counter.Close();
+                using (var counterSent = new SentRequests())
+                {
+                    ModuleMenuItemData counters = ShellTests.Menu(layout, "期权", "柜台间资金调拨");
+                    Assert.Equal("柜台间调拨", counters.MenuSecondRootCaption);
+                    counters.MenuBtn.PerformClick();
+                    Form counter = OpenForm("柜台间资金调拨（期权）");
+                    Assert.Equal(new[] { '3', '2' }, new[] { queried(counterSent), queried(counterSent) });
+                    counter.Close();
+                }
             }
         }
     }

@@ -270,17 +270,18 @@ namespace Jallazo.Tests
                 LoginV2Presenter.Instance.RegisterAccountView(view);
                 LoginV2Presenter.Instance.LoginApi(new[] { node }, "secret", false);
                 Assert.True(AccountView.Until(() => view.Told.Count > 0), "no login answer");
+                int told = view.Told.Count;
                 login?.Invoke();
-                Assert.True(AccountView.Until(loggedIn), node.tradeMarketTx + " account not logged in: " + string.Join(" | ", view.Told));
+                Assert.True(AccountView.Until(() => loggedIn() && (login == null || view.Told.Count > told)), node.tradeMarketTx + " account not logged in: " + string.Join(" | ", view.Told));
             }
             return view;
         }
 
         /// <summary>
         /// While it lasts, the events a login raises as it adds its node (MtpNodeManger.Dft.NodeUpdated,
-        /// AppAccountLogouedHandler.Default.OnNodeChanged) keep only the handlers whose window can take them: the app has
-        /// one shell, shown before any login, while the shells earlier tests made (forms without a handle, or closed)
-        /// would throw from BeginInvoke; those are taken off, then put back.
+        /// AppAccountLogouedHandler.Default.OnNodeChanged, and the shell's Event_OnShowMenu) keep only the handlers whose
+        /// window can take them: the app has one shell, shown before any login, while the shells earlier tests made (forms
+        /// without a handle, or closed) would throw from BeginInvoke; those are taken off, then put back (disposed shells for good).
         /// </summary>
         private sealed class NodeEvents : IDisposable
         {
@@ -290,6 +291,12 @@ namespace Jallazo.Tests
             {
                 TakeOff(MtpNodeManger.Dft, "NodeUpdated");
                 TakeOff(AppAccountLogouedHandler.Default, "OnNodeChanged");
+                // the login publishes Event_OnShowMenu to the shells that subscribed: those earlier tests disposed go for good
+                var subscribers = (Dictionary<string, List<Action<object>>>)typeof(Jallazo.BizAdapter.MessagePresenter)
+                    .GetField("_subscribers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Jallazo.BizAdapter.MessagePresenter.Instance);
+                List<Action<object>> shells;
+                if (subscribers.TryGetValue(Jallazo.Common.AppConstantString.Message_EventOnShowMenu, out shells))
+                    shells.RemoveAll(a => (a.Target as System.Windows.Forms.Control)?.IsDisposed == true);
             }
 
             private void TakeOff(object owner, string name)

@@ -27,6 +27,7 @@ namespace Jallazo.Tests
         public void FuturesMenusAndMessagesOpenTheirPagesAndTheTransferWindow()
         {
             StartTests.Started();
+            FutureCounter.LogIn();
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
             using (new ShellTests.MessageBus())

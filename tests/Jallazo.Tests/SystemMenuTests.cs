@@ -200,6 +200,7 @@ namespace Jallazo.Tests
             XtraTabLayoutManager layout = session.Layout;
             try
             {
+                using (OptionCounter.Aside())
                 {
                     List<string> messages = Drive(() => ShellTests.Menu(layout, "系统", "登录").MenuBtn.PerformClick(),
                         OnForm<Jallazo.Framework.LoginV2.LoginV2Form>(f => MouseClick(Field<Control>(f, "btnOption"))),
@@ -224,6 +225,7 @@ namespace Jallazo.Tests
             XtraTabLayoutManager layout = session.Layout;
             try
             {
+                using (StockCounter.Aside())
                 {
                     List<string> messages = Drive(() => ShellTests.Menu(layout, "系统", "登录").MenuBtn.PerformClick(),
                         OnForm<Jallazo.Framework.LoginV2.LoginV2Form>(f => MouseClick(Field<Control>(f, "btnStock"))),
@@ -252,6 +254,7 @@ namespace Jallazo.Tests
             XtraTabLayoutManager layout = session.Layout;
             try
             {
+                using (FutureCounter.Aside())
                 using (var sent = new SentRequests())
                 {
                     ManageLoginRequest login = null;
