@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
+using Jallazo.Common.Utility;
 using Jallazo.Framework.Layout;
 using Xunit;
 
@@ -549,6 +550,191 @@ static class ExitDriver
                 AppConfig.Instance.XinGu_Today = ipoUrl;
                 PrivateSettingConfigManager.PrivateSetting.IPO_Warnning = warning;
                 shell.Dispose();
+                session.Dispose();
+            }
+        }
+            /// <summary> What the market library (the stand-in) was last given under a name (Market_ShowModule, ...). </summary>
+        internal static object MarketGiven(string name)
+        {
+            object market = typeof(WebMarketHandler).GetField("marketHandler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(WebMarketHandler.Instance);
+            var given = (System.Collections.IDictionary)market.GetType().GetField("given", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(market);
+            lock (given) return given.Contains(name) ? given[name] : null;
+        }
+
+        /// <summary> The shell's market views are kept: disposing one disposes the market library the whole client shares. </summary>
+        private static readonly List<Control> keptMarketViews = new List<Control>();
+
+        /// <summary> Closes a shell made in a test, keeping its 全市场 view. </summary>
+        internal static void CloseShell(Jallazo.Framework.AppShell shell)
+        {
+            if (shell.vw_h5_market != null)
+            {
+                keptMarketViews.Add(shell.vw_h5_market);
+                shell.vw_h5_market.Parent?.Controls.Remove(shell.vw_h5_market);
+            }
+            shell.Dispose();
+        }
+
+        /// <summary> The shell's layout (AppShell.AppLayoutManager). </summary>
+        internal static XtraTabLayoutManager LayoutOf(Jallazo.Framework.AppShell shell)
+        {
+            return (XtraTabLayoutManager)typeof(Jallazo.Framework.AppShell).GetField("AppLayoutManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell);
+        }
+
+        /// <summary> Each 市场 menu item opens the 全市场 page at its list (the market library's module). </summary>
+        [Fact]
+        public void MarketMenusOpenTheMarketPageAtTheirLists()
+        {
+            using (new ShellTests.MessageBus())
+            {
+                var shell = new Jallazo.Framework.AppShell();
+                try
+                {
+                    shell.LoadH5();
+                    XtraTabLayoutManager layout = LayoutOf(shell);
+                    IntPtr handle = shell.Handle;
+                    handle = Field<Control>(layout, "TabLayout").Handle;
+                    foreach (string[] item in new[] { new[] { "自定义行情", "portfolio" }, new[] { "股票行情", "stocklist" }, new[] { "期货行情", "futurelist" },
+                        new[] { "期权行情", "optionlist" }, new[] { "全景行情", "index" }, new[] { "黄金行情", "goldlist" }, new[] { "组合行情", "combolist" } })
+                    {
+                        ShellTests.Menu(layout, "市场", item[0]).MenuBtn.PerformClick();
+
+                        Assert.Equal("全市场", layout.CurPageCaption);
+                        Assert.Equal(item[1], MarketGiven("ShowModule"));
+                    }
+                }
+                finally
+                {
+                    CloseShell(shell);
+                }
+            }
+        }
+            /// <summary> While it lasts, the native stand-in answers the given entry point this way; then the earlier answer is back. </summary>
+        internal sealed class NativeAnswer : IDisposable
+        {
+            private readonly string member;
+            private readonly Func<PELBELIX.Native.NativeObject, object[], object> earlier;
+
+            public NativeAnswer(string member, Func<PELBELIX.Native.NativeObject, object[], object> answer)
+            {
+                this.member = member;
+                lock (PELBELIX.Native.NativeHeap.Answers)
+                {
+                    PELBELIX.Native.NativeHeap.Answers.TryGetValue(member, out earlier);
+                    PELBELIX.Native.NativeHeap.Answers[member] = answer;
+                }
+            }
+
+            public void Dispose()
+            {
+                lock (PELBELIX.Native.NativeHeap.Answers)
+                {
+                    if (earlier != null) PELBELIX.Native.NativeHeap.Answers[member] = earlier;
+                    else PELBELIX.Native.NativeHeap.Answers.Remove(member);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The message window: the shell's market-data login at start (LoginMarketFront) reaches the futures quote front;
+        /// once it connects the window lists the message under 期货行情 and shows the link as connected. The status bar's
+        /// 交易 opens the window.
+        /// </summary>
+        [Fact]
+        public void MessageWindowListsTheQuoteFrontConnectingAndOpensFromTheStatusBar()
+        {
+            StartTests.Started();
+            var shell = new DevExpress.XtraEditors.XtraForm();
+            var messages = new Jallazo.Framework.CommonPart.JallaZoMessageFrm();
+            var layout = new XtraTabLayoutManager();
+            using (new NativeAnswer("CThostFtdcMdApi_Init", (api, args) => PELBELIX.Native.NativeHeap.Callback(PELBELIX.Native.NativeHeap.Spi(api.Handle), "OnFrontConnected")))
+            {
+                try
+                {
+                    messages.Show_User();
+                    layout.Init(shell, null, messages, new Jallazo.Framework.CommonPart.MarketMessageForm(), new Jallazo.Framework.CommonPart.AutoTradeFrm());
+                    shell.Show();
+                    var list = Field<ListView>(messages, "lv_Message");
+
+                    Jallazo.BizAdapter.Mvp.PresenterHelper.LoginMarketFront();
+
+                    Assert.True(Until(() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "期货行情")), "no quote front message");
+                    ListViewItem row = list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "期货行情");
+                    Assert.Equal("CTP柜台-期货行情服务器已连接", row.SubItems[2].Text);
+                    Assert.Equal("已连接", Field<ToolStripStatusLabel>(messages, "ts_Future_M").Text);
+
+                    layout.BottemItem_Market_Trade.Market_Root_Trade.PerformClick();
+                    Assert.True(messages.Visible);
+                }
+                finally
+                {
+                    shell.Close();
+                    messages.Dispose();
+                }
+            }
+        }
+            /// <summary>
+        /// 证券搜索: a key typed on the 全市场 page opens the search box with it (as the page's key handler does); typing the
+        /// code finds the security among the base data's, and Enter hands it to the 全市场 page.
+        /// </summary>
+        [Fact]
+        public void SecuritySearchFindsTheCodeAndOpensItOnTheMarketPage()
+        {
+            using (new ShellTests.MessageBus())
+            {
+                var shell = new Jallazo.Framework.AppShell();
+                try
+                {
+                    shell.LoadH5();
+                    XtraTabLayoutManager layout = LayoutOf(shell);
+                    IntPtr handle = shell.Handle;
+                    handle = Field<Control>(layout, "TabLayout").Handle;
+                    var selected = new List<string>();
+                    layout.evtSearchSelected += (caption, inst) => selected.Add(caption + " " + inst.sSecurityId + " " + inst.sSecurityName);
+                    layout.InitStockSearchDataSource(new List<SwInstrumentSmpInfo>
+                    {
+                        new SwInstrumentSmpInfo { sExchangeId = "SSE", sSecurityId = "600000", sSecurityName = "浦发银行", sSecurityNick = "PFYH" },
+                        new SwInstrumentSmpInfo { sExchangeId = "SZSE", sSecurityId = "000001", sSecurityName = "平安银行", sSecurityNick = "PAYH" },
+                    });
+                    layout.CallStockSearchInput("6");
+                    Assert.True(Until(() => Find<GlobalSearchForm>() != null), "no search box");
+                    GlobalSearchForm search = Find<GlobalSearchForm>();
+                    Assert.Equal("6", Field<Control>(search, "teInput").Text);
+
+                    Field<Control>(search, "teInput").Text = "600000";
+                    var candidates = Field<DevExpress.XtraEditors.ListBoxControl>(search, "lbCandidate");
+                    Assert.Equal(new[] { "浦发银行" }, candidates.Items.Cast<SwInstrumentSmpInfo>().Select(i => i.sSecurityName));
+                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(search, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                    Assert.Equal(new[] { "全市场 600000 浦发银行" }, selected);
+                    Assert.False(search.Visible);
+                }
+                finally
+                {
+                    CloseShell(shell);
+                }
+            }
+        }
+
+        /// <summary> The menu bar's 消息 button opens the market message window; 权限 opens the settings, where the trade rights are. </summary>
+        [Fact]
+        public void MessageAndRightButtonsOpenTheirWindows()
+        {
+            var session = new SystemSession();
+            try
+            {
+                object buttons = Field<object>(session.Layout, "accountButtonManager");
+                Field<DevExpress.XtraBars.BarButtonItem>(buttons, "RootMenuMsgTips").PerformClick();
+                var marketMessages = Find<Jallazo.Framework.CommonPart.MarketMessageForm>();
+                Assert.NotNull(marketMessages);
+                marketMessages.Close();
+                Assert.False(marketMessages.Visible);
+
+                Drive(() => Field<DevExpress.XtraBars.BarButtonItem>(buttons, "RootMenuTradeRight").PerformClick(),
+                    OnForm<Jallazo.Framework.LoginV2.GlobalConfigForm>(f => f.Close()));
+            }
+            finally
+            {
                 session.Dispose();
             }
         }
