@@ -115,7 +115,7 @@ namespace Jallazo.Tests
             }
             finally
             {
-                shell.Dispose();
+                SystemMenuTests.CloseShell(shell);
             }
         }
     }

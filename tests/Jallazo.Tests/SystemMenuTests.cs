@@ -549,7 +549,7 @@ static class ExitDriver
                 AppConfig.Instance.Notice_Url = noticeUrl;
                 AppConfig.Instance.XinGu_Today = ipoUrl;
                 PrivateSettingConfigManager.PrivateSetting.IPO_Warnning = warning;
-                shell.Dispose();
+                CloseShell(shell);
                 session.Dispose();
             }
         }
@@ -564,7 +564,11 @@ static class ExitDriver
         /// <summary> The shell's market views are kept: disposing one disposes the market library the whole client shares. </summary>
         private static readonly List<Control> keptMarketViews = new List<Control>();
 
-        /// <summary> Closes a shell made in a test, keeping its 全市场 view. </summary>
+        /// <summary>
+        /// Closes a shell made in a test as the process's end would: its windows that listen to the back end (message,
+        /// disconnection, ...) and its menu subscription go with it, so later tests' logins do not reach them; its 全市场
+        /// view is kept.
+        /// </summary>
         internal static void CloseShell(Jallazo.Framework.AppShell shell)
         {
             if (shell.vw_h5_market != null)
@@ -572,6 +576,10 @@ static class ExitDriver
                 keptMarketViews.Add(shell.vw_h5_market);
                 shell.vw_h5_market.Parent?.Controls.Remove(shell.vw_h5_market);
             }
+            Jallazo.BizAdapter.MessagePresenter.Instance.Unsubscribe("Event_OnShowMenu",
+                (Action<object>)Delegate.CreateDelegate(typeof(Action<object>), shell, "OnMessage"));
+            foreach (string window in new[] { "messageFrm", "connectFrm", "marketMessageForm", "autoTradeFrm" })
+                Field<Form>(shell, window).Dispose();
             shell.Dispose();
         }
 

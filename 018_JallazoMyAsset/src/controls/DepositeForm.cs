@@ -636,8 +636,8 @@ namespace Jallazo.MyAsset.controls
                 }));
 
             // This runs on a background thread and polls once a second until the asset data for
-            // the requested type is available. It has no other exit. Asset types outside the four
-            // handled here count as done at once.
+            // the requested type is available. Asset types outside the four handled here count as
+            // done at once.
             while (true)
             {
                 bool result = false;
@@ -689,6 +689,8 @@ namespace Jallazo.MyAsset.controls
                 }
                 if (result)
                 {
+                    // A window closed while its funds were awaited has nothing left to load.
+                    if (this.IsDisposed) return;
                     // BeginInvoke hands LoadData back to the UI thread without waiting. By then
                     // the asset field is set, so LoadData does not start another polling thread.
                     this.BeginInvoke((EventHandler)((c, d) =>
