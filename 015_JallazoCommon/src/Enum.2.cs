@@ -3685,9 +3685,10 @@ namespace Jallazo.Common
         Current = 24,
         SubDisplay = 25,
         owner = 26,
+        // the stock order window's layout (全展示) before it is first shown, apart from formVisible
+        Normal = 27,
         // names the other parts use for the members above
         Inited = Initialized,
-        Normal = Shown,
         ShowByUser = Shown,
         formVisible = Shown,
         Show = Shown,
@@ -4822,7 +4823,6 @@ namespace Jallazo.Common
         SKAPI = 8,
         SKModel = 9,
         Stock = 10,
-        Pending = 11,
         ZTRW = 12,
         QueueBidOnly = 13,
         SKOrders = 14,
@@ -4830,6 +4830,8 @@ namespace Jallazo.Common
         // names the other parts use for the members above
         HlxOrder = HLX,
         CreditHLXOrderQue = HLX,
+        // the stock order window's 委托详情 asks for its pending (cancellable) orders: the detail window's SecureOrder
+        Pending = SecureOrder,
         QueueCreditBelsaRio = GT,
     }
 

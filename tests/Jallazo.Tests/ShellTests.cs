@@ -19,10 +19,14 @@ namespace Jallazo.Tests
             Environment.CurrentDirectory = StartTests.AppFolder();
         }
 
-        /// <summary> The shell as AppShell builds it: a form and its XtraTabLayoutManager (created on the test thread, without a handle). </summary>
+        /// <summary>
+        /// The shell as AppShell builds it: a form of the program's size (AppShell's ClientSize, so that the menu bar's items
+        /// fit and none is left in an overflow menu, which Mono does not dispose with the form) and its XtraTabLayoutManager
+        /// (created on the test thread, without a handle).
+        /// </summary>
         internal static XtraTabLayoutManager Shell()
         {
-            var shell = new XtraForm();
+            var shell = new XtraForm { ClientSize = new System.Drawing.Size(1579, 851) };
             var layout = new XtraTabLayoutManager();
             layout.Init(shell, null, new JallaZoMessageFrm(), new MarketMessageForm(), new AutoTradeFrm());
             return layout;

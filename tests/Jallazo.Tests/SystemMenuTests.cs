@@ -5,7 +5,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Jallazo.Common;
+using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.Layout;
@@ -14,8 +17,21 @@ using Xunit;
 namespace Jallazo.Tests
 {
     /// <summary> The 系统 and 帮助 menus of SystemController, the login dialog and the shell's own windows. </summary>
-    public class SystemMenuTests
+    public class SystemMenuTests : IClassFixture<SystemMenuTests.Leftovers>
     {
+        /// <summary>
+        /// After the class: the windows its shells left for the collector are finalized while the display is there (Mono's
+        /// menu text boxes lay themselves out when finalized, which fails once the test domain is being unloaded).
+        /// </summary>
+        public sealed class Leftovers : IDisposable
+        {
+            public void Dispose()
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+        }
+
         public SystemMenuTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
@@ -51,6 +67,8 @@ namespace Jallazo.Tests
         {
             var texts = new List<string>();
             int next = 0;
+            // A step never reached (its window never came) ends the dialogs open, so that the test can fail.
+            DateTime deadline = DateTime.Now.AddSeconds(30);
             // A step runs from the message loop, not inside the tick: the modal loops it opens then tick on.
             using (var poster = new Control())
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -69,11 +87,13 @@ namespace Jallazo.Tests
                     }
                     if (next < steps.Length && steps[next].Ready())
                         poster.BeginInvoke(steps[next++].Run);
+                    else if (next < steps.Length && DateTime.Now > deadline)
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            f.Hide();
                 };
                 timer.Start();
                 act();
-                DateTime until = DateTime.Now.AddSeconds(30);
-                while (next < steps.Length && DateTime.Now < until)
+                while (next < steps.Length && DateTime.Now < deadline)
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
@@ -198,6 +218,8 @@ namespace Jallazo.Tests
         public void OptionLoginIsRefusedOnAVirtualMachine()
         {
             var session = new SystemSession();
+            // the login dialog offers to log in only what is not logged in
+            var aside = new LoginAside(() => Global.LoginedOptionUserId, v => Global.LoginedOptionUserId = v);
             XtraTabLayoutManager layout = session.Layout;
             try
             {
@@ -212,6 +234,7 @@ namespace Jallazo.Tests
             }
             finally
             {
+                aside.Dispose();
                 session.Dispose();
             }
         }
@@ -222,6 +245,8 @@ namespace Jallazo.Tests
         {
             StartTests.Started();
             var session = new SystemSession();
+            // the login dialog offers to log in only what is not logged in
+            IDisposable aside = StockCounter.Aside();
             XtraTabLayoutManager layout = session.Layout;
             try
             {
@@ -237,6 +262,7 @@ namespace Jallazo.Tests
             }
             finally
             {
+                aside.Dispose();
                 session.Dispose();
             }
         }
@@ -250,6 +276,7 @@ namespace Jallazo.Tests
         {
             StartTests.Started();
             var session = new SystemSession();
+            IDisposable aside = new LoginAside(() => Global.LoginedFutureUserId, v => Global.LoginedFutureUserId = v);
             XtraTabLayoutManager layout = session.Layout;
             try
             {
@@ -274,6 +301,7 @@ namespace Jallazo.Tests
             }
             finally
             {
+                aside.Dispose();
                 session.Dispose();
             }
         }
@@ -743,6 +771,366 @@ static class ExitDriver
             }
             finally
             {
+                session.Dispose();
+            }
+        }
+            /// <summary>
+        /// While it lasts, a log-out reaches only the windows the program would have: the app has one shell, whose windows
+        /// are made when it is shown, while the shells earlier tests made left windows without a handle (or closed) behind.
+        /// Their handlers of the events a log-out raises (AppAccountLogouedHandler.Default.OnAccountLogouted, and
+        /// MtpNodeManger.Dft.NodeUpdated as it drops the nodes) are taken off, then put back.
+        /// </summary>
+        internal sealed class LogoutEvents : IDisposable
+        {
+            private readonly List<Action> putBack = new List<Action>();
+
+            public LogoutEvents()
+            {
+                TakeOff(AppAccountLogouedHandler.Default, "OnAccountLogouted");
+                TakeOff(MtpNodeManger.Dft, "NodeUpdated");
+            }
+
+            private void TakeOff(object owner, string name)
+            {
+                FieldInfo handlers = owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                var all = (Delegate)handlers.GetValue(owner);
+                Delegate[] taken = all == null ? new Delegate[0] : all.GetInvocationList().Where(d => !Live(d.Target)).ToArray();
+                handlers.SetValue(owner, taken.Aggregate(all, Delegate.Remove));
+                putBack.Add(() => handlers.SetValue(owner, Delegate.Combine(new[] { (Delegate)handlers.GetValue(owner) }.Concat(taken).ToArray())));
+            }
+
+            /// <summary> A handler's window (itself, or the form it keeps) is there, or it has none. </summary>
+            private static bool Live(object target)
+            {
+                var window = target as Control ?? target?.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Select(f => f.GetValue(target) as Form).FirstOrDefault(f => f != null);
+                return window == null || (window.IsHandleCreated && !window.IsDisposed);
+            }
+
+            public void Dispose()
+            {
+                putBack.ForEach(a => a());
+            }
+        }
+
+        /// <summary>
+        /// 系统>登出 (with a mobile login, and the stock account logged in behind the gate): after the user's OK the account
+        /// is logged out at the counter and in the client (no node, no account, the status bar says 交易:未登录).
+        /// </summary>
+        [Fact]
+        public void LogoutLogsTheAccountOut()
+        {
+            StockCounter.LogIn();
+            string mobile = Global.LoginedMobileNo;
+            Global.LoginedMobileNo = "13800000000";
+            var session = new SystemSession();
+            var released = new List<string>();
+            try
+            {
+                DevExpress.XtraBars.BarStaticItem trade = session.Layout.BottemItem_Market_Trade.Market_Root_Trade;
+                Assert.True(Until(() => trade.Caption == "交易:已登录", 5), trade.Caption);
+                using (new LogoutEvents())
+                using (new NativeAnswer("CTORATstpTraderApi_Release", (api, args) =>
+                {
+                    object trader = PELBELIX.Native.NativeHeap.Of(PELBELIX.Native.NativeHeap.Spi(api.Handle))?.Callbacks?.FirstOrDefault(d => d != null)?.Target;
+                    lock (released) released.Add(trader?.GetType().Name);
+                    return null;
+                }))
+                {
+                    Assert.Equal(new[] { "确定要登出吗？" }, Drive(() => ShellTests.Menu(session.Layout, "系统", "登出").MenuBtn.PerformClick()));
+                }
+
+                Assert.Contains("StockTraderHandler", released);
+                Assert.False(Global.StockLogined());
+                Assert.Null(MtpNodeManger.Dft.CurSTKNode);
+                Assert.Empty(MtpNodeManger.Dft.StkNodes);
+                Assert.True(Until(() => trade.Caption == "交易:未登录", 5), trade.Caption);
+            }
+            finally
+            {
+                Global.LoginedMobileNo = mobile;
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 系统>修改密码, shown once the stock account is logged in: the change typed goes to the counter for the logged-in
+        /// account (the menu opens the form for whichever account is logged in).
+        /// </summary>
+        [Fact]
+        public void ChangePasswordGoesOutForTheLoggedInAccount()
+        {
+            StockCounter.LogIn();
+            var session = new SystemSession();
+            try
+            {
+                session.Layout.ShowMenu(ApiLoginType.ToraTd);
+                ModuleMenuItemData change = ShellTests.Menu(session.Layout, "系统", "修改密码");
+                Assert.True(change.MenuItemVisibility);
+                StockCounter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) => StockCounter.Reply(api, "OnRspUserPasswordUpdate", args[0], StockCounter.Ok(), args[1]));
+
+                Drive(() => change.MenuBtn.PerformClick(),
+                    OnForm<Jallazo.Framework.CommonPart.XtraMdfyPassForm>(f =>
+                    {
+                        Field<Control>(f, "teAccount").Text = "000123";
+                        Field<Control>(f, "teOldPass").Text = "secret";
+                        Field<Control>(f, "teNewPass").Text = "s3cret!";
+                        Field<Control>(f, "teConfirmPass").Text = "s3cret!";
+                        Click(Field<Control>(f, "btnOK"));
+                    }),
+                    When(() => StockCounter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserPasswordUpdate"), () => Find<Jallazo.Framework.CommonPart.XtraMdfyPassForm>().Close()));
+
+                object update = StockCounter.Sent["CTORATstpTraderApi_ReqUserPasswordUpdate"];
+                Assert.Equal(new object[] { "000123", "secret", "s3cret!" },
+                    new[] { StockCounter.Field(update, "UserID"), StockCounter.Field(update, "OldPassword"), StockCounter.Field(update, "NewPassword") });
+            }
+            finally
+            {
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The disconnection window: when the stock counter's front drops, the window says which market's link is gone and
+        /// the account is logged out (to be logged in again); 确定 hides it.
+        /// </summary>
+        [Fact]
+        public void DisconnectionWindowShowsWhenTheCounterDrops()
+        {
+            StockCounter.LogIn();
+            bool reconnect = PrivateSettingConfigManager.PrivateSetting.IfReconnect;
+            PrivateSettingConfigManager.PrivateSetting.IfReconnect = false;
+            var window = new Jallazo.Framework.CommonPart.JallaZoConnectFrm();
+            var logouts = new LogoutEvents();
+            try
+            {
+                window.Show_User();
+                StockCounter.Push("OnFrontDisconnected", 4097);
+
+                Assert.True(Until(() => window.Visible, 10), "the disconnection window did not show");
+                Assert.Equal("现货市场连接已断开", Field<Control>(window, "lab_Status").Text);
+                Assert.True(Until(() => !Global.StockLogined(), 5), "still logged in");
+                Click(Field<Control>(window, "btn_Connect"));
+                Assert.False(window.Visible);
+            }
+            finally
+            {
+                PrivateSettingConfigManager.PrivateSetting.IfReconnect = reconnect;
+                logouts.Dispose();
+                window.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The lock: when the logged-in client goes idle it locks; a wrong password is refused, the account's password
+        /// unlocks it.
+        /// </summary>
+        [Fact]
+        public void IdleLockUnlocksWithTheAccountsPassword()
+        {
+            StockCounter.LogIn();
+            using (new ShellTests.MessageBus())
+            {
+                var shell = new Jallazo.Framework.AppShell();
+                try
+                {
+                    IntPtr handle = shell.Handle;
+                    string refused = null;
+                    Drive(() => typeof(Jallazo.Framework.AppShell).GetMethod("LockApp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shell, new object[] { null, EventArgs.Empty }),
+                        OnForm<Jallazo.Framework.CommonPart.AppLockForm>(f =>
+                        {
+                            Field<Control>(f, "tePassword").Text = "wrong";
+                            Click(Field<Control>(f, "btnUnlock"));
+                            refused = Field<Control>(f, "lblError").Text;
+                            f.Close();
+                        }),
+                        OnForm<Jallazo.Framework.CommonPart.AppLockForm>(f =>
+                        {
+                            Field<Control>(f, "tePassword").Text = "secret";
+                            Click(Field<Control>(f, "btnUnlock"));
+                        }));
+
+                    Assert.Equal("密码错误，请重新输入", refused);
+                    Assert.True(Until(() => Find<Jallazo.Framework.CommonPart.AppLockForm>() == null, 5), "still locked");
+                }
+                finally
+                {
+                    CloseShell(shell);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The menu bar's account combo shows the stock account once it logs in; the 账号 button's panel lists it as logged
+        /// in on its node, one row a shareholder. The counter's account is a simulation one (shorter than 12), whose nodes
+        /// the panel takes from the N视界 server list: the node it logged in on is put there while the test lasts.
+        /// </summary>
+        [Fact]
+        public void AccountComboAndPanelShowTheLoggedInAccount()
+        {
+            var session = new SystemSession();
+            List<SkywayServerAddressDataItem> simulation = Jallazo.BizAdapter.Mvp.LoginV2Presenter.Instance.GetServerList(AppLoginEnvironment.NSight, ApiLoginType.Tora);
+            var node = new SkywayServerAddressDataItem { ServerName = StockCounter.Node.nodeName, NodeID = StockCounter.Node.nodeId, TrTradeServer = new[] { StockCounter.Node.tradeFront }, LoginEnvironment = "2" };
+            simulation.Add(node);
+            try
+            {
+                // The shell is there before the login, as in the program: a login made earlier is made again.
+                if (Global.StockLogined())
+                    using (StockCounter.Aside())
+                        StockCounter.LogIn();
+                else
+                    StockCounter.LogIn();
+                object combo = Field<object>(session.Layout, "accountCombBoxManager");
+                var stock = Field<DevExpress.XtraBars.BarEditItem>(combo, "stockEditItem");
+                Assert.True(Until(() => stock.Visibility == DevExpress.XtraBars.BarItemVisibility.Always && "普通 000123".Equals(stock.EditValue), 10),
+                    stock.Visibility + " " + stock.EditValue);
+
+                Field<DevExpress.XtraBars.BarButtonItem>(Field<object>(session.Layout, "accountButtonManager"), "RootMenuAccountInfo").PerformClick();
+                var panel = Find<Jallazo.Framework.CommonPart.AccountInfoForm>();
+                var rows = Field<BindingSource>(panel, "appAccLoginDataSource");
+                Func<IEnumerable<AppAccLoginData>> stockRows = () => rows.List.OfType<AppAccLoginData>().Where(r => r.Market == "普通账户");
+                Assert.True(Until(() => stockRows().Any(r => r.UserId == "000123"), 10), "the account is not in the panel");
+                Assert.Equal(new[] { "000123 测试节点 已登录 A000123", "000123 测试节点 已登录 0000123" },
+                    stockRows().Select(r => r.UserId + " " + r.LoginNode + " " + r.Status + " " + r.ShareHolderId));
+                panel.Close();
+            }
+            finally
+            {
+                simulation.Remove(node);
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 搜索 (function search), with the stock account logged in: typing 证券交易 lists it, and Enter on it (twice, as the
+        /// box wants) asks the stock module for its buy window.
+        /// </summary>
+        [Fact]
+        public void FunctionSearchOpensTheFunctionFound()
+        {
+            StockCounter.LogIn();
+            var session = new SystemSession();
+            try
+            {
+                var asked = new List<string>();
+                Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.evtHandleCrsDllMessage += m => asked.Add(m.mMessageType + " " + m.showType);
+                Field<DevExpress.XtraBars.BarButtonItem>(Field<object>(session.Layout, "accountButtonManager"), "RootMenuSearchFunction").PerformClick();
+                var search = Find<Jallazo.Framework.CommonPart.SearchFunctionForm>();
+                Control box = Field<Control>(search, "teSearch");
+                box.Text = "证券交易";
+                MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+                keyUp.Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                keyUp.Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                Assert.Equal(new[] { CrossDllMessageType.StockMsg + " " + CmdtShowType.BUY }, asked);
+                search.Close();
+            }
+            finally
+            {
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 委托详情 (the stock order window's button): the stock module opens the order-detail window on the account's
+        /// pending orders, which lists the live order and asks the counter for its place in the queue.
+        /// </summary>
+        [Fact]
+        public void OrderDetailListsThePendingOrderAndAsksItsQueue()
+        {
+            StockCounter.LogIn();
+            var session = new SystemSession();
+            try
+            {
+                ShellTests.Load(session.Layout, "Jallazo.Stock", "StockModuleController");
+                StockCounter.Push("OnRtnOrder", StockCounter.Order(611, "600000", '2', 500, 10.35));
+                using (var trades = new TradeUpdateModel())
+                    Assert.True(Until(() =>
+                    {
+                        List<AppCtpOrderData> ctp;
+                        List<AppToraOrderData> tora;
+                        trades.GetInitOrderData(out ctp, out tora, false);
+                        return tora.Any(o => o.OrderRef == "611");
+                    }, 10), "no order report");
+
+                using (var sent = new SentRequests())
+                {
+                    var detail = new Jallazo.Common.CrossDllMessage.CrossDllMessage(CrossDllMessageType.EmailAutoQueryModifyEvent) { queueType = QueueOrderType.Pending };
+                    Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(detail);
+                    Assert.True(Until(() => Find<Jallazo.Framework.CommonPart.QueueingOrderForm>() != null, 10), "no order-detail window");
+                    var form = Find<Jallazo.Framework.CommonPart.QueueingOrderForm>();
+
+                    Assert.True(Until(() => sent.All().Any(r => r.Item2.WorkingFlowType == AppWorkingFlowType.Wf_QueueOrder_Query), 10), "no queue query");
+                    var listed = Field<BindingSource>(form, "appLiveToraOrderDataBindingSource");
+                    Assert.True(Until(() => listed.List.Cast<AppToraOrderData>().Any(o => o.OrderRef == "611" && o.SecurityID == "600000"), 5), "the order is not listed");
+                    form.Close();
+                }
+            }
+            finally
+            {
+                session.Dispose();
+            }
+        }
+            /// <summary>
+        /// The 全市场 chart's callbacks, as the chart library calls them, with the stock account logged in: a click on a
+        /// price opens the stock order window on the security at that price; a cancel on a live order asks, then sends its
+        /// cancel; the chase (to market) asks, then cancels it to send it again at the market.
+        /// </summary>
+        [Fact]
+        public void ChartCallbacksReachTheOrderWindowAndTheCounter()
+        {
+            StockCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            BaseData baseData = Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData();
+            if (!baseData.t_instrument.Any(i => i.sysCode == "600000.SH"))
+                baseData.t_instrument.Add(new BaseData_instrument("600000.SH,SSE,1,600000,浦发银行,PFYH"));
+            var session = new SystemSession();
+            var chart = new Jallazo.Market.H5MarketView_v2(session.Layout);
+            try
+            {
+                ShellTests.Load(session.Layout, "Jallazo.Stock", "StockModuleController");
+                session.Layout.OwnerForm.Controls.Add(chart);
+                Application.DoEvents();
+
+                chart.OnKChartPriceClicked("600000.SH", 10.38, "1|1");
+                Assert.True(Until(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "XtraStockOrderForm" && f.Visible), 10), "no order window");
+                Form window = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "XtraStockOrderForm" && f.Visible);
+                var input = Field<Jallazo.SharedControls.StockOrderInputVw>(window, "stockOrderInputVw");
+                Assert.True(Until(() => input.GetOrderInputSubmitPara().Price == 10.38, 5), "price " + input.GetOrderInputSubmitPara().Price);
+                Assert.Equal("600000", Field<AppInstrumentData>(window, "monitorSecurity").SecurityId);
+
+                StockCounter.Push("OnRtnOrder", StockCounter.Order(621, "600000", '2', 400, 10.3));
+                AppToraOrderData order = null;
+                using (var trades = new TradeUpdateModel())
+                    Assert.True(Until(() =>
+                    {
+                        List<AppCtpOrderData> ctp;
+                        List<AppToraOrderData> tora;
+                        trades.GetInitOrderData(out ctp, out tora, false);
+                        order = tora.FirstOrDefault(o => o.OrderRef == "621");
+                        return order != null;
+                    }, 10), "no order report");
+
+                MethodInfo cancel = chart.GetType().GetMethod("OnKChartReqCancelOrder", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo chase = chart.GetType().GetMethod("OnKChartReqOrderToTrade", BindingFlags.NonPublic | BindingFlags.Instance);
+                using (var sent = new SentRequests())
+                {
+                    Assert.Equal(new[] { "你确认要撤销[价格10.3数量400]的600000.SH" + order.DirectionStr + "委托吗？" },
+                        Drive(() => cancel.Invoke(chart, new object[] { "600000.SH", MarketDll.eSysType.eTora, order.PrmKey })));
+                    var cancelled = sent.Next<ManageOrderRequest>("ManageOrder", AppWorkingFlowType.ToraOrderCancelV2);
+                    Assert.Equal("91", cancelled.nodeId);
+
+                    Assert.Equal(new[] { "[600000.SH]委托将以市价单重新发送，是否继续？" },
+                        Drive(() => chase.Invoke(chart, new object[] { "600000.SH", MarketDll.eSysType.eTora, order.PrmKey })));
+                    // the live order is cancelled first; its market order follows the cancel's answer
+                    Assert.Equal("91", sent.Next<ManageOrderRequest>("ManageOrder", AppWorkingFlowType.ToraOrderCancelV2).nodeId);
+                }
+                window.Close();
+            }
+            finally
+            {
+                keptMarketViews.Add(chart);
+                session.Layout.OwnerForm.Controls.Remove(chart);
                 session.Dispose();
             }
         }

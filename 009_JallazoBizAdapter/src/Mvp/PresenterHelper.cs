@@ -559,11 +559,17 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
-        /// Asset types other than the four listed send nothing.
+        /// Asset types other than the four listed send nothing. AppCommon (the 系统 menu) stands
+        /// for the logged-in account: stock, else credit, else option, else futures.
         /// </summary>
         public static void ReMdfyPass(AppAssetType pAssetType, string pAcctId, string pOldPass, string pNewPass)
         {
             ManageAccountRequest request = null;
+            if (pAssetType == AppAssetType.AppCommon)
+            {
+                pAssetType = Global.StockLogined() ? AppAssetType.StockXt : Global.CreditLogined() ? AppAssetType.CreditXt
+                    : Global.OptionLogined() ? AppAssetType.Option : AppAssetType.Future;
+            }
             if (pAssetType == AppAssetType.StockXt)
             {
                 request = new ManageAccountRequest(AppWorkingFlowType.SkXtReModPass);

@@ -76,13 +76,14 @@ namespace Jallazo.Framework.CommonPart
 
                 switch (riskresponse.workingFlowType)
                 {
-                    case AppWorkingFlowType.Request_Logout:
-                    case AppWorkingFlowType.login_logout_StockAccount:
-                    case AppWorkingFlowType.Logout_CreditAccountWork:
-                    case AppWorkingFlowType.Logout_OptionAccountWork:
+                    // The traders report a dropped front on their login flows, marked by the
+                    // login type (StockTraderHandler, CreditTraderHandler, OptionTraderHandler).
+                    case AppWorkingFlowType.RS_LoginGu_Ret:
+                    case AppWorkingFlowType.CQCCreditLogin:
+                    case AppWorkingFlowType.OptionTradeLogin:
                         switch (riskresponse.apiLoginType)
                         {
-                            case ApiLoginType.STOCK_TDAPI: //现货断线
+                            case ApiLoginType.CQCReconnect: //现货断线
                                 // The response may come in on any thread. The label, button and
                                 // set are only touched inside this posted delegate on the UI
                                 // thread.
@@ -104,7 +105,7 @@ namespace Jallazo.Framework.CommonPart
                                     ReLogin(ApiLoginType.STOCK_TDAPI, stock, password);
                                 });
                                 break;
-                            case ApiLoginType.CREDIT_TDAPI:
+                            case ApiLoginType.CreditDisConnect:
                                 this.BeginInvoke((EventHandler)delegate (object a, EventArgs b)
                                 {
                                     StandardAuthResponse_MarketItem_SelectedMarketItem[] credit = MtpNodeManger.Dft.CrtNodes.ToArray();
@@ -129,7 +130,7 @@ namespace Jallazo.Framework.CommonPart
                                     btn_Connect.Enabled = true;
                                 });
                                 break;
-                            case ApiLoginType.OPTION_TDAPI:
+                            case ApiLoginType.StockOption_Disconnected:
                                 this.BeginInvoke((EventHandler)delegate (object a, EventArgs b)
                                 {
                                     StandardAuthResponse_MarketItem_SelectedMarketItem[] nodes = MtpNodeManger.Dft.OPTNodes.ToArray();
@@ -206,6 +207,7 @@ namespace Jallazo.Framework.CommonPart
                 }
             }
             lab_Status.Text = resultlable + "连接已断开";
+            Show();
         }
 
         private void JallaZoConnectFrm_FormClosing(object sender, FormClosingEventArgs e)

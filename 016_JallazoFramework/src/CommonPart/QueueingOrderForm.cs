@@ -681,6 +681,9 @@ namespace Jallazo.Framework.CommonPart
 
                 if (this.isOrderChange)
                 {
+                    // Cleared before the rebind, so a change made meanwhile (the orders loading)
+                    // is rebound on the next pass instead of being cleared unseen.
+                    this.isOrderChange = false;
                     MethodInvoker method = delegate
                     {
                         // ToList binds a snapshot of the values at this moment, not the live
@@ -691,7 +694,6 @@ namespace Jallazo.Framework.CommonPart
                     };
                     XtraGridHelper.UpdateGuiByInvoker(this, method);
                 }
-                this.isOrderChange = false;
                 Thread.Sleep(1000);
             }
         }
