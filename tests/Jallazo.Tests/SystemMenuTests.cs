@@ -148,9 +148,13 @@ namespace Jallazo.Tests
                 ShellTests.Load(Layout, "Jallazo.Framework", "SystemController");
             }
 
+            /// <summary> Closes the shell with the windows it was given (message, market message and trade-tips windows). </summary>
             public void Dispose()
             {
                 Layout.OwnerForm.Close();
+                Field<Form>(Layout.BottemItem_Market_Trade, "messageFrm").Dispose();
+                Field<Form>(Layout.BottemItem_Market_Trade, "autoTradeFrm").Dispose();
+                Field<Form>(Field<object>(Layout, "accountButtonManager"), "marketMessageForm").Dispose();
                 bus.Dispose();
             }
         }
@@ -244,6 +248,8 @@ namespace Jallazo.Tests
         public void SimulationLoginWithoutANodeSaysSo()
         {
             StartTests.Started();
+            // the node form asks public services for the machine's address: here they are not called
+            var outside = new NoOutsideRequests();
             var session = new SystemSession();
             // the login dialog offers to log in only what is not logged in
             IDisposable aside = StockCounter.Aside();
@@ -262,6 +268,7 @@ namespace Jallazo.Tests
             }
             finally
             {
+                outside.Dispose();
                 aside.Dispose();
                 session.Dispose();
             }
@@ -275,6 +282,8 @@ namespace Jallazo.Tests
         public void FuturesLoginGoesOutToTheSeatPicked()
         {
             StartTests.Started();
+            // the node form asks public services for the machine's address: here they are not called
+            var outside = new NoOutsideRequests();
             var session = new SystemSession();
             IDisposable aside = new LoginAside(() => Global.LoginedFutureUserId, v => Global.LoginedFutureUserId = v);
             XtraTabLayoutManager layout = session.Layout;
@@ -301,6 +310,7 @@ namespace Jallazo.Tests
             }
             finally
             {
+                outside.Dispose();
                 aside.Dispose();
                 session.Dispose();
             }
@@ -778,7 +788,8 @@ static class ExitDriver
         /// While it lasts, a log-out reaches only the windows the program would have: the app has one shell, whose windows
         /// are made when it is shown, while the shells earlier tests made left windows without a handle (or closed) behind.
         /// Their handlers of the events a log-out raises (AppAccountLogouedHandler.Default.OnAccountLogouted, and
-        /// MtpNodeManger.Dft.NodeUpdated as it drops the nodes) are taken off, then put back.
+        /// MtpNodeManger.Dft.NodeUpdated as it drops the nodes) and of the back end's login answers (a handler that throws
+        /// there keeps the answer from the handlers after it) are taken off, then put back.
         /// </summary>
         internal sealed class LogoutEvents : IDisposable
         {
@@ -788,11 +799,14 @@ static class ExitDriver
             {
                 TakeOff(AppAccountLogouedHandler.Default, "OnAccountLogouted");
                 TakeOff(MtpNodeManger.Dft, "NodeUpdated");
+                TakeOff(AppProxyHandler.Instance, "RspManageLogin");
             }
 
             private void TakeOff(object owner, string name)
             {
-                FieldInfo handlers = owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                Type type = owner.GetType();
+                while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
+                FieldInfo handlers = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
                 var all = (Delegate)handlers.GetValue(owner);
                 Delegate[] taken = all == null ? new Delegate[0] : all.GetInvocationList().Where(d => !Live(d.Target)).ToArray();
                 handlers.SetValue(owner, taken.Aggregate(all, Delegate.Remove));
@@ -901,10 +915,10 @@ static class ExitDriver
             bool reconnect = PrivateSettingConfigManager.PrivateSetting.IfReconnect;
             PrivateSettingConfigManager.PrivateSetting.IfReconnect = false;
             var window = new Jallazo.Framework.CommonPart.JallaZoConnectFrm();
+            window.Show_User();
             var logouts = new LogoutEvents();
             try
             {
-                window.Show_User();
                 StockCounter.Push("OnFrontDisconnected", 4097);
 
                 Assert.True(Until(() => window.Visible, 10), "the disconnection window did not show");
@@ -1132,6 +1146,50 @@ static class ExitDriver
                 keptMarketViews.Add(chart);
                 session.Layout.OwnerForm.Controls.Remove(chart);
                 session.Dispose();
+            }
+        }
+            /// <summary>
+        /// 交易提示 (the status bar's 策略): the trade-tips window opens; closed with 今日不再提示 ticked it only hides, and keeps
+        /// today as the day it is not to pop up again.
+        /// </summary>
+        [Fact]
+        public void TradeTipsOpenFromTheStatusBarAndCanBeQuietedForToday()
+        {
+            var session = new SystemSession();
+            string quiet = PrivateSettingConfigManager.PrivateSetting.AutoTradeEndDate;
+            try
+            {
+                session.Layout.BottemItem_Market_Trade.Market_Root_Strategy.PerformClick();
+                var tips = Find<Jallazo.Framework.CommonPart.AutoTradeFrm>();
+                Assert.NotNull(tips);
+                Assert.Equal("交易提示", tips.Text);
+
+                Field<CheckBox>(tips, "chk_AutoDntWarnAgn").Checked = true;
+                tips.Close();
+
+                Assert.False(tips.IsDisposed || tips.Visible);
+                Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), PrivateSettingConfigManager.PrivateSetting.AutoTradeEndDate);
+            }
+            finally
+            {
+                PrivateSettingConfigManager.PrivateSetting.AutoTradeEndDate = quiet;
+                session.Dispose();
+            }
+        }
+
+        /// <summary> While it lasts, the web requests of the process go to a proxy on 127.0.0.1 (none answers), except to 127.0.0.1 itself. </summary>
+        internal sealed class NoOutsideRequests : IDisposable
+        {
+            private readonly System.Net.IWebProxy earlier = System.Net.WebRequest.DefaultWebProxy;
+
+            public NoOutsideRequests()
+            {
+                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
+            }
+
+            public void Dispose()
+            {
+                System.Net.WebRequest.DefaultWebProxy = earlier;
             }
         }
     }
