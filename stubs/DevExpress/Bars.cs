@@ -203,7 +203,7 @@ namespace DevExpress.XtraBars
         {
             if (Edit is RepositoryItemComboBox combo)
             {
-                var c = new ToolStripComboBox { Width = EditWidth, DropDownStyle = combo.TextEditStyle == XtraEditors.Controls.TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList };
+                var c = new StripComboBox { Width = EditWidth, DropDownStyle = combo.TextEditStyle == XtraEditors.Controls.TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList };
                 foreach (var i in combo.Items) c.Items.Add(i);
                 c.Text = Convert.ToString(editValue);
                 c.SelectedIndexChanged += (s, e) => { editValue = c.SelectedItem; EditValueChanged?.Invoke(this, EventArgs.Empty); combo.RaiseEditValueChanged(this); };
@@ -211,7 +211,7 @@ namespace DevExpress.XtraBars
             }
             if (Edit is RepositoryItemTextEdit text)
             {
-                var b = new ToolStripTextBox { Width = EditWidth, Text = Convert.ToString(editValue) };
+                var b = new StripTextBox { Width = EditWidth, Text = Convert.ToString(editValue) };
                 b.TextChanged += (s, e) => { editValue = b.Text; EditValueChanged?.Invoke(this, EventArgs.Empty); text.RaiseEditValueChanged(this); };
                 b.Click += (s, e) => text.RaiseClick(this);
                 return b;
@@ -224,6 +224,19 @@ namespace DevExpress.XtraBars
             if (t is ToolStripLabel) base.Update(t);
             else { t.Enabled = Enabled; t.Visible = Visibility != BarItemVisibility.Never; t.ToolTipText = Caption; }
         }
+    }
+
+    // Mono's ToolStripControlHost disposes its control also when it is finalized (Dispose(false)):
+    // from the finalizer thread, as the domain unloads, that lays out the strip with GDI+ and throws,
+    // and the domain's finalization times out. Finalized, these leave their controls alone, as in .NET.
+    sealed class StripTextBox : ToolStripTextBox
+    {
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(true); }
+    }
+
+    sealed class StripComboBox : ToolStripComboBox
+    {
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(true); }
     }
 
     public class BarItemLink
@@ -362,8 +375,12 @@ namespace DevExpress.XtraBars
             foreach (var item in Items) { item.Manager = item.Manager ?? this; item.shown.Clear(); }
             foreach (var dock in DockControls)
             {
-                foreach (Control c in dock.Controls) c.Dispose();
+                // Disposing a strip takes it out of the dock's controls: go through a copy, or every
+                // other strip is skipped and left undisposed (its finalizer then fails under GDI+).
+                var old = new Control[dock.Controls.Count];
+                dock.Controls.CopyTo(old, 0);
                 dock.Controls.Clear();
+                foreach (var c in old) c.Dispose();
             }
             foreach (var old in formStrips) { form.Controls.Remove(old); old.Dispose(); }
             formStrips.Clear();

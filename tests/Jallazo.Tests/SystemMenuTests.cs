@@ -315,7 +315,8 @@ namespace Jallazo.Tests
                 session.Dispose();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// 系统>升级: with no update server answering it says the update file cannot be had; an update.json that names no
         /// version is no new version ("已经是最新版本"), so nothing is launched and no log-out is asked.
         /// </summary>
@@ -434,7 +435,8 @@ namespace Jallazo.Tests
                 session.Dispose();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// What drives the program in the 退出 test: it starts Program.Main, and once the main window is up clicks 系统>退出,
         /// answers OK to the questions (printing them) and prints each account type logged out; the program ends itself.
         /// </summary>
@@ -540,7 +542,8 @@ static class ExitDriver
                 lock (output) return Tuple.Create(p.ExitCode, output.ToString());
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// The notices the shell checks once it is shown (CheckNotice): the notice server's notices open the notice window,
         /// and closing it goes on to the login dialog; today's new-share subscriptions are announced to the modules.
         /// </summary>
@@ -591,7 +594,8 @@ static class ExitDriver
                 session.Dispose();
             }
         }
-            /// <summary> What the market library (the stand-in) was last given under a name (Market_ShowModule, ...). </summary>
+
+        /// <summary> What the market library (the stand-in) was last given under a name (Market_ShowModule, ...). </summary>
         internal static object MarketGiven(string name)
         {
             object market = typeof(WebMarketHandler).GetField("marketHandler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(WebMarketHandler.Instance);
@@ -655,7 +659,8 @@ static class ExitDriver
                 }
             }
         }
-            /// <summary> While it lasts, the native stand-in answers the given entry point this way; then the earlier answer is back. </summary>
+
+        /// <summary> While it lasts, the native stand-in answers the given entry point this way; then the earlier answer is back. </summary>
         internal sealed class NativeAnswer : IDisposable
         {
             private readonly string member;
@@ -719,7 +724,8 @@ static class ExitDriver
                 }
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// 证券搜索: a key typed on the 全市场 page opens the search box with it (as the page's key handler does); typing the
         /// code finds the security among the base data's, and Enter hands it to the 全市场 page.
         /// </summary>
@@ -784,7 +790,8 @@ static class ExitDriver
                 session.Dispose();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// While it lasts, a log-out reaches only the windows the program would have: the app has one shell, whose windows
         /// are made when it is shown, while the shells earlier tests made left windows without a handle (or closed) behind.
         /// Their handlers of the events a log-out raises (AppAccountLogouedHandler.Default.OnAccountLogouted, and
@@ -1085,7 +1092,8 @@ static class ExitDriver
                 session.Dispose();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// The 全市场 chart's callbacks, as the chart library calls them, with the stock account logged in: a click on a
         /// price opens the stock order window on the security at that price; a cancel on a live order asks, then sends its
         /// cancel; the chase (to market) asks, then cancels it to send it again at the market.
@@ -1148,7 +1156,8 @@ static class ExitDriver
                 session.Dispose();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// 交易提示 (the status bar's 策略): the trade-tips window opens; closed with 今日不再提示 ticked it only hides, and keeps
         /// today as the day it is not to pop up again.
         /// </summary>
