@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
+using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
@@ -20,14 +22,61 @@ namespace Jallazo.Tests
             Environment.CurrentDirectory = StartTests.AppFolder();
         }
 
+        /// <summary> A field of the object's class or of a class it derives from. </summary>
         internal static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
         }
 
         internal static void MouseClick(Control c)
         {
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        /// <summary> Answers Yes to the message boxes an action opens (the confirmations) and keeps their texts. </summary>
+        internal static List<string> ConfirmedDuring(Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
+        /// <summary> Waits up to 10 s for the condition, running the window messages meanwhile (the views update through BeginInvoke). </summary>
+        internal static bool Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(10);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary> A click on a grid cell's content (a button column's first button), as the grid raises it. </summary>
+        internal static void ClickCell(DevExpress.XtraGrid.GridControl gridControl, DevExpress.XtraGrid.Columns.GridColumn column, int row)
+        {
+            DataGridView grid = gridControl.Controls.OfType<DataGridView>().First();
+            int col = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == column).Index;
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
         }
 
         /// <summary> The open window with this caption (the menus show their windows, not pages). </summary>
@@ -108,19 +157,114 @@ namespace Jallazo.Tests
             using (var sent = new SentRequests())
             {
                 XtraTabLayoutManager layout = OptionShell();
-                Func<char> queried = () => sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.OptionReqQueryBankAccountDetail).OptionQryFundTransferDetailField.TransferDirection;
+                // waits for a transfer query of that direction (a logged-in account's bank card also asks for its own transfers)
+                Action<char> asked = direction =>
+                {
+                    while (sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.OptionReqQueryBankAccountDetail).OptionQryFundTransferDetailField.TransferDirection != direction) { }
+                };
 
-                ShellTests.Menu(layout, "期权", "银衍转账").MenuBtn.PerformClick();
-                Form bank = OpenForm("银衍转账");
-                Assert.Equal('3', queried());
-                bank.Close();
+                try
+                {
+                    ShellTests.Menu(layout, "期权", "银衍转账").MenuBtn.PerformClick();
+                    OpenForm("银衍转账");
+                    asked('3');
+                    OpenForm("银衍转账").Close();
 
-                ModuleMenuItemData counters = ShellTests.Menu(layout, "期权", "柜台间资金调拨");
-                Assert.Equal("柜台间调拨", counters.MenuSecondRootCaption);
-                counters.MenuBtn.PerformClick();
-                Form counter = OpenForm("柜台间资金调拨（期权）");
-                Assert.Equal(new[] { '3', '2' }, new[] { queried(), queried() });
-                counter.Close();
+                    ModuleMenuItemData counters = ShellTests.Menu(layout, "期权", "柜台间资金调拨");
+                    Assert.Equal("柜台间调拨", counters.MenuSecondRootCaption);
+                    counters.MenuBtn.PerformClick();
+                    OpenForm("柜台间资金调拨（期权）");
+                    asked('3');
+                    asked('2');
+                }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DepositeForm").ToList()) f.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 期权 › 期权交易 opens the option order window; a contract picked on the market page (the account holds 8 of it)
+        /// presets a sell-to-close, the price box shows the contract's four decimals, and 下单 (no choice clicked) with 2
+        /// at 0.1234, confirmed, goes out to the counter for the account's investor and SSE shareholder.
+        /// </summary>
+        [Fact]
+        public void OptionOrderFromItsWindowGoesOutForTheAccount()
+        {
+            OptionCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            var inserts = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqOrderInsert");
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager layout = OptionShell();
+                layout.OwnerForm.Show();
+                ShellTests.Menu(layout, "期权", "期权交易").MenuBtn.PerformClick();
+                Application.DoEvents();
+                OptionTradeFrm_v2 form = Application.OpenForms.OfType<OptionTradeFrm_v2>().Single();
+                try
+                {
+                    var pick = new NtfyOrderFormMsg(CrossDllMessageType.MESSAGE_OPTION_ORDERFORM) { mMarketData = new AppMarketData { SecurityId = "10004000", ExchangeId = "SSE", LastPrice = 0.1 } };
+                    Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(pick);
+                    Application.DoEvents();
+                    var input = Field<Jallazo.OptionTrade.InputOrderVw.RegularVw>(form, "inputOrderVw");
+                    var price = Field<SpinEdit>(input, "tePrice");
+                    Assert.Equal("卖平", Field<SimpleButton>(input, "sbtnOrder").Text);
+                    price.Value = 0.1234m;
+                    Assert.Equal("0.1234", price.Text);
+                    Field<SpinEdit>(input, "teVolume").Value = 2;
+
+                    List<string> asked = ConfirmedDuring(() => MouseClick(Field<SimpleButton>(input, "sbtnOrder")));
+                    var order = SynoRiaTests.Next(inserts);
+                    Func<string, object> field = f => StockCounter.Field(order, f);
+                    Assert.Equal(new object[] { "10004000", '1', '1', "1", "1", 0.1234, 2, "I000323", "O000323" },
+                        new[] { field("SecurityID"), field("ExchangeID"), field("Direction"), field("CombOffsetFlag"), field("CombHedgeFlag"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID"), field("ShareholderID") });
+                }
+                finally
+                {
+                    form.Close();
+                    layout.OwnerForm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 期权 › 行权 lists the account's option positions; a double click on the held contract fills it in, and 行权 of 3,
+        /// confirmed, goes out to the counter as an exercise of that contract for the account.
+        /// </summary>
+        [Fact]
+        public void ExerciseOfAHeldContractGoesOutForTheAccount()
+        {
+            OptionCounter.LogIn();
+            var exercises = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqExerciseInsert");
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager layout = OptionShell();
+                ShellTests.Menu(layout, "期权", "行权").MenuBtn.PerformClick();
+                Form form = OpenForm("行权");
+                try
+                {
+                    var view = (OptionExerciseVw)form.Controls[0];
+                    var positions = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gvExeSecurity");
+                    Assert.True(Until(() => positions.RowCount > 0), "no positions listed");
+                    positions.FocusedRowHandle = 0;
+                    positions.SelectRow(0);
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Field<Control>(view, "gridExeSecurity"), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+                    Assert.StartsWith("10004000", Field<LabelControl>(view, "lblExeSecurity").Text);
+                    Field<SpinEdit>(view, "seExeVolume").Value = 3;
+
+                    List<string> asked = ConfirmedDuring(() => MouseClick(Field<SimpleButton>(view, "sbtnExercise")));
+                    Assert.Contains("是否确认申报？", Assert.Single(asked));
+                    var exercise = SynoRiaTests.Next(exercises);
+                    Func<string, object> field = f => StockCounter.Field(exercise, f);
+                    Assert.Equal(new object[] { "10004000", '1', 3, "I000323", "O000323" },
+                        new[] { field("SecurityID"), field("ExchangeID"), field("Volume"), field("InvestorID"), field("ShareholderID") });
+                }
+                finally
+                {
+                    form.Close();
+                }
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.RequestResponse;
+using Jallazo.Common.MetaData;
 using Jallazo.Framework.Layout;
 using SynoRia;
 using Xunit;
@@ -46,15 +47,275 @@ namespace Jallazo.Tests
                     Assert.IsType<SynoRia.Basket.BasketTradeControl>(ShellTests.Page(layout));
 
                     ShellTests.Menu(layout, "期货", "银期转账").MenuBtn.PerformClick();
-                    Form transfer = OptionTradeTests.OpenForm("银期转账");
+                    OptionTradeTests.OpenForm("银期转账");
                     Assert.NotNull(sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.CTPReqQryRegisterList).CtpQryAccountregisterField);
                     Assert.NotNull(sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.CTPQryBankAccountMoneyDetail).CtpQryTransferSerialField);
-                    transfer.Close();
                 }
                 finally
                 {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DepositeForm").ToList()) f.Close();
                     layout.OwnerForm.Close();
                 }
+            }
+        }
+
+        /// <summary> The counter's answer to an entry point of its trader API, keeping each call's request. </summary>
+        internal static System.Collections.Concurrent.BlockingCollection<PELBELIX.Native.NativeObject> Calls(Counter counter, string member)
+        {
+            var calls = new System.Collections.Concurrent.BlockingCollection<PELBELIX.Native.NativeObject>();
+            counter.Answer(member, (api, args) => { calls.Add((PELBELIX.Native.NativeObject)args[0]); return 0; });
+            return calls;
+        }
+
+        internal static PELBELIX.Native.NativeObject Next(System.Collections.Concurrent.BlockingCollection<PELBELIX.Native.NativeObject> calls)
+        {
+            PELBELIX.Native.NativeObject call;
+            Assert.True(calls.TryTake(out call, TimeSpan.FromSeconds(10)), "not sent");
+            return call;
+        }
+
+        /// <summary>
+        /// A quote picked on the market page opens 期货交易 on its contract (the order window, logged in); 买入 with 2 lots at
+        /// 3510 goes out to the counter with the account's broker, investor and user ids; the counter reports it, and 撤单 on
+        /// the live order sends its cancel with the same ids.
+        /// </summary>
+        [Fact]
+        public void FuturesOrderGoesOutWithTheAccountsIdsAndIsCancelled()
+        {
+            FutureCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            var inserts = Calls(FutureCounter.Counter, "CThostFtdcTraderApi_ReqOrderInsert");
+            var actions = Calls(FutureCounter.Counter, "CThostFtdcTraderApi_ReqOrderAction");
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            using (new ShellTests.MessageBus())
+            {
+                ShellTests.Load(layout, "SynoRia", "FutureModuleController");
+                var pick = new NtfyOrderFormMsg(CrossDllMessageType.NtfyOrderFormSelectedMarketData) { mMarketData = new AppMarketData { SecurityId = "rb2501", ExchangeId = "SHFE", LastPrice = 3500 } };
+                CrossDllMessageHandler.Instance.SendMessage(pick);
+                Form form = OptionTradeTests.OpenForm("示例期货: 8000123");
+                try
+                {
+                    var model = OptionTradeTests.Field<ThreeKeyOrderModel>(form, "mThreeKeyOrderModel");
+                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(model, "speVolume").Value = 2;
+                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(model, "spePrice").Value = 3510;
+                    var messages = OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.MouseClick(OptionTradeTests.Field<Button>(model, "btn_Buy")));
+                    var order = Next(inserts);
+                    Func<string, object> field = f => StockCounter.Field(order, f);
+                    Assert.Equal(new object[] { "10010", "8000123", "rb2501", '0', '0', 3510.0, 2 },
+                        new[] { field("BrokerID"), field("InvestorID"), field("InstrumentID"), field("Direction"), ((string)field("CombOffsetFlag"))[0], field("LimitPrice"), field("VolumeTotalOriginal") });
+
+                    FutureCounter.Push("OnRtnOrder", FutureCounter.Order((string)field("OrderRef"), "rb2501", '0', '3', 2, 3510));
+                    var live = OptionTradeTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
+                    Assert.True(OptionTradeTests.Until(() => live.RowCount == 1), "the order is not live");
+                    OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(OptionTradeTests.Field<DevExpress.XtraGrid.GridControl>(form, "gridLiveOrder"),
+                        OptionTradeTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colLiveOrderAction"), 0));
+                    var cancel = Next(actions);
+                    Func<string, object> sentCancel = f => StockCounter.Field(cancel, f);
+                    Assert.Equal(new object[] { "10010", "8000123", "8000123", "S" + field("OrderRef"), "SHFE", '0' },
+                        new[] { sentCancel("BrokerID"), sentCancel("InvestorID"), sentCancel("UserID"), sentCancel("OrderSysID"), sentCancel("ExchangeID"), sentCancel("ActionFlag") });
+                }
+                finally
+                {
+                    form.Close();
+                    layout.OwnerForm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 期货 › 结算单 opens the statement window; 查询 asks the counter for the picked trading day's statement of the
+        /// logged-in investor, and the statement's text, answered in two pieces, is shown joined.
+        /// </summary>
+        [Fact]
+        public void SettlementStatementIsQueriedForTheDayAndShown()
+        {
+            FutureCounter.LogIn();
+            FutureCounter.Counter.Rows["OnRspQrySettlementInfo"] = new[]
+            {
+                StockCounter.Struct("CThostFtdcSettlementInfoField", "TradingDay", "20240104", "BrokerID", "10010", "InvestorID", "8000123", "SequenceNo", 1, "Content", "结算单 8000123 "),
+                StockCounter.Struct("CThostFtdcSettlementInfoField", "TradingDay", "20240104", "BrokerID", "10010", "InvestorID", "8000123", "SequenceNo", 2, "Content", "权益 520000"),
+            };
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            using (new ShellTests.MessageBus())
+            {
+                ShellTests.Load(layout, "SynoRia", "FutureModuleController");
+                ShellTests.Menu(layout, "期货", "结算单").MenuBtn.PerformClick();
+                Form form = OptionTradeTests.OpenForm("结算单");
+                try
+                {
+                    OptionTradeTests.Field<DateTimePicker>(form, "dtpTradingDay").Value = new DateTime(2024, 1, 4);
+                    OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnQuery").PerformClick();
+                    var memo = OptionTradeTests.Field<DevExpress.XtraEditors.MemoEdit>(form, "memoContent");
+                    Assert.True(OptionTradeTests.Until(() => memo.Text == "结算单 8000123 权益 520000"), memo.Text);
+                    var query = FutureCounter.Counter.Sent["CThostFtdcTraderApi_ReqQrySettlementInfo"];
+                    Assert.Equal(new object[] { "10010", "8000123", "20240104" },
+                        new[] { StockCounter.Field(query, "BrokerID"), StockCounter.Field(query, "InvestorID"), StockCounter.Field(query, "TradingDay") });
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary> A contract picked from a security look-up's list, as the user picks it (the list closes on it). </summary>
+        internal static void Pick(Jallazo.SharedControls.SecurityLookupEditor editor, string securityId)
+        {
+            var lookUp = OptionTradeTests.Field<DevExpress.XtraEditors.LookUpEdit>(editor, "lue_Security");
+            var list = lookUp.Controls.OfType<ComboBox>().First();
+            lookUp.ItemIndex = list.Items.Cast<object>().ToList().FindIndex(x => ((AppInstrumentData)x).SecurityId == securityId);
+            typeof(ComboBox).GetMethod("OnDropDownClosed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+            Assert.True(OptionTradeTests.Until(() => editor.SelectedData != null), securityId + " not picked");
+        }
+
+        /// <summary>
+        /// 期货 › 策略交易 › 条件单, 价格开仓: rb2501 picked, triggered at 3520, 2 lots at 3525, 买入 (the offset left as the page
+        /// shows it, 开仓) posts the condition order to the condition-order server (a listener on 127.0.0.1, as the settings
+        /// point it) with the account's broker and investor ids and the open offset.
+        /// </summary>
+        [Fact]
+        public void ConditionOrderIsPostedToItsServerWithTheOpenOffset()
+        {
+            FutureCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            var server = new PostListener();
+            string url = AppConfig.Instance.Jallazo_CondOrder_Url;
+            AppConfig.Instance.Jallazo_CondOrder_Url = server.Url + "cond";
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            using (new ShellTests.MessageBus())
+            {
+                try
+                {
+                    ShellTests.Load(layout, "SynoRia", "FutureModuleController");
+                    ShellTests.Menu(layout, "期货", "条件单").MenuBtn.PerformClick();
+                    Application.DoEvents();
+                    var open = ShellTests.Page(layout).Controls.OfType<TabControl>().First().TabPages[0].Controls.OfType<SynoRia.conditional.ConditionalInputCtrl>().Single();
+                    Pick(OptionTradeTests.Field<Jallazo.SharedControls.SecurityLookupEditor>(open, "lueSecurity"), "rb2501");
+                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(open, "seCrossPrice").Value = 3520;
+                    OptionTradeTests.Field<DevExpress.XtraEditors.TextEdit>(open, "teOrderPrice").Text = "3525";
+                    OptionTradeTests.Field<DevExpress.XtraEditors.TextEdit>(open, "teOrderVolume").Text = "2";
+                    List<string> said = ShellTests.MessagesDuring(() => OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(open, "btnBuy").PerformClick());
+                    Assert.Empty(said);
+
+                    var form = server.Next("/cond/kcs/insert");
+                    Assert.Equal(new[] { "10010", "8000123", "rb2501", "0", "0", "3525", "2", "3520" },
+                        new[] { form["brokerId"], form["investorId"], form["instrumentId"], form["direction"], form["combOffsetFlag"], form["limitPrice"], form["volumeTotalOriginal"], form["conditionPrice"] });
+                }
+                finally
+                {
+                    AppConfig.Instance.Jallazo_CondOrder_Url = url;
+                    server.Dispose();
+                    layout.OwnerForm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 天秤座 asked for by another module (ShowLibraForm), logged in: the spread window opens (not the login form); the
+        /// spread rb2501/rb2505 picked (the margin rates of both legs queried from the counter), 买入 of 1 at 60, confirmed,
+        /// posts the spread order to the spread-order server (a listener on 127.0.0.1, as the settings point it) with the
+        /// account's broker and investor ids and both legs.
+        /// </summary>
+        [Fact]
+        public void LibraOpensForTheLoggedInAccountAndPostsTheSpreadOrder()
+        {
+            FutureCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            FutureCounter.Counter.Rows["OnRspQryInstrumentMarginRate"] = new[]
+            {
+                StockCounter.Struct("CThostFtdcInstrumentMarginRateField", "InstrumentID", "rb2501", "ExchangeID", "SHFE", "BrokerID", "10010", "InvestorID", "8000123",
+                    "HedgeFlag", '1', "LongMarginRatioByMoney", 0.1, "ShortMarginRatioByMoney", 0.1),
+                StockCounter.Struct("CThostFtdcInstrumentMarginRateField", "InstrumentID", "rb2505", "ExchangeID", "SHFE", "BrokerID", "10010", "InvestorID", "8000123",
+                    "HedgeFlag", '1', "LongMarginRatioByMoney", 0.12, "ShortMarginRatioByMoney", 0.12),
+            };
+            // a line of t_spread_instrument.csv as the base-data download reads it
+            var spread = new BaseData_spread_instrument("SPD_rb2501_rb2505,SHFE,SPD_rb_rb,rb2501&rb2505,螺纹钢跨期,RB跨期,0,20250115,1,rb2501,rb2501,SHFE,rb2505,rb2505,SHFE,rb2505,Y,0");
+            BaseData baseData = Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData();
+            baseData.t_spread_instrument.Add(spread);
+            var server = new PostListener();
+            string url = AppConfig.Instance.Jallazo_SpreadOrder_Url;
+            AppConfig.Instance.Jallazo_SpreadOrder_Url = server.Url + "spread";
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            using (new ShellTests.MessageBus())
+            {
+                try
+                {
+                    ShellTests.Load(layout, "SynoRia", "FutureModuleController");
+                    CrossDllMessageHandler.Instance.SendMessage(new CrossDllMessage(CrossDllMessageType.ShowLibraForm));
+                    Assert.True(OptionTradeTests.Until(() => Application.OpenForms.OfType<LibraForm>().Any()), "天秤座 not open");
+                    Assert.Empty(Application.OpenForms.OfType<Jallazo.Framework.LoginV2.LoginV2Form>());
+                    var input = OptionTradeTests.Field<LibraInputCtrl>(Application.OpenForms.OfType<LibraForm>().Single(), "libraInputCtrl");
+                    var lookUp = OptionTradeTests.Field<DevExpress.XtraEditors.LookUpEdit>(input, "lueInstrument");
+                    var list = lookUp.Controls.OfType<ComboBox>().First();
+                    lookUp.ItemIndex = 0;
+                    typeof(ComboBox).GetMethod("OnDropDownClosed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                    var rates = new Jallazo.Cache.Mvp.MvpInstrumentModel();
+                    Assert.True(OptionTradeTests.Until(() => rates.FindCtpInstrumentMarginRate("rb2501") != null && rates.FindCtpInstrumentMarginRate("rb2505") != null), "margin rates not queried");
+                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(input, "sePrice").Value = 60;
+
+                    List<string> asked = OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(input, "btnBuy").PerformClick());
+                    var form = server.Next("/spread/insert-kcs");
+                    Assert.Equal(new[] { "10010", "8000123", "SPD_rb2501_rb2505", "rb2501", "rb2505", "60", "1", "0" },
+                        new[] { form["brokerId"], form["investorId"], form["spreadInstrumentId"], form["nearbyInstrument"], form["backInstrument"], form["limitPrice"], form["spreadVolume"], form["spreadDirection"] });
+                }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.OfType<LibraForm>().ToList()) f.Close();
+                    baseData.t_spread_instrument.Remove(spread);
+                    AppConfig.Instance.Jallazo_SpreadOrder_Url = url;
+                    server.Dispose();
+                    layout.OwnerForm.Close();
+                }
+            }
+        }
+
+        /// <summary> A server on 127.0.0.1 (a free port) that keeps the form posts it gets and answers each as accepted. </summary>
+        internal sealed class PostListener : IDisposable
+        {
+            private readonly System.Net.HttpListener listener = new System.Net.HttpListener();
+            private readonly System.Collections.Concurrent.BlockingCollection<Tuple<string, Dictionary<string, string>>> posts = new System.Collections.Concurrent.BlockingCollection<Tuple<string, Dictionary<string, string>>>();
+            public readonly string Url;
+
+            public PostListener()
+            {
+                var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                free.Start();
+                Url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+                free.Stop();
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        System.Net.HttpListenerContext context;
+                        try { context = listener.GetContext(); } catch { return; }
+                        string body = new System.IO.StreamReader(context.Request.InputStream).ReadToEnd();
+                        posts.Add(Tuple.Create(context.Request.Url.AbsolutePath, body.Split('&').Select(x => x.Split(new[] { '=' }, 2)).ToDictionary(x => x[0], x => x.Length > 1 ? x[1] : "")));
+                        byte[] answer = System.Text.Encoding.UTF8.GetBytes("{\"code\":200,\"message\":\"ok\"}");
+                        context.Response.ContentType = "application/json";
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
+                });
+            }
+
+            /// <summary> The next post to this path (posts to other paths, the queries, are passed over); waits up to 10 s. </summary>
+            public Dictionary<string, string> Next(string path)
+            {
+                DateTime end = DateTime.UtcNow.AddSeconds(10);
+                Tuple<string, Dictionary<string, string>> post;
+                while (posts.TryTake(out post, end - DateTime.UtcNow > TimeSpan.Zero ? end - DateTime.UtcNow : TimeSpan.Zero))
+                    if (post.Item1 == path) return post.Item2;
+                throw new TimeoutException(path + " not posted");
+            }
+
+            public void Dispose()
+            {
+                listener.Close();
             }
         }
     }

@@ -134,7 +134,7 @@ namespace Jallazo.WorkingFlow4.API
                     var ctp = ctpTrader;
                     if (ctp != null)
                     {
-                        Send(ctpOrders, 0, ref sent[4], o => ctp.ReqOrderInsert(o.Item1, o.Item2));
+                        Send(ctpOrders, 0, ref sent[4], o => ctp.ReqOrderInsert(WithCtpOrderRef(o.Item1), o.Item2));
                         Send(ctpActions, 0, ref sent[5], a => ctp.ReqOrderAction(a, SequenceManager.Instance.NextCTPRequestId));
                     }
                 }
@@ -144,6 +144,20 @@ namespace Jallazo.WorkingFlow4.API
                 }
                 Thread.Sleep(5);
             }
+        }
+
+        /// <summary>
+        /// 期货报单发出时取下一个报单引用; 篮子子单带来的篮子编号 (BTR.…) 记在新引用名下, 回报据此归入篮子
+        /// </summary>
+        private static FTDC_TraderApi.CThostFtdcInputOrderField WithCtpOrderRef(FTDC_TraderApi.CThostFtdcInputOrderField fld)
+        {
+            string basketId = fld.OrderRef;
+            fld.OrderRef = SequenceManager.Instance.NextCtpOrderRef.ToString();
+            if (!string.IsNullOrEmpty(basketId))
+            {
+                SequenceManager.Instance.DoAppendCTPBasketRecordOrderRef(basketId, fld.OrderRef);
+            }
+            return fld;
         }
 
         private static void Send<T>(ConcurrentQueue<T> queue, int maxFlux, ref int sent, Func<T, int> send)
