@@ -107,9 +107,10 @@ namespace Jallazo.Tests
 
                     FutureCounter.Push("OnRtnOrder", FutureCounter.Order((string)field("OrderRef"), "rb2501", '0', '3', 2, 3510));
                     var live = OptionTradeTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
-                    Assert.True(OptionTradeTests.Until(() => live.RowCount == 1), "the order is not live");
+                    Func<int> row = () => Enumerable.Range(0, live.RowCount).Where(i => ((AppCtpOrderData)live.GetRow(i)).OrderSysID == "S" + field("OrderRef")).DefaultIfEmpty(-1).First();
+                    Assert.True(OptionTradeTests.Until(() => row() >= 0), "the order is not live");
                     OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(OptionTradeTests.Field<DevExpress.XtraGrid.GridControl>(form, "gridLiveOrder"),
-                        OptionTradeTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colLiveOrderAction"), 0));
+                        OptionTradeTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colLiveOrderAction"), row()));
                     var cancel = Next(actions);
                     Func<string, object> sentCancel = f => StockCounter.Field(cancel, f);
                     Assert.Equal(new object[] { "10010", "8000123", "8000123", "S" + field("OrderRef"), "SHFE", '0' },
@@ -316,6 +317,70 @@ namespace Jallazo.Tests
             public void Dispose()
             {
                 listener.Close();
+            }
+        }
+
+        /// <summary> The futures market front pushes a quote to the client's futures market callback object. </summary>
+        internal static void FutureQuote(string instrumentId, double last, double upper, double lower)
+        {
+            const System.Reflection.BindingFlags field = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object adapter = typeof(AppProxyHandler).GetField("proxyAdapter", field).GetValue(AppProxyHandler.Instance);
+            object futures = adapter.GetType().GetField("futureApiAdapter", field).GetValue(adapter);
+            object md = futures.GetType().GetField("futureMdSpi", field).GetValue(futures);
+            var api = (FTDC_MdApi.CThostFtdcMdApi)md.GetType().GetField("ctpMdApi", field).GetValue(md);
+            IntPtr handle = ((System.Runtime.InteropServices.HandleRef)typeof(FTDC_MdApi.CThostFtdcMdApi).GetField("swigCPtr", field).GetValue(api)).Handle;
+            Assert.True(PELBELIX.Native.NativeHeap.Callback(PELBELIX.Native.NativeHeap.Spi(handle), "OnRtnDepthMarketData",
+                StockCounter.Struct("CThostFtdcDepthMarketDataField", "TradingDay", "20240105", "InstrumentID", instrumentId, "ExchangeID", "SHFE", "LastPrice", last,
+                    "UpperLimitPrice", upper, "LowerLimitPrice", lower, "BidPrice1", last - 1, "AskPrice1", last + 1, "UpdateTime", "10:00:00")), "no futures market callback");
+        }
+
+        /// <summary>
+        /// 期货 › 篮子交易: the holdings basket (2 rb2501) made at 100% 买开 at the last price is priced from the futures
+        /// quote and sized from the position; 启动 on its child sends the order at that price with the account's investor
+        /// id and an order ref of the trader's own (not the basket id, which stays mapped to it), and the counter's
+        /// report of that order comes back to the basket's child.
+        /// </summary>
+        [Fact]
+        public void BasketChildGoesOutPricedWithItsOwnOrderRefAndItsReportComesBack()
+        {
+            FutureCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            FutureQuote("rb2501", 3500, 3800, 3200);
+            var inserts = Calls(FutureCounter.Counter, "CThostFtdcTraderApi_ReqOrderInsert");
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            using (new ShellTests.MessageBus())
+            {
+                try
+                {
+                    ShellTests.Load(layout, "SynoRia", "FutureModuleController");
+                    ShellTests.Menu(layout, "期货", "篮子交易").MenuBtn.PerformClick();
+                    var page = (SynoRia.Basket.BasketTradeControl)ShellTests.Page(layout);
+                    var baskets = OptionTradeTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeBaskets");
+                    Assert.True(OptionTradeTests.Until(() => baskets.Text == "我的持仓"), "no holdings basket");
+                    Assert.Equal(new[] { "0-买开仓", "0-最新价" }, new[] { OptionTradeTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeDirection").Text, OptionTradeTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbePriceType").Text });
+                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(page, "seRatio").Value = 100;
+                    Assert.Empty(ShellTests.MessagesDuring(() => OptionTradeTests.MouseClick(OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(page, "btPlaceBasketOrder"))));
+                    var basket = OptionTradeTests.Field<BasketCTPTradeRecordData>(page, "mInterestedBasket");
+                    BasketCTPChildOrderRecordData child = Assert.Single(basket.ChildOrderRecords);
+                    Assert.True(OptionTradeTests.Until(() => child.exePrice == 3500 && child.ExcuteVolume == 2), "the child is not priced and sized: " + child.exePrice + "/" + child.ExcuteVolume);
+
+                    var grid = OptionTradeTests.Field<Jallazo.SharedControls.MultiLevelGridControl>(page, "multiLevelGridControl");
+                    OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(grid.gridControl1, OptionTradeTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(page, "basketChildTradeActionColumn"), 0));
+                    var order = Next(inserts);
+                    Func<string, object> field = f => StockCounter.Field(order, f);
+                    Assert.Equal(new object[] { "rb2501", '0', 3500.0, 2, "8000123" }, new[] { field("InstrumentID"), field("Direction"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID") });
+                    string orderRef = (string)field("OrderRef");
+                    Assert.NotEqual(basket.BasketRecordID, orderRef);
+                    Assert.Equal(basket.BasketRecordID, Jallazo.WorkingFlow4.API.SequenceManager.Instance.GetCTPBasketRecorIDByOrderRef(orderRef));
+
+                    FutureCounter.Push("OnRtnOrder", FutureCounter.Order(orderRef, "rb2501", '0', '3', 2, 3500));
+                    Assert.True(OptionTradeTests.Until(() => child.LatestOrderStatus?.OrderSysID == "S" + orderRef), "the report did not reach the basket");
+                }
+                finally
+                {
+                    layout.OwnerForm.Close();
+                }
             }
         }
     }

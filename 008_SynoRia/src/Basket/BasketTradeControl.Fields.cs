@@ -184,13 +184,13 @@ namespace SynoRia.Basket
             }
         }
 
-        // 委托回报按篮子编号记入篮子; stopProxyQueue期间丢弃
+        // 委托回报按篮子编号记入篮子; stopProxyQueue期间丢弃. 每秒刷新子单的持仓(可执行数量)与行情(价格), 同证券篮子的定时刷新
         private void RunDeQueue()
         {
-            while (!IsDisposed)
+            for (int pass = 1; !IsDisposed; ++pass)
             {
                 BasketCTPTradeRecorDataQueue item;
-                bool changed = false;
+                bool changed = pass % 10 == 0 && RefreshChildren();
                 for (int n = 0; n < 500 && ProxyQueue.TryDequeue(out item); ++n)
                 {
                     if (stopProxyQueue || item.BasketTradeRecordType != 1 || item.toraOrder == null)
@@ -216,6 +216,21 @@ namespace SynoRia.Basket
                 }
                 Thread.Sleep(100);
             }
+        }
+
+        // 未取到行情的合约随即订阅
+        private bool RefreshChildren()
+        {
+            bool refreshed = false;
+            foreach (var record in basketTradeRecordSrc.Values.ToList())
+                foreach (var child in record.ChildOrderRecords.ToList())
+                {
+                    child.SetPostionVolume(presenter.CalculateHuanQuanKeYong(child.SecurityIdKey));
+                    AppMarketData market = PresenterHelper.FindFutureCacheMarket(child.SecurityID);
+                    if (market != null) child.AssignMarket(market);
+                    refreshed = true;
+                }
+            return refreshed;
         }
 
         private void UpdateBarketDataSource()
