@@ -246,9 +246,10 @@ namespace Jallazo.Tests
                 {
                     var view = (OptionExerciseVw)form.Controls[0];
                     var positions = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gvExeSecurity");
-                    Assert.True(Until(() => positions.RowCount > 0), "no positions listed");
-                    positions.FocusedRowHandle = 0;
-                    positions.SelectRow(0);
+                    Func<int> held = () => Enumerable.Range(0, positions.RowCount).Where(i => ((AppOptionPositionData)positions.GetRow(i)).SecurityID == "10004000").DefaultIfEmpty(-1).First();
+                    Assert.True(Until(() => held() >= 0), "the held contract is not listed");
+                    positions.FocusedRowHandle = held();
+                    positions.SelectRow(held());
                     typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(Field<Control>(view, "gridExeSecurity"), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
                     Assert.StartsWith("10004000", Field<LabelControl>(view, "lblExeSecurity").Text);
@@ -260,6 +261,79 @@ namespace Jallazo.Tests
                     Func<string, object> field = f => StockCounter.Field(exercise, f);
                     Assert.Equal(new object[] { "10004000", '1', 3, "I000323", "O000323" },
                         new[] { field("SecurityID"), field("ExchangeID"), field("Volume"), field("InvestorID"), field("ShareholderID") });
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary> Runs the dialog of type T an action opens (on the test thread, from the dialog's own modal loop). </summary>
+        internal static void OnDialog<T>(Action act, Action<T> onDialog) where T : Form
+        {
+            bool done = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (done || dialog == null) return;
+                    done = true;
+                    onDialog(dialog);
+                };
+                timer.Start();
+                act();
+            }
+            Assert.True(done, typeof(T).Name + " not shown");
+        }
+
+        /// <summary>
+        /// 期权 › 组合策略: with the account holding a long 2.5 call and (as the counter now answers) a short 2.6 call of the
+        /// same underlying and expiry, the window lists them first, as a 认购牛市价差 pair; a double click on the pair asks for the
+        /// volume, and 组合 of 3 goes out to the counter as a combine order of that spread's combination contract for the
+        /// account.
+        /// </summary>
+        [Fact]
+        public void CombinationOfASpreadPairGoesOutForTheAccount()
+        {
+            OptionCounter.LogIn();
+            OptionCounter.Counter.Rows["OnRspQryPosition"] = OptionCounter.Counter.Rows["OnRspQryPosition"].Take(1).Concat(new[]
+            {
+                StockCounter.Struct("CTORATstpSPPositionField", "InvestorID", "I000323", "ShareholderID", "O000323", "SecurityID", "10004001", "ExchangeID", '1', "MarketID", '1',
+                    "PosiDirection", '3', "HedgeFlag", '1', "PrePosition", 5, "HistoryPos", 5, "TotalPosCost", 300.0, "OpenPosCost", 300.0),
+            }).ToArray();
+            // the second call's contract and the spread's combination contract, as the counter answers their queries
+            OptionCounter.Push("OnRspQrySecurity", StockCounter.Struct("CTORATstpSPSecurityField", "SecurityID", "10004001", "ExchSecurityID", "10004001", "ExchangeID", '1', "MarketID", '1',
+                "SecurityName", "50ETF购1月2600", "UnderlyingSecurityID", "510050", "UnderlyingSecurityName", "50ETF", "OptionsType", '1', "StrikePrice", 2.6, "VolumeMultiple", 10000,
+                "PriceTick", 0.0001, "BuyTradingUnit", 1, "SellTradingUnit", 1, "LastDate", "20240124", "ExpireDate", "20240124"), OptionCounter.Counter.Ok(), 0, true);
+            OptionCounter.Push("OnRspQryCombSecurity", StockCounter.Struct("CTORATstpSPCombSecurityField", "CombSecurityID", "C10004000", "ExchangeID", '1', "CombinationStrategy", (char)49,
+                "Leg1SecurityID", "10004000", "Leg2SecurityID", "10004001"), OptionCounter.Counter.Ok(), 0, true);
+            var combines = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqCombOrderInsert");
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager layout = OptionShell();
+                ShellTests.Menu(layout, "期权", "组合策略").MenuBtn.PerformClick();
+                Form form = OpenForm("组合策略");
+                try
+                {
+                    var view = (OptionCombOrderFrm)form.Controls[0];
+                    var pairs = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gvCombOrders");
+                    Assert.True(Until(() => pairs.RowCount >= 2), "no spread pair listed");
+                    Assert.Equal(new[] { "10004000", "10004001" }, new[] { ((AppOptionPositionData)pairs.GetRow(0)).SecurityID, ((AppOptionPositionData)pairs.GetRow(1)).SecurityID });
+                    pairs.FocusedRowHandle = 0;
+                    pairs.SelectRow(0);
+                    OnDialog<InputCombOrderVw>(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Field<Control>(view, "gcCombOrders"), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) }), dialog =>
+                    {
+                        Field<SpinEdit>(dialog, "speVolume").Value = 3;
+                        Field<SimpleButton>(dialog, "sbtnOk").PerformClick();
+                    });
+
+                    var combine = SynoRiaTests.Next(combines);
+                    Func<string, object> field = f => StockCounter.Field(combine, f);
+                    Assert.Equal(new object[] { "C10004000", '1', (char)49, (char)48, 3, "I000323", "O000323" },
+                        new[] { field("SecurityID"), field("ExchangeID"), field("CombinationStrategy"), field("CombDirection"), field("Volume"), field("InvestorID"), field("ShareholderID") });
                 }
                 finally
                 {
