@@ -146,13 +146,13 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 期权 › 银衍转账 opens the bank-option transfer window, which asks for the option account's bank transfers;
+        /// 期权 › 银衍转账 opens the bank-option transfer window, which asks for the logged-in option account's bank transfers;
         /// 期权 › 柜台间调拨 › 柜台间资金调拨 opens the option counter-to-counter window, which asks for both directions.
         /// </summary>
         [Fact]
         public void OptionTransferMenusOpenTheirTransferWindows()
         {
-            StartTests.Started();
+            OptionCounter.LogIn();
             using (new ShellTests.MessageBus())
             using (var sent = new SentRequests())
             {

@@ -27,7 +27,7 @@ namespace Jallazo.Tests
         [Fact]
         public void FuturesMenusAndMessagesOpenTheirPagesAndTheTransferWindow()
         {
-            StartTests.Started();
+            FutureCounter.LogIn();
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
             using (new ShellTests.MessageBus())
