@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Jallazo.Common;
+using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
@@ -20,14 +22,61 @@ namespace Jallazo.Tests
             Environment.CurrentDirectory = StartTests.AppFolder();
         }
 
+        /// <summary> A field of the object's class or of a class it derives from. </summary>
         internal static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
         }
 
         internal static void MouseClick(Control c)
         {
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        /// <summary> Answers Yes to the message boxes an action opens (the confirmations) and keeps their texts. </summary>
+        internal static List<string> ConfirmedDuring(Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
+        /// <summary> Waits up to 10 s for the condition, running the window messages meanwhile (the views update through BeginInvoke). </summary>
+        internal static bool Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(10);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary> A click on a grid cell's content (a button column's first button), as the grid raises it. </summary>
+        internal static void ClickCell(DevExpress.XtraGrid.GridControl gridControl, DevExpress.XtraGrid.Columns.GridColumn column, int row)
+        {
+            DataGridView grid = gridControl.Controls.OfType<DataGridView>().First();
+            int col = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == column).Index;
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
         }
 
         /// <summary> The open window with this caption (the menus show their windows, not pages). </summary>
@@ -97,33 +146,198 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 期权 › 银衍转账 opens the bank-option transfer window, which asks for the option account's bank transfers;
+        /// 期权 › 银衍转账 opens the bank-option transfer window, which asks for the logged-in option account's bank transfers;
         /// 期权 › 柜台间调拨 › 柜台间资金调拨 opens the option counter-to-counter window, which asks for both directions.
         /// </summary>
         [Fact]
         public void OptionTransferMenusOpenTheirTransferWindows()
         {
-            StartTests.Started();
             OptionCounter.LogIn();
             using (new ShellTests.MessageBus())
             using (var sent = new SentRequests())
             {
                 XtraTabLayoutManager layout = OptionShell();
-                Func<SentRequests, char> queried = s => s.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.OptionReqQueryBankAccountDetail).OptionQryFundTransferDetailField.TransferDirection;
-
-                ShellTests.Menu(layout, "期权", "银衍转账").MenuBtn.PerformClick();
-                Form bank = OpenForm("银衍转账");
-                Assert.Equal('3', queried(sent));
-                bank.Close();
-
-                using (var counterSent = new SentRequests())
+                // waits for a transfer query of that direction (a logged-in account's bank card also asks for its own transfers)
+                Action<char> asked = direction =>
                 {
+                    while (sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.OptionReqQueryBankAccountDetail).OptionQryFundTransferDetailField.TransferDirection != direction) { }
+                };
+
+                try
+                {
+                    ShellTests.Menu(layout, "期权", "银衍转账").MenuBtn.PerformClick();
+                    OpenForm("银衍转账");
+                    asked('3');
+                    OpenForm("银衍转账").Close();
+
                     ModuleMenuItemData counters = ShellTests.Menu(layout, "期权", "柜台间资金调拨");
                     Assert.Equal("柜台间调拨", counters.MenuSecondRootCaption);
                     counters.MenuBtn.PerformClick();
-                    Form counter = OpenForm("柜台间资金调拨（期权）");
-                    Assert.Equal(new[] { '3', '2' }, new[] { queried(counterSent), queried(counterSent) });
-                    counter.Close();
+                    OpenForm("柜台间资金调拨（期权）");
+                    asked('3');
+                    asked('2');
+                }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DepositeForm").ToList()) f.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 期权 › 期权交易 opens the option order window; a contract picked on the market page (the account holds 8 of it)
+        /// presets a sell-to-close, the price box shows the contract's four decimals, and 下单 (no choice clicked) with 2
+        /// at 0.1234, confirmed, goes out to the counter for the account's investor and SSE shareholder.
+        /// </summary>
+        [Fact]
+        public void OptionOrderFromItsWindowGoesOutForTheAccount()
+        {
+            OptionCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            var inserts = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqOrderInsert");
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager layout = OptionShell();
+                layout.OwnerForm.Show();
+                ShellTests.Menu(layout, "期权", "期权交易").MenuBtn.PerformClick();
+                Application.DoEvents();
+                OptionTradeFrm_v2 form = Application.OpenForms.OfType<OptionTradeFrm_v2>().Single();
+                try
+                {
+                    var pick = new NtfyOrderFormMsg(CrossDllMessageType.MESSAGE_OPTION_ORDERFORM) { mMarketData = new AppMarketData { SecurityId = "10004000", ExchangeId = "SSE", LastPrice = 0.1 } };
+                    Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(pick);
+                    Application.DoEvents();
+                    var input = Field<Jallazo.OptionTrade.InputOrderVw.RegularVw>(form, "inputOrderVw");
+                    var price = Field<SpinEdit>(input, "tePrice");
+                    Assert.Equal("卖平", Field<SimpleButton>(input, "sbtnOrder").Text);
+                    price.Value = 0.1234m;
+                    Assert.Equal("0.1234", price.Text);
+                    Field<SpinEdit>(input, "teVolume").Value = 2;
+
+                    List<string> asked = ConfirmedDuring(() => MouseClick(Field<SimpleButton>(input, "sbtnOrder")));
+                    var order = SynoRiaTests.Next(inserts);
+                    Func<string, object> field = f => StockCounter.Field(order, f);
+                    Assert.Equal(new object[] { "10004000", '1', '1', "1", "1", 0.1234, 2, "I000323", "O000323" },
+                        new[] { field("SecurityID"), field("ExchangeID"), field("Direction"), field("CombOffsetFlag"), field("CombHedgeFlag"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID"), field("ShareholderID") });
+                }
+                finally
+                {
+                    form.Close();
+                    layout.OwnerForm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 期权 › 行权 lists the account's option positions; a double click on the held contract fills it in, and 行权 of 3,
+        /// confirmed, goes out to the counter as an exercise of that contract for the account.
+        /// </summary>
+        [Fact]
+        public void ExerciseOfAHeldContractGoesOutForTheAccount()
+        {
+            OptionCounter.LogIn();
+            var exercises = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqExerciseInsert");
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager layout = OptionShell();
+                ShellTests.Menu(layout, "期权", "行权").MenuBtn.PerformClick();
+                Form form = OpenForm("行权");
+                try
+                {
+                    var view = (OptionExerciseVw)form.Controls[0];
+                    var positions = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gvExeSecurity");
+                    Func<int> held = () => Enumerable.Range(0, positions.RowCount).Where(i => ((AppOptionPositionData)positions.GetRow(i)).SecurityID == "10004000").DefaultIfEmpty(-1).First();
+                    Assert.True(Until(() => held() >= 0), "the held contract is not listed");
+                    positions.FocusedRowHandle = held();
+                    positions.SelectRow(held());
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Field<Control>(view, "gridExeSecurity"), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+                    Assert.StartsWith("10004000", Field<LabelControl>(view, "lblExeSecurity").Text);
+                    Field<SpinEdit>(view, "seExeVolume").Value = 3;
+
+                    List<string> asked = ConfirmedDuring(() => MouseClick(Field<SimpleButton>(view, "sbtnExercise")));
+                    Assert.Contains("是否确认申报？", Assert.Single(asked));
+                    var exercise = SynoRiaTests.Next(exercises);
+                    Func<string, object> field = f => StockCounter.Field(exercise, f);
+                    Assert.Equal(new object[] { "10004000", '1', 3, "I000323", "O000323" },
+                        new[] { field("SecurityID"), field("ExchangeID"), field("Volume"), field("InvestorID"), field("ShareholderID") });
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary> Runs the dialog of type T an action opens (on the test thread, from the dialog's own modal loop). </summary>
+        internal static void OnDialog<T>(Action act, Action<T> onDialog) where T : Form
+        {
+            bool done = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (done || dialog == null) return;
+                    done = true;
+                    onDialog(dialog);
+                };
+                timer.Start();
+                act();
+            }
+            Assert.True(done, typeof(T).Name + " not shown");
+        }
+
+        /// <summary>
+        /// 期权 › 组合策略: with the account holding a long 2.5 call and (as the counter now answers) a short 2.6 call of the
+        /// same underlying and expiry, the window lists them first, as a 认购牛市价差 pair; a double click on the pair asks for the
+        /// volume, and 组合 of 3 goes out to the counter as a combine order of that spread's combination contract for the
+        /// account.
+        /// </summary>
+        [Fact]
+        public void CombinationOfASpreadPairGoesOutForTheAccount()
+        {
+            OptionCounter.LogIn();
+            OptionCounter.Counter.Rows["OnRspQryPosition"] = OptionCounter.Counter.Rows["OnRspQryPosition"].Take(1).Concat(new[]
+            {
+                StockCounter.Struct("CTORATstpSPPositionField", "InvestorID", "I000323", "ShareholderID", "O000323", "SecurityID", "10004001", "ExchangeID", '1', "MarketID", '1',
+                    "PosiDirection", '3', "HedgeFlag", '1', "PrePosition", 5, "HistoryPos", 5, "TotalPosCost", 300.0, "OpenPosCost", 300.0),
+            }).ToArray();
+            // the second call's contract and the spread's combination contract, as the counter answers their queries
+            OptionCounter.Push("OnRspQrySecurity", StockCounter.Struct("CTORATstpSPSecurityField", "SecurityID", "10004001", "ExchSecurityID", "10004001", "ExchangeID", '1', "MarketID", '1',
+                "SecurityName", "50ETF购1月2600", "UnderlyingSecurityID", "510050", "UnderlyingSecurityName", "50ETF", "OptionsType", '1', "StrikePrice", 2.6, "VolumeMultiple", 10000,
+                "PriceTick", 0.0001, "BuyTradingUnit", 1, "SellTradingUnit", 1, "LastDate", "20240124", "ExpireDate", "20240124"), OptionCounter.Counter.Ok(), 0, true);
+            OptionCounter.Push("OnRspQryCombSecurity", StockCounter.Struct("CTORATstpSPCombSecurityField", "CombSecurityID", "C10004000", "ExchangeID", '1', "CombinationStrategy", (char)49,
+                "Leg1SecurityID", "10004000", "Leg2SecurityID", "10004001"), OptionCounter.Counter.Ok(), 0, true);
+            var combines = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqCombOrderInsert");
+            using (new ShellTests.MessageBus())
+            {
+                XtraTabLayoutManager layout = OptionShell();
+                ShellTests.Menu(layout, "期权", "组合策略").MenuBtn.PerformClick();
+                Form form = OpenForm("组合策略");
+                try
+                {
+                    var view = (OptionCombOrderFrm)form.Controls[0];
+                    var pairs = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gvCombOrders");
+                    Assert.True(Until(() => pairs.RowCount >= 2), "no spread pair listed");
+                    Assert.Equal(new[] { "10004000", "10004001" }, new[] { ((AppOptionPositionData)pairs.GetRow(0)).SecurityID, ((AppOptionPositionData)pairs.GetRow(1)).SecurityID });
+                    pairs.FocusedRowHandle = 0;
+                    pairs.SelectRow(0);
+                    OnDialog<InputCombOrderVw>(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Field<Control>(view, "gcCombOrders"), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) }), dialog =>
+                    {
+                        Field<SpinEdit>(dialog, "speVolume").Value = 3;
+                        Field<SimpleButton>(dialog, "sbtnOk").PerformClick();
+                    });
+
+                    var combine = SynoRiaTests.Next(combines);
+                    Func<string, object> field = f => StockCounter.Field(combine, f);
+                    Assert.Equal(new object[] { "C10004000", '1', (char)49, (char)48, 3, "I000323", "O000323" },
+                        new[] { field("SecurityID"), field("ExchangeID"), field("CombinationStrategy"), field("CombDirection"), field("Volume"), field("InvestorID"), field("ShareholderID") });
+                }
+                finally
+                {
+                    form.Close();
                 }
             }
         }
