@@ -167,7 +167,16 @@ namespace Jallazo.BizAdapter
             process.StartInfo.WorkingDirectory = startPath;
             process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             process.StartInfo.CreateNoWindow = true;
-            process.Start();
+            // Without the monitoring program (not part of this install) the failure is logged like
+            // the ones above, and the orders still go out
+            try
+            {
+                process.Start();
+            }
+            catch (Exception ex)
+            {
+                TraceHelper.Default.Error(ex.ToString());
+            }
         }
         #endregion
 

@@ -179,7 +179,16 @@ namespace Jallazo.BizAdapter
                     CreateNoWindow = true
                 }
             };
-            process.Start();
+            // Without the monitoring program (not part of this install) the failure is logged like
+            // the ones above, and the orders still go out
+            try
+            {
+                process.Start();
+            }
+            catch (Exception ex)
+            {
+                TraceHelper.Default.Error(ex.ToString());
+            }
         }
         
         /// <summary>

@@ -859,7 +859,7 @@ namespace Jallazo.Common
         ModOrder = Upt,
         SKUpdateType = Upt,
         UpdateS05Comb = Upt,
-        SK_PARAMETER_WRITE = Upt,
+        SK_PARAMETER_WRITE = Add,
         UpdateOrInsert = Upt,
         Save = Upt,
         Allocate = Upt,
