@@ -2956,7 +2956,7 @@ namespace Jallazo.WorkingFlow4
             {
                 case AppWorkingFlowType.CR_S16_GT_ADD:
                     var param = para.mCombOrderToOprt.CreatestGridTrade();
-                    stCreditServerApiAdapter.SkS16GTStockGridTradeOrders(param, SKOperationType.SKOperation_Add);
+                    stCreditServerApiAdapter.SkS16GTStockGridTradeOrders(param, SKOperationType.Create);
                     break;
                 case AppWorkingFlowType.CR_S16_GT_START:
                     if (para.mCombOrderToOprt != null)
@@ -3009,7 +3009,7 @@ namespace Jallazo.WorkingFlow4
             {
                 case AppWorkingFlowType.CR_S20_GT_ADD:
                     var param = para.mCombOrderToOprt.CreatestGridTrade2();
-                    stCreditServerApiAdapter.SkS20GTStockGridTradeOrders(param, SKOperationType.SKOperation_Add);
+                    stCreditServerApiAdapter.SkS20GTStockGridTradeOrders(param, SKOperationType.Create);
                     break;
                 case AppWorkingFlowType.CR_S20_GT_START:
                     if (para.mCombOrderToOprt != null)

@@ -322,7 +322,7 @@ namespace Jallazo.BizAdapter
                 {
                     ManageSkS16Request req = null;
                     ManageSkS20Request req2 = null;
-                    if (x.BelsaRioType == BelsaRioType.StkGT)
+                    if (x.BelsaRioType == BelsaRioType.Noral)
                     {
                         switch (option)
                         {
@@ -369,7 +369,7 @@ namespace Jallazo.BizAdapter
                             }
                         }
                     }
-                    else if (x.BelsaRioType == BelsaRioType.FutrGT)
+                    else if (x.BelsaRioType == BelsaRioType.Paidan)
                     {
                         // Mirrors the StkGT branch, building ManageSkS20Request and sending
                         // through ManageSkS20.
@@ -427,7 +427,7 @@ namespace Jallazo.BizAdapter
         {
             if (data != null)
             {
-                if (data.BelsaRioType == BelsaRioType.StkGT)
+                if (data.BelsaRioType == BelsaRioType.Noral)
                 {
                     ManageSkS16Request req = null;
                     switch (option)
@@ -468,7 +468,7 @@ namespace Jallazo.BizAdapter
                         AppProxyHandler.Instance.ManageSkS16(req);
                     }
                 }
-                else if (data.BelsaRioType == BelsaRioType.FutrGT)
+                else if (data.BelsaRioType == BelsaRioType.Paidan)
                 {
                     ManageSkS20Request req = null;
                     switch (option)

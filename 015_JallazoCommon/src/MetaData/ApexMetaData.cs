@@ -1993,7 +1993,7 @@ namespace Jallazo.Common
         [FieldDescription("股票")]AppAsset_Stock = AssetType_Stock,
         [FieldDescription("股票")]Ass_Stock_Normal = AssetType_Stock,
         [FieldDescription("股票")]AssetStock = AssetType_Stock,
-        [FieldDescription("股票")]Bond = AssetType_Stock,
+        [FieldDescription("两融")]Bond = AssetType_Credit,
         [FieldDescription("股票")]CommonAssetAccount = AssetType_Stock,
         [FieldDescription("股票")]E5AccountType = AssetType_Stock,
         [FieldDescription("股票")]EQS = AssetType_Stock,
