@@ -926,7 +926,7 @@ namespace Jallazo.Common
         实际成交比例 = 3,
         UserSetVolume = 4,
         指定 = 5,
-        组合委托 = 6,
+        组合委托 = Order_ByVolume,
         AllVolExcute = 7,
         hend = 8,
         swap = 9,

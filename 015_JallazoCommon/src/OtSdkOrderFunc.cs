@@ -182,7 +182,7 @@ namespace Jallazo.Common
         AccVWAP = 141,
         DVWAP方式 = 142,
         PVWAP方式 = 143,
-        TWAPN = 144,
+        TWAPN = TWAP,
         RandomTWAP = 145,
         TWAP_SLIDE = 146,
         // names the other parts use for the members above

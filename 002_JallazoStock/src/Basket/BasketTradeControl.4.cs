@@ -177,6 +177,8 @@ namespace Jallazo.Stock.Basket
                         // The record is looked up again when the callback runs on the UI thread,
                         // not when it was posted.
                         var curdata = basketTradeRecordSrc[mInterestedBasket.BasketRecordID];
+                        // the children's positions, execution volumes and order intervals, as the credit page's refresh does
+                        AfterEditValuesFinished(a, b);
                         multiLevelGridControl.UpdateDataSourceImmediately(curdata.ChildOrderRecords);
                         /************************更新子篮checkedeist*/
                         Jallazo.Common.MetaData.BasketChildOrderRecordData[] datarecords = curdata.ChildOrderRecords.ToArray();

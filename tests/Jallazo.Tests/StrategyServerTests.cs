@@ -1,0 +1,525 @@
+extern alias StockModule;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Jallazo.BizAdapter;
+using Jallazo.BizAdapter.Mvp;
+using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.Framework.Layout;
+using Xunit;
+
+namespace Jallazo.Tests
+{
+    /// <summary>
+    /// The strategy server's client libraries as the stand-in (stubs/stserver) keeps their calls: what each entry point
+    /// received last, read through its query functions.
+    /// </summary>
+    internal static class StServer
+    {
+        [DllImport("libstserver.so")] private static extern int SkStandIn_Calls(string name);
+        [DllImport("libstserver.so")] private static extern int SkStandIn_Arg(string name, int i, byte[] buf, int size);
+
+        public static int Calls(string name) => SkStandIn_Calls(name);
+
+        public static byte[] Arg(string name, int i)
+        {
+            int n = SkStandIn_Arg(name, i, null, 0);
+            if (n < 0) return null;
+            var b = new byte[n];
+            SkStandIn_Arg(name, i, b, n);
+            return b;
+        }
+
+        public static string Str(string name, int i)
+        {
+            byte[] b = Arg(name, i);
+            return b == null || b.Length == 0 ? null : Encoding.UTF8.GetString(b, 0, b.Length - 1);
+        }
+
+        public static int Int(string name, int i) => BitConverter.ToInt32(Arg(name, i), 0);
+
+        public static T Struct<T>(string name, int i)
+        {
+            GCHandle h = GCHandle.Alloc(Arg(name, i), GCHandleType.Pinned);
+            try { return Marshal.PtrToStructure<T>(h.AddrOfPinnedObject()); }
+            finally { h.Free(); }
+        }
+
+        /// <summary> Waits (pumping the window messages) until the entry point has been called more often than before. </summary>
+        public static void Called(string name, int before)
+        {
+            Until(() => Calls(name) > before, name + " not called");
+        }
+
+        public static void Until(Func<bool> done, string what)
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.UtcNow < end, what);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary> The WorkingFlow4 adapter's strategy-server event handler (stServerApiAdapter or stCreditServerApiAdapter). </summary>
+        public static object Handler(string adapter)
+        {
+            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+            object proxy = typeof(AppProxyHandler).GetField("proxyAdapter", any).GetValue(AppProxyHandler.Instance);
+            object sk = proxy.GetType().GetField(adapter, any).GetValue(proxy);
+            return sk.GetType().GetField("skywayHandler", any).GetValue(sk);
+        }
+
+        /// <summary> The server's answer reaches the client's handler of it (as the callback registered with ReqSK_Init would). </summary>
+        public static void Answer(string adapter, string on, params object[] args)
+        {
+            object handler = Handler(adapter);
+            handler.GetType().GetMethod(on).Invoke(handler, args);
+        }
+
+        /// <summary>
+        /// The strategy server's stock login, once the stock account is logged in: the client asks for it
+        /// (LoginV2Presenter.loginStockSkyway), the server reports itself initialised, answers the login
+        /// (ReqSK_LoginStock) and the init query that follows (ReqSK_ISSTOCKINIT), each through the client's handler.
+        /// </summary>
+        public static void StockLogIn()
+        {
+            if (Global.SkStockLogined()) return;
+            int logins = Calls("ReqSK_LoginStock"), inits = Calls("ReqSK_ISSTOCKINIT");
+            Answer("stServerApiAdapter", "OnRspSK_Init", IntPtr.Zero, true, "");
+            LoginV2Presenter.Instance.loginStockSkyway();
+            Called("ReqSK_LoginStock", logins);
+            Answer("stServerApiAdapter", "OnSkLoginStock", true, Int("ReqSK_LoginStock", 4), "");
+            Called("ReqSK_ISSTOCKINIT", inits);
+            Answer("stServerApiAdapter", "RspSK_IsStockInit", true, Int("ReqSK_ISSTOCKINIT", 0), "");
+            Until(Global.SkStockLogined, "no stock strategy login");
+        }
+    }
+
+    /// <summary> The strategy server's (组合前置) jobs of the stock and credit modules, to the stand-in of its client libraries. </summary>
+    public class StrategyServerTests
+    {
+        public StrategyServerTests()
+        {
+            Environment.CurrentDirectory = StartTests.AppFolder();
+        }
+
+        internal static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        internal static void MouseClick(Control c)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        /// <summary>
+        /// The shell with the given modules (assembly/entry), the strategy server logged in, and the page the menu
+        /// root/caption opens; act gets that page.
+        /// </summary>
+        internal static void OnPage(string root, string caption, Action<Control> act, params string[] modules)
+        {
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    foreach (string m in modules) ShellTests.Load(layout, m.Split('/')[0], m.Split('/')[1]);
+                    StServer.StockLogIn();
+                    ShellTests.Menu(layout, root, caption).MenuBtn.PerformClick();
+                    Application.DoEvents();
+                    act(ShellTests.Page(layout));
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary> Opens the security box's list, picks a security (by its key, e.g. 600000.SSE) and closes the list. </summary>
+        internal static void PickSecurity(Control lookup, string key)
+        {
+            // the shared security box holds its look-up editor; a form's own look-up editor is picked directly
+            Control edit = lookup is DevExpress.XtraEditors.LookUpEditBase ? lookup : Field<Control>(lookup, "lue_Security");
+            var combo = Field<ComboBox>(edit, "box");
+            typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+            combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("PrmKey").GetValue(r) == key);
+            Assert.True(combo.SelectedIndex >= 0, key + " not in the list");
+            typeof(ComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary> While open() shows a form of type T modally, runs act on it, then closes it. </summary>
+        internal static void Modal<T>(Action open, Action<T> act) where T : Form
+        {
+            bool done = false;
+            Exception error = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (done || form == null) return;
+                    done = true;
+                    timer.Stop();
+                    try { act(form); } catch (Exception ex) { error = ex; }
+                    if (!form.IsDisposed) form.Close();
+                };
+                timer.Start();
+                open();
+            }
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            Assert.True(done, typeof(T).Name + " not shown");
+        }
+
+        /// <summary> 普通>算法交易, TWAP: the security picked, 1000 to buy, 确认 (no price type picked): the order reaches the strategy server with them. </summary>
+        [Fact]
+        public void AlgoTradeTwapOrderReachesTheStrategyServer()
+        {
+            StockCounter.LogIn();
+            OnPage("普通", "算法交易", view =>
+            {
+                int sent = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
+                var messages = new List<string>();
+                Modal<Jallazo.S05TPOV.separate_make.CombOrderForm>(() => MouseClick(Field<Control>(view, "btn_TWAP")), form =>
+                {
+                    Control setting = Field<Control>(form, "s05CombOrderSettingForm");
+                    PickSecurity(Field<Control>(setting, "lueSecurity"), "600000.SSE");
+                    Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
+                    Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
+                    messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, "PlaceTWAPOrderBtn").PerformClick()));
+                });
+
+                Assert.Empty(messages);
+                StServer.Called("ReqSK_S30_AddAndRunTWAPOrder", sent);
+                var order = StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S30_AddAndRunTWAPOrder", 1);
+                Assert.Equal("600000", order.szSecurityID);
+                Assert.Equal(1000, order.iTarget);
+                Assert.Equal('0', order.iDirection);
+            }, "Jallazo.S05TPOV/S05TPOVController", "Jallazo.Stock/StockModuleController");
+        }
+
+        /// <summary> 普通>策略交易>定时单: 000001 (none held) picked, a position of 1000 to reach at 10.5 at a time ahead, 定时买入: the order reaches the strategy server (add and run). </summary>
+        [Fact]
+        public void TimedOrderReachesTheStrategyServer()
+        {
+            StockCounter.LogIn();
+            OnPage("普通", "定时单", view =>
+            {
+                int sent = StServer.Calls("ReqSK_S11_AddAndRunPosMan");
+                Control input = Field<Control>(view, "inputCtrl");
+                MouseClick(Field<Control>(input, "btnBuy"));
+                PickSecurity(Field<Control>(input, "lueSecurity"), "000001.SZSE");
+                Field<Control>(input, "teTargetPositionVol").Text = "1000";
+                Field<Control>(input, "teLmtPrice").Text = "10.5";
+                DateTime at = DateTime.Now.AddMinutes(30);
+                foreach (string time in new[] { "tePlaceOrderTime", "teReplaceOrderTime", "teFinishOrderTime" })
+                    Field<DevExpress.XtraEditors.BaseEdit>(input, time).EditValue = time == "teFinishOrderTime" ? at.AddMinutes(10) : at;
+
+                Assert.Empty(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btnExePolicy"))));
+                StServer.Called("ReqSK_S11_AddAndRunPosMan", sent);
+                var order = StServer.Struct<Jallazo.Common.structs.stPosMan>("ReqSK_S11_AddAndRunPosMan", 1);
+                Assert.Equal("000001", order.szSecurityID);
+                Assert.Equal(1000, order.iVolumeTotalOriginal);
+                Assert.Equal('0', order.cDirection);
+                Assert.Equal(10.5, order.dLimitPrice);
+            }, "Jallazo.Stock/StockModuleController");
+        }
+
+        internal static Button Button(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button b && c.Text == text) return b;
+                Button found = Button(c, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 普通>策略交易>网格交易, 新建: the security picked, 300 a grid, buy 2% down and sell 2% up between 9 and 11, net 3000 each way, 确定: the normal grid
+        /// reaches the strategy server (S15 add).
+        /// </summary>
+        [Fact]
+        public void GridTradeReachesTheStrategyServer()
+        {
+            StockCounter.LogIn();
+            OnPage("普通", "网格交易", view =>
+            {
+                int sent = StServer.Calls("ReqSK_S15_AddGridTrade");
+                var messages = new List<string>();
+                Modal<StockModule::Jallazo.Stock.BelsaRioSetingForm>(() => Button(view, "新建").PerformClick(), form =>
+                {
+                    PickSecurity(Field<Control>(form, "lke_SecurityID"), "600000.SSE");
+                    Field<DevExpress.XtraEditors.SpinEdit>(form, "spe_OrderVolume").Value = 300;
+                    Control prices = Field<Control>(form, "belsaRioPriceParmControl1");
+                    Field<DevExpress.XtraEditors.SpinEdit>(prices, "spe_DownPrice").Value = -2;
+                    Field<DevExpress.XtraEditors.SpinEdit>(prices, "spe_UpPrice").Value = 2;
+                    Field<DevExpress.XtraEditors.SpinEdit>(prices, "spe_MaxPrice").Value = 11;
+                    Field<DevExpress.XtraEditors.SpinEdit>(prices, "spe_MinPrice").Value = 9;
+                    Field<DevExpress.XtraEditors.SpinEdit>(form, "spe_MaxVolume").Value = 3000;
+                    Field<DevExpress.XtraEditors.SpinEdit>(form, "spe_MinVolume").Value = 3000;
+                    messages.AddRange(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(form, "btnUpt"))));
+                });
+
+                Assert.Empty(messages);
+                StServer.Called("ReqSK_S15_AddGridTrade", sent);
+                var grid = StServer.Struct<Jallazo.Common.structs.stGridTrade>("ReqSK_S15_AddGridTrade", 1);
+                Assert.Equal("600000", grid.szSecurityID);
+                Assert.Equal(300, grid.iVolume);
+                Assert.Equal(-0.02, grid.dLowerRange, 6);
+                Assert.Equal(0.02, grid.dUpperRange, 6);
+                Assert.Equal(11, grid.dPriceMax);
+            }, "Jallazo.Stock/StockModuleController");
+        }
+
+        /// <summary> The strategy server answers the global basket query with a basket of one member. </summary>
+        private static void ServerBasket(string name, string stock, string exchange, int volume)
+        {
+            IntPtr row = Marshal.AllocHGlobal(Marshal.SizeOf<Jallazo.Common.structs.stGSpotBasket>());
+            Marshal.StructureToPtr(new Jallazo.Common.structs.stGSpotBasket { sStockID = stock, sExchange = exchange, iVolume = volume }, row, false);
+            StServer.Answer("stServerApiAdapter", "RspSK_G_QrySpotBasket", name, row, true, 0, "", true);
+            Thread.Sleep(500);
+        }
+
+        /// <summary>
+        /// 普通>策略交易>组合条件单, 新建: basket 条件篮子 (600000, 1000), condition A1 checked and the logic A1, 生成买单, 下单: the
+        /// form first checks the market server over HTTP, which refuses here, so it says so and saves nothing.
+        /// </summary>
+        [Fact]
+        public void CombinedConditionOrderStopsAtTheRefusedMarketServer()
+        {
+            StockCounter.LogIn();
+            OnPage("普通", "组合条件单", view =>
+            {
+                ServerBasket("条件篮子", "600000", "SSE", 1000);
+                Button(view, "新建").PerformClick();
+                Application.DoEvents();
+                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.conditional.CombCondBasketTradeForm>().Single();
+                try
+                {
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeBaskets").EditValue = "条件篮子";
+                    Field<DevExpress.XtraEditors.CheckEdit>(form, "ctrl_A1_1").Checked = true;
+                    Field<Control>(form, "teCondLogic").Text = "A1";
+                    MouseClick(Field<Control>(form, "btnInitBuy"));
+                    int saved = StServer.Calls("ReqSK_AddUserDefineMsg");
+
+                    Assert.Equal(new[] { "行情服务器无法连接" }, Confirmed(() => MouseClick(Field<Control>(form, "btnOrder"))));
+                    Thread.Sleep(300);
+                    Assert.Equal(saved, StServer.Calls("ReqSK_AddUserDefineMsg"));
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }, "Jallazo.GBasket/GBasketController", "Jallazo.Stock/StockModuleController");
+        }
+
+        /// <summary> A stock combined condition order as the form hands it on (InputCombCondOrder) is saved to the strategy server under the stock key. </summary>
+        [Fact]
+        public void StockCombinedConditionOrderIsSavedToTheStrategyServer()
+        {
+            StockCounter.LogIn();
+            StServer.StockLogIn();
+            int saved = StServer.Calls("ReqSK_AddUserDefineMsg");
+            using (var presenter = new Jallazo.BizAdapter.StockCombCondTradePresenter())
+                presenter.InputCombCondOrder(new AppCombCondOrderData { SecurityID = "600000", ExchangeID = '1', Direction = '0', VolumeTotalOriginal = 1000, CondLogic = "A1", CondParam = "A1#0#10" });
+
+            StServer.Called("ReqSK_AddUserDefineMsg", saved);
+            var msg = StServer.Struct<Jallazo.Common.structs.stUserDefineMsg>("ReqSK_AddUserDefineMsg", 0);
+            Assert.Equal("stkcomb", msg.szKey);
+            Assert.Contains("600000", msg.szValue);
+        }
+
+        /// <summary>
+        /// 普通>篮子交易 with an algorithm: basket 算法篮子 (600000, 1000), 买入 by TWAP, 算法参数 ticked and confirmed, 下单 makes the basket
+        /// order, 运行 and yes: each member goes to the strategy server as a TWAP order.
+        /// </summary>
+        [Fact]
+        public void BasketTradeByAlgorithmReachesTheStrategyServer()
+        {
+            StockCounter.LogIn();
+            OnPage("普通", "篮子交易", view =>
+            {
+                ServerBasket("算法篮子", "600000", "SSE", 1000);
+                Control basket = view;
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(basket, "cbeBaskets").EditValue = "算法篮子";
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(basket, "cbeBasketOrderType").SelectedIndex = 2;
+                Modal<Jallazo.SharedControls.BTRStrategySettingFormEx>(() => MouseClick(Field<Control>(basket, "btPolicySettings")),
+                    form =>
+                    {
+                        // every TWAP parameter ticked, as the dialog asks
+                        foreach (FieldInfo f in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.Name.StartsWith("ck_TWAP_")))
+                            ((DevExpress.XtraEditors.CheckEdit)f.GetValue(form)).Checked = true;
+                        Assert.Empty(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(form, "btConfirm"))));
+                    });
+                var records = Field<Dictionary<string, BasketTradeRecordData>>(basket, "basketTradeRecordSrc");
+                var before = records.Keys.ToList();
+                Assert.Empty(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(basket, "btPlaceBasketOrder"))));
+                // the page's refresh shows the member's volume to execute
+                var record = records.Values.Single(r => !before.Contains(r.BasketRecordID));
+                StServer.Until(() => record.ChildOrderRecords.Single().ExcuteVolume == 1000, "no volume to execute");
+                foreach (BasketTradeRecordData other in records.Values.Where(r => r != record)) other.ExeSelected = false; // only this basket ticked
+                int sent = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
+
+                Assert.Equal(new[] { "总共可运行篮子数量1条，是否立即运行？" }, Confirmed(() =>
+                {
+                    Field<DevExpress.XtraEditors.SimpleButton>(basket, "btn_RunBasket").PerformClick();
+                    StServer.Until(() => StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder") > sent, "no TWAP order");
+                }));
+                var order = StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S30_AddAndRunTWAPOrder", 1);
+                Assert.Equal("600000", order.szSecurityID);
+                Assert.Equal(1000, order.iTarget);
+            }, "Jallazo.GBasket/GBasketController", "Jallazo.Stock/StockModuleController");
+        }
+
+        /// <summary> Answers yes (or OK) to the message boxes an action opens, and keeps their texts. </summary>
+        internal static List<string> Confirmed(Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.GetType().Name.Contains("MessageBox") || !f.Visible) continue;
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK");
+                        if (yes != null) yes.PerformClick(); else f.Close();
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// 组合>全局篮子管理, with the strategy server's basket 测试篮子 (600000): a member added (000001, 500) and 保存 sends the
+        /// basket with both to the strategy server; 删除 of that member sends its removal.
+        /// </summary>
+        [Fact]
+        public void GlobalBasketAddAndDeleteReachTheStrategyServer()
+        {
+            StockCounter.LogIn();
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.GBasket", "GBasketController");
+                    StServer.StockLogIn();
+                    ServerBasket("测试篮子", "600000", "SSE", 1000);
+
+                    ShellTests.Menu(layout, "组合", "全局篮子管理").MenuBtn.PerformClick();
+                    Application.DoEvents();
+                    var form = Application.OpenForms.OfType<Jallazo.GBasket.GBasketManageForm>().Single();
+                    try
+                    {
+                        Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cmb_privateBaskets").EditValue = "测试篮子";
+                        PickSecurity(Field<Control>(form, "lueSecurity"), "000001.SZSE");
+                        Field<DevExpress.XtraEditors.SpinEdit>(form, "se_Volume").Value = 500;
+                        MouseClick(Field<Control>(form, "btn_AddStock"));
+                        int added = StServer.Calls("ReqSK_G_AddSpotBasket");
+                        Assert.Equal(new[] { "是否要把当前篮子保存为全局篮子？" }, Confirmed(() => MouseClick(Field<Control>(form, "btn_importToPolicy"))));
+                        StServer.Called("ReqSK_G_AddSpotBasket", added);
+                        Assert.Equal("测试篮子", StServer.Str("ReqSK_G_AddSpotBasket", 0));
+                        Assert.Equal(2, StServer.Int("ReqSK_G_AddSpotBasket", 2));
+
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Field<object>(form, "gridPrivateBasket"), "devGridView");
+                        int member = Enumerable.Range(0, view.RowCount).First(i => ((GBasketItemData)view.GetRow(i)).StockID == "000001");
+                        view.FocusedRowHandle = member;
+                        view.SelectRow(member);
+                        int deleted = StServer.Calls("ReqSK_G_DelSpotBasket");
+                        Assert.Equal(new[] { "将删除全局篮子测试篮子中的成分股000001，是否继续？" }, Confirmed(() => MouseClick(Field<Control>(form, "btn_DelStock"))));
+                        StServer.Called("ReqSK_G_DelSpotBasket", deleted);
+                        Assert.Equal("测试篮子", StServer.Str("ReqSK_G_DelSpotBasket", 0));
+                        Assert.Equal(1, StServer.Int("ReqSK_G_DelSpotBasket", 2));
+                        Assert.Equal("000001", StServer.Struct<Jallazo.Common.structs.stGSpotBasket>("ReqSK_G_DelSpotBasket", 1).sStockID);
+                    }
+                    finally
+                    {
+                        form.Close();
+                    }
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary> Subscribers of the shell's menu message while it lasts: only the given one (AppShells of earlier tests are gone). </summary>
+        private sealed class ShowMenus : IDisposable
+        {
+            private static readonly FieldInfo subscribers = typeof(MessagePresenter).GetField("_subscribers", BindingFlags.NonPublic | BindingFlags.Instance);
+            private readonly Dictionary<string, List<Action<object>>> all = (Dictionary<string, List<Action<object>>>)subscribers.GetValue(MessagePresenter.Instance);
+            private readonly List<Action<object>> saved;
+
+            public ShowMenus(XtraTabLayoutManager layout)
+            {
+                all.TryGetValue(AppConstantString.Message_EventOnShowMenu, out saved);
+                // as AppShell.OnMessage: the login type published shows its menus
+                all[AppConstantString.Message_EventOnShowMenu] = new List<Action<object>> { data => layout.OwnerForm.BeginInvoke(new Action(() => layout.ShowMenu((ApiLoginType)data))) };
+            }
+
+            public void Dispose()
+            {
+                if (saved != null) all[AppConstantString.Message_EventOnShowMenu] = saved; else all.Remove(AppConstantString.Message_EventOnShowMenu);
+            }
+        }
+
+        /// <summary>
+        /// The strategy server's stock login, answered through the client's handlers: the login reaches the stand-in with the
+        /// account, and once the server reports the stock side initialised, 普通's strategy items (算法交易, 定时单, 网格交易)
+        /// are shown and the client holds the strategy login (SkStockLogined, which the 搜索 entries read).
+        /// </summary>
+        [Fact]
+        public void StockStrategyLoginShowsItsMenus()
+        {
+            StockCounter.LogIn();
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                using (new ShowMenus(layout))
+                {
+                    ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
+                    StServer.StockLogIn();
+                    Global.SkStockQryInitDone = false;
+                    StServer.Answer("stServerApiAdapter", "RspSK_IsStockInit", true, 0, "");
+
+                    Assert.Equal("000123", StServer.Struct<Jallazo.Common.structs.CTORATstpReqUserLoginField>("ReqSK_LoginStock", 1).LogInAccount);
+                    StServer.Until(() => ShellTests.Menu(layout, "普通", "算法交易").MenuItemVisibility, "普通/算法交易 not shown");
+                    Assert.True(ShellTests.Menu(layout, "普通", "定时单").MenuItemVisibility);
+                    Assert.True(ShellTests.Menu(layout, "普通", "网格交易").MenuItemVisibility);
+                    Assert.True(Global.SkStockLogined());
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
+            }
+        }
+    }
+}
