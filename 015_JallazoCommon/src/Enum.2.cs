@@ -4783,8 +4783,8 @@ namespace Jallazo.Common
         PriceRange = 2,
         Once = 3,
         Automatic = 4,
-        PMT_MARKET = 5,
-        PMT_LIMITPRICE = 6,
+        PMT_MARKET = Normal,
+        PMT_LIMITPRICE = PriceRange,
         Time = 7,
         // names the code also uses for the members above
         [FieldDescription("开盘")]Open = OpenQuotation,

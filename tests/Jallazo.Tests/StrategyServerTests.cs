@@ -1,3 +1,4 @@
+extern alias CreditModule;
 extern alias StockModule;
 using System;
 using System.Collections.Generic;
@@ -101,6 +102,24 @@ namespace Jallazo.Tests
             Answer("stServerApiAdapter", "RspSK_IsStockInit", true, Int("ReqSK_ISSTOCKINIT", 0), "");
             Until(Global.SkStockLogined, "no stock strategy login");
         }
+
+        /// <summary>
+        /// The strategy server's credit login, once the credit account is logged in: the client asks for it
+        /// (LoginV2Presenter.loginCreditSkyway), the server reports itself initialised, answers the login
+        /// (ReqSK_LoginMargin) and the init query that follows (ReqSK_ISMARGININIT), each through the client's handler.
+        /// </summary>
+        public static void CreditLogIn()
+        {
+            if (Global.SkCreditLogined()) return;
+            int logins = Calls("ReqSK_LoginMargin"), inits = Calls("ReqSK_ISMARGININIT");
+            Answer("stCreditServerApiAdapter", "OnRspSK_Init", IntPtr.Zero, true, "");
+            LoginV2Presenter.Instance.loginCreditSkyway();
+            Called("ReqSK_LoginMargin", logins);
+            Answer("stCreditServerApiAdapter", "OnSkLoginCredit", true, Int("ReqSK_LoginMargin", 4), "");
+            Called("ReqSK_ISMARGININIT", inits);
+            Answer("stCreditServerApiAdapter", "RspSK_IsMarginInit", true, Int("ReqSK_ISMARGININIT", 0), "");
+            Until(Global.SkCreditLogined, "no credit strategy login");
+        }
     }
 
     /// <summary> The strategy server's (组合前置) jobs of the stock and credit modules, to the stand-in of its client libraries. </summary>
@@ -132,6 +151,11 @@ namespace Jallazo.Tests
         /// </summary>
         internal static void OnPage(string root, string caption, Action<Control> act, params string[] modules)
         {
+            OnPage(StServer.StockLogIn, root, caption, act, modules);
+        }
+
+        internal static void OnPage(Action strategyLogIn, string root, string caption, Action<Control> act, params string[] modules)
+        {
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
             try
@@ -139,7 +163,7 @@ namespace Jallazo.Tests
                 using (new ShellTests.MessageBus())
                 {
                     foreach (string m in modules) ShellTests.Load(layout, m.Split('/')[0], m.Split('/')[1]);
-                    StServer.StockLogIn();
+                    strategyLogIn();
                     ShellTests.Menu(layout, root, caption).MenuBtn.PerformClick();
                     Application.DoEvents();
                     act(ShellTests.Page(layout));
@@ -387,6 +411,67 @@ namespace Jallazo.Tests
                 Assert.Equal("600000", order.szSecurityID);
                 Assert.Equal(1000, order.iTarget);
             }, "Jallazo.GBasket/GBasketController", "Jallazo.Stock/StockModuleController");
+        }
+
+        /// <summary>
+        /// 两融>策略交易>网格交易, 单只: 600000 picked, 300 a grid, buy 2% down and sell 2% up between 9 and 11, net 3000 each
+        /// way, 确定: the credit normal grid reaches the strategy server (S16 add).
+        /// </summary>
+        [Fact]
+        public void CreditGridTradeReachesTheStrategyServer()
+        {
+            CreditCounter.LogIn();
+            OnPage(StServer.CreditLogIn, "两融", "网格交易", view =>
+            {
+                int sent = StServer.Calls("ReqSK_S16_AddGridTrade");
+                Control grid = Field<Control>(view, "gtControl");
+                var messages = new List<string>();
+                Modal<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2>(() => MouseClick(Field<Control>(grid, "btnStock")), form =>
+                {
+                    Control input = Field<Control>(form, "vw_setting_spt");
+                    PickSecurity(Field<Control>(input, "vw_securityList"), "600000.SSE");
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spe_OrderVolume").Value = 300;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit3").Value = -2;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit4").Value = 2;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit1").Value = 11;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit2").Value = 9;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spe_MaxVolume").Value = 3000;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spe_MinVolume").Value = 3000;
+                    messages.AddRange(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btn1"))));
+                });
+
+                Assert.Empty(messages);
+                StServer.Called("ReqSK_S16_AddGridTrade", sent);
+                var order = StServer.Struct<Jallazo.Common.structs.stGridTrade>("ReqSK_S16_AddGridTrade", 1);
+                Assert.Equal("600000", order.szSecurityID);
+                Assert.Equal(300, order.iVolume);
+                Assert.Equal(11, order.dPriceMax);
+            }, "Jallazo.Credit/CreditModuleController");
+        }
+
+        /// <summary> 两融>策略交易>定时单: 000001 (none held) picked, a position of 1000 to reach at a time ahead, 定时买入: the normal timed order reaches the strategy server (S12 add and run). </summary>
+        [Fact]
+        public void CreditTimedOrderReachesTheStrategyServer()
+        {
+            CreditCounter.LogIn();
+            OnPage(StServer.CreditLogIn, "两融", "定时单", view =>
+            {
+                int sent = StServer.Calls("ReqSK_S12_AddAndRunPosMan");
+                Control input = Field<Control>(view, "inputCtrl");
+                MouseClick(Field<Control>(input, "btnBuy"));
+                PickSecurity(Field<Control>(input, "lueSecurity"), "000001.SZSE");
+                Field<Control>(input, "teTargetPositionVol").Text = "1000";
+                DateTime at = DateTime.Now.AddMinutes(30);
+                foreach (string time in new[] { "tePlaceOrderTime", "teReplaceOrderTime", "teFinishOrderTime" })
+                    Field<DevExpress.XtraEditors.BaseEdit>(input, time).EditValue = time == "teFinishOrderTime" ? at.AddMinutes(10) : at;
+
+                Assert.Empty(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btnExePolicy"))));
+                StServer.Called("ReqSK_S12_AddAndRunPosMan", sent);
+                var order = StServer.Struct<Jallazo.Common.structs.stPosMan>("ReqSK_S12_AddAndRunPosMan", 1);
+                Assert.Equal("000001", order.szSecurityID);
+                Assert.Equal(1000, order.iVolumeTotalOriginal);
+                Assert.Equal('0', order.cDirection);
+            }, "Jallazo.Credit/CreditModuleController");
         }
 
         /// <summary> Answers yes (or OK) to the message boxes an action opens, and keeps their texts. </summary>
