@@ -1630,7 +1630,7 @@ namespace Jallazo.WorkingFlow4
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S07_COMBORDER_ADD)
             {
-                stCreditServerApiAdapter.S07OperateCombOrder(para.mCombOrderToOprt, SKOperationType.SKOperation_Add, TradeMethodType.QFOrder);
+                stCreditServerApiAdapter.S07OperateCombOrder(para.mCombOrderToOprt, SKOperationType.CreateAndRun, TradeMethodType.QFOrder);
             }
             else if ((int)req.WorkingFlowType == (int)WFTAutoEntrust.SK_S07_COMBORDER_MOD)
             {

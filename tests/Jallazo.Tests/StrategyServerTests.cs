@@ -1,3 +1,4 @@
+extern alias S07Module;
 extern alias CreditModule;
 extern alias StockModule;
 using System;
@@ -472,6 +473,104 @@ namespace Jallazo.Tests
                 Assert.Equal(1000, order.iVolumeTotalOriginal);
                 Assert.Equal('0', order.cDirection);
             }, "Jallazo.Credit/CreditModuleController");
+        }
+
+        /// <summary>
+        /// 两融>策略交易>组合条件单, 新建: the credit basket 两融条件篮子 (600000, 1000), condition A1 checked and the logic A1,
+        /// 生成买单, 下单: the form first checks the market server over HTTP, which refuses here, so it says so and saves nothing.
+        /// </summary>
+        [Fact]
+        public void CreditCombinedConditionOrderStopsAtTheRefusedMarketServer()
+        {
+            CreditCounter.LogIn();
+            OnPage(StServer.CreditLogIn, "两融", "组合条件单", view =>
+            {
+                IntPtr row = Marshal.AllocHGlobal(Marshal.SizeOf<Jallazo.Common.structs.stGSpotBasket>());
+                Marshal.StructureToPtr(new Jallazo.Common.structs.stGSpotBasket { sStockID = "600000", sExchange = "SSE", iVolume = 1000 }, row, false);
+                StServer.Answer("stCreditServerApiAdapter", "RspSK_G_QrySpotBasket", "两融条件篮子", row, true, 0, "", true);
+                Thread.Sleep(500);
+                Button(view, "新建").PerformClick();
+                Application.DoEvents();
+                var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.conditional.CombCondBasketTradeForm>().Single();
+                try
+                {
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeBaskets").EditValue = "两融条件篮子";
+                    Field<DevExpress.XtraEditors.CheckEdit>(form, "ctrl_A1_1").Checked = true;
+                    Field<Control>(form, "teCondLogic").Text = "A1";
+                    MouseClick(Field<Control>(form, "btnInitBuy"));
+                    int saved = StServer.Calls("ReqSK_AddUserDefineMsg");
+
+                    Assert.Equal(new[] { "行情服务器无法连接" }, Confirmed(() => MouseClick(Field<Control>(form, "btnOrder"))));
+                    Thread.Sleep(300);
+                    Assert.Equal(saved, StServer.Calls("ReqSK_AddUserDefineMsg"));
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }, "Jallazo.GBasket/GBasketController", "Jallazo.Credit/CreditModuleController");
+        }
+
+        /// <summary>
+        /// 组合条件单(两融) once the user says yes: the first order goes out on that first 下单 although the monitoring
+        /// program CombCondApp.exe is not there (the form starts the message handler, which starts that program, then
+        /// hands on the orders); it is saved to the strategy server under the credit key.
+        /// </summary>
+        [Fact]
+        public void CreditCombinedConditionOrderGoesOutOnTheFirstClickWithoutTheMonitoringProgram()
+        {
+            CreditCounter.LogIn();
+            StServer.CreditLogIn();
+            SMMessageHandler before = SMMessageHandler.Handler;
+            SMMessageHandler.AssignHandler(null); // as at the start: no message handler yet
+            try
+            {
+                int saved = StServer.Calls("ReqSK_AddUserDefineMsg");
+                using (var presenter = new Jallazo.BizAdapter.CreditCombCondTradePresenter())
+                {
+                    presenter.StartMessageHandler();
+                    presenter.InputCombCondOrder(new AppCombCondOrderData { SecurityID = "600000", ExchangeID = '1', Direction = '0', VolumeTotalOriginal = 1000, CondLogic = "A1", CondParam = "A1#0#10" });
+                }
+
+                StServer.Called("ReqSK_AddUserDefineMsg", saved);
+                var msg = StServer.Struct<Jallazo.Common.structs.stUserDefineMsg>("ReqSK_AddUserDefineMsg", 0);
+                Assert.Equal("crtcomb", msg.szKey);
+                Assert.Contains("600000", msg.szValue);
+            }
+            finally
+            {
+                SMMessageHandler.AssignHandler(before);
+            }
+        }
+
+        /// <summary>
+        /// 两融>算法交易, TWAP: the credit security picked from the list the counter's answer filled, 1000 to buy, 确认: the
+        /// order reaches the strategy server with them.
+        /// </summary>
+        [Fact]
+        public void CreditAlgoTradeTwapOrderReachesTheStrategyServer()
+        {
+            CreditCounter.LogIn();
+            OnPage(StServer.CreditLogIn, "两融", "算法交易", view =>
+            {
+                int sent = StServer.Calls("ReqSK_S31_AddAndRunTWAPOrder");
+                var messages = new List<string>();
+                Modal<S07Module::Jallazo.S07.separate_make.CombOrderForm>(() => MouseClick(Field<Control>(view, "btn_TWAP")), form =>
+                {
+                    Control setting = Field<Control>(form, "s07CombOrderSettingForm");
+                    PickSecurity(Field<Control>(setting, "lueSecurity"), "600000.SSE");
+                    Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
+                    Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
+                    messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, "PlaceNTWAPOrderBtn").PerformClick()));
+                });
+
+                Assert.Empty(messages);
+                StServer.Called("ReqSK_S31_AddAndRunTWAPOrder", sent);
+                var order = StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S31_AddAndRunTWAPOrder", 1);
+                Assert.Equal("600000", order.szSecurityID);
+                Assert.Equal(1000, order.iTarget);
+                Assert.Equal('0', order.iDirection);
+            }, "Jallazo.S07/S07TPOVController", "Jallazo.Credit/CreditModuleController");
         }
 
         /// <summary> Answers yes (or OK) to the message boxes an action opens, and keeps their texts. </summary>

@@ -143,7 +143,7 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
                 };
                 // suanfaPriceType maps the combo index to a price type; the combo items and that
                 // table must stay in the same order.
-                mEditingOrder.PriceType = (char)(S05OrderPriceType)suanfaPriceType[cbTwapPriceType.SelectedIndex];
+                mEditingOrder.PriceType = (char)(S05OrderPriceType)suanfaPriceType[cbTwapPriceType.SelectedIndex == -1 ? 0 : cbTwapPriceType.SelectedIndex];
                 // Only the first two volume choices set Priority; any other index leaves it at its
                 // default value.
                 switch (cbVolumeType.SelectedIndex)
@@ -194,7 +194,7 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
                 }
 
                 //设置相对价格和固定价格偏移
-                if (RadioTypeShow((S05OrderPriceType)suanfaPriceType[cbTwapPriceType.SelectedIndex]))
+                if (RadioTypeShow((S05OrderPriceType)suanfaPriceType[cbTwapPriceType.SelectedIndex == -1 ? 0 : cbTwapPriceType.SelectedIndex]))
                 {
                     if (cmbTwapRadioType.SelectedIndex == 0)
                     {
