@@ -192,13 +192,18 @@ namespace Jallazo.Tests
         /// <summary> While open() shows a form of type T modally, runs act on it, then closes it. </summary>
         internal static void Modal<T>(Action open, Action<T> act) where T : Form
         {
+            Modal<T>(open, f => true, act);
+        }
+
+        internal static void Modal<T>(Action open, Func<T, bool> which, Action<T> act) where T : Form
+        {
             bool done = false;
             Exception error = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && which(f));
                     if (done || form == null) return;
                     done = true;
                     timer.Stop();
@@ -571,6 +576,44 @@ namespace Jallazo.Tests
                 Assert.Equal(1000, order.iTarget);
                 Assert.Equal('0', order.iDirection);
             }, "Jallazo.S07/S07TPOVController", "Jallazo.Credit/CreditModuleController");
+        }
+
+        /// <summary>
+        /// 两融>深度秩序>母单下达: 装载 a parent-order file (account 000223, 600000, SH, 1000) picked in the file dialog,
+        /// then 开始: the parent order reaches the strategy server with the file's member.
+        /// </summary>
+        [Fact]
+        public void CreditDeepParentOrderReachesTheStrategyServer()
+        {
+            CreditCounter.LogIn();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jallazo-deep-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+            System.IO.File.WriteAllText(file, "000223,600000,SH,1000\r\n", Encoding.ASCII);
+            try
+            {
+                OnPage(StServer.CreditLogIn, "两融", "母单下达", view =>
+                {
+                    int sent = StServer.Calls("ReqSK_Deep_M_InsertOrder");
+                    var texts = new List<string>();
+                    Modal<Form>(() => Button(view, "装载").PerformClick(), f => f.GetType().Name == "DialogForm", dialog =>
+                    {
+                        var owner = (FileDialog)Field<object>(dialog, "owner");
+                        Field<ComboBox>(owner, "fileNameComboBox").Text = file;
+                        texts.AddRange(ShellTests.MessagesDuring(() => Field<Button>(owner, "openSaveButton").PerformClick()));
+                    });
+                    Assert.Empty(texts);
+                    Application.DoEvents();
+
+                    Assert.Empty(ShellTests.MessagesDuring(() => Button(view, "开始").PerformClick()));
+                    StServer.Called("ReqSK_Deep_M_InsertOrder", sent);
+                    string post = StServer.Str("ReqSK_Deep_M_InsertOrder", 1);
+                    Assert.Contains("600000", post);
+                    Assert.Contains("000223", post);
+                }, "Jallazo.Credit/CreditModuleController");
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
         }
 
         /// <summary> Answers yes (or OK) to the message boxes an action opens, and keeps their texts. </summary>
