@@ -79,6 +79,8 @@ namespace Jallazo.Tests
             return sk.GetType().GetField("skywayHandler", any).GetValue(sk);
         }
 
+        private static bool stockLoggedIn, creditLoggedIn;
+
         /// <summary> The server's answer reaches the client's handler of it (as the callback registered with ReqSK_Init would). </summary>
         public static void Answer(string adapter, string on, params object[] args)
         {
@@ -94,6 +96,14 @@ namespace Jallazo.Tests
         public static void StockLogIn()
         {
             if (Global.SkStockLogined()) return;
+            if (stockLoggedIn)
+            {
+                // the client is logged in already and its login was set aside (StrategyServerTests.Dispose): the server
+                // reports the stock side initialised again
+                Answer("stServerApiAdapter", "RspSK_IsStockInit", true, Int("ReqSK_ISSTOCKINIT", 0), "");
+                Until(Global.SkStockLogined, "no stock strategy login");
+                return;
+            }
             int logins = Calls("ReqSK_LoginStock"), inits = Calls("ReqSK_ISSTOCKINIT");
             Answer("stServerApiAdapter", "OnRspSK_Init", IntPtr.Zero, true, "");
             LoginV2Presenter.Instance.loginStockSkyway();
@@ -102,6 +112,7 @@ namespace Jallazo.Tests
             Called("ReqSK_ISSTOCKINIT", inits);
             Answer("stServerApiAdapter", "RspSK_IsStockInit", true, Int("ReqSK_ISSTOCKINIT", 0), "");
             Until(Global.SkStockLogined, "no stock strategy login");
+            stockLoggedIn = true;
         }
 
         /// <summary>
@@ -112,6 +123,14 @@ namespace Jallazo.Tests
         public static void CreditLogIn()
         {
             if (Global.SkCreditLogined()) return;
+            if (creditLoggedIn)
+            {
+                // the client is logged in already and its login was set aside (StrategyServerTests.Dispose): the server
+                // reports the credit side initialised again
+                Answer("stCreditServerApiAdapter", "RspSK_IsMarginInit", true, Int("ReqSK_ISMARGININIT", 0), "");
+                Until(Global.SkCreditLogined, "no credit strategy login");
+                return;
+            }
             int logins = Calls("ReqSK_LoginMargin"), inits = Calls("ReqSK_ISMARGININIT");
             Answer("stCreditServerApiAdapter", "OnRspSK_Init", IntPtr.Zero, true, "");
             LoginV2Presenter.Instance.loginCreditSkyway();
@@ -120,15 +139,23 @@ namespace Jallazo.Tests
             Called("ReqSK_ISMARGININIT", inits);
             Answer("stCreditServerApiAdapter", "RspSK_IsMarginInit", true, Int("ReqSK_ISMARGININIT", 0), "");
             Until(Global.SkCreditLogined, "no credit strategy login");
+            creditLoggedIn = true;
         }
     }
 
     /// <summary> The strategy server's (组合前置) jobs of the stock and credit modules, to the stand-in of its client libraries. </summary>
-    public class StrategyServerTests
+    public class StrategyServerTests : IDisposable
     {
         public StrategyServerTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
+        }
+
+        /// <summary> The strategy logins a test made are undone, so other tests see the client without them. </summary>
+        public void Dispose()
+        {
+            Global.SkStockQryInitDone = Global.SkV2StockQryInitDone = false;
+            Global.SkCreditQryBaseDone = Global.SkV2CreditQryBaseDone = false;
         }
 
         internal static T Field<T>(object o, string name)
