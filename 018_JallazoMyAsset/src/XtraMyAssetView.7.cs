@@ -332,6 +332,8 @@ namespace Jallazo.MyAsset
         //xamasset退出时同步释放
         private void XtraMyAssetView_Disposed(object sender, EventArgs e)
         {
+            // The update loops end on this flag: a disposed view has no window to post to.
+            ThreadDisposed = true;
             //调用presenter层释放
             presenter.Dispose();
             // Clear the option view's reference to the presenter that was just disposed.

@@ -17,6 +17,7 @@ namespace Jallazo.WorkingFlow4.Models
     class AssetCalculator : IDisposable
     {
         private readonly PositionModel positionModel;
+        private readonly MvpPositionCache positionCache;
         private readonly TradeUpdateModel tradeModel;
         private readonly MarketUpdateModel marketModel;
         private readonly MvpInstrumentModel instModel;
@@ -26,8 +27,10 @@ namespace Jallazo.WorkingFlow4.Models
         public AssetCalculator(WriteAssetModel astModel)
         {
             positionModel = new PositionModel();
-            positionModel.OnMvpCtpPositionUpdated += PositionModel_OnMvpPositionUpdated;
-            positionModel.OnMvpToraPositionUpdated += PositionModel_OnMvpPositionUpdated;
+            // 持仓查询完成时缓存发出 false（PositionModel 只转发 true，即界面刷新），故直接订阅缓存
+            positionCache = AppCacheFactory.GetCacheInstance("MvpPositionCache") as MvpPositionCache;
+            positionCache.OnMvpCtpPositionUpdated += PositionModel_OnMvpPositionUpdated;
+            positionCache.OnMvpToraPositionUpdated += PositionModel_OnMvpPositionUpdated;
 
             tradeModel = new TradeUpdateModel();
             marketModel = new MarketUpdateModel();
@@ -88,16 +91,17 @@ namespace Jallazo.WorkingFlow4.Models
                 positionModel.UpdateToGui(2);
             }
 
-            // 普通账户：每个投资者分别计算并写入
+            // 普通账户：每个投资者在每个登录节点的资产分别计算并写入(资产按节点 ServerId 记录)
             List<string> listInvestors = LoginAccountManager.Default.GetInvestors(AppAssetType.STOCK);
             if (listInvestors != null)
             {
                 foreach (string investor in listInvestors)
+                foreach (string serverId in MtpNodeManger.Dft.StkNodes.ConvertAll(x => x.nodeId))
                 {
                     double stkMarketValue = 0.0;
                     double stkFloatingProfit = 0.0;
                     double stkTradeFloatingProfit = 0.0;
-                    foreach (AppCommonPositionData pos in positionModel.GetToraPositions().FindAll(x => x.InvestorID == investor))
+                    foreach (AppCommonPositionData pos in positionModel.GetToraPositions().FindAll(x => x.InvestorID == investor && x.ServerId == serverId))
                     {
                         AppMarketData mkt = marketModel.GetMarketByInst(pos.SecurityID + "." + pos.ExchangeIdStr, false);
                         if (mkt == null)
@@ -115,7 +119,7 @@ namespace Jallazo.WorkingFlow4.Models
                     positionModel.UpdateToGui(1);
 
                     // 当日成交：买入按成交价到最新价，卖出按昨收到成交价；转托管等无股东号的不计
-                    foreach (AppCommonFillData trd in tradeModel.GetInitTradeData().FindAll(x => x.InvestorId == investor))
+                    foreach (AppCommonFillData trd in tradeModel.GetInitTradeData().FindAll(x => x.InvestorId == investor && x.ServerId == serverId))
                     {
                         if (string.IsNullOrEmpty(trd.ShareHolderId)) continue;
                         AppMarketData mkt = marketModel.GetMarketByInst(trd.SecurityId + "." + trd.ExchangeIdStr, false);
@@ -124,7 +128,7 @@ namespace Jallazo.WorkingFlow4.Models
                             : trd.FillAmount * (trd.FillPrice - mkt.PreClosePrice);
                     }
 
-                    writeAssetModel.WriteToraAsset(stkMarketValue, stkFloatingProfit, stkTradeFloatingProfit, investor, 0, 0);
+                    writeAssetModel.WriteToraAsset(stkMarketValue, stkFloatingProfit, stkTradeFloatingProfit, investor, 0, 0, null, serverId);
                 }
             }
 
@@ -191,8 +195,8 @@ namespace Jallazo.WorkingFlow4.Models
 
         public void Dispose()
         {
-            positionModel.OnMvpCtpPositionUpdated -= PositionModel_OnMvpPositionUpdated;
-            positionModel.OnMvpToraPositionUpdated -= PositionModel_OnMvpPositionUpdated;
+            positionCache.OnMvpCtpPositionUpdated -= PositionModel_OnMvpPositionUpdated;
+            positionCache.OnMvpToraPositionUpdated -= PositionModel_OnMvpPositionUpdated;
             instModel.Dispose();
             mCalcAssetTimerCancellationToken.Cancel();
         }

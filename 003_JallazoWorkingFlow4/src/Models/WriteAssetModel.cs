@@ -111,9 +111,9 @@ namespace Jallazo.WorkingFlow4.Models
         /// toraMarketValue defaults to null and is forwarded as null when omitted; the cache
         /// decides what a missing value means.
         /// </summary>
-        public void WriteToraAsset(double marketValue, double positionProfit, double todayProfit, string accuntId, double permationValueSH, double permationValueSZ, AppToraMarketValue toraMarketValue = null)
+        public void WriteToraAsset(double marketValue, double positionProfit, double todayProfit, string accuntId, double permationValueSH, double permationValueSZ, AppToraMarketValue toraMarketValue = null, string serverId = null)
         {
-            cache.WriteToraAsset(marketValue, positionProfit, todayProfit, accuntId, permationValueSH, permationValueSZ, toraMarketValue);
+            cache.WriteToraAsset(marketValue, positionProfit, todayProfit, accuntId, permationValueSH, permationValueSZ, toraMarketValue, serverId);
         }
         /// <summary>
         /// Same totals as the overload above plus retainage and a server id; the parameter order

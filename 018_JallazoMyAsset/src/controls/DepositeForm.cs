@@ -636,9 +636,9 @@ namespace Jallazo.MyAsset.controls
                 }));
 
             // This runs on a background thread and polls once a second until the asset data for
-            // the requested type is available. It has no other exit. Asset types outside the four
-            // handled here count as done at once.
-            while (true)
+            // the requested type is available, or the window is closed (a closed window cannot be
+            // posted to). Asset types outside the four handled here count as done at once.
+            while (!this.IsDisposed)
             {
                 bool result = false;
                 switch ((AppAssetType)astType)
