@@ -1049,11 +1049,7 @@ namespace Jallazo.BizAdapter
             {
                 nodeId = MtpNodeManger.Dft.CurCRTNodeId;
             }
-            ManageOrderRequest request = new ManageOrderRequest(AppWorkingFlowType.OrderPlaceWorkFlowCredit);
-            request.mCreditOrderToPlc = order;
-            request.OrderRequestID = requestID;
-            request.nodeId = nodeId;
-            OrderInsertTemplatePresenter.Default.OrderInsertRequest(request);
+            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(order, AppWorkingFlowType.CreditOrderInsert, requestID, nodeId);
         }
 
         public void HandleBTROrder(BasketCreditTradeRecordData record, bool isStart)

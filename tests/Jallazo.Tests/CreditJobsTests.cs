@@ -20,6 +20,12 @@ namespace Jallazo.Tests
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
             CreditCounter.Open();
+            // the account's bank card (银证转账 offers it)
+            CreditCounter.Counter.Rows["OnRspQryTradingAccount"] = new[]
+            {
+                StockCounter.Struct("CTORATstpTradingAccountField", "AccountID", "000223", "InvestorID", "I000223", "DepartmentID", "0001", "CurrencyID", '1',
+                    "UsefulMoney", 200000.0, "FetchLimit", 150000.0, "BankID", '1', "BankAccountID", "6222000012345678"),
+            };
             // the counter also answers the inquiries the credit forms make (empty), as it answers the queries
             foreach (string inquiry in new[] { "JZFund", "BankAccountFund", "MaxOrderVolume", "StockPosition" })
             {
@@ -58,18 +64,6 @@ namespace Jallazo.Tests
             for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); DateTime.UtcNow < end; Thread.Sleep(20)) Application.DoEvents();
         }
 
-        /// <summary> The open forms of a type the action opened (closed again afterwards). </summary>
-        private static List<T> Opened<T>(Action act) where T : Form
-        {
-            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-            act();
-            // the transfer forms look their account up on a thread of their own (once a second) before they are closed
-            Pump(1500);
-            List<T> opened = Application.OpenForms.OfType<T>().Where(f => !before.Contains(f)).ToList();
-            foreach (T f in opened) f.Close();
-            return opened;
-        }
-
         /// <summary>
         /// 篮子交易 opens its page, and the page's refresh threads find a window for their grids (its trade view and
         /// basket grid sit in the page), so the process lives on.
@@ -90,22 +84,55 @@ namespace Jallazo.Tests
             });
         }
 
-        /// <summary> The three fund-transfer menus open MyAsset's credit transfer forms: 柜台间, 银证 and 节点间. </summary>
+        /// <summary>
+        /// The three fund-transfer menus open MyAsset's credit transfer forms. 柜台间资金调拨: 普通柜台转快速柜台 picked,
+        /// 1000 and the fund password sent to the counter; 银证转账: the account's card picked, 银行转两融 of 2000 with the
+        /// bank password sent; 节点间资金调拨 opens its form (the counter has the one node, nothing to transfer to).
+        /// </summary>
         [Fact]
-        public void TransferMenusOpenTheCreditTransferForms()
+        public void TransferMenusSendTheirTransfersToTheCounter()
         {
-            CreditCounter.LogIn();
             InShell(layout =>
             {
-                Func<string, Action> click = caption => () => ShellTests.Menu(layout, "两融", caption).MenuBtn.PerformClick();
-                List<Form> counters = Opened<Form>(click("柜台间资金调拨"));
-                List<Form> bank = Opened<Form>(click("银证转账"));
-                List<Form> nodes = Opened<Form>(click("节点间资金调拨"));
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqTransferFund", (api, args) => 0);
+                Func<string, Form> open = caption =>
+                {
+                    List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                    ShellTests.Menu(layout, "两融", caption).MenuBtn.PerformClick();
+                    // the forms look their account up on a thread of their own (once a second)
+                    Pump(1500);
+                    return Assert.Single(Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)));
+                };
 
-                Assert.Equal(new[] { "DepositeForm" }, counters.Select(f => f.GetType().Name));
-                Assert.Equal(new[] { "DepositeForm" }, bank.Select(f => f.GetType().Name));
-                Assert.NotSame(counters[0], bank[0]);
-                Assert.Equal(new[] { "DepositeAcrsNode" }, nodes.Select(f => f.GetType().Name));
+                Form counters = open("柜台间资金调拨");
+                Assert.Equal("DepositeForm", counters.GetType().Name);
+                var toFast = Field<DevExpress.XtraEditors.CheckEdit>(counters, "grpChkFromBnk");
+                Assert.Equal("普通柜台转快速柜台", toFast.Text);
+                toFast.Checked = true;
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(toFast, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                Field<Control>(counters, "teTransferMny").Text = "1000";
+                Field<Control>(counters, "AsssetPass").Text = "123456";
+                Forget("CTORATstpTraderApi_ReqTransferFund");
+                Assert.Empty(Answering(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(counters, "btnReqDeposite").PerformClick()));
+                Assert.Equal(new object[] { '2', 1000.0, "000223", "0001", "123456" },
+                    Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "TransferDirection", "Amount", "AccountID", "DepartmentID", "AccountPassword"));
+                counters.Close();
+
+                Form bank = open("银证转账");
+                Assert.Equal("DepositeForm", bank.GetType().Name);
+                Assert.Equal("银行转两融", Field<Control>(bank, "grpChkFromBnk").Text);
+                MonoTests.Pick(Field<DevExpress.XtraEditors.ComboBoxEdit>(bank, "cbeBnkAcct"), 0);
+                Field<Control>(bank, "teTransferMny").Text = "2000";
+                Field<Control>(bank, "tePass").Text = "111111";
+                Forget("CTORATstpTraderApi_ReqTransferFund");
+                Assert.Empty(Answering(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(bank, "btnReqDeposite").PerformClick()));
+                Assert.Equal(new object[] { '7', 2000.0, "000223", "0001", '1', "111111" },
+                    Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "TransferDirection", "Amount", "AccountID", "DepartmentID", "BankID", "BankPassword"));
+                bank.Close();
+
+                Form nodes = open("节点间资金调拨");
+                Assert.Equal("DepositeAcrsNode", nodes.GetType().Name);
+                nodes.Close();
             }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
 
@@ -849,6 +876,41 @@ namespace Jallazo.Tests
             {
                 System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
             }
+        }
+
+        /// <summary>
+        /// 策略交易>预埋单: on the page a security picked, price and volume typed and the direction pressed stage a
+        /// pre-placed order; 发送 sends it to the counter on the account's node.
+        /// </summary>
+        [Fact]
+        public void PreplacedOrderIsStagedAndSentAtTheCounter()
+        {
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                // the account's pre-placed orders kept from an earlier run (the page lists them)
+                System.IO.File.Delete(System.IO.Path.Combine("nativ", "ymd", "c_" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json"));
+                ShellTests.Menu(layout, "两融", "预埋单").MenuBtn.PerformClick();
+                Pump(300);
+                Assert.Equal("预埋单(两融)", layout.CurPageCaption);
+                Control page = ShellTests.Page(layout);
+                var input = Field<Jallazo.SharedControls.StockOrderInputVw>(page, "vw_order_input");
+                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security"), 0);
+                Field<Control>(input, "tePrice").Text = "10.5";
+                Field<Control>(input, "teVolume").Text = "200";
+
+                Assert.Empty(Answering(DialogResult.Yes, () => Click(Field<Control>(input, "smbtnDirection"))));
+                var staged = (List<AppCreditYmdOrderData>)Field<BindingSource>(page, "bs_ymd").DataSource;
+                AppCreditYmdOrderData ymd = Assert.Single(staged);
+                Assert.Equal(new object[] { "000001", 200, 10.5 }, new object[] { ymd.SecurityID, ymd.volume, ymd.price });
+
+                Answering(DialogResult.Yes, () => Click(Field<Control>(page, "sbtn_ymd_confirm")));
+                PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+                Assert.Equal(new object[] { "000001", '0', 200, 10.5 },
+                    new[] { "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice" }.Select(f => StockCounter.Field(order, f)));
+                Assert.Empty(staged);
+            });
         }
 }
 }
