@@ -775,13 +775,15 @@ namespace Jallazo.Tests
         /// <summary>
         /// 智能调仓: the security box lists the account's credit securities; one added to the target, the run positions
         /// are worked out against the holdings (600000 sold down, 000001 bought), and 创建篮子, confirmed, opens the
-        /// basket's settings dialog (closed here: nothing is created).
+        /// basket's settings: 确定 asks for the sell side's settings first, then takes them, and the basket (我的调仓) is
+        /// in the 篮子交易 page with the two run positions.
         /// </summary>
         [Fact]
-        public void SmartRebalanceWorksOutTheRunAndOpensTheBasketSettings()
+        public void SmartRebalanceMakesItsRunABasketInTheBasketPage()
         {
             InShell(layout =>
             {
+                ForgetSavedBaskets();
                 ShellTests.Menu(layout, "两融", "智能调仓").MenuBtn.PerformClick();
                 Pump(300);
                 var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.SmartMovePosition.SmartMovePositionFrm>().Single();
@@ -797,28 +799,47 @@ namespace Jallazo.Tests
                     Assert.Equal(new[] { "000001 0", "600000 1" }, Enumerable.Range(0, run.RowCount).Select(i => (CreditRunPotionChildData)run.GetRow(i))
                         .Select(r => r.SecurityID + " " + r.Direction).OrderBy(x => x));
 
-                    string settings = null;
-                    using (var user = new System.Windows.Forms.Timer { Interval = 100 })
+                    var settings = new List<string>();
+                    List<string> said;
+                    using (var user = new System.Windows.Forms.Timer { Interval = 200 })
                     {
+                        // the user presses 确定 in the settings dialog, once a tick (the dialog's own loop runs between)
                         user.Tick += (s, e) =>
                         {
-                            var dialog = Application.OpenForms.OfType<Jallazo.SharedControls.BTRStrategySettingFormEx>().FirstOrDefault();
+                            var dialog = Application.OpenForms.OfType<Jallazo.SharedControls.BTRStrategySettingFormEx>().FirstOrDefault(d => d.Visible);
                             if (dialog == null) return;
-                            user.Stop();
-                            settings = dialog.Text;
-                            dialog.Close();
+                            if (settings.Count == 3) { dialog.Close(); return; }
+                            settings.Add(dialog.Text);
+                            Click(Field<Control>(dialog, "btConfirm"));
                         };
                         user.Start();
-                        Assert.Equal(new[] { "共选中2条执行仓位，确认创建吗？" }, Answering(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCreateNormalBasket").PerformClick()));
+                        said = Answering(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCreateNormalBasket").PerformClick());
                     }
-                    Assert.Equal("篮子参数设置", settings);
+                    Assert.Equal(new[] { "共选中2条执行仓位，确认创建吗？", "请确认篮子卖出参数！" }, said);
+                    Assert.Equal(new[] { "篮子参数设置", "篮子参数设置" }, settings);
+                    Assert.True(form.IsDisposed);
                 }
                 finally
                 {
-                    form.Close();
+                    if (!form.IsDisposed) form.Close();
                 }
+
+                Pump(500);
+                Assert.Equal("篮子交易(两融)", layout.CurPageCaption);
+                var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(ShellTests.Page(layout), "gridViewBasket");
+                BasketCreditTradeRecordData basket = Assert.Single(Enumerable.Range(0, baskets.RowCount).Select(i => (BasketCreditTradeRecordData)baskets.GetRow(i)),
+                    b => b.BasketName.StartsWith("我的调仓"));
+                Assert.Equal(new[] { "000001 0 200", "600000 1 1900" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.Direction + " " + c.ExcuteVolume).OrderBy(x => x));
             });
         }
+
+        /// <summary> The credit baskets the 篮子交易 page keeps for the account (it lists them again when it opens). </summary>
+        private static void ForgetSavedBaskets()
+        {
+            foreach (string kept in new[] { "CreditBasket_", "CreditExtendBasket_" })
+                System.IO.File.Delete(System.IO.Path.Combine("nativ", kept + Global.LoginedCreditInvestorID + ".json"));
+        }
+
         /// <summary>
         /// 篮子交易: a basket file (600000 100, 000001 200) loaded into the page (what 装载 does once its file is picked)
         /// shows as one basket of two children, and 启动 confirmed sends both as credit buys on the account's node.
@@ -840,6 +861,7 @@ namespace Jallazo.Tests
                         lock (orders) orders.Add(string.Join(" ", new[] { "SecurityID", "Direction", "VolumeTotalOriginal" }.Select(f => StockCounter.Field(order, f))));
                         return 0;
                     });
+                    ForgetSavedBaskets();
                     ShellTests.Menu(layout, "两融", "篮子交易").MenuBtn.PerformClick();
                     Pump(500);
                     Control page = ShellTests.Page(layout);
@@ -855,8 +877,8 @@ namespace Jallazo.Tests
                     Assert.Equal(new[] { "两融篮子.csv已全部装载2条", "是否批量修改成分股交易参数？" }, said);
                     Pump(500);
                     var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewBasket");
-                    Assert.Equal(1, baskets.RowCount);
-                    var basket = (BasketCreditTradeRecordData)baskets.GetRow(0);
+                    BasketCreditTradeRecordData basket = Assert.Single(Enumerable.Range(0, baskets.RowCount).Select(i => (BasketCreditTradeRecordData)baskets.GetRow(i)),
+                        b => b.BasketName.StartsWith("两融篮子"));
                     Assert.Equal(new[] { "600000 100", "000001 200" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.exeVolume));
 
                     said = Answering(DialogResult.Yes, () =>
