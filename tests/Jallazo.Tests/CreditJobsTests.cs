@@ -87,7 +87,8 @@ namespace Jallazo.Tests
         /// <summary>
         /// The three fund-transfer menus open MyAsset's credit transfer forms. 柜台间资金调拨: 普通柜台转快速柜台 picked,
         /// 1000 and the fund password sent to the counter; 银证转账: the account's card picked, 银行转两融 of 2000 with the
-        /// bank password sent; 节点间资金调拨 opens its form (the counter has the one node, nothing to transfer to).
+        /// bank password sent, and the card's balance can be asked for again and again (the answers free their places
+        /// among the queries in flight); 节点间资金调拨 opens its form (the counter has the one node, nothing to transfer to).
         /// </summary>
         [Fact]
         public void TransferMenusSendTheirTransfersToTheCounter()
@@ -128,6 +129,17 @@ namespace Jallazo.Tests
                 Assert.Empty(Answering(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(bank, "btnReqDeposite").PerformClick()));
                 Assert.Equal(new object[] { '7', 2000.0, "000223", "0001", '1', "111111" },
                     Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "TransferDirection", "Amount", "AccountID", "DepartmentID", "BankID", "BankPassword"));
+
+                // the card's balance asked for again and again: each answer frees its place among the queries in flight
+                int inquiries = 0;
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqInquiryBankAccountFund", (api, args) =>
+                {
+                    Interlocked.Increment(ref inquiries);
+                    return StockCounter.Reply(api, "OnRspInquiryBankAccountFund", IntPtr.Zero, CreditCounter.Counter.Ok(), args[1]);
+                });
+                for (int i = 0; i < 12; i++) Field<DevExpress.XtraEditors.SimpleButton>(bank, "btnReqBnkMny").PerformClick();
+                for (DateTime end = DateTime.UtcNow.AddSeconds(10); inquiries < 12 && DateTime.UtcNow < end;) Pump(100);
+                Assert.Equal(12, inquiries);
                 bank.Close();
 
                 Form nodes = open("节点间资金调拨");

@@ -1559,6 +1559,9 @@ namespace Jallazo.WorkingFlow4.API.credit
         /// </summary>
         public override void OnRspInquiryBankAccountFund(CTORATstpRspInquiryBankAccountFundField pRspInquiryBankAccountFundField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
+            // The inquiry went out through the query queue; its answer frees the in-flight slot,
+            // as the stock and option answers do.
+            creditQueryController.QueryDone(AppAssetType.Credit);
             bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
             ManageDepositeResponse rsp = new ManageDepositeResponse(AppWorkingFlowType.OnMtpRspInquiryBankAccountFund, "");
             rsp.Node = node;
