@@ -32,6 +32,8 @@ namespace Jallazo.Stock
             InitializeComponent();
             InitGUI();
 
+            formDispType = FormDisplayType.Close;
+
             this.btn_OneClickPartTrade.Click += btn_OneCile_Part_Click;
             gridPosition.Click += GridControl_Click;
             gridOrder.Click += GridControl_Click;

@@ -139,7 +139,9 @@ namespace Jallazo.Stock.conditional
 
         public void UpdateStockPositions(List<AppCommonPositionData> positionDatas)
         {
-            this.UpdateGuiByInvoker(() => inputCtrl.UpdateStockPositions());
+            // 页面未打开过时输入控件还没有窗口, 不更新 (其 BeginInvoke 会抛出, 断掉其余界面的持仓刷新)
+            if (inputCtrl.IsHandleCreated)
+                this.UpdateGuiByInvoker(() => inputCtrl.UpdateStockPositions());
         }
 
         public void UpdateAssets(object data)

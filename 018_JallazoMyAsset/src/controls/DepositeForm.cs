@@ -636,10 +636,12 @@ namespace Jallazo.MyAsset.controls
                 }));
 
             // This runs on a background thread and polls once a second until the asset data for
-            // the requested type is available. It has no other exit. Asset types outside the four
-            // handled here count as done at once.
+            // the requested type is available, or until the window is closed. Asset types outside
+            // the four handled here count as done at once.
             while (true)
             {
+                if (this.IsDisposed)
+                    break;
                 bool result = false;
                 switch ((AppAssetType)astType)
                 {
