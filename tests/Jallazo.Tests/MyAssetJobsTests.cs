@@ -73,7 +73,8 @@ namespace Jallazo.Tests
                         if (!f.GetType().Name.Contains("MessageBox")) continue;
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                        Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString());
+                        // Mono's message box names its buttons by the answer; the order confirmation (MessageBoxFrm) names them btnYes/btnNo
+                        Button button = Buttons(f).FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString() || b.Name == "btn" + answer);
                         if (button != null) button.PerformClick(); else f.Close();
                     }
                 };
@@ -83,20 +84,36 @@ namespace Jallazo.Tests
             return texts;
         }
 
+        private static IEnumerable<Button> Buttons(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => c is Button ? new[] { (Button)c } : Buttons(c));
+        }
+
         /// <summary> The user's click on a button (the form's MouseClick handlers). </summary>
         internal static void Click(Control button)
         {
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
-        /// <summary> The orders (or cancels) the stock counter receives while the test runs: "security direction volume". </summary>
-        internal sealed class Received
+        /// <summary>
+        /// The orders (or cancels) the stock counter receives while it lasts, each reported as the client sent it; the
+        /// counter's answers to that entry point are put back afterwards.
+        /// </summary>
+        internal sealed class Received : IDisposable
         {
+            private static readonly FieldInfo answers = typeof(Counter).GetField("answers", BindingFlags.NonPublic | BindingFlags.Static);
+            private readonly string member;
+            private readonly object kept;
+            private readonly Func<PELBELIX.Native.NativeObject, object[], object> native;
             public readonly List<PELBELIX.Native.NativeObject> Calls = new List<PELBELIX.Native.NativeObject>();
 
-            public Received(string member)
+            public Received(string entryPoint)
             {
-                StockCounter.Answer("CTORATstpTraderApi_" + member, (api, args) =>
+                member = "CTORATstpTraderApi_" + entryPoint;
+                var all = (System.Collections.IDictionary)answers.GetValue(null);
+                lock (all) kept = all.Contains(member) ? Activator.CreateInstance(all[member].GetType(), all[member]) : null;
+                lock (PELBELIX.Native.NativeHeap.Answers) PELBELIX.Native.NativeHeap.Answers.TryGetValue(member, out native);
+                StockCounter.Answer(member, (api, args) =>
                 {
                     lock (Calls) Calls.Add((PELBELIX.Native.NativeObject)args[0]);
                     return 0;
@@ -107,6 +124,13 @@ namespace Jallazo.Tests
             {
                 PumpUntil(() => { lock (Calls) return Calls.Count >= count; }, 5000);
                 lock (Calls) return Calls.Select(c => string.Join(" ", fields.Select(f => StockCounter.Field(c, f)))).ToList();
+            }
+
+            public void Dispose()
+            {
+                var all = (System.Collections.IDictionary)answers.GetValue(null);
+                lock (all) { if (kept != null) all[member] = kept; else all.Remove(member); }
+                lock (PELBELIX.Native.NativeHeap.Answers) { if (native != null) PELBELIX.Native.NativeHeap.Answers[member] = native; else PELBELIX.Native.NativeHeap.Answers.Remove(member); }
             }
         }
 
@@ -130,19 +154,130 @@ namespace Jallazo.Tests
                     "TotalPosCost", 5000.0, "OpenPosCost", 5000.0), StockCounter.Ok(), 0, true);
                 Assert.True(PumpUntil(() => positions.Cast<AppCommonPositionData>().Any(p => p.SecurityID == "000001"), 3500), "the answered position is not listed");
 
-                var orders = new Received("ReqOrderInsert");
-                ((DevExpress.XtraEditors.CheckEdit)Field(view, "ck_STK_CloseAll")).Checked = true;
-                Assert.Single(Answering(DialogResult.Yes, () => Click((Control)Field(view, "sb_ToraHoldingSell"))));
-                Assert.Equal(new[] { "000001 1 500 0000123", "600000 1 800 A000123" }, orders.Until(2, "SecurityID", "Direction", "VolumeTotalOriginal", "ShareholderID").OrderBy(o => o));
+                using (var orders = new Received("ReqOrderInsert"))
+                {
+                    ((DevExpress.XtraEditors.CheckEdit)Field(view, "ck_STK_CloseAll")).Checked = true;
+                    Assert.Single(Answering(DialogResult.Yes, () => Click((Control)Field(view, "sb_ToraHoldingSell"))));
+                    Assert.Equal(new[] { "000001 1 500 0000123", "600000 1 800 A000123" }, orders.Until(2, "SecurityID", "Direction", "VolumeTotalOriginal", "ShareholderID").OrderBy(o => o));
+                }
 
-                var cancels = new Received("ReqOrderAction");
-                var live = (BindingSource)Field(view, "appLiveToraOrderDataBindingSource");
-                ((DevExpress.XtraBars.Navigation.TabPane)Field(view, "stkTradeTabPanel")).SelectedPage = (DevExpress.XtraBars.Navigation.TabNavigationPage)Field(view, "stkLiveOrderPage");
-                StockCounter.Push("OnRtnOrder", StockCounter.Order(601, "600000", '2', 300, 10.5));
-                Assert.True(PumpUntil(() => live.Cast<AppToraOrderData>().Any(o => o.OrderRef == "601"), 3500), "the live order is not listed");
-                ((DevExpress.XtraEditors.CheckEdit)Field(view, "ck_STK_Sel_All")).Checked = true;
-                Answering(DialogResult.Yes, () => Click((Control)Field(view, "sb_ToraLiveOrderCancel")));
-                Assert.Equal(new[] { "S601 1" }, cancels.Until(1, "OrderSysID", "ExchangeID"));
+                using (var cancels = new Received("ReqOrderAction"))
+                {
+                    var live = (BindingSource)Field(view, "appLiveToraOrderDataBindingSource");
+                    ((DevExpress.XtraBars.Navigation.TabPane)Field(view, "stkTradeTabPanel")).SelectedPage = (DevExpress.XtraBars.Navigation.TabNavigationPage)Field(view, "stkLiveOrderPage");
+                    StockCounter.Push("OnRtnOrder", StockCounter.Order(601, "600000", '2', 300, 10.5));
+                    Assert.True(PumpUntil(() => live.Cast<AppToraOrderData>().Any(o => o.OrderRef == "601"), 3500), "the live order is not listed");
+                    ((DevExpress.XtraEditors.CheckEdit)Field(view, "ck_STK_Sel_All")).Checked = true;
+                    Answering(DialogResult.Yes, () => Click((Control)Field(view, "sb_ToraLiveOrderCancel")));
+                    Assert.Equal(new[] { "S601 1" }, cancels.Until(1, "OrderSysID", "ExchangeID"));
+                }
+            });
+        }
+
+        /// <summary> 资产 › 综合查询 › 当日信息查询 with the stock account logged in asks the counter for the day's fund transfers. </summary>
+        [Fact]
+        public void TodayQueryMenuAsksTheCounterForTheDaysTransfers()
+        {
+            InShell(layout =>
+            {
+                const string query = "CTORATstpTraderApi_ReqQryFundTransferDetail";
+                lock (StockCounter.Sent) StockCounter.Sent.Remove(query);
+                ShellTests.Menu(layout, "资产", "当日信息查询").MenuBtn.PerformClick();
+
+                Assert.Equal("当日信息查询", layout.CurPageCaption);
+                Assert.True(PumpUntil(() => { lock (StockCounter.Sent) return StockCounter.Sent.ContainsKey(query); }, 5000), "no transfer query");
+            });
+        }
+
+        /// <summary>
+        /// 资产 › 综合查询 › 历史信息查询, 查询 for the stock account (not a product account): the order history is asked of the
+        /// history service over HTTP (here a listener on 127.0.0.1) for the account and the dates picked, and the order
+        /// it answers is counted on the page.
+        /// </summary>
+        [Fact]
+        public void HistoryQueryAsksTheHistoryServiceAndCountsWhatItAnswers()
+        {
+            string url = AppConfig.Instance.NSight_StockHisOrder_Url;
+            var listener = new System.Net.HttpListener();
+            int port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            var asked = new List<string>();
+            AsyncCallback answer = null;
+            answer = r =>
+            {
+                System.Net.HttpListenerContext c;
+                try { c = listener.EndGetContext(r); } catch (ObjectDisposedException) { return; } catch (System.Net.HttpListenerException) { return; }
+                listener.BeginGetContext(answer, null);
+                lock (asked) asked.Add(c.Request.Url.PathAndQuery);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"code\":0,\"response\":{\"total\":1,\"content\":[{\"InvestorID\":\"I000123\",\"InstrumentID\":\"600000\"," +
+                    "\"InstrumentName\":\"浦发银行\",\"Direction\":\"0\",\"VolumeTotalOriginal\":100,\"LimitPrice\":10.5,\"OrderStatus\":\"0\",\"ExchangeID\":\"SSE\"}]}}");
+                c.Response.ContentLength64 = body.Length;
+                c.Response.OutputStream.Write(body, 0, body.Length);
+                c.Response.Close();
+            };
+            listener.BeginGetContext(answer, null);
+            try
+            {
+                InShell(layout =>
+                {
+                    // the settings point the history service at 127.0.0.1 (after the login, which reads them)
+                    AppConfig.Instance.NSight_StockHisOrder_Url = "http://127.0.0.1:" + port + "/his/order";
+                    ShellTests.Menu(layout, "资产", "历史信息查询").MenuBtn.PerformClick();
+                    Control view = ShellTests.Page(layout);
+                    DateTime begin = Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)Field(view, "deQryDateBegin")).EditValue);
+                    DateTime end = Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)Field(view, "deQryDateEnd")).EditValue);
+                    var count = (DevExpress.XtraLayout.SimpleLabelItem)Field(view, "ct_sli_countOfRecords");
+
+                    Assert.Empty(ShellTests.MessagesDuring(() =>
+                    {
+                        Click((Control)Field(view, "sbReqQry"));
+                        PumpUntil(() => count.Text == "记录数：1条", 10000);
+                    }));
+                    Assert.Equal("记录数：1条", count.Text);
+                    Assert.Equal(new[] { "/his/order?investorId=" + Global.LoginedStockUserIdAll + "&sDay=" + begin.ToString("yyyyMMdd") + "&eDay=" + end.ToString("yyyyMMdd") + "&pageNo=1&pageSize=2000&orderType=1" }, asked);
+                });
+            }
+            finally
+            {
+                AppConfig.Instance.NSight_StockHisOrder_Url = url;
+                listener.Stop();
+                listener.Close();
+            }
+        }
+
+        /// <summary>
+        /// 我的资产 › 委托(可撤) › 批量下单 opens the batch order window; a buy of 200 浦发银行 at 10.50 typed into it reaches the
+        /// counter for the account's Shanghai shareholder.
+        /// </summary>
+        [Fact]
+        public void BatchOrderButtonOpensTheOrderWindowAndItsBuyReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                ShellTests.Menu(layout, "资产", "我的资产").MenuBtn.PerformClick();
+                Control view = ShellTests.Page(layout);
+                Click((Control)Field(view, "sb_ToraLiveOrderBatch"));
+                Form form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "BatchStockOrderForm");
+                var orders = new Received("ReqOrderInsert");
+                try
+                {
+                    Pump(300);
+                    var input = (Control)Field(form, "stockOrderInputVw");
+                    var lookup = (Control)Field(Field(input, "lkueSecurity"), "lue_Security");
+                    var rows = ((ComboBox)lookup.Controls[0]).Items.Cast<AppInstrumentData>().ToList();
+                    MonoTests.Pick(lookup, rows.FindIndex(r => r.SecurityId == "600000"));
+                    ((Control)Field(input, "tePrice")).Text = "10.50";
+                    ((Control)Field(input, "teVolume")).Text = "200";
+                    Assert.Equal(new[] { "确定下单吗？" }, Answering(DialogResult.Yes, () => Click((Control)Field(input, "smbtnDirection"))));
+
+                    Assert.Equal(new[] { "600000 0 200 10.5 A000123" }, orders.Until(1, "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "ShareholderID"));
+                }
+                finally
+                {
+                    orders.Dispose();
+                    form.Close();
+                }
             });
         }
     }

@@ -139,6 +139,8 @@ namespace Jallazo.Stock.conditional
 
         public void UpdateStockPositions(List<AppCommonPositionData> positionDatas)
         {
+            // The input posts to its own window: a page never shown has none (it threw into every position update's other listeners)
+            if (!inputCtrl.IsHandleCreated) return;
             this.UpdateGuiByInvoker(() => inputCtrl.UpdateStockPositions());
         }
 
