@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Xunit;
 
@@ -18,13 +19,23 @@ namespace Jallazo.Tests
         public CreditJobsTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
+            CreditCounter.Open();
+            // the counter also answers the inquiries the credit forms make (empty), as it answers the queries
+            foreach (string inquiry in new[] { "JZFund", "BankAccountFund", "MaxOrderVolume", "StockPosition" })
+            {
+                string on = "OnRspInquiry" + inquiry;
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqInquiry" + inquiry, (api, args) => inquiry == "StockPosition"
+                    ? StockCounter.Reply(api, on, IntPtr.Zero, CreditCounter.Counter.Ok(), args[1], true)
+                    : StockCounter.Reply(api, on, IntPtr.Zero, CreditCounter.Counter.Ok(), args[1]));
+            }
         }
 
-        /// <summary> A shown shell with the credit module (and the others named) loaded as the app loads them; the test runs inside. </summary>
+        /// <summary> Behind the credit login (CreditCounter), a shown shell with the credit module (and the others named) loaded as the app loads them; the test runs inside. </summary>
         private static void InShell(Action<XtraTabLayoutManager> test, params string[] modules)
         {
             StartTests.Started();
             ShellTests.BaseDataLoaded();
+            CreditCounter.LogIn();
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
             try
@@ -52,7 +63,8 @@ namespace Jallazo.Tests
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             act();
-            Pump(200);
+            // the transfer forms look their account up on a thread of their own (once a second) before they are closed
+            Pump(1500);
             List<T> opened = Application.OpenForms.OfType<T>().Where(f => !before.Contains(f)).ToList();
             foreach (T f in opened) f.Close();
             return opened;
@@ -82,6 +94,7 @@ namespace Jallazo.Tests
         [Fact]
         public void TransferMenusOpenTheCreditTransferForms()
         {
+            CreditCounter.LogIn();
             InShell(layout =>
             {
                 Func<string, Action> click = caption => () => ShellTests.Menu(layout, "两融", caption).MenuBtn.PerformClick();
@@ -157,34 +170,295 @@ namespace Jallazo.Tests
         [Fact]
         public void CreditLineChangeIsPostedToItsService()
         {
+            StartTests.Started();
             string url = AppConfig.Instance.SXED_Url;
-            var listener = new System.Net.HttpListener();
-            int port = 18000 + new Random().Next(1000);
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/sxed/");
-            listener.Start();
-            var posted = new System.Collections.Concurrent.BlockingCollection<string>();
-            listener.BeginGetContext(Answer, Tuple.Create(listener, posted));
-            AppConfig.Instance.SXED_Url = "http://127.0.0.1:" + port + "/sxed/";
+            using (var service = new Service(""))
+            {
+                AppConfig.Instance.SXED_Url = service.Url;
+                try
+                {
+                    InShell(layout =>
+                    {
+                        List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                        ShellTests.Menu(layout, "两融", "授信额度变更").MenuBtn.PerformClick();
+                        var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.SXEDForm>().Single(f => !before.Contains(f));
+                        try
+                        {
+                            var apply = Field<DevExpress.XtraEditors.SimpleButton>(form, "btnApply");
+                            Assert.Equal(new[] { "请输入申请的融资授信额度" }, ShellTests.MessagesDuring(apply.PerformClick));
+                            Field<DevExpress.XtraEditors.SpinEdit>(form, "seAmount").Value = 100000;
+                            apply.PerformClick();
+
+                            string body = service.Next("POST ");
+                            Assert.Contains("ywzh=I000223&rzsxsqed=100000&rqsxsqed=0&", body);
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    });
+                }
+                finally
+                {
+                    AppConfig.Instance.SXED_Url = url;
+                }
+            }
+        }
+
+        /// <summary> A service the settings point at (a listener on 127.0.0.1): answers every request with one reply and keeps each request's method, path and body. </summary>
+        private sealed class Service : IDisposable
+        {
+            private readonly System.Net.HttpListener listener = new System.Net.HttpListener();
+            private readonly System.Collections.Concurrent.BlockingCollection<string> requests = new System.Collections.Concurrent.BlockingCollection<string>();
+            private readonly string reply;
+            public readonly string Url;
+
+            public Service(string reply)
+            {
+                this.reply = reply;
+                Url = "http://127.0.0.1:" + (18000 + new Random().Next(2000)) + "/" + Guid.NewGuid().ToString("N").Substring(0, 8) + "/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                listener.BeginGetContext(Answer, null);
+            }
+
+            private void Answer(IAsyncResult ar)
+            {
+                System.Net.HttpListenerContext context;
+                try { context = listener.EndGetContext(ar); }
+                catch (Exception) { return; }
+                listener.BeginGetContext(Answer, null);
+                using (var reader = new System.IO.StreamReader(context.Request.InputStream))
+                    requests.Add(context.Request.HttpMethod + " " + context.Request.Url.PathAndQuery + " " + reader.ReadToEnd());
+                byte[] body = System.Text.Encoding.UTF8.GetBytes(reply);
+                context.Response.ContentType = "application/json; charset=utf-8";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+
+            /// <summary> The next request starting with the text given (waits up to 10 s). </summary>
+            public string Next(string start)
+            {
+                string request = null;
+                var seen = new List<string>();
+                while (request == null || !request.StartsWith(start))
+                {
+                    Assert.True(requests.TryTake(out request, TimeSpan.FromSeconds(10)), "no request " + start + " among " + string.Join(" | ", seen));
+                    seen.Add(request);
+                }
+                return request;
+            }
+
+            public void Dispose()
+            {
+                listener.Close();
+            }
+        }
+
+        internal static T Field<T>(object o, string name) where T : class
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary> Answers the message boxes an action opens with the given button (on the test thread) and keeps their texts. </summary>
+        private static List<string> Answering(DialogResult answer, Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.GetType().Name.Contains("MessageBox")) continue;
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        // a yes is the box's OK where it has no Yes
+                        FieldInfo kind = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                        var buttons = kind != null ? (MessageBoxButtons)kind.GetValue(f) : MessageBoxButtons.YesNo;
+                        f.DialogResult = answer == DialogResult.Yes && (buttons == MessageBoxButtons.OK || buttons == MessageBoxButtons.OKCancel) ? DialogResult.OK : answer;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
+        private static IntPtr CreditOrder(int orderRef, string securityID, char status, int volume, double price, char direction = '0')
+        {
+            return StockCounter.Struct("CTORATstpOrderField", "FrontID", 1, "SessionID", 17, "OrderRef", orderRef, "OrderSysID", "C" + orderRef,
+                "SecurityID", securityID, "ExchangeID", securityID.StartsWith("6") ? '1' : '2', "Direction", direction, "OrderStatus", status, "VolumeTotalOriginal", volume,
+                "LimitPrice", price, "InsertTime", "09:30:00", "InvestorID", "I000223", "ShareholderID", securityID.StartsWith("6") ? "E000223" : "0600223");
+        }
+
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        /// <summary> The credit counter's debts in these tests: D1, a 融资 debt on 600000 expiring in 5 days, and D2, a 融券 debt of 500 000001. </summary>
+        private static IntPtr[] Debts()
+        {
+            return new[] { Debt("D1", '0', "600000", 1000, 10500.0, DateTime.Today.AddDays(5).ToString("yyyyMMdd")), Debt("D2", '1', "000001", 500, 6000.0, "20991231") };
+        }
+
+        private static IntPtr Debt(string id, char type, string securityID, int volume, double amount, string expireDate)
+        {
+            return StockCounter.Struct("CTORATstpCreditDebtField", "CreditDebtID", id, "CreditDebtType", type, "CreditDebtStatus", '0', "CreditQuotaType", '0',
+                "InvestorID", "I000223", "ExchangeID", securityID.StartsWith("6") ? '1' : '2', "MarketID", securityID.StartsWith("6") ? '1' : '2',
+                "ShareholderID", securityID.StartsWith("6") ? "E000223" : "0600223", "SecurityID", securityID, "OpenDate", "20240102", "ExpireDate", expireDate,
+                "Volume", volume, "Amount", amount, "UnpaidVolume", volume, "UnpaidAmount", amount);
+        }
+
+        /// <summary> A credit order ("security direction volume@price debt node") or transfer ("security direction volume debt node") as sent. </summary>
+        private static string Describe(ManageOrderRequest r, bool transfer)
+        {
+            if (transfer)
+                return string.Join(" ", r.mCreditTransfer.SecurityID, r.mCreditTransfer.Direction, r.mCreditTransfer.VolumeTotalOriginal, r.mCreditTransfer.CreditDebtID, r.nodeId);
+            return string.Join(" ", r.mCreditOrderToPlc.SecurityID, r.mCreditOrderToPlc.Direction, r.mCreditOrderToPlc.VolumeTotalOriginal + "@" + r.mCreditOrderToPlc.LimitPrice, r.mCreditOrderToPlc.CreditDebtID, r.nodeId);
+        }
+
+        private static void ClickGrid(Control grid)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary> What the client sent the credit counter through an entry point, once it has (waits up to 10 s); the earlier call is forgotten first by Forget. </summary>
+        private static PELBELIX.Native.NativeObject Sent(string member)
+        {
+            PELBELIX.Native.NativeObject sent = null;
+            Assert.True(AccountView.Until(() => { lock (CreditCounter.Counter.Sent) return CreditCounter.Counter.Sent.TryGetValue(member, out sent); }), member + " not sent");
+            return sent;
+        }
+
+        private static void Forget(string member)
+        {
+            lock (CreditCounter.Counter.Sent) CreditCounter.Counter.Sent.Remove(member);
+        }
+
+        /// <summary>
+        /// 两融交易: a 担保品买入 typed into the order form (000001, 10.5, 300 shares) and confirmed reaches the credit counter;
+        /// the counter's reports of it and of a 融资买入 both show among the live orders.
+        /// </summary>
+        [Fact]
+        public void CreditOrderIsSentAndTheCountersReportsShowAsLiveOrders()
+        {
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                ShellTests.Menu(layout, "两融", "两融交易").MenuBtn.PerformClick();
+                Pump(300);
+                var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.XtraCreditOrderForm>().Single();
+                try
+                {
+                    var input = Field<Jallazo.SharedControls.StockOrderInputVw>(form, "creditOrderInputVw");
+                    MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security"), 0);
+                    Field<Control>(input, "tePrice").Text = "10.5";
+                    Field<Control>(input, "teVolume").Text = "300";
+
+                    Assert.Equal(new[] { "确定下单吗？" }, Answering(DialogResult.Yes, () => Click(Field<Control>(input, "smbtnDirection"))));
+                    PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+                    Assert.Equal(new object[] { "000001", '0', 300, 10.5, "0600223" },
+                        new[] { "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "ShareholderID" }.Select(f => StockCounter.Field(order, f)));
+
+                    CreditCounter.Push("OnRtnOrder", CreditOrder(801, "000001", '2', 300, 10.5));
+                    CreditCounter.Push("OnRtnOrder", CreditOrder(802, "600000", '2', 200, 11.5, 'i'));
+                    var live = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
+                    Func<List<string>> shown = () => Enumerable.Range(0, live.RowCount).Select(i => (AppCreditOrderData)live.GetRow(i)).Where(o => o.OrderSysID.StartsWith("C8"))
+                        .Select(o => o.SecurityID + " " + o.DirectionStr).OrderBy(x => x).ToList();
+                    for (DateTime end = DateTime.UtcNow.AddSeconds(10); shown().Count < 2 && DateTime.UtcNow < end;) Pump(100);
+                    Assert.Equal(new[] { "000001 买入", "600000 融资买入" }, shown());
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// 还款还券, each kind from its option with the form's own inputs, against the counter's debts (D1: 融资 on 600000,
+        /// D2: 融券 500 of 000001): 直接还款 (refused without an amount, then 1000 transferred), 直接还券 (D2's 500 shares),
+        /// 担保品划入, 卖券还款 (sells 600000 against D1), 买券还券 (buys 000001 against D2) and 融资买入.
+        /// </summary>
+        [Fact]
+        public void RepayFormSendsEachKindOfRepayment()
+        {
+            IntPtr[] debts;
+            CreditCounter.Counter.Rows.TryGetValue("OnRspQryCreditDebt", out debts);
+            CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = Debts();
             try
             {
                 InShell(layout =>
                 {
-                    List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-                    ShellTests.Menu(layout, "两融", "授信额度变更").MenuBtn.PerformClick();
-                    var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.SXEDForm>().Single(f => !before.Contains(f));
+                    ShellTests.Menu(layout, "两融", "还款还券").MenuBtn.PerformClick();
+                    Pump(300);
+                    var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.CreditTradeForm>().Single();
                     try
                     {
-                        var amount = (DevExpress.XtraEditors.SpinEdit)typeof(CreditModule::Jallazo.Credit.SXEDForm).GetField("seAmount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                        var apply = (DevExpress.XtraEditors.SimpleButton)typeof(CreditModule::Jallazo.Credit.SXEDForm).GetField("btnApply", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        var messages = new List<string>();
+                        Func<string, Action, AppRequest> place = (option, input) =>
+                        {
+                            Click(Field<Control>(form, option));
+                            Pump(500);
+                            input();
+                            using (var sent = new SentRequests())
+                            {
+                                messages.AddRange(Answering(DialogResult.Yes, () => Click(Field<Control>(form, "btnDebtOrderPlace"))));
+                                Func<AppRequest> request = () => sent.All().Select(x => x.Item2).FirstOrDefault(x => x is ManageOrderRequest || x is ManageDeposite40Request);
+                                for (DateTime end = DateTime.UtcNow.AddSeconds(2); request() == null && DateTime.UtcNow < end;) Thread.Sleep(20);
+                                return request();
+                            }
+                        };
+                        Action<string, decimal> spin = (name, value) => Field<DevExpress.XtraEditors.SpinEdit>(form, name).Value = value;
+                        Action<string> pickDebt = name =>
+                        {
+                            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView" + name);
+                            for (DateTime end = DateTime.UtcNow.AddSeconds(5); view.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                            view.FocusedRowHandle = 0;
+                            view.SelectRow(0);
+                            ClickGrid(Field<Control>(form, "grid" + name));
+                        };
+                        Func<AppRequest, string> order = r => Describe((ManageOrderRequest)r, false);
+                        Func<AppRequest, string> transfer = r => Describe((ManageOrderRequest)r, true);
 
-                        Assert.Equal(new[] { "请输入申请的融资授信额度" }, ShellTests.MessagesDuring(apply.PerformClick));
-                        amount.Value = 100000;
-                        apply.PerformClick();
-
-                        string body = null;
-                        while (body == null || !body.StartsWith("POST "))
-                            Assert.True(posted.TryTake(out body, TimeSpan.FromSeconds(10)), "nothing posted");
-                        Assert.Contains("rzsxsqed=100000&rqsxsqed=0&", body);
+                        Assert.Null(place("chkDirectRepayMoney", () => Field<Control>(form, "textRepayMoneyVolume").Text = ""));
+                        Assert.Equal(new[] { "无效金额" }, messages);
+                        var fund = (ManageDeposite40Request)place("chkDirectRepayMoney", () => Field<Control>(form, "textRepayMoneyVolume").Text = "1000");
+                        Assert.Equal("1000 f 92", fund.CreditInputTransferFundField.Amount + " " + fund.CreditInputTransferFundField.TransferDirection + " " + fund.nodeId);
+                        Assert.Equal("000001 m 500 D2 92", transfer(place("chkDirectRepaySecurity", () => pickDebt("CrtSellDebt"))));
+                        Assert.Equal("000001 a 100  92", transfer(place("chkDanBaoPin", () =>
+                        {
+                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueDbpSecurity"), "lue_Security"), 0);
+                            Field<Control>(form, "textDbp_Volume").Text = "100";
+                        })));
+                        Assert.Equal("600000 k 100@10.5 D1 92", order(place("chkSellSecurityRepayMoney", () =>
+                        {
+                            pickDebt("CrtBuyDebt");
+                            spin("spinRepaySecurity_ShuLiang", 100);
+                            spin("spinRepaySecurity_JiaGe", 10.5m);
+                        })));
+                        Assert.Equal("000001 l 100@12 D2 92", order(place("chkBuySecurityRepaySecurity", () =>
+                        {
+                            pickDebt("CrtSellDebt");
+                            spin("spinRepaySecurity_ShuLiang", 100);
+                            spin("spinRepaySecurity_JiaGe", 12m);
+                        })));
+                        Assert.Equal("000001 i 200@10.5  92", order(place("chkCreditBuy", () =>
+                        {
+                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecurity"), "lue_Security"), 0);
+                            spin("spinVolume", 200);
+                            spin("spinPrice", 10.5m);
+                        })));
+                        Assert.Equal(new[] { "无效金额" }, messages);
                     }
                     finally
                     {
@@ -194,23 +468,274 @@ namespace Jallazo.Tests
             }
             finally
             {
-                AppConfig.Instance.SXED_Url = url;
-                listener.Close();
+                if (debts == null) CreditCounter.Counter.Rows.Remove("OnRspQryCreditDebt");
+                else CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = debts;
+            }
+        }
+    
+        /// <summary>
+        /// 新股申购: today's offering (from the new-issue service the settings name) is listed for the account with the
+        /// quota the counter answers and, with 一键申购, subscribed at the counter on the account's node.
+        /// </summary>
+        [Fact]
+        public void NewIssueIsSubscribedOnTheAccountsNode()
+        {
+            StartTests.Started();
+            string url = AppConfig.Instance.XinGu_Today;
+            using (var service = new Service("{\"code\":0,\"message\":\"SUCCESS\",\"data\":[{\"purchaseId\":\"732901\",\"name\":\"测试发行\",\"exchangeId\":\"SSE\",\"price\":\"12.30\",\"qtyUpperLimit\":10000,\"type\":1,\"unit\":1000}]}"))
+            {
+                AppConfig.Instance.XinGu_Today = service.Url;
+                try
+                {
+                    InShell(layout =>
+                    {
+                        CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                        Forget("CTORATstpTraderApi_ReqOrderInsert");
+                        CreditCounter.Push("OnRspQryIPOQuota", StockCounter.Struct("CTORATstpIPOQuotaField", "InvestorID", "I000223", "ShareholderID", "E000223",
+                            "MarketID", '1', "MaxVolume", 5000, "KCMaxVolume", 0), CreditCounter.Counter.Ok(), 0, true);
+                        ShellTests.Menu(layout, "两融", "新股申购").MenuBtn.PerformClick();
+                        var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.CreditXinGuShenGouForm>().Single();
+                        try
+                        {
+                            var today = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewTodayXinGu");
+                            for (DateTime end = DateTime.UtcNow.AddSeconds(10); today.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                            Click(Field<Control>(form, "xinGuShenGouBtn"));
+
+                            PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+                            Assert.Equal(new object[] { "732901", '4', 5000, 12.3, "I000223", "E000223" },
+                                new[] { "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "InvestorID", "ShareholderID" }.Select(f => StockCounter.Field(order, f)));
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    });
+                }
+                finally
+                {
+                    AppConfig.Instance.XinGu_Today = url;
+                }
             }
         }
 
-        /// <summary> The test's credit-line service: keeps each request's method and body, answers an empty reply. </summary>
-        private static void Answer(IAsyncResult ar)
+        /// <summary>
+        /// 合约展期: for a personal account (the user service the settings name says so), the 融资 debt expiring within
+        /// 15 days is listed picked, and 融资展期 sends its extension to the counter on the debt's node.
+        /// </summary>
+        [Fact]
+        public void DebtDueSoonIsExtendedAtTheCounter()
         {
-            var state = (Tuple<System.Net.HttpListener, System.Collections.Concurrent.BlockingCollection<string>>)ar.AsyncState;
-            System.Net.HttpListenerContext context;
-            try { context = state.Item1.EndGetContext(ar); }
-            catch (Exception) { return; }
-            state.Item1.BeginGetContext(Answer, state);
-            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
-                state.Item2.Add(context.Request.HttpMethod + " " + reader.ReadToEnd());
-            context.Response.StatusCode = 200;
-            context.Response.Close();
+            StartTests.Started();
+            string url = AppConfig.Instance.CreditGetUserData_Url;
+            IntPtr[] debts;
+            CreditCounter.Counter.Rows.TryGetValue("OnRspQryCreditDebt", out debts);
+            CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = Debts();
+            using (var service = new Service("{\"code\":\"200\",\"data\":{\"khlb\":\"0\"}}"))
+            {
+                AppConfig.Instance.CreditGetUserData_Url = service.Url;
+                try
+                {
+                    InShell(layout =>
+                    {
+                        CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqDebtExtend", (api, args) => 0);
+                        Forget("CTORATstpTraderApi_ReqDebtExtend");
+                        CreditModule::Jallazo.Credit.DebtExtendForm form = null;
+                        ShellTests.Menu(layout, "两融", "合约展期").MenuBtn.PerformClick();
+                        form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.DebtExtendForm>().Single();
+                        try
+                        {
+                            // the debts as the counter answers the client's query of them (made at the login, and by the form after an extension)
+                            form.presenter.QueryCreditDebt();
+                            var debtsDue = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExtendableLongDebt");
+                            for (DateTime end = DateTime.UtcNow.AddSeconds(10); debtsDue.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+
+                            Assert.Equal(new[] { "融资展期数量1条，是否立即展期？" }, Answering(DialogResult.Yes, () =>
+                            {
+                                Field<DevExpress.XtraEditors.SimpleButton>(form, "btn_Buy").PerformClick();
+                                Pump(1000);
+                            }));
+                            PELBELIX.Native.NativeObject extend = Sent("CTORATstpTraderApi_ReqDebtExtend");
+                            Assert.Equal(new object[] { "D1", "600000", "I000223" }, new[] { "CreditDebtID", "SecurityID", "InvestorID" }.Select(f => StockCounter.Field(extend, f)));
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    });
+                }
+                finally
+                {
+                    AppConfig.Instance.CreditGetUserData_Url = url;
+                    if (debts == null) CreditCounter.Counter.Rows.Remove("OnRspQryCreditDebt");
+                    else CreditCounter.Counter.Rows["OnRspQryCreditDebt"] = debts;
+                }
+            }
         }
-    }
+    
+        /// <summary>
+        /// A form opened from its menu lists what the counter answered to the client's login query (pushed here again,
+        /// since the login may have been made before); the first row is picked, the volume typed, the button clicked:
+        /// what reaches the counter.
+        /// </summary>
+        private static PELBELIX.Native.NativeObject OrderFromList<TForm>(string menu, string answer, IntPtr row, string grid, string button, int volume) where TForm : Form
+        {
+            PELBELIX.Native.NativeObject order = null;
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                CreditCounter.Push(answer, row, CreditCounter.Counter.Ok(), 0, true);
+                Pump(300);
+                ShellTests.Menu(layout, "两融", menu).MenuBtn.PerformClick();
+                TForm form = Application.OpenForms.OfType<TForm>().Single();
+                try
+                {
+                    var list = Field<DevExpress.XtraGrid.GridControl>(form, grid);
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)list.MainView;
+                    for (DateTime end = DateTime.UtcNow.AddSeconds(10); view.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                    view.FocusedRowHandle = 0;
+                    view.SelectRow(0);
+                    ClickGrid(list);
+                    Field<DevExpress.XtraEditors.SpinEdit>(form, "seVolume").Value = volume;
+                    Button(form, button).PerformClick();
+                    order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
+            return order;
+        }
+
+        /// <summary> The button with this caption in the window. </summary>
+        private static DevExpress.XtraEditors.SimpleButton Button(Control window, string caption)
+        {
+            var all = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
+            walk(window);
+            return (DevExpress.XtraEditors.SimpleButton)all.Single(c => c is DevExpress.XtraEditors.SimpleButton && c.Text == caption);
+        }
+
+        private static object[] Fields(PELBELIX.Native.NativeObject sent, params string[] fields)
+        {
+            return fields.Select(f => StockCounter.Field(sent, f)).ToArray();
+        }
+
+        /// <summary> 债券转股: the counter's conversion bond picked, 10 converted: the conversion order (its conversion code, 't') reaches the counter. </summary>
+        [Fact]
+        public void BondIsConvertedAtTheCounter()
+        {
+            PELBELIX.Native.NativeObject order = OrderFromList<CreditModule::Jallazo.Credit.ConversionBondForm>("债券转股", "OnRspQryBondConversionInfo",
+                StockCounter.Struct("CTORATstpBondConversionInfoField", "SecurityID", "113901", "ExchangeID", '1', "MarketID", '1', "ConvertOrderID", "191901",
+                    "ConvertName", "测试转股", "ConvertPrice", 8.5, "ConvertVolMin", 10, "ConvertVolMax", 100000, "ConvertVolUnit", 10, "BeginDate", "20240101", "EndDate", "20991231"),
+                "gridBonds", "转股", 10);
+
+            Assert.Equal(new object[] { "191901", 't', 10, "I000223", "E000223" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+        }
+
+        /// <summary> 债券回售: the counter's put-back bond picked, 10 put back: the put-back order (its put-back code, 'u') reaches the counter. </summary>
+        [Fact]
+        public void BondIsPutBackAtTheCounter()
+        {
+            PELBELIX.Native.NativeObject order = OrderFromList<CreditModule::Jallazo.Credit.BondPutbackForm>("债券回售", "OnRspQryBondPutbackInfo",
+                StockCounter.Struct("CTORATstpBondPutbackInfoField", "SecurityID", "113902", "ExchangeID", '1', "MarketID", '1', "PutbackOrderID", "182902",
+                    "PutbackName", "测试回售", "PutbackPrice", 100.2, "PutbackVolMin", 10, "PutbackVolMax", 100000, "PutbackVolUnit", 10,
+                    "PutbackBeginDate", "20240101", "PutbackEndDate", "20991231"),
+                "gridBonds", "回售", 10);
+
+            Assert.Equal(new object[] { "182902", 'u', 10, "I000223", "E000223" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+        }
+
+        /// <summary> 配股配债: the login asks the counter for its rights issues; the one it answers is listed; picked and 1000 subscribed: the order ('f') reaches the counter. </summary>
+        [Fact]
+        public void RightsIssueIsSubscribedAtTheCounter()
+        {
+            PELBELIX.Native.NativeObject order = OrderFromList<CreditModule::Jallazo.Credit.PGPZNewForm>("配股配债", "OnRspQryRationalInfo",
+                StockCounter.Struct("CTORATstpRationalInfoField", "TradingDay", "20240105", "SecurityID", "700000", "ExchangeID", '1', "MarketID", '1', "Price", 5.2,
+                    "SecurityName", "测试配股", "UnderlyingSecurityID", "600000", "MaxVolume", 3000, "MinVolume", 100, "VolumeUnit", 100),
+                "gridRats", "配售", 1000);
+
+            Assert.Equal(new object[] { "700000", 'f', 1000, 5.2, "E000223" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "ShareholderID"));
+            lock (CreditCounter.Counter.Sent) Assert.True(CreditCounter.Counter.Sent.ContainsKey("CTORATstpTraderApi_ReqQryRationalInfo"), "the login asks for no rights issues");
+        }
+    
+        /// <summary>
+        /// 担保品划转: the batch dialog lists the account's credit positions (600000, 2000 held); the first picked and
+        /// 划转 confirmed, its transfer out (2000 shares) reaches the counter on the account's node.
+        /// </summary>
+        [Fact]
+        public void CollateralIsTransferredOutAtTheCounter()
+        {
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqCreditTransfer", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqCreditTransfer");
+                var texts = new List<string>();
+                PELBELIX.Native.NativeObject transfer = null;
+                using (var user = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // what the user does in the dialog, from its own modal loop
+                    user.Tick += (s, e) =>
+                    {
+                        var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.BatchCollateralForm>().FirstOrDefault();
+                        if (form == null) return;
+                        var panel = Field<Control>(form, "cntView");
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "gridViewBatchCollateralTransfer");
+                        if (view.RowCount == 0) return;
+                        user.Stop();
+                        try
+                        {
+                            ((CreditModule::Jallazo.Credit.BatchCollateralDataItem)view.GetRow(0)).IsSelected = true;
+                            texts.AddRange(Answering(DialogResult.Yes, () => Click(Field<Control>(panel, "btnDoTransfer"))));
+                            transfer = Sent("CTORATstpTraderApi_ReqCreditTransfer");
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    };
+                    user.Start();
+                    ShellTests.Menu(layout, "两融", "担保品划转").MenuBtn.PerformClick();
+                }
+
+                Assert.Equal(new[] { "确认要划转选中的1只证券？" }, texts);
+                Assert.Equal(new object[] { "600000", 2000, "I000223", "E000223" }, Fields(transfer, "SecurityID", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+            });
+        }
+    
+        /// <summary>
+        /// 条件单: a condition order typed in (条件买入 000001, triggered at 10.2, 200 shares) is listed; selected alone and
+        /// 运行 confirmed, it is placed with the counter's condition-order service on the account's node.
+        /// </summary>
+        [Fact]
+        public void ConditionOrderRunsAtTheCounter()
+        {
+            InShell(layout =>
+            {
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqCondOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqCondOrderInsert");
+                ShellTests.Menu(layout, "两融", "条件单").MenuBtn.PerformClick();
+                Pump(300);
+                Control view = ShellTests.Page(layout);
+                var input = Field<Control>(view, "conditionalInputCtrl");
+                Field<DevExpress.XtraEditors.SimpleButton>(input, "btnCondBuy").PerformClick();
+                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lueSecurity"), "lue_Security"), 0);
+                Field<Control>(input, "teTriggerPrice").Text = "10.2";
+                Field<Control>(input, "teOrderVolume").Text = "200";
+                var orders = Field<System.Collections.IDictionary>(view, "condOrderSrc");
+                List<object> before = orders.Values.Cast<object>().ToList();
+                Answering(DialogResult.Yes, () => Click(Field<Control>(input, "btnInsert")));
+                AppConditionalOrderData mine = orders.Values.Cast<AppConditionalOrderData>().Single(o => !before.Contains(o));
+                foreach (AppConditionalOrderData o in orders.Values) o.IsSelected = o == mine;
+
+                List<string> asked = Answering(DialogResult.Yes, () => Button(view, "运行").PerformClick());
+                Assert.Equal("确定运行选中的1条条件单吗？", asked.First());
+                PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqCondOrderInsert");
+                Assert.Equal(new object[] { "000001", '0', 200, 10.2, "I000223", "0600223" },
+                    Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "ConditionPrice", "InvestorID", "ShareholderID"));
+            });
+        }
+}
 }

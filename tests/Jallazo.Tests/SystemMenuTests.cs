@@ -5,16 +5,33 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Jallazo.Common;
+using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Cache.Mvp;
 using Jallazo.Common.RequestResponse;
+using Jallazo.Common.Utility;
 using Jallazo.Framework.Layout;
 using Xunit;
 
 namespace Jallazo.Tests
 {
     /// <summary> The 系统 and 帮助 menus of SystemController, the login dialog and the shell's own windows. </summary>
-    public class SystemMenuTests
+    public class SystemMenuTests : IClassFixture<SystemMenuTests.Leftovers>
     {
+        /// <summary>
+        /// After the class: the windows its shells left for the collector are finalized while the display is there (Mono's
+        /// menu text boxes lay themselves out when finalized, which fails once the test domain is being unloaded).
+        /// </summary>
+        public sealed class Leftovers : IDisposable
+        {
+            public void Dispose()
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+        }
+
         public SystemMenuTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
@@ -50,6 +67,8 @@ namespace Jallazo.Tests
         {
             var texts = new List<string>();
             int next = 0;
+            // A step never reached (its window never came) ends the dialogs open, so that the test can fail.
+            DateTime deadline = DateTime.Now.AddSeconds(30);
             // A step runs from the message loop, not inside the tick: the modal loops it opens then tick on.
             using (var poster = new Control())
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -68,11 +87,13 @@ namespace Jallazo.Tests
                     }
                     if (next < steps.Length && steps[next].Ready())
                         poster.BeginInvoke(steps[next++].Run);
+                    else if (next < steps.Length && DateTime.Now > deadline)
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            f.Hide();
                 };
                 timer.Start();
                 act();
-                DateTime until = DateTime.Now.AddSeconds(30);
-                while (next < steps.Length && DateTime.Now < until)
+                while (next < steps.Length && DateTime.Now < deadline)
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
@@ -127,9 +148,13 @@ namespace Jallazo.Tests
                 ShellTests.Load(Layout, "Jallazo.Framework", "SystemController");
             }
 
+            /// <summary> Closes the shell with the windows it was given (message, market message and trade-tips windows). </summary>
             public void Dispose()
             {
                 Layout.OwnerForm.Close();
+                Field<Form>(Layout.BottemItem_Market_Trade, "messageFrm").Dispose();
+                Field<Form>(Layout.BottemItem_Market_Trade, "autoTradeFrm").Dispose();
+                Field<Form>(Field<object>(Layout, "accountButtonManager"), "marketMessageForm").Dispose();
                 bus.Dispose();
             }
         }
@@ -197,9 +222,12 @@ namespace Jallazo.Tests
         public void OptionLoginIsRefusedOnAVirtualMachine()
         {
             var session = new SystemSession();
+            // the login dialog offers to log in only what is not logged in
+            var aside = new LoginAside(() => Global.LoginedOptionUserId, v => Global.LoginedOptionUserId = v);
             XtraTabLayoutManager layout = session.Layout;
             try
             {
+                using (OptionCounter.Aside())
                 {
                     List<string> messages = Drive(() => ShellTests.Menu(layout, "系统", "登录").MenuBtn.PerformClick(),
                         OnForm<Jallazo.Framework.LoginV2.LoginV2Form>(f => MouseClick(Field<Control>(f, "btnOption"))),
@@ -211,6 +239,7 @@ namespace Jallazo.Tests
             }
             finally
             {
+                aside.Dispose();
                 session.Dispose();
             }
         }
@@ -220,10 +249,15 @@ namespace Jallazo.Tests
         public void SimulationLoginWithoutANodeSaysSo()
         {
             StartTests.Started();
+            // the node form asks public services for the machine's address: here they are not called
+            var outside = new NoOutsideRequests();
             var session = new SystemSession();
+            // the login dialog offers to log in only what is not logged in
+            IDisposable aside = StockCounter.Aside();
             XtraTabLayoutManager layout = session.Layout;
             try
             {
+                using (StockCounter.Aside())
                 {
                     List<string> messages = Drive(() => ShellTests.Menu(layout, "系统", "登录").MenuBtn.PerformClick(),
                         OnForm<Jallazo.Framework.LoginV2.LoginV2Form>(f => MouseClick(Field<Control>(f, "btnStock"))),
@@ -236,6 +270,8 @@ namespace Jallazo.Tests
             }
             finally
             {
+                outside.Dispose();
+                aside.Dispose();
                 session.Dispose();
             }
         }
@@ -248,10 +284,14 @@ namespace Jallazo.Tests
         public void FuturesLoginGoesOutToTheSeatPicked()
         {
             StartTests.Started();
+            // the node form asks public services for the machine's address: here they are not called
+            var outside = new NoOutsideRequests();
             var session = new SystemSession();
+            IDisposable aside = new LoginAside(() => Global.LoginedFutureUserId, v => Global.LoginedFutureUserId = v);
             XtraTabLayoutManager layout = session.Layout;
             try
             {
+                using (FutureCounter.Aside())
                 using (var sent = new SentRequests())
                 {
                     ManageLoginRequest login = null;
@@ -273,10 +313,13 @@ namespace Jallazo.Tests
             }
             finally
             {
+                outside.Dispose();
+                aside.Dispose();
                 session.Dispose();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// 系统>升级: with no update server answering it says the update file cannot be had; an update.json that names no
         /// version is no new version ("已经是最新版本"), so nothing is launched and no log-out is asked.
         /// </summary>
@@ -395,7 +438,8 @@ namespace Jallazo.Tests
                 session.Dispose();
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// What drives the program in the 退出 test: it starts Program.Main, and once the main window is up clicks 系统>退出,
         /// answers OK to the questions (printing them) and prints each account type logged out; the program ends itself.
         /// </summary>
@@ -501,7 +545,8 @@ static class ExitDriver
                 lock (output) return Tuple.Create(p.ExitCode, output.ToString());
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// The notices the shell checks once it is shown (CheckNotice): the notice server's notices open the notice window,
         /// and closing it goes on to the login dialog; today's new-share subscriptions are announced to the modules.
         /// </summary>
@@ -548,8 +593,615 @@ static class ExitDriver
                 AppConfig.Instance.Notice_Url = noticeUrl;
                 AppConfig.Instance.XinGu_Today = ipoUrl;
                 PrivateSettingConfigManager.PrivateSetting.IPO_Warnning = warning;
-                shell.Dispose();
+                CloseShell(shell);
                 session.Dispose();
+            }
+        }
+
+        /// <summary> What the market library (the stand-in) was last given under a name (Market_ShowModule, ...). </summary>
+        internal static object MarketGiven(string name)
+        {
+            object market = typeof(WebMarketHandler).GetField("marketHandler", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(WebMarketHandler.Instance);
+            var given = (System.Collections.IDictionary)market.GetType().GetField("given", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(market);
+            lock (given) return given.Contains(name) ? given[name] : null;
+        }
+
+        /// <summary> The shell's market views are kept: disposing one disposes the market library the whole client shares. </summary>
+        private static readonly List<Control> keptMarketViews = new List<Control>();
+
+        /// <summary>
+        /// Closes a shell made in a test as the process's end would: its windows that listen to the back end (message,
+        /// disconnection, ...) and its menu subscription go with it, so later tests' logins do not reach them; its 全市场
+        /// view is kept.
+        /// </summary>
+        internal static void CloseShell(Jallazo.Framework.AppShell shell)
+        {
+            if (shell.vw_h5_market != null)
+            {
+                keptMarketViews.Add(shell.vw_h5_market);
+                shell.vw_h5_market.Parent?.Controls.Remove(shell.vw_h5_market);
+            }
+            Jallazo.BizAdapter.MessagePresenter.Instance.Unsubscribe("Event_OnShowMenu",
+                (Action<object>)Delegate.CreateDelegate(typeof(Action<object>), shell, "OnMessage"));
+            foreach (string window in new[] { "messageFrm", "connectFrm", "marketMessageForm", "autoTradeFrm" })
+                Field<Form>(shell, window).Dispose();
+            shell.Dispose();
+        }
+
+        /// <summary> The shell's layout (AppShell.AppLayoutManager). </summary>
+        internal static XtraTabLayoutManager LayoutOf(Jallazo.Framework.AppShell shell)
+        {
+            return (XtraTabLayoutManager)typeof(Jallazo.Framework.AppShell).GetField("AppLayoutManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell);
+        }
+
+        /// <summary> Each 市场 menu item opens the 全市场 page at its list (the market library's module). </summary>
+        [Fact]
+        public void MarketMenusOpenTheMarketPageAtTheirLists()
+        {
+            using (new ShellTests.MessageBus())
+            {
+                var shell = new Jallazo.Framework.AppShell();
+                try
+                {
+                    shell.LoadH5();
+                    XtraTabLayoutManager layout = LayoutOf(shell);
+                    IntPtr handle = shell.Handle;
+                    handle = Field<Control>(layout, "TabLayout").Handle;
+                    foreach (string[] item in new[] { new[] { "自定义行情", "portfolio" }, new[] { "股票行情", "stocklist" }, new[] { "期货行情", "futurelist" },
+                        new[] { "期权行情", "optionlist" }, new[] { "全景行情", "index" }, new[] { "黄金行情", "goldlist" }, new[] { "组合行情", "combolist" } })
+                    {
+                        ShellTests.Menu(layout, "市场", item[0]).MenuBtn.PerformClick();
+
+                        Assert.Equal("全市场", layout.CurPageCaption);
+                        Assert.Equal(item[1], MarketGiven("ShowModule"));
+                    }
+                }
+                finally
+                {
+                    CloseShell(shell);
+                }
+            }
+        }
+
+        /// <summary> While it lasts, the native stand-in answers the given entry point this way; then the earlier answer is back. </summary>
+        internal sealed class NativeAnswer : IDisposable
+        {
+            private readonly string member;
+            private readonly Func<PELBELIX.Native.NativeObject, object[], object> earlier;
+
+            public NativeAnswer(string member, Func<PELBELIX.Native.NativeObject, object[], object> answer)
+            {
+                this.member = member;
+                lock (PELBELIX.Native.NativeHeap.Answers)
+                {
+                    PELBELIX.Native.NativeHeap.Answers.TryGetValue(member, out earlier);
+                    PELBELIX.Native.NativeHeap.Answers[member] = answer;
+                }
+            }
+
+            public void Dispose()
+            {
+                lock (PELBELIX.Native.NativeHeap.Answers)
+                {
+                    if (earlier != null) PELBELIX.Native.NativeHeap.Answers[member] = earlier;
+                    else PELBELIX.Native.NativeHeap.Answers.Remove(member);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The message window: the shell's market-data login at start (LoginMarketFront) reaches the futures quote front;
+        /// once it connects the window lists the message under 期货行情 and shows the link as connected. The status bar's
+        /// 交易 opens the window.
+        /// </summary>
+        [Fact]
+        public void MessageWindowListsTheQuoteFrontConnectingAndOpensFromTheStatusBar()
+        {
+            StartTests.Started();
+            var shell = new DevExpress.XtraEditors.XtraForm();
+            var messages = new Jallazo.Framework.CommonPart.JallaZoMessageFrm();
+            var layout = new XtraTabLayoutManager();
+            using (new NativeAnswer("CThostFtdcMdApi_Init", (api, args) => PELBELIX.Native.NativeHeap.Callback(PELBELIX.Native.NativeHeap.Spi(api.Handle), "OnFrontConnected")))
+            {
+                try
+                {
+                    messages.Show_User();
+                    layout.Init(shell, null, messages, new Jallazo.Framework.CommonPart.MarketMessageForm(), new Jallazo.Framework.CommonPart.AutoTradeFrm());
+                    shell.Show();
+                    var list = Field<ListView>(messages, "lv_Message");
+
+                    Jallazo.BizAdapter.Mvp.PresenterHelper.LoginMarketFront();
+
+                    Assert.True(Until(() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "期货行情")), "no quote front message");
+                    ListViewItem row = list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "期货行情");
+                    Assert.Equal("CTP柜台-期货行情服务器已连接", row.SubItems[2].Text);
+                    Assert.Equal("已连接", Field<ToolStripStatusLabel>(messages, "ts_Future_M").Text);
+
+                    layout.BottemItem_Market_Trade.Market_Root_Trade.PerformClick();
+                    Assert.True(messages.Visible);
+                }
+                finally
+                {
+                    shell.Close();
+                    messages.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 证券搜索: a key typed on the 全市场 page opens the search box with it (as the page's key handler does); typing the
+        /// code finds the security among the base data's, and Enter hands it to the 全市场 page.
+        /// </summary>
+        [Fact]
+        public void SecuritySearchFindsTheCodeAndOpensItOnTheMarketPage()
+        {
+            using (new ShellTests.MessageBus())
+            {
+                var shell = new Jallazo.Framework.AppShell();
+                try
+                {
+                    shell.LoadH5();
+                    XtraTabLayoutManager layout = LayoutOf(shell);
+                    IntPtr handle = shell.Handle;
+                    handle = Field<Control>(layout, "TabLayout").Handle;
+                    var selected = new List<string>();
+                    layout.evtSearchSelected += (caption, inst) => selected.Add(caption + " " + inst.sSecurityId + " " + inst.sSecurityName);
+                    layout.InitStockSearchDataSource(new List<SwInstrumentSmpInfo>
+                    {
+                        new SwInstrumentSmpInfo { sExchangeId = "SSE", sSecurityId = "600000", sSecurityName = "浦发银行", sSecurityNick = "PFYH" },
+                        new SwInstrumentSmpInfo { sExchangeId = "SZSE", sSecurityId = "000001", sSecurityName = "平安银行", sSecurityNick = "PAYH" },
+                    });
+                    layout.CallStockSearchInput("6");
+                    Assert.True(Until(() => Find<GlobalSearchForm>() != null), "no search box");
+                    GlobalSearchForm search = Find<GlobalSearchForm>();
+                    Assert.Equal("6", Field<Control>(search, "teInput").Text);
+
+                    Field<Control>(search, "teInput").Text = "600000";
+                    var candidates = Field<DevExpress.XtraEditors.ListBoxControl>(search, "lbCandidate");
+                    Assert.Equal(new[] { "浦发银行" }, candidates.Items.Cast<SwInstrumentSmpInfo>().Select(i => i.sSecurityName));
+                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(search, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                    Assert.Equal(new[] { "全市场 600000 浦发银行" }, selected);
+                    Assert.False(search.Visible);
+                }
+                finally
+                {
+                    CloseShell(shell);
+                }
+            }
+        }
+
+        /// <summary> The menu bar's 消息 button opens the market message window; 权限 opens the settings, where the trade rights are. </summary>
+        [Fact]
+        public void MessageAndRightButtonsOpenTheirWindows()
+        {
+            var session = new SystemSession();
+            try
+            {
+                object buttons = Field<object>(session.Layout, "accountButtonManager");
+                Field<DevExpress.XtraBars.BarButtonItem>(buttons, "RootMenuMsgTips").PerformClick();
+                var marketMessages = Find<Jallazo.Framework.CommonPart.MarketMessageForm>();
+                Assert.NotNull(marketMessages);
+                marketMessages.Close();
+                Assert.False(marketMessages.Visible);
+
+                Drive(() => Field<DevExpress.XtraBars.BarButtonItem>(buttons, "RootMenuTradeRight").PerformClick(),
+                    OnForm<Jallazo.Framework.LoginV2.GlobalConfigForm>(f => f.Close()));
+            }
+            finally
+            {
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// While it lasts, a log-out reaches only the windows the program would have: the app has one shell, whose windows
+        /// are made when it is shown, while the shells earlier tests made left windows without a handle (or closed) behind.
+        /// Their handlers of the events a log-out raises (AppAccountLogouedHandler.Default.OnAccountLogouted, and
+        /// MtpNodeManger.Dft.NodeUpdated as it drops the nodes) and of the back end's login answers (a handler that throws
+        /// there keeps the answer from the handlers after it) are taken off, then put back.
+        /// </summary>
+        internal sealed class LogoutEvents : IDisposable
+        {
+            private readonly List<Action> putBack = new List<Action>();
+
+            public LogoutEvents()
+            {
+                TakeOff(AppAccountLogouedHandler.Default, "OnAccountLogouted");
+                TakeOff(MtpNodeManger.Dft, "NodeUpdated");
+                TakeOff(AppProxyHandler.Instance, "RspManageLogin");
+            }
+
+            private void TakeOff(object owner, string name)
+            {
+                Type type = owner.GetType();
+                while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
+                FieldInfo handlers = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                var all = (Delegate)handlers.GetValue(owner);
+                Delegate[] taken = all == null ? new Delegate[0] : all.GetInvocationList().Where(d => !Live(d.Target)).ToArray();
+                handlers.SetValue(owner, taken.Aggregate(all, Delegate.Remove));
+                putBack.Add(() => handlers.SetValue(owner, Delegate.Combine(new[] { (Delegate)handlers.GetValue(owner) }.Concat(taken).ToArray())));
+            }
+
+            /// <summary> A handler's window (itself, or the form it keeps) is there, or it has none. </summary>
+            private static bool Live(object target)
+            {
+                var window = target as Control ?? target?.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Select(f => f.GetValue(target) as Form).FirstOrDefault(f => f != null);
+                return window == null || (window.IsHandleCreated && !window.IsDisposed);
+            }
+
+            public void Dispose()
+            {
+                putBack.ForEach(a => a());
+            }
+        }
+
+        /// <summary>
+        /// 系统>登出 (with a mobile login, and the stock account logged in behind the gate): after the user's OK the account
+        /// is logged out at the counter and in the client (no node, no account, the status bar says 交易:未登录).
+        /// </summary>
+        [Fact]
+        public void LogoutLogsTheAccountOut()
+        {
+            StockCounter.LogIn();
+            string mobile = Global.LoginedMobileNo;
+            Global.LoginedMobileNo = "13800000000";
+            var session = new SystemSession();
+            var released = new List<string>();
+            try
+            {
+                DevExpress.XtraBars.BarStaticItem trade = session.Layout.BottemItem_Market_Trade.Market_Root_Trade;
+                Assert.True(Until(() => trade.Caption == "交易:已登录", 5), trade.Caption);
+                using (new LogoutEvents())
+                using (new NativeAnswer("CTORATstpTraderApi_Release", (api, args) =>
+                {
+                    object trader = PELBELIX.Native.NativeHeap.Of(PELBELIX.Native.NativeHeap.Spi(api.Handle))?.Callbacks?.FirstOrDefault(d => d != null)?.Target;
+                    lock (released) released.Add(trader?.GetType().Name);
+                    return null;
+                }))
+                {
+                    Assert.Equal(new[] { "确定要登出吗？" }, Drive(() => ShellTests.Menu(session.Layout, "系统", "登出").MenuBtn.PerformClick()));
+                }
+
+                Assert.Contains("StockTraderHandler", released);
+                Assert.False(Global.StockLogined());
+                Assert.Null(MtpNodeManger.Dft.CurSTKNode);
+                Assert.Empty(MtpNodeManger.Dft.StkNodes);
+                Assert.True(Until(() => trade.Caption == "交易:未登录", 5), trade.Caption);
+            }
+            finally
+            {
+                Global.LoginedMobileNo = mobile;
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 系统>修改密码, shown once the stock account is logged in: the change typed goes to the counter for the logged-in
+        /// account (the menu opens the form for whichever account is logged in).
+        /// </summary>
+        [Fact]
+        public void ChangePasswordGoesOutForTheLoggedInAccount()
+        {
+            StockCounter.LogIn();
+            var session = new SystemSession();
+            try
+            {
+                session.Layout.ShowMenu(ApiLoginType.ToraTd);
+                ModuleMenuItemData change = ShellTests.Menu(session.Layout, "系统", "修改密码");
+                Assert.True(change.MenuItemVisibility);
+                StockCounter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) => StockCounter.Reply(api, "OnRspUserPasswordUpdate", args[0], StockCounter.Ok(), args[1]));
+
+                Drive(() => change.MenuBtn.PerformClick(),
+                    OnForm<Jallazo.Framework.CommonPart.XtraMdfyPassForm>(f =>
+                    {
+                        Field<Control>(f, "teAccount").Text = "000123";
+                        Field<Control>(f, "teOldPass").Text = "secret";
+                        Field<Control>(f, "teNewPass").Text = "s3cret!";
+                        Field<Control>(f, "teConfirmPass").Text = "s3cret!";
+                        Click(Field<Control>(f, "btnOK"));
+                    }),
+                    When(() => StockCounter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserPasswordUpdate"), () => Find<Jallazo.Framework.CommonPart.XtraMdfyPassForm>().Close()));
+
+                object update = StockCounter.Sent["CTORATstpTraderApi_ReqUserPasswordUpdate"];
+                Assert.Equal(new object[] { "000123", "secret", "s3cret!" },
+                    new[] { StockCounter.Field(update, "UserID"), StockCounter.Field(update, "OldPassword"), StockCounter.Field(update, "NewPassword") });
+            }
+            finally
+            {
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The disconnection window: when the stock counter's front drops, the window says which market's link is gone and
+        /// the account is logged out (to be logged in again); 确定 hides it.
+        /// </summary>
+        [Fact]
+        public void DisconnectionWindowShowsWhenTheCounterDrops()
+        {
+            StockCounter.LogIn();
+            bool reconnect = PrivateSettingConfigManager.PrivateSetting.IfReconnect;
+            PrivateSettingConfigManager.PrivateSetting.IfReconnect = false;
+            var window = new Jallazo.Framework.CommonPart.JallaZoConnectFrm();
+            window.Show_User();
+            var logouts = new LogoutEvents();
+            try
+            {
+                StockCounter.Push("OnFrontDisconnected", 4097);
+
+                Assert.True(Until(() => window.Visible, 10), "the disconnection window did not show");
+                Assert.Equal("现货市场连接已断开", Field<Control>(window, "lab_Status").Text);
+                Assert.True(Until(() => !Global.StockLogined(), 5), "still logged in");
+                Click(Field<Control>(window, "btn_Connect"));
+                Assert.False(window.Visible);
+            }
+            finally
+            {
+                PrivateSettingConfigManager.PrivateSetting.IfReconnect = reconnect;
+                logouts.Dispose();
+                window.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The lock: when the logged-in client goes idle it locks; a wrong password is refused, the account's password
+        /// unlocks it.
+        /// </summary>
+        [Fact]
+        public void IdleLockUnlocksWithTheAccountsPassword()
+        {
+            StockCounter.LogIn();
+            using (new ShellTests.MessageBus())
+            {
+                var shell = new Jallazo.Framework.AppShell();
+                try
+                {
+                    IntPtr handle = shell.Handle;
+                    string refused = null;
+                    Drive(() => typeof(Jallazo.Framework.AppShell).GetMethod("LockApp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shell, new object[] { null, EventArgs.Empty }),
+                        OnForm<Jallazo.Framework.CommonPart.AppLockForm>(f =>
+                        {
+                            Field<Control>(f, "tePassword").Text = "wrong";
+                            Click(Field<Control>(f, "btnUnlock"));
+                            refused = Field<Control>(f, "lblError").Text;
+                            f.Close();
+                        }),
+                        OnForm<Jallazo.Framework.CommonPart.AppLockForm>(f =>
+                        {
+                            Field<Control>(f, "tePassword").Text = "secret";
+                            Click(Field<Control>(f, "btnUnlock"));
+                        }));
+
+                    Assert.Equal("密码错误，请重新输入", refused);
+                    Assert.True(Until(() => Find<Jallazo.Framework.CommonPart.AppLockForm>() == null, 5), "still locked");
+                }
+                finally
+                {
+                    CloseShell(shell);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The menu bar's account combo shows the stock account once it logs in; the 账号 button's panel lists it as logged
+        /// in on its node, one row a shareholder. The counter's account is a simulation one (shorter than 12), whose nodes
+        /// the panel takes from the N视界 server list: the node it logged in on is put there while the test lasts.
+        /// </summary>
+        [Fact]
+        public void AccountComboAndPanelShowTheLoggedInAccount()
+        {
+            var session = new SystemSession();
+            List<SkywayServerAddressDataItem> simulation = Jallazo.BizAdapter.Mvp.LoginV2Presenter.Instance.GetServerList(AppLoginEnvironment.NSight, ApiLoginType.Tora);
+            var node = new SkywayServerAddressDataItem { ServerName = StockCounter.Node.nodeName, NodeID = StockCounter.Node.nodeId, TrTradeServer = new[] { StockCounter.Node.tradeFront }, LoginEnvironment = "2" };
+            simulation.Add(node);
+            try
+            {
+                // The shell is there before the login, as in the program: a login made earlier is made again.
+                if (Global.StockLogined())
+                    using (StockCounter.Aside())
+                        StockCounter.LogIn();
+                else
+                    StockCounter.LogIn();
+                object combo = Field<object>(session.Layout, "accountCombBoxManager");
+                var stock = Field<DevExpress.XtraBars.BarEditItem>(combo, "stockEditItem");
+                Assert.True(Until(() => stock.Visibility == DevExpress.XtraBars.BarItemVisibility.Always && "普通 000123".Equals(stock.EditValue), 10),
+                    stock.Visibility + " " + stock.EditValue);
+
+                Field<DevExpress.XtraBars.BarButtonItem>(Field<object>(session.Layout, "accountButtonManager"), "RootMenuAccountInfo").PerformClick();
+                var panel = Find<Jallazo.Framework.CommonPart.AccountInfoForm>();
+                var rows = Field<BindingSource>(panel, "appAccLoginDataSource");
+                Func<IEnumerable<AppAccLoginData>> stockRows = () => rows.List.OfType<AppAccLoginData>().Where(r => r.Market == "普通账户");
+                Assert.True(Until(() => stockRows().Any(r => r.UserId == "000123"), 10), "the account is not in the panel");
+                Assert.Equal(new[] { "000123 测试节点 已登录 A000123", "000123 测试节点 已登录 0000123" },
+                    stockRows().Select(r => r.UserId + " " + r.LoginNode + " " + r.Status + " " + r.ShareHolderId));
+                panel.Close();
+            }
+            finally
+            {
+                simulation.Remove(node);
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 搜索 (function search), with the stock account logged in: typing 证券交易 lists it, and Enter on it (twice, as the
+        /// box wants) asks the stock module for its buy window.
+        /// </summary>
+        [Fact]
+        public void FunctionSearchOpensTheFunctionFound()
+        {
+            StockCounter.LogIn();
+            var session = new SystemSession();
+            try
+            {
+                var asked = new List<string>();
+                Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.evtHandleCrsDllMessage += m => asked.Add(m.mMessageType + " " + m.showType);
+                Field<DevExpress.XtraBars.BarButtonItem>(Field<object>(session.Layout, "accountButtonManager"), "RootMenuSearchFunction").PerformClick();
+                var search = Find<Jallazo.Framework.CommonPart.SearchFunctionForm>();
+                Control box = Field<Control>(search, "teSearch");
+                box.Text = "证券交易";
+                MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+                keyUp.Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                keyUp.Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                Assert.Equal(new[] { CrossDllMessageType.StockMsg + " " + CmdtShowType.BUY }, asked);
+                search.Close();
+            }
+            finally
+            {
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 委托详情 (the stock order window's button): the stock module opens the order-detail window on the account's
+        /// pending orders, which lists the live order and asks the counter for its place in the queue.
+        /// </summary>
+        [Fact]
+        public void OrderDetailListsThePendingOrderAndAsksItsQueue()
+        {
+            StockCounter.LogIn();
+            var session = new SystemSession();
+            try
+            {
+                ShellTests.Load(session.Layout, "Jallazo.Stock", "StockModuleController");
+                StockCounter.Push("OnRtnOrder", StockCounter.Order(611, "600000", '2', 500, 10.35));
+                using (var trades = new TradeUpdateModel())
+                    Assert.True(Until(() =>
+                    {
+                        List<AppCtpOrderData> ctp;
+                        List<AppToraOrderData> tora;
+                        trades.GetInitOrderData(out ctp, out tora, false);
+                        return tora.Any(o => o.OrderRef == "611");
+                    }, 10), "no order report");
+
+                using (var sent = new SentRequests())
+                {
+                    var detail = new Jallazo.Common.CrossDllMessage.CrossDllMessage(CrossDllMessageType.EmailAutoQueryModifyEvent) { queueType = QueueOrderType.Pending };
+                    Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(detail);
+                    Assert.True(Until(() => Find<Jallazo.Framework.CommonPart.QueueingOrderForm>() != null, 10), "no order-detail window");
+                    var form = Find<Jallazo.Framework.CommonPart.QueueingOrderForm>();
+
+                    Assert.True(Until(() => sent.All().Any(r => r.Item2.WorkingFlowType == AppWorkingFlowType.Wf_QueueOrder_Query), 10), "no queue query");
+                    var listed = Field<BindingSource>(form, "appLiveToraOrderDataBindingSource");
+                    Assert.True(Until(() => listed.List.Cast<AppToraOrderData>().Any(o => o.OrderRef == "611" && o.SecurityID == "600000"), 5), "the order is not listed");
+                    form.Close();
+                }
+            }
+            finally
+            {
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The 全市场 chart's callbacks, as the chart library calls them, with the stock account logged in: a click on a
+        /// price opens the stock order window on the security at that price; a cancel on a live order asks, then sends its
+        /// cancel; the chase (to market) asks, then cancels it to send it again at the market.
+        /// </summary>
+        [Fact]
+        public void ChartCallbacksReachTheOrderWindowAndTheCounter()
+        {
+            StockCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            BaseData baseData = Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData();
+            if (!baseData.t_instrument.Any(i => i.sysCode == "600000.SH"))
+                baseData.t_instrument.Add(new BaseData_instrument("600000.SH,SSE,1,600000,浦发银行,PFYH"));
+            var session = new SystemSession();
+            var chart = new Jallazo.Market.H5MarketView_v2(session.Layout);
+            try
+            {
+                ShellTests.Load(session.Layout, "Jallazo.Stock", "StockModuleController");
+                session.Layout.OwnerForm.Controls.Add(chart);
+                Application.DoEvents();
+
+                chart.OnKChartPriceClicked("600000.SH", 10.38, "1|1");
+                Assert.True(Until(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "XtraStockOrderForm" && f.Visible), 10), "no order window");
+                Form window = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "XtraStockOrderForm" && f.Visible);
+                var input = Field<Jallazo.SharedControls.StockOrderInputVw>(window, "stockOrderInputVw");
+                Assert.True(Until(() => input.GetOrderInputSubmitPara().Price == 10.38, 5), "price " + input.GetOrderInputSubmitPara().Price);
+                Assert.Equal("600000", Field<AppInstrumentData>(window, "monitorSecurity").SecurityId);
+
+                StockCounter.Push("OnRtnOrder", StockCounter.Order(621, "600000", '2', 400, 10.3));
+                AppToraOrderData order = null;
+                using (var trades = new TradeUpdateModel())
+                    Assert.True(Until(() =>
+                    {
+                        List<AppCtpOrderData> ctp;
+                        List<AppToraOrderData> tora;
+                        trades.GetInitOrderData(out ctp, out tora, false);
+                        order = tora.FirstOrDefault(o => o.OrderRef == "621");
+                        return order != null;
+                    }, 10), "no order report");
+
+                MethodInfo cancel = chart.GetType().GetMethod("OnKChartReqCancelOrder", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo chase = chart.GetType().GetMethod("OnKChartReqOrderToTrade", BindingFlags.NonPublic | BindingFlags.Instance);
+                using (var sent = new SentRequests())
+                {
+                    Assert.Equal(new[] { "你确认要撤销[价格10.3数量400]的600000.SH" + order.DirectionStr + "委托吗？" },
+                        Drive(() => cancel.Invoke(chart, new object[] { "600000.SH", MarketDll.eSysType.eTora, order.PrmKey })));
+                    var cancelled = sent.Next<ManageOrderRequest>("ManageOrder", AppWorkingFlowType.ToraOrderCancelV2);
+                    Assert.Equal("91", cancelled.nodeId);
+
+                    Assert.Equal(new[] { "[600000.SH]委托将以市价单重新发送，是否继续？" },
+                        Drive(() => chase.Invoke(chart, new object[] { "600000.SH", MarketDll.eSysType.eTora, order.PrmKey })));
+                    // the live order is cancelled first; its market order follows the cancel's answer
+                    Assert.Equal("91", sent.Next<ManageOrderRequest>("ManageOrder", AppWorkingFlowType.ToraOrderCancelV2).nodeId);
+                }
+                window.Close();
+            }
+            finally
+            {
+                keptMarketViews.Add(chart);
+                session.Layout.OwnerForm.Controls.Remove(chart);
+                session.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 交易提示 (the status bar's 策略): the trade-tips window opens; closed with 今日不再提示 ticked it only hides, and keeps
+        /// today as the day it is not to pop up again.
+        /// </summary>
+        [Fact]
+        public void TradeTipsOpenFromTheStatusBarAndCanBeQuietedForToday()
+        {
+            var session = new SystemSession();
+            string quiet = PrivateSettingConfigManager.PrivateSetting.AutoTradeEndDate;
+            try
+            {
+                session.Layout.BottemItem_Market_Trade.Market_Root_Strategy.PerformClick();
+                var tips = Find<Jallazo.Framework.CommonPart.AutoTradeFrm>();
+                Assert.NotNull(tips);
+                Assert.Equal("交易提示", tips.Text);
+
+                Field<CheckBox>(tips, "chk_AutoDntWarnAgn").Checked = true;
+                tips.Close();
+
+                Assert.False(tips.IsDisposed || tips.Visible);
+                Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), PrivateSettingConfigManager.PrivateSetting.AutoTradeEndDate);
+            }
+            finally
+            {
+                PrivateSettingConfigManager.PrivateSetting.AutoTradeEndDate = quiet;
+                session.Dispose();
+            }
+        }
+
+        /// <summary> While it lasts, the web requests of the process go to a proxy on 127.0.0.1 (none answers), except to 127.0.0.1 itself. </summary>
+        internal sealed class NoOutsideRequests : IDisposable
+        {
+            private readonly System.Net.IWebProxy earlier = System.Net.WebRequest.DefaultWebProxy;
+
+            public NoOutsideRequests()
+            {
+                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
+            }
+
+            public void Dispose()
+            {
+                System.Net.WebRequest.DefaultWebProxy = earlier;
             }
         }
     }

@@ -636,9 +636,9 @@ namespace Jallazo.MyAsset.controls
                 }));
 
             // This runs on a background thread and polls once a second until the asset data for
-            // the requested type is available, or the window is closed (a closed window cannot be
-            // posted to). Asset types outside the four handled here count as done at once.
-            while (!this.IsDisposed)
+            // the requested type is available. Asset types outside the four handled here count as
+            // done at once.
+            while (true)
             {
                 bool result = false;
                 switch ((AppAssetType)astType)
@@ -689,6 +689,8 @@ namespace Jallazo.MyAsset.controls
                 }
                 if (result)
                 {
+                    // A window closed while its funds were awaited has nothing left to load.
+                    if (this.IsDisposed) return;
                     // BeginInvoke hands LoadData back to the UI thread without waiting. By then
                     // the asset field is set, so LoadData does not start another polling thread.
                     this.BeginInvoke((EventHandler)((c, d) =>
