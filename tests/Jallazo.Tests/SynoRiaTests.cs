@@ -102,8 +102,8 @@ namespace Jallazo.Tests
                     var messages = OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.MouseClick(OptionTradeTests.Field<Button>(model, "btn_Buy")));
                     var order = Next(inserts);
                     Func<string, object> field = f => StockCounter.Field(order, f);
-                    Assert.Equal(new object[] { "10010", "8000123", "rb2501", '0', '0', 3510.0, 2 },
-                        new[] { field("BrokerID"), field("InvestorID"), field("InstrumentID"), field("Direction"), ((string)field("CombOffsetFlag"))[0], field("LimitPrice"), field("VolumeTotalOriginal") });
+                    Assert.Equal(new object[] { "10010", "8000123", "8000123", "rb2501", '0', '0', 3510.0, 2 },
+                        new[] { field("BrokerID"), field("InvestorID"), field("UserID"), field("InstrumentID"), field("Direction"), ((string)field("CombOffsetFlag"))[0], field("LimitPrice"), field("VolumeTotalOriginal") });
 
                     FutureCounter.Push("OnRtnOrder", FutureCounter.Order((string)field("OrderRef"), "rb2501", '0', '3', 2, 3510));
                     var live = OptionTradeTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
@@ -337,7 +337,7 @@ namespace Jallazo.Tests
         /// <summary>
         /// 期货 › 篮子交易: the holdings basket (2 rb2501) made at 100% 买开 at the last price is priced from the futures
         /// quote and sized from the position; 启动 on its child sends the order at that price with the account's investor
-        /// id and an order ref of the trader's own (not the basket id, which stays mapped to it), and the counter's
+        /// and user ids and an order ref of the trader's own (not the basket id, which stays mapped to it), and the counter's
         /// report of that order comes back to the basket's child.
         /// </summary>
         [Fact]
@@ -369,7 +369,7 @@ namespace Jallazo.Tests
                     OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(grid.gridControl1, OptionTradeTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(page, "basketChildTradeActionColumn"), 0));
                     var order = Next(inserts);
                     Func<string, object> field = f => StockCounter.Field(order, f);
-                    Assert.Equal(new object[] { "rb2501", '0', 3500.0, 2, "8000123" }, new[] { field("InstrumentID"), field("Direction"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID") });
+                    Assert.Equal(new object[] { "rb2501", '0', 3500.0, 2, "8000123", "8000123" }, new[] { field("InstrumentID"), field("Direction"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID"), field("UserID") });
                     string orderRef = (string)field("OrderRef");
                     Assert.NotEqual(basket.BasketRecordID, orderRef);
                     Assert.Equal(basket.BasketRecordID, Jallazo.WorkingFlow4.API.SequenceManager.Instance.GetCTPBasketRecorIDByOrderRef(orderRef));

@@ -55,10 +55,11 @@ namespace Jallazo.WorkingFlow4.API
 
         public static CThostFtdcInputOrderField? FillConstantValues(CThostFtdcInputOrderField fld)
         {
-            // BrokerID and InvestorID are always overwritten with the logged-in futures identity.
+            // BrokerID, InvestorID and UserID are always overwritten with the logged-in futures identity.
             // This differs from the TORA fillers below, which only fill blank fields.
             fld.BrokerID = Global.VelsaToBrokerId;
             fld.InvestorID = Global.LoginedFutureUserId;
+            fld.UserID = Global.LoginedFutureUserId;
             fld.UserForceClose = 0;
             fld.ForceCloseReason = TThostFtdcForceCloseReasonType.NotForceClose;
             // Only slot 0 is normalised. Hedge stays Hedge, and every other value, including an
