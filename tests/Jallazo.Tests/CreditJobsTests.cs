@@ -803,11 +803,16 @@ namespace Jallazo.Tests
                 {
                     var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecuritys"), "lue_Security");
                     Assert.Equal(2, ((ComboBox)box.Controls[0]).Items.Count);
+                    // the user picks once the held position shows in the base grid
+                    var held = (List<GBasketItemData>)Field<BindingSource>(form, "bsBasePosition").DataSource;
+                    for (int wait = 0; wait < 50 && !held.Any(b => b.ExecuteVolume > 0); wait++) Pump(100);
+                    // the holding with no target is to be cleared, as the user ticks it
+                    Field<DevExpress.XtraEditors.CheckEdit>(form, "ceClearNoTarget").Checked = true;
                     MonoTests.Pick(box, 0);
                     Answering(DialogResult.Yes, () => typeof(DevExpress.XtraEditors.ButtonEdit).GetMethod("PerformButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(box, new object[] { box.Properties.Buttons[1] }));
-                    Pump(300);
                     var run = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewRunChilds");
+                    for (int wait = 0; wait < 50 && run.RowCount < 2; wait++) Pump(100);
                     Assert.Equal(new[] { "000001 0", "600000 1" }, Enumerable.Range(0, run.RowCount).Select(i => (CreditRunPotionChildData)run.GetRow(i))
                         .Select(r => r.SecurityID + " " + r.Direction).OrderBy(x => x));
 
@@ -841,7 +846,7 @@ namespace Jallazo.Tests
                 var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(ShellTests.Page(layout), "gridViewBasket");
                 BasketCreditTradeRecordData basket = Assert.Single(Enumerable.Range(0, baskets.RowCount).Select(i => (BasketCreditTradeRecordData)baskets.GetRow(i)),
                     b => b.BasketName.StartsWith("我的调仓"));
-                Assert.Equal(new[] { "000001 0 200", "600000 1 1900" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.Direction + " " + c.ExcuteVolume).OrderBy(x => x));
+                Assert.Equal(new[] { "000001 0 100", "600000 1 2000" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.Direction + " " + c.ExcuteVolume).OrderBy(x => x));
             });
         }
 
