@@ -114,5 +114,23 @@ namespace Jallazo.Tests
                 presenter.Dispose();
             }
         }
+
+        /// <summary> A start drops the rights logs of earlier days from nativ and keeps today's once (it kept every line and added today's again). </summary>
+        [Fact]
+        public void RightsLogOfAnEarlierDayIsDroppedAndTodaysKeptOnce()
+        {
+            string code = "D" + DateTime.Now.Ticks % 100000;
+            TradeRightLogger.WriteTradeRightLog(new List<TradeRightLog>
+            {
+                new TradeRightLog { SecurityId = code, UpdateDate = DateTime.Now.AddDays(-1).ToString("yyyyMMdd"), Description = "昨日" },
+                new TradeRightLog { SecurityId = code, UpdateDate = DateTime.Now.ToString("yyyyMMdd"), Description = "今日" },
+            });
+
+            Assert.Single(TradeRightLogger.ReadTradeRightLog(), x => x.SecurityId == code);
+            Thread.Sleep(1000);
+            List<TradeRightLog> kept = TradeRightLogger.ReadTradeRightLog();
+            Assert.Single(kept, x => x.SecurityId == code);
+            Assert.Equal(kept.Count, System.IO.File.ReadAllLines("nativ/tradeRightLog.csv").Length);
+        }
     }
 }

@@ -62,7 +62,7 @@ namespace Jallazo.Common.Utility
                         // today's records is left untouched.
                         if (logs.Any(x => x.UpdateDate != today))
                         {
-                            File.Delete("nativ\\tradeRightLog.csv");
+                            File.Delete("nativ/tradeRightLog.csv");
                             WriteTradeRightLog(logs.FindAll(x => x.UpdateDate == today));
                         }
                     });
