@@ -14,8 +14,9 @@ namespace Jallazo.Tests
     ///   path); the trader's compliance gate refuses it, then the counter answers the login and the client's queries.
     ///   Afterwards Global.OptionLogined() is true, MtpNodeManger.Dft.CurOPTNode is Node, LoginAccountManager holds the
     ///   option shareholders O000323 (SSE) and 0800323 (SZSE) of investor I000323, the option contract 10004000
-    ///   (50ETF购1月2500, SSE, underlying 510050) is answered, the position cache holds 10 long 10004000 (8 available),
-    ///   the asset cache the funds (300000 available). It returns the account view.
+    ///   (50ETF购1月2500, SSE, underlying 510050) and the combination contract C10004000 (认购牛市价差 10004000/10004001)
+    ///   are answered, the position cache holds 10 long 10004000 (8 available), the asset cache the funds (300000
+    ///   available) and the account's bank card 6222000000000323. It returns the account view.
     /// - Aside(): until disposed, the state without an option login (for tests of it, whatever ran before).
     /// - Open(): only the connect calls and the queries are answered; Push(on, ...): a report or query answer to the
     ///   option trader; Counter.Answer(member, ...): another entry point; Counter.Sent: what the client sent.
@@ -51,6 +52,11 @@ namespace Jallazo.Tests
                     "MaxLimitOrderBuyVolume", 30, "MinLimitOrderBuyVolume", 1, "MaxLimitOrderSellVolume", 30, "MinLimitOrderSellVolume", 1,
                     "UpperLimitPrice", 0.3, "LowerLimitPrice", 0.0001, "PreSettlementPrice", 0.1, "LastDate", "20240124", "ExpireDate", "20240124"),
             };
+            Counter.Rows["OnRspQryCombSecurity"] = new[]
+            {
+                Struct("CTORATstpSPCombSecurityField", "CombSecurityID", "C10004000", "ExchangeID", '1', "CombinationStrategy", (char)49,
+                    "Leg1SecurityID", "10004000", "Leg2SecurityID", "10004001"),
+            };
             Counter.Rows["OnRspQryPosition"] = new[]
             {
                 Struct("CTORATstpSPPositionField", "InvestorID", "I000323", "ShareholderID", "O000323", "SecurityID", "10004000", "ExchangeID", '1', "MarketID", '1',
@@ -58,7 +64,8 @@ namespace Jallazo.Tests
             };
             Counter.Rows["OnRspQryTradingAccount"] = new[]
             {
-                Struct("CTORATstpSPTradingAccountField", "AccountID", "000323", "DepartmentID", "0001", "CurrencyID", '1', "UsefulMoney", 300000.0, "FetchLimit", 250000.0),
+                Struct("CTORATstpSPTradingAccountField", "AccountID", "000323", "DepartmentID", "0001", "CurrencyID", '1', "UsefulMoney", 300000.0, "FetchLimit", 250000.0,
+                    "BankID", '1', "BankAccountID", "6222000000000323"),
             };
         }
 

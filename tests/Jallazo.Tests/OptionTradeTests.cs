@@ -147,38 +147,64 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// 期权 › 银衍转账 opens the bank-option transfer window, which asks for the logged-in option account's bank transfers;
-        /// 期权 › 柜台间调拨 › 柜台间资金调拨 opens the option counter-to-counter window, which asks for both directions.
+        /// 银行转期权 of 2000 from the account's card, with both passwords, reaches the counter. 期权 › 柜台间调拨 › 柜台间资金调拨
+        /// opens the option counter-to-counter window, which asks for both directions; 普通柜台转快速柜台 of 1000 with the fund
+        /// password reaches the counter.
         /// </summary>
         [Fact]
-        public void OptionTransferMenusOpenTheirTransferWindows()
+        public void OptionTransferMenusOpenTheirWindowsAndTheirTransfersReachTheCounter()
         {
             OptionCounter.LogIn();
             using (new ShellTests.MessageBus())
-            using (var sent = new SentRequests())
             {
                 XtraTabLayoutManager layout = OptionShell();
+                var sent = new SentRequests();
                 // waits for a transfer query of that direction (a logged-in account's bank card also asks for its own transfers)
                 Action<char> asked = direction =>
                 {
                     while (sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.OptionReqQueryBankAccountDetail).OptionQryFundTransferDetailField.TransferDirection != direction) { }
                 };
+                var transfers = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqTransferFund");
+                Func<string[], object[]> transferred = fields => { var t = SynoRiaTests.Next(transfers); return fields.Select(f => StockCounter.Field(t, f)).ToArray(); };
 
                 try
                 {
                     ShellTests.Menu(layout, "期权", "银衍转账").MenuBtn.PerformClick();
-                    OpenForm("银衍转账");
+                    Form bank = OpenForm("银衍转账");
                     asked('3');
-                    OpenForm("银衍转账").Close();
+                    sent.Dispose();
 
+                    // 银行转期权 of 2000 from the account's card, with the fund and bank passwords
+                    Assert.True(Until(() => Field<ComboBoxEdit>(bank, "cbeBnkAcct").Text == "6222000000000323"), "the account's card is not offered");
+                    Assert.Equal("银行转期权", Field<Control>(bank, "grpChkFromBnk").Text);
+                    Field<Control>(bank, "teTransferMny").Text = "2000";
+                    Field<Control>(bank, "AsssetPass").Text = "123456";
+                    Field<Control>(bank, "tePass").Text = "111111";
+                    Assert.Empty(MyAssetJobsTests.Answering(DialogResult.Yes, () => Field<SimpleButton>(bank, "btnReqDeposite").PerformClick()));
+                    Assert.Equal(new object[] { '6', 2000.0, "000323", "0001", '1', "123456", "111111" },
+                        transferred(new[] { "TransferDirection", "Amount", "AccountID", "DepartmentID", "BankID", "TradingAccountPassword", "BankAccountPassword" }));
+                    bank.Close();
+
+                    sent = new SentRequests();
                     ModuleMenuItemData counters = ShellTests.Menu(layout, "期权", "柜台间资金调拨");
                     Assert.Equal("柜台间调拨", counters.MenuSecondRootCaption);
                     counters.MenuBtn.PerformClick();
-                    OpenForm("柜台间资金调拨（期权）");
+                    Form counter = OpenForm("柜台间资金调拨（期权）");
                     asked('3');
                     asked('2');
+                    sent.Dispose();
+
+                    // 普通柜台转快速柜台 (the window's first direction) of 1000 with the fund password
+                    Assert.Equal("普通柜台转快速柜台", Field<Control>(counter, "grpChkFromBnk").Text);
+                    Field<Control>(counter, "teTransferMny").Text = "1000";
+                    Field<Control>(counter, "AsssetPass").Text = "123456";
+                    Assert.Empty(MyAssetJobsTests.Answering(DialogResult.Yes, () => Field<SimpleButton>(counter, "btnReqDeposite").PerformClick()));
+                    Assert.Equal(new object[] { '2', 1000.0, "000323", "0001", "123456" },
+                        transferred(new[] { "TransferDirection", "Amount", "AccountID", "DepartmentID", "TradingAccountPassword" }));
                 }
                 finally
                 {
+                    sent.Dispose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DepositeForm").ToList()) f.Close();
                 }
             }
@@ -291,8 +317,8 @@ namespace Jallazo.Tests
         /// <summary>
         /// 期权 › 组合策略: with the account holding a long 2.5 call and (as the counter now answers) a short 2.6 call of the
         /// same underlying and expiry, the window lists them first, as a 认购牛市价差 pair; a double click on the pair asks for the
-        /// volume, and 组合 of 3 goes out to the counter as a combine order of that spread's combination contract for the
-        /// account.
+        /// volume, and 组合 of 3 goes out to the counter as a combine order of that spread's combination contract (as the
+        /// counter answered the login's query of the combination contracts) for the account.
         /// </summary>
         [Fact]
         public void CombinationOfASpreadPairGoesOutForTheAccount()
@@ -303,12 +329,11 @@ namespace Jallazo.Tests
                 StockCounter.Struct("CTORATstpSPPositionField", "InvestorID", "I000323", "ShareholderID", "O000323", "SecurityID", "10004001", "ExchangeID", '1', "MarketID", '1',
                     "PosiDirection", '3', "HedgeFlag", '1', "PrePosition", 5, "HistoryPos", 5, "TotalPosCost", 300.0, "OpenPosCost", 300.0),
             }).ToArray();
-            // the second call's contract and the spread's combination contract, as the counter answers their queries
+            // the second call's contract, as the counter answers its query; the spread's combination contract was asked for at the login
             OptionCounter.Push("OnRspQrySecurity", StockCounter.Struct("CTORATstpSPSecurityField", "SecurityID", "10004001", "ExchSecurityID", "10004001", "ExchangeID", '1', "MarketID", '1',
                 "SecurityName", "50ETF购1月2600", "UnderlyingSecurityID", "510050", "UnderlyingSecurityName", "50ETF", "OptionsType", '1', "StrikePrice", 2.6, "VolumeMultiple", 10000,
                 "PriceTick", 0.0001, "BuyTradingUnit", 1, "SellTradingUnit", 1, "LastDate", "20240124", "ExpireDate", "20240124"), OptionCounter.Counter.Ok(), 0, true);
-            OptionCounter.Push("OnRspQryCombSecurity", StockCounter.Struct("CTORATstpSPCombSecurityField", "CombSecurityID", "C10004000", "ExchangeID", '1', "CombinationStrategy", (char)49,
-                "Leg1SecurityID", "10004000", "Leg2SecurityID", "10004001"), OptionCounter.Counter.Ok(), 0, true);
+            Assert.True(OptionCounter.Counter.Sent.ContainsKey("CTORATstpSPTraderApi_ReqQryCombSecurity"), "the login did not ask for the combination contracts");
             var combines = SynoRiaTests.Calls(OptionCounter.Counter, "CTORATstpSPTraderApi_ReqCombOrderInsert");
             using (new ShellTests.MessageBus())
             {

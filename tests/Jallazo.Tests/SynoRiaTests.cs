@@ -22,16 +22,23 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// 条件单 opens the 条件单(期货) page; another module's ShowBasketTradeForm message opens 篮子交易(期货); 银期转账
-        /// opens the bank-futures transfer window (the asset module's), which asks for the account's bank cards and transfers.
+        /// opens the bank-futures transfer window (the asset module's), which asks for the account's bank cards and transfers;
+        /// 银行转期货 of 3000 from the card the counter answered, with the fund and bank passwords, reaches the counter.
         /// </summary>
         [Fact]
-        public void FuturesMenusAndMessagesOpenTheirPagesAndTheTransferWindow()
+        public void FuturesMenusOpenTheirPagesAndABankTransferReachesTheCounter()
         {
             FutureCounter.LogIn();
             XtraTabLayoutManager layout = ShellTests.Shell();
             layout.OwnerForm.Show();
+            FutureCounter.Counter.Rows["OnRspQryAccountregister"] = new[]
+            {
+                StockCounter.Struct("CThostFtdcAccountregisterField", "BrokerID", "10010", "AccountID", "8000123", "BankID", "1", "BankBranchID", "0000",
+                    "BankAccount", "6222000000000123", "CurrencyID", "CNY"),
+            };
+            var transfers = Calls(FutureCounter.Counter, "CThostFtdcTraderApi_ReqFromBankToFutureByFuture");
+            lock (FutureCounter.Counter.Sent) FutureCounter.Counter.Sent.Remove("CThostFtdcTraderApi_ReqQryTransferSerial");
             using (new ShellTests.MessageBus())
-            using (var sent = new SentRequests())
             {
                 try
                 {
@@ -47,9 +54,18 @@ namespace Jallazo.Tests
                     Assert.IsType<SynoRia.Basket.BasketTradeControl>(ShellTests.Page(layout));
 
                     ShellTests.Menu(layout, "期货", "银期转账").MenuBtn.PerformClick();
-                    OptionTradeTests.OpenForm("银期转账");
-                    Assert.NotNull(sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.CTPReqQryRegisterList).CtpQryAccountregisterField);
-                    Assert.NotNull(sent.Next<ManageDeposite40Request>("ManageDeposite", AppWorkingFlowType.CTPQryBankAccountMoneyDetail).CtpQryTransferSerialField);
+                    Form bank = OptionTradeTests.OpenForm("银期转账");
+                    Assert.True(OptionTradeTests.Until(() => OptionTradeTests.Field<Control>(bank, "cbeBnkAcct").Text == "6222000000000123"), "the account's card is not offered");
+                    Assert.True(OptionTradeTests.Until(() => { lock (FutureCounter.Counter.Sent) return FutureCounter.Counter.Sent.ContainsKey("CThostFtdcTraderApi_ReqQryTransferSerial"); }), "the transfers are not asked for");
+
+                    Assert.Equal("银行转期货", OptionTradeTests.Field<Control>(bank, "grpChkFromBnk").Text);
+                    OptionTradeTests.Field<Control>(bank, "teTransferMny").Text = "3000";
+                    OptionTradeTests.Field<Control>(bank, "AsssetPass").Text = "123456";
+                    OptionTradeTests.Field<Control>(bank, "tePass").Text = "111111";
+                    Assert.Empty(MyAssetJobsTests.Answering(DialogResult.Yes, () => OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(bank, "btnReqDeposite").PerformClick()));
+                    var transfer = Next(transfers);
+                    Assert.Equal(new object[] { "10010", "8000123", "6222000000000123", "1", 3000.0, "123456", "111111", "202001" },
+                        new[] { "BrokerID", "AccountID", "BankAccount", "BankID", "TradeAmount", "Password", "BankPassWord", "TradeCode" }.Select(f => StockCounter.Field(transfer, f)).ToArray());
                 }
                 finally
                 {
@@ -75,7 +91,8 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// A quote picked on the market page opens 期货交易 on its contract (the order window, logged in); 买入 with 2 lots at
+        /// The login went out with the broker id the orders carry. A quote picked on the market page opens 期货交易 on its
+        /// contract (the order window, logged in); 买入 with 2 lots at
         /// 3510 goes out to the counter with the account's broker, investor and user ids; the counter reports it, and 撤单 on
         /// the live order sends its cancel with the same ids.
         /// </summary>
@@ -83,6 +100,7 @@ namespace Jallazo.Tests
         public void FuturesOrderGoesOutWithTheAccountsIdsAndIsCancelled()
         {
             FutureCounter.LogIn();
+            Assert.Equal(new object[] { "10010", "8000123" }, new[] { "BrokerID", "UserID" }.Select(f => StockCounter.Field(FutureCounter.Counter.Sent["CThostFtdcTraderApi_ReqUserLogin"], f)).ToArray());
             ShellTests.BaseDataLoaded();
             var inserts = Calls(FutureCounter.Counter, "CThostFtdcTraderApi_ReqOrderInsert");
             var actions = Calls(FutureCounter.Counter, "CThostFtdcTraderApi_ReqOrderAction");

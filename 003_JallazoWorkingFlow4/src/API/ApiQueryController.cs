@@ -460,6 +460,8 @@ namespace Jallazo.WorkingFlow4.API
                     return api.ReqQryTrade(new Opt.CTORATstpSPQryTradeField(), id);
                 case AppWorkingFlowType.ReqQueryOptionCombOrder:
                     return api.ReqQryCombOrder(new Opt.CTORATstpSPQryCombOrderField(), id);
+                case AppWorkingFlowType.ReqQueryOptionCombSecurity:
+                    return api.ReqQryCombSecurity(new Opt.CTORATstpSPQryCombSecurityField(), id);
                 case AppWorkingFlowType.ReqQueryOptionExercise:
                     return api.ReqQryExercise(new Opt.CTORATstpSPQryExerciseField(), id);
                 case AppWorkingFlowType.ReqQueryOptionLock:

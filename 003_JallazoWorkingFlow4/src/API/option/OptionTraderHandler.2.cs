@@ -324,6 +324,7 @@ namespace Jallazo.WorkingFlow4.API.option
             response.ResponseStatus = AppResponseStatus.Success;
             response.ResponseMessage = "期权：正在查询期权投资者信息";
             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.LoginResponseHandle, response);
+            QueueQuery(AppWorkingFlowType.ReqQueryOptionCombSecurity);
 
             // Contracts are queried only if the download handler has not already loaded them and
             // the CQC option login has not. Otherwise the order, trade and position queries run
