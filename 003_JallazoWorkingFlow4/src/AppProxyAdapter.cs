@@ -391,6 +391,9 @@ namespace Jallazo.WorkingFlow4
                 case AppWorkingFlowType.QryIPOQuota:
                     stockApiAdapter.QueueQuery(AppWorkingFlowType.QryIPOQuota, null);
                     break;
+                case AppWorkingFlowType.RQ_QryPCIPOInfo:
+                    stockApiAdapter.QueueQuery(AppWorkingFlowType.RQ_QryPCIPOInfo, null);
+                    break;
                 case AppWorkingFlowType.QryStockSecurities:
                     stockApiAdapter.QueueQuery(AppWorkingFlowType.QryStockSecurities, null);
                     break;

@@ -212,7 +212,7 @@ namespace Jallazo.BizAdapter.Mvp
         /// </summary>
         public void QryToraIpoInfo()
         {
-            ManageQueryPositionRequest req = new ManageQueryPositionRequest(AppWorkingFlowType.ManageTradeCredit担保品单位可用);
+            ManageQueryPositionRequest req = new ManageQueryPositionRequest(AppWorkingFlowType.RQ_QryPCIPOInfo);
             AppProxyHandler.Instance.ManageQueryPosition(req);
         }
         #endregion

@@ -1,0 +1,332 @@
+extern alias StockModule;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.RequestResponse;
+using Jallazo.Framework.Layout;
+using Xunit;
+
+namespace Jallazo.Tests
+{
+    /// <summary> Jallazo.Stock: the 普通 menu's subscriptions (新股申购, 京市发行, 智能打新) and transfers, each from its menu item to the counter. </summary>
+    public class StockSubscriptionAndTransferTests
+    {
+        public StockSubscriptionAndTransferTests()
+        {
+            Environment.CurrentDirectory = StartTests.AppFolder();
+            StockCounter.Open();
+            // the account's bank card (银证转账 offers it)
+            StockCounter.Counter.Rows["OnRspQryTradingAccount"] = new[]
+            {
+                StockCounter.Struct("CTORATstpTradingAccountField", "AccountID", "000123", "InvestorID", "I000123", "DepartmentID", "0001", "CurrencyID", '1',
+                    "UsefulMoney", 100000.0, "FetchLimit", 90000.0, "BankID", '1', "BankAccountID", "6222000098765432"),
+            };
+        }
+
+        /// <summary> Behind the stock login (StockCounter), a shown shell with the stock module (and the others named) loaded as the app loads them; the test runs inside. </summary>
+        private static void InShell(Action<XtraTabLayoutManager> test, params string[] modules)
+        {
+            StockCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.Stock", "StockModuleController");
+                    for (int i = 0; i < modules.Length; i += 2) ShellTests.Load(layout, modules[i], modules[i + 1]);
+                    test(layout);
+                }
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != layout.OwnerForm && !before.Contains(f)).ToList()) f.Close();
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary> The one window the 普通 menu item opened (the forms look their data up meanwhile). </summary>
+        private static Form Open(XtraTabLayoutManager layout, string caption)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            // an item under a group (新股申购 › 新股申购) before a group of the same caption
+            ShellTests.Menus(layout).Where(m => m.MenuRootCaption == "普通" && m.MenuItemCaption == caption).OrderBy(m => m.MenuBtnClick == null).First().MenuBtn.PerformClick();
+            Pump(1500);
+            return Assert.Single(Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible));
+        }
+
+        private static void Pump(int ms)
+        {
+            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); DateTime.UtcNow < end; Thread.Sleep(20)) Application.DoEvents();
+        }
+
+        private static bool Until(Func<bool> done, int ms = 10000)
+        {
+            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); !done(); Thread.Sleep(20))
+            {
+                if (DateTime.UtcNow > end) return false;
+                Application.DoEvents();
+            }
+            return true;
+        }
+
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            return CreditJobsTests.Field<T>(owner, name);
+        }
+
+        private static void MouseClick(Control c)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        /// <summary> What the client sent the stock counter through an entry point, once it has (waits up to 10 s); the earlier call is forgotten first. </summary>
+        private static PELBELIX.Native.NativeObject Sent(string member)
+        {
+            PELBELIX.Native.NativeObject sent = null;
+            Assert.True(Until(() => { lock (StockCounter.Counter.Sent) return StockCounter.Counter.Sent.TryGetValue(member, out sent); }), member + " not sent");
+            return sent;
+        }
+
+        private static void Forget(string member)
+        {
+            lock (StockCounter.Counter.Sent) StockCounter.Counter.Sent.Remove(member);
+        }
+
+        private static object[] Fields(PELBELIX.Native.NativeObject sent, params string[] names)
+        {
+            return names.Select(n => StockCounter.Field(sent, n)).ToArray();
+        }
+
+        /// <summary> A service the settings point at (a listener on 127.0.0.1): answers every request with one reply. </summary>
+        private sealed class Service : IDisposable
+        {
+            private readonly System.Net.HttpListener listener = new System.Net.HttpListener();
+            private readonly string reply;
+            public readonly string Url;
+
+            public Service(string reply)
+            {
+                this.reply = reply;
+                Url = "http://127.0.0.1:" + (20000 + new Random().Next(2000)) + "/" + Guid.NewGuid().ToString("N").Substring(0, 8) + "/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                listener.BeginGetContext(Answer, null);
+            }
+
+            private void Answer(IAsyncResult ar)
+            {
+                System.Net.HttpListenerContext context;
+                try { context = listener.EndGetContext(ar); }
+                catch (Exception) { return; }
+                listener.BeginGetContext(Answer, null);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes(reply);
+                context.Response.ContentType = "application/json; charset=utf-8";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+
+            public void Dispose()
+            {
+                listener.Close();
+            }
+        }
+
+        /// <summary> Runs the action, typing the password into the input box it asks with and confirming; the texts of the other boxes shown meanwhile (closed). </summary>
+        private static List<string> Password(string password, Action act)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        if (f is Jallazo.SharedControls.SCInputMessageBox)
+                        {
+                            Field<Control>(f, "teInput").Text = password;
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                        }
+                        else if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// 新股申购: today's offering 732901 on SSE (from the new-issue service the settings name) is listed for the
+        /// account's SSE shareholder with the quota the counter answers (5000), and 一键申购 subscribes 5000 at 12.30.
+        /// </summary>
+        [Fact]
+        public void NewIssueIsSubscribedAtTheCounter()
+        {
+            StartTests.Started();
+            string url = AppConfig.Instance.XinGu_Today;
+            using (var service = new Service("{\"code\":0,\"message\":\"SUCCESS\",\"data\":[{\"purchaseId\":\"732901\",\"name\":\"测试发行\",\"exchangeId\":\"SSE\",\"price\":\"12.30\",\"qtyUpperLimit\":10000,\"type\":1,\"unit\":1000}]}"))
+            {
+                AppConfig.Instance.XinGu_Today = service.Url;
+                try
+                {
+                    InShell(layout =>
+                    {
+                        StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                        Forget("CTORATstpTraderApi_ReqOrderInsert");
+                        StockCounter.Push("OnRspQryIPOQuota", StockCounter.Struct("CTORATstpIPOQuotaField", "InvestorID", "I000123", "ShareholderID", "A000123",
+                            "MarketID", '1', "MaxVolume", 5000, "KCMaxVolume", 0), StockCounter.Ok(), 0, true);
+                        Form form = Open(layout, "新股申购");
+                        Assert.IsType<StockModule::Jallazo.Stock.XinGuShenGouForm>(form);
+                        var today = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewTodayXinGu");
+                        Assert.True(Until(() => today.RowCount > 0), "no offering listed");
+                        MouseClick(Field<Control>(form, "xinGuShenGouBtn"));
+
+                        Assert.Equal(new object[] { "732901", '1', 5000, 12.3, '4', "I000123", "A000123" },
+                            Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "ExchangeID", "VolumeTotalOriginal", "LimitPrice", "Direction", "InvestorID", "ShareholderID"));
+                    });
+                }
+                finally
+                {
+                    AppConfig.Instance.XinGu_Today = url;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 京市发行: the form asks the counter for the offerings (today's BSE offering 889001, 8.00 to 9.60, 100 to 10000
+        /// shares); the user clicks its row, types 9.5 and 500 and presses 申购: the subscription reaches the counter.
+        /// </summary>
+        [Fact]
+        public void BeijingIssueIsSubscribedAtTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                StockCounter.Counter.Rows["OnRspQryIPOInfo"] = new[]
+                {
+                    StockCounter.Struct("CTORATstpIPOInfoField", "TradingDay", "20240105", "ExchangeID", '4', "SecurityID", "889001", "SecurityName", "京测发行",
+                        "SecurityType", '[', "MinPrice", 8.0, "MaxPrice", 9.6, "MinVolume", 100, "MaxVolume", 10000, "VolumeUnit", 100),
+                };
+                Forget("CTORATstpTraderApi_ReqQryIPOInfo");
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                Form form = Open(layout, "京市发行");
+                Assert.IsType<StockModule::Jallazo.Stock.BSEIPOForm>(form);
+                Sent("CTORATstpTraderApi_ReqQryIPOInfo");
+                var today = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewTodayXinGu");
+                Assert.True(Until(() => today.RowCount > 0), "no offering listed");
+                today.FocusedRowHandle = 0;
+                MouseClick(Field<Control>(form, "gridTodayXinGu"));
+                Field<DevExpress.XtraEditors.SpinEdit>(form, "spePrice").Value = 9.5m;
+                Field<DevExpress.XtraEditors.SpinEdit>(form, "speVolume").Value = 500;
+                Field<DevExpress.XtraEditors.SimpleButton>(form, "xinGuShenGouBtn").PerformClick();
+
+                Assert.Equal(new object[] { "889001", '4', 500, 9.5, '4' },
+                    Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "ExchangeID", "VolumeTotalOriginal", "LimitPrice", "Direction"));
+            });
+        }
+
+        /// <summary>
+        /// 智能打新 (with a mobile login): the user sets the trigger to 10:30, picks 三个月, ticks 打新股 and 我已阅读, presses
+        /// 提交 and gives the trade password 123456: the new smart-subscription order goes to the smart-order service.
+        /// </summary>
+        [Fact]
+        public void SmartSubscriptionOrderIsSent()
+        {
+            string mobile = Global.LoginedMobileNo;
+            Global.LoginedMobileNo = "13800000000";
+            try
+            {
+                InShell(layout =>
+                {
+                    using (var sent = new SentRequests())
+                    {
+                        Form form = Open(layout, "智能打新");
+                        Assert.IsType<StockModule::Jallazo.Stock.SmartIPOFrm>(form);
+                        Field<DevExpress.XtraEditors.TimeEdit>(form, "teTriggerTime").EditValue = new TimeSpan(10, 30, 0);
+                        Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeTotalDays").SelectedIndex = 2;
+                        Field<DevExpress.XtraEditors.CheckEdit>(form, "ceAplyStock").Checked = true;
+                        Field<DevExpress.XtraEditors.CheckEdit>(form, "ceAplyBond").Checked = false;
+                        Field<DevExpress.XtraEditors.CheckEdit>(form, "ceReadContract").Checked = true;
+                        Assert.Empty(Password("123456", () => MouseClick(Field<Control>(form, "smbtnSubmitIPOOrder"))));
+
+                        SmartIPOPara para = sent.Next<ManageJallazoRequest>("ManageJallazo", AppWorkingFlowType.StockNewSmartIPO).smartIPOPara;
+                        Assert.Equal(new object[] { "13800000000", "I000123", "123456", "10:30", 90, 1, 0 },
+                            new object[] { para.phone, para.investorID, para.password, para.triggerTime, para.totalDays, para.stockFilter, para.bondFilter });
+                    }
+                });
+            }
+            finally
+            {
+                Global.LoginedMobileNo = mobile;
+            }
+        }
+
+        /// <summary>
+        /// 柜台间资金调拨: the user picks 普通柜台转快速柜台 (the form asks the counter for the 普通柜台 balance: 50000 in
+        /// department 0001), types 1000 and the fund password 123456 and presses 确定: the move in reaches the counter.
+        /// </summary>
+        [Fact]
+        public void CounterTransferReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqTransferFund", (api, args) => 0);
+                StockCounter.Answer("CTORATstpTraderApi_ReqInquiryJZFund", (api, args) => StockCounter.Reply(api, "OnRspInquiryJZFund",
+                    StockCounter.Struct("CTORATstpRspInquiryJZFundField", "AccountID", "000123", "CurrencyID", '1', "UsefulMoney", 50000.0, "DepartmentID", "0001"), StockCounter.Ok(), args[1]));
+                Form form = Open(layout, "柜台间资金调拨");
+                Assert.Equal("DepositeForm", form.GetType().Name);
+                var toFast = Field<DevExpress.XtraEditors.CheckEdit>(form, "grpChkFromBnk");
+                Assert.Equal("普通柜台转快速柜台", toFast.Text);
+                toFast.Checked = true;
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(toFast, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                Assert.True(Until(() => Field<Control>(form, "lcMoney").Text.EndsWith("普通柜台余额 50000.00")), Field<Control>(form, "lcMoney").Text);
+                Field<Control>(form, "teTransferMny").Text = "1000";
+                Field<Control>(form, "AsssetPass").Text = "123456";
+                Forget("CTORATstpTraderApi_ReqTransferFund");
+                Assert.Empty(StockJobsTests.Yes(() => Field<DevExpress.XtraEditors.SimpleButton>(form, "btnReqDeposite").PerformClick()));
+
+                Assert.Equal(new object[] { '2', 1000.0, "000123", "0001", "123456" },
+                    Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "TransferDirection", "Amount", "AccountID", "DepartmentID", "AccountPassword"));
+            }, "Jallazo.MyAsset", "MyAssetModuleController");
+        }
+
+        /// <summary>
+        /// 银证转账: the user picks the account's card, 银行转证券, types 2000 and the bank password 111111 and presses 确定:
+        /// the transfer from the bank reaches the counter.
+        /// </summary>
+        [Fact]
+        public void BankTransferReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqTransferFund", (api, args) => 0);
+                Form form = Open(layout, "银证转账");
+                Assert.Equal("DepositeForm", form.GetType().Name);
+                var fromBank = Field<DevExpress.XtraEditors.CheckEdit>(form, "grpChkFromBnk");
+                fromBank.Checked = true;
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fromBank, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                MonoTests.Pick(Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeBnkAcct"), 0);
+                Field<Control>(form, "teTransferMny").Text = "2000";
+                Field<Control>(form, "tePass").Text = "111111";
+                Forget("CTORATstpTraderApi_ReqTransferFund");
+                Assert.Empty(StockJobsTests.Yes(() => Field<DevExpress.XtraEditors.SimpleButton>(form, "btnReqDeposite").PerformClick()));
+
+                Assert.Equal(new object[] { "银行转证券", '7', 2000.0, "000123", '1', "111111" },
+                    new[] { fromBank.Text }.Concat(Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "TransferDirection", "Amount", "AccountID", "BankID", "BankPassword")));
+            }, "Jallazo.MyAsset", "MyAssetModuleController");
+        }
+    }
+}
