@@ -19,19 +19,50 @@ namespace Jallazo.Tests
         public StockSubscriptionAndTransferTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
-            StockCounter.Open();
-            // the account's bank card (银证转账 offers it)
-            StockCounter.Counter.Rows["OnRspQryTradingAccount"] = new[]
-            {
-                StockCounter.Struct("CTORATstpTradingAccountField", "AccountID", "000123", "InvestorID", "I000123", "DepartmentID", "0001", "CurrencyID", '1',
-                    "UsefulMoney", 100000.0, "FetchLimit", 90000.0, "BankID", '1', "BankAccountID", "6222000098765432"),
-            };
+            Cqc.Open();
         }
 
-        /// <summary> Behind the stock login (StockCounter), a shown shell with the stock module (and the others named) loaded as the app loads them; the test runs inside. </summary>
+        /// <summary>
+        /// The value-added query service (增值服务) the client logs into after the stock login, on the native stand-in:
+        /// it connects, answers the login, and answers the funds query with the account's two nodes, 91 and 92
+        /// (department 0001, the account's bank card), the positions query with 1000 600000 (800 available) on node 91.
+        /// </summary>
+        private static class Cqc
+        {
+            internal static readonly Counter Counter = new Counter(typeof(PELBELIX.CQCValueAddProSpi), typeof(PELBELIX.CPelbeLix), "CQCVDRspInfoField");
+
+            public static void Open()
+            {
+                if (!Counter.Open()) return;
+                Counter.Answer("CPelbeLix_Run__SWIG_1", (api, args) =>
+                {
+                    Counter.Spi = PELBELIX.Native.NativeHeap.Spi(api.Handle);
+                    return PELBELIX.Native.NativeHeap.Callback(Counter.Spi, "OnFrontConnected") ? 0 : -1;
+                });
+                Counter.Answer("CPelbeLix_ReqUserLogin", (api, args) => StockCounter.Reply(api, "OnRspUserLogin",
+                    StockCounter.Struct("CQCVDRspUserLoginField", "LogInAccount", "000123", "LogInAccountType", PELBELIX.pelbelix.QCVD_LACT_SecurityInvestorID), Counter.Ok(), args[1], true));
+                Counter.Rows["OnRspQryTradingAccount"] = new[] { Funds(91, 100000.0), Funds(92, 20000.0) };
+                Counter.Rows["OnRspQryPosition"] = new[]
+                {
+                    StockCounter.Struct("CQCVDPositionField", "InvestorID", "I000123", "ShareholderID", "A000123", "SecurityID", "600000", "SecurityName", "浦发银行",
+                        "ExchangeID", '1', "MarketID", '1', "ServerID", 91, "PrePosition", 800, "CurrentPosition", 1000, "AvailablePosition", 800, "TotalPosCost", 10500.0),
+                    IntPtr.Zero, // the service ends its positions with an empty last row
+                };
+            }
+
+            private static IntPtr Funds(int node, double money)
+            {
+                return StockCounter.Struct("CQCVDTradingAccountField", "AccountID", "000123", "AccountOwner", "I000123", "DepartmentID", "0001", "CurrencyID", '1',
+                    "UsefulMoney", money, "FetchLimit", money, "ServerID", node, "BankID", '1', "BankAccountID", "6222000098765432");
+            }
+        }
+
+        /// <summary> Behind the stock login (StockCounter, and the value-added service's, Cqc), a shown shell with the stock module (and the others named) loaded as the app loads them; the test runs inside. </summary>
         private static void InShell(Action<XtraTabLayoutManager> test, params string[] modules)
         {
             StockCounter.LogIn();
+            // the value-added service's login follows the stock login: its funds by node come
+            Assert.True(AccountView.Until(() => Counter.Assets.GetAllCQCToraAsset().Count == 2), "no funds by node");
             ShellTests.BaseDataLoaded();
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             XtraTabLayoutManager layout = ShellTests.Shell();
@@ -326,6 +357,58 @@ namespace Jallazo.Tests
 
                 Assert.Equal(new object[] { "银行转证券", '7', 2000.0, "000123", '1', "111111" },
                     new[] { fromBank.Text }.Concat(Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "TransferDirection", "Amount", "AccountID", "BankID", "BankPassword")));
+            }, "Jallazo.MyAsset", "MyAssetModuleController");
+        }
+
+        /// <summary>
+        /// 节点间资金调拨 (the account's funds on nodes 91 and 92 from the value-added service): from node 91 the user picks
+        /// the account and 92号节点, types 3000, picks 出金 and presses 调拨: the move out to node 92 reaches node 91's counter.
+        /// </summary>
+        [Fact]
+        public void NodeFundTransferReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqTransferFund", (api, args) => 0);
+                Form form = Open(layout, "节点间资金调拨");
+                Assert.Equal("DepositeAcrsNode", form.GetType().Name);
+                Assert.Equal("91号节点", Field<Control>(form, "cbeCurNode").Text);
+                MonoTests.Pick(Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeAccount"), 0);
+                var target = Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeExternalNode");
+                MonoTests.Pick(target, target.Properties.Items.IndexOf("92号节点"));
+                Field<Control>(form, "teTsfAmount").Text = "3000";
+                Field<DevExpress.XtraEditors.CheckEdit>(form, "ceMoveOut").Checked = true;
+                Forget("CTORATstpTraderApi_ReqTransferFund");
+                Assert.Empty(StockJobsTests.Yes(() => MouseClick(Field<Control>(form, "sbDoTransfer"))));
+
+                Assert.Equal(new object[] { "000123", "0001", 92, 3000.0, 'd' },
+                    Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "AccountID", "DepartmentID", "ExternalNodeID", "Amount", "TransferDirection"));
+            }, "Jallazo.MyAsset", "MyAssetModuleController");
+        }
+
+        /// <summary>
+        /// 节点间持仓调拨 (the positions by node from the value-added service): the user takes the row of 600000 on node 91,
+        /// picks 92号节点, types 500 and presses 调拨: the move out of 500 to node 92 reaches node 91's counter.
+        /// </summary>
+        [Fact]
+        public void NodePositionTransferReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqTransferPosition", (api, args) => 0);
+                Form form = Open(layout, "节点间持仓调拨");
+                Assert.Equal("TransferPositionForm", form.GetType().Name);
+                var positions = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewPosition");
+                Assert.True(Until(() => positions.RowCount == 1), "positions: " + positions.RowCount);
+                positions.FocusedRowHandle = 0;
+                var target = Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeExternalNode");
+                MonoTests.Pick(target, target.Properties.Items.IndexOf("92号节点"));
+                Field<Control>(form, "teTsfVolume").Text = "500";
+                Forget("CTORATstpTraderApi_ReqTransferPosition");
+                Assert.Empty(StockJobsTests.Yes(() => MouseClick(Field<Control>(form, "sbDoTransfer"))));
+
+                Assert.Equal(new object[] { "600000", '1', "I000123", "A000123", 500, 'd', '0', 92 },
+                    Fields(Sent("CTORATstpTraderApi_ReqTransferPosition"), "SecurityID", "ExchangeID", "InvestorID", "ShareholderID", "Volume", "TransferDirection", "TransferPositionType", "ExternalNodeID"));
             }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
     }

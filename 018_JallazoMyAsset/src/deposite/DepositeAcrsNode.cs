@@ -224,6 +224,7 @@ namespace Jallazo.MyAsset.deposite
                     return;
                 }
             }
+            direction = this.ceMoveIn.Checked ? TTORATstpTransferDirectionType.TORA_TSTP_TRNSD_NodeMoveIn : TTORATstpTransferDirectionType.TORA_TSTP_TRNSD_NodeMoveOut;
             presenter.DoTransfer(account, departId, tarNodeId, amount, direction, this.curNodeID);
         }
 
