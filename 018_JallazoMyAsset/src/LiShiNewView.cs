@@ -425,7 +425,7 @@ namespace Jallazo.MyAsset
             switch (CurrentType)
             {
                 case 1:
-                    dtBgn = GetTimeStartByType("day");
+                    dtBgn = dtEnd;
                     break;
                 case 2:
                     dtBgn = GetTimeStartByType("Week");

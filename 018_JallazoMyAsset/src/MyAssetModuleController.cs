@@ -30,6 +30,8 @@ namespace Jallazo.MyAsset
         private CurrentDateInfoQryView currentDateInfoQryView;
         //资产查询综合查询-历史信息查询
         private HistoryDataQryView historyDataQryView;
+        //资产查询综合查询-综合查询(历史报表)
+        private LiShiNewView liShiNewView;
         //当事信息查询界面
         private DepositeForm stockDepFrm_GT = null;
         /// <summary>
@@ -70,6 +72,7 @@ namespace Jallazo.MyAsset
             AppLayoutManager.AddPageView("资产分析(仿真)", zcfxMainViewNSight);
             AppLayoutManager.AddPageView("当日信息查询", currentDateInfoQryView);
             AppLayoutManager.AddPageView("历史信息查询", historyDataQryView);
+            AppLayoutManager.AddPageView("综合查询", liShiNewView);
 
             AppLayoutManager.evtUserLogouted += AppLayoutManager_evtUserLogouted;
 
@@ -196,6 +199,7 @@ namespace Jallazo.MyAsset
                 mainSecondMenu_DRXXCX,
                 mainSecondMenu_BZJCX,
                 mainSecondMenu_SXFCX,
+                mainSecondMenu_ZHCX,
                 mainSecondMenu_ZCFX,
             };
             AppLayoutManager.InitModuleMenuItm(mnList);
@@ -480,6 +484,7 @@ namespace Jallazo.MyAsset
             //综合查询二级菜单
             currentDateInfoQryView = new CurrentDateInfoQryView(AppLayoutManager);
             historyDataQryView = new HistoryDataQryView(AppLayoutManager);
+            liShiNewView = new LiShiNewView(AppLayoutManager);
         }
         /// <summary>
         /// Shared handler for menu items that only show a not-supported notice.
@@ -505,6 +510,7 @@ namespace Jallazo.MyAsset
 
         private void MenuCommand_LiShiNewViewLoad()
         {
+            liShiNewView.MenuCommand_OnViewLoad();
         }
         private void MenuCommand_DRCX()//当日
         {

@@ -247,6 +247,54 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
+        /// 资产 › 综合查询 › 综合查询 opens the history report page; for the logged-in stock account its 历史委托 page asks the
+        /// history service over HTTP (here a listener on 127.0.0.1) for the account's orders of the day picked (今日), and
+        /// lists the order it answers.
+        /// </summary>
+        [Fact]
+        public void CombinedQueryMenuOpensTheHistoryReportAndListsTheOrdersAnswered()
+        {
+            string url = AppConfig.Instance.Stock_HistoryOrder_Url;
+            var listener = new System.Net.HttpListener();
+            int port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            var asked = new List<string>();
+            listener.BeginGetContext(r =>
+            {
+                System.Net.HttpListenerContext c;
+                try { c = listener.EndGetContext(r); } catch (ObjectDisposedException) { return; } catch (System.Net.HttpListenerException) { return; }
+                lock (asked) asked.Add(c.Request.Url.PathAndQuery);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"message\":\"SUCCESS\",\"data\":[{\"securityId\":\"600000\",\"exchangeId\":\"SH\"," +
+                    "\"securityName\":\"浦发银行\",\"volumeTotal\":100,\"price\":10.5,\"orderType\":\"0\",\"pageLocate\":1,\"pageTotal\":1}]}");
+                c.Response.ContentLength64 = body.Length;
+                c.Response.OutputStream.Write(body, 0, body.Length);
+                c.Response.Close();
+            }, null);
+            try
+            {
+                InShell(layout =>
+                {
+                    AppConfig.Instance.Stock_HistoryOrder_Url = "http://127.0.0.1:" + port + "/his/order";
+                    ShellTests.Menus(layout).Single(m => m.MenuRootCaption == "资产" && m.MenuItemCaption == "综合查询" && !m.IsSecondLevelMenu).MenuBtn.PerformClick();
+
+                    Assert.Equal("综合查询", layout.CurPageCaption);
+                    var orders = Field(ShellTests.Page(layout), "lsOrderView");
+                    Assert.True(PumpUntil(() => Field(orders, "source") != null, 10000), "no orders listed");
+                    string today = DateTime.Today.ToString("yyyyMMdd");
+                    Assert.Equal(new[] { "/his/order?count=200&endDate=" + today + "&investorId=" + Global.LoginedStockUserId + "&page=1&startDate=" + today }, asked);
+                    Assert.Equal("600000 浦发银行 10.500", string.Join(" | ", ((System.Collections.IEnumerable)Field(orders, "source")).Cast<AppLiShiStockOrderDataItem>().Select(o => o.securityId + " " + o.securityName + " " + o.PriceStr)));
+                });
+            }
+            finally
+            {
+                AppConfig.Instance.Stock_HistoryOrder_Url = url;
+                listener.Stop();
+                listener.Close();
+            }
+        }
+
+        /// <summary>
         /// 我的资产 › 委托(可撤) › 批量下单 opens the batch order window; a buy of 200 浦发银行 at 10.50 typed into it reaches the
         /// counter for the account's Shanghai shareholder.
         /// </summary>

@@ -38,7 +38,7 @@ namespace Jallazo.Tests
                 {
                     ShellTests.Load(layout, "Jallazo.MyAsset", "MyAssetModuleController");
                     ModuleMenuItemData today = ShellTests.Menu(layout, "资产", "当日信息查询");
-                    Assert.Contains(today.MenuBtnLink, ShellTests.Menu(layout, "资产", "综合查询").SecondMenu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>());
+                    Assert.Contains(today.MenuBtnLink, QueryMenu(layout).SecondMenu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>());
 
                     today.MenuBtn.PerformClick();
                     Assert.Equal("当日信息查询", layout.CurPageCaption);
@@ -77,7 +77,7 @@ namespace Jallazo.Tests
                 using (var sent = new SentRequests())
                 {
                     ShellTests.Load(layout, "Jallazo.MyAsset", "MyAssetModuleController");
-                    var queries = ShellTests.Menu(layout, "资产", "综合查询").SecondMenu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().ToList();
+                    var queries = QueryMenu(layout).SecondMenu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().ToList();
 
                     foreach (string caption in new[] { "保证金率查询", "手续费率查询" })
                     {
@@ -106,6 +106,12 @@ namespace Jallazo.Tests
             {
                 layout.OwnerForm.Close();
             }
+        }
+
+        /// <summary> 资产 › 综合查询, the sub-menu (its 综合查询 item opens the history report page). </summary>
+        private static ModuleMenuItemData QueryMenu(XtraTabLayoutManager layout)
+        {
+            return ShellTests.Menus(layout).Single(m => m.MenuRootCaption == "资产" && m.MenuItemCaption == "综合查询" && m.IsSecondLevelMenu);
         }
 
         internal static object Field(object o, string name)
