@@ -555,7 +555,7 @@ namespace Jallazo.MyAsset
             var toraAssets = presenter.LoadToraAllAsset();
             if (toraAssets != null && toraAssets.Count > 0)
             {
-                UpdateToraAsset(toraAssets, null);
+                UpdateToraAsset(toraAssets, presenter.LoadStcokCounteAsset());
             }
             var cqcAssets = presenter.LoadCQCToraAllAsset();
             // Counter assets are loaded even when no CQC assets exist, but they are used only when

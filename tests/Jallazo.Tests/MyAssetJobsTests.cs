@@ -135,9 +135,9 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 资产 › 我的资产 with the stock account logged in: a position the counter answers is listed at once (not at the
-        /// next 10-second revaluation); 卖出选中 with 全部 ticked, confirmed, sells each listed position's available
-        /// volume at market; a live order the counter reports is listed, and 撤单 with 全选 ticked cancels it.
+        /// 资产 › 我的资产 with the stock account logged in: the funds the counter answered (可用 100,000, 可取 90,000) are in
+        /// the asset panel at once; a position the counter answers is listed at once (not at the next 10-second
+        /// revaluation); 卖出选中 with 全部 ticked, confirmed, sells each listed position's available volume at market; a live order the counter reports is listed, and 撤单 with 全选 ticked cancels it.
         /// </summary>
         [Fact]
         public void MyAssetListsTheCountersPositionsAndSellsAndCancelsTheSelected()
@@ -148,6 +148,12 @@ namespace Jallazo.Tests
                 Control view = ShellTests.Page(layout);
                 var positions = (BindingSource)Field(view, "appToraPositionDataBindingSource");
                 Assert.True(PumpUntil(() => positions.Count > 0, 5000), "no positions");
+                // the funds the counter answered at the login are in the account's asset panel
+                var funds = (System.Collections.IEnumerable)Field(Field(view, "myTreeAssetView"), "assetDataList");
+                Func<string, string> row = name => funds.Cast<object>().Select(n => (string)n.GetType().GetProperty("AssetName").GetValue(n)).FirstOrDefault(t => t.StartsWith(name));
+                Assert.True(PumpUntil(() => row("可用资金:") != null, 7000), "the asset panel shows no funds");
+                Assert.EndsWith("100,000.00", row("可用资金:"));
+                Assert.EndsWith("90,000.00", row("可取资金:"));
 
                 StockCounter.Push("OnRspQryPosition", StockCounter.Struct("CTORATstpPositionField", "InvestorID", "I000123", "ShareholderID", "0000123",
                     "SecurityID", "000001", "ExchangeID", '2', "MarketID", '2', "PrePosition", 500, "CurrentPosition", 500, "AvailablePosition", 500,
