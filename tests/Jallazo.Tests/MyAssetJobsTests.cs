@@ -135,9 +135,9 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 资产 › 我的资产 with the stock account logged in: a position the counter answers is listed at once (not at the
-        /// next 10-second revaluation); 卖出选中 with 全部 ticked, confirmed, sells each listed position's available
-        /// volume at market; a live order the counter reports is listed, and 撤单 with 全选 ticked cancels it.
+        /// 资产 › 我的资产 with the stock account logged in: the funds the counter answered (可用 100,000, 可取 90,000) are in
+        /// the asset panel at once; a position the counter answers is listed at once (not at the next 10-second
+        /// revaluation); 卖出选中 with 全部 ticked, confirmed, sells each listed position's available volume at market; a live order the counter reports is listed, and 撤单 with 全选 ticked cancels it.
         /// </summary>
         [Fact]
         public void MyAssetListsTheCountersPositionsAndSellsAndCancelsTheSelected()
@@ -148,6 +148,12 @@ namespace Jallazo.Tests
                 Control view = ShellTests.Page(layout);
                 var positions = (BindingSource)Field(view, "appToraPositionDataBindingSource");
                 Assert.True(PumpUntil(() => positions.Count > 0, 5000), "no positions");
+                // the funds the counter answered at the login are in the account's asset panel
+                var funds = (System.Collections.IEnumerable)Field(Field(view, "myTreeAssetView"), "assetDataList");
+                Func<string, string> row = name => funds.Cast<object>().Select(n => (string)n.GetType().GetProperty("AssetName").GetValue(n)).FirstOrDefault(t => t.StartsWith(name));
+                Assert.True(PumpUntil(() => row("可用资金:") != null, 7000), "the asset panel shows no funds");
+                Assert.EndsWith("100,000.00", row("可用资金:"));
+                Assert.EndsWith("90,000.00", row("可取资金:"));
 
                 StockCounter.Push("OnRspQryPosition", StockCounter.Struct("CTORATstpPositionField", "InvestorID", "I000123", "ShareholderID", "0000123",
                     "SecurityID", "000001", "ExchangeID", '2', "MarketID", '2', "PrePosition", 500, "CurrentPosition", 500, "AvailablePosition", 500,
@@ -241,6 +247,54 @@ namespace Jallazo.Tests
             finally
             {
                 AppConfig.Instance.NSight_StockHisOrder_Url = url;
+                listener.Stop();
+                listener.Close();
+            }
+        }
+
+        /// <summary>
+        /// 资产 › 综合查询 › 综合查询 opens the history report page; for the logged-in stock account its 历史委托 page asks the
+        /// history service over HTTP (here a listener on 127.0.0.1) for the account's orders of the day picked (今日), and
+        /// lists the order it answers.
+        /// </summary>
+        [Fact]
+        public void CombinedQueryMenuOpensTheHistoryReportAndListsTheOrdersAnswered()
+        {
+            string url = AppConfig.Instance.Stock_HistoryOrder_Url;
+            var listener = new System.Net.HttpListener();
+            int port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            var asked = new List<string>();
+            listener.BeginGetContext(r =>
+            {
+                System.Net.HttpListenerContext c;
+                try { c = listener.EndGetContext(r); } catch (ObjectDisposedException) { return; } catch (System.Net.HttpListenerException) { return; }
+                lock (asked) asked.Add(c.Request.Url.PathAndQuery);
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"message\":\"SUCCESS\",\"data\":[{\"securityId\":\"600000\",\"exchangeId\":\"SH\"," +
+                    "\"securityName\":\"浦发银行\",\"volumeTotal\":100,\"price\":10.5,\"orderType\":\"0\",\"pageLocate\":1,\"pageTotal\":1}]}");
+                c.Response.ContentLength64 = body.Length;
+                c.Response.OutputStream.Write(body, 0, body.Length);
+                c.Response.Close();
+            }, null);
+            try
+            {
+                InShell(layout =>
+                {
+                    AppConfig.Instance.Stock_HistoryOrder_Url = "http://127.0.0.1:" + port + "/his/order";
+                    ShellTests.Menus(layout).Single(m => m.MenuRootCaption == "资产" && m.MenuItemCaption == "综合查询" && !m.IsSecondLevelMenu).MenuBtn.PerformClick();
+
+                    Assert.Equal("综合查询", layout.CurPageCaption);
+                    var orders = Field(ShellTests.Page(layout), "lsOrderView");
+                    Assert.True(PumpUntil(() => Field(orders, "source") != null, 10000), "no orders listed");
+                    string today = DateTime.Today.ToString("yyyyMMdd");
+                    Assert.Equal(new[] { "/his/order?count=200&endDate=" + today + "&investorId=" + Global.LoginedStockUserId + "&page=1&startDate=" + today }, asked);
+                    Assert.Equal("600000 浦发银行 10.500", string.Join(" | ", ((System.Collections.IEnumerable)Field(orders, "source")).Cast<AppLiShiStockOrderDataItem>().Select(o => o.securityId + " " + o.securityName + " " + o.PriceStr)));
+                });
+            }
+            finally
+            {
+                AppConfig.Instance.Stock_HistoryOrder_Url = url;
                 listener.Stop();
                 listener.Close();
             }
