@@ -51,6 +51,9 @@ namespace Jallazo.Tests
                     "StrikePrice", 2.5, "VolumeMultiple", 10000, "UnderlyingMultiple", 1.0, "PriceTick", 0.0001, "BuyTradingUnit", 1, "SellTradingUnit", 1,
                     "MaxLimitOrderBuyVolume", 30, "MinLimitOrderBuyVolume", 1, "MaxLimitOrderSellVolume", 30, "MinLimitOrderSellVolume", 1,
                     "UpperLimitPrice", 0.3, "LowerLimitPrice", 0.0001, "PreSettlementPrice", 0.1, "LastDate", "20240124", "ExpireDate", "20240124"),
+                Struct("CTORATstpSPSecurityField", "SecurityID", "10004001", "ExchSecurityID", "10004001", "ExchangeID", '1', "MarketID", '1',
+                    "SecurityName", "50ETF购1月2600", "UnderlyingSecurityID", "510050", "UnderlyingSecurityName", "50ETF", "OptionsType", '1',
+                    "StrikePrice", 2.6, "VolumeMultiple", 10000, "PriceTick", 0.0001, "BuyTradingUnit", 1, "SellTradingUnit", 1, "ExpireDate", "20240124"),
             };
             Counter.Rows["OnRspQryCombSecurity"] = new[]
             {

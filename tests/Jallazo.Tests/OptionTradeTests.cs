@@ -230,6 +230,11 @@ namespace Jallazo.Tests
                 OptionTradeFrm_v2 form = Application.OpenForms.OfType<OptionTradeFrm_v2>().Single();
                 try
                 {
+                    // two contracts picked from the contract list one after the other: the form is on the second
+                    var contracts = Field<LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "securityLke"), "lue_Security");
+                    foreach (int row in new[] { 0, 1 }) MonoTests.Pick(contracts, row);
+                    Assert.Equal(((AppOptionSecurityData)((ComboBox)contracts.Controls[0]).Items[1]).SecurityID, Field<AppOptionSecurityData>(form, "OptSecurityData").SecurityID);
+
                     var pick = new NtfyOrderFormMsg(CrossDllMessageType.MESSAGE_OPTION_ORDERFORM) { mMarketData = new AppMarketData { SecurityId = "10004000", ExchangeId = "SSE", LastPrice = 0.1 } };
                     Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(pick);
                     Application.DoEvents();
