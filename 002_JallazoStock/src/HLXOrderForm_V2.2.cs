@@ -67,11 +67,14 @@ namespace Jallazo.Stock
             }
         }
         /// <summary>
-        /// This flag is only ever set here and is never cleared.
+        /// This flag is only ever set here and is never cleared. The closed page stops listening for security list reloads
+        /// and its presenter for the counter's updates (posted to a page with no window, they threw and cut off the other listeners).
         /// </summary>
         private void HLXOrderForm_V2_Disposed(object sender, EventArgs e)
         {
             isDisposedThread = true;
+            InstrumentDataUpdatePresenter.Instance.updateInstrument -= ReloadInstrumentData;
+            presenter?.Dispose();
         }
         /// <summary>
         /// Only stock account changes are acted on. The four steps run together in one delegate and

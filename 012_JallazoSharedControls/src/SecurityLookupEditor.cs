@@ -302,6 +302,8 @@ namespace Jallazo.SharedControls
                 var dataSource = para as List<IPOInfoData>;
                 this.lkSecuritySrouce.DataSource = dataSource;
             }
+            // A value set before its list came now finds its row.
+            SelectedData = this.lue_Security.GetSelectedDataRow();
         }
 
         public void SetupEditValue(string value)

@@ -1417,7 +1417,7 @@ namespace Jallazo.Common
         TORA_TSTP_STP_SHAREREPURCHASE = 150,
         TORA_TSTP_STP_SHARESREPURCHASE = 151,
         OPENFUND_IN_ETF = 152,
-        FUND = 153,
+        FUND = TORA_TSTP_STP_SHLOF, // LOF申赎 lists it (沪市LOF基金)
         OPENFUND_OUT_ETF = 154,
         OPENFUND_NOT_OFFLINE = 155,
         CRMM_REPO = 156,

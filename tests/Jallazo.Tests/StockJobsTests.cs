@@ -83,6 +83,9 @@ namespace Jallazo.Tests
             }
         }
 
+        /// <summary> The questions Yes answers No to (none when null). </summary>
+        private static Func<string, bool> NoTo;
+
         /// <summary> Runs the action, answering the boxes it opens (Yes, OK; the order form's 确定下单 box 确定); their texts. </summary>
         internal static List<string> Yes(Action act, params SystemMenuTests.Step[] steps)
         {
@@ -104,7 +107,7 @@ namespace Jallazo.Tests
                         FieldInfo buttons = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
                         var kind = buttons != null ? (MessageBoxButtons)buttons.GetValue(f) : MessageBoxButtons.YesNo;
-                        f.DialogResult = kind == MessageBoxButtons.YesNo || kind == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                        f.DialogResult = kind == MessageBoxButtons.YesNo || kind == MessageBoxButtons.YesNoCancel ? (NoTo != null && NoTo(texts.Last()) ? DialogResult.No : DialogResult.Yes) : DialogResult.OK;
                     }
                 };
                 timer.Start();
@@ -297,7 +300,7 @@ namespace Jallazo.Tests
             Assert.True(Until(() => { var m = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCacheMarket("600000", "SSE", false); return m != null && m.LastPrice == last; }), "no quote of 600000");
         }
 
-        /// <summary> The counter answers the security query again with 600000's order limits (limit and market orders, 100 to 1,000,000 shares), as a counter does. </summary>
+        /// <summary> The counter answers the security query again with 600000's order limits (limit and market orders, 100 to 1,000,000 shares) and its price limits (10.5 closed, 9.45 to 11.55), as a counter does. </summary>
         private static void SecurityWithOrderLimits()
         {
             var listed = new ManualResetEventSlim();
@@ -307,7 +310,8 @@ namespace Jallazo.Tests
                 StockCounter.Push("OnRspQrySecurity", StockCounter.Struct("CTORATstpSecurityField", "SecurityID", "600000", "ExchangeID", '1', "ShortSecurityName", "浦发银行",
                     "SecurityName", "浦发银行", "MarketID", '1', "ProductID", '1', "SecurityType", 'a', "LimitBuyTradingUnit", 100, "LimitSellTradingUnit", 1, "PriceTick", 0.01,
                     "MarketBuyTradingUnit", 100, "MarketSellTradingUnit", 1, "MinLimitOrderBuyVolume", 100, "MaxLimitOrderBuyVolume", 1000000, "MinLimitOrderSellVolume", 1,
-                    "MaxLimitOrderSellVolume", 1000000, "MinMarketOrderBuyVolume", 100, "MaxMarketOrderBuyVolume", 1000000, "MinMarketOrderSellVolume", 1, "MaxMarketOrderSellVolume", 1000000),
+                    "MaxLimitOrderSellVolume", 1000000, "MinMarketOrderBuyVolume", 100, "MaxMarketOrderBuyVolume", 1000000, "MinMarketOrderSellVolume", 1, "MaxMarketOrderSellVolume", 1000000,
+                    "PreClosePrice", 10.5, "UpperLimitPrice", 11.55, "LowerLimitPrice", 9.45),
                     StockCounter.Ok(), 0, true);
                 Assert.True(listed.Wait(TimeSpan.FromSeconds(30)), "no security list");
             }
@@ -391,6 +395,440 @@ namespace Jallazo.Tests
                 Yes(() => Field<DevExpress.XtraEditors.SimpleButton>(form, "btn_Close_Port").PerformClick());
                 Assert.True(Until(() => desk.Inserts.Count == 1), "no sell reached the counter");
                 Assert.Equal(new[] { "600000", "1", "800" }, new[] { "SecurityID", "Direction", "VolumeTotalOriginal" }.Select(f => desk.Sent(0, f)));
+            });
+        }
+
+        /// <summary> What reached the given entry point of the stock counter since it was forgotten (waits up to 10 s). </summary>
+        private static PELBELIX.Native.NativeObject Sent(string member)
+        {
+            PELBELIX.Native.NativeObject sent = null;
+            Assert.True(AccountView.Until(() => { lock (StockCounter.Sent) return StockCounter.Sent.TryGetValue(member, out sent) && sent != null; }), member + " not sent");
+            return sent;
+        }
+
+        private static void Forget(string member)
+        {
+            lock (StockCounter.Sent) StockCounter.Sent.Remove(member);
+        }
+
+        private static object[] Fields(PELBELIX.Native.NativeObject sent, params string[] fields)
+        {
+            return fields.Select(f => StockCounter.Field(sent, f)).ToArray();
+        }
+
+        private static DevExpress.XtraEditors.SimpleButton Button(Control window, string caption)
+        {
+            var all = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
+            walk(window);
+            return (DevExpress.XtraEditors.SimpleButton)all.Single(c => c is DevExpress.XtraEditors.SimpleButton && c.Text == caption);
+        }
+
+        /// <summary>
+        /// 条件单 (600000 limited to 9.45-11.55): the page starts on 条件买入; a buy typed in (triggered at 10.2, 200 shares) is listed,
+        /// and selected alone and 运行 confirmed, it reaches the counter's condition-order service as a buy at the upper limit.
+        /// </summary>
+        [Fact]
+        public void ConditionOrderBuyRunsAtTheCounter()
+        {
+            InShell(layout =>
+            {
+                SecurityWithOrderLimits();
+                StockCounter.Answer("CTORATstpTraderApi_ReqCondOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqCondOrderInsert");
+                Click(layout, "条件单")();
+                Pump(300);
+                Control view = ShellTests.Page(layout);
+                var input = Field<Control>(view, "conditionalInputCtrl");
+                Assert.Equal("条件买入", Field<Control>(input, "btnInsert").Text);
+                var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<UserControl>(input, "lueSecurity"), "lue_Security");
+                MonoTests.Pick(box, ((ComboBox)box.Controls[0]).Items.Cast<Jallazo.Common.MetaData.AppInstrumentData>().ToList().FindIndex(r => r.SecurityId == "600000"));
+                Field<Control>(input, "teTriggerPrice").Text = "10.2";
+                Field<Control>(input, "teOrderVolume").Text = "200";
+                var orders = Field<System.Collections.IDictionary>(view, "condOrderSrc");
+                List<object> before = orders.Values.Cast<object>().ToList();
+                Yes(() => MouseClick(Field<Control>(input, "btnInsert")));
+                var mine = orders.Values.Cast<Jallazo.Common.MetaData.AppConditionalOrderData>().Single(o => !before.Contains(o));
+                var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Field<object>(view, "condOrderMlgCtrl"), "gridView1");
+                Func<IEnumerable<Jallazo.Common.MetaData.AppConditionalOrderData>> listed = () => Enumerable.Range(0, rows.RowCount).Select(i => (Jallazo.Common.MetaData.AppConditionalOrderData)rows.GetRow(i));
+                Assert.True(Until(() => listed().Any(o => o.PrmKey == mine.PrmKey)), "the order is not listed");
+                foreach (var o in listed()) o.IsSelected = o.PrmKey == mine.PrmKey;
+
+                Assert.Equal("确定运行选中的1条条件单吗？", Yes(() => Field<DevExpress.XtraEditors.SimpleButton>(view, "btnRun").PerformClick()).First());
+                Assert.Equal(new object[] { "600000", '0', 200, 10.2, 11.55 },
+                    Fields(Sent("CTORATstpTraderApi_ReqCondOrderInsert"), "SecurityID", "Direction", "VolumeTotalOriginal", "ConditionPrice", "LimitPrice"));
+            });
+        }
+
+        /// <summary> A click in the 全市场 chart's order book (600000, price 10.45, a buy) opens the order form on that security and price; 买入 sends it. </summary>
+        [Fact]
+        public void ChartOrderClickOpensTheFormOnItsPriceAndBuys()
+        {
+            InShell(layout =>
+            {
+                Quote(10.5);
+                var desk = new OrderDesk();
+                var msg = new NtfyOrderFormMsg(CrossDllMessageType.CMDT_OPEN_ORDER_WINDOW_MARK)
+                {
+                    mMarketData = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCacheMarket("600000", "SSE", false), mBookPrice = 10.45, bookPriceDirTx = "1",
+                };
+                CrossDllMessageHandler.Instance.SendMessage(msg);
+                Pump(300);
+                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.XtraStockOrderForm>().Single(f => f.Visible);
+                object input = Field<object>(form, "stockOrderInputVw");
+                Field<Control>(input, "teVolume").Text = "100";
+
+                var said = Yes(() => MouseClick(Field<Control>(input, "smbtnDirection")));
+                Assert.True(Until(() => desk.Inserts.Count == 1), "no order reached the counter: " + string.Join("|", said) + " price " + Field<Control>(input, "tePrice").Text + " sec " + Field<object>(Field<object>(input, "lkueSecurity"), "SelectedData"));
+                Assert.Equal(new[] { "600000", "0", "10.45", "100" }, new[] { "SecurityID", "Direction", "LimitPrice", "VolumeTotalOriginal" }.Select(f => desk.Sent(0, f)));
+            });
+        }
+
+        /// <summary> 场内基金: 基金认购 and LOF申赎 open (their order grids made); ETF申赎 with no ETF chosen refuses 提交 with its message. </summary>
+        [Fact]
+        public void FundMenusOpenAndEtfRefusesAnEmptyChoice()
+        {
+            InShell(layout =>
+            {
+                var thrown = new List<Exception>();
+                Assert.Equal(new[] { "LOFIPOForm" }, Opened(Click(layout, "基金认购"), thrown).Select(f => f.GetType().Name));
+                Assert.Equal(new[] { "LOFPurForm_v2" }, Opened(Click(layout, "LOF申赎"), thrown).Select(f => f.GetType().Name));
+                Assert.Empty(thrown);
+
+                Click(layout, "ETF申赎")();
+                Pump(300);
+                var etf = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.ETFPurForm>().Single();
+                var input = Field<Control>(etf, "inputCtrl");
+                Assert.Equal(new[] { "无效的申赎代码" }, ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btn_Submit"))));
+            });
+        }
+
+        /// <summary> The stock forms that list the counter's answer and order from it: the row picked, the volume typed, its button pressed. </summary>
+        private static PELBELIX.Native.NativeObject OrderFromList<TForm>(string menu, string answer, IntPtr row, string grid, string button, int volume) where TForm : Form
+        {
+            PELBELIX.Native.NativeObject order = null;
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                StockCounter.Push(answer, row, StockCounter.Ok(), 0, true);
+                Pump(300);
+                Click(layout, menu)();
+                TForm form = Application.OpenForms.OfType<TForm>().Single();
+                var list = Field<DevExpress.XtraGrid.GridControl>(form, grid);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)list.MainView;
+                Assert.True(Until(() => view.RowCount > 0), "nothing listed");
+                view.FocusedRowHandle = 0;
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                Field<DevExpress.XtraEditors.SpinEdit>(form, "seVolume").Value = volume;
+                Yes(() => Button(form, button).PerformClick());
+                order = Sent("CTORATstpTraderApi_ReqOrderInsert");
+            });
+            return order;
+        }
+
+        /// <summary> 债券转股: the counter's conversion bond picked, 10 converted: the conversion order reaches the counter. </summary>
+        [Fact]
+        public void BondIsConvertedAtTheCounter()
+        {
+            var order = OrderFromList<StockModule::Jallazo.Stock.ConversionBondForm>("债券转股", "OnRspQryBondConversionInfo",
+                StockCounter.Struct("CTORATstpBondConversionInfoField", "SecurityID", "113901", "ExchangeID", '1', "MarketID", '1', "ConvertOrderID", "191901",
+                    "ConvertName", "测试转股", "ConvertPrice", 8.5, "ConvertVolMin", 10, "ConvertVolMax", 100000, "ConvertVolUnit", 10, "BeginDate", "20240101", "EndDate", "20991231"),
+                "gridBonds", "转股", 10);
+
+            Assert.Equal(new object[] { "191901", 't', 10, "I000123", "A000123" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+        }
+
+        /// <summary> 债券回售: the counter's put-back bond picked, 10 put back: the put-back order reaches the counter. </summary>
+        [Fact]
+        public void BondIsPutBackAtTheCounter()
+        {
+            var order = OrderFromList<StockModule::Jallazo.Stock.BondPutback.BondPutbackForm>("债券回售", "OnRspQryBondPutbackInfo",
+                StockCounter.Struct("CTORATstpBondPutbackInfoField", "SecurityID", "113902", "ExchangeID", '1', "MarketID", '1', "PutbackOrderID", "182902",
+                    "PutbackName", "测试回售", "PutbackPrice", 100.2, "PutbackVolMin", 10, "PutbackVolMax", 100000, "PutbackVolUnit", 10,
+                    "PutbackBeginDate", "20240101", "PutbackEndDate", "20991231"),
+                "gridBonds", "回售", 10);
+
+            Assert.Equal(new object[] { "182902", 'u', 10, "I000123", "A000123" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "InvestorID", "ShareholderID"));
+        }
+
+        /// <summary> 配股配债: the counter's rights issue picked and 1000 subscribed: the subscription reaches the counter. </summary>
+        [Fact]
+        public void RightsIssueIsSubscribedAtTheCounter()
+        {
+            var order = OrderFromList<StockModule::Jallazo.Stock.PGPZNewForm>("配股配债", "OnRspQryRationalInfo",
+                StockCounter.Struct("CTORATstpRationalInfoField", "TradingDay", "20240105", "SecurityID", "700000", "ExchangeID", '1', "MarketID", '1', "Price", 5.2,
+                    "SecurityName", "测试配股", "UnderlyingSecurityID", "600000", "MaxVolume", 3000, "MinVolume", 100, "VolumeUnit", 100),
+                "gridRats", "配售", 1000);
+
+            Assert.Equal(new object[] { "700000", 'f', 1000, 5.2, "A000123" }, Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "ShareholderID"));
+        }
+
+        /// <summary>
+        /// 火流星 (a mobile number logged in): the page says its permission server did not answer; the user picks 600000
+        /// and buys 100 at 10.5, answering the permission prompt; the order (the 火流星 tag) reaches the counter.
+        /// </summary>
+        [Fact]
+        public void HuoLiuXingBuyReachesTheCounter()
+        {
+            string mobile = Global.LoginedMobileNo;
+            Global.LoginedMobileNo = "13800000000";
+            try
+            {
+                InShell(layout =>
+                {
+                    var desk = new OrderDesk();
+                    List<string> said = Yes(() => { Click(layout, "火流星")(); Pump(1000); });
+                    Assert.Equal("火流星(证券)", layout.CurPageCaption);
+                    Assert.Contains(said, t => t.StartsWith("火流星权限查找失败"));
+                    object input = Field<object>(ShellTests.Page(layout), "stockOrderInputVw");
+
+                    Order(input, "10.5", "100");
+                    Assert.True(Until(() => desk.Inserts.Count == 1), "no order reached the counter");
+                    Assert.Equal(new[] { "600000", "0", "10.5", "100", "HLX" }, new[] { "SecurityID", "Direction", "LimitPrice", "VolumeTotalOriginal", "SInfo" }.Select(f => desk.Sent(0, f)));
+                });
+            }
+            finally
+            {
+                Global.LoginedMobileNo = mobile;
+            }
+        }
+
+        /// <summary>
+        /// 智能调仓: 000001 added to the target, the run positions worked out against the holdings (600000 sold down, 000001
+        /// bought); 创建篮子, confirmed, asks for the sell side's settings first, then takes them (确定), and the basket (我的调仓)
+        /// is in the 篮子交易 page with the two run positions.
+        /// </summary>
+        [Fact]
+        public void SmartRebalanceMakesItsRunABasket()
+        {
+            InShell(layout =>
+            {
+                Click(layout, "智能调仓")();
+                Pump(300);
+                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.SmartMovePosition.SmartMovePositionFrm>().Single();
+                Assert.Equal("智能调仓(证券)", form.Text);
+                var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecuritys"), "lue_Security");
+                MonoTests.Pick(box, ((ComboBox)box.Controls[0]).Items.Cast<Jallazo.Common.MetaData.AppInstrumentData>().ToList().FindIndex(r => r.SecurityId == "000001"));
+                Yes(() => typeof(DevExpress.XtraEditors.ButtonEdit).GetMethod("PerformButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { box.Properties.Buttons[1] }));
+                Pump(300);
+                var run = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewRunChilds");
+                Assert.True(run.RowCount > 0, "no run positions");
+                var settings = new List<string>();
+                List<string> said;
+                using (var user = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<Jallazo.SharedControls.BTRStrategySettingFormEx>().FirstOrDefault(d => d.Visible);
+                        if (dialog == null) return;
+                        if (settings.Count == 3) { dialog.Close(); return; }
+                        settings.Add(dialog.Text);
+                        MouseClick(Field<Control>(dialog, "btConfirm"));
+                    };
+                    user.Start();
+                    said = Yes(() => Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCreateNormalBasket").PerformClick());
+                }
+                Assert.Equal(new[] { "共选中2条执行仓位，确认创建吗？", "请确认篮子卖出参数！" }, said);
+                Assert.Equal(new[] { "篮子参数设置", "篮子参数设置" }, settings);
+
+                Pump(500);
+                Assert.Equal("篮子交易(证券)", layout.CurPageCaption);
+                var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(ShellTests.Page(layout), "gridViewBasket");
+                var basket = Enumerable.Range(0, baskets.RowCount).Select(i => (Jallazo.Common.MetaData.BasketTradeRecordData)baskets.GetRow(i)).Last(b => b.BasketName.StartsWith("我的调仓"));
+                Assert.Equal(new[] { "000001 0", "600000 1" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.Direction).OrderBy(x => x));
+            });
+        }
+
+        /// <summary>
+        /// 篮子交易: the page opens (Load runs through, the asset details folded); a basket file (600000 100, 000001 200) loaded
+        /// (what 装载 does once its file is picked) shows as one basket of two children, and 启动 confirmed sends both to the counter.
+        /// </summary>
+        [Fact]
+        public void BasketIsLoadedAndStartedAtTheCounter()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jallazo-stock-" + Guid.NewGuid().ToString("N").Substring(0, 8), "证券篮子.csv");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            System.IO.File.WriteAllText(file, "600000.SH,100\r\n000001.SZ,200\r\n");
+            try
+            {
+                InShell(layout =>
+                {
+                    var thrown = new List<Exception>();
+                    Application.ThreadException += (s, e) => thrown.Add(e.Exception);
+                    Click(layout, "篮子交易")();
+                    Pump(500);
+                    Assert.Equal("篮子交易(证券)", layout.CurPageCaption);
+                    Assert.Empty(thrown);
+                    Control page = ShellTests.Page(layout);
+                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, Field<DevExpress.XtraLayout.LayoutControlItem>(page, "layoutControlItem102").Visibility);
+                    Field<OpenFileDialog>(page, "BasketFileReader").FileName = file;
+
+                    NoTo = text => text.StartsWith("是否批量修改");
+                    var said = Yes(() =>
+                    {
+                        var load = System.Threading.Tasks.Task.Run(() => page.GetType().GetMethod("UserMarketLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null));
+                        for (DateTime end = DateTime.UtcNow.AddSeconds(10); !load.IsCompleted && DateTime.UtcNow < end;) Pump(50);
+                        Assert.True(load.IsCompleted, "the basket did not load");
+                        Assert.Null(load.Exception);
+                    });
+                    NoTo = null;
+                    Assert.Equal(new[] { "证券篮子.csv已全部装载2条", "是否批量修改成分股交易参数？" }, said);
+                    Pump(500);
+                    var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewBasket");
+                    var basket = Enumerable.Range(0, baskets.RowCount).Select(i => (Jallazo.Common.MetaData.BasketTradeRecordData)baskets.GetRow(i)).Last(b => b.BasketName.StartsWith("证券篮子"));
+                    Assert.Equal(new[] { "600000", "000001" }, basket.ChildOrderRecords.Select(c => c.SecurityID));
+
+                    var orders = Taken();
+                    Yes(() =>
+                    {
+                        Field<DevExpress.XtraEditors.SimpleButton>(page, "btn_RunBasket").PerformClick();
+                        Until(() => { lock (orders) return orders.Count >= 2; }, 10000);
+                    });
+                    lock (orders) Assert.Equal(new[] { "000001 0 200", "600000 0 100" }, orders.OrderBy(x => x));
+                });
+            }
+            finally
+            {
+                NoTo = null;
+                System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
+            }
+        }
+
+        /// <summary>
+        /// ETF套利: the counter's ETF (510300, a basket of 600000 and 000001) is listed; a double click opens its basket
+        /// page, whose grid lists both members with their buy and sell price types; both checked, 买入篮子 sends their buys to the counter.
+        /// </summary>
+        [Fact]
+        public void EtfArbitrageOpensAnEtfsBasket()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Push("OnRspQryETFFile", StockCounter.Struct("CTORATstpETFFileField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510300",
+                    "ETFCreRedSecurityID", "510301", "CreationRedemptionUnit", 900000, "ETFSecurityName", "测试ETF", "CreationStatus", 1, "RedemptionStatus", 1), StockCounter.Ok(), 0, true);
+                StockCounter.Push("OnRspQryETFBasket", StockCounter.Struct("CTORATstpETFBasketField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510300",
+                    "SecurityID", "600000", "SecurityName", "浦发银行", "Volume", 500, "ETFCurrenceReplaceStatus", '1', "MarketID", '1'), StockCounter.Ok(), 0, false);
+                StockCounter.Push("OnRspQryETFBasket", StockCounter.Struct("CTORATstpETFBasketField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510300",
+                    "SecurityID", "000001", "SecurityName", "平安银行", "Volume", 400, "ETFCurrenceReplaceStatus", '1', "MarketID", '2'), StockCounter.Ok(), 0, true);
+                var thrown = new List<Exception>();
+                Application.ThreadException += (s, e) => thrown.Add(e.Exception);
+                Click(layout, "ETF套利")();
+                Control page = ShellTests.Page(layout);
+                var files = Field<DevExpress.XtraGrid.GridControl>(page, "gridCandETFFiles");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)files.MainView;
+                Assert.True(Until(() => view.RowCount > 0, 8000), "no ETF listed");
+                view.FocusedRowHandle = 0;
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+                Pump(1000);
+
+                Assert.Empty(thrown);
+                var all = new List<Control>();
+                Action<Control> walk = null;
+                walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
+                walk(page);
+                Control action = all.Single(c => c is StockModule::Jallazo.Stock.FundPur.FundHedgeActionView);
+                var members = Field<DevExpress.XtraGrid.Views.Grid.GridView>(action, "gridViewETFBasket");
+                Assert.Equal(2, members.RowCount);
+                for (int i = 0; i < members.RowCount; i++) ((Jallazo.Common.MetaData.AppEtfArbActionMemberData)members.GetRow(i)).IsSelected = true;
+
+                var orders = Taken();
+                Yes(() => MouseClick(Field<Control>(action, "btBuyBasket")));
+                Assert.True(Until(() => { lock (orders) return orders.Count == 2; }), "the basket's orders did not reach the counter");
+                lock (orders) Assert.Equal(new[] { "000001 0", "600000 0" }, orders.Select(o => o.Substring(0, 8)).OrderBy(x => x));
+            });
+        }
+
+        /// <summary> The orders that reach the counter from now on (taken, not reported back), as "SecurityID Direction VolumeTotalOriginal". </summary>
+        private static List<string> Taken()
+        {
+            var orders = new List<string>();
+            StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) =>
+            {
+                var order = (PELBELIX.Native.NativeObject)args[0];
+                lock (orders) orders.Add(string.Join(" ", new[] { "SecurityID", "Direction", "VolumeTotalOriginal" }.Select(f => StockCounter.Field(order, f))));
+                return 0;
+            });
+            return orders;
+        }
+
+        /// <summary> The security lookup of a form: the row the given test picks from its list, then the box closed as the user closes it. </summary>
+        private static void PickIn(UserControl lookup, Func<object, bool> row)
+        {
+            var box = Field<DevExpress.XtraEditors.LookUpEdit>(lookup, "lue_Security");
+            Assert.True(Until(() => ((ComboBox)box.Controls[0]).Items.Cast<object>().Any(row)), "not in the list");
+            MonoTests.Pick(box, ((ComboBox)box.Controls[0]).Items.Cast<object>().ToList().FindIndex(r => row(r)));
+            lookup.GetType().GetMethod("Lue_Security_Closed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lookup, new object[] { box, null });
+        }
+
+        /// <summary> 基金认购: the counter's LOF offering (501901 at 1.0) picked, 5000 typed, 认购 pressed: the subscription reaches the counter. </summary>
+        [Fact]
+        public void FundSubscriptionReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                StockCounter.Push("OnRspQryIPOInfo", StockCounter.Struct("CTORATstpIPOInfoField", "TradingDay", "20240105", "ExchangeID", '1', "MarketID", '1', "SecurityID", "501901",
+                    "SecurityName", "测试LOF认购", "UnderlyingSecurityID", "501900", "UnderlyingSecurityName", "测试LOF", "ProductID", '1', "SecurityType", 'A', "MinPrice", 1.0, "MaxPrice", 1.0,
+                    "VolumeUnit", 1000, "MinVolume", 1000, "MaxVolume", 1000000), StockCounter.Ok(), 0, true);
+                Pump(300);
+                Click(layout, "基金认购")();
+                Pump(300);
+                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.LOFIPOForm>().Single();
+                PickIn(Field<UserControl>(form, "vw_security"), r => ((Jallazo.Common.MetaData.IPOInfoData)r).SecurityID == "501901");
+                Field<Control>(form, "ct_te_volume").Text = "5000";
+                Yes(() => MouseClick(Field<Control>(form, "btn_ipo")));
+
+                Assert.Equal(new object[] { "501901", '4', 5000, 1.0, "stkcnrg" },
+                    Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "SInfo"));
+            });
+        }
+
+        /// <summary> ETF申赎: the counter's ETF (510300, unit 900000) picked, 2 units typed, 申购 pressed: the creation of 1,800,000 reaches the counter under its creation code. </summary>
+        [Fact]
+        public void EtfCreationReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                StockCounter.Push("OnRspQryETFFile", StockCounter.Struct("CTORATstpETFFileField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510300",
+                    "ETFCreRedSecurityID", "510301", "CreationRedemptionUnit", 900000, "ETFSecurityName", "测试ETF", "CreationStatus", 1, "RedemptionStatus", 1), StockCounter.Ok(), 0, true);
+                Pump(300);
+                Click(layout, "ETF申赎")();
+                Pump(300);
+                var etf = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.ETFPurForm>().Single();
+                var input = Field<Control>(etf, "inputCtrl");
+                PickIn(Field<UserControl>(input, "lke_Security"), r => ((Jallazo.Common.MetaData.AppEtfInstrumentData)r).ETFSecurityID == "510300");
+                Field<Control>(input, "te_Volume").Text = "2";
+                Yes(() => MouseClick(Field<Control>(input, "btn_Submit")));
+
+                Assert.Equal(new object[] { "510301", 1800000 }, Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "VolumeTotalOriginal"));
+            });
+        }
+
+        /// <summary> LOF申赎: the counter's Shanghai LOF (501900) picked, 赎回 chosen, 3000 typed and pressed: the redemption reaches the counter. </summary>
+        [Fact]
+        public void LofRedemptionReachesTheCounter()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                Forget("CTORATstpTraderApi_ReqOrderInsert");
+                StockCounter.Push("OnRspQrySecurity", StockCounter.Struct("CTORATstpSecurityField", "SecurityID", "501900", "ExchangeID", '1', "ShortSecurityName", "测试LOF",
+                    "SecurityName", "测试LOF", "MarketID", '1', "ProductID", '1', "SecurityType", 'A', "PriceTick", 0.001), StockCounter.Ok(), 0, true);
+                Pump(300);
+                Click(layout, "LOF申赎")();
+                Pump(300);
+                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.LOFPurForm_v2>().Single();
+                PickIn(Field<UserControl>(form, "vw_security"), r => ((Jallazo.Common.MetaData.AppInstrumentData)r).SecurityId == "501900");
+                MouseClick(Field<Control>(form, "btn_rdm"));
+                Field<Control>(form, "ct_te_volume").Text = "3000";
+                Yes(() => MouseClick(Field<Control>(form, "btn_ipo")));
+
+                Assert.Equal(new object[] { "501900", (char)ApiToraDirectionType.Sell, 3000 }, Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "Direction", "VolumeTotalOriginal"));
             });
         }
 

@@ -1982,7 +1982,7 @@ namespace Jallazo.Common
         [FieldDescription("股票")]TYPE_STOCK = AssetType_Stock,
         [FieldDescription("股票")]open_account_type_stk = AssetType_Stock,
         [FieldDescription("股票")]AAT_GPZH = AssetType_Stock,
-        [FieldDescription("股票")]ASSET_STK_LOF = AssetType_Stock,
+        ASSET_STK_LOF = AssetType_Stock_IPO, // the 基金认购 lookup, which lists the IPO offerings
         [FieldDescription("股票")]ASSET_TYPE_STOCK = AssetType_Stock,
         [FieldDescription("股票")]ASSTYPE_STOCK = AssetType_Stock,
         [FieldDescription("股票")]AST_01_STOCK = AssetType_Stock,
