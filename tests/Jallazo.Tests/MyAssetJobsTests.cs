@@ -301,6 +301,24 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
+        /// 资产 › 资产分析 with the stock account logged in (not a product account) opens 资产分析(仿真), which shows the
+        /// market library's equity analysis made for the logged-in account and its token.
+        /// </summary>
+        [Fact]
+        public void AssetAnalysisMenuShowsTheEquityAnalysisOfTheLoggedInAccount()
+        {
+            InShell(layout =>
+            {
+                Assert.Empty(ShellTests.MessagesDuring(ShellTests.Menu(layout, "资产", "资产分析").MenuBtn.PerformClick));
+
+                Assert.Equal("资产分析(仿真)", layout.CurPageCaption);
+                Control analysis = ((Control)Field(ShellTests.Page(layout), "stockZCFX")).Controls.Cast<Control>().Single();
+                Assert.Equal("ZCFX", analysis.Name);
+                Assert.Equal(Global.LoginedStockUserId + " " + Global.LoginedApiToken, string.Join(" ", new[] { "sAccountID", "sJallazoToken" }.Select(f => analysis.Tag.GetType().GetField(f).GetValue(analysis.Tag))));
+            });
+        }
+
+        /// <summary>
         /// 我的资产 › 委托(可撤) › 批量下单 opens the batch order window; a buy of 200 浦发银行 at 10.50 typed into it reaches the
         /// counter for the account's Shanghai shareholder.
         /// </summary>
