@@ -192,6 +192,8 @@ namespace Jallazo.Tests
 
                 Assert.Equal("当日信息查询", layout.CurPageCaption);
                 Assert.True(PumpUntil(() => { lock (StockCounter.Sent) return StockCounter.Sent.ContainsKey(query); }, 5000), "no transfer query");
+                // the page's load ends (查询 enabled again) before the user leaves it
+                Assert.True(PumpUntil(() => ((Control)Field(ShellTests.Page(layout), "btn_query")).Enabled, 5000), "the day's data never loaded");
             });
         }
 
