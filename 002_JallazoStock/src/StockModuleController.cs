@@ -1016,7 +1016,7 @@ namespace Jallazo.Stock
         /// </summary>
         private void MenuCommand_LiShi()
         {
-            this.AppLayoutManager.OpenPage("资产", "综合查询");
+            this.AppLayoutManager.OpenPage("资产", "综合查询(资产)");
 
         }
         LiShiForm mStockLSFrm;

@@ -70,7 +70,7 @@ namespace Jallazo.MyAsset
             bool isExitsCreditAccount = !string.IsNullOrEmpty(Global.LoginedCreditUserId);
             if (!isExitsStockAccount && !isExitsCreditAccount)
             {
-                LytManager.ClosePage("资产", "综合查询");
+                LytManager.ClosePage("资产", "综合查询(资产)");
             }
         }
 

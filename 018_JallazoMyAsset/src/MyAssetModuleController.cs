@@ -72,7 +72,7 @@ namespace Jallazo.MyAsset
             AppLayoutManager.AddPageView("资产分析(仿真)", zcfxMainViewNSight);
             AppLayoutManager.AddPageView("当日信息查询", currentDateInfoQryView);
             AppLayoutManager.AddPageView("历史信息查询", historyDataQryView);
-            AppLayoutManager.AddPageView("综合查询", liShiNewView);
+            AppLayoutManager.AddPageView("综合查询(资产)", liShiNewView);
 
             AppLayoutManager.evtUserLogouted += AppLayoutManager_evtUserLogouted;
 
@@ -213,7 +213,7 @@ namespace Jallazo.MyAsset
         /// </summary>
         private void MenuCommand_LiShi()
         {
-            AppLayoutManager.OpenPage("资产", "综合查询");
+            AppLayoutManager.OpenPage("资产", "综合查询(资产)");
             MenuCommand_LiShiNewViewLoad();
         }        
         private void MenuCommand_ZCFX()

@@ -148,7 +148,10 @@ namespace Jallazo.Tests
             }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
 
-        /// <summary> 深度秩序 › 综合查询 opens the credit deep-order query page. </summary>
+        /// <summary>
+        /// 深度秩序 › 综合查询 opens the credit deep-order query page, with the asset module (whose 综合查询 is another page)
+        /// loaded after it, as the app loads them.
+        /// </summary>
         [Fact]
         public void DeepOrderQueryMenuOpensTheCreditQueryPage()
         {
@@ -158,7 +161,7 @@ namespace Jallazo.Tests
 
                 Assert.Equal("综合查询", layout.CurPageCaption);
                 Assert.IsType<CreditModule::Jallazo.Credit.DeepOrder.DeepOrderQueryView>(ShellTests.Page(layout));
-            });
+            }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
 
         /// <summary> 火流星 needs a logged-in mobile number: without one it says so, opens the mobile login and no page. </summary>

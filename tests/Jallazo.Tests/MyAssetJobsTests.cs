@@ -286,7 +286,7 @@ namespace Jallazo.Tests
                     AppConfig.Instance.Stock_HistoryOrder_Url = "http://127.0.0.1:" + port + "/his/order";
                     ShellTests.Menus(layout).Single(m => m.MenuRootCaption == "资产" && m.MenuItemCaption == "综合查询" && !m.IsSecondLevelMenu).MenuBtn.PerformClick();
 
-                    Assert.Equal("综合查询", layout.CurPageCaption);
+                    Assert.Equal("综合查询(资产)", layout.CurPageCaption);
                     var orders = Field(ShellTests.Page(layout), "lsOrderView");
                     Assert.True(PumpUntil(() => Field(orders, "source") != null, 10000), "no orders listed");
                     string today = DateTime.Today.ToString("yyyyMMdd");
