@@ -2542,6 +2542,10 @@ namespace Jallazo.WorkingFlow4
             {
                 cqcStockApiAdapter.QryInitData(request.apiLoginType);
             }
+            else if (request.apiLoginType == ApiLoginType.CQC_CREDIT)
+            {
+                cqcStockApiAdapter.QryInitData(request.apiLoginType);
+            }
             else if (request.apiLoginType == ApiLoginType.CQCOption)
             {
                 cqcStockApiAdapter.QryInitData(request.apiLoginType);

@@ -11,6 +11,10 @@ namespace PELBELIX.Native
         {
             return new Dictionary<string, object>
             {
+                // the value-added service's login account types (stock, credit, option) only need to differ from one another
+                { "QCVD_LACT_CreditInvestorID", 'a' },
+                { "QCVD_LACT_SecurityInvestorID", 'b' },
+                { "QCVD_LACT_SecurityOptionInvestorID", 'c' },
                 // the sector-data reply ids only need to differ from one another
                 { "QCVD_RA_RspConceptionIndexMinK", 1 },
                 { "QCVD_RA_RspIndustryIndexMinK", 2 },

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using PELBELIX.Native;
@@ -19,10 +20,15 @@ namespace Jallazo.Tests
     /// - Aside(): until disposed, the state without a credit login (for tests of it, whatever ran before).
     /// - Open(): only the connect calls and the queries are answered; Push(on, ...): a report or query answer to the
     ///   credit trader; Counter.Answer(member, ...): another entry point; Counter.Sent: what the client sent.
+    /// - Cqc: the value-added query service (增值服务) the client logs the credit account into after the credit login
+    ///   (opened by Open()): it connects, answers the credit account's login (no other), and the credit funds query
+    ///   with the account's two nodes, 92 and 93 (department 0001).
     /// </summary>
     internal static class CreditCounter
     {
         internal static readonly Counter Counter = new Counter(typeof(TSTP_CreditTraderApi.CTORATstpTraderSpi), typeof(TSTP_CreditTraderApi.CTORATstpTraderApi), "CTORATstpRspInfoField");
+
+        internal static readonly Counter Cqc = new Counter(typeof(PELBELIX.CQCValueAddProSpi), typeof(PELBELIX.CPelbeLix), "CQCVDRspInfoField");
 
         internal static readonly StandardAuthResponse_MarketItem_SelectedMarketItem Node = new StandardAuthResponse_MarketItem_SelectedMarketItem
         {
@@ -59,6 +65,12 @@ namespace Jallazo.Tests
                 Struct("CTORATstpInvestorCreditInfoField", "InvestorID", "I000223", "DepartmentID", "0001", "CreditBuyLimitAmount", 500000.0,
                     "CreditSellLimitAmount", 300000.0),
             };
+            Cqc.Open();
+            Cqc.Answer("CPelbeLix_Run__SWIG_1", (api, args) => NativeHeap.Callback(NativeHeap.Spi(api.Handle), "OnFrontConnected") ? 0 : -1);
+            Cqc.Answer("CPelbeLix_ReqUserLogin", (api, args) => !Equals(StockCounter.Field(args[0], "LogInAccountType"), PELBELIX.pelbelix.QCVD_LACT_CreditInvestorID) ? 0
+                : StockCounter.Reply(api, "OnRspUserLogin", Struct("CQCVDRspUserLoginField", "LogInAccount", "000223", "LogInAccountType", PELBELIX.pelbelix.QCVD_LACT_CreditInvestorID), Cqc.Ok(), args[1], true));
+            Cqc.Rows["OnRspQryCreditTradingAccount"] = new[] { "92", "93" }.Select(node => Struct("CQCVDCreditTradingAccountField", "AccountID", "000223", "InvestorID", "I000223",
+                "DepartmentID", "0001", "CurrencyID", '1', "UsefulMoney", 100000.0, "FetchLimit", 100000.0, "ServerID", node)).ToArray();
         }
 
         /// <summary> Logs the credit account in behind the gate (see the class summary); idempotent. </summary>

@@ -88,7 +88,8 @@ namespace Jallazo.Tests
         /// The three fund-transfer menus open MyAsset's credit transfer forms. 柜台间资金调拨: 普通柜台转快速柜台 picked,
         /// 1000 and the fund password sent to the counter; 银证转账: the account's card picked, 银行转两融 of 2000 with the
         /// bank password sent, and the card's balance can be asked for again and again (the answers free their places
-        /// among the queries in flight); 节点间资金调拨 opens its form (the counter has the one node, nothing to transfer to).
+        /// among the queries in flight); 节点间资金调拨 lists the account's nodes 92 and 93 (from the value-added service), and
+        /// 1000 出金 from node 92 to 93 reaches node 92's counter.
         /// </summary>
         [Fact]
         public void TransferMenusSendTheirTransfersToTheCounter()
@@ -142,8 +143,19 @@ namespace Jallazo.Tests
                 Assert.Equal(12, inquiries);
                 bank.Close();
 
+                // the value-added service's login follows the credit login: its funds by node come
+                Assert.True(AccountView.Until(() => Counter.Assets.GetAllCreditCQCToraAsset().Count == 2), "no funds by node");
                 Form nodes = open("节点间资金调拨");
                 Assert.Equal("DepositeAcrsNode", nodes.GetType().Name);
+                Assert.Equal("92号节点", Field<Control>(nodes, "cbeCurNode").Text);
+                var target = Field<DevExpress.XtraEditors.ComboBoxEdit>(nodes, "cbeExternalNode");
+                MonoTests.Pick(target, target.Properties.Items.IndexOf("93号节点"));
+                Field<Control>(nodes, "teTsfAmount").Text = "1000";
+                Field<DevExpress.XtraEditors.CheckEdit>(nodes, "ceMoveOut").Checked = true;
+                Forget("CTORATstpTraderApi_ReqTransferFund");
+                Assert.Empty(Answering(DialogResult.Yes, () => Click(Field<Control>(nodes, "sbDoTransfer"))));
+                Assert.Equal(new object[] { "000223", "0001", "93", 1000.0, 'd' },
+                    Fields(Sent("CTORATstpTraderApi_ReqTransferFund"), "AccountID", "DepartmentID", "ExternalNodeID", "Amount", "TransferDirection"));
                 nodes.Close();
             }, "Jallazo.MyAsset", "MyAssetModuleController");
         }

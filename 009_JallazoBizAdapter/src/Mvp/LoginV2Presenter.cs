@@ -146,10 +146,12 @@ namespace Jallazo.BizAdapter.Mvp
                 case AppWorkingFlowType.login_TdConnected:
                     OnTraderLogined(lRsp, "4");
                     break;
-                // 增值服务(现货)登录成功: 查询其初始化数据(各节点资金, 持仓…)
+                // 增值服务(现货/两融)登录成功: 查询其初始化数据(各节点资金, 持仓…)
                 case AppWorkingFlowType.CQCToraLoginRes:
+                case AppWorkingFlowType.CQCCreditToraLoginRes:
                     if (lRsp.ResponseStatus != AppResponseStatus.Error)
-                        AppProxyHandler.Instance.ManageLogin(new ManageLoginRequest(AppWorkingFlowType.ReqLoginQryInitData) { apiLoginType = ApiLoginType.CQCStock });
+                        AppProxyHandler.Instance.ManageLogin(new ManageLoginRequest(AppWorkingFlowType.ReqLoginQryInitData)
+                            { apiLoginType = lRsp.workingFlowType == AppWorkingFlowType.CQCCreditToraLoginRes ? ApiLoginType.CQC_CREDIT : ApiLoginType.CQCStock });
                     break;
                 case AppWorkingFlowType.SaveAccounts:
                 case AppWorkingFlowType.DeleteAccounts:
