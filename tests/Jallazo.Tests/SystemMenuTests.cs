@@ -878,13 +878,14 @@ static class ExitDriver
         }
 
         /// <summary>
-        /// 系统>修改密码, shown once the stock account is logged in: the change typed goes to the counter for the logged-in
-        /// account (the menu opens the form for whichever account is logged in).
+        /// 系统>修改密码, shown once the stock account is logged in: the change typed goes to the counter of the logged-in
+        /// account whose id was typed (with the stock and credit accounts logged in, the credit account's id to the credit counter).
         /// </summary>
         [Fact]
         public void ChangePasswordGoesOutForTheLoggedInAccount()
         {
             StockCounter.LogIn();
+            CreditCounter.LogIn();
             var session = new SystemSession();
             try
             {
@@ -892,21 +893,26 @@ static class ExitDriver
                 ModuleMenuItemData change = ShellTests.Menu(session.Layout, "系统", "修改密码");
                 Assert.True(change.MenuItemVisibility);
                 StockCounter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) => StockCounter.Reply(api, "OnRspUserPasswordUpdate", args[0], StockCounter.Ok(), args[1]));
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) => 0);
+                Action<string> type = account =>
+                {
+                    var f = Find<Jallazo.Framework.CommonPart.XtraMdfyPassForm>();
+                    Field<Control>(f, "teAccount").Text = account;
+                    Field<Control>(f, "teOldPass").Text = "secret";
+                    Field<Control>(f, "teNewPass").Text = "s3cret!";
+                    Field<Control>(f, "teConfirmPass").Text = "s3cret!";
+                    Click(Field<Control>(f, "btnOK"));
+                };
 
                 Drive(() => change.MenuBtn.PerformClick(),
-                    OnForm<Jallazo.Framework.CommonPart.XtraMdfyPassForm>(f =>
-                    {
-                        Field<Control>(f, "teAccount").Text = "000123";
-                        Field<Control>(f, "teOldPass").Text = "secret";
-                        Field<Control>(f, "teNewPass").Text = "s3cret!";
-                        Field<Control>(f, "teConfirmPass").Text = "s3cret!";
-                        Click(Field<Control>(f, "btnOK"));
-                    }),
+                    OnForm<Jallazo.Framework.CommonPart.XtraMdfyPassForm>(f => type("000223")),
+                    When(() => CreditCounter.Counter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserPasswordUpdate"), () => type("000123")),
                     When(() => StockCounter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserPasswordUpdate"), () => Find<Jallazo.Framework.CommonPart.XtraMdfyPassForm>().Close()));
 
                 object update = StockCounter.Sent["CTORATstpTraderApi_ReqUserPasswordUpdate"];
                 Assert.Equal(new object[] { "000123", "secret", "s3cret!" },
                     new[] { StockCounter.Field(update, "UserID"), StockCounter.Field(update, "OldPassword"), StockCounter.Field(update, "NewPassword") });
+                Assert.Equal("000223", StockCounter.Field(CreditCounter.Counter.Sent["CTORATstpTraderApi_ReqUserPasswordUpdate"], "UserID"));
             }
             finally
             {

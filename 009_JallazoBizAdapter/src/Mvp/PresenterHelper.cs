@@ -560,14 +560,16 @@ namespace Jallazo.BizAdapter.Mvp
 
         /// <summary>
         /// Asset types other than the four listed send nothing. AppCommon (the 系统 menu) stands
-        /// for the logged-in account: stock, else credit, else option, else futures.
+        /// for the logged-in account whose id was typed, else stock, else credit, else option, else futures.
         /// </summary>
         public static void ReMdfyPass(AppAssetType pAssetType, string pAcctId, string pOldPass, string pNewPass)
         {
             ManageAccountRequest request = null;
             if (pAssetType == AppAssetType.AppCommon)
             {
-                pAssetType = Global.StockLogined() ? AppAssetType.StockXt : Global.CreditLogined() ? AppAssetType.CreditXt
+                pAssetType = pAcctId == Global.LoginedStockUserIdAll ? AppAssetType.StockXt : pAcctId == Global.LoginedCreditUserIdAll ? AppAssetType.CreditXt
+                    : pAcctId == Global.LoginedOptionUserIdAll ? AppAssetType.Option : pAcctId == Global.LoginedFutureUserId ? AppAssetType.Future
+                    : Global.StockLogined() ? AppAssetType.StockXt : Global.CreditLogined() ? AppAssetType.CreditXt
                     : Global.OptionLogined() ? AppAssetType.Option : AppAssetType.Future;
             }
             if (pAssetType == AppAssetType.StockXt)
