@@ -74,8 +74,6 @@ namespace Jallazo.Stock
         private void RepurchaseForm_Load(object sender, EventArgs e)
         {
             bonds = presenter.LoadRepurchaseBondData();
-            if (bonds.Count == 0)
-                lblSecurity.Text = "未获取到回购品种";
             foreach (AppRepurchaseBondData bond in bonds)
             {
                 AppMarketData md = presenter.FindMarket(bond.BondId, bond.ExchangeId);

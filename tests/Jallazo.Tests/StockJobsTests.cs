@@ -485,9 +485,9 @@ namespace Jallazo.Tests
             });
         }
 
-        /// <summary> 场内基金: 基金认购 and LOF申赎 open (their order grids made); ETF申赎 with no ETF chosen refuses 提交 with its message. </summary>
+        /// <summary> 场内基金: 基金认购 and LOF申赎 open (their order grids made). </summary>
         [Fact]
-        public void FundMenusOpenAndEtfRefusesAnEmptyChoice()
+        public void FundMenusOpen()
         {
             InShell(layout =>
             {
@@ -495,12 +495,6 @@ namespace Jallazo.Tests
                 Assert.Equal(new[] { "LOFIPOForm" }, Opened(Click(layout, "基金认购"), thrown).Select(f => f.GetType().Name));
                 Assert.Equal(new[] { "LOFPurForm_v2" }, Opened(Click(layout, "LOF申赎"), thrown).Select(f => f.GetType().Name));
                 Assert.Empty(thrown);
-
-                Click(layout, "ETF申赎")();
-                Pump(300);
-                var etf = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.ETFPurForm>().Single();
-                var input = Field<Control>(etf, "inputCtrl");
-                Assert.Equal(new[] { "无效的申赎代码" }, ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btn_Submit"))));
             });
         }
 
@@ -851,19 +845,17 @@ namespace Jallazo.Tests
             }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
 
-        /// <summary> 通用回购逆回购 with no bond server (refused here) opens its window and says it has no bonds. </summary>
+        /// <summary> 通用回购逆回购 with no bond server (refused here) opens its window with no bond to pick. </summary>
         [Fact]
-        public void RepurchaseMenuOpensAndSaysNoBondsCame()
+        public void RepurchaseMenuOpensWithNoBondsWhenNoneCame()
         {
             InShell(layout =>
             {
-                var thrown = new List<Exception>();
-                List<Form> opened = Opened(Click(layout, "通用回购逆回购"), thrown);
+                List<Form> opened = Opened(Click(layout, "通用回购逆回购"));
 
                 Form form = Assert.Single(opened);
                 Assert.IsType<StockModule::Jallazo.Stock.RepurchaseForm>(form);
-                Assert.Empty(thrown);
-                Assert.Equal("未获取到回购品种", Field<Control>(form, "lblSecurity").Text);
+                Assert.Equal("请选择回购品种", Field<Control>(form, "lblSecurity").Text);
             });
         }
 

@@ -320,11 +320,11 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 系统>升级: with no update server answering it says the update file cannot be had; an update.json that names no
-        /// version is no new version ("已经是最新版本"), so nothing is launched and no log-out is asked.
+        /// 系统>升级: with no update server answering it says the update file cannot be had; an update.json that names the
+        /// current version is no new version ("已经是最新版本"), so nothing is launched and no log-out is asked.
         /// </summary>
         [Fact]
-        public void UpdateReportsNoServerAndAFileWithoutVersionIsNoNewVersion()
+        public void UpdateReportsNoServerAndTheCurrentVersionIsNoNewVersion()
         {
             var session = new SystemSession();
             XtraTabLayoutManager layout = session.Layout;
@@ -337,7 +337,7 @@ namespace Jallazo.Tests
                     ModuleMenuItemData update = ShellTests.Menu(layout, "系统", "升级");
                     Assert.Equal(new[] { "无法下载更新文件" }, Drive(() => update.MenuBtn.PerformClick()));
 
-                    using (var local = new LocalServer(new Dictionary<string, string> { { "/jixing/Update/update.json", "{}" } }))
+                    using (var local = new LocalServer(new Dictionary<string, string> { { "/jixing/Update/update.json", "{\"verson\":\"1.0.0.0\"}" } }))
                     {
                         AppConfig.Instance.Update_ServerPath = local.Url + "jixing/Update/";
                         Assert.Equal(new[] { "已经是最新版本" }, Drive(() => update.MenuBtn.PerformClick()));

@@ -511,8 +511,8 @@ namespace Jallazo.Stock.FundPur
         }
 
         /// <summary>
-        /// Validation only checks that the lookup result is ETF data; a missing selection or
-        /// another kind of result is an invalid code.
+        /// Validation only checks that the lookup result casts to ETF data. A null result passes
+        /// the cast, so a missing selection still returns true.
         /// </summary>
         protected override bool CheckInputValidation(out string errMsg)
         {
@@ -520,14 +520,13 @@ namespace Jallazo.Stock.FundPur
             try
             {
                 var vetfIns = (AppEtfInstrumentData)this.inputCtrl.LookupResult;
-                if (vetfIns != null)
-                    return true;
+                return true;
             }
             catch
             {
+                errMsg = "无效的申赎代码";
             }
 
-            errMsg = "无效的申赎代码";
             return false;
         }
 

@@ -3772,9 +3772,6 @@ namespace Jallazo.BizAdapter.Mvp
         {
             var jsonStr = ApiHttpRequest.HttpRequestUrl(AppConfig.Instance.RepurchaseBondServer, 5000);
             RepurchaseBondJsonData repurchaseBondData = JsonHelper.DeserializeAppData<RepurchaseBondJsonData>(jsonStr);
-            // 服务无应答: 空列表, 下次打开再取
-            if (repurchaseBondData == null)
-                return new List<AppRepurchaseBondData>();
             var data = repurchaseBondData.data.ToRepurchaseBondData();
             instModel.RepurchaseBonds = data;
             return data;

@@ -223,7 +223,7 @@ namespace Jallazo.BizAdapter.Mvp
         {
             GetVersion();
             //分类时可能为空
-            if (updatData == null || string.IsNullOrEmpty(updatData.verson) || CurrentVersion == null) return false;
+            if (updatData == null || CurrentVersion == null) return false;
             if (updatData.verson == CurrentVersion)
                 return false;
             if (isCoerce && updatData.updateInfo.Contains("Coerce"))
