@@ -1,4 +1,4 @@
-﻿namespace Jallazo.SharedControls
+namespace Jallazo.SharedControls
 {
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;

@@ -96,39 +96,41 @@ namespace Jallazo.WorkingFlow4.Models
             if (listInvestors != null)
             {
                 foreach (string investor in listInvestors)
-                foreach (string serverId in MtpNodeManger.Dft.StkNodes.ConvertAll(x => x.nodeId))
                 {
-                    double stkMarketValue = 0.0;
-                    double stkFloatingProfit = 0.0;
-                    double stkTradeFloatingProfit = 0.0;
-                    foreach (AppCommonPositionData pos in positionModel.GetToraPositions().FindAll(x => x.InvestorID == investor && x.ServerId == serverId))
+                    foreach (string serverId in MtpNodeManger.Dft.StkNodes.ConvertAll(x => x.nodeId))
                     {
-                        AppMarketData mkt = marketModel.GetMarketByInst(pos.SecurityID + "." + pos.ExchangeIdStr, false);
-                        if (mkt == null)
+                        double stkMarketValue = 0.0;
+                        double stkFloatingProfit = 0.0;
+                        double stkTradeFloatingProfit = 0.0;
+                        foreach (AppCommonPositionData pos in positionModel.GetToraPositions().FindAll(x => x.InvestorID == investor && x.ServerId == serverId))
                         {
-                            SubscribeStockMarket(pos.ExchangeId, pos.SecurityID);
-                            continue;
+                            AppMarketData mkt = marketModel.GetMarketByInst(pos.SecurityID + "." + pos.ExchangeIdStr, false);
+                            if (mkt == null)
+                            {
+                                SubscribeStockMarket(pos.ExchangeId, pos.SecurityID);
+                                continue;
+                            }
+                            stkMarketValue += pos.Position * (mkt.LastPrice <= 0 ? pos.PositionCostPrice : mkt.LastPrice);
+                            double floatingPrice = pos.Position * (mkt.LastPrice - pos.PositionCostPrice);
+                            stkFloatingProfit += floatingPrice;
+                            pos.CurPrice = mkt.LastPrice;
+                            pos.FloatingProfit = floatingPrice;
+                            pos.MarketValue = pos.Position * mkt.LastPrice;
                         }
-                        stkMarketValue += pos.Position * (mkt.LastPrice <= 0 ? pos.PositionCostPrice : mkt.LastPrice);
-                        double floatingPrice = pos.Position * (mkt.LastPrice - pos.PositionCostPrice);
-                        stkFloatingProfit += floatingPrice;
-                        pos.CurPrice = mkt.LastPrice;
-                        pos.FloatingProfit = floatingPrice;
-                        pos.MarketValue = pos.Position * mkt.LastPrice;
-                    }
-                    positionModel.UpdateToGui(1);
+                        positionModel.UpdateToGui(1);
 
-                    // 当日成交：买入按成交价到最新价，卖出按昨收到成交价；转托管等无股东号的不计
-                    foreach (AppCommonFillData trd in tradeModel.GetInitTradeData().FindAll(x => x.InvestorId == investor && x.ServerId == serverId))
-                    {
-                        if (string.IsNullOrEmpty(trd.ShareHolderId)) continue;
-                        AppMarketData mkt = marketModel.GetMarketByInst(trd.SecurityId + "." + trd.ExchangeIdStr, false);
-                        if (mkt == null) continue;
-                        stkTradeFloatingProfit += trd.IsBuy() ? trd.FillAmount * (mkt.LastPrice - trd.FillPrice)
-                            : trd.FillAmount * (trd.FillPrice - mkt.PreClosePrice);
-                    }
+                        // 当日成交：买入按成交价到最新价，卖出按昨收到成交价；转托管等无股东号的不计
+                        foreach (AppCommonFillData trd in tradeModel.GetInitTradeData().FindAll(x => x.InvestorId == investor && x.ServerId == serverId))
+                        {
+                            if (string.IsNullOrEmpty(trd.ShareHolderId)) continue;
+                            AppMarketData mkt = marketModel.GetMarketByInst(trd.SecurityId + "." + trd.ExchangeIdStr, false);
+                            if (mkt == null) continue;
+                            stkTradeFloatingProfit += trd.IsBuy() ? trd.FillAmount * (mkt.LastPrice - trd.FillPrice)
+                                : trd.FillAmount * (trd.FillPrice - mkt.PreClosePrice);
+                        }
 
-                    writeAssetModel.WriteToraAsset(stkMarketValue, stkFloatingProfit, stkTradeFloatingProfit, investor, 0, 0, null, serverId);
+                        writeAssetModel.WriteToraAsset(stkMarketValue, stkFloatingProfit, stkTradeFloatingProfit, investor, 0, 0, null, serverId);
+                    }
                 }
             }
 
