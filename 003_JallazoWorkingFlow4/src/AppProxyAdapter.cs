@@ -675,6 +675,10 @@ namespace Jallazo.WorkingFlow4
                         stockApiAdapter.ToraOrderInsert(toraInputOrder.Value, para.OrderRequestID);
                     }
                     break;
+                case AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START:
+                    // A credit basket's children (篮子交易's 启动) come without a node and go on the current credit node.
+                    para.nodeId = para.nodeId ?? MtpNodeManger.Dft.CurCRTNodeId;
+                    goto case AppWorkingFlowType.CreditOrderAdd;
                 case AppWorkingFlowType.CreditOrderAdd:
                     {
                         // Credit orders have no Apex path; they are filled by

@@ -1037,21 +1037,6 @@ namespace Jallazo.BizAdapter
             }
             return false;
         }
-        /// <summary>
-        /// Sends a basket child's order as a credit order on the basket's node (the current credit
-        /// node when the basket has none). The credit adapter drops orders without a node and has
-        /// no basket-start working flow of its own.
-        /// </summary>
-        private static void SendChildOrder(CTORATstpInputOrderField order, BasketCreditTradeRecordData basket, int requestID)
-        {
-            string nodeId = basket?.ServerId;
-            if (string.IsNullOrEmpty(nodeId))
-            {
-                nodeId = MtpNodeManger.Dft.CurCRTNodeId;
-            }
-            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(order, AppWorkingFlowType.CreditOrderInsert, requestID, nodeId);
-        }
-
         public void HandleBTROrder(BasketCreditTradeRecordData record, bool isStart)
         {
             if (isStart)
@@ -1120,7 +1105,8 @@ namespace Jallazo.BizAdapter
                                     // it is.
                                     if (x.SmartType == BasketSmartType.ExcuteNormalOrder || x.SmartType == BasketSmartType.None)
                                     {
-                                        SendChildOrder(xtpOrder, record, -1);
+                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(xtpOrder,
+                                            AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1);
                                     }
                                     else if (x.SmartType == BasketSmartType.ExcuteMarketOrder)
                                     {
@@ -1129,13 +1115,15 @@ namespace Jallazo.BizAdapter
                                         // discarded for market orders.
                                         xtpOrder.Direction = '0';//市价才是买入
 
-                                        SendChildOrder(xtpOrder, record, -773);
+                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                             AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
                                     }
                                     else if (x.SmartType == BasketSmartType.ExcuteCreditMarketOrder)
                                     {
                                         xtpOrder.Direction = 'i';//融资融券买入
 
-                                        SendChildOrder(xtpOrder, record, -773);
+                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                            AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
                                     }
                                 }
 
@@ -1293,7 +1281,8 @@ namespace Jallazo.BizAdapter
                         var orderList = record.CreateOrderList();
                         if (orderList != null)
                         {
-                            orderList.ForEach(x => SendChildOrder(x, record.parentBasket, -1));
+                            orderList.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1));
                         }
                     }
                     else if (direction == 'l')
@@ -1301,7 +1290,8 @@ namespace Jallazo.BizAdapter
                         var orderList = record.CreateOrderListForBuyRepay();
                         if (orderList != null)
                         {
-                            orderList.ForEach(x => SendChildOrder(x, record.parentBasket, -1));
+                            orderList.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1));
                         }
                     }
                     else if (direction == 'm')
@@ -1322,17 +1312,20 @@ namespace Jallazo.BizAdapter
                         var xtpOrder = record.CreateOrder(true);
                         if (record.SmartType == BasketSmartType.ExcuteNormalOrder || record.SmartType == BasketSmartType.None)
                         {
-                            SendChildOrder(xtpOrder, record.parentBasket, -1);
+                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(xtpOrder,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1);
                         }
                         else if (record.SmartType == BasketSmartType.ExcuteMarketOrder)
                         {
                             xtpOrder.Direction = '0';
-                            SendChildOrder(xtpOrder, record.parentBasket, -773);
+                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
                         }
                         else if (record.SmartType == BasketSmartType.ExcuteCreditMarketOrder)
                         {
                             xtpOrder.Direction = 'i';
-                            SendChildOrder(xtpOrder, record.parentBasket, -773);
+                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
                         }
                     }
                 }
