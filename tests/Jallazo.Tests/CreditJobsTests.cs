@@ -150,7 +150,8 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// 深度秩序 › 综合查询 opens the credit deep-order query page, with the asset module (whose 综合查询 is another page)
-        /// loaded after it, as the app loads them.
+        /// loaded after it, as the app loads them. 刷新 asks the strategy server for the account's parent orders (T0 and
+        /// TWAP), and a parent order the server answers (600000, 1000) is listed.
         /// </summary>
         [Fact]
         public void DeepOrderQueryMenuOpensTheCreditQueryPage()
@@ -160,7 +161,18 @@ namespace Jallazo.Tests
                 ShellTests.Menu(layout, "两融", "综合查询").MenuBtn.PerformClick();
 
                 Assert.Equal("综合查询", layout.CurPageCaption);
-                Assert.IsType<CreditModule::Jallazo.Credit.DeepOrder.DeepOrderQueryView>(ShellTests.Page(layout));
+                Control page = Assert.IsType<CreditModule::Jallazo.Credit.DeepOrder.DeepOrderQueryView>(ShellTests.Page(layout));
+                int asked = StServer.Calls("ReqSK_Deep_M_QryOrder");
+                // 刷新 takes no focus (AllowFocus false): clicked, as the mouse does, not PerformClick
+                ClickGrid(Field<DevExpress.XtraEditors.SimpleButton>(page, "btn_query"));
+                StServer.Until(() => StServer.Calls("ReqSK_Deep_M_QryOrder") >= asked + 2, "刷新 did not ask for the parent orders");
+                string body = "{\"taskId\":\"T1\",\"customId\":\"B1\",\"fundAccount\":\"" + Global.LoginedCreditAccountId
+                    + "\",\"securityId\":\"600000\",\"marketType\":1,\"orderQty\":1000,\"orderStatus\":2}";
+                StServer.Answer("stCreditServerApiAdapter", "RspSK_Deep_M_QryOrder", body, true, StServer.Int("ReqSK_Deep_M_QryOrder", 2), "", 1);
+
+                var parents = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gvParent");
+                StServer.Until(() => parents.RowCount == 1, "the answered parent order is not listed");
+                Assert.Equal(new object[] { "B1", "600000", 1000 }, new[] { "CustomId", "StockId", "OrderVl" }.Select(f => parents.GetRowCellValue(0, f)));
             }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
 

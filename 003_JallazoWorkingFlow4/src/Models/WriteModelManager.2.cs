@@ -772,9 +772,9 @@ namespace Jallazo.WorkingFlow4.Models
                     break;
                 case AppWorkingFlowType.AWFT_SKWAY_MSGOPERATION_MODIFYORDEROPRSEQID: // 修改订单
                     {
-                        // Success and failure of a modify differ only in the flag and in passing
-                        // OprtErrMsg.
-                        writeSkS7Model.WriteDeepOrder(response.deepOrder, false, bIsLast: response.bIsLast);
+                        // The deep-order query answers come on this flow: they are written as a
+                        // query, which the deep-order query pages list.
+                        writeSkS7Model.WriteDeepOrder(response.deepOrder, true, bIsLast: response.bIsLast);
                     }
                     break;
                 case AppWorkingFlowType.AWFT_SKWAY_MSGOPERATION_MODIFYORDERFAIL: // 修改订单失败
