@@ -10,6 +10,7 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -59,31 +60,6 @@ namespace Jallazo.Tests
             }
         }
 
-        private static void Pump(int ms)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); DateTime.UtcNow < end; Thread.Sleep(20)) Application.DoEvents();
-        }
-
-        /// <summary>
-        /// 篮子交易 opens its page, and the page's refresh threads find a window for their grids (its trade view and
-        /// basket grid sit in the page), so the process lives on.
-        /// </summary>
-        [Fact]
-        public void BasketMenuOpensThePageWithItsGrids()
-        {
-            InShell(layout =>
-            {
-                ShellTests.Menu(layout, "两融", "篮子交易").MenuBtn.PerformClick();
-                Pump(1500);
-
-                Assert.Equal("篮子交易(两融)", layout.CurPageCaption);
-                Control page = ShellTests.Page(layout);
-                var grid = (Control)page.GetType().GetField("gridcreditBasket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-                var trades = (Control)page.GetType().GetField("tradeDisplayCtrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-                Assert.True(page.Contains(grid) && page.Contains(trades));
-            });
-        }
-
         /// <summary>
         /// The three fund-transfer menus open MyAsset's credit transfer forms. 柜台间资金调拨: 普通柜台转快速柜台 picked,
         /// 1000 and the fund password sent to the counter; 银证转账: the account's card picked, 银行转两融 of 2000 with the
@@ -100,13 +76,14 @@ namespace Jallazo.Tests
                 {
                     List<Form> before = Application.OpenForms.Cast<Form>().ToList();
                     ShellTests.Menu(layout, "两融", caption).MenuBtn.PerformClick();
-                    // the forms look their account up on a thread of their own (once a second)
-                    Pump(1500);
+                    Until(() => Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f)));
                     return Assert.Single(Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)));
                 };
 
                 Form counters = open("柜台间资金调拨");
                 Assert.Equal("DepositeForm", counters.GetType().Name);
+                // the forms look their account up on a thread of their own (once a second)
+                Assert.True(Until(() => Field<Control>(counters, "teAssetAcct").Text == "000223"), "the account is not looked up");
                 var toFast = Field<DevExpress.XtraEditors.CheckEdit>(counters, "grpChkFromBnk");
                 Assert.Equal("普通柜台转快速柜台", toFast.Text);
                 toFast.Checked = true;
@@ -121,6 +98,7 @@ namespace Jallazo.Tests
 
                 Form bank = open("银证转账");
                 Assert.Equal("DepositeForm", bank.GetType().Name);
+                Assert.True(Until(() => Field<Control>(bank, "teAssetAcct").Text == "000223" && Field<DevExpress.XtraEditors.ComboBoxEdit>(bank, "cbeBnkAcct").Properties.Items.Count > 0), "the account's card is not offered");
                 Assert.Equal("银行转两融", Field<Control>(bank, "grpChkFromBnk").Text);
                 MonoTests.Pick(Field<DevExpress.XtraEditors.ComboBoxEdit>(bank, "cbeBnkAcct"), 0);
                 Field<Control>(bank, "teTransferMny").Text = "2000";
@@ -138,7 +116,7 @@ namespace Jallazo.Tests
                     return StockCounter.Reply(api, "OnRspInquiryBankAccountFund", IntPtr.Zero, CreditCounter.Counter.Ok(), args[1]);
                 });
                 for (int i = 0; i < 12; i++) Field<DevExpress.XtraEditors.SimpleButton>(bank, "btnReqBnkMny").PerformClick();
-                for (DateTime end = DateTime.UtcNow.AddSeconds(10); inquiries < 12 && DateTime.UtcNow < end;) Pump(100);
+                Until(() => inquiries >= 12);
                 Assert.Equal(12, inquiries);
                 bank.Close();
 
@@ -297,16 +275,6 @@ namespace Jallazo.Tests
             }
         }
 
-        internal static T Field<T>(object o, string name) where T : class
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         /// <summary> Answers the message boxes an action opens with the given button (on the test thread) and keeps their texts. </summary>
         private static List<string> Answering(DialogResult answer, Action act)
         {
@@ -384,7 +352,7 @@ namespace Jallazo.Tests
         private static PELBELIX.Native.NativeObject Sent(string member)
         {
             PELBELIX.Native.NativeObject sent = null;
-            Assert.True(AccountView.Until(() => { lock (CreditCounter.Counter.Sent) return CreditCounter.Counter.Sent.TryGetValue(member, out sent); }), member + " not sent");
+            Assert.True(Until(() => { lock (CreditCounter.Counter.Sent) return CreditCounter.Counter.Sent.TryGetValue(member, out sent); }), member + " not sent");
             return sent;
         }
 
@@ -405,12 +373,11 @@ namespace Jallazo.Tests
                 CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
                 Forget("CTORATstpTraderApi_ReqOrderInsert");
                 ShellTests.Menu(layout, "两融", "两融交易").MenuBtn.PerformClick();
-                Pump(300);
-                var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.XtraCreditOrderForm>().Single();
+                var form = Shown<CreditModule::Jallazo.Credit.XtraCreditOrderForm>();
                 try
                 {
                     var input = Field<Jallazo.SharedControls.StockOrderInputVw>(form, "creditOrderInputVw");
-                    MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security"), 0);
+                    MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security"), r => true);
                     Field<Control>(input, "tePrice").Text = "10.5";
                     Field<Control>(input, "teVolume").Text = "300";
 
@@ -424,7 +391,7 @@ namespace Jallazo.Tests
                     var live = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
                     Func<List<string>> shown = () => Enumerable.Range(0, live.RowCount).Select(i => (AppCreditOrderData)live.GetRow(i)).Where(o => o.OrderSysID.StartsWith("C8"))
                         .Select(o => o.SecurityID + " " + o.DirectionStr).OrderBy(x => x).ToList();
-                    for (DateTime end = DateTime.UtcNow.AddSeconds(10); shown().Count < 2 && DateTime.UtcNow < end;) Pump(100);
+                    Until(() => shown().Count >= 2);
                     Assert.Equal(new[] { "000001 买入", "600000 融资买入" }, shown());
                 }
                 finally
@@ -450,21 +417,22 @@ namespace Jallazo.Tests
                 InShell(layout =>
                 {
                     ShellTests.Menu(layout, "两融", "还款还券").MenuBtn.PerformClick();
-                    Pump(300);
-                    var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.CreditTradeForm>().Single();
+                    var form = Shown<CreditModule::Jallazo.Credit.CreditTradeForm>();
                     try
                     {
                         var messages = new List<string>();
                         Func<string, Action, AppRequest> place = (option, input) =>
                         {
                             Click(Field<Control>(form, option));
-                            Pump(500);
+                            Application.DoEvents();
                             input();
                             using (var sent = new SentRequests())
                             {
-                                messages.AddRange(Answering(DialogResult.Yes, () => Click(Field<Control>(form, "btnDebtOrderPlace"))));
+                                List<string> said = Answering(DialogResult.Yes, () => Click(Field<Control>(form, "btnDebtOrderPlace")));
+                                messages.AddRange(said);
                                 Func<AppRequest> request = () => sent.All().Select(x => x.Item2).FirstOrDefault(x => x is ManageOrderRequest || x is ManageDeposite40Request);
-                                for (DateTime end = DateTime.UtcNow.AddSeconds(2); request() == null && DateTime.UtcNow < end;) Thread.Sleep(20);
+                                // a refused one says so and sends nothing
+                                Until(() => said.Count > 0 || request() != null);
                                 return request();
                             }
                         };
@@ -472,7 +440,7 @@ namespace Jallazo.Tests
                         Action<string> pickDebt = name =>
                         {
                             var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView" + name);
-                            for (DateTime end = DateTime.UtcNow.AddSeconds(5); view.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                            Until(() => view.RowCount > 0);
                             view.FocusedRowHandle = 0;
                             view.SelectRow(0);
                             ClickGrid(Field<Control>(form, "grid" + name));
@@ -487,7 +455,7 @@ namespace Jallazo.Tests
                         Assert.Equal("000001 m 500 D2 92", transfer(place("chkDirectRepaySecurity", () => pickDebt("CrtSellDebt"))));
                         Assert.Equal("000001 a 100  92", transfer(place("chkDanBaoPin", () =>
                         {
-                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueDbpSecurity"), "lue_Security"), 0);
+                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueDbpSecurity"), "lue_Security"), r => true);
                             Field<Control>(form, "textDbp_Volume").Text = "100";
                         })));
                         Assert.Equal("600000 k 100@10.5 D1 92", order(place("chkSellSecurityRepayMoney", () =>
@@ -504,7 +472,7 @@ namespace Jallazo.Tests
                         })));
                         Assert.Equal("000001 i 200@10.5  92", order(place("chkCreditBuy", () =>
                         {
-                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecurity"), "lue_Security"), 0);
+                            MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecurity"), "lue_Security"), r => true);
                             spin("spinVolume", 200);
                             spin("spinPrice", 10.5m);
                         })));
@@ -548,7 +516,7 @@ namespace Jallazo.Tests
                         try
                         {
                             var today = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewTodayXinGu");
-                            for (DateTime end = DateTime.UtcNow.AddSeconds(10); today.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                            Until(() => today.RowCount > 0);
                             Click(Field<Control>(form, "xinGuShenGouBtn"));
 
                             PELBELIX.Native.NativeObject order = Sent("CTORATstpTraderApi_ReqOrderInsert");
@@ -597,14 +565,15 @@ namespace Jallazo.Tests
                             // the debts as the counter answers the client's query of them (made at the login, and by the form after an extension)
                             form.presenter.QueryCreditDebt();
                             var debtsDue = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExtendableLongDebt");
-                            for (DateTime end = DateTime.UtcNow.AddSeconds(10); debtsDue.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                            Until(() => debtsDue.RowCount > 0);
 
+                            PELBELIX.Native.NativeObject extend = null;
+                            // the form asks from a task of its own
                             Assert.Equal(new[] { "融资展期数量1条，是否立即展期？" }, Answering(DialogResult.Yes, () =>
                             {
                                 Field<DevExpress.XtraEditors.SimpleButton>(form, "btn_Buy").PerformClick();
-                                Pump(1000);
+                                extend = Sent("CTORATstpTraderApi_ReqDebtExtend");
                             }));
-                            PELBELIX.Native.NativeObject extend = Sent("CTORATstpTraderApi_ReqDebtExtend");
                             Assert.Equal(new object[] { "D1", "600000", "I000223" }, new[] { "CreditDebtID", "SecurityID", "InvestorID" }.Select(f => StockCounter.Field(extend, f)));
                         }
                         finally
@@ -635,14 +604,14 @@ namespace Jallazo.Tests
                 CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
                 Forget("CTORATstpTraderApi_ReqOrderInsert");
                 CreditCounter.Push(answer, row, CreditCounter.Counter.Ok(), 0, true);
-                Pump(300);
+                Handled();
                 ShellTests.Menu(layout, "两融", menu).MenuBtn.PerformClick();
                 TForm form = Application.OpenForms.OfType<TForm>().Single();
                 try
                 {
                     var list = Field<DevExpress.XtraGrid.GridControl>(form, grid);
                     var view = (DevExpress.XtraGrid.Views.Grid.GridView)list.MainView;
-                    for (DateTime end = DateTime.UtcNow.AddSeconds(10); view.RowCount == 0 && DateTime.UtcNow < end;) Pump(50);
+                    Until(() => view.RowCount > 0);
                     view.FocusedRowHandle = 0;
                     view.SelectRow(0);
                     ClickGrid(list);
@@ -656,16 +625,6 @@ namespace Jallazo.Tests
                 }
             });
             return order;
-        }
-
-        /// <summary> The button with this caption in the window. </summary>
-        private static DevExpress.XtraEditors.SimpleButton Button(Control window, string caption)
-        {
-            var all = new List<Control>();
-            Action<Control> walk = null;
-            walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
-            walk(window);
-            return (DevExpress.XtraEditors.SimpleButton)all.Single(c => c is DevExpress.XtraEditors.SimpleButton && c.Text == caption);
         }
 
         private static object[] Fields(PELBELIX.Native.NativeObject sent, params string[] fields)
@@ -767,11 +726,11 @@ namespace Jallazo.Tests
                 CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqCondOrderInsert", (api, args) => 0);
                 Forget("CTORATstpTraderApi_ReqCondOrderInsert");
                 ShellTests.Menu(layout, "两融", "条件单").MenuBtn.PerformClick();
-                Pump(300);
+                Application.DoEvents();
                 Control view = ShellTests.Page(layout);
                 var input = Field<Control>(view, "conditionalInputCtrl");
                 Field<DevExpress.XtraEditors.SimpleButton>(input, "btnCondBuy").PerformClick();
-                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lueSecurity"), "lue_Security"), 0);
+                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lueSecurity"), "lue_Security"), r => true);
                 Field<Control>(input, "teTriggerPrice").Text = "10.2";
                 Field<Control>(input, "teOrderVolume").Text = "200";
                 var orders = Field<System.Collections.IDictionary>(view, "condOrderSrc");
@@ -800,22 +759,21 @@ namespace Jallazo.Tests
             {
                 ForgetSavedBaskets();
                 ShellTests.Menu(layout, "两融", "智能调仓").MenuBtn.PerformClick();
-                Pump(300);
-                var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.SmartMovePosition.SmartMovePositionFrm>().Single();
+                var form = Shown<CreditModule::Jallazo.Credit.SmartMovePosition.SmartMovePositionFrm>();
                 try
                 {
                     var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecuritys"), "lue_Security");
-                    Assert.Equal(2, ((ComboBox)box.Controls[0]).Items.Count);
+                    Assert.True(Until(() => ((ComboBox)box.Controls[0]).Items.Count == 2), "the account's 2 credit securities are not listed");
                     // the user picks once the held position shows in the base grid
                     var held = (List<GBasketItemData>)Field<BindingSource>(form, "bsBasePosition").DataSource;
-                    for (int wait = 0; wait < 50 && !held.Any(b => b.ExecuteVolume > 0); wait++) Pump(100);
+                    Until(() => held.Any(b => b.ExecuteVolume > 0));
                     // the holding with no target is to be cleared, as the user ticks it
                     Field<DevExpress.XtraEditors.CheckEdit>(form, "ceClearNoTarget").Checked = true;
                     MonoTests.Pick(box, 0);
                     Answering(DialogResult.Yes, () => typeof(DevExpress.XtraEditors.ButtonEdit).GetMethod("PerformButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(box, new object[] { box.Properties.Buttons[1] }));
                     var run = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewRunChilds");
-                    for (int wait = 0; wait < 50 && run.RowCount < 2; wait++) Pump(100);
+                    Until(() => run.RowCount >= 2);
                     Assert.Equal(new[] { "000001 0", "600000 1" }, Enumerable.Range(0, run.RowCount).Select(i => (CreditRunPotionChildData)run.GetRow(i))
                         .Select(r => r.SecurityID + " " + r.Direction).OrderBy(x => x));
 
@@ -844,15 +802,21 @@ namespace Jallazo.Tests
                     if (!form.IsDisposed) form.Close();
                 }
 
-                Pump(500);
-                Assert.Equal("篮子交易(两融)", layout.CurPageCaption);
-                var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(ShellTests.Page(layout), "gridViewBasket");
-                BasketCreditTradeRecordData basket = Assert.Single(Enumerable.Range(0, baskets.RowCount).Select(i => (BasketCreditTradeRecordData)baskets.GetRow(i)),
-                    b => b.BasketName.StartsWith("我的调仓"));
+                Assert.True(Until(() => layout.CurPageCaption == "篮子交易(两融)"), layout.CurPageCaption);
+                BasketCreditTradeRecordData basket = Basket(ShellTests.Page(layout), "我的调仓");
                 // (the volumes follow the basket settings the client keeps from an earlier run)
                 Assert.Equal(new[] { "000001 0", "600000 1" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.Direction).OrderBy(x => x));
                 Assert.All(basket.ChildOrderRecords, c => Assert.True(c.ExcuteVolume > 0));
             });
+        }
+
+        /// <summary> The one basket of this name in the 篮子交易 page, once it is listed. </summary>
+        private static BasketCreditTradeRecordData Basket(Control page, string name)
+        {
+            var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewBasket");
+            Func<IEnumerable<BasketCreditTradeRecordData>> named = () => Enumerable.Range(0, baskets.RowCount).Select(i => (BasketCreditTradeRecordData)baskets.GetRow(i)).Where(b => b.BasketName.StartsWith(name));
+            Assert.True(Until(() => named().Any()), "no basket " + name);
+            return Assert.Single(named());
         }
 
         /// <summary> The credit baskets the 篮子交易 page keeps for the account (it lists them again when it opens). </summary>
@@ -863,7 +827,8 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 篮子交易: a basket file (600000 100, 000001 200) loaded into the page (what 装载 does once its file is picked)
+        /// 篮子交易: the page opens with its grids in it (its refresh threads find a window for them, so the process lives
+        /// on); a basket file (600000 100, 000001 200) loaded into the page (what 装载 does once its file is picked)
         /// shows as one basket of two children, and 启动 confirmed sends both as credit buys on the account's node.
         /// </summary>
         [Fact]
@@ -885,32 +850,26 @@ namespace Jallazo.Tests
                     });
                     ForgetSavedBaskets();
                     ShellTests.Menu(layout, "两融", "篮子交易").MenuBtn.PerformClick();
-                    Pump(500);
+                    Application.DoEvents();
+                    Assert.Equal("篮子交易(两融)", layout.CurPageCaption);
                     Control page = ShellTests.Page(layout);
+                    Assert.True(page.Contains(Field<Control>(page, "gridcreditBasket")) && page.Contains(Field<Control>(page, "tradeDisplayCtrl")));
                     Field<OpenFileDialog>(page, "BasketFileReader").FileName = file;
 
                     var said = Answering(text => text.StartsWith("是否批量修改") ? DialogResult.No : DialogResult.Yes, () =>
                     {
                         var load = System.Threading.Tasks.Task.Run(() => page.GetType().GetMethod("UserMarketLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null));
-                        for (DateTime end = DateTime.UtcNow.AddSeconds(10); !load.IsCompleted && DateTime.UtcNow < end;) Pump(50);
-                        Assert.True(load.IsCompleted, "the basket did not load");
+                        Assert.True(Until(() => load.IsCompleted), "the basket did not load");
                         Assert.Null(load.Exception);
                     });
                     Assert.Equal(new[] { "两融篮子.csv已全部装载2条", "是否批量修改成分股交易参数？" }, said);
-                    Pump(500);
-                    var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewBasket");
-                    BasketCreditTradeRecordData basket = Assert.Single(Enumerable.Range(0, baskets.RowCount).Select(i => (BasketCreditTradeRecordData)baskets.GetRow(i)),
-                        b => b.BasketName.StartsWith("两融篮子"));
+                    BasketCreditTradeRecordData basket = Basket(page, "两融篮子");
                     Assert.Equal(new[] { "600000 100", "000001 200" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.exeVolume));
 
                     said = Answering(DialogResult.Yes, () =>
                     {
                         Field<DevExpress.XtraEditors.SimpleButton>(page, "btn_RunBasket").PerformClick();
-                        for (DateTime end = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < end;)
-                        {
-                            Pump(100);
-                            lock (orders) if (orders.Count >= 2) break;
-                        }
+                        Until(() => { lock (orders) return orders.Count >= 2; });
                     });
                     Assert.Equal(new[] { "总共可运行篮子数量1条，是否立即运行？" }, said);
                     lock (orders) Assert.Equal(new[] { "000001 0 200", "600000 0 100" }, orders.OrderBy(o => o));
@@ -936,11 +895,11 @@ namespace Jallazo.Tests
                 // the account's pre-placed orders kept from an earlier run (the page lists them)
                 System.IO.File.Delete(System.IO.Path.Combine("nativ", "ymd", "c_" + MtpNodeManger.Dft.CurCRTNode.tradeAccount + ".json"));
                 ShellTests.Menu(layout, "两融", "预埋单").MenuBtn.PerformClick();
-                Pump(300);
+                Application.DoEvents();
                 Assert.Equal("预埋单(两融)", layout.CurPageCaption);
                 Control page = ShellTests.Page(layout);
                 var input = Field<Jallazo.SharedControls.StockOrderInputVw>(page, "vw_order_input");
-                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security"), 0);
+                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security"), r => true);
                 Field<Control>(input, "tePrice").Text = "10.5";
                 Field<Control>(input, "teVolume").Text = "200";
 

@@ -9,6 +9,7 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.GBasket;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -92,15 +93,13 @@ namespace Jallazo.Tests
                     form = Application.OpenForms.OfType<GBasketManageForm>().Single();
                     Application.DoEvents();
 
-                    var reader = (OpenFileDialog)Field(form, "BasketFileReader");
-                    PickFile(reader, file, ((DevExpress.XtraEditors.SimpleButton)Field(form, "btn_Load")).PerformClick);
+                    var reader = Field<OpenFileDialog>(form, "BasketFileReader");
+                    PickFile(reader, file, Field<DevExpress.XtraEditors.SimpleButton>(form, "btn_Load").PerformClick);
 
-                    Assert.Contains(name, ((DevExpress.XtraEditors.ComboBoxEdit)Field(form, "cmb_privateBaskets")).Properties.Items.Cast<object>().Select(i => i.ToString()));
+                    Assert.Contains(name, Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cmb_privateBaskets").Properties.Items.Cast<object>().Select(i => i.ToString()));
                     GBasketData saved = null;
                     using (var baskets = new Jallazo.Cache.Mvp.GBasketModel())
-                        for (int i = 0; i < 100 && saved == null; i++, System.Threading.Thread.Sleep(50))
-                            saved = baskets.GetLocalBaskets().Find(b => b.BasketName == name);
-                    Assert.NotNull(saved);
+                        Assert.True(Until(() => (saved = baskets.GetLocalBaskets().Find(b => b.BasketName == name)) != null), "the basket is not saved");
                     Assert.Equal(new[] { "600000:1000", "000001:500" }, saved.BasketItems.Select(i => i.StockID + ":" + i.Volume));
                 }
             }
@@ -112,10 +111,6 @@ namespace Jallazo.Tests
             }
         }
 
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-        }
 
         /// <summary> Runs the click that opens the file dialog and, in the dialog (Mono's own), types the file name and presses its open button. </summary>
         private static void PickFile(FileDialog dialog, string file, Action click)

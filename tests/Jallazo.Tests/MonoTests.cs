@@ -1,5 +1,3 @@
-extern alias StockModule;
-extern alias CreditModule;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,28 +10,18 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Framework.Layout;
-using Jallazo.MyAsset;
 using Jallazo.SharedControls;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
-    /// <summary> What the client does under Mono as it does on Windows: folders it makes, drop-down picks (DevExpress stand-in), windows whose designers Mono refuses. </summary>
+    /// <summary> What the client does under Mono as it does on Windows: folders it makes, drop-down picks (DevExpress stand-in). </summary>
     public class MonoTests
     {
         public MonoTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
         }
 
         /// <summary> 普通>条件单 as the user opens it: the page in a new shell (the client after a restart). </summary>
@@ -83,7 +71,7 @@ namespace Jallazo.Tests
                     try
                     {
                         var shown = Field<System.Collections.IDictionary>(OpenConditionalOrderPage(after), "condOrderSrc");
-                        Assert.True(shown.Contains(order.TimeId));
+                        Assert.True(Until(() => shown.Contains(order.TimeId)), "the kept order is not shown");
                     }
                     finally
                     {
@@ -127,8 +115,7 @@ namespace Jallazo.Tests
                     Control page = OpenPreplacedOrderPage(before);
                     var input = Field<StockOrderInputVw>(page, "vw_order_input");
                     LookUpEdit lookup = Field<LookUpEdit>(Field<SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security");
-                    var rows = ((ComboBox)lookup.Controls[0]).Items.Cast<AppInstrumentData>().ToList();
-                    Pick(lookup, rows.FindIndex(r => r.SecurityId == "600000"));
+                    Pick(lookup, r => ((AppInstrumentData)r).SecurityId == "600000");
                     Field<TextEdit>(input, "tePrice").Text = "10.5";
                     Field<TextEdit>(input, "teVolume").Text = "200";
 
@@ -147,8 +134,9 @@ namespace Jallazo.Tests
                 XtraTabLayoutManager after = ShellTests.Shell();
                 try
                 {
-                    var listed = (List<AppStockYmdOrderData>)Field<BindingSource>(OpenPreplacedOrderPage(after), "bs_ymd").DataSource;
-                    AppStockYmdOrderData order = Assert.Single(listed);
+                    var listed = Field<BindingSource>(OpenPreplacedOrderPage(after), "bs_ymd");
+                    Assert.True(Until(() => listed.Count > 0), "the saved order is not listed");
+                    var order = (AppStockYmdOrderData)Assert.Single(listed);
                     Assert.Equal("600000", order.SecurityID);
                     Assert.Equal(200, order.volume);
                     Assert.Equal(10.5, order.price);
@@ -175,94 +163,12 @@ namespace Jallazo.Tests
             Application.DoEvents();
         }
 
-        private static AppInstrumentData Security(string id, string name)
+        /// <summary> The user picks the row the test finds, once the editor lists it. </summary>
+        internal static void Pick(Control editor, Func<object, bool> row)
         {
-            return new AppInstrumentData { SecurityId = id, SecurityName = name, ExchangeId = "SSE", exchangeId = '1' };
-        }
-
-        /// <summary> 资产>我的资产>批量下单: a security picked from the lookup's list becomes the form's security, and so does a second one. </summary>
-        [Fact]
-        public void BatchOrderSecurityPickedFromTheListIsTheFormsSecurity()
-        {
-            StartTests.Started();
-            var form = new BatchStockOrderForm();
-            try
-            {
-                form.Show();
-                Application.DoEvents();
-                var input = Field<StockOrderInputVw>(form, "stockOrderInputVw");
-                input.UpdateSecuritySrc(new List<AppInstrumentData> { Security("600000", "样本银行"), Security("600036", "样本招行"), Security("601318", "样本保险") });
-                LookUpEdit lookup = Field<LookUpEdit>(Field<SecurityLookupEditor>(input, "lkueSecurity"), "lue_Security");
-
-                Pick(lookup, 1);
-                Assert.Equal("600036", Field<AppInstrumentData>(form, "monitorSecurity")?.SecurityId);
-
-                Pick(lookup, 2);
-                Assert.Equal("601318", Field<AppInstrumentData>(form, "monitorSecurity")?.SecurityId);
-            }
-            finally
-            {
-                form.Close();
-            }
-        }
-
-        /// <summary>
-        /// The grid-trading dialogs, whose designers set their date pickers' calendars (Mono's DateTimePicker refuses a
-        /// transparent one), open: 普通>策略交易>网格交易's 新建 and 两融>策略交易>网格交易's 普通网格 with its settings views.
-        /// </summary>
-        [Fact]
-        public void GridTradingDialogsOpen()
-        {
-            StartTests.Started();
-            bool multiNode = Global.IsCRTMultiNode;
-            Global.IsCRTMultiNode = true;
-            Form stock = null, credit = null;
-            try
-            {
-                stock = new StockModule::Jallazo.Stock.BelsaRioSetingForm(false);
-                credit = new CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2(BelsaRioType.普通网格交易);
-                stock.Show();
-                credit.Show();
-                Application.DoEvents();
-
-                Assert.True(stock.Visible);
-                Assert.Equal("普通网格", credit.Text);
-                Assert.IsType<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSglNormalSettingVw>(Assert.Single(Field<Control>(credit, "tab_pg_spsecurity").Controls.Cast<Control>()));
-            }
-            finally
-            {
-                stock?.Close();
-                credit?.Close();
-                Global.IsCRTMultiNode = multiNode;
-            }
-        }
-
-        /// <summary> 期货>天秤座 opens (Mono's BindingSource cannot restart a query) and lists the spreads in trading. </summary>
-        [Fact]
-        public void LibraFormOpensWithTheTradingSpreads()
-        {
-            StartTests.Started();
-            ShellTests.BaseDataLoaded();
-            List<BaseData_spread_instrument> spreads = Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData().t_spread_instrument;
-            var trading = new BaseData_spread_instrument("SP1.DCE,DCE,m,SP m2501&m2505,豆粕跨期,,,,,,,,,,,,Y");
-            var closed = new BaseData_spread_instrument("SP2.DCE,DCE,m,SP m2505&m2509,豆粕跨期,,,,,,,,,,,,N");
-            spreads.Add(trading);
-            spreads.Add(closed);
-            var form = new SynoRia.LibraForm();
-            try
-            {
-                form.Show();
-                Application.DoEvents();
-
-                var listed = Field<BindingSource>(Field<Control>(form, "libraInputCtrl"), "bsSpreadInst");
-                Assert.Same(trading, Assert.Single(listed.Cast<object>()));
-            }
-            finally
-            {
-                form.Close();
-                spreads.Remove(trading);
-                spreads.Remove(closed);
-            }
+            Func<List<object>> rows = () => ((ComboBox)editor.Controls[0]).Items.Cast<object>().ToList();
+            Assert.True(Until(() => rows().Any(row)), "not in the list");
+            Pick(editor, rows().FindIndex(r => row(r)));
         }
     }
 }

@@ -8,6 +8,7 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework.Layout;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -19,25 +20,6 @@ namespace Jallazo.Tests
             Environment.CurrentDirectory = StartTests.AppFolder();
         }
 
-        private static void Pump(int ms)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); DateTime.UtcNow < end; Thread.Sleep(20)) Application.DoEvents();
-        }
-
-        private static bool PumpUntil(Func<bool> condition, int ms)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); !condition(); Thread.Sleep(20))
-            {
-                if (DateTime.UtcNow > end) return false;
-                Application.DoEvents();
-            }
-            return true;
-        }
-
-        internal static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-        }
 
         /// <summary> A shown shell with the asset module loaded and the stock account logged in; the test runs inside. </summary>
         private static void InShell(Action<XtraTabLayoutManager> test)
@@ -122,7 +104,7 @@ namespace Jallazo.Tests
 
             public List<string> Until(int count, params string[] fields)
             {
-                PumpUntil(() => { lock (Calls) return Calls.Count >= count; }, 5000);
+                TestHelpers.Until(() => { lock (Calls) return Calls.Count >= count; });
                 lock (Calls) return Calls.Select(c => string.Join(" ", fields.Select(f => StockCounter.Field(c, f)))).ToList();
             }
 
@@ -146,35 +128,35 @@ namespace Jallazo.Tests
             {
                 ShellTests.Menu(layout, "资产", "我的资产").MenuBtn.PerformClick();
                 Control view = ShellTests.Page(layout);
-                var positions = (BindingSource)Field(view, "appToraPositionDataBindingSource");
-                Assert.True(PumpUntil(() => positions.Count > 0, 5000), "no positions");
+                var positions = Field<BindingSource>(view, "appToraPositionDataBindingSource");
+                Assert.True(Until(() => positions.Count > 0), "no positions");
                 // the funds the counter answered at the login are in the account's asset panel
-                var funds = (System.Collections.IEnumerable)Field(Field(view, "myTreeAssetView"), "assetDataList");
+                var funds = Field<System.Collections.IEnumerable>(Field<object>(view, "myTreeAssetView"), "assetDataList");
                 Func<string, string> row = name => funds.Cast<object>().Select(n => (string)n.GetType().GetProperty("AssetName").GetValue(n)).FirstOrDefault(t => t.StartsWith(name));
-                Assert.True(PumpUntil(() => row("可用资金:") != null, 7000), "the asset panel shows no funds");
+                Assert.True(Until(() => row("可用资金:") != null), "the asset panel shows no funds");
                 Assert.EndsWith("100,000.00", row("可用资金:"));
                 Assert.EndsWith("90,000.00", row("可取资金:"));
 
                 StockCounter.Push("OnRspQryPosition", StockCounter.Struct("CTORATstpPositionField", "InvestorID", "I000123", "ShareholderID", "0000123",
                     "SecurityID", "000001", "ExchangeID", '2', "MarketID", '2', "PrePosition", 500, "CurrentPosition", 500, "AvailablePosition", 500,
                     "TotalPosCost", 5000.0, "OpenPosCost", 5000.0), StockCounter.Ok(), 0, true);
-                Assert.True(PumpUntil(() => positions.Cast<AppCommonPositionData>().Any(p => p.SecurityID == "000001"), 3500), "the answered position is not listed");
+                Assert.True(Until(() => positions.Cast<AppCommonPositionData>().Any(p => p.SecurityID == "000001")), "the answered position is not listed");
 
                 using (var orders = new Received("ReqOrderInsert"))
                 {
-                    ((DevExpress.XtraEditors.CheckEdit)Field(view, "ck_STK_CloseAll")).Checked = true;
-                    Assert.Single(Answering(DialogResult.Yes, () => Click((Control)Field(view, "sb_ToraHoldingSell"))));
+                    Field<DevExpress.XtraEditors.CheckEdit>(view, "ck_STK_CloseAll").Checked = true;
+                    Assert.Single(Answering(DialogResult.Yes, () => Click(Field<Control>(view, "sb_ToraHoldingSell"))));
                     Assert.Equal(new[] { "000001 1 500 0000123", "600000 1 800 A000123" }, orders.Until(2, "SecurityID", "Direction", "VolumeTotalOriginal", "ShareholderID").OrderBy(o => o));
                 }
 
                 using (var cancels = new Received("ReqOrderAction"))
                 {
-                    var live = (BindingSource)Field(view, "appLiveToraOrderDataBindingSource");
-                    ((DevExpress.XtraBars.Navigation.TabPane)Field(view, "stkTradeTabPanel")).SelectedPage = (DevExpress.XtraBars.Navigation.TabNavigationPage)Field(view, "stkLiveOrderPage");
+                    var live = Field<BindingSource>(view, "appLiveToraOrderDataBindingSource");
+                    Field<DevExpress.XtraBars.Navigation.TabPane>(view, "stkTradeTabPanel").SelectedPage = Field<DevExpress.XtraBars.Navigation.TabNavigationPage>(view, "stkLiveOrderPage");
                     StockCounter.Push("OnRtnOrder", StockCounter.Order(601, "600000", '2', 300, 10.5));
-                    Assert.True(PumpUntil(() => live.Cast<AppToraOrderData>().Any(o => o.OrderRef == "601"), 3500), "the live order is not listed");
-                    ((DevExpress.XtraEditors.CheckEdit)Field(view, "ck_STK_Sel_All")).Checked = true;
-                    Answering(DialogResult.Yes, () => Click((Control)Field(view, "sb_ToraLiveOrderCancel")));
+                    Assert.True(Until(() => live.Cast<AppToraOrderData>().Any(o => o.OrderRef == "601")), "the live order is not listed");
+                    Field<DevExpress.XtraEditors.CheckEdit>(view, "ck_STK_Sel_All").Checked = true;
+                    Answering(DialogResult.Yes, () => Click(Field<Control>(view, "sb_ToraLiveOrderCancel")));
                     Assert.Equal(new[] { "S601 1" }, cancels.Until(1, "OrderSysID", "ExchangeID"));
                 }
             });
@@ -191,9 +173,9 @@ namespace Jallazo.Tests
                 ShellTests.Menu(layout, "资产", "当日信息查询").MenuBtn.PerformClick();
 
                 Assert.Equal("当日信息查询", layout.CurPageCaption);
-                Assert.True(PumpUntil(() => { lock (StockCounter.Sent) return StockCounter.Sent.ContainsKey(query); }, 5000), "no transfer query");
+                Assert.True(Until(() => { lock (StockCounter.Sent) return StockCounter.Sent.ContainsKey(query); }), "no transfer query");
                 // the page's load ends (查询 enabled again) before the user leaves it
-                Assert.True(PumpUntil(() => ((Control)Field(ShellTests.Page(layout), "btn_query")).Enabled, 5000), "the day's data never loaded");
+                Assert.True(Until(() => Field<Control>(ShellTests.Page(layout), "btn_query").Enabled), "the day's data never loaded");
             });
         }
 
@@ -233,14 +215,14 @@ namespace Jallazo.Tests
                     AppConfig.Instance.NSight_StockHisOrder_Url = "http://127.0.0.1:" + port + "/his/order";
                     ShellTests.Menu(layout, "资产", "历史信息查询").MenuBtn.PerformClick();
                     Control view = ShellTests.Page(layout);
-                    DateTime begin = Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)Field(view, "deQryDateBegin")).EditValue);
-                    DateTime end = Convert.ToDateTime(((DevExpress.XtraEditors.DateEdit)Field(view, "deQryDateEnd")).EditValue);
-                    var count = (DevExpress.XtraLayout.SimpleLabelItem)Field(view, "ct_sli_countOfRecords");
+                    DateTime begin = Convert.ToDateTime(Field<DevExpress.XtraEditors.DateEdit>(view, "deQryDateBegin").EditValue);
+                    DateTime end = Convert.ToDateTime(Field<DevExpress.XtraEditors.DateEdit>(view, "deQryDateEnd").EditValue);
+                    var count = Field<DevExpress.XtraLayout.SimpleLabelItem>(view, "ct_sli_countOfRecords");
 
                     Assert.Empty(ShellTests.MessagesDuring(() =>
                     {
-                        Click((Control)Field(view, "sbReqQry"));
-                        PumpUntil(() => count.Text == "记录数：1条", 10000);
+                        Click(Field<Control>(view, "sbReqQry"));
+                        Until(() => count.Text == "记录数：1条");
                     }));
                     Assert.Equal("记录数：1条", count.Text);
                     Assert.Equal(new[] { "/his/order?investorId=" + Global.LoginedStockUserIdAll + "&sDay=" + begin.ToString("yyyyMMdd") + "&eDay=" + end.ToString("yyyyMMdd") + "&pageNo=1&pageSize=2000&orderType=1" }, asked);
@@ -287,11 +269,11 @@ namespace Jallazo.Tests
                     ShellTests.Menus(layout).Single(m => m.MenuRootCaption == "资产" && m.MenuItemCaption == "综合查询" && !m.IsSecondLevelMenu).MenuBtn.PerformClick();
 
                     Assert.Equal("综合查询(资产)", layout.CurPageCaption);
-                    var orders = Field(ShellTests.Page(layout), "lsOrderView");
-                    Assert.True(PumpUntil(() => Field(orders, "source") != null, 10000), "no orders listed");
+                    var orders = Field<object>(ShellTests.Page(layout), "lsOrderView");
+                    Assert.True(Until(() => Field<object>(orders, "source") != null), "no orders listed");
                     string today = DateTime.Today.ToString("yyyyMMdd");
                     Assert.Equal(new[] { "/his/order?count=200&endDate=" + today + "&investorId=" + Global.LoginedStockUserId + "&page=1&startDate=" + today }, asked);
-                    Assert.Equal("600000 浦发银行 10.500", string.Join(" | ", ((System.Collections.IEnumerable)Field(orders, "source")).Cast<AppLiShiStockOrderDataItem>().Select(o => o.securityId + " " + o.securityName + " " + o.PriceStr)));
+                    Assert.Equal("600000 浦发银行 10.500", string.Join(" | ", Field<System.Collections.IEnumerable>(orders, "source").Cast<AppLiShiStockOrderDataItem>().Select(o => o.securityId + " " + o.securityName + " " + o.PriceStr)));
                 });
             }
             finally
@@ -314,15 +296,15 @@ namespace Jallazo.Tests
                 Assert.Empty(ShellTests.MessagesDuring(ShellTests.Menu(layout, "资产", "资产分析").MenuBtn.PerformClick));
 
                 Assert.Equal("资产分析(仿真)", layout.CurPageCaption);
-                Control analysis = ((Control)Field(ShellTests.Page(layout), "stockZCFX")).Controls.Cast<Control>().Single();
+                Control analysis = Field<Control>(ShellTests.Page(layout), "stockZCFX").Controls.Cast<Control>().Single();
                 Assert.Equal("ZCFX", analysis.Name);
                 Assert.Equal(Global.LoginedStockUserId + " " + Global.LoginedApiToken, string.Join(" ", new[] { "sAccountID", "sJallazoToken" }.Select(f => analysis.Tag.GetType().GetField(f).GetValue(analysis.Tag))));
             });
         }
 
         /// <summary>
-        /// 我的资产 › 委托(可撤) › 批量下单 opens the batch order window; a buy of 200 浦发银行 at 10.50 typed into it reaches the
-        /// counter for the account's Shanghai shareholder.
+        /// 我的资产 › 委托(可撤) › 批量下单 opens the batch order window; 浦发银行 picked from its list is the window's security,
+        /// and a buy of 200 at 10.50 typed into it reaches the counter for the account's Shanghai shareholder.
         /// </summary>
         [Fact]
         public void BatchOrderButtonOpensTheOrderWindowAndItsBuyReachesTheCounter()
@@ -331,19 +313,17 @@ namespace Jallazo.Tests
             {
                 ShellTests.Menu(layout, "资产", "我的资产").MenuBtn.PerformClick();
                 Control view = ShellTests.Page(layout);
-                Click((Control)Field(view, "sb_ToraLiveOrderBatch"));
+                Click(Field<Control>(view, "sb_ToraLiveOrderBatch"));
                 Form form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "BatchStockOrderForm");
                 var orders = new Received("ReqOrderInsert");
                 try
                 {
-                    Pump(300);
-                    var input = (Control)Field(form, "stockOrderInputVw");
-                    var lookup = (Control)Field(Field(input, "lkueSecurity"), "lue_Security");
-                    var rows = ((ComboBox)lookup.Controls[0]).Items.Cast<AppInstrumentData>().ToList();
-                    MonoTests.Pick(lookup, rows.FindIndex(r => r.SecurityId == "600000"));
-                    ((Control)Field(input, "tePrice")).Text = "10.50";
-                    ((Control)Field(input, "teVolume")).Text = "200";
-                    Assert.Equal(new[] { "确定下单吗？" }, Answering(DialogResult.Yes, () => Click((Control)Field(input, "smbtnDirection"))));
+                    var input = Field<Control>(form, "stockOrderInputVw");
+                    MonoTests.Pick(Field<Control>(Field<object>(input, "lkueSecurity"), "lue_Security"), r => ((AppInstrumentData)r).SecurityId == "600000");
+                    Assert.Equal("600000", Field<AppInstrumentData>(form, "monitorSecurity")?.SecurityId);
+                    Field<Control>(input, "tePrice").Text = "10.50";
+                    Field<Control>(input, "teVolume").Text = "200";
+                    Assert.Equal(new[] { "确定下单吗？" }, Answering(DialogResult.Yes, () => Click(Field<Control>(input, "smbtnDirection"))));
 
                     Assert.Equal(new[] { "600000 0 200 10.5 A000123" }, orders.Until(1, "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "ShareholderID"));
                 }

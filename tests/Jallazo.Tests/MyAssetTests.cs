@@ -8,6 +8,7 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Jallazo.SharedControls;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -86,10 +87,10 @@ namespace Jallazo.Tests
                         menu.MenuBtn.PerformClick();
                         Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == caption);
                         Application.DoEvents();
-                        var button = (DevExpress.XtraEditors.SimpleButton)Field(form, "btnQry");
+                        var button = Field<DevExpress.XtraEditors.SimpleButton>(form, "btnQry");
 
                         Assert.Equal(new[] { "无效的合约." }, ShellTests.MessagesDuring(button.PerformClick));
-                        var picker = (SecurityLookupEditor)Field(form, "lueSecurity");
+                        var picker = Field<SecurityLookupEditor>(form, "lueSecurity");
                         picker.InitDataSource(new List<Jallazo.Common.MetaData.AppInstrumentData> { contract });
                         picker.SetupEditValue(contract.PrmKey);
                         button.PerformClick();
@@ -114,9 +115,5 @@ namespace Jallazo.Tests
             return ShellTests.Menus(layout).Single(m => m.MenuRootCaption == "资产" && m.MenuItemCaption == "综合查询" && m.IsSecondLevelMenu);
         }
 
-        internal static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-        }
     }
 }

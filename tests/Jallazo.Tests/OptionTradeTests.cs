@@ -11,6 +11,7 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Jallazo.OptionTrade;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -20,16 +21,6 @@ namespace Jallazo.Tests
         public OptionTradeTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
-        }
-
-        /// <summary> A field of the object's class or of a class it derives from. </summary>
-        internal static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
         }
 
         internal static void MouseClick(Control c)
@@ -58,19 +49,6 @@ namespace Jallazo.Tests
             return texts;
         }
 
-        /// <summary> Waits up to 10 s for the condition, running the window messages meanwhile (the views update through BeginInvoke). </summary>
-        internal static bool Until(Func<bool> condition)
-        {
-            DateTime end = DateTime.UtcNow.AddSeconds(10);
-            while (!condition())
-            {
-                if (DateTime.UtcNow > end) return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return true;
-        }
-
         /// <summary> A click on a grid cell's content (a button column's first button), as the grid raises it. </summary>
         internal static void ClickCell(DevExpress.XtraGrid.GridControl gridControl, DevExpress.XtraGrid.Columns.GridColumn column, int row)
         {
@@ -79,12 +57,11 @@ namespace Jallazo.Tests
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
         }
 
-        /// <summary> The open window with this caption (the menus show their windows, not pages). </summary>
+        /// <summary> The open window with this caption, once it shows (the menus show their windows, not pages). </summary>
         internal static Form OpenForm(string text)
         {
-            Application.DoEvents();
-            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == text && f.Visible);
-            Assert.True(form != null, text + " not open; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
+            Form form = null;
+            Assert.True(Until(() => (form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == text && f.Visible)) != null), text + " not open; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
             return form;
         }
 
@@ -123,7 +100,6 @@ namespace Jallazo.Tests
                     Assert.Equal(new[] { "159919", "159915" }, new[] { queried(), queried() });
 
                     view.UpdateMaxLockVolume(new AppOptionInquiryMaxLockVolumeData { SecurityID = "159915", Volume = 12000 });
-                    Application.DoEvents();
                     var volume = Field<SpinEdit>(view, "seLockVol");
                     var button = Field<SimpleButton>(view, "sbtnLock");
                     volume.Value = 0;
@@ -226,21 +202,20 @@ namespace Jallazo.Tests
                 XtraTabLayoutManager layout = OptionShell();
                 layout.OwnerForm.Show();
                 ShellTests.Menu(layout, "期权", "期权交易").MenuBtn.PerformClick();
-                Application.DoEvents();
-                OptionTradeFrm_v2 form = Application.OpenForms.OfType<OptionTradeFrm_v2>().Single();
+                OptionTradeFrm_v2 form = Shown<OptionTradeFrm_v2>();
                 try
                 {
                     // two contracts picked from the contract list one after the other: the form is on the second
                     var contracts = Field<LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "securityLke"), "lue_Security");
+                    Assert.True(Until(() => ((ComboBox)contracts.Controls[0]).Items.Count > 1), "no contracts listed");
                     foreach (int row in new[] { 0, 1 }) MonoTests.Pick(contracts, row);
                     Assert.Equal(((AppOptionSecurityData)((ComboBox)contracts.Controls[0]).Items[1]).SecurityID, Field<AppOptionSecurityData>(form, "OptSecurityData").SecurityID);
 
                     var pick = new NtfyOrderFormMsg(CrossDllMessageType.MESSAGE_OPTION_ORDERFORM) { mMarketData = new AppMarketData { SecurityId = "10004000", ExchangeId = "SSE", LastPrice = 0.1 } };
                     Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(pick);
-                    Application.DoEvents();
                     var input = Field<Jallazo.OptionTrade.InputOrderVw.RegularVw>(form, "inputOrderVw");
                     var price = Field<SpinEdit>(input, "tePrice");
-                    Assert.Equal("卖平", Field<SimpleButton>(input, "sbtnOrder").Text);
+                    Assert.True(Until(() => Field<SimpleButton>(input, "sbtnOrder").Text == "卖平"), Field<SimpleButton>(input, "sbtnOrder").Text);
                     price.Value = 0.1234m;
                     Assert.Equal("0.1234", price.Text);
                     Field<SpinEdit>(input, "teVolume").Value = 2;

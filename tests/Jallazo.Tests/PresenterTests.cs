@@ -10,6 +10,7 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -126,11 +127,11 @@ namespace Jallazo.Tests
                 new TradeRightLog { SecurityId = code, UpdateDate = DateTime.Now.ToString("yyyyMMdd"), Description = "今日" },
             });
 
-            Assert.Single(TradeRightLogger.ReadTradeRightLog(), x => x.SecurityId == code);
-            Thread.Sleep(1000);
             List<TradeRightLog> kept = TradeRightLogger.ReadTradeRightLog();
             Assert.Single(kept, x => x.SecurityId == code);
-            Assert.Equal(kept.Count, System.IO.File.ReadAllLines("nativ/tradeRightLog.csv").Length);
+            // the read drops the earlier days' lines from the file, on a task of its own
+            Assert.True(Until(() => { try { return System.IO.File.ReadAllLines("nativ/tradeRightLog.csv").Length == kept.Count; } catch (System.IO.IOException) { return false; } }), "the earlier day's line is kept");
+            Assert.Single(TradeRightLogger.ReadTradeRightLog(), x => x.SecurityId == code);
         }
     }
 }

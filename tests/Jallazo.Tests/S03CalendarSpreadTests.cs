@@ -11,6 +11,7 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Jallazo.S03CalendarSpread;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -20,11 +21,6 @@ namespace Jallazo.Tests
         public S03CalendarSpreadTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>
@@ -79,8 +75,7 @@ namespace Jallazo.Tests
 
                         AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.RspManageSkS03,
                             new ManageSkS03Response(AppWorkingFlowType.NewtS3Order) { OprtSuccess = true, OprtSequenceId = -1 });
-                        for (int i = 0; i < 1000 && form.DialogResult != DialogResult.OK; i++) { Application.DoEvents(); Thread.Sleep(10); }
-                        Assert.Equal(DialogResult.OK, form.DialogResult);
+                        Assert.True(Until(() => form.DialogResult == DialogResult.OK), form.DialogResult.ToString());
                     }
                 }
                 finally

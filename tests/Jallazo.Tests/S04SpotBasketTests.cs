@@ -11,6 +11,7 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Jallazo.S04SpotBasket;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -20,11 +21,6 @@ namespace Jallazo.Tests
         public S04SpotBasketTests()
         {
             Environment.CurrentDirectory = StartTests.AppFolder();
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>

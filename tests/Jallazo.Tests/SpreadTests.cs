@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Jallazo.Framework.Layout;
 using Jallazo.Spread;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -31,16 +32,14 @@ namespace Jallazo.Tests
                     ModuleMenuItemData menu = ShellTests.Menu(layout, "组合", "天秤座");
 
                     menu.MenuBtn.PerformClick();
-                    Application.DoEvents();
-                    LibraForm first = Assert.Single(Application.OpenForms.OfType<LibraForm>());
+                    LibraForm first = Shown<LibraForm>();
                     Assert.True(first.Visible);
                     menu.MenuBtn.PerformClick();
                     Assert.Same(first, Assert.Single(Application.OpenForms.OfType<LibraForm>()));
 
                     first.Close();
                     menu.MenuBtn.PerformClick();
-                    Application.DoEvents();
-                    LibraForm second = Assert.Single(Application.OpenForms.OfType<LibraForm>());
+                    LibraForm second = Shown<LibraForm>();
                     Assert.NotSame(first, second);
                     Assert.True(second.Visible);
                 }

@@ -8,6 +8,7 @@ using Jallazo.BizAdapter.Mvp;
 using Jallazo.Framework;
 using Jallazo.Framework.Layout;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -95,12 +96,7 @@ namespace Jallazo.Tests
                 using (new ShellTests.MessageBus())
                 {
                     shell.LoadAssemblies();
-                    DateTime until = DateTime.Now.AddSeconds(90);
-                    while (!shell.IsAppInitDone && DateTime.Now < until)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    Until(() => shell.IsAppInitDone, 90);
                 }
                 Assert.True(shell.IsAppInitDone, "the module loader stopped before the last module");
 

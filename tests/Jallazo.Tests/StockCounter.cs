@@ -10,6 +10,7 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using PELBELIX.Native;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -269,10 +270,10 @@ namespace Jallazo.Tests
             {
                 LoginV2Presenter.Instance.RegisterAccountView(view);
                 LoginV2Presenter.Instance.LoginApi(new[] { node }, "secret", false);
-                Assert.True(AccountView.Until(() => view.Told.Count > 0), "no login answer");
+                Assert.True(Until(() => view.Told.Count > 0), "no login answer");
                 int told = view.Told.Count;
                 login?.Invoke();
-                Assert.True(AccountView.Until(() => loggedIn() && (login == null || view.Told.Count > told)), node.tradeMarketTx + " account not logged in: " + string.Join(" | ", view.Told));
+                Assert.True(Until(() => loggedIn() && (login == null || view.Told.Count > told)), node.tradeMarketTx + " account not logged in: " + string.Join(" | ", view.Told));
             }
             return view;
         }
@@ -355,17 +356,5 @@ namespace Jallazo.Tests
         }
         public void StandardAuthDone(bool success) { }
         public void OnRltAccountUpdated() { }
-
-        /// <summary> Waits up to 30 s for the condition. </summary>
-        public static bool Until(Func<bool> condition)
-        {
-            DateTime end = DateTime.UtcNow.AddSeconds(30);
-            while (!condition())
-            {
-                if (DateTime.UtcNow > end) return false;
-                Thread.Sleep(50);
-            }
-            return true;
-        }
     }
 }

@@ -9,6 +9,7 @@ using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Framework.Layout;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -49,11 +50,6 @@ namespace Jallazo.Tests
             return () => ShellTests.Menu(layout, "普通", caption).MenuBtn.PerformClick();
         }
 
-        private static void Pump(int ms)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); DateTime.UtcNow < end; Thread.Sleep(20)) Application.DoEvents();
-        }
-
         /// <summary> The forms the action opened (closed again afterwards), and the exceptions their events threw meanwhile. </summary>
         private static List<Form> Opened(Action act, List<Exception> thrown = null)
         {
@@ -63,7 +59,7 @@ namespace Jallazo.Tests
             try
             {
                 act();
-                Pump(300);
+                Until(() => Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f)));
             }
             finally
             {
@@ -72,15 +68,6 @@ namespace Jallazo.Tests
             List<Form> opened = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList();
             foreach (Form f in opened) f.Close();
             return opened;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(owner);
-            }
         }
 
         /// <summary> The questions Yes answers No to (none when null). </summary>
@@ -121,16 +108,6 @@ namespace Jallazo.Tests
         private static void MouseClick(Control control)
         {
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
-        }
-
-        private static bool Until(Func<bool> done, int ms = 5000)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); !done(); Thread.Sleep(20))
-            {
-                if (DateTime.UtcNow > end) return false;
-                Application.DoEvents();
-            }
-            return true;
         }
 
         /// <summary>
@@ -184,8 +161,7 @@ namespace Jallazo.Tests
         private static StockModule::Jallazo.Stock.XtraStockOrderForm OrderForm(XtraTabLayoutManager layout)
         {
             Click(layout, "证券交易")();
-            Pump(300);
-            return Application.OpenForms.OfType<StockModule::Jallazo.Stock.XtraStockOrderForm>().Single(f => f.Visible);
+            return Shown<StockModule::Jallazo.Stock.XtraStockOrderForm>();
         }
 
         /// <summary> The user picks a security in the order input's security box (types the code, takes the row). </summary>
@@ -193,6 +169,7 @@ namespace Jallazo.Tests
         {
             var box = Field<UserControl>(input, "lkueSecurity");
             var edit = Field<DevExpress.XtraEditors.LookUpEdit>(box, "lue_Security");
+            Assert.True(Until(() => ((ComboBox)edit.Controls[0]).Items.Cast<Jallazo.Common.MetaData.AppInstrumentData>().Any(r => r.PrmKey == key)), key + " not in the list");
             edit.EditValue = key;
             box.GetType().GetMethod("Lue_Security_Closed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { edit, null });
         }
@@ -389,7 +366,7 @@ namespace Jallazo.Tests
             {
                 var desk = new OrderDesk();
                 var form = OrderForm(layout);
-                Assert.True(Until(() => Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewPosition").RowCount > 0, 15000), "no positions in the grid");
+                Assert.True(Until(() => Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewPosition").RowCount > 0), "no positions in the grid");
                 Field<DevExpress.XtraEditors.CheckEdit>(form, "ck_CloseAll").Checked = true;
 
                 Yes(() => Field<DevExpress.XtraEditors.SimpleButton>(form, "btn_Close_Port").PerformClick());
@@ -402,7 +379,7 @@ namespace Jallazo.Tests
         private static PELBELIX.Native.NativeObject Sent(string member)
         {
             PELBELIX.Native.NativeObject sent = null;
-            Assert.True(AccountView.Until(() => { lock (StockCounter.Sent) return StockCounter.Sent.TryGetValue(member, out sent) && sent != null; }), member + " not sent");
+            Assert.True(Until(() => { lock (StockCounter.Sent) return StockCounter.Sent.TryGetValue(member, out sent) && sent != null; }), member + " not sent");
             return sent;
         }
 
@@ -414,15 +391,6 @@ namespace Jallazo.Tests
         private static object[] Fields(PELBELIX.Native.NativeObject sent, params string[] fields)
         {
             return fields.Select(f => StockCounter.Field(sent, f)).ToArray();
-        }
-
-        private static DevExpress.XtraEditors.SimpleButton Button(Control window, string caption)
-        {
-            var all = new List<Control>();
-            Action<Control> walk = null;
-            walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
-            walk(window);
-            return (DevExpress.XtraEditors.SimpleButton)all.Single(c => c is DevExpress.XtraEditors.SimpleButton && c.Text == caption);
         }
 
         /// <summary>
@@ -438,12 +406,12 @@ namespace Jallazo.Tests
                 StockCounter.Answer("CTORATstpTraderApi_ReqCondOrderInsert", (api, args) => 0);
                 Forget("CTORATstpTraderApi_ReqCondOrderInsert");
                 Click(layout, "条件单")();
-                Pump(300);
+                Application.DoEvents();
                 Control view = ShellTests.Page(layout);
                 var input = Field<Control>(view, "conditionalInputCtrl");
                 Assert.Equal("条件买入", Field<Control>(input, "btnInsert").Text);
                 var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<UserControl>(input, "lueSecurity"), "lue_Security");
-                MonoTests.Pick(box, ((ComboBox)box.Controls[0]).Items.Cast<Jallazo.Common.MetaData.AppInstrumentData>().ToList().FindIndex(r => r.SecurityId == "600000"));
+                MonoTests.Pick(box, r => ((Jallazo.Common.MetaData.AppInstrumentData)r).SecurityId == "600000");
                 Field<Control>(input, "teTriggerPrice").Text = "10.2";
                 Field<Control>(input, "teOrderVolume").Text = "200";
                 var orders = Field<System.Collections.IDictionary>(view, "condOrderSrc");
@@ -474,33 +442,14 @@ namespace Jallazo.Tests
                     mMarketData = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCacheMarket("600000", "SSE", false), mBookPrice = 10.45, bookPriceDirTx = "1",
                 };
                 CrossDllMessageHandler.Instance.SendMessage(msg);
-                Pump(300);
-                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.XtraStockOrderForm>().Single(f => f.Visible);
+                var form = Shown<StockModule::Jallazo.Stock.XtraStockOrderForm>();
                 object input = Field<object>(form, "stockOrderInputVw");
+                Assert.True(Until(() => Field<object>(Field<object>(input, "lkueSecurity"), "SelectedData") != null), "the chart's security is not taken");
                 Field<Control>(input, "teVolume").Text = "100";
 
                 var said = Yes(() => MouseClick(Field<Control>(input, "smbtnDirection")));
                 Assert.True(Until(() => desk.Inserts.Count == 1), "no order reached the counter: " + string.Join("|", said) + " price " + Field<Control>(input, "tePrice").Text + " sec " + Field<object>(Field<object>(input, "lkueSecurity"), "SelectedData"));
                 Assert.Equal(new[] { "600000", "0", "10.45", "100" }, new[] { "SecurityID", "Direction", "LimitPrice", "VolumeTotalOriginal" }.Select(f => desk.Sent(0, f)));
-            });
-        }
-
-        /// <summary> 场内基金: 基金认购 and LOF申赎 open (their order grids made); ETF申赎 with no ETF chosen refuses 提交 with its message. </summary>
-        [Fact]
-        public void FundMenusOpenAndEtfRefusesAnEmptyChoice()
-        {
-            InShell(layout =>
-            {
-                var thrown = new List<Exception>();
-                Assert.Equal(new[] { "LOFIPOForm" }, Opened(Click(layout, "基金认购"), thrown).Select(f => f.GetType().Name));
-                Assert.Equal(new[] { "LOFPurForm_v2" }, Opened(Click(layout, "LOF申赎"), thrown).Select(f => f.GetType().Name));
-                Assert.Empty(thrown);
-
-                Click(layout, "ETF申赎")();
-                Pump(300);
-                var etf = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.ETFPurForm>().Single();
-                var input = Field<Control>(etf, "inputCtrl");
-                Assert.Equal(new[] { "无效的申赎代码" }, ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btn_Submit"))));
             });
         }
 
@@ -513,7 +462,7 @@ namespace Jallazo.Tests
                 StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
                 Forget("CTORATstpTraderApi_ReqOrderInsert");
                 StockCounter.Push(answer, row, StockCounter.Ok(), 0, true);
-                Pump(300);
+                Handled();
                 Click(layout, menu)();
                 TForm form = Application.OpenForms.OfType<TForm>().Single();
                 var list = Field<DevExpress.XtraGrid.GridControl>(form, grid);
@@ -579,7 +528,7 @@ namespace Jallazo.Tests
                 InShell(layout =>
                 {
                     var desk = new OrderDesk();
-                    List<string> said = Yes(() => { Click(layout, "火流星")(); Pump(1000); });
+                    List<string> said = Yes(Click(layout, "火流星"), SystemMenuTests.When(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("MessageBox")), () => { }));
                     Assert.Equal("火流星(证券)", layout.CurPageCaption);
                     Assert.Contains(said, t => t.StartsWith("火流星权限查找失败"));
                     object input = Field<object>(ShellTests.Page(layout), "stockOrderInputVw");
@@ -606,16 +555,14 @@ namespace Jallazo.Tests
             InShell(layout =>
             {
                 Click(layout, "智能调仓")();
-                Pump(300);
-                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.SmartMovePosition.SmartMovePositionFrm>().Single();
+                var form = Shown<StockModule::Jallazo.Stock.SmartMovePosition.SmartMovePositionFrm>();
                 Assert.Equal("智能调仓(证券)", form.Text);
                 var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecuritys"), "lue_Security");
-                MonoTests.Pick(box, ((ComboBox)box.Controls[0]).Items.Cast<Jallazo.Common.MetaData.AppInstrumentData>().ToList().FindIndex(r => r.SecurityId == "000001"));
+                MonoTests.Pick(box, r => ((Jallazo.Common.MetaData.AppInstrumentData)r).SecurityId == "000001");
                 Yes(() => typeof(DevExpress.XtraEditors.ButtonEdit).GetMethod("PerformButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(box, new object[] { box.Properties.Buttons[1] }));
-                Pump(300);
                 var run = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewRunChilds");
-                Assert.True(run.RowCount > 0, "no run positions");
+                Assert.True(Until(() => run.RowCount > 0), "no run positions");
                 var settings = new List<string>();
                 List<string> said;
                 using (var user = new System.Windows.Forms.Timer { Interval = 200 })
@@ -634,12 +581,19 @@ namespace Jallazo.Tests
                 Assert.Equal(new[] { "共选中2条执行仓位，确认创建吗？", "请确认篮子卖出参数！" }, said);
                 Assert.Equal(new[] { "篮子参数设置", "篮子参数设置" }, settings);
 
-                Pump(500);
-                Assert.Equal("篮子交易(证券)", layout.CurPageCaption);
-                var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(ShellTests.Page(layout), "gridViewBasket");
-                var basket = Enumerable.Range(0, baskets.RowCount).Select(i => (Jallazo.Common.MetaData.BasketTradeRecordData)baskets.GetRow(i)).Last(b => b.BasketName.StartsWith("我的调仓"));
+                Assert.True(Until(() => layout.CurPageCaption == "篮子交易(证券)"), layout.CurPageCaption);
+                var basket = Basket(ShellTests.Page(layout), "我的调仓");
                 Assert.Equal(new[] { "000001 0", "600000 1" }, basket.ChildOrderRecords.Select(c => c.SecurityID + " " + c.Direction).OrderBy(x => x));
             });
+        }
+
+        /// <summary> The last basket of this name in the 篮子交易 page, once it is listed. </summary>
+        private static Jallazo.Common.MetaData.BasketTradeRecordData Basket(Control page, string name)
+        {
+            var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewBasket");
+            Func<Jallazo.Common.MetaData.BasketTradeRecordData> last = () => Enumerable.Range(0, baskets.RowCount).Select(i => (Jallazo.Common.MetaData.BasketTradeRecordData)baskets.GetRow(i)).LastOrDefault(b => b.BasketName.StartsWith(name));
+            Assert.True(Until(() => last() != null), "no basket " + name);
+            return last();
         }
 
         /// <summary>
@@ -659,33 +613,30 @@ namespace Jallazo.Tests
                     var thrown = new List<Exception>();
                     Application.ThreadException += (s, e) => thrown.Add(e.Exception);
                     Click(layout, "篮子交易")();
-                    Pump(500);
+                    Application.DoEvents();
                     Assert.Equal("篮子交易(证券)", layout.CurPageCaption);
-                    Assert.Empty(thrown);
                     Control page = ShellTests.Page(layout);
-                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, Field<DevExpress.XtraLayout.LayoutControlItem>(page, "layoutControlItem102").Visibility);
+                    Assert.True(Until(() => Field<DevExpress.XtraLayout.LayoutControlItem>(page, "layoutControlItem102").Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Never), "the asset details are not folded");
+                    Assert.Empty(thrown);
                     Field<OpenFileDialog>(page, "BasketFileReader").FileName = file;
 
                     NoTo = text => text.StartsWith("是否批量修改");
                     var said = Yes(() =>
                     {
                         var load = System.Threading.Tasks.Task.Run(() => page.GetType().GetMethod("UserMarketLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null));
-                        for (DateTime end = DateTime.UtcNow.AddSeconds(10); !load.IsCompleted && DateTime.UtcNow < end;) Pump(50);
-                        Assert.True(load.IsCompleted, "the basket did not load");
+                        Assert.True(Until(() => load.IsCompleted), "the basket did not load");
                         Assert.Null(load.Exception);
                     });
                     NoTo = null;
                     Assert.Equal(new[] { "证券篮子.csv已全部装载2条", "是否批量修改成分股交易参数？" }, said);
-                    Pump(500);
-                    var baskets = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewBasket");
-                    var basket = Enumerable.Range(0, baskets.RowCount).Select(i => (Jallazo.Common.MetaData.BasketTradeRecordData)baskets.GetRow(i)).Last(b => b.BasketName.StartsWith("证券篮子"));
+                    var basket = Basket(page, "证券篮子");
                     Assert.Equal(new[] { "600000", "000001" }, basket.ChildOrderRecords.Select(c => c.SecurityID));
 
                     var orders = Taken();
                     Yes(() =>
                     {
                         Field<DevExpress.XtraEditors.SimpleButton>(page, "btn_RunBasket").PerformClick();
-                        Until(() => { lock (orders) return orders.Count >= 2; }, 10000);
+                        Until(() => { lock (orders) return orders.Count >= 2; });
                     });
                     lock (orders) Assert.Equal(new[] { "000001 0 200", "600000 0 100" }, orders.OrderBy(x => x));
                 });
@@ -718,20 +669,16 @@ namespace Jallazo.Tests
                 Control page = ShellTests.Page(layout);
                 var files = Field<DevExpress.XtraGrid.GridControl>(page, "gridCandETFFiles");
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)files.MainView;
-                Assert.True(Until(() => view.RowCount > 0, 8000), "no ETF listed");
+                Assert.True(Until(() => view.RowCount > 0), "no ETF listed");
                 view.FocusedRowHandle = 0;
                 typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
-                Pump(1000);
-
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(k => all(k).Concat(new[] { k }));
+                Control action = null;
+                Func<DevExpress.XtraGrid.Views.Grid.GridView> members = () => Field<DevExpress.XtraGrid.Views.Grid.GridView>(action, "gridViewETFBasket");
+                Assert.True(Until(() => (action = all(page).SingleOrDefault(c => c is StockModule::Jallazo.Stock.FundPur.FundHedgeActionView)) != null && members().RowCount == 2), "the ETF's basket is not listed");
                 Assert.Empty(thrown);
-                var all = new List<Control>();
-                Action<Control> walk = null;
-                walk = c => { all.Add(c); foreach (Control k in c.Controls) walk(k); };
-                walk(page);
-                Control action = all.Single(c => c is StockModule::Jallazo.Stock.FundPur.FundHedgeActionView);
-                var members = Field<DevExpress.XtraGrid.Views.Grid.GridView>(action, "gridViewETFBasket");
-                Assert.Equal(2, members.RowCount);
-                for (int i = 0; i < members.RowCount; i++) ((Jallazo.Common.MetaData.AppEtfArbActionMemberData)members.GetRow(i)).IsSelected = true;
+                for (int i = 0; i < 2; i++) ((Jallazo.Common.MetaData.AppEtfArbActionMemberData)members().GetRow(i)).IsSelected = true;
 
                 var orders = Taken();
                 Yes(() => MouseClick(Field<Control>(action, "btBuyBasket")));
@@ -757,8 +704,7 @@ namespace Jallazo.Tests
         private static void PickIn(UserControl lookup, Func<object, bool> row)
         {
             var box = Field<DevExpress.XtraEditors.LookUpEdit>(lookup, "lue_Security");
-            Assert.True(Until(() => ((ComboBox)box.Controls[0]).Items.Cast<object>().Any(row)), "not in the list");
-            MonoTests.Pick(box, ((ComboBox)box.Controls[0]).Items.Cast<object>().ToList().FindIndex(r => row(r)));
+            MonoTests.Pick(box, row);
             lookup.GetType().GetMethod("Lue_Security_Closed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lookup, new object[] { box, null });
         }
 
@@ -773,10 +719,9 @@ namespace Jallazo.Tests
                 StockCounter.Push("OnRspQryIPOInfo", StockCounter.Struct("CTORATstpIPOInfoField", "TradingDay", "20240105", "ExchangeID", '1', "MarketID", '1', "SecurityID", "501901",
                     "SecurityName", "测试LOF认购", "UnderlyingSecurityID", "501900", "UnderlyingSecurityName", "测试LOF", "ProductID", '1', "SecurityType", 'A', "MinPrice", 1.0, "MaxPrice", 1.0,
                     "VolumeUnit", 1000, "MinVolume", 1000, "MaxVolume", 1000000), StockCounter.Ok(), 0, true);
-                Pump(300);
+                Handled();
                 Click(layout, "基金认购")();
-                Pump(300);
-                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.LOFIPOForm>().Single();
+                var form = Shown<StockModule::Jallazo.Stock.FundPur.LOFIPOForm>();
                 PickIn(Field<UserControl>(form, "vw_security"), r => ((Jallazo.Common.MetaData.IPOInfoData)r).SecurityID == "501901");
                 Field<Control>(form, "ct_te_volume").Text = "5000";
                 Yes(() => MouseClick(Field<Control>(form, "btn_ipo")));
@@ -786,7 +731,10 @@ namespace Jallazo.Tests
             });
         }
 
-        /// <summary> ETF申赎: the counter's ETF (510300, unit 900000) picked, 2 units typed, 申购 pressed: the creation of 1,800,000 reaches the counter under its creation code. </summary>
+        /// <summary>
+        /// ETF申赎: 提交 with no ETF chosen is refused with its message; the counter's ETF (510300, unit 900000) picked, 2 units
+        /// typed, 申购 pressed: the creation of 1,800,000 reaches the counter under its creation code.
+        /// </summary>
         [Fact]
         public void EtfCreationReachesTheCounter()
         {
@@ -796,11 +744,11 @@ namespace Jallazo.Tests
                 Forget("CTORATstpTraderApi_ReqOrderInsert");
                 StockCounter.Push("OnRspQryETFFile", StockCounter.Struct("CTORATstpETFFileField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510300",
                     "ETFCreRedSecurityID", "510301", "CreationRedemptionUnit", 900000, "ETFSecurityName", "测试ETF", "CreationStatus", 1, "RedemptionStatus", 1), StockCounter.Ok(), 0, true);
-                Pump(300);
+                Handled();
                 Click(layout, "ETF申赎")();
-                Pump(300);
-                var etf = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.ETFPurForm>().Single();
+                var etf = Shown<StockModule::Jallazo.Stock.FundPur.ETFPurForm>();
                 var input = Field<Control>(etf, "inputCtrl");
+                Assert.Equal(new[] { "无效的申赎代码" }, ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btn_Submit"))));
                 PickIn(Field<UserControl>(input, "lke_Security"), r => ((Jallazo.Common.MetaData.AppEtfInstrumentData)r).ETFSecurityID == "510300");
                 Field<Control>(input, "te_Volume").Text = "2";
                 Yes(() => MouseClick(Field<Control>(input, "btn_Submit")));
@@ -819,10 +767,9 @@ namespace Jallazo.Tests
                 Forget("CTORATstpTraderApi_ReqOrderInsert");
                 StockCounter.Push("OnRspQrySecurity", StockCounter.Struct("CTORATstpSecurityField", "SecurityID", "501900", "ExchangeID", '1', "ShortSecurityName", "测试LOF",
                     "SecurityName", "测试LOF", "MarketID", '1', "ProductID", '1', "SecurityType", 'A', "PriceTick", 0.001), StockCounter.Ok(), 0, true);
-                Pump(300);
+                Handled();
                 Click(layout, "LOF申赎")();
-                Pump(300);
-                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.LOFPurForm_v2>().Single();
+                var form = Shown<StockModule::Jallazo.Stock.FundPur.LOFPurForm_v2>();
                 PickIn(Field<UserControl>(form, "vw_security"), r => ((Jallazo.Common.MetaData.AppInstrumentData)r).SecurityId == "501900");
                 MouseClick(Field<Control>(form, "btn_rdm"));
                 Field<Control>(form, "ct_te_volume").Text = "3000";
@@ -830,25 +777,6 @@ namespace Jallazo.Tests
 
                 Assert.Equal(new object[] { "501900", (char)ApiToraDirectionType.Sell, 3000 }, Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "Direction", "VolumeTotalOriginal"));
             });
-        }
-
-        /// <summary> The four transfer menus open MyAsset's stock forms: 柜台间 and 银证 their two transfer windows, 节点间 funds and positions theirs. </summary>
-        [Fact]
-        public void TransferMenusOpenTheStockTransferForms()
-        {
-            InShell(layout =>
-            {
-                List<Form> counters = Opened(Click(layout, "柜台间资金调拨"));
-                List<Form> bank = Opened(Click(layout, "银证转账"));
-                List<Form> nodes = Opened(Click(layout, "节点间资金调拨"));
-                List<Form> positions = Opened(Click(layout, "节点间持仓调拨"));
-
-                Assert.Equal(new[] { "DepositeForm" }, counters.Select(f => f.GetType().Name));
-                Assert.Equal(new[] { "DepositeForm" }, bank.Select(f => f.GetType().Name));
-                Assert.NotSame(counters[0], bank[0]);
-                Assert.Equal(new[] { "DepositeAcrsNode" }, nodes.Select(f => f.GetType().Name));
-                Assert.Equal(new[] { "TransferPositionForm" }, positions.Select(f => f.GetType().Name));
-            }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
 
         /// <summary> 通用回购逆回购 with no bond server (refused here) opens its window and says it has no bonds. </summary>

@@ -10,6 +10,7 @@ using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Framework.Layout;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -62,7 +63,7 @@ namespace Jallazo.Tests
         {
             StockCounter.LogIn();
             // the value-added service's login follows the stock login: its funds by node come
-            Assert.True(AccountView.Until(() => Counter.Assets.GetAllCQCToraAsset().Count == 2), "no funds by node");
+            Assert.True(Until(() => Counter.Assets.GetAllCQCToraAsset().Count == 2), "no funds by node");
             ShellTests.BaseDataLoaded();
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             XtraTabLayoutManager layout = ShellTests.Shell();
@@ -83,34 +84,14 @@ namespace Jallazo.Tests
             }
         }
 
-        /// <summary> The one window the 普通 menu item opened (the forms look their data up meanwhile). </summary>
+        /// <summary> The one window the 普通 menu item opened, once it shows (the forms look their data up on). </summary>
         private static Form Open(XtraTabLayoutManager layout, string caption)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             // an item under a group (新股申购 › 新股申购) before a group of the same caption
             ShellTests.Menus(layout).Where(m => m.MenuRootCaption == "普通" && m.MenuItemCaption == caption).OrderBy(m => m.MenuBtnClick == null).First().MenuBtn.PerformClick();
-            Pump(1500);
+            Until(() => Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible));
             return Assert.Single(Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible));
-        }
-
-        private static void Pump(int ms)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); DateTime.UtcNow < end; Thread.Sleep(20)) Application.DoEvents();
-        }
-
-        private static bool Until(Func<bool> done, int ms = 10000)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); !done(); Thread.Sleep(20))
-            {
-                if (DateTime.UtcNow > end) return false;
-                Application.DoEvents();
-            }
-            return true;
-        }
-
-        private static T Field<T>(object owner, string name) where T : class
-        {
-            return CreditJobsTests.Field<T>(owner, name);
         }
 
         private static void MouseClick(Control c)
@@ -118,7 +99,7 @@ namespace Jallazo.Tests
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
-        /// <summary> What the client sent the stock counter through an entry point, once it has (waits up to 10 s); the earlier call is forgotten first. </summary>
+        /// <summary> What the client sent the stock counter through an entry point, once it has; the earlier call is forgotten first. </summary>
         private static PELBELIX.Native.NativeObject Sent(string member)
         {
             PELBELIX.Native.NativeObject sent = null;
@@ -323,7 +304,7 @@ namespace Jallazo.Tests
                 Assert.Equal("普通柜台转快速柜台", toFast.Text);
                 toFast.Checked = true;
                 typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(toFast, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
-                Assert.True(Until(() => Field<Control>(form, "lcMoney").Text.EndsWith("普通柜台余额 50000.00")), Field<Control>(form, "lcMoney").Text);
+                Assert.True(Until(() => Field<Control>(form, "teAssetAcct").Text == "000123" && Field<Control>(form, "lcMoney").Text.EndsWith("普通柜台余额 50000.00")), Field<Control>(form, "lcMoney").Text);
                 Field<Control>(form, "teTransferMny").Text = "1000";
                 Field<Control>(form, "AsssetPass").Text = "123456";
                 Forget("CTORATstpTraderApi_ReqTransferFund");
@@ -349,6 +330,7 @@ namespace Jallazo.Tests
                 var fromBank = Field<DevExpress.XtraEditors.CheckEdit>(form, "grpChkFromBnk");
                 fromBank.Checked = true;
                 typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fromBank, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                Assert.True(Until(() => Field<Control>(form, "teAssetAcct").Text == "000123" && Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeBnkAcct").Properties.Items.Count > 0), "the account's card is not offered");
                 MonoTests.Pick(Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeBnkAcct"), 0);
                 Field<Control>(form, "teTransferMny").Text = "2000";
                 Field<Control>(form, "tePass").Text = "111111";

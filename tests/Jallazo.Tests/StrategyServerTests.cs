@@ -15,6 +15,7 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Framework.Layout;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -56,18 +57,7 @@ namespace Jallazo.Tests
         /// <summary> Waits (pumping the window messages) until the entry point has been called more often than before. </summary>
         public static void Called(string name, int before)
         {
-            Until(() => Calls(name) > before, name + " not called");
-        }
-
-        public static void Until(Func<bool> done, string what)
-        {
-            DateTime end = DateTime.UtcNow.AddSeconds(20);
-            while (!done())
-            {
-                Assert.True(DateTime.UtcNow < end, what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            Assert.True(Until(() => Calls(name) > before), name + " not called");
         }
 
         /// <summary> The WorkingFlow4 adapter's strategy-server event handler (stServerApiAdapter or stCreditServerApiAdapter). </summary>
@@ -101,7 +91,7 @@ namespace Jallazo.Tests
                 // the client is logged in already and its login was set aside (StrategyServerTests.Dispose): the server
                 // reports the stock side initialised again
                 Answer("stServerApiAdapter", "RspSK_IsStockInit", true, Int("ReqSK_ISSTOCKINIT", 0), "");
-                Until(Global.SkStockLogined, "no stock strategy login");
+                Assert.True(Until(Global.SkStockLogined), "no stock strategy login");
                 return;
             }
             int logins = Calls("ReqSK_LoginStock"), inits = Calls("ReqSK_ISSTOCKINIT");
@@ -111,7 +101,7 @@ namespace Jallazo.Tests
             Answer("stServerApiAdapter", "OnSkLoginStock", true, Int("ReqSK_LoginStock", 4), "");
             Called("ReqSK_ISSTOCKINIT", inits);
             Answer("stServerApiAdapter", "RspSK_IsStockInit", true, Int("ReqSK_ISSTOCKINIT", 0), "");
-            Until(Global.SkStockLogined, "no stock strategy login");
+            Assert.True(Until(Global.SkStockLogined), "no stock strategy login");
             stockLoggedIn = true;
         }
 
@@ -128,7 +118,7 @@ namespace Jallazo.Tests
                 // the client is logged in already and its login was set aside (StrategyServerTests.Dispose): the server
                 // reports the credit side initialised again
                 Answer("stCreditServerApiAdapter", "RspSK_IsMarginInit", true, Int("ReqSK_ISMARGININIT", 0), "");
-                Until(Global.SkCreditLogined, "no credit strategy login");
+                Assert.True(Until(Global.SkCreditLogined), "no credit strategy login");
                 return;
             }
             int logins = Calls("ReqSK_LoginMargin"), inits = Calls("ReqSK_ISMARGININIT");
@@ -138,7 +128,7 @@ namespace Jallazo.Tests
             Answer("stCreditServerApiAdapter", "OnSkLoginCredit", true, Int("ReqSK_LoginMargin", 4), "");
             Called("ReqSK_ISMARGININIT", inits);
             Answer("stCreditServerApiAdapter", "RspSK_IsMarginInit", true, Int("ReqSK_ISMARGININIT", 0), "");
-            Until(Global.SkCreditLogined, "no credit strategy login");
+            Assert.True(Until(Global.SkCreditLogined), "no credit strategy login");
             creditLoggedIn = true;
         }
     }
@@ -156,16 +146,6 @@ namespace Jallazo.Tests
         {
             Global.SkStockQryInitDone = Global.SkV2StockQryInitDone = false;
             Global.SkCreditQryBaseDone = Global.SkV2CreditQryBaseDone = false;
-        }
-
-        internal static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
         }
 
         internal static void MouseClick(Control c)
@@ -210,8 +190,9 @@ namespace Jallazo.Tests
             Control edit = lookup is DevExpress.XtraEditors.LookUpEditBase ? lookup : Field<Control>(lookup, "lue_Security");
             var combo = Field<ComboBox>(edit, "box");
             typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
-            combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("PrmKey").GetValue(r) == key);
-            Assert.True(combo.SelectedIndex >= 0, key + " not in the list");
+            Func<int> row = () => combo.Items.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("PrmKey").GetValue(r) == key);
+            Assert.True(Until(() => row() >= 0), key + " not in the list");
+            combo.SelectedIndex = row();
             typeof(ComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
@@ -298,17 +279,6 @@ namespace Jallazo.Tests
             }, "Jallazo.Stock/StockModuleController");
         }
 
-        internal static Button Button(Control parent, string text)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is Button b && c.Text == text) return b;
-                Button found = Button(c, text);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         /// <summary>
         /// 普通>策略交易>网格交易, 新建: the security picked, 300 a grid, buy 2% down and sell 2% up between 9 and 11, net 3000 each way, 确定: the normal grid
         /// reaches the strategy server (S15 add).
@@ -352,7 +322,7 @@ namespace Jallazo.Tests
             IntPtr row = Marshal.AllocHGlobal(Marshal.SizeOf<Jallazo.Common.structs.stGSpotBasket>());
             Marshal.StructureToPtr(new Jallazo.Common.structs.stGSpotBasket { sStockID = stock, sExchange = exchange, iVolume = volume }, row, false);
             StServer.Answer("stServerApiAdapter", "RspSK_G_QrySpotBasket", name, row, true, 0, "", true);
-            Thread.Sleep(500);
+            Handled();
         }
 
         /// <summary>
@@ -367,8 +337,7 @@ namespace Jallazo.Tests
             {
                 ServerBasket("条件篮子", "600000", "SSE", 1000);
                 Button(view, "新建").PerformClick();
-                Application.DoEvents();
-                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.conditional.CombCondBasketTradeForm>().Single();
+                var form = Shown<StockModule::Jallazo.Stock.conditional.CombCondBasketTradeForm>();
                 try
                 {
                     Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeBaskets").EditValue = "条件篮子";
@@ -378,7 +347,6 @@ namespace Jallazo.Tests
                     int saved = StServer.Calls("ReqSK_AddUserDefineMsg");
 
                     Assert.Equal(new[] { "行情服务器无法连接" }, Confirmed(() => MouseClick(Field<Control>(form, "btnOrder"))));
-                    Thread.Sleep(300);
                     Assert.Equal(saved, StServer.Calls("ReqSK_AddUserDefineMsg"));
                 }
                 finally
@@ -431,14 +399,14 @@ namespace Jallazo.Tests
                 Assert.Empty(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(basket, "btPlaceBasketOrder"))));
                 // the page's refresh shows the member's volume to execute
                 var record = records.Values.Single(r => !before.Contains(r.BasketRecordID));
-                StServer.Until(() => record.ChildOrderRecords.Single().ExcuteVolume == 1000, "no volume to execute");
+                Assert.True(Until(() => record.ChildOrderRecords.Single().ExcuteVolume == 1000), "no volume to execute");
                 foreach (BasketTradeRecordData other in records.Values.Where(r => r != record)) other.ExeSelected = false; // only this basket ticked
                 int sent = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
 
                 Assert.Equal(new[] { "总共可运行篮子数量1条，是否立即运行？" }, Confirmed(() =>
                 {
                     Field<DevExpress.XtraEditors.SimpleButton>(basket, "btn_RunBasket").PerformClick();
-                    StServer.Until(() => StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder") > sent, "no TWAP order");
+                    Assert.True(Until(() => StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder") > sent), "no TWAP order");
                 }));
                 var order = StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S30_AddAndRunTWAPOrder", 1);
                 Assert.Equal("600000", order.szSecurityID);
@@ -447,7 +415,7 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 两融>策略交易>网格交易, 单只: 600000 picked, 300 a grid, buy 2% down and sell 2% up between 9 and 11, net 3000 each
+        /// 两融>策略交易>网格交易, 单只 (the 普通网格 dialog, its date pickers as its designer sets them, on its single-stock view): 600000 picked, 300 a grid, buy 2% down and sell 2% up between 9 and 11, net 3000 each
         /// way, 确定: the credit normal grid reaches the strategy server (S16 add).
         /// </summary>
         [Fact]
@@ -462,6 +430,8 @@ namespace Jallazo.Tests
                 Modal<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2>(() => MouseClick(Field<Control>(grid, "btnStock")), form =>
                 {
                     Control input = Field<Control>(form, "vw_setting_spt");
+                    Assert.Equal("普通网格", form.Text);
+                    Assert.Same(input, Assert.Single(Field<Control>(form, "tab_pg_spsecurity").Controls.Cast<Control>()));
                     PickSecurity(Field<Control>(input, "vw_securityList"), "600000.SSE");
                     Field<DevExpress.XtraEditors.SpinEdit>(input, "spe_OrderVolume").Value = 300;
                     Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit3").Value = -2;
@@ -520,10 +490,9 @@ namespace Jallazo.Tests
                 IntPtr row = Marshal.AllocHGlobal(Marshal.SizeOf<Jallazo.Common.structs.stGSpotBasket>());
                 Marshal.StructureToPtr(new Jallazo.Common.structs.stGSpotBasket { sStockID = "600000", sExchange = "SSE", iVolume = 1000 }, row, false);
                 StServer.Answer("stCreditServerApiAdapter", "RspSK_G_QrySpotBasket", "两融条件篮子", row, true, 0, "", true);
-                Thread.Sleep(500);
+                Handled();
                 Button(view, "新建").PerformClick();
-                Application.DoEvents();
-                var form = Application.OpenForms.OfType<CreditModule::Jallazo.Credit.conditional.CombCondBasketTradeForm>().Single();
+                var form = Shown<CreditModule::Jallazo.Credit.conditional.CombCondBasketTradeForm>();
                 try
                 {
                     Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeBaskets").EditValue = "两融条件篮子";
@@ -533,7 +502,6 @@ namespace Jallazo.Tests
                     int saved = StServer.Calls("ReqSK_AddUserDefineMsg");
 
                     Assert.Equal(new[] { "行情服务器无法连接" }, Confirmed(() => MouseClick(Field<Control>(form, "btnOrder"))));
-                    Thread.Sleep(300);
                     Assert.Equal(saved, StServer.Calls("ReqSK_AddUserDefineMsg"));
                 }
                 finally
@@ -685,8 +653,7 @@ namespace Jallazo.Tests
                     ServerBasket("测试篮子", "600000", "SSE", 1000);
 
                     ShellTests.Menu(layout, "组合", "全局篮子管理").MenuBtn.PerformClick();
-                    Application.DoEvents();
-                    var form = Application.OpenForms.OfType<Jallazo.GBasket.GBasketManageForm>().Single();
+                    var form = Shown<Jallazo.GBasket.GBasketManageForm>();
                     try
                     {
                         Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cmb_privateBaskets").EditValue = "测试篮子";
@@ -764,7 +731,7 @@ namespace Jallazo.Tests
                     StServer.Answer("stServerApiAdapter", "RspSK_IsStockInit", true, 0, "");
 
                     Assert.Equal("000123", StServer.Struct<Jallazo.Common.structs.CTORATstpReqUserLoginField>("ReqSK_LoginStock", 1).LogInAccount);
-                    StServer.Until(() => ShellTests.Menu(layout, "普通", "算法交易").MenuItemVisibility, "普通/算法交易 not shown");
+                    Assert.True(Until(() => ShellTests.Menu(layout, "普通", "算法交易").MenuItemVisibility), "普通/算法交易 not shown");
                     Assert.True(ShellTests.Menu(layout, "普通", "定时单").MenuItemVisibility);
                     Assert.True(ShellTests.Menu(layout, "普通", "网格交易").MenuItemVisibility);
                     Assert.True(Global.SkStockLogined());

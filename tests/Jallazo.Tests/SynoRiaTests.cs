@@ -9,6 +9,7 @@ using Jallazo.Common.MetaData;
 using Jallazo.Framework.Layout;
 using SynoRia;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -55,14 +56,14 @@ namespace Jallazo.Tests
 
                     ShellTests.Menu(layout, "期货", "银期转账").MenuBtn.PerformClick();
                     Form bank = OptionTradeTests.OpenForm("银期转账");
-                    Assert.True(OptionTradeTests.Until(() => OptionTradeTests.Field<Control>(bank, "cbeBnkAcct").Text == "6222000000000123"), "the account's card is not offered");
-                    Assert.True(OptionTradeTests.Until(() => { lock (FutureCounter.Counter.Sent) return FutureCounter.Counter.Sent.ContainsKey("CThostFtdcTraderApi_ReqQryTransferSerial"); }), "the transfers are not asked for");
+                    Assert.True(Until(() => Field<Control>(bank, "cbeBnkAcct").Text == "6222000000000123"), "the account's card is not offered");
+                    Assert.True(Until(() => { lock (FutureCounter.Counter.Sent) return FutureCounter.Counter.Sent.ContainsKey("CThostFtdcTraderApi_ReqQryTransferSerial"); }), "the transfers are not asked for");
 
-                    Assert.Equal("银行转期货", OptionTradeTests.Field<Control>(bank, "grpChkFromBnk").Text);
-                    OptionTradeTests.Field<Control>(bank, "teTransferMny").Text = "3000";
-                    OptionTradeTests.Field<Control>(bank, "AsssetPass").Text = "123456";
-                    OptionTradeTests.Field<Control>(bank, "tePass").Text = "111111";
-                    Assert.Empty(MyAssetJobsTests.Answering(DialogResult.Yes, () => OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(bank, "btnReqDeposite").PerformClick()));
+                    Assert.Equal("银行转期货", Field<Control>(bank, "grpChkFromBnk").Text);
+                    Field<Control>(bank, "teTransferMny").Text = "3000";
+                    Field<Control>(bank, "AsssetPass").Text = "123456";
+                    Field<Control>(bank, "tePass").Text = "111111";
+                    Assert.Empty(MyAssetJobsTests.Answering(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(bank, "btnReqDeposite").PerformClick()));
                     var transfer = Next(transfers);
                     Assert.Equal(new object[] { "10010", "8000123", "6222000000000123", "1", 3000.0, "123456", "111111", "202001" },
                         new[] { "BrokerID", "AccountID", "BankAccount", "BankID", "TradeAmount", "Password", "BankPassWord", "TradeCode" }.Select(f => StockCounter.Field(transfer, f)).ToArray());
@@ -114,21 +115,21 @@ namespace Jallazo.Tests
                 Form form = OptionTradeTests.OpenForm("示例期货: 8000123");
                 try
                 {
-                    var model = OptionTradeTests.Field<ThreeKeyOrderModel>(form, "mThreeKeyOrderModel");
-                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(model, "speVolume").Value = 2;
-                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(model, "spePrice").Value = 3510;
-                    var messages = OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.MouseClick(OptionTradeTests.Field<Button>(model, "btn_Buy")));
+                    var model = Field<ThreeKeyOrderModel>(form, "mThreeKeyOrderModel");
+                    Field<DevExpress.XtraEditors.SpinEdit>(model, "speVolume").Value = 2;
+                    Field<DevExpress.XtraEditors.SpinEdit>(model, "spePrice").Value = 3510;
+                    var messages = OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.MouseClick(Field<Button>(model, "btn_Buy")));
                     var order = Next(inserts);
                     Func<string, object> field = f => StockCounter.Field(order, f);
                     Assert.Equal(new object[] { "10010", "8000123", "8000123", "rb2501", '0', '0', 3510.0, 2 },
                         new[] { field("BrokerID"), field("InvestorID"), field("UserID"), field("InstrumentID"), field("Direction"), ((string)field("CombOffsetFlag"))[0], field("LimitPrice"), field("VolumeTotalOriginal") });
 
                     FutureCounter.Push("OnRtnOrder", FutureCounter.Order((string)field("OrderRef"), "rb2501", '0', '3', 2, 3510));
-                    var live = OptionTradeTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
+                    var live = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLiveOrder");
                     Func<int> row = () => Enumerable.Range(0, live.RowCount).Where(i => ((AppCtpOrderData)live.GetRow(i)).OrderSysID == "S" + field("OrderRef")).DefaultIfEmpty(-1).First();
-                    Assert.True(OptionTradeTests.Until(() => row() >= 0), "the order is not live");
-                    OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(OptionTradeTests.Field<DevExpress.XtraGrid.GridControl>(form, "gridLiveOrder"),
-                        OptionTradeTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colLiveOrderAction"), row()));
+                    Assert.True(Until(() => row() >= 0), "the order is not live");
+                    OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(Field<DevExpress.XtraGrid.GridControl>(form, "gridLiveOrder"),
+                        Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colLiveOrderAction"), row()));
                     var cancel = Next(actions);
                     Func<string, object> sentCancel = f => StockCounter.Field(cancel, f);
                     Assert.Equal(new object[] { "10010", "8000123", "8000123", "S" + field("OrderRef"), "SHFE", '0' },
@@ -163,10 +164,10 @@ namespace Jallazo.Tests
                 Form form = OptionTradeTests.OpenForm("结算单");
                 try
                 {
-                    OptionTradeTests.Field<DateTimePicker>(form, "dtpTradingDay").Value = new DateTime(2024, 1, 4);
-                    OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnQuery").PerformClick();
-                    var memo = OptionTradeTests.Field<DevExpress.XtraEditors.MemoEdit>(form, "memoContent");
-                    Assert.True(OptionTradeTests.Until(() => memo.Text == "结算单 8000123 权益 520000"), memo.Text);
+                    Field<DateTimePicker>(form, "dtpTradingDay").Value = new DateTime(2024, 1, 4);
+                    Field<DevExpress.XtraEditors.SimpleButton>(form, "btnQuery").PerformClick();
+                    var memo = Field<DevExpress.XtraEditors.MemoEdit>(form, "memoContent");
+                    Assert.True(Until(() => memo.Text == "结算单 8000123 权益 520000"), memo.Text);
                     var query = FutureCounter.Counter.Sent["CThostFtdcTraderApi_ReqQrySettlementInfo"];
                     Assert.Equal(new object[] { "10010", "8000123", "20240104" },
                         new[] { StockCounter.Field(query, "BrokerID"), StockCounter.Field(query, "InvestorID"), StockCounter.Field(query, "TradingDay") });
@@ -181,11 +182,13 @@ namespace Jallazo.Tests
         /// <summary> A contract picked from a security look-up's list, as the user picks it (the list closes on it). </summary>
         internal static void Pick(Jallazo.SharedControls.SecurityLookupEditor editor, string securityId)
         {
-            var lookUp = OptionTradeTests.Field<DevExpress.XtraEditors.LookUpEdit>(editor, "lue_Security");
+            var lookUp = Field<DevExpress.XtraEditors.LookUpEdit>(editor, "lue_Security");
             var list = lookUp.Controls.OfType<ComboBox>().First();
-            lookUp.ItemIndex = list.Items.Cast<object>().ToList().FindIndex(x => ((AppInstrumentData)x).SecurityId == securityId);
+            Func<int> row = () => list.Items.Cast<object>().ToList().FindIndex(x => ((AppInstrumentData)x).SecurityId == securityId);
+            Assert.True(Until(() => row() >= 0), securityId + " not in the list");
+            lookUp.ItemIndex = row();
             typeof(ComboBox).GetMethod("OnDropDownClosed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-            Assert.True(OptionTradeTests.Until(() => editor.SelectedData != null), securityId + " not picked");
+            Assert.True(Until(() => editor.SelectedData != null), securityId + " not picked");
         }
 
         /// <summary>
@@ -211,11 +214,11 @@ namespace Jallazo.Tests
                     ShellTests.Menu(layout, "期货", "条件单").MenuBtn.PerformClick();
                     Application.DoEvents();
                     var open = ShellTests.Page(layout).Controls.OfType<TabControl>().First().TabPages[0].Controls.OfType<SynoRia.conditional.ConditionalInputCtrl>().Single();
-                    Pick(OptionTradeTests.Field<Jallazo.SharedControls.SecurityLookupEditor>(open, "lueSecurity"), "rb2501");
-                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(open, "seCrossPrice").Value = 3520;
-                    OptionTradeTests.Field<DevExpress.XtraEditors.TextEdit>(open, "teOrderPrice").Text = "3525";
-                    OptionTradeTests.Field<DevExpress.XtraEditors.TextEdit>(open, "teOrderVolume").Text = "2";
-                    List<string> said = ShellTests.MessagesDuring(() => OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(open, "btnBuy").PerformClick());
+                    Pick(Field<Jallazo.SharedControls.SecurityLookupEditor>(open, "lueSecurity"), "rb2501");
+                    Field<DevExpress.XtraEditors.SpinEdit>(open, "seCrossPrice").Value = 3520;
+                    Field<DevExpress.XtraEditors.TextEdit>(open, "teOrderPrice").Text = "3525";
+                    Field<DevExpress.XtraEditors.TextEdit>(open, "teOrderVolume").Text = "2";
+                    List<string> said = ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(open, "btnBuy").PerformClick());
                     Assert.Empty(said);
 
                     var form = server.Next("/cond/kcs/insert");
@@ -232,8 +235,8 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 天秤座 asked for by another module (ShowLibraForm), logged in: the spread window opens (not the login form); the
-        /// spread rb2501/rb2505 picked (the margin rates of both legs queried from the counter), 买入 of 1 at 60, confirmed,
+        /// 天秤座 asked for by another module (ShowLibraForm), logged in: the spread window opens (not the login form) and
+        /// offers the spreads in trading only (Mono's BindingSource restarts no query); the spread rb2501/rb2505 picked (the margin rates of both legs queried from the counter), 买入 of 1 at 60, confirmed,
         /// posts the spread order to the spread-order server (a listener on 127.0.0.1, as the settings point it) with the
         /// account's broker and investor ids and both legs.
         /// </summary>
@@ -252,7 +255,9 @@ namespace Jallazo.Tests
             // a line of t_spread_instrument.csv as the base-data download reads it
             var spread = new BaseData_spread_instrument("SPD_rb2501_rb2505,SHFE,SPD_rb_rb,rb2501&rb2505,螺纹钢跨期,RB跨期,0,20250115,1,rb2501,rb2501,SHFE,rb2505,rb2505,SHFE,rb2505,Y,0");
             BaseData baseData = Jallazo.BizAdapter.Mvp.PresenterHelper.GetJallazoBaseData();
+            var closed = new BaseData_spread_instrument("SP2.DCE,DCE,m,SP m2505&m2509,豆粕跨期,,,,,,,,,,,,N");
             baseData.t_spread_instrument.Add(spread);
+            baseData.t_spread_instrument.Add(closed);
             var server = new PostListener();
             string url = AppConfig.Instance.Jallazo_SpreadOrder_Url;
             AppConfig.Instance.Jallazo_SpreadOrder_Url = server.Url + "spread";
@@ -264,18 +269,19 @@ namespace Jallazo.Tests
                 {
                     ShellTests.Load(layout, "SynoRia", "FutureModuleController");
                     CrossDllMessageHandler.Instance.SendMessage(new CrossDllMessage(CrossDllMessageType.ShowLibraForm));
-                    Assert.True(OptionTradeTests.Until(() => Application.OpenForms.OfType<LibraForm>().Any()), "天秤座 not open");
+                    Assert.True(Until(() => Application.OpenForms.OfType<LibraForm>().Any()), "天秤座 not open");
                     Assert.Empty(Application.OpenForms.OfType<Jallazo.Framework.LoginV2.LoginV2Form>());
-                    var input = OptionTradeTests.Field<LibraInputCtrl>(Application.OpenForms.OfType<LibraForm>().Single(), "libraInputCtrl");
-                    var lookUp = OptionTradeTests.Field<DevExpress.XtraEditors.LookUpEdit>(input, "lueInstrument");
+                    var input = Field<LibraInputCtrl>(Application.OpenForms.OfType<LibraForm>().Single(), "libraInputCtrl");
+                    Assert.Same(spread, Assert.Single(Field<BindingSource>(input, "bsSpreadInst").Cast<object>()));
+                    var lookUp = Field<DevExpress.XtraEditors.LookUpEdit>(input, "lueInstrument");
                     var list = lookUp.Controls.OfType<ComboBox>().First();
                     lookUp.ItemIndex = 0;
                     typeof(ComboBox).GetMethod("OnDropDownClosed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
                     var rates = new Jallazo.Cache.Mvp.MvpInstrumentModel();
-                    Assert.True(OptionTradeTests.Until(() => rates.FindCtpInstrumentMarginRate("rb2501") != null && rates.FindCtpInstrumentMarginRate("rb2505") != null), "margin rates not queried");
-                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(input, "sePrice").Value = 60;
+                    Assert.True(Until(() => rates.FindCtpInstrumentMarginRate("rb2501") != null && rates.FindCtpInstrumentMarginRate("rb2505") != null), "margin rates not queried");
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "sePrice").Value = 60;
 
-                    List<string> asked = OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(input, "btnBuy").PerformClick());
+                    List<string> asked = OptionTradeTests.ConfirmedDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(input, "btnBuy").PerformClick());
                     var form = server.Next("/spread/insert-kcs");
                     Assert.Equal(new[] { "10010", "8000123", "SPD_rb2501_rb2505", "rb2501", "rb2505", "60", "1", "0" },
                         new[] { form["brokerId"], form["investorId"], form["spreadInstrumentId"], form["nearbyInstrument"], form["backInstrument"], form["limitPrice"], form["spreadVolume"], form["spreadDirection"] });
@@ -284,6 +290,7 @@ namespace Jallazo.Tests
                 {
                     foreach (Form f in Application.OpenForms.OfType<LibraForm>().ToList()) f.Close();
                     baseData.t_spread_instrument.Remove(spread);
+                    baseData.t_spread_instrument.Remove(closed);
                     AppConfig.Instance.Jallazo_SpreadOrder_Url = url;
                     server.Dispose();
                     layout.OwnerForm.Close();
@@ -374,17 +381,17 @@ namespace Jallazo.Tests
                     ShellTests.Load(layout, "SynoRia", "FutureModuleController");
                     ShellTests.Menu(layout, "期货", "篮子交易").MenuBtn.PerformClick();
                     var page = (SynoRia.Basket.BasketTradeControl)ShellTests.Page(layout);
-                    var baskets = OptionTradeTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeBaskets");
-                    Assert.True(OptionTradeTests.Until(() => baskets.Text == "我的持仓"), "no holdings basket");
-                    Assert.Equal(new[] { "0-买开仓", "0-最新价" }, new[] { OptionTradeTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeDirection").Text, OptionTradeTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbePriceType").Text });
-                    OptionTradeTests.Field<DevExpress.XtraEditors.SpinEdit>(page, "seRatio").Value = 100;
-                    Assert.Empty(ShellTests.MessagesDuring(() => OptionTradeTests.MouseClick(OptionTradeTests.Field<DevExpress.XtraEditors.SimpleButton>(page, "btPlaceBasketOrder"))));
-                    var basket = OptionTradeTests.Field<BasketCTPTradeRecordData>(page, "mInterestedBasket");
+                    var baskets = Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeBaskets");
+                    Assert.True(Until(() => baskets.Text == "我的持仓"), "no holdings basket");
+                    Assert.Equal(new[] { "0-买开仓", "0-最新价" }, new[] { Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeDirection").Text, Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbePriceType").Text });
+                    Field<DevExpress.XtraEditors.SpinEdit>(page, "seRatio").Value = 100;
+                    Assert.Empty(ShellTests.MessagesDuring(() => OptionTradeTests.MouseClick(Field<DevExpress.XtraEditors.SimpleButton>(page, "btPlaceBasketOrder"))));
+                    var basket = Field<BasketCTPTradeRecordData>(page, "mInterestedBasket");
                     BasketCTPChildOrderRecordData child = Assert.Single(basket.ChildOrderRecords);
-                    Assert.True(OptionTradeTests.Until(() => child.exePrice == 3500 && child.ExcuteVolume == 2), "the child is not priced and sized: " + child.exePrice + "/" + child.ExcuteVolume);
+                    Assert.True(Until(() => child.exePrice == 3500 && child.ExcuteVolume == 2), "the child is not priced and sized: " + child.exePrice + "/" + child.ExcuteVolume);
 
-                    var grid = OptionTradeTests.Field<Jallazo.SharedControls.MultiLevelGridControl>(page, "multiLevelGridControl");
-                    OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(grid.gridControl1, OptionTradeTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(page, "basketChildTradeActionColumn"), 0));
+                    var grid = Field<Jallazo.SharedControls.MultiLevelGridControl>(page, "multiLevelGridControl");
+                    OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(grid.gridControl1, Field<DevExpress.XtraGrid.Columns.GridColumn>(page, "basketChildTradeActionColumn"), 0));
                     var order = Next(inserts);
                     Func<string, object> field = f => StockCounter.Field(order, f);
                     Assert.Equal(new object[] { "rb2501", '0', 3500.0, 2, "8000123", "8000123" }, new[] { field("InstrumentID"), field("Direction"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID"), field("UserID") });
@@ -393,7 +400,7 @@ namespace Jallazo.Tests
                     Assert.Equal(basket.BasketRecordID, Jallazo.WorkingFlow4.API.SequenceManager.Instance.GetCTPBasketRecorIDByOrderRef(orderRef));
 
                     FutureCounter.Push("OnRtnOrder", FutureCounter.Order(orderRef, "rb2501", '0', '3', 2, 3500));
-                    Assert.True(OptionTradeTests.Until(() => child.LatestOrderStatus?.OrderSysID == "S" + orderRef), "the report did not reach the basket");
+                    Assert.True(Until(() => child.LatestOrderStatus?.OrderSysID == "S" + orderRef), "the report did not reach the basket");
                 }
                 finally
                 {

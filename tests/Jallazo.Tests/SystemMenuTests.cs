@@ -13,6 +13,7 @@ using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
 using Jallazo.Framework.Layout;
 using Xunit;
+using static Jallazo.Tests.TestHelpers;
 
 namespace Jallazo.Tests
 {
@@ -101,23 +102,6 @@ namespace Jallazo.Tests
             }
             Assert.True(next == steps.Length, "stopped before step " + (next + 1) + "; messages: " + string.Join(" | ", texts));
             return texts;
-        }
-
-        /// <summary> Pumps the message loop until the condition holds (up to the given seconds). </summary>
-        internal static bool Until(Func<bool> done, int seconds = 30)
-        {
-            DateTime until = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return done();
-        }
-
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary> The user's click on a control whose handler listens to MouseClick. </summary>
