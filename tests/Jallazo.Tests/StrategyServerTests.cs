@@ -244,11 +244,16 @@ namespace Jallazo.Tests
             Assert.True(done, typeof(T).Name + " not shown");
         }
 
-        /// <summary> 普通>算法交易, TWAP: the security picked, 1000 to buy, 确认 (no price type picked): the order reaches the strategy server with them. </summary>
+        /// <summary>
+        /// 普通>算法交易, TWAP, with no settings saved yet (a user's first algorithm order): the security picked, 1000 to buy,
+        /// 确认 (no price type picked): the order reaches the strategy server with them and the price type shown, 3-对手方最优.
+        /// </summary>
         [Fact]
         public void AlgoTradeTwapOrderReachesTheStrategyServer()
         {
             StockCounter.LogIn();
+            // a placed order saves the TWAP settings: with them saved the dialog does not reset its defaults
+            System.IO.File.Delete(System.IO.Path.Combine(StartTests.AppFolder(), "nativ", "ComborderCfg.json"));
             OnPage("普通", "算法交易", view =>
             {
                 int sent = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
@@ -268,6 +273,7 @@ namespace Jallazo.Tests
                 Assert.Equal("600000", order.szSecurityID);
                 Assert.Equal(1000, order.iTarget);
                 Assert.Equal('0', order.iDirection);
+                Assert.Equal('e', order.iPriceType);
             }, "Jallazo.S05TPOV/S05TPOVController", "Jallazo.Stock/StockModuleController");
         }
 
