@@ -152,6 +152,13 @@ namespace DevExpress.XtraTab
             if (syncing == 0 && e.Control is XtraTabPage p && !TabPages.all.Contains(p)) { TabPages.all.Add(p); p.owner = this; }
         }
 
+        // Mono's TabControl reads its selected page on Enter; removing the selected last page while the focus is in it
+        // moves the focus here before the index is moved back in range: the page is read only while it is in range
+        protected override void OnEnter(EventArgs e)
+        {
+            if (SelectedIndex < TabCount) base.OnEnter(e);
+        }
+
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);

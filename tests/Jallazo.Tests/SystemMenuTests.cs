@@ -915,8 +915,9 @@ static class ExitDriver
         }
 
         /// <summary>
-        /// The disconnection window: when the stock counter's front drops, the window says which market's link is gone and
-        /// the account is logged out (to be logged in again); 确定 hides it.
+        /// The disconnection window: when the stock counter's front drops while 资产>我的资产 is the page shown (as a login
+        /// leaves it), the window says which market's link is gone and the account is logged out (to be logged in again),
+        /// which closes the asset page; 确定 hides the window.
         /// </summary>
         [Fact]
         public void DisconnectionWindowShowsWhenTheCounterDrops()
@@ -926,21 +927,33 @@ static class ExitDriver
             PrivateSettingConfigManager.PrivateSetting.IfReconnect = false;
             var window = new Jallazo.Framework.CommonPart.JallaZoConnectFrm();
             window.Show_User();
-            var logouts = new LogoutEvents();
+            var session = new SystemSession();
             try
             {
-                StockCounter.Push("OnFrontDisconnected", 4097);
+                ShellTests.BaseDataLoaded();
+                ShellTests.Load(session.Layout, "Jallazo.MyAsset", "MyAssetModuleController");
+                ShellTests.Menu(session.Layout, "资产", "我的资产").MenuBtn.PerformClick();
+                Assert.Equal("我的资产", session.Layout.CurPageCaption);
+                // the user works in the page: the focus is in it
+                Control view = ShellTests.Page(session.Layout);
+                view.SelectNextControl(null, true, true, true, false);
+                Assert.True(view.ContainsFocus);
+                using (new LogoutEvents())
+                {
+                    StockCounter.Push("OnFrontDisconnected", 4097);
 
-                Assert.True(Until(() => window.Visible, 10), "the disconnection window did not show");
-                Assert.Equal("现货市场连接已断开", Field<Control>(window, "lab_Status").Text);
-                Assert.True(Until(() => !Global.StockLogined(), 5), "still logged in");
-                Click(Field<Control>(window, "btn_Connect"));
-                Assert.False(window.Visible);
+                    Assert.True(Until(() => window.Visible, 10), "the disconnection window did not show");
+                    Assert.Equal("现货市场连接已断开", Field<Control>(window, "lab_Status").Text);
+                    Assert.True(Until(() => !Global.StockLogined(), 5), "still logged in");
+                    Assert.NotEqual("我的资产", session.Layout.CurPageCaption);
+                    Click(Field<Control>(window, "btn_Connect"));
+                    Assert.False(window.Visible);
+                }
             }
             finally
             {
                 PrivateSettingConfigManager.PrivateSetting.IfReconnect = reconnect;
-                logouts.Dispose();
+                session.Dispose();
                 window.Dispose();
             }
         }
