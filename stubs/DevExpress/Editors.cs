@@ -626,6 +626,8 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Combo.Items.Count != Properties.Items.Count) ApplyProperties();
+                // no item selected is no value, as in the suite's editor
+                if (value < 0 || value >= Combo.Items.Count) editValue = null;
                 Combo.SelectedIndex = value >= -1 && value < Combo.Items.Count ? value : -1;
             }
         }
