@@ -553,7 +553,7 @@ namespace Jallazo.S05TPOV.separate_make
 			// algorithms are reset.
 			if (this.Cfg?.dataist.Find((S05CombOrderData x) => x.SuanFaMing == "TWAP") == null)
 			{
-				this.cbTwapPriceType.SelectedIndex = DescriptionHelper.FindIndex<Enum>(this.suanfaPriceType, S05OrderPriceType.BEST_AGAINST_PRICE);
+				this.cbTwapPriceType.SelectedIndex = DescriptionHelper.FindIndex<Enum>(this.suanfaPriceType, S05OrderPriceType.VOLTRATIO);
 				// Index 1 selects Tick units. Setting it before the ratio lets the unit handler
 				// truncate the old value first, and the ±1 written next then stands.
 				this.cmbTwapRadioType.SelectedIndex = 1;
@@ -561,7 +561,7 @@ namespace Jallazo.S05TPOV.separate_make
 			}
 			if (this.Cfg?.dataist.Find((S05CombOrderData x) => x.SuanFaMing == "VWAP") == null)
 			{
-				this.cbVWAPPriceType.SelectedIndex = DescriptionHelper.FindIndex<Enum>(this.suanfaPriceType, S05OrderPriceType.NOBODY4);
+				this.cbVWAPPriceType.SelectedIndex = DescriptionHelper.FindIndex<Enum>(this.suanfaPriceType, S05OrderPriceType.VOLTRATIO);
 				this.cmbVwapRadioType.SelectedIndex = 1;
 				this.spVWAPRatio.Value = (decimal)((this.rdDirection.SelectedIndex == 0) ? 1 : -1);
 			}
@@ -577,7 +577,7 @@ namespace Jallazo.S05TPOV.separate_make
 			}
 			if (this.Cfg?.dataist.Find((S05CombOrderData x) => x.SuanFaMing == "TWAP+") == null)
 			{
-				this.cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex<Enum>(this.suanfaPriceType, S05OrderPriceType.NOBODY4);
+				this.cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex<Enum>(this.suanfaPriceType, S05OrderPriceType.VOLTRATIO);
 				this.cmbTwapAddRadioType.SelectedIndex = 1;
 				this.spTWAPAddRatio.Value = (decimal)((this.rdDirection.SelectedIndex == 0) ? 1 : -1);
 			}
