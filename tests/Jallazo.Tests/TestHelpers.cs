@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Jallazo.Tests
 {
-    /// <summary> What the tests share: a field read from an object, the window messages run while waiting, a button found by its caption. </summary>
+    /// <summary> What the tests share: a field read from an object, the window messages run while waiting for a result, a button found by its caption. </summary>
     internal static class TestHelpers
     {
         /// <summary> A field of the object's class or of a class it derives from. </summary>
@@ -20,12 +20,6 @@ namespace Jallazo.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        /// <summary> Runs the window messages for the given time. </summary>
-        internal static void Pump(int ms)
-        {
-            for (DateTime end = DateTime.UtcNow.AddMilliseconds(ms); DateTime.UtcNow < end; Thread.Sleep(20)) Application.DoEvents();
         }
 
         /// <summary> Waits up to the given seconds for the condition, running the window messages meanwhile (the views update through BeginInvoke). </summary>
