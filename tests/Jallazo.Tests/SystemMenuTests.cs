@@ -935,7 +935,7 @@ static class ExitDriver
                     Assert.True(Until(() => window.Visible, 10), "the disconnection window did not show");
                     Assert.Equal("现货市场连接已断开", Field<Control>(window, "lab_Status").Text);
                     Assert.True(Until(() => !Global.StockLogined(), 5), "still logged in");
-                    Assert.NotEqual("我的资产", session.Layout.CurPageCaption);
+                    Assert.True(Until(() => session.Layout.CurPageCaption != "我的资产"), "the asset page is not closed");
                     Click(Field<Control>(window, "btn_Connect"));
                     Assert.False(window.Visible);
                 }
