@@ -928,6 +928,8 @@ static class ExitDriver
                 Control view = ShellTests.Page(session.Layout);
                 view.SelectNextControl(null, true, true, true, false);
                 Assert.True(view.ContainsFocus);
+                // the stock account alone is logged in: the asset page closes with the last account
+                using (CreditCounter.Aside())
                 using (new LogoutEvents())
                 {
                     StockCounter.Push("OnFrontDisconnected", 4097);
