@@ -37,6 +37,8 @@ namespace Jallazo.Tests
                 foreach (string file in Directory.GetFiles(Path.Combine(built, dir)))
                     File.Copy(file, Path.Combine(folder, dir, Path.GetFileName(file)), true);
             }
+            // Mono's file dialog opens in the user's desktop folder, which Windows always has.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             return folder;
         }
 
