@@ -650,7 +650,8 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// ETF套利: the counter's ETF (510300, a basket of 600000 and 000001) is listed; a double click opens its basket
-        /// page, whose grid lists both members with their buy and sell price types; both checked, 买入篮子 sends their buys to the counter.
+        /// page, whose grid lists both members with their buy and sell price types; with 600000 quoted, the buy price type MidPrice
+        /// picked shows in the grid with a price; both checked, 买入篮子 sends their buys to the counter.
         /// </summary>
         [Fact]
         public void EtfArbitrageOpensAnEtfsBasket()
@@ -677,6 +678,12 @@ namespace Jallazo.Tests
                 Control action = null;
                 Func<DevExpress.XtraGrid.Views.Grid.GridView> members = () => Field<DevExpress.XtraGrid.Views.Grid.GridView>(action, "gridViewETFBasket");
                 Assert.True(Until(() => (action = all(page).SingleOrDefault(c => c is StockModule::Jallazo.Stock.FundPur.FundHedgeActionView)) != null && members().RowCount == 2), "the ETF's basket is not listed");
+                Assert.Empty(thrown);
+                Quote(10.5);
+                var buyType = Field<DevExpress.XtraEditors.ComboBoxEdit>(action, "ceBuyPriceType");
+                buyType.SelectedIndex = buyType.Properties.Items.IndexOf("MidPrice");
+                Assert.True(Until(() => members().GetRowCellDisplayText(1, "BuyBasketPriceTypeStr") == "MidPrice"), "the picked price type is not shown");
+                Assert.True(double.Parse(members().GetRowCellDisplayText(1, "BuyOrderPrice")) > 0);
                 Assert.Empty(thrown);
                 for (int i = 0; i < 2; i++) ((Jallazo.Common.MetaData.AppEtfArbActionMemberData)members().GetRow(i)).IsSelected = true;
 
@@ -732,8 +739,9 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// ETF申赎: the counter's ETF (510300, unit 900000) picked, 2 units
-        /// typed, 申购 pressed: the creation of 1,800,000 reaches the counter under its creation code.
+        /// ETF申赎: the counter's ETF (510300, unit 900000) picked, 2 units typed, 申购 pressed: the creation of 1,800,000
+        /// reaches the counter under its creation code; 赎回 chosen (the all-position button shows) and pressed sends the
+        /// redemption code, and 申购 chosen again (the button hides) the creation code.
         /// </summary>
         [Fact]
         public void EtfCreationReachesTheCounter()
@@ -752,7 +760,15 @@ namespace Jallazo.Tests
                 Field<Control>(input, "te_Volume").Text = "2";
                 Yes(() => MouseClick(Field<Control>(input, "btn_Submit")));
 
-                Assert.Equal(new object[] { "510301", 1800000 }, Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "VolumeTotalOriginal"));
+                Assert.Equal(new object[] { "510301", '2', 1800000 }, Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "Direction", "VolumeTotalOriginal"));
+                foreach (var (button, code, shown) in new[] { ("btn_rdm", '3', true), ("btn_pur", '2', false) })
+                {
+                    MouseClick(Field<Control>(input, button));
+                    Forget("CTORATstpTraderApi_ReqOrderInsert");
+                    Yes(() => MouseClick(Field<Control>(input, "btn_Submit")));
+                    Assert.Equal(code, StockCounter.Field(Sent("CTORATstpTraderApi_ReqOrderInsert"), "Direction"));
+                    Assert.Equal(shown, Field<DevExpress.XtraLayout.LayoutControlItem>(input, "lci_AllPosition").Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Always);
+                }
             });
         }
 

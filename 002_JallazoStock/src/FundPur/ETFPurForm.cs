@@ -406,12 +406,12 @@ namespace Jallazo.Stock.FundPur
         }
 
         /// <summary>
-        /// The all-position button is shown only when subscribing and hidden when redeeming. Other
-        /// directions leave its state as it was.
+        /// The input control's 申购/赎回 (Buy/Sell) is taken as the ETF creation/redemption direction.
+        /// The all-position button is shown when redeeming and hidden when subscribing.
         /// </summary>
         protected override void InputCtrl_OnSwitchDirection(object sender, ApiToraDirectionType e)
         {
-            this.TradeDirectionType = e;
+            this.TradeDirectionType = e == ApiToraDirectionType.Sell ? ApiToraDirectionType.FUND_PCRRedemptionEtf : ApiToraDirectionType.FUND_PCREtf;
             if (this.TradeDirectionType == ApiToraDirectionType.FUND_PCREtf)   //申购方向
             {
                 this.inputCtrl.HideAllPositionBtn(false);

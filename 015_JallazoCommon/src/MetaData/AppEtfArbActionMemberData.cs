@@ -52,8 +52,9 @@ namespace Jallazo.Common.MetaData
             {MonitorPriceType.LastPrice, "最新价"}  ,
             {MonitorPriceType.UpperLimitPrice, "涨停价"}  ,
             {MonitorPriceType.LowerLimitPrice, "跌停价"}  ,
-            // the ETF套利 page's other price types that the enum describes (priced at the last price)
+            // the ETF套利 page's other price types, under the text its lists show (UpdatePriceByType prices none of them)
             {MonitorPriceType.QueuePrice, "排队价"}, {MonitorPriceType.RivalPrice, "对手价"}, {MonitorPriceType.TargetPrice, "目标价"},
+            {MonitorPriceType.LevelAPrice, "LevelAPrice"}, {MonitorPriceType.MidPrice, "MidPrice"}, {MonitorPriceType.MarkPrice, "MarkPrice"},
         };
         /// <summary>
         /// Reverse of priceTypeStrMap, used when a label comes back from the UI; labels must match
@@ -75,6 +76,7 @@ namespace Jallazo.Common.MetaData
             { "涨停价", MonitorPriceType.UpperLimitPrice}  ,
             { "跌停价", MonitorPriceType.LowerLimitPrice}  ,
             { "排队价", MonitorPriceType.QueuePrice}, { "对手价", MonitorPriceType.RivalPrice}, { "目标价", MonitorPriceType.TargetPrice},
+            { "LevelAPrice", MonitorPriceType.LevelAPrice}, { "MidPrice", MonitorPriceType.MidPrice}, { "MarkPrice", MonitorPriceType.MarkPrice},
         };
 
         public string PriceIncrese { get; set; }
