@@ -258,7 +258,7 @@ namespace Jallazo.Tests
             }, "Jallazo.S05TPOV/S05TPOVController", "Jallazo.Stock/StockModuleController");
         }
 
-        /// <summary> 普通>策略交易>定时单: 000001 (none held) picked, a position of 1000 to reach at 10.5 at a time ahead, 定时买入: the order reaches the strategy server (add and run). </summary>
+        /// <summary> 普通>策略交易>定时单: 000001 (none held) picked, a position of 1000 to reach at 10.5 at a time ahead, 定时买入: the order reaches the strategy server (add and run); again with the first listed price type, it goes out with that type's one-byte code. </summary>
         [Fact]
         public void TimedOrderReachesTheStrategyServer()
         {
@@ -282,6 +282,11 @@ namespace Jallazo.Tests
                 Assert.Equal(1000, order.iVolumeTotalOriginal);
                 Assert.Equal('0', order.cDirection);
                 Assert.Equal(10.5, order.dLimitPrice);
+
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(input, "cbePriceType").SelectedIndex = 0; // BthReferSlidingPoint, a type the first commit does not define
+                Assert.Empty(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btnExePolicy"))));
+                StServer.Called("ReqSK_S11_AddAndRunPosMan", sent + 1);
+                Assert.Equal((char)Jallazo.Common.structs.SKPosMan_PriceType.BthReferSlidingPoint, StServer.Struct<Jallazo.Common.structs.stPosMan>("ReqSK_S11_AddAndRunPosMan", 1).cPriceType);
             }, "Jallazo.Stock/StockModuleController");
         }
 
@@ -458,7 +463,7 @@ namespace Jallazo.Tests
             }, "Jallazo.Credit/CreditModuleController");
         }
 
-        /// <summary> 两融>策略交易>定时单: 000001 (none held) picked, a position of 1000 to reach at a time ahead, 定时买入: the normal timed order reaches the strategy server (S12 add and run). </summary>
+        /// <summary> 两融>策略交易>定时单: 000001 (none held) picked, a position of 1000 to reach at a time ahead, 定时买入: the normal timed order reaches the strategy server (S12 add and run) with the default price type's one-byte code; then 600000 (2000 held) to 1000: 1000 go out as a sell. </summary>
         [Fact]
         public void CreditTimedOrderReachesTheStrategyServer()
         {
@@ -480,6 +485,16 @@ namespace Jallazo.Tests
                 Assert.Equal("000001", order.szSecurityID);
                 Assert.Equal(1000, order.iVolumeTotalOriginal);
                 Assert.Equal('0', order.cDirection);
+                Assert.Equal((char)Jallazo.Common.structs.SKPosMan_PriceType.SPM_PriceType_ASK_10, order.cPriceType); // the list's default, in one byte
+
+                PickSecurity(Field<Control>(input, "lueSecurity"), "600000.SSE"); // 2000 held: a target of 1000 sells 1000
+                Field<Control>(input, "teTargetPositionVol").Text = "1000";
+                Assert.Empty(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btnExePolicy"))));
+                StServer.Called("ReqSK_S12_AddAndRunPosMan", sent + 1);
+                order = StServer.Struct<Jallazo.Common.structs.stPosMan>("ReqSK_S12_AddAndRunPosMan", 1);
+                Assert.Equal("600000", order.szSecurityID);
+                Assert.Equal(1000, order.iVolumeTotalOriginal);
+                Assert.Equal('1', order.cDirection);
             }, "Jallazo.Credit/CreditModuleController");
         }
 

@@ -1089,6 +1089,7 @@ namespace Jallazo.Common
        [FieldDescription("卖出")]CrdEStockSell = Sell,
        [FieldDescription("卖出")]ESell = Sell,
        [FieldDescription("卖出")]OfferMarginSell = Sell,
+       [FieldDescription("卖出")]sfetEntrust_Direction_ClosePosition = Sell,
        [FieldDescription("新股申购")] IPO = '4',
         CollateralIn = 'a',
         ACDT_DbpIn = CollateralIn,
@@ -1255,7 +1256,6 @@ namespace Jallazo.Common
         ClosePositionYesterdayOnly = 279,
         ERepoReverseKC = 280,
         ESellRepayStock = 281,
-        sfetEntrust_Direction_ClosePosition = 282,
         Exchange = 283,
         // names the code also uses for the members above
         RepayDirection_RepayFunds = Enum_划转证券,
