@@ -227,7 +227,8 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// 普通>算法交易, TWAP, with no settings saved yet (a user's first algorithm order): the security picked, 1000 to buy,
-        /// 确认 (no price type picked): the order reaches the strategy server with them and the price type shown, 3-对手方最优.
+        /// 确认 (no price type picked): the order reaches the strategy server with them and the price type shown, 3-对手方最优;
+        /// a second order with 2-MIDPRICE picked goes out with that type's one-byte code.
         /// </summary>
         [Fact]
         public void AlgoTradeTwapOrderReachesTheStrategyServer()
@@ -237,24 +238,30 @@ namespace Jallazo.Tests
             System.IO.File.Delete(System.IO.Path.Combine(StartTests.AppFolder(), "nativ", "ComborderCfg.json"));
             OnPage("普通", "算法交易", view =>
             {
-                int sent = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
                 var messages = new List<string>();
-                Modal<Jallazo.S05TPOV.separate_make.CombOrderForm>(() => MouseClick(Field<Control>(view, "btn_TWAP")), form =>
+                Func<int, Jallazo.Common.structs.S3031TWAPOrder> place = priceType =>
                 {
-                    Control setting = Field<Control>(form, "s05CombOrderSettingForm");
-                    PickSecurity(Field<Control>(setting, "lueSecurity"), "600000.SSE");
-                    Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
-                    Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
-                    messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, "PlaceTWAPOrderBtn").PerformClick()));
-                });
+                    int sent = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
+                    Modal<Jallazo.S05TPOV.separate_make.CombOrderForm>(() => MouseClick(Field<Control>(view, "btn_TWAP")), form =>
+                    {
+                        Control setting = Field<Control>(form, "s05CombOrderSettingForm");
+                        PickSecurity(Field<Control>(setting, "lueSecurity"), "600000.SSE");
+                        Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
+                        Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
+                        if (priceType >= 0) Field<DevExpress.XtraEditors.ComboBoxEdit>(setting, "cbTwapPriceType").SelectedIndex = priceType;
+                        messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, "PlaceTWAPOrderBtn").PerformClick()));
+                    });
+                    StServer.Called("ReqSK_S30_AddAndRunTWAPOrder", sent);
+                    return StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S30_AddAndRunTWAPOrder", 1);
+                };
 
-                Assert.Empty(messages);
-                StServer.Called("ReqSK_S30_AddAndRunTWAPOrder", sent);
-                var order = StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S30_AddAndRunTWAPOrder", 1);
+                var order = place(-1);
                 Assert.Equal("600000", order.szSecurityID);
                 Assert.Equal(1000, order.iTarget);
                 Assert.Equal('0', order.iDirection);
                 Assert.Equal('e', order.iPriceType);
+                Assert.Equal((char)Jallazo.Common.structs.S05OrderPriceType.MIDPRICE, place(2).iPriceType);
+                Assert.Empty(messages);
             }, "Jallazo.S05TPOV/S05TPOVController", "Jallazo.Stock/StockModuleController");
         }
 
@@ -550,8 +557,8 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 两融>算法交易, TWAP: the credit security picked from the list the counter's answer filled, 1000 to buy, 确认: the
-        /// order reaches the strategy server with them.
+        /// 两融>算法交易, TWAP: the credit security picked from the list the counter's answer filled, 1000 to buy, price type
+        /// 3-FIX_BETWEEN_OPPOSITEPRICE99, 确认: the order reaches the strategy server with them (the type's one-byte code).
         /// </summary>
         [Fact]
         public void CreditAlgoTradeTwapOrderReachesTheStrategyServer()
@@ -567,6 +574,7 @@ namespace Jallazo.Tests
                     PickSecurity(Field<Control>(setting, "lueSecurity"), "600000.SSE");
                     Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
                     Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(setting, "cbTwapPriceType").SelectedIndex = 3;
                     messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, "PlaceNTWAPOrderBtn").PerformClick()));
                 });
 
@@ -576,6 +584,7 @@ namespace Jallazo.Tests
                 Assert.Equal("600000", order.szSecurityID);
                 Assert.Equal(1000, order.iTarget);
                 Assert.Equal('0', order.iDirection);
+                Assert.Equal((char)Jallazo.Common.structs.S05OrderPriceType.FIX_BETWEEN_OPPOSITEPRICE99, order.iPriceType);
             }, "Jallazo.S07/S07TPOVController", "Jallazo.Credit/CreditModuleController");
         }
 
