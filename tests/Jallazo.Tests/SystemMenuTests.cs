@@ -863,21 +863,33 @@ static class ExitDriver
 
         /// <summary>
         /// 系统>修改密码, shown once the stock account is logged in: the change typed goes to the counter of the logged-in
-        /// account whose id was typed (with the stock and credit accounts logged in, the credit account's id to the credit counter).
+        /// account whose id was typed (with the stock, credit, option and futures accounts logged in, each id to its own
+        /// counter), and each counter's answer reaches the form: an error shows the counter's message, a success closes it.
         /// </summary>
         [Fact]
         public void ChangePasswordGoesOutForTheLoggedInAccount()
         {
             StockCounter.LogIn();
             CreditCounter.LogIn();
+            // the class's other tests have no option or futures login: those two are set aside again at the end
+            IDisposable option = OptionCounter.Aside(), future = FutureCounter.Aside();
+            OptionCounter.LogIn();
+            FutureCounter.LogIn();
             var session = new SystemSession();
             try
             {
                 session.Layout.ShowMenu(ApiLoginType.ToraTd);
                 ModuleMenuItemData change = ShellTests.Menu(session.Layout, "系统", "修改密码");
                 Assert.True(change.MenuItemVisibility);
-                StockCounter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) => StockCounter.Reply(api, "OnRspUserPasswordUpdate", args[0], StockCounter.Ok(), args[1]));
-                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) => 0);
+                Func<string, string, IntPtr> error = (type, msg) => StockCounter.Struct(type, "ErrorID", 1, "ErrorMsg", msg);
+                Func<object, IntPtr> sent = field => ((PELBELIX.Native.NativeObject)field).Handle;
+                StockCounter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) => StockCounter.Reply(api, "OnRspUserPasswordUpdate", sent(args[0]), StockCounter.Ok(), args[1]));
+                CreditCounter.Counter.Answer("CTORATstpTraderApi_ReqUserPasswordUpdate", (api, args) =>
+                    StockCounter.Reply(api, "OnRspUserPasswordUpdate", sent(args[0]), error("CTORATstpRspInfoField", "原密码错误"), args[1]));
+                OptionCounter.Counter.Answer("CTORATstpSPTraderApi_ReqUserPasswordUpdate", (api, args) =>
+                    StockCounter.Reply(api, "OnRspUserPasswordUpdate", sent(args[0]), error("CTORATstpSPRspInfoField", "新密码过于简单"), args[1]));
+                FutureCounter.Counter.Answer("CThostFtdcTraderApi_ReqUserPasswordUpdate", (api, args) =>
+                    StockCounter.Reply(api, "OnRspUserPasswordUpdate", sent(args[0]), error("CThostFtdcRspInfoField", "CTP:原口令不匹配"), args[1], true));
                 Action<string> type = account =>
                 {
                     var f = Find<Jallazo.Framework.CommonPart.XtraMdfyPassForm>();
@@ -888,19 +900,28 @@ static class ExitDriver
                     Click(Field<Control>(f, "btnOK"));
                 };
 
-                Drive(() => change.MenuBtn.PerformClick(),
+                // credit, option and futures answer with an error (the form stays open), then stock with success
+                List<string> messages = Drive(() => change.MenuBtn.PerformClick(),
                     OnForm<Jallazo.Framework.CommonPart.XtraMdfyPassForm>(f => type("000223")),
-                    When(() => CreditCounter.Counter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserPasswordUpdate"), () => type("000123")),
-                    When(() => StockCounter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserPasswordUpdate"), () => Find<Jallazo.Framework.CommonPart.XtraMdfyPassForm>().Close()));
+                    When(() => CreditCounter.Counter.Sent.ContainsKey("CTORATstpTraderApi_ReqUserPasswordUpdate"), () => type("000323")),
+                    When(() => OptionCounter.Counter.Sent.ContainsKey("CTORATstpSPTraderApi_ReqUserPasswordUpdate"), () => type("8000123")),
+                    When(() => FutureCounter.Counter.Sent.ContainsKey("CThostFtdcTraderApi_ReqUserPasswordUpdate"), () => type("000123")),
+                    When(() => Find<Jallazo.Framework.CommonPart.XtraMdfyPassForm>() == null, () => { }));
 
                 object update = StockCounter.Sent["CTORATstpTraderApi_ReqUserPasswordUpdate"];
                 Assert.Equal(new object[] { "000123", "secret", "s3cret!" },
                     new[] { StockCounter.Field(update, "UserID"), StockCounter.Field(update, "OldPassword"), StockCounter.Field(update, "NewPassword") });
-                Assert.Equal("000223", StockCounter.Field(CreditCounter.Counter.Sent["CTORATstpTraderApi_ReqUserPasswordUpdate"], "UserID"));
+                Assert.Equal(new object[] { "000223", "000323", "8000123" }, new[] {
+                    StockCounter.Field(CreditCounter.Counter.Sent["CTORATstpTraderApi_ReqUserPasswordUpdate"], "UserID"),
+                    StockCounter.Field(OptionCounter.Counter.Sent["CTORATstpSPTraderApi_ReqUserPasswordUpdate"], "UserID"),
+                    StockCounter.Field(FutureCounter.Counter.Sent["CThostFtdcTraderApi_ReqUserPasswordUpdate"], "UserID") });
+                Assert.Equal(new[] { "两融修改密码失败，原因 原密码错误", "期权修改密码失败，原因 新密码过于简单", "CTP:原口令不匹配", "密码修改成功" }.OrderBy(m => m), messages.OrderBy(m => m));
             }
             finally
             {
                 session.Dispose();
+                future.Dispose();
+                option.Dispose();
             }
         }
 

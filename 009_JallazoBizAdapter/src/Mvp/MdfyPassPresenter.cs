@@ -20,8 +20,9 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
-        /// Five account flows share one rule: ManageFailed shows the server message, and every
-        /// other status counts as success. Responses for any other flow type are ignored.
+        /// The five account flows and the four counters' password answers share one rule: ManageFailed
+        /// shows the server message, and every other status counts as success. Responses for any other
+        /// flow type are ignored.
         /// </summary>
         private void Instance_RspManageAccount(AppResponse rsp)
         {
@@ -76,6 +77,19 @@ namespace Jallazo.BizAdapter.Mvp
             }
             //账户修改资金密码响应
             else if (res.appWorkingFlow == AppWorkingFlowType.重置账户资金密码请求)
+            {
+                if (res.ResponseStatus == AppResponseStatus.ManageFailed)
+                {
+                    View?.ShowErrMsg(res.ResponseMessage);
+                }
+                else
+                {
+                    View?.MdfyPassSuccess();
+                }
+            }
+            //现货、两融、期权、期货柜台修改密码响应
+            else if (res.appWorkingFlow == AppWorkingFlowType.RspStockChgPwdResult || res.appWorkingFlow == AppWorkingFlowType.ApiModifyPasswordReuslt
+                || res.appWorkingFlow == AppWorkingFlowType.OptionChangePasswordSuccess || res.appWorkingFlow == AppWorkingFlowType.response_Futuer_ModifyPassword)
             {
                 if (res.ResponseStatus == AppResponseStatus.ManageFailed)
                 {
