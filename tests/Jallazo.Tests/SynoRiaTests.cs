@@ -360,10 +360,11 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 期货 › 篮子交易: the holdings basket (2 rb2501) made at 100% 买开 at the last price is priced from the futures
-        /// quote and sized from the position; 启动 on its child sends the order at that price with the account's investor
-        /// and user ids and an order ref of the trader's own (not the basket id, which stays mapped to it), and the counter's
-        /// report of that order comes back to the basket's child.
+        /// 期货 › 篮子交易: 我的持仓 shows the holdings policy list; the holdings basket (2 rb2501) made at 50% 买开 at 限价 is
+        /// priced from the futures quote (the last price) and sized from the position; 启动 on its child sends the order at
+        /// that price with the account's investor and user ids and an order ref of the trader's own (not the basket id, which
+        /// stays mapped to it), and the counter's report of that order comes back to the basket's child. A 卖平 of 1 (每股委托数量)
+        /// at 对手价 then goes out at the bid, for 1.
         /// </summary>
         [Fact]
         public void BasketChildGoesOutPricedWithItsOwnOrderRefAndItsReportComesBack()
@@ -383,24 +384,35 @@ namespace Jallazo.Tests
                     var page = (SynoRia.Basket.BasketTradeControl)ShellTests.Page(layout);
                     var baskets = Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeBaskets");
                     Assert.True(Until(() => baskets.Text == "我的持仓"), "no holdings basket");
-                    Assert.Equal(new[] { "0-买开仓", "0-最新价" }, new[] { Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeDirection").Text, Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbePriceType").Text });
-                    Field<DevExpress.XtraEditors.SpinEdit>(page, "seRatio").Value = 100;
+                    Assert.Equal(new[] { "0-买开仓", "0-限价", "2-每股委托数量" }, new[] { Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeDirection").Text, Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbePriceType").Text, (string)Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeBasketOrderPolicy").Properties.Items[2] });
+                    Field<DevExpress.XtraEditors.SpinEdit>(page, "seRatio").Value = 50;
                     Assert.Empty(ShellTests.MessagesDuring(() => OptionTradeTests.MouseClick(Field<DevExpress.XtraEditors.SimpleButton>(page, "btPlaceBasketOrder"))));
                     var basket = Field<BasketCTPTradeRecordData>(page, "mInterestedBasket");
                     BasketCTPChildOrderRecordData child = Assert.Single(basket.ChildOrderRecords);
-                    Assert.True(Until(() => child.exePrice == 3500 && child.ExcuteVolume == 2), "the child is not priced and sized: " + child.exePrice + "/" + child.ExcuteVolume);
+                    Assert.True(Until(() => child.exePrice == 3500 && child.ExcuteVolume == 1), "the child is not priced and sized: " + child.exePrice + "/" + child.ExcuteVolume);
 
                     var grid = Field<Jallazo.SharedControls.MultiLevelGridControl>(page, "multiLevelGridControl");
                     OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(grid.gridControl1, Field<DevExpress.XtraGrid.Columns.GridColumn>(page, "basketChildTradeActionColumn"), 0));
                     var order = Next(inserts);
                     Func<string, object> field = f => StockCounter.Field(order, f);
-                    Assert.Equal(new object[] { "rb2501", '0', 3500.0, 2, "8000123", "8000123" }, new[] { field("InstrumentID"), field("Direction"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID"), field("UserID") });
+                    Assert.Equal(new object[] { "rb2501", '0', 3500.0, 1, "8000123", "8000123" }, new[] { field("InstrumentID"), field("Direction"), field("LimitPrice"), field("VolumeTotalOriginal"), field("InvestorID"), field("UserID") });
                     string orderRef = (string)field("OrderRef");
                     Assert.NotEqual(basket.BasketRecordID, orderRef);
                     Assert.Equal(basket.BasketRecordID, Jallazo.WorkingFlow4.API.SequenceManager.Instance.GetCTPBasketRecorIDByOrderRef(orderRef));
 
-                    FutureCounter.Push("OnRtnOrder", FutureCounter.Order(orderRef, "rb2501", '0', '3', 2, 3500));
+                    FutureCounter.Push("OnRtnOrder", FutureCounter.Order(orderRef, "rb2501", '0', '3', 1, 3500));
                     Assert.True(Until(() => child.LatestOrderStatus?.OrderSysID == "S" + orderRef), "the report did not reach the basket");
+
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeDirection").SelectedIndex = 5;
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbePriceType").SelectedIndex = 2;
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeBasketOrderPolicy").SelectedIndex = 2;
+                    Field<DevExpress.XtraEditors.TextEdit>(page, "teMoney").Text = "1";
+                    Assert.Empty(ShellTests.MessagesDuring(() => OptionTradeTests.MouseClick(Field<DevExpress.XtraEditors.SimpleButton>(page, "btPlaceBasketOrder"))));
+                    BasketCTPChildOrderRecordData sell = Assert.Single(Field<BasketCTPTradeRecordData>(page, "mInterestedBasket").ChildOrderRecords);
+                    Assert.True(Until(() => sell.exePrice == 3499 && sell.PostionVolume == 2), "the sell child is not priced: " + sell.exePrice + "/" + sell.PostionVolume);
+                    OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.ClickCell(grid.gridControl1, Field<DevExpress.XtraGrid.Columns.GridColumn>(page, "basketChildTradeActionColumn"), 0));
+                    order = Next(inserts);
+                    Assert.Equal(new object[] { '1', 3499.0, 1 }, new[] { field("Direction"), field("LimitPrice"), field("VolumeTotalOriginal") });
                 }
                 finally
                 {

@@ -136,6 +136,7 @@ namespace SynoRia.Basket
             this.cbeInvestors.Name = "cbeInvestors";
             this.cbeShareholders.Name = "cbeShareholders";
             this.cbeBaskets.Name = "cbeBaskets";
+            this.cbeBaskets.SelectedIndexChanged += new System.EventHandler(this.cbeBaskets_SelectedIndexChanged);
             this.btMgntBasket.Name = "btMgntBasket";
             this.btMgntBasket.Text = "管理";
             this.cbeDirection.Name = "cbeDirection";

@@ -40,7 +40,7 @@ namespace SynoRia.Basket
 
         private Enum[] directions = new Enum[] { ApiCTPDirectionType.BuyOpen, ApiCTPDirectionType.SellOpen, ApiCTPDirectionType.BuyClose, ApiCTPDirectionType.BuyCloseToday,
             ApiCTPDirectionType.BuyCloseYd, ApiCTPDirectionType.SellClose, ApiCTPDirectionType.SellCloseToday, ApiCTPDirectionType.SellCloseYd };
-        private Enum[] priceTypes = new Enum[] { MonitorPriceType.Last, MonitorPriceType.Ask, MonitorPriceType.Bid, MonitorPriceType.First, MonitorPriceType.Vwap, MonitorPriceType.MyAvgPriceType, MonitorPriceType.UserPriceType, MonitorPriceType.LimitPriceType, MonitorPriceType.TargetBuyPriceType, MonitorPriceType.TargetSellPriceType, MonitorPriceType.AskBidMid, MonitorPriceType.UpOrDown };
+        private Enum[] priceTypes = new Enum[] { MonitorPriceType.LimitPrice, MonitorPriceType.QueuePrice, MonitorPriceType.RivalPrice, MonitorPriceType.CTPWudangjiaToCancle };
         // 各数量策略即BtPlaceBasketCheck所检查的几种
         private Enum[] basketPolicys = new Enum[] { BasketTradePolicyType.固定数量方式, BasketTradePolicyType.固定金额方式, BasketTradePolicyType.资金权重方式 };
         private Enum[] basketHoldingPolicys = new Enum[] { BasketTradePolicyType.持仓比例单边方式, BasketTradePolicyType.持仓比例双边方式, BasketTradePolicyType.固定数量方式 };
