@@ -15,7 +15,7 @@ namespace Jallazo.Tests
     ///   account form does; the compliance gate refuses it, then the counter answers the login and the client's queries.
     ///   Afterwards Global.CreditLogined() is true, MtpNodeManger.Dft.CurCRTNode is Node, LoginAccountManager holds the
     ///   credit shareholders E000223 (SSE) and 0600223 (SZSE) of investor I000223, the instrument cache the credit
-    ///   securities 600000 and 000001, the position cache 2000 (1500 available) of 600000, the asset cache the funds
+    ///   securities 600000 (previous close 10.5, minimum market buy 100) and 000001, the position cache 2000 (1500 available) of 600000, the asset cache the funds
     ///   (200000 available) and the credit info query is answered (limits of 500000 to buy, 300000 to sell on credit). It returns the account view.
     /// - Aside(): until disposed, the state without a credit login (for tests of it, whatever ran before).
     /// - Open(): only the connect calls and the queries are answered; Push(on, ...): a report or query answer to the
@@ -49,7 +49,10 @@ namespace Jallazo.Tests
                 Struct("CTORATstpShareholderAccountField", "InvestorID", "I000223", "ExchangeID", '2', "MarketID", '2', "ShareholderID", "0600223"),
             };
             Counter.Rows["OnRspQryInvestor"] = new[] { Struct("CTORATstpInvestorField", "InvestorID", "I000223", "InvestorName", "测试两融客户") };
-            Counter.Rows["OnRspQrySecurity"] = new[] { StockCounter.Security("600000", '1', "浦发银行", 100, 0.01), StockCounter.Security("000001", '2', "平安银行", 100, 0.01) };
+            IntPtr spdb = StockCounter.Security("600000", '1', "浦发银行", 100, 0.01);
+            NativeHeap.SetField(spdb, "PreClosePrice", 10.5);
+            NativeHeap.SetField(spdb, "MinMarketOrderBuyVolume", 100);
+            Counter.Rows["OnRspQrySecurity"] = new[] { spdb, StockCounter.Security("000001", '2', "平安银行", 100, 0.01) };
             Counter.Rows["OnRspQryPosition"] = new[]
             {
                 Struct("CTORATstpPositionField", "InvestorID", "I000223", "ShareholderID", "E000223", "SecurityID", "600000", "ExchangeID", '1', "MarketID", '1',

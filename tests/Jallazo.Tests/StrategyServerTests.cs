@@ -573,7 +573,8 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// 两融>算法交易, TWAP: the credit security picked from the list the counter's answer filled, 1000 to buy, price type
-        /// 3-FIX_BETWEEN_OPPOSITEPRICE99, 确认: the order reaches the strategy server with them (the type's one-byte code).
+        /// 3-FIX_BETWEEN_OPPOSITEPRICE99, 确认: the order reaches the strategy server with them (the type's one-byte code);
+        /// VWAP with no price type picked, and TWAP+ after its 默认, go out with the list's first, 0-PRICETYPE_FIX.
         /// </summary>
         [Fact]
         public void CreditAlgoTradeTwapOrderReachesTheStrategyServer()
@@ -581,25 +582,36 @@ namespace Jallazo.Tests
             CreditCounter.LogIn();
             OnPage(StServer.CreditLogIn, "两融", "算法交易", view =>
             {
-                int sent = StServer.Calls("ReqSK_S31_AddAndRunTWAPOrder");
                 var messages = new List<string>();
-                Modal<S07Module::Jallazo.S07.separate_make.CombOrderForm>(() => MouseClick(Field<Control>(view, "btn_TWAP")), form =>
-                {
-                    Control setting = Field<Control>(form, "s07CombOrderSettingForm");
-                    PickSecurity(Field<Control>(setting, "lueSecurity"), "600000.SSE");
-                    Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
-                    Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
-                    Field<DevExpress.XtraEditors.ComboBoxEdit>(setting, "cbTwapPriceType").SelectedIndex = 3;
-                    messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, "PlaceNTWAPOrderBtn").PerformClick()));
-                });
-
-                Assert.Empty(messages);
+                Action<string, string, Action<Control>> place = (open, confirm, fill) =>
+                    Modal<S07Module::Jallazo.S07.separate_make.CombOrderForm>(() => MouseClick(Field<Control>(view, open)), form =>
+                    {
+                        Control setting = Field<Control>(form, "s07CombOrderSettingForm");
+                        PickSecurity(Field<Control>(setting, "lueSecurity"), "600000.SSE");
+                        Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
+                        Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
+                        fill(setting);
+                        messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, confirm).PerformClick()));
+                    });
+                int sent = StServer.Calls("ReqSK_S31_AddAndRunTWAPOrder");
+                place("btn_TWAP", "PlaceNTWAPOrderBtn", setting => Field<DevExpress.XtraEditors.ComboBoxEdit>(setting, "cbTwapPriceType").SelectedIndex = 3);
                 StServer.Called("ReqSK_S31_AddAndRunTWAPOrder", sent);
                 var order = StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S31_AddAndRunTWAPOrder", 1);
                 Assert.Equal("600000", order.szSecurityID);
                 Assert.Equal(1000, order.iTarget);
                 Assert.Equal('0', order.iDirection);
                 Assert.Equal((char)Jallazo.Common.structs.S05OrderPriceType.FIX_BETWEEN_OPPOSITEPRICE99, order.iPriceType);
+
+                char first = (char)Jallazo.Common.structs.S05OrderPriceType.PRICETYPE_FIX;
+                sent = StServer.Calls("ReqSK_S31_AddAndRunVWAPOrder");
+                place("btn_VWAP", "PlaceVWAPOrderBtn", setting => { });
+                StServer.Called("ReqSK_S31_AddAndRunVWAPOrder", sent);
+                Assert.Equal(first, StServer.Struct<Jallazo.Common.structs.S3031VWAPOrder>("ReqSK_S31_AddAndRunVWAPOrder", 1).iPriceType);
+                sent = StServer.Calls("ReqSK_S25_AddAndRunTWAPOrder");
+                place("btn_TwapAdd", "PlaceTWAPAddOrderBtn", setting => Field<DevExpress.XtraEditors.SimpleButton>(setting, "btn_TWAPAddDefault").PerformClick());
+                StServer.Called("ReqSK_S25_AddAndRunTWAPOrder", sent);
+                Assert.Equal(first, StServer.Struct<Jallazo.Common.structs.S245TWAPOrder>("ReqSK_S25_AddAndRunTWAPOrder", 1).iPriceType);
+                Assert.Empty(messages);
             }, "Jallazo.S07/S07TPOVController", "Jallazo.Credit/CreditModuleController");
         }
 

@@ -127,7 +127,7 @@ namespace Jallazo.S07.separate_make
 
         private void Btn_TWAPAddDefault_Click(object sender, EventArgs e)
         {
-            this.cbTwapAddPriceType.SelectedIndex = this.suanfaPriceType.FindIndex(S05OrderPriceType.LastPrice);
+            this.cbTwapAddPriceType.SelectedIndex = Math.Max(0, this.suanfaPriceType.FindIndex(S05OrderPriceType.LastPrice));
             this.cmbTwapAddRadioType.SelectedIndex = 1;
             // Direction index 1 is sell, which gets a ratio of -1, and the other directions get 1.
             this.spTWAPAddRatio.Value = rdDirection.SelectedIndex == 1 ? -1 : 1;
@@ -185,14 +185,14 @@ namespace Jallazo.S07.separate_make
             }
             cbe.Properties.EndUpdate();
             // The TWAP price combo defaults to FivePriceSubmit, and every other combo defaults to
-            // LastPrice. Items read "index-description".
+            // LastPrice, or to the list's first item where the list holds neither. Items read "index-description".
             if (cbe.Name == "cbTwapPriceType")
             {
-                cbe.SelectedIndex = this.suanfaPriceType.FindIndex(S05OrderPriceType.FivePriceSubmit);
+                cbe.SelectedIndex = Math.Max(0, this.suanfaPriceType.FindIndex(S05OrderPriceType.FivePriceSubmit));
             }
             else
             {
-                cbe.SelectedIndex = this.suanfaPriceType.FindIndex(S05OrderPriceType.LastPrice);
+                cbe.SelectedIndex = Math.Max(0, this.suanfaPriceType.FindIndex(S05OrderPriceType.LastPrice));
             }
         }
 
