@@ -363,8 +363,8 @@ namespace Jallazo.Tests
         /// 期货 › 篮子交易: 我的持仓 shows the holdings policy list; the holdings basket (2 rb2501) made at 50% 买开 at 限价 is
         /// priced from the futures quote (the last price) and sized from the position; 启动 on its child sends the order at
         /// that price with the account's investor and user ids and an order ref of the trader's own (not the basket id, which
-        /// stays mapped to it), and the counter's report of that order comes back to the basket's child. A 卖平 of 1 (每股委托数量)
-        /// at 对手价 then goes out at the bid, for 1.
+        /// stays mapped to it), and the counter's report of that order comes back to the basket's child. A 卖平 of 0 (每股委托数量)
+        /// is refused with a message, sending nothing; of 1 at 对手价 it then goes out at the bid, for 1.
         /// </summary>
         [Fact]
         public void BasketChildGoesOutPricedWithItsOwnOrderRefAndItsReportComesBack()
@@ -406,6 +406,9 @@ namespace Jallazo.Tests
                     Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeDirection").SelectedIndex = 5;
                     Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbePriceType").SelectedIndex = 2;
                     Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "cbeBasketOrderPolicy").SelectedIndex = 2;
+                    Field<DevExpress.XtraEditors.TextEdit>(page, "teMoney").Text = "0";
+                    Assert.Equal(new[] { "请输入正确的每股委托数量" }, ShellTests.MessagesDuring(() => OptionTradeTests.MouseClick(Field<DevExpress.XtraEditors.SimpleButton>(page, "btPlaceBasketOrder"))));
+                    Assert.Empty(inserts);
                     Field<DevExpress.XtraEditors.TextEdit>(page, "teMoney").Text = "1";
                     Assert.Empty(ShellTests.MessagesDuring(() => OptionTradeTests.MouseClick(Field<DevExpress.XtraEditors.SimpleButton>(page, "btPlaceBasketOrder"))));
                     BasketCTPChildOrderRecordData sell = Assert.Single(Field<BasketCTPTradeRecordData>(page, "mInterestedBasket").ChildOrderRecords);

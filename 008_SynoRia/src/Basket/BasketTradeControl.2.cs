@@ -189,9 +189,9 @@ namespace SynoRia.Basket
             //检查输入合理性
             switch (TgtOrderPolicyType)
             {
-                // Fixed quantity is read from the basket volume value.
+                // Fixed quantity is read from the 固定数量 box (teMoney), as the sizing reads it.
                 case BasketTradePolicyType.固定数量方式:
-                    if (TgtBasketVolume <= 0)
+                    if (TgtFixMoney <= 0)
                     {
                         ShowErro("请输入正确的每股委托数量");
                         return false;
