@@ -189,9 +189,13 @@ namespace Jallazo.Tests
             // the shared security box holds its look-up editor; a form's own look-up editor is picked directly
             Control edit = lookup is DevExpress.XtraEditors.LookUpEditBase ? lookup : Field<Control>(lookup, "lue_Security");
             var combo = Field<ComboBox>(edit, "box");
-            typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
             Func<int> row = () => combo.Items.Cast<object>().ToList().FindIndex(r => (string)r.GetType().GetProperty("PrmKey").GetValue(r) == key);
-            Assert.True(Until(() => row() >= 0), key + " not in the list");
+            // the list shows the securities loaded when it opens: opened again until they are, as a user does
+            Assert.True(Until(() =>
+            {
+                typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+                return row() >= 0;
+            }), key + " not in the list");
             combo.SelectedIndex = row();
             typeof(ComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
             Application.DoEvents();

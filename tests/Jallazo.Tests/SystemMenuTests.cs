@@ -846,9 +846,10 @@ static class ExitDriver
                 }))
                 {
                     Assert.Equal(new[] { "确定要登出吗？" }, Drive(() => ShellTests.Menu(session.Layout, "系统", "登出").MenuBtn.PerformClick()));
+                    // the logout request is queued: its worker thread releases the trader
+                    Assert.True(Until(() => { lock (released) return released.Contains("StockTraderHandler"); }), string.Join(",", released));
                 }
 
-                Assert.Contains("StockTraderHandler", released);
                 Assert.False(Global.StockLogined());
                 Assert.Null(MtpNodeManger.Dft.CurSTKNode);
                 Assert.Empty(MtpNodeManger.Dft.StkNodes);
