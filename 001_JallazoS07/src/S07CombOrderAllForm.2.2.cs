@@ -593,7 +593,7 @@ namespace Jallazo.S07
                             }
                         case 11:
                             {
-                                List<string> CrdStockShareholderList = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.FoundAccount, comorder.InvestorID, comorder.iExchangeID);
+                                List<string> CrdStockShareholderList = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.CreditAccoun, comorder.InvestorID, comorder.iExchangeID);
                                 if (!(CrdStockShareholderList == null || CrdStockShareholderList.Count <= 0))
                                 {
                                     comorder.ShareHolderTmep = CrdStockShareholderList[0];
@@ -681,7 +681,7 @@ namespace Jallazo.S07
                                     default:
                                         break;
                                 }
-                                comorder.PriceType = iceTimeinterval;
+                                if (iceTimeinterval != '\0') comorder.PriceType = iceTimeinterval;
                                 comorder.Priority = 'a';
                                 comorder.SendType = iceType;
                                 comorder.VIPType = 'M';
