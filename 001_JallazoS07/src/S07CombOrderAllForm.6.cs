@@ -54,8 +54,7 @@ namespace Jallazo.S07
                 {
                     var selectItem = itemDatas[selectIndex];
                     // The shareholder combo items are filled per row from that row's investor and
-                    // exchange. When no accounts are found, the editor keeps the items it already
-                    // holds.
+                    // exchange. When no accounts are found, the editor's items are cleared.
                     var shareHolder=   LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Stock, selectItem.InvestorID,selectItem.iExchangeID);
                     if(shareHolder != null && shareHolder.Count > 0)
                     {
@@ -66,6 +65,10 @@ namespace Jallazo.S07
                         repo.Items.Clear();
                         repo.Items.AddRange(shareHolder);
                         repo.EndUpdate();
+                    }
+                    else
+                    {
+                        (e.RepositoryItem as RepositoryItemComboBox).Items.Clear();
                     }
                 }
             }
