@@ -90,9 +90,12 @@ namespace Jallazo.S07
 
         private void S05MainView_Disposed(object sender, EventArgs e)
         {
-            // presenter is created only in Load, so if the control is disposed before it ever
-            // loads this call throws.
-            presenter.Dispose();
+            // presenter is created only in Load, so it may still be null if the control is
+            // disposed before it ever loads.
+            if (presenter != null)
+            {
+                presenter.Dispose();
+            }
         }
 
         private void S05MainView_Load(object sender, EventArgs e)
@@ -460,7 +463,7 @@ namespace Jallazo.S07
         }
         /// <summary>
         /// The dictionary is written on the caller's thread while the UI thread copies its values
-        /// inside BeginInvoke, so calls must not overlap with that copy.
+        /// inside BeginInvoke, so both sides lock the dictionary.
         /// </summary>
         public void UpdateStkOrders(List<AppCreditOrderData> data)
         {
@@ -474,13 +477,13 @@ namespace Jallazo.S07
 
                 // Keyed by PrmKey, so repeated pushes of the same order update its row rather than
                 // adding another.
-                mToraOrderSrc[ord.PrmKey] = ord;
+                lock (mToraOrderSrc) { mToraOrderSrc[ord.PrmKey] = ord; }
             }
 
             BeginInvoke(new EventHandler((object e, EventArgs s) => {
                 // A new List is built so the binding source never holds the dictionary's live
                 // value collection.
-                appCreditOrderDataBindingSource.DataSource = new List<AppCreditOrderData>(mToraOrderSrc.Values);
+                lock (mToraOrderSrc) { appCreditOrderDataBindingSource.DataSource = new List<AppCreditOrderData>(mToraOrderSrc.Values); }
                 appCreditOrderDataBindingSource.ResetBindings(false);
 
             }));
@@ -494,10 +497,10 @@ namespace Jallazo.S07
                 data.SecurityName = security.SecurityName;
             }
 
-            mToraOrderSrc[data.PrmKey] = data;
+            lock (mToraOrderSrc) { mToraOrderSrc[data.PrmKey] = data; }
 
             BeginInvoke(new EventHandler((object e, EventArgs s) => {
-                appCreditOrderDataBindingSource.DataSource = new List<AppCreditOrderData>(mToraOrderSrc.Values);
+                lock (mToraOrderSrc) { appCreditOrderDataBindingSource.DataSource = new List<AppCreditOrderData>(mToraOrderSrc.Values); }
                 appCreditOrderDataBindingSource.ResetBindings(false);
 
             }));
@@ -514,11 +517,11 @@ namespace Jallazo.S07
                 }
 
                 // Fills are de-duplicated by PrmKey in the same way as orders.
-                mToraTradeSrc[ord.PrmKey] = ord;
+                lock (mToraTradeSrc) { mToraTradeSrc[ord.PrmKey] = ord; }
             }
 
             BeginInvoke(new EventHandler((object e, EventArgs s) => {
-                appCreditTradeDataBindingSource.DataSource = new List<AppCreditTradeData>(mToraTradeSrc.Values);
+                lock (mToraTradeSrc) { appCreditTradeDataBindingSource.DataSource = new List<AppCreditTradeData>(mToraTradeSrc.Values); }
                 appCreditTradeDataBindingSource.ResetBindings(false);
 
             }));
@@ -532,10 +535,10 @@ namespace Jallazo.S07
                 data.SecurityName = security.SecurityName;
             }
 
-            mToraTradeSrc[data.PrmKey] = data;
+            lock (mToraTradeSrc) { mToraTradeSrc[data.PrmKey] = data; }
 
             BeginInvoke(new EventHandler((object e, EventArgs s) => {
-                appCreditTradeDataBindingSource.DataSource = new List<AppCreditTradeData>(mToraTradeSrc.Values);
+                lock (mToraTradeSrc) { appCreditTradeDataBindingSource.DataSource = new List<AppCreditTradeData>(mToraTradeSrc.Values); }
                 appCreditTradeDataBindingSource.ResetBindings(false);
 
             }));
