@@ -729,9 +729,9 @@ namespace Jallazo.S07
         private void InitUserMarketControl()
         {
             mMarketDllS07Para = new MarketDll_StS07Para();
-            // The check looks at the first map entry, but the fields are read from
-            // mInterestedOrder.
-            if (GetFirstS05Comborder() != null)
+            // The check looks at the first map entry and at mInterestedOrder, whose fields are
+            // read.
+            if (GetFirstS05Comborder() != null && this.mInterestedOrder != null)
             {
                 this.mMarketDllS07Para.sCombOrderID = this.mInterestedOrder.szCombOrderID;
                 this.mMarketDllS07Para.sInstrumentID = this.mInterestedOrder.SysCode;
