@@ -120,6 +120,9 @@ namespace Jallazo.S07
         /// </summary>
         private void ck_ALL_CheckedChanged(object sender, EventArgs e)
         {
+            if (mSkipAllChanged)
+                return;
+
             if (ck_ALL.Checked)
             {
                 ck_NALL.Checked = false;
@@ -159,10 +162,11 @@ namespace Jallazo.S07
         {
             if (ck_NALL.Checked)
             {
-                // Setting ck_ALL.Checked to false can raise ck_ALL_CheckedChanged, whose else
-                // branch clears every flag and sets this box back to false before the inversion
-                // loop below runs.
+                // ck_ALL_CheckedChanged is skipped while ck_ALL is cleared here, so the
+                // inversion loop below acts on the current flags.
+                mSkipAllChanged = true;
                 ck_ALL.Checked = false;
+                mSkipAllChanged = false;
 
                 var oldList = mCombOrderSrc.Values.ToList();
 
@@ -320,6 +324,8 @@ namespace Jallazo.S07
         {
             new APPHelpForm(APPHelpType.S07ComberOrder).Show();
         }
+
+        private bool mSkipAllChanged;
 
         public void UpdatePostion()
         {
