@@ -182,6 +182,8 @@ namespace Jallazo.S07
         private void S05MainView_Disposed(object sender, EventArgs e)
         {
             isDisposedThread = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
 			presenter?.Dispose();
 
         }
