@@ -124,7 +124,7 @@ namespace Jallazo.S07
 
                         algoData.SetIStatus(StServerS13CombOrderStatus.RELS);
 
-                        presenter.OprtCombOrder(algoData, SKOperationType.OE_OPT_PAUSE, sendExit);
+                        presenter.OprtCombOrder(algoData, SKOperationType.OE_OPT_RUN, sendExit);
                         this.isComberChanged = true;
                     }
                     else if (algoData.iStatus == 'I' || algoData.iStatus == 'S')
@@ -434,8 +434,8 @@ namespace Jallazo.S07
             {
                 if (setting._TwapAddAutoVolIndex == 3)
                 {
-                    record.iMaxVolume = setting.MinVolume;
-                    record.iMinVolume = setting.MaxVolume;
+                    record.iMaxVolume = setting.MaxVolume;
+                    record.iMinVolume = setting.MinVolume;
                 }
             }
 
