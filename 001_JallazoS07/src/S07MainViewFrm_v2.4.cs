@@ -358,7 +358,10 @@ namespace Jallazo.S07
                                                 item.comOrderData.TradeTurnover = tt1;
                                                 item.comOrderData.sum_trade_vol = tt2;
                                             }
-                                            item.comOrderData.IsSecected = this.is_skOrder_AllSelected;
+                                            else
+                                            {
+                                                item.comOrderData.IsSecected = this.is_skOrder_AllSelected;
+                                            }
                                             mCombOrderSrc[item.comOrderData.szCombOrderID] = item.comOrderData;
                                             if (!basketNameList.Contains(item.comOrderData.szBasket) && !string.IsNullOrEmpty(item.comOrderData.szBasket))
                                             {
