@@ -470,7 +470,7 @@ namespace Jallazo.S07
                                 {
                                     if (toar.IsRunAllowed())
                                     {
-                                        this.presenter.OprtCombOrder(toar, SKOperationType.StopOrder);
+                                        this.presenter.OprtCombOrder(toar, SKOperationType.OE_OPT_RUN);
                                         Thread.Sleep(10);
                                     }
                                     else if (toar.IsAddAllowed())
@@ -496,6 +496,11 @@ namespace Jallazo.S07
 
             catch (Exception ex)
             {
+                TraceHelper.Default.Error(ex.ToString());
+                this.Invoke(new EventHandler((s, e) =>
+                {
+                    MessageBox.Show("运行算法单时发生错误：" + ex.Message, "提示");
+                }));
             }
             finally
             {
