@@ -279,6 +279,7 @@ namespace Jallazo.S07
                 // While the check editor is changing, the bound row still holds the old value, so
                 // the new state is its negation.
                 var flag = !cOrder.IsSecected;
+                cOrder.IsSecected = flag;
                 // Orders without a server id (empty or "/") can only be matched in mCombOrderSrc
                 // by seqenceId. All others are matched by their id key.
                 if (string.IsNullOrEmpty(cOrder.SZCombOrderId) || cOrder.SZCombOrderId.Equals("/"))
