@@ -447,6 +447,10 @@ namespace Jallazo.S07
             // do not block process exit.
             isDisposedThread = true;
             stopProxyQueue = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
+            JsonHelper.OnCustomConfigUpdated -= JsonHelper_OnCustomConfigUpdated;
+            UserCustomConifgHelper.Instance.OnUserCustomConfigUpdated -= Instance_OnUserCustomConfigUpdated;
             presenter?.Dispose();
         }
 
