@@ -409,7 +409,7 @@ namespace Jallazo.S07
                         // leaves the default.
                         if (mEditingOrder.dRatio >= 0 && mEditingOrder.dRatio <= 1)
                         {
-                            spinTPOVRatio.Value =(decimal) mEditingOrder.dRatio;
+                            spinTPOVRatio.Value =(decimal) (mEditingOrder.dRatio * 100);
                         }
                         
                         spinTPOVFreq.Value = mEditingOrder.iInterTime;

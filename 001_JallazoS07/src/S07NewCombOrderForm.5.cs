@@ -214,7 +214,7 @@ namespace Jallazo.S07
                 if (CheckValidationForEditing(out pDirection, out pVolume))
                 {
                     int Deep = this.cmbTPOVDepth.SelectedIndex + 1;
-                    double Ratio = (double)this.spinTPOVRatio.Value;
+                    double Ratio = (double)this.spinTPOVRatio.Value / 100;
                     int Freq = (int)spinTPOVFreq.Value;
 
                     mEditingOrder.iDirection = pDirection;
@@ -620,7 +620,7 @@ namespace Jallazo.S07
                     continue;
                 }
                 int Deep = this.cmbTPOVDepth.SelectedIndex + 1;
-                double Ratio = (double)this.spinTPOVRatio.Value;
+                double Ratio = (double)this.spinTPOVRatio.Value / 100;
                 int Freq = (int)spinTPOVFreq.Value;
 
                 var combOrder = new S05CombOrderData()
@@ -730,8 +730,8 @@ namespace Jallazo.S07
                 string szStartTime = this.timeVWAPStart.Text;
                 string szEndTime = this.timeVWAPEnd.Text;
                 int Freq = (int)spinVWAPFreq.Value;
-                var szStartDateTemp = dateVWAPStart.Text;
-                var szEndDateTmep = dateVWAPEnd.Text;
+                var szStartDateTemp = dateVWAPStart.DateTime.ToString("yyyyMMdd");
+                var szEndDateTmep = dateVWAPEnd.DateTime.ToString("yyyyMMdd");
                 var combOrder = new S05CombOrderData()
                 {
                     szSecurityID = gbas.StockID,
@@ -750,6 +750,7 @@ namespace Jallazo.S07
                 presenter.OprtCombOrder(combOrder, SKOperationType.SKInsertType, false);
                 Thread.Sleep(10);
             }
+            this.Close();
         }
 
         /// <summary>
