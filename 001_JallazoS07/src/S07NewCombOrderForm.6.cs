@@ -649,7 +649,7 @@ namespace Jallazo.S07
                 if (CheckValidationForEditing(out iDirection, out iTarget))
                 {
                     //比例
-                    double dRatio = (double)spinTPOVRatio.Value;
+                    double dRatio = (double)spinTPOVRatio.Value / 100;
 
                     //间隔
                     int iInterTime = (int)spinTPOVFreq.Value;
