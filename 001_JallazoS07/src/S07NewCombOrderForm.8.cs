@@ -507,9 +507,12 @@ namespace Jallazo.S07
                         return;
                     }
                     int minvol;
-                    // The TryParse result is not checked. Text that is not a number leaves minvol
-                    // at 0, which passes the comparisons below.
-                    int.TryParse(_minvol, out minvol);
+                    // Text that is not a number is rejected before the comparisons below.
+                    if (!int.TryParse(_minvol, out minvol))
+                    {
+                        MessageBox.Show("请输入单笔最小委托量");
+                        return;
+                    }
                     if (minvol > vol)
                     {
                         MessageBox.Show("单笔最小委托量应小于总委托量");
@@ -522,7 +525,11 @@ namespace Jallazo.S07
                         return;
                     }
                     int maxVol;
-                    int.TryParse(_maxVol, out maxVol);
+                    if (!int.TryParse(_maxVol, out maxVol))
+                    {
+                        MessageBox.Show("请输入单笔最大委托量");
+                        return;
+                    }
 
                     // The order of checks is min <= total, then min <= max, then max <= total.
                     // Equal values pass every check.
@@ -562,8 +569,9 @@ namespace Jallazo.S07
                     mEditingOrder.Priority = this.cbTwapAddVolumeType.SelectedIndex == 0 ? 'a' : 'b';
 
                     // Limit type index 0 ('a') sends no bounds, 'b' sends only the upper bound,
-                    // 'c' only the lower, and 'd' both. double.Parse throws when the needed price
-                    // box holds text that is not a number.
+                    // 'c' only the lower, and 'd' both. A needed price box that does not hold a
+                    // number shows a message and sends nothing.
+                    double upPrice, downPrice;
                     switch (this.cmbLimitPriceTypeTWAPAdd.SelectedIndex)
                     {
                         case 0:
@@ -571,16 +579,29 @@ namespace Jallazo.S07
                             break;
                         case 1:
                             mEditingOrder.cPriceLimitType = 'b';
-                            mEditingOrder.dPriceUpperLimit = double.Parse(this.txtTWAPAddUPPrice.Text);
+                            if (!this.TryReadLimitPrice(this.txtTWAPAddUPPrice.Text, out upPrice))
+                            {
+                                return;
+                            }
+                            mEditingOrder.dPriceUpperLimit = upPrice;
                             break;
                         case 2:
                             mEditingOrder.cPriceLimitType = 'c';
-                            mEditingOrder.dPriceLowerLimit = double.Parse(this.txtTWAPAddDOWNPrice.Text);
+                            if (!this.TryReadLimitPrice(this.txtTWAPAddDOWNPrice.Text, out downPrice))
+                            {
+                                return;
+                            }
+                            mEditingOrder.dPriceLowerLimit = downPrice;
                             break;
                         case 3:
                             mEditingOrder.cPriceLimitType = 'd';
-                            mEditingOrder.dPriceUpperLimit = double.Parse(this.txtTWAPAddUPPrice.Text);
-                            mEditingOrder.dPriceLowerLimit = double.Parse(this.txtTWAPAddDOWNPrice.Text);
+                            if (!this.TryReadLimitPrice(this.txtTWAPAddUPPrice.Text, out upPrice)
+                                || !this.TryReadLimitPrice(this.txtTWAPAddDOWNPrice.Text, out downPrice))
+                            {
+                                return;
+                            }
+                            mEditingOrder.dPriceUpperLimit = upPrice;
+                            mEditingOrder.dPriceLowerLimit = downPrice;
                             break;
 
                     }
@@ -622,6 +643,16 @@ namespace Jallazo.S07
             }
 
             #endregion
+        }
+
+        private bool TryReadLimitPrice(string text, out double price)
+        {
+            if (double.TryParse(text, out price))
+            {
+                return true;
+            }
+            MessageBox.Show("请输入有效的限价");
+            return false;
         }
 
         /// <summary>
