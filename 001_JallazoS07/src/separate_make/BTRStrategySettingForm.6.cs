@@ -253,9 +253,9 @@ namespace Jallazo.S07.separate_make
                 lciTwapAddRadioTip.Text = "Tick";
                 spTWAPAddRatio.Properties.IsFloatValue = false;
                 // Switching to the Tick unit makes the spin editor integer-only, so the value is
-                // truncated to a whole number. Note that it is copied from spTWAPRatio, not
-                // spTWAPAddRatio; for example, a TWAP ratio of 2.7 gives 2 here.
-                spTWAPAddRatio.Value = (int)spTWAPRatio.Value;
+                // truncated to a whole number. For example, a TWAP+ ratio of 2.7 gives 2
+                // here.
+                spTWAPAddRatio.Value = (int)spTWAPAddRatio.Value;
             }
         }
 
