@@ -228,6 +228,7 @@ namespace Jallazo.S07.separate_make
                 // count.
                 int iErrorNumber = cmbTwapErroTryType.SelectedIndex == 0 ? -1 : (int)spTWAPErroNum.Value;
                 orderData.iErrorNumber = iErrorNumber;
+                orderData.iStatus = 'P';
                 orderData.iCommand = icommondId;
 
                 this.presenter.OprtCombOrder(orderData, SKOperationType.New, false);
