@@ -353,7 +353,7 @@ namespace Jallazo.S07.separate_make
                             case 'c':
                                 {
                                     cmbLimitPriceTypeTPOV.SelectedIndex = 2;
-                                    this.txtTPOVDOWNPrice.Text = pov_data.dPriceUpperLimit.ToString();
+                                    this.txtTPOVDOWNPrice.Text = pov_data.dPriceLowerLimit.ToString();
                                 }
                                 break;
                             case 'd':
@@ -403,7 +403,7 @@ namespace Jallazo.S07.separate_make
                             case 'c':
                                 {
                                     cmbLimitPriceTypeTWAP.SelectedIndex = 2;
-                                    this.txtTWAPDOWNPrice.Text = twap_data.dPriceUpperLimit.ToString();
+                                    this.txtTWAPDOWNPrice.Text = twap_data.dPriceLowerLimit.ToString();
                                 }
                                 break;
                             case 'd':
@@ -588,7 +588,7 @@ namespace Jallazo.S07.separate_make
                         case 'c':
                             {
                                 cmbLimitPriceTypeVWAP.SelectedIndex = 2;
-                                this.txtVWAPDOWNPrice.Text = vwap_data.dPriceUpperLimit.ToString();
+                                this.txtVWAPDOWNPrice.Text = vwap_data.dPriceLowerLimit.ToString();
                             }
                             break;
                         case 'd':
