@@ -728,10 +728,10 @@ namespace Jallazo.S07.separate_make
                 // The last price is used as the limit price, so the buy maximum is calculated at
                 // the current market price.
                 filed.LimitPrice = AppMarketData.LastPrice;
-                // This overload queries with the stock investor and account; the market-data
-                // overload below uses the credit investor and account.
-                filed.InvestorID = Global.LoginedStockInvestorID;
-                filed.AccountID = Global.LoginedStockUserIdAll;
+                // This overload queries with the credit investor and account, the same as the
+                // market-data overload below.
+                filed.InvestorID = Global.LoginedCreditInvestorID;
+                filed.AccountID = Global.LoginedCreditUserIdAll;
 
                 // Blanks the buy figure while the asynchronous reply is pending, so the figure for
                 // the previous security is not shown.
