@@ -791,6 +791,11 @@ namespace Jallazo.S07.separate_make
 
         private void TPOVBasketOrder()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(TPOVBasketOrder));
+                return;
+            }
             char pDirection;
 
             //检查合格
@@ -814,15 +819,15 @@ namespace Jallazo.S07.separate_make
             {
 
                 case 1:
-                    // double.Parse throws on empty or non-numeric text.
-                    PriceUpperLimit = double.Parse(this.txtTPOVUPPrice.Text);
+                    // Empty or non-numeric text is rejected with a message.
+                    if (!double.TryParse(this.txtTPOVUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                     break;
                 case 2:
-                    PriceLowerLimit = double.Parse(this.txtTPOVDOWNPrice.Text);
+                    if (!double.TryParse(this.txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                     break;
                 case 3:
-                    PriceUpperLimit = double.Parse(this.txtTPOVUPPrice.Text);
-                    PriceLowerLimit = double.Parse(this.txtTPOVDOWNPrice.Text);
+                    if (!double.TryParse(this.txtTPOVUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
+                    if (!double.TryParse(this.txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                     // Only the two-sided bound is checked for order; single bounds are taken as
                     // entered.
                     if (PriceUpperLimit < PriceLowerLimit)
