@@ -128,7 +128,7 @@ namespace Jallazo.S07.separate_make
                             szEndTime = endTime,
                             startTime = startTM.TimeOfDay,
                             endTime = endTM.TimeOfDay,
-                            iInterTime = timeDelayBatch,
+                            iInterTime = orderFreq,
                             InvestorID = InvestorsID,
                             ShareHolderID = ShareholderID,
                             ICommondId = icommondId,
