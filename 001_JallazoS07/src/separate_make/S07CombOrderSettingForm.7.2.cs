@@ -316,9 +316,7 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
         {
             if (this.BasketOrder)
             {
-                Thread t = new Thread(VWAPBasketOrder);
-                t.IsBackground = true;
-                t.Start();
+                VWAPBasketOrder();
             }
             else
             {
@@ -406,7 +404,14 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
                     VwapBasketItemHandler handler = new VwapBasketItemHandler();
                     handler.Parameters = parameters;
                     handler.delayCnt = 0;
-                    tgtBasket.BasketItems.ForEach(handler.ProcessBasketItem);
+                    Thread t = new Thread(() =>
+                    {
+                        tgtBasket.BasketItems.ForEach(handler.ProcessBasketItem);
+                        this.BeginInvoke(new MethodInvoker(() => this.CloseEvent?.Invoke()));
+                    });
+                    t.IsBackground = true;
+                    t.Start();
+                    return;
                 }
 
                 this.CloseEvent?.Invoke();
@@ -536,9 +541,7 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
         {
             if (this.BasketOrder)
             {
-                Thread t = new Thread(TWAPAddBsketOrder);
-                t.IsBackground = true;
-                t.Start();
+                TWAPAddBsketOrder();
             }
             else
             {
@@ -613,7 +616,14 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
                     TwapAddBasketItemHandler handler = new TwapAddBasketItemHandler();
                     handler.Parameters = parameters;
                     handler.delayCnt = 0;
-                    tgtBasket.BasketItems.ForEach(handler.ProcessBasketItem);
+                    Thread t = new Thread(() =>
+                    {
+                        tgtBasket.BasketItems.ForEach(handler.ProcessBasketItem);
+                        this.BeginInvoke(new MethodInvoker(() => this.CloseEvent?.Invoke()));
+                    });
+                    t.IsBackground = true;
+                    t.Start();
+                    return;
                 }
 
                 this.CloseEvent?.Invoke();
@@ -763,9 +773,7 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
         {
             if (this.BasketOrder)
             {
-                Thread t = new Thread(ICEBasketOrder);
-                t.IsBackground = true;
-                t.Start();
+                ICEBasketOrder();
             }
             else
             {
@@ -815,7 +823,14 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
                 {
                     // Unlike the other basket modes, iceberg items go straight to the parameters
                     // object; no separate handler or delay counter is created here.
-                    tgtBasket.BasketItems.ForEach(parameters.ProcessBasketItem);
+                    Thread t = new Thread(() =>
+                    {
+                        tgtBasket.BasketItems.ForEach(parameters.ProcessBasketItem);
+                        this.BeginInvoke(new MethodInvoker(() => this.CloseEvent?.Invoke()));
+                    });
+                    t.IsBackground = true;
+                    t.Start();
+                    return;
                 }
 
                 this.CloseEvent?.Invoke();
