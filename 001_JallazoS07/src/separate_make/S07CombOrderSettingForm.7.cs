@@ -569,8 +569,11 @@ namespace Jallazo.S07.separate_make
 		private void PlaceVWAPPLUSOrderBtn_Click(object sender, EventArgs e)
 		{
 			// The sample dates are checked before the form, so a date error is shown first.
-			if (!CheckTime())
+			if (dateVWAPPLUSStart.DateTime.Date > dateVWAPPLUSEnd.DateTime.Date)
+			{
+				ShowErrMsg("开始日期需早于结束日期");
 				return;
+			}
 
 			if (CheckValidation(out string _szSecurityID,
 									out char _iExchangeID,
