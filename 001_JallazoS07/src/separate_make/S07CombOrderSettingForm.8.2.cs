@@ -379,11 +379,21 @@ namespace Jallazo.S07.separate_make
         {
         }
 
+        private bool CheckVWAPPLUSTime()
+        {
+            if (this.dateVWAPPLUSStart.DateTime.Date > this.dateVWAPPLUSEnd.DateTime.Date)
+            {
+                this.ShowErrMsg("开始日期需早于结束日期");
+                return false;
+            }
+            return true;
+        }
+
         private void PlaceVWAPPLUSOrderBtn_Click(object sender, EventArgs e)
         {
             // The date range is checked first, so an invalid range stops the order before
             // CheckValidation runs.
-            if (this.CheckTime())
+            if (this.CheckVWAPPLUSTime())
             {
                 string szSecurityID;
                 char exchangeId;
