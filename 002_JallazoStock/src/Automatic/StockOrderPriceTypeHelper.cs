@@ -109,6 +109,10 @@ namespace Jallazo.Stock.Automatic
             StockOrderPriceTypeCombination combBEComm05 = new StockOrderPriceTypeCombination("最优五档成交转限价", TTORATstpExchangeIDType.TTORA_TSTP_EXD_BSE, MonitorPriceType.最优五档, ApiStockTimeConditionType.当日有效, ApiStockVolumeConditionType.任何数量);
 
             optCombBEComm.Add(combBEComm01);
+            optCombBEComm.Add(combBEComm02);
+            optCombBEComm.Add(combBEComm03);
+            optCombBEComm.Add(combBEComm04);
+            optCombBEComm.Add(combBEComm05);
         }
 
 
