@@ -112,7 +112,7 @@ namespace Jallazo.Stock.Automatic
         private void Presenter_UpdateToraOrderEvent(AppToraOrderData data)
         {
             // A disposed control must not BeginInvoke, which would throw once its handle is gone.
-            if (this.IsDisposed)
+            if (this.IsDisposed || !this.IsHandleCreated)
             {
                 return;
             }
