@@ -46,6 +46,8 @@ namespace Jallazo.Stock
 
         private void BSEIPOForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             if(presenter!=null)
               presenter.Dispose();
         }
