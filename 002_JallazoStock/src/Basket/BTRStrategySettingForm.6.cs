@@ -613,9 +613,9 @@ namespace Jallazo.Stock.Basket
 
         private void cbePriceType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Always reads the non-basket list priceType, while GenStrategySetting picks
-            // priceTypes in basket mode.
-            var priceType = (MonitorPriceType)this.priceType[cbeNormalPriceType.SelectedIndex];
+            // Reads priceTypes in basket mode and priceType otherwise, as GenStrategySetting
+            // does.
+            var priceType = BasketType ? (MonitorPriceType)this.priceTypes[cbeNormalPriceType.SelectedIndex] : (MonitorPriceType)this.priceType[cbeNormalPriceType.SelectedIndex];
             // Only the follow-stop-loss and stop-profit types show the tick rows, and only
             // NoSpecify shows the custom price rows.
             if (priceType == MonitorPriceType.FollowSellStoppedLoss || priceType == MonitorPriceType.FollowBuyStoppedLoss || priceType == MonitorPriceType.StopStopProfit)
