@@ -80,7 +80,7 @@ namespace Jallazo.Stock.Basket
             {
                 lciTwapAddRadioTip.Text = "Tick";
                 spTWAPAddRatio.Properties.IsFloatValue = false;
-                spTWAPAddRatio.Value =(decimal)(int)spTWAPRatio.Value;
+                spTWAPAddRatio.Value =(decimal)(int)spTWAPAddRatio.Value;
             }
         }
         private void sfTabPanel_SelectedPageChanged(object sender, DevExpress.XtraBars.Navigation.SelectedPageChangedEventArgs e)
