@@ -703,7 +703,7 @@ namespace Jallazo.Stock.Basket
             // Custom price types show the tick rows, and FixPrice shows the price rows. The
             // sell-side builder reads the tick only while its tick row is visible, so this
             // visibility feeds into what gets sent.
-            var priceTypeIndex = (MonitorPriceType)priceType[cbeNormalPriceType.SelectedIndex];
+            var priceTypeIndex = (MonitorPriceType)(BasketType ? priceTypes[cbeNormalPriceType.SelectedIndex] : priceType[cbeNormalPriceType.SelectedIndex]);
             if (priceTypeIndex == MonitorPriceType.Custom || priceTypeIndex == MonitorPriceType.Custom_Sell_Plus
             || priceTypeIndex == MonitorPriceType.Custom_Buy_Minus)
             {
