@@ -399,6 +399,7 @@ namespace Jallazo.Stock.Basket
 
                         spinVWAPFreq_Sell.Value = setting.OrderInsertFreq;
                         dateVWAPStart_Sell.DateTime = DateTime.ParseExact(GetStandTimeStr(setting.StartDate, "/"), "yyyyMMdd", CultureInfo.CurrentCulture);
+                        dateVWAPEnd_Sell.DateTime = DateTime.ParseExact(GetStandTimeStr(setting.EndDate, "/"), "yyyyMMdd", CultureInfo.CurrentCulture);
 
 
                         timeVWAPStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime), "HHmmss", CultureInfo.CurrentCulture);
