@@ -497,7 +497,7 @@ namespace Jallazo.Stock.Basket
                     {
                         setting_Sell.EndTime = ((DateTime)this.timeVWAPEnd_Sell.EditValue).ToString("HHmmss");
                     }
-                    if (ck_VWAP_Inter.Checked)
+                    if (ck_VWAP_Inter_Sell.Checked)
                     {
                         setting_Sell.OrderInsertFreq = (int)this.spinVWAPFreq_Sell.Value;
                     }
