@@ -896,10 +896,10 @@ namespace Jallazo.Stock.Basket
             // myBTRSetting is replaced by the dictionary entry. A buy setting passed in by the
             // caller is not used from here on, except to pick MethodType in Load.
             myBTRSetting = mySettings[myType];
-            // The sell setting is found before the switch below seeds any sell map. A type bound
-            // for the first time therefore starts with a fresh, unstored sell object, which the
-            // switch then stores.
-            myBTRSetting_Sell = GetSellBTRStrategySetting();
+            // The sell setting is found before the switch below seeds any sell map. For other
+            // types, one bound for the first time starts with a fresh, unstored sell object, which
+            // the switch then stores. VWAP types read and store their own sell map entry.
+            myBTRSetting_Sell = (myType == TradeMethodType.VWAP || myType == TradeMethodType.VWAPPLUS) ? GetSellBTRStrategySetting(myType) : GetSellBTRStrategySetting();
 
             // LimitPendingOrder is forced to true on every bind, overriding whatever the stored
             // setting held.
@@ -1150,7 +1150,8 @@ namespace Jallazo.Stock.Basket
                     }
                     else
                     {
-                        spTick.Value = Convert.ToDecimal(myBTRSetting.MaxPriceOfsset);
+                        spTick.Value = Convert.ToDecimal(myBTRSetting.NormalPriceOffsetTick);
+                        spTick_Sell.Value = Convert.ToDecimal(myBTRSetting_Sell.NormalPriceOffsetTick);
                     }
 
 
