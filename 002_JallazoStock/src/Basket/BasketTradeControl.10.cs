@@ -534,7 +534,7 @@ namespace Jallazo.Stock.Basket
             {
                 try
                 {
-                    var isCanUseMakretOrder = x.InstruData.AllowMarketOrder();
+                    var isCanUseMakretOrder = x.InstruData != null && x.InstruData.AllowMarketOrder();
                     var entryOrderInput = x.CreateOrder(false);
                     x.parentBasket.AllBasketSupplement(x.SecurityID, x.ExchangeID);
                     var ssSupplerOrderVol = x.parentBasket.GetBasketRecordOrderVolume(x.SecurityID, x.ExchangeID, x.BasketRecordId);
