@@ -178,7 +178,7 @@ namespace Jallazo.Stock.Basket
                             diag = MessageBox.Show(sEro.ToString(), "提示", MessageBoxButtons.YesNo);
                         }
                         List<string> msgs2 = presenter.CalcRate(data);
-                        if (msgs2.Count > 0)
+                        if (diag == DialogResult.Yes && msgs2.Count > 0)
                         {
                             StringBuilder sEro = new StringBuilder();
 
