@@ -193,7 +193,7 @@ namespace Jallazo.Stock.Basket
             {
                 GridHitInfo hitInfo = multiLevelGridControl.gridView1.CalcHitInfo(new Point(e.X, e.Y));
 
-                if (hitInfo.InColumnPanel)
+                if (hitInfo.InColumnPanel && hitInfo.Column != null)
                 {
                     var te = hitInfo.Column.Caption;
                     // Only the column captioned "..." opens the settings. Member info is rebuilt
