@@ -311,6 +311,10 @@ namespace Jallazo.Stock.Basket
 
       tradeDisplayCtrl.StopUpdateGuiTimer();
 
+      AppAccountLogouedHandler.Default.OnAccountLogouted -= new EventHandler<AccountLogoutedEventArgs>(Default_OnAccountLogouted);
+      AppAccountLogouedHandler.Default.SKAccountLogined -= new EventHandler<AccountLogoutedEventArgs>(Default_SKAccountLogined);
+      AppAccountLogouedHandler.Default.OnNodeChanged -= new EventHandler<AccountNodeChangedEventArgs>(Default_OnNodeChanged);
+
       if (presenter != null)
       {
         presenter.Dispose();
