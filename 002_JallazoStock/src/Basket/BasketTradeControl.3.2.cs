@@ -78,6 +78,8 @@ namespace Jallazo.Stock.Basket
 
                                         // One order record per basket, created on the first order
                                         // seen. NodeId and UserId come from that first order only.
+                                        lock (BasketOrderList)
+                                        {
                                         if (!BasketOrderList.ContainsKey(t_bskRd.BasketRecordID))
                                         {
                                             var t_bskOrder = new BaskekOrderRecordData();
@@ -101,6 +103,7 @@ namespace Jallazo.Stock.Basket
                                         BasketOrderList[t_bskRd.BasketRecordID].OrderList.Add(orderData.toraOrder);
                                         BasketOrderList[t_bskRd.BasketRecordID].DspProcess = t_bskRd.DspProcess;
                                         BasketOrderListChanged = true;
+                                        }
                                     }
                                     else
                                     {
@@ -173,6 +176,8 @@ namespace Jallazo.Stock.Basket
                                                     toraOrderKey[orderData.toraOrder.OrderSysID] = orderData.toraOrder;
 
 
+                                                    lock (BasketOrderList)
+                                                    {
                                                     if (!BasketOrderList.ContainsKey(bkLst[i].BasketRecordID))
                                                     {
                                                         var t_bskOrder = new BaskekOrderRecordData();
@@ -195,6 +200,7 @@ namespace Jallazo.Stock.Basket
                                                     BasketOrderList[bkLst[i].BasketRecordID].OrderList.Add(orderData.toraOrder);
                                                     BasketOrderList[bkLst[i].BasketRecordID].DspProcess = bkLst[i].DspProcess;
                                                     BasketOrderListChanged = true;
+                                                    }
 
                                                     break;
                                                 }
@@ -380,6 +386,8 @@ namespace Jallazo.Stock.Basket
 
                                                             try
                                                             {
+                                                                lock (BasketOrderList)
+                                                                {
                                                                 if (!BasketOrderList.ContainsKey(bkLst[i].BasketRecordID))
                                                                 {
                                                                     var t_bskOrder = new BaskekOrderRecordData();
@@ -393,6 +401,7 @@ namespace Jallazo.Stock.Basket
                                                                 BasketOrderList[bkLst[i].BasketRecordID].OrderList.Add(orderData.toraOrder);
                                                                 BasketOrderList[bkLst[i].BasketRecordID].DspProcess = bkLst[i].DspProcess;
                                                                 BasketOrderListChanged = true;
+                                                                }
                                                                 // Leaves the child scan after the first match.
                                                                 break;
                                                             }
@@ -457,7 +466,7 @@ namespace Jallazo.Stock.Basket
                                                         // The fee is worked out from the child's total trade
                                                         // money. The child's own direction decides whether
                                                         // it counts as buy or sell.
-                                                        var t_fee = PresenterHelper.Calc_Commission(child.GetTradeMoney(), t_matchedInstru, false, '0');
+                                                        var t_fee = PresenterHelper.Calc_Commission(child.GetTradeMoney(), t_matchedInstru, false, child.Direction);
                                                         bkLst[i].TotalFee += t_fee;
                                                         if (child.Direction == '0')
                                                         {
@@ -673,8 +682,11 @@ namespace Jallazo.Stock.Basket
             // given the new list.
             if (BasketOrderListChanged)
             {
-                tradeDisplayCtrl.UpdateDataSource(BasketOrderList.Values.ToList(), TradeDataDisplayPageType.basketOrder);
-                BasketOrderListChanged = false;
+                lock (BasketOrderList)
+                {
+                    tradeDisplayCtrl.UpdateDataSource(BasketOrderList.Values.ToList(), TradeDataDisplayPageType.basketOrder);
+                    BasketOrderListChanged = false;
+                }
             }
 
 
