@@ -307,10 +307,11 @@ namespace Jallazo.Stock.Basket
                 double feeSell = 0;
                 double buyprofit = 0;
                 double sellprofit = 0;
+                var countedOrders = new HashSet<string>();
                 lstData[i].TradeList.ForEach(x =>
                 {
-                    var list = creditOrderFundDetail.FindAll(y => y.OrderSysID == x.OrderSysId);
-                    if (list != null)
+                    var list = creditOrderFundDetail?.FindAll(y => y.OrderSysID == x.OrderSysId);
+                    if (list != null && countedOrders.Add(x.OrderSysId))
                     {
                         if (x.Direction == '0')
                             feebuy += list.Sum(z => z.TotalFee);
