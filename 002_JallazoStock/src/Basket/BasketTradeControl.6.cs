@@ -295,7 +295,10 @@ namespace Jallazo.Stock.Basket
 					} //查询FUT交易法状态
 				}
 
-				Thread.Sleep(5000);			// cool down
+			}));
+			Thread.Sleep(5000);			// cool down
+			this.BeginInvoke(new EventHandler(delegate (object a, EventArgs b)
+			{
 				btn_RefshStatus.Enabled = true;
 			}));
 		}
