@@ -199,7 +199,12 @@ namespace Jallazo.Stock.BelsaRio
 
                         // Selecting the item raises TextChanged, which binds the grid and consumes
                         // the flag.
+                        bool sameText = cmb_allBasket.Text == SelBasket;
                         cmb_allBasket.SelectedItem = SelBasket;
+                        if (sameText)
+                        {
+                            Cmb_allBasket_TextChanged(cmb_allBasket, EventArgs.Empty);
+                        }
                     }));
 
                     #endregion
@@ -282,7 +287,7 @@ namespace Jallazo.Stock.BelsaRio
                 return;//avoide any further operatin
             }
 
-            if (rgAreaDateTimeType.SelectedIndex == 1)
+            if (rgAreaDateTimeType2.SelectedIndex == 1)
             {
                 if (DialogResult.Cancel == MessageBox.Show("根据合规性要求，跨日委托需每日登录后点击委托。您确定要继续么？", "跨日网格提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
                 {
@@ -379,8 +384,8 @@ namespace Jallazo.Stock.BelsaRio
                         }
 
                         //委托区间
-                        _rdata.szStartDate = dtOrderStartDate.Value.ToString("yyyyMMdd");
-                        _rdata.szEndDate = dtOrderEndDate.Value.ToString("yyyyMMdd");
+                        _rdata.szStartDate = tradeRecord.szStartDate;
+                        _rdata.szEndDate = tradeRecord.szEndDate;
 
                         //上下界范围
                         if (data.cPriceType == 'a' || data.RangeType.Contains("比例"))
