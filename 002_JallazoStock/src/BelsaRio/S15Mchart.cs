@@ -154,6 +154,7 @@ namespace Jallazo.Stock.BelsaRio
                 }
                 else
                 {
+                    m_OrderMark.UnSubscribe(m_ID, m_lastpara.sInstrumentID, m_lastpara.sCombOrderID);
                     this.m_telnetutil.UnSubscribe_M(m_lastpara.sInstrumentID);
                     this.ResetMChartData(m_para);
                     this.m_telnetutil.Subscribe_TodayMHistory(m_para.sInstrumentID);
@@ -341,6 +342,7 @@ namespace Jallazo.Stock.BelsaRio
                     var item = CalcData[i];
                     item.LastPrice = Math.Round(b_price, priceDecimal);
                     CalcData[i] = item;
+                    this.PriceArr.Add(Math.Round(b_price, priceDecimal));
                 }
                 this.PriceArr.Add(Math.Round(b_price, priceDecimal));
             }
@@ -461,6 +463,7 @@ namespace Jallazo.Stock.BelsaRio
             {
                 TradeData SubData = Find_lst[j];
                 int index = ChackTimeUty.CheckTimes_M(CtimeArr, SubData.Time.Substring(0, 5));
+                if (index == -1) continue;
                 // Minutes between the previous trade minute and this one carry the net volume as
                 // it stood before this trade.
                 for (int k = g_TradeK; k < index; k++)
