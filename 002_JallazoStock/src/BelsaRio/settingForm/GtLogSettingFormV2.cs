@@ -289,6 +289,10 @@ namespace Jallazo.Stock.BelsaRio.settingForm
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
