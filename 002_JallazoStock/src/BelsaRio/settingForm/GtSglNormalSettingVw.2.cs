@@ -91,7 +91,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
                     System.Windows.Forms.DateTimePicker DTP = item as System.Windows.Forms.DateTimePicker;
                     DTP.CalendarMonthBackground = AppConstantString.AppGridBackColor;
                     // Today is the earliest date that can be picked for a new order.
-                    // initGuiByParam may lower the start picker's minimum for a saved order.
+                    // initGuiByParam may lower the pickers' minimums for a saved order.
                     DTP.MinDate = DateTime.Today ;
                     DTP.Value = DateTime.Today;
                 }
@@ -357,7 +357,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             {
                 rgBasePriceType.SelectedIndex = 1;
                 lciBasePrice.Visibility = vis[1];
-                speBasePrice.Value = (decimal)_to_modify.dLastTradePrice;
+                speBasePrice.Value = (decimal)(_to_modify.dLastTradePrice != 0 ? _to_modify.dLastTradePrice : _to_modify.dBasePrice);
             }
             //单笔委托量
             spe_OrderVolume.Value = _to_modify.iVolume;
@@ -389,13 +389,17 @@ namespace Jallazo.Stock.BelsaRio.settingForm
 
 
             // Assigning a Value below MinDate throws, and MinDate was set to today in Init, so it
-            // is lowered to fit an earlier saved start date.
+            // is lowered to fit an earlier saved start or end date.
             if (this.dtOrderStartDate.MinDate>sdate)
             {
                 this.dtOrderStartDate.MinDate = sdate;
 
             }
             dtOrderStartDate.Value = sdate;
+            if (this.dtOrderEndDate.MinDate > edate)
+            {
+                this.dtOrderEndDate.MinDate = edate;
+            }
             dtOrderEndDate.Value = edate;
 
             //累积最大净买量  
