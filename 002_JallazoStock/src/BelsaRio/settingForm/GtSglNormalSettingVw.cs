@@ -367,7 +367,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             {
                 rgBasePriceType.SelectedIndex = 1;
                 lciBasePrice.Visibility = VisibilityArr[1];
-                speBasePrice.Value = (decimal)_to_modify.dLastTradePrice;
+                speBasePrice.Value = (decimal)(_to_modify.dLastTradePrice != 0 ? _to_modify.dLastTradePrice : _to_modify.dBasePrice);
             }
             #endregion
 
@@ -412,6 +412,10 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             }
             dtOrderStartDate.Value = startDate;
 
+            if (dtOrderEndDate.MinDate > endDate)
+            {
+                dtOrderEndDate.MinDate = endDate;
+            }
             dtOrderEndDate.Value = endDate;
             #endregion
 
@@ -463,8 +467,8 @@ namespace Jallazo.Stock.BelsaRio.settingForm
                 }
                 // Turns the stored price offset back into a whole tick count for the spinner. A
                 // zero tick falls back to 0.01 so the division never runs by zero.
-                spinEdit3.Value = (int)(_to_modify.dLowerRange / price_tick);
-                spinEdit4.Value = (int)(_to_modify.dUpperRange / price_tick);
+                spinEdit3.Value = (int)Math.Round(_to_modify.dLowerRange / price_tick);
+                spinEdit4.Value = (int)Math.Round(_to_modify.dUpperRange / price_tick);
             }
             #endregion
 
