@@ -297,8 +297,8 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             checkEdit1.Checked = (_to_modify.cCancelType == 'a');
 
             // dInterval is stored as a price, so dividing by the grid's own tick turns it back
-            // into the tick count the spinner shows. The cast drops any fractional part.
-            speInteralTime.Value = (int)(double)(_to_modify.dInterval / (double)_to_modify.PriceTick);
+            // into the tick count the spinner shows. The quotient is rounded to the nearest tick.
+            speInteralTime.Value = (int)Math.Round(_to_modify.dInterval / (double)_to_modify.PriceTick);
             speDeep.Value = _to_modify.iSteps;
             // A stored base price of 0 means the latest-price option, and any other value means a
             // custom price. This matches the 0 written by the gen methods.
@@ -331,11 +331,15 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             DateTime.TryParseExact(_to_modify.szEndDate, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out tmp2);
 
             // Init set every picker's MinDate to today, and setting Value below MinDate throws.
-            // MinDate is therefore lowered to a past start date before Value is assigned, and this
+            // MinDate is therefore lowered to a past start or end date before Value is assigned, and this
             // order must stay.
             if (dtOrderStartDate2.MinDate > tmp)
             {
                 dtOrderStartDate2.MinDate = tmp;
+            }
+            if (dtOrderEndDate2.MinDate > tmp2)
+            {
+                dtOrderEndDate2.MinDate = tmp2;
             }
             dtOrderStartDate2.Value = tmp;
             dtOrderEndDate2.Value = tmp2;
@@ -482,7 +486,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
                 otMsg = "请输入区间最大价格";
                 return retList;
             }
-            if (dPriceMax <= 0)
+            if (dPriceMin <= 0)
             {
                 otMsg = "请输入区间最小价格";
                 return retList;
@@ -578,7 +582,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             }
             retData.dPriceMax = dPriceMax;
             retData.dPriceMin = dPriceMin;
-            if (dPriceMax <= 0)
+            if (dPriceMin <= 0)
             {
                 otMsg = "请输入区间最小价格";
                 return retData;
