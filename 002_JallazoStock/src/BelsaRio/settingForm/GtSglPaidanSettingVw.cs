@@ -303,14 +303,15 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             //风控条件
             checkEdit1.Checked = _to_modify.cCancelType == 'a';
             //价格间隔
-            this.speInteralTime.Value = (int)(_to_modify.dInterval / _to_modify.PriceTick);
+            this.speInteralTime.Value = (int)Math.Round(_to_modify.dInterval / _to_modify.PriceTick);
             //深度
             this.speDeep.Value = _to_modify.iSteps;
             //价格类型
             this.rgBasePriceType2.SelectedIndex = _to_modify.dBasePrice == 0 ? 0 : 1;
             this.lciBasePrice2.Visibility = vs[_to_modify.dBasePrice == 0 ? 0 : 1];
-            // The custom price box is filled from dLastTradePrice, not from dBasePrice.
-            this.speBasePrice2.Value = (decimal)_to_modify.dLastTradePrice;
+            // The custom price box shows the base price as the list does (dBasePriceStr): the last trade price once
+            // the grid has traded, else the stored base price.
+            this.speBasePrice2.Value = (decimal)(_to_modify.dLastTradePrice != 0 ? _to_modify.dLastTradePrice : _to_modify.dBasePrice);
             //单笔委托量
             this.spe_OrderVolume2.Value = _to_modify.iVolume;
 
@@ -346,10 +347,14 @@ namespace Jallazo.Stock.BelsaRio.settingForm
                 System.Globalization.DateTimeStyles.None,
                 out DateTime endDateTime);
             // Init set MinDate to today, and DateTimePicker rejects a Value below MinDate, so the
-            // minimum is lowered first for a plan that started on an earlier day.
+            // minimums are lowered first for a plan dated on an earlier day.
             if (this.dtOrderStartDate2.MinDate > startDateTime)
             {
                 this.dtOrderStartDate2.MinDate = startDateTime;
+            }
+            if (this.dtOrderEndDate2.MinDate > endDateTime)
+            {
+                this.dtOrderEndDate2.MinDate = endDateTime;
             }
             this.dtOrderStartDate2.Value = startDateTime;
             this.dtOrderEndDate2.Value = endDateTime;
