@@ -730,10 +730,9 @@ namespace Jallazo.Stock
 
                 //委托参数
                 rgcCancelType.SelectedIndex = data.cCancelType == 'a' ? 1 : 0;
-                // This reverses the tick conversion used on save. The int cast truncates toward
-                // zero. For example, 0.05 / 0.01 becomes 5 only if the double division lands at or
-                // above 5.
-                speInteralTime.Value = (decimal)((int)(data.dInterval / priceTick));
+                // This reverses the tick conversion used on save. The quotient is rounded to the
+                // nearest whole tick. For example, 0.05 / 0.01 becomes 5.
+                speInteralTime.Value = (decimal)((int)Math.Round(data.dInterval / priceTick));
                 speDeep.Value = data.iSteps;
                 // A stored start price of exactly 0 is shown as the no-start-price option. This
                 // matches how the builders save that option.
