@@ -448,6 +448,7 @@ namespace Jallazo.Stock
                     this.cbeInvestors.Text = Global.LoginedStockInvestorID;
                 }
                 continsMoreInverst = true;
+                this.lciInvestors.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 this.InitShareHolderByInvertId(cbeInvestors.Text);
             }
             else
@@ -464,6 +465,10 @@ namespace Jallazo.Stock
             {
                 this.lciShareholders.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 this.Height -= lciShareholders.Height;
+            }
+            else
+            {
+                this.lciShareholders.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             }
         }
 
