@@ -237,6 +237,8 @@ namespace Jallazo.Stock
 
         private void BoDuanLaoJinForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.SKAccountLogined -= Default_SKAccountLogined;
             presenter.Dispose();
         }
         /// <summary>
@@ -655,8 +657,8 @@ namespace Jallazo.Stock
             }));
         }
         /// <summary>
-        /// Updates one order by PrmKey in the full map, then rebinds the display list. The display
-        /// list itself is not rebuilt here.
+        /// Updates one order by PrmKey in the full map, then rebuilds and rebinds the display
+        /// list.
         /// </summary>
         public void UpdateCondOrder(AppToradOrderAndCondOrderData data)
         {
@@ -672,6 +674,15 @@ namespace Jallazo.Stock
                     data.SecurityName = aSecurity.SecurityName;
                 }
                 mCondOrderSrc[data.PrmKey] = data;
+                mDispCondOrderSrc.Clear();
+                if (mInterestedSecurity != null)
+                {
+                    mDispCondOrderSrc.AddRange(mCondOrderSrc.Values.ToList().FindAll(x => x.SecurityID == mInterestedSecurity.SecurityId && x.ExchangeID == mInterestedSecurity.exchangeId));
+                }
+                else
+                {
+                    mDispCondOrderSrc.AddRange(mCondOrderSrc.Values);
+                }
                 // The binding source is set to null and then reassigned so the grid notices a
                 // change even when the same list instance is bound again.
                 appToraCondOrderDataBindingSource.DataSource = null;
