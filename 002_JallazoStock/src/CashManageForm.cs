@@ -279,7 +279,6 @@ namespace Jallazo.Stock
                     return;
                 }
             }
-            else
             {
                 this.lab_Right.Text = "尚未开通鑫金宝";
                 _IsSign = false;
@@ -358,7 +357,7 @@ namespace Jallazo.Stock
 				    }
 				    else
 				    {
-                        if (xjbManage.XJBHoldingDetail != null)
+                        if (xjbManage.XJBHoldingShare != null && xjbManage.XJBHoldingShare.data != null)
 					    {
 						    Profit = xjbManage.XJBHoldingShare.data.sumProfit.ToString("f2");
 					    }
@@ -385,7 +384,7 @@ namespace Jallazo.Stock
                     YuYueQuKuan = "0";
 				    if (xjbManage.GetCurrentContent())
 				    {
-					    if (xjbManage.XJBYYQKSerialV2 != null)
+					    if (xjbManage.XJBYYQKSerialV2 != null && xjbManage.XJBYYQKSerialV2.data != null)
 					    {
 						    YuYueQuKuan = xjbManage.XJBYYQKSerialV2.data.amount.ToString();
 					    }
@@ -409,7 +408,7 @@ namespace Jallazo.Stock
             // a single record.
             if (xjbManage.GetCurrentContent())
             {
-                if (xjbManage.XJBHoldingV2.data != null)
+                if (xjbManage.XJBHoldingV2 != null && xjbManage.XJBHoldingV2.data != null && xjbManage.XJBHoldingV2.data.Any())
                 {
                     Money = xjbManage.XJBHoldingV2.data.Sum(x => Double.Parse(x.zxsz)).ToString("f2");
                     // The fund short name is appended to the status text that InitStatus wrote, so
@@ -444,6 +443,7 @@ namespace Jallazo.Stock
 
         private void InitProduct()
         {
+            tpFundDetail.Pages.Clear();
             Task task = Task.Run(new Action(() =>
             {
 			     xjbManage.GetXJB_Product();
@@ -902,6 +902,10 @@ namespace Jallazo.Stock
                 double max = 0;
                 double min = 100;
                 int i = 0;
+                while (chart1.Series.Count > 1)
+                {
+                    chart1.Series.RemoveAt(1);
+                }
                 foreach (String key in xjbManage.XJBIncomrateList.Keys)
                 {
                     // The first key reuses the designer's series 0, which renames it. Each later
