@@ -499,7 +499,10 @@ namespace Jallazo.Stock
             {
                 return;
             }
-            double temp = Double.Parse(((DevExpress.XtraEditors.TextEdit)sender).Text);
+            if (!Double.TryParse(((DevExpress.XtraEditors.TextEdit)sender).Text, out double temp))
+            {
+                return;
+            }
             // The ratio is converted back to a price using the row's own base-price type and cost
             // prices. This keeps edited rows priced on the same basis they were built with.
             double tempPrice = presenter.GetPencentOrPrice(tiger.SecurityID, tiger.ExchangeID, temp, false, tiger.CondBasePriceType, tiger.PositionHoldingCostPrice, tiger.PositionCostPrice);
@@ -518,7 +521,10 @@ namespace Jallazo.Stock
                 return;
             }
 
-            double temp = Double.Parse(((DevExpress.XtraEditors.TextEdit)sender).Text);
+            if (!Double.TryParse(((DevExpress.XtraEditors.TextEdit)sender).Text, out double temp))
+            {
+                return;
+            }
             // The second condition is always priced from the last price with no cost base,
             // matching how it was created.
             double tempPrice = presenter.GetPencentOrPrice(tiger.SecurityID, tiger.ExchangeID, temp, false, CondBasePriceType.LastPrice, 0, 0);
