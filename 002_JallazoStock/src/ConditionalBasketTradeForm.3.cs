@@ -68,9 +68,13 @@ namespace Jallazo.Stock
                 return;
             }
             // The typed text is a price, not a percentage; the presenter turns it into a ratio,
-            // stored ×100 as a percentage, e.g. a result of 0.05 becomes 5. Non-numeric text makes
-            // double.Parse throw.
-            double pencent = double.Parse((sender as DevExpress.XtraEditors.TextEdit).Text);
+            // stored ×100 as a percentage, e.g. a result of 0.05 becomes 5. Non-numeric text is
+            // ignored.
+            double pencent;
+            if (!double.TryParse((sender as DevExpress.XtraEditors.TextEdit).Text, out pencent))
+            {
+                return;
+            }
             // Converts against the row's chosen base price, so the same price yields different
             // percentages for last price and cost-based bases.
             double result = presenter.GetPencentOrPrice(row.SecurityID, row.ExchangeID, pencent, true,
@@ -197,7 +201,11 @@ namespace Jallazo.Stock
             {
                 return;
             }
-            double pencent = double.Parse((sender as DevExpress.XtraEditors.TextEdit).Text);
+            double pencent;
+            if (!double.TryParse((sender as DevExpress.XtraEditors.TextEdit).Text, out pencent))
+            {
+                return;
+            }
             // The second condition is always converted against the last price with zero cost
             // prices, whatever base type the row uses.
             double result = presenter.GetPencentOrPrice(row.SecurityID, row.ExchangeID, pencent, true,
