@@ -451,11 +451,23 @@ namespace Jallazo.Stock
 
             double triggerPrice = double.MinValue;
             double orderPrice = 0.0;
-            double.TryParse(this.teTriggerPrice.Text, out triggerPrice);
+            if (!double.TryParse(this.teTriggerPrice.Text, out triggerPrice))
+            {
+                MessageBox.Show("无效的监控价格.");
+                return;
+            }
 
-            double.TryParse(this.teOrderPrice.Text, out orderPrice);
+            if (!double.TryParse(this.teOrderPrice.Text, out orderPrice))
+            {
+                MessageBox.Show("无效的委托价格.");
+                return;
+            }
             int orderVol = int.MinValue;
-            int.TryParse(this.teOrderVolume.Text, out orderVol);
+            if (!int.TryParse(this.teOrderVolume.Text, out orderVol))
+            {
+                MessageBox.Show("无效的委托数量.");
+                return;
+            }
 
             var condType = TTORATstpContingentConditionType.Trigger;
             if (this.cbeCacheSpot.SelectedIndex == 1 || this.cbeCacheSpot.SelectedIndex == 2)
