@@ -307,6 +307,8 @@ namespace Jallazo.Stock.FundPur
         private void FundPurForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             isDisposed = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             vw_livOrder.StopUpdateGuiTimer();
             vw_tradedata.StopUpdateGuiTimer();
             // FormClosing assumes the form was shown first, because the presenter is only created
