@@ -49,6 +49,7 @@ namespace Jallazo.Stock.FundPur
             // Stops both worker loops; each sees it at its next check or within one 10 ms sleep
             // slice.
             this.isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
         }
 
         private void CalcProfitForm_Load(object sender, EventArgs e)
