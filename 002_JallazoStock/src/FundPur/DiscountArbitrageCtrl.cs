@@ -172,11 +172,11 @@ namespace Jallazo.Stock.FundPur
         private void InitArbitrageConfig()
         {
             ceAutoFillVolume.Checked = (ArbitrageConfig.AutoFillVolume_DA == '1');
-            // The enum is stored as a char and cast back here. An unknown value leaves the combo
-            // unselected.
+            ceZDCBFlag.Checked = (ArbitrageConfig.ZDCBFlag_DA == '1');
+            // The enum is stored as a char and cast back here. An unknown value selects the
+            // first item.
             int idx = priceTypes.IndexOf((MonitorPriceType)ArbitrageConfig.BasketPriceType_DA);
-            if (idx >= 0)
-                cbeBasketPriceType.SelectedIndex = idx;
+            cbeBasketPriceType.SelectedIndex = idx >= 0 ? idx : 0;
             seBasketPriceFloat.Value = (decimal)ArbitrageConfig.BasketPriceFloat_DA;
         }
         private void InitPriceType()
@@ -219,7 +219,7 @@ namespace Jallazo.Stock.FundPur
                 // This runs before curSecurity is reassigned below, so the volume is refilled only
                 // when the security changes. A volume the user typed survives a refresh of the
                 // same security.
-                if (curSecurity?.PmKey != security?.PmKey)
+                if (security != null && curSecurity?.PmKey != security.PmKey)
                 {
                     seETFOrderVolume.Value = (decimal)(security.CreationRedemptionUnit * share);
                 }
