@@ -158,6 +158,8 @@ namespace Jallazo.Stock.FundPur
         {
             // Setting isStop ends the background loops after their current sleep.
             this.isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             // Unsubscribing must come before presenter is set to null on the next line, because it
             // calls through presenter. It unsubscribes every row currently bound to the grid, not
             // just the visible ones.
@@ -180,11 +182,18 @@ namespace Jallazo.Stock.FundPur
                 // The grid's list is a separate List object from candETFFilesSrc. It is refilled
                 // in place, so bsETFFiles keeps the same DataSource and RefreshData is enough. An
                 // active search filter is dropped here until the next key press.
-                var baseData = (List<AppEtfInstrumentData>)bsETFFiles.DataSource;
-                baseData.Clear();
-                baseData.AddRange(candETFFilesSrc);
+                MethodInvoker mi = () =>
+                {
+                    var baseData = (List<AppEtfInstrumentData>)bsETFFiles.DataSource;
+                    baseData.Clear();
+                    baseData.AddRange(candETFFilesSrc);
 
-                this.gridViewCandETFFiles.RefreshData();
+                    this.gridViewCandETFFiles.RefreshData();
+                };
+                if (this.InvokeRequired)
+                    this.Invoke(mi);
+                else
+                    mi();
                 // Only the first 50 rows are subscribed up front. The scroll-driven diff takes
                 // over after that.
                 doSubETFCalcFromCQC(candETFFilesSrc.Take(50).ToList());
@@ -195,7 +204,7 @@ namespace Jallazo.Stock.FundPur
 
         private void doSubETFCalcFromCQC(List<AppEtfInstrumentData> files)
         {
-            this.presenter.SubETFCalcFromCQC(files);
+            this.presenter?.SubETFCalcFromCQC(files);
         }
 
         /// <summary>
@@ -274,7 +283,7 @@ namespace Jallazo.Stock.FundPur
         private void doUnsubETFCalcFromCQC()
         {
             List<AppEtfInstrumentData> candETFFiles = (List<AppEtfInstrumentData>)this.bsETFFiles.DataSource;
-            this.presenter.UnsubETFCalcFromCQC(candETFFiles);
+            this.presenter?.UnsubETFCalcFromCQC(candETFFiles);
         }
 
         private void FundHedgeView_Load(object sender, System.EventArgs e)
@@ -313,7 +322,7 @@ namespace Jallazo.Stock.FundPur
                     // The flag is cleared before the call, so a call that bails out because it is
                     // not logged in sets it again.
                     needSubETF = false;
-                    doDynamicSubETFCalc();
+                    this.BeginInvoke((MethodInvoker)doDynamicSubETFCalc);
                 }
                 Thread.Sleep(3000);
             }
