@@ -162,6 +162,8 @@ namespace Jallazo.Stock.FundPur
                 MethodInvoker av = () =>
                 {
                     this.DoClearGuiCache();
+                    if (this.oneClickArbitrageForm != null && !this.oneClickArbitrageForm.IsDisposed)
+                        this.oneClickArbitrageForm.Close();
                 };
 
                 XtraGridHelper.UpdateGuiByInvoker(this, av);
@@ -218,6 +220,8 @@ namespace Jallazo.Stock.FundPur
         private void FundHedgeView_Disposed(object sender, EventArgs e)
         {
             this.isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             this.doUnsubETFCalcFromCQC();
             this.presenter = null;
         }
@@ -351,15 +355,21 @@ namespace Jallazo.Stock.FundPur
             while (!this.isStop)
             {
                 if (this.isETFFilesUpdated)
-                    if (this.updateETFFiles())
-                        this.isETFFilesUpdated = false;
+                {
+                    MethodInvoker uav = () =>
+                    {
+                        if (this.updateETFFiles())
+                            this.isETFFilesUpdated = false;
+                    };
+                    XtraGridHelper.UpdateGuiByInvoker(this, uav);
+                }
 
                 if (this.needSubETF && Global.CQCStockLogind)
                 {
                     // The flag is cleared before the call, and doDynamicSubETFCalc sets it again
                     // if the login drops in between.
                     this.needSubETF = false;
-                    this.doDynamicSubETFCalc();
+                    XtraGridHelper.UpdateGuiByInvoker(this, this.doDynamicSubETFCalc);
                 }
 
                 System.Threading.Thread.Sleep(3000);
