@@ -215,9 +215,9 @@ namespace Jallazo.Stock.FundPur {
                         if (currDatas != null) {
                             src.AddRange(currDatas);
                         } else {
-                            // Execution continues after this message, so a file holding only the
-                            // header line is still written.
+                            // Nothing is written when no fund is selected.
                             MessageBox.Show("请选择基金");
+                            return;
                         }
                     }
 
