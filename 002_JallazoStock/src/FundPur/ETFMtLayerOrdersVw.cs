@@ -61,6 +61,7 @@ namespace Jallazo.Stock.FundPur
             // The timer is started in Init; stop it here so it does not keep running after the
             // control is gone.
             vw_data.StopTimer();  //项目销毁时自动停止刷新定时器
+            Jallazo.BizAdapter.ETFMyLayerOrderCollection.Dft.OnMtLayerOrdersUpdated -= Dft_OnMtLayerOrdersUpdated;
         }
 
         public void Init(AppEtfInstrumentData inst=null)
