@@ -66,20 +66,20 @@ namespace Jallazo.Stock.FundPur
 
                         if (selectShow > 0 && unselectShow > 0)
                         {
-                            ck_DISSH.Checked = true;
-                            ck_DISSH.Properties.Appearance.ForeColor = Color.Gray;
+                            ceLowerLmtDntBuy.Checked = true;
+                            ceLowerLmtDntBuy.Properties.Appearance.ForeColor = Color.Gray;
                         }
 
                         if (selectShow == allShow)
                         {
-                            ck_DISSH.Checked = false;
-                            ck_DISSH.Properties.Appearance.ForeColor = Color.White;
+                            ceLowerLmtDntBuy.Checked = false;
+                            ceLowerLmtDntBuy.Properties.Appearance.ForeColor = Color.White;
                         }
 
                         if (unselectShow == allShow)
                         {
-                            ck_DISSH.Checked = true;
-                            ck_DISSH.Properties.Appearance.ForeColor = Color.White;
+                            ceLowerLmtDntBuy.Checked = true;
+                            ceLowerLmtDntBuy.Properties.Appearance.ForeColor = Color.White;
                         }
                     }
 
