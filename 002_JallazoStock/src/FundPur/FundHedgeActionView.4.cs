@@ -534,7 +534,7 @@ namespace Jallazo.Stock.FundPur {
                 if (hi.InColumnPanel)
                 {
                     // Matches on caption, so renaming the "..." column breaks this action.
-                    if ("...".Equals(hi.Column.Caption))
+                    if (hi.Column != null && "...".Equals(hi.Column.Caption))
                     {
                         ETFMemberInfoSetForm form = new ETFMemberInfoSetForm();
                         if (form.ShowDialog() == DialogResult.OK)
