@@ -279,7 +279,7 @@ namespace Jallazo.Stock.FundPur
                     intr.SwitchPriceType(ApiToraDirectionType.Buy, ceBuyPriceType.Text, mkt);
                     intr.SwitchPriceType(ApiToraDirectionType.Sell, ceSellPriceType.Text, mkt);
                     intr.BuyFloatingTx = HedgeActionBuyPriceFlt.ToString() ?? "";//买入是卖出的设置
-                    intr.SellFloatingTx = HedgeActionBuyPriceFlt.ToString() ?? "";
+                    intr.SellFloatingTx = HedgeActionSellPriceFlt.ToString() ?? "";
                     newEtfBasketOrderSrc.Add(intr);
                 }
                 EtfBasketOrderSrc = newEtfBasketOrderSrc;//担心刷新问题
