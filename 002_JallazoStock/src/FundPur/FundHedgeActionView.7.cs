@@ -561,14 +561,20 @@ namespace Jallazo.Stock.FundPur
         {
             if (!String.IsNullOrEmpty(CurrentNodeID))
             {
-                this.presenter.CurrentNodeID = this.CurrentNodeID;
+                if (this.presenter != null)
+                {
+                    this.presenter.CurrentNodeID = this.CurrentNodeID;
+                }
                 vw_mlLayer.SetNodeID(this.CurrentNodeID);
             }
             if (this.presenter != null)
             {
                 //清空订单、成交和持仓
                 this.tradeDispCtrl.ClearGui();
-                this.presenter.LoadFundHedgeOrdersAndTrades(this.TgtETFFile.ETFSecurityID);
+                if (this.TgtETFFile != null)
+                {
+                    this.presenter.LoadFundHedgeOrdersAndTrades(this.TgtETFFile.ETFSecurityID);
+                }
             }
         }
 
