@@ -311,6 +311,10 @@ namespace Jallazo.Stock.FundPur
 
 			this.Load += FundHedgeActionView_Load;
 			this.Disposed += FundHedgeActionView_Disposed;
+			this.Disposed += (s, e) => {
+				AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+				AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
+			};
 			AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
 			AppAccountLogouedHandler.Default.OnNodeChanged += Default_OnNodeChanged;
 			Jallazo.BizAdapter.InstrumentDataUpdatePresenter.Instance.updateETFBaskets += ReloadETFBaskets;
