@@ -119,6 +119,18 @@ namespace Jallazo.Stock.FundPur
                 presenter = new FundHedgePresenter(this);
                 initBasketDiff();
 
+                isStop = false;
+                if (calcCandETFFileEstProfit != null && !calcCandETFFileEstProfit.IsAlive)
+                {
+                    calcCandETFFileEstProfit = new Thread(new ThreadStart(DoCalcCandETFFileEstProfit));
+                    calcCandETFFileEstProfit.Start();
+                }
+                if (uptETFEstProfit != null && !uptETFEstProfit.IsAlive)
+                {
+                    uptETFEstProfit = new Thread(new ThreadStart(this.doUpdateETFEstPrft));
+                    uptETFEstProfit.Start();
+                }
+
                 // 加载
                 presenter.LoadFundHedgeOrdersAndTrades();
             }
@@ -180,11 +192,16 @@ namespace Jallazo.Stock.FundPur
         private void FundHedgeView_Disposed(object sender, EventArgs e)
         {
             isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
+            if (this.presenter != null)
+                this.presenter.Dispose();
             this.presenter = null;
         }
 
         /// <summary>
-        /// The worker threads are started only here. Both read presenter and candETFFilesSrc, so
+        /// The worker threads are first started here and restarted after logout only by
+        /// VisibleChanged. Both read presenter and candETFFilesSrc, so
         /// these are set up first.
         /// </summary>
         private void FundHedgeView_Load(object sender, EventArgs e)
@@ -508,8 +525,17 @@ namespace Jallazo.Stock.FundPur
                             this.gridViewCandETFFiles.SelectRow(pre);
                             this.gridViewCandETFFiles.TopRowIndex = preTop;
                         };
-                    this.gridCandETFFiles.Invoke(updateGui);
-                    isETFEstProfitUpdated = false;
+                    try
+                    {
+                        this.gridCandETFFiles.Invoke(updateGui);
+                        isETFEstProfitUpdated = false;
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
                 Thread.Sleep(1000);
             }
