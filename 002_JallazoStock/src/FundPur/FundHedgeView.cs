@@ -86,7 +86,10 @@ namespace Jallazo.Stock.FundPur
             if (e.LogoutedAccountType == AppAssetType.AppAssetStock)
             {
                 this.isStop = true;
-                this.presenter.Dispose();
+                if (this.presenter != null)
+                {
+                    this.presenter.Dispose();
+                }
                 this.presenter = null;
                 MethodInvoker mi = new MethodInvoker(() =>
                 {
@@ -115,6 +118,17 @@ namespace Jallazo.Stock.FundPur
             InitTradeDataDisplayControl();
             if (this.presenter == null)
             {
+                this.isStop = false;
+                if (calcCandETFFileEstProfit != null && !calcCandETFFileEstProfit.IsAlive)
+                {
+                    calcCandETFFileEstProfit = new Thread(DoCalcCandETFFileEstProfit);
+                    calcCandETFFileEstProfit.Start();
+                }
+                if (uptETFEstProfit != null && !uptETFEstProfit.IsAlive)
+                {
+                    uptETFEstProfit = new Thread(doUpdateETFEstPrft);
+                    uptETFEstProfit.Start();
+                }
                 this.tradeDispCtrl.StartUpdateGuiTimer();
                 this.presenter = new FundHedgePresenter(this);
                 initBasketDiff();
@@ -177,6 +191,8 @@ namespace Jallazo.Stock.FundPur
         void FundHedgeView_Disposed(object sender, EventArgs e)
         {
             this.isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             presenter = null;
         }
 
@@ -486,8 +502,17 @@ namespace Jallazo.Stock.FundPur
                     });
                     // Invoke blocks until the grid has been rebound, so the flag is cleared only
                     // after the refresh has run.
-                    this.gridCandETFFiles.Invoke(mi);
-                    this.isETFEstProfitUpdated = false;
+                    try
+                    {
+                        this.gridCandETFFiles.Invoke(mi);
+                        this.isETFEstProfitUpdated = false;
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
                 Thread.Sleep(1000);
             }
