@@ -364,6 +364,8 @@ namespace Jallazo.Stock.FundPur
         {
             // Stops UptMD's loop. The thread is background, so it does not keep the process alive.
             isDisposed = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             vw_livOrder.StopUpdateGuiTimer();
             vw_tradedata.StopUpdateGuiTimer();
             presenter.Dispose();
@@ -415,6 +417,7 @@ namespace Jallazo.Stock.FundPur
         private void RunLoad()
         {
             this.vw_tradedata.ClearGui();
+            this.ipo_datas.Clear();
             this.ipo_datas.AddRange(this.presenter.GetIPOList());
             this.vw_tradedata.UpdateDataSource(this.ipo_datas, TradeDataDisplayPageType.CUSTOM);
             this.vw_security.InitDataSource(this.ipo_datas);
