@@ -411,6 +411,9 @@ namespace Jallazo.Stock.FundPur
             this.vw_livOrder.StopUpdateGuiTimer();
             this.vw_tradedata.StopUpdateGuiTimer();
             this.presenter.Dispose();
+
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
         }
 
         private void Default_OnNodeChanged(object sender, AccountNodeChangedEventArgs e)
