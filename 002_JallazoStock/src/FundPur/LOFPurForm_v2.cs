@@ -421,6 +421,8 @@ namespace Jallazo.Stock.FundPur
         void FundPurForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             isDisposed = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             vw_livOrder.StopUpdateGuiTimer();
             vw_tradedata.StopUpdateGuiTimer();
 
@@ -649,7 +651,7 @@ namespace Jallazo.Stock.FundPur
                 if (assets != null && assets.Count > 0)
                 {
                     AppAssetData asset = null;
-                    var node = MtpNodeManger.Dft.StkNodes.FirstOrDefault(                m => m.nodeName == this.CurrentNodeID);
+                    var node = MtpNodeManger.Dft.StkNodes.FirstOrDefault(                m => m.nodeId == this.CurrentNodeID);
                     if (node != null)
                         asset = assets.FirstOrDefault(x => x.ServerId == node.nodeId);
                     if (asset != null)
