@@ -471,9 +471,12 @@ namespace Jallazo.Stock.FundPur
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        MessageBox.Show("一键套利执行异常：" + ex.Message);
+                    }));
                 }
 
                 // A Finished entry is written only if at least one step was logged. A run that
@@ -631,15 +634,18 @@ namespace Jallazo.Stock.FundPur
             _CurrentTradeSumVolume = 0;
             _CurrentTradePer = 0;
             List<AppEtfArbActionMemberData> selectedData = new List<AppEtfArbActionMemberData>();
-            int rowCount = gridViewETFBasket.RowCount;
-            for (int i = 0; i < rowCount; i++)
+            this.Invoke(new Action(() =>
             {
-                var member = (AppEtfArbActionMemberData)this.gridViewETFBasket.GetRow(i);
-                if (member.IsSelected)
+                int rowCount = gridViewETFBasket.RowCount;
+                for (int i = 0; i < rowCount; i++)
                 {
-                    selectedData.Add(member);
+                    var member = (AppEtfArbActionMemberData)this.gridViewETFBasket.GetRow(i);
+                    if (member.IsSelected)
+                    {
+                        selectedData.Add(member);
+                    }
                 }
-            }
+            }));
             double totalBuyAmount = 0;
 
             //超过账户可用资金提示
@@ -666,8 +672,8 @@ namespace Jallazo.Stock.FundPur
                 // caller skips the basket wait.
                 if (totalBuyAmount > res)
                 {
-                    DialogResult res2 = MessageBox.Show("篮子委托资金可能超过账户可用资金，是否要继续？", "委托提示",
-                            MessageBoxButtons.OKCancel);
+                    DialogResult res2 = (DialogResult)this.Invoke(new Func<DialogResult>(() => MessageBox.Show("篮子委托资金可能超过账户可用资金，是否要继续？", "委托提示",
+                            MessageBoxButtons.OKCancel)));
 
                     // Only Cancel aborts here; the dialog can return no other result.
                     if (res2 == DialogResult.Cancel)
