@@ -65,9 +65,9 @@ namespace Jallazo.Stock.FundPur
                 double price = 0;
                 if (market != null)
                 {
-                    // The market-order price is pinned to a daily limit. Direction '1' uses the
-                    // lower limit, and any other direction uses the upper limit.
-                    if (HighHeldDirection == '1')
+                    // The market-order price is pinned to a daily limit. Directions '1' and '3'
+                    // use the lower limit, and any other direction uses the upper limit.
+                    if (HighHeldDirection == '1' || HighHeldDirection == '3')
                     {
                         price = market.LowerLmtPrice;
                     }
@@ -588,7 +588,7 @@ namespace Jallazo.Stock.FundPur
             // 使用HitTest方法获取鼠标所在位置的信息
             var hitInfo = gridViewETFBasket.CalcHitInfo(e.X, e.Y);
             // 检查是否点击到表头
-            if (hitInfo.InColumnPanel && "...".Equals(hitInfo.Column.Caption))
+            if (hitInfo.InColumnPanel && hitInfo.Column != null && "...".Equals(hitInfo.Column.Caption))
             {
                 ETFMemberInfoSetForm form = new ETFMemberInfoSetForm();
                 if (form.ShowDialog() == DialogResult.OK)
