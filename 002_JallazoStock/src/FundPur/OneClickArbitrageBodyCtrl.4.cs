@@ -331,21 +331,26 @@ namespace Jallazo.Stock.FundPur
 
             Task.Run(() =>
             {
+                string errorInfo = "";
                 try
                 {
                     RunArbitrageSteps();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // ignored
+                    errorInfo = ex.Message;
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        MessageBox.Show("一键套利执行异常：" + ex.Message, "提示");
+                    }));
                 }
 
                 // A "finished" log is written only if at least one step was logged. Exceptions
-                // from the steps are swallowed, so this code always runs.
+                // from the steps are caught and reported, so this code always runs.
                 if (executeLogs.Count > 0)
                 {
                     // Log: 套利结束
-                    UpdateExcuteLog(DateTime.Now, arbitrageType, ArbitrageStep.Finished, ArbitrageStatus.Finished, "", false);
+                    UpdateExcuteLog(DateTime.Now, arbitrageType, ArbitrageStep.Finished, ArbitrageStatus.Finished, errorInfo, false);
                 }
                 // Every step flag is forced to 1 and IsStopArbitrage is set, so no wait loop keeps
                 // running after the task ends. UI changes go through BeginInvoke because this is a
@@ -604,15 +609,18 @@ namespace Jallazo.Stock.FundPur
             _CurrentTradePer = 0;
             List<AppEtfArbActionMemberData> selectData = new List<AppEtfArbActionMemberData>();
 
-            int rowCount = gridViewETFBasket.RowCount;
-            for (int i = 0; i < rowCount; i++)
+            this.Invoke(new Action(() =>
             {
-                AppEtfArbActionMemberData member = gridViewETFBasket.GetRow(i) as AppEtfArbActionMemberData;
-                if (member.IsSelected)
+                int rowCount = gridViewETFBasket.RowCount;
+                for (int i = 0; i < rowCount; i++)
                 {
-                    selectData.Add(member);
+                    AppEtfArbActionMemberData member = gridViewETFBasket.GetRow(i) as AppEtfArbActionMemberData;
+                    if (member.IsSelected)
+                    {
+                        selectData.Add(member);
+                    }
                 }
-            }
+            }));
             double preAssetProfit = 0;
             if (directionType == ApiToraDirectionType.CTORATstpDirectionType_Buy)
             {
