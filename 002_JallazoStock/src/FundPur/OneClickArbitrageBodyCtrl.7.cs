@@ -363,9 +363,8 @@ namespace Jallazo.Stock.FundPur
             InitializeComponent();
             this.Load += OneClickArbitrageBodyCtrl_Load;
 
-            // Subscribes to a static event on a shared instance; the Disposed handler does not
-            // unsubscribe, so that instance still holds a reference to this control after
-            // disposal.
+            // Subscribes to a static event on a shared instance; the Disposed handler
+            // unsubscribes it.
             AppAccountLogouedHandler.Default.OnNodeChanged += Default_OnNodeChanged;
             this.Disposed += OneClickArbitrageBodyCtrl_Disposed;
         }
@@ -376,6 +375,7 @@ namespace Jallazo.Stock.FundPur
         /// </summary>
         private void OneClickArbitrageBodyCtrl_Disposed(object sender, EventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             zdcbPresenter.Dispose();
             // 停止行情刷新
             tradeDispCtrl.StopUpdateGuiTimer();
@@ -630,6 +630,8 @@ namespace Jallazo.Stock.FundPur
 
         private void ETFHistoryIOPV_Cilck(object sender, EventArgs e)
         {
+            if (LKETFSecurity == null)
+                return;
             ETFIOPVChart.Instance.Init(this.dockFundHedgePresenter);
             if (ETFIOPVChart.Instance.WindowState == FormWindowState.Minimized)
             {
