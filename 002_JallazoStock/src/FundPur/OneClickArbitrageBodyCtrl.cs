@@ -281,6 +281,7 @@ namespace Jallazo.Stock.FundPur
         /// </summary>
         private void OneClickArbitrageBodyCtrl_Disposed(object sender, EventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             this.zdcbPresenter.Dispose();
             this.tradeDispCtrl.StopUpdateGuiTimer();
         }
@@ -503,6 +504,8 @@ namespace Jallazo.Stock.FundPur
         /// </summary>
         private void ETFHistoryIOPV_Cilck(object sender, EventArgs e)
         {
+            if (LKETFSecurity == null)
+                return;
             ETFIOPVChart.Instance.Init(dockFundHedgePresenter);
             if (ETFIOPVChart.Instance.WindowState == FormWindowState.Minimized)
                 ETFIOPVChart.Instance.WindowState = FormWindowState.Normal;
