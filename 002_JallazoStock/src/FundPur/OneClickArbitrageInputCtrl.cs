@@ -195,6 +195,10 @@ namespace Jallazo.Stock.FundPur
             {
                 this.ShareHolderId = PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict[sKey];
             }
+            else
+            {
+                this.ShareHolderId = null;
+            }
 
             arbitrageCtrl.DoSecurityUpdated(this.InverstorId, this.ShareHolderId, this.LKETFSecurity, this.CurrentNodeID);
         }
