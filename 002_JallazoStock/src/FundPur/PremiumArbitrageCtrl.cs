@@ -25,8 +25,8 @@ namespace Jallazo.Stock.FundPur
         {
             get
             {
-                // Expects a valid selection. InitArbitrageConfig only sets one when the saved type
-                // is in priceTypes.
+                // Expects a valid selection. InitArbitrageConfig sets one, using the first entry
+                // when the saved type is not in priceTypes.
                 return (MonitorPriceType)priceTypes[cbeBasketPriceType.SelectedIndex];
             }
         }
@@ -163,10 +163,15 @@ namespace Jallazo.Stock.FundPur
         private void InitArbitrageConfig()
         {
             ceAutoFillVolume.Checked = ArbitrageConfig.AutoFillVolume_PA == '1';
+            ceZDCBFlag.Checked = ArbitrageConfig.ZDCBFlag_PA == '1';
             int index = priceTypes.IndexOf((MonitorPriceType)ArbitrageConfig.BasketPriceType_PA);
             if (index >= 0)
             {
                 cbeBasketPriceType.SelectedIndex = index;
+            }
+            else
+            {
+                cbeBasketPriceType.SelectedIndex = 0;
             }
             seBasketPriceFloat.Value = (decimal)ArbitrageConfig.BasketPriceFloat_PA;
         }
@@ -340,7 +345,7 @@ namespace Jallazo.Stock.FundPur
             {
                 this.lcLockPriceSet.Tag = "0";
                 lcLockPriceSet.ImageOptions.ImageIndex = 0;
-                AppInstrumentData security = PresenterHelper.FindSecurity(curSecurity.ETFSecurityID + "." + curSecurity.ExchangeStr);
+                AppInstrumentData security = curSecurity == null ? null : PresenterHelper.FindSecurity(curSecurity.ETFSecurityID + "." + curSecurity.ExchangeStr);
                 double tick = 0.01;
                 if (security != null)
                 {
