@@ -231,6 +231,7 @@ namespace Jallazo.Stock
                         stockPositionSrc.Add(item);
                     }
                 }
+                appCommonPositionDataBindingSource.DataSource = stockPositionSrc;
             }
 
             liveorderMapSrc.Clear();
@@ -245,7 +246,7 @@ namespace Jallazo.Stock
                 {
                     // Only orders whose SInfo contains "HLX" are kept here; conditional-order
                     // entries are added later by ExplainConditonalOrder.
-                    if(!item.SInfo.Contains("HLX"))
+                    if(item.SInfo == null || !item.SInfo.Contains("HLX"))
                         continue;
                     orderMapSrc[item.PrmKey] = item;
                     if(item.Cancellable())
