@@ -113,7 +113,7 @@ namespace Jallazo.Stock
             {
                 // The field is replaced with a new list object. The binding source still points at
                 // the old one until UpdateZDTBStockList assigns it again.
-                TodayZTBStockListSrc.Clear();
+                var oldList = TodayZTBStockListSrc;
                 TodayZTBStockListSrc = data;
                 lock (LockObj)
                 {
@@ -125,6 +125,7 @@ namespace Jallazo.Stock
                 {
                     UpdateZDTBStockList(1);
                 }
+                ClearListOnUi(oldList);
 
             }
         }
@@ -137,7 +138,7 @@ namespace Jallazo.Stock
             var data = presenter.GetTodayZDTBList(2);
             if (data != null)
             {
-                TodayDTBStockListSrc.Clear();
+                var oldList = TodayDTBStockListSrc;
                 TodayDTBStockListSrc = data;
                 lock (LockObj)
                 {
@@ -148,6 +149,7 @@ namespace Jallazo.Stock
                 {
                     UpdateZDTBStockList(3);
                 }
+                ClearListOnUi(oldList);
             }
         }
 
@@ -159,7 +161,7 @@ namespace Jallazo.Stock
             var data = presenter.GetLXZDTBList(1);
             if (data != null)
             {
-                LXZTBStockListSrc.Clear();
+                var oldList = LXZTBStockListSrc;
                 LXZTBStockListSrc = data;
                 lock (LockObj)
                 {
@@ -170,6 +172,7 @@ namespace Jallazo.Stock
                 {
                     UpdateZDTBStockList(2);
                 }
+                ClearListOnUi(oldList);
             }
         }
 
@@ -181,7 +184,7 @@ namespace Jallazo.Stock
             var data = presenter.GetLXZDTBList(2);
             if (data != null)
             {
-                LXDTBStockListSrc.Clear();
+                var oldList = LXDTBStockListSrc;
                 LXDTBStockListSrc = data;
                 lock (LockObj)
                 {
@@ -192,6 +195,7 @@ namespace Jallazo.Stock
                 {
                     UpdateZDTBStockList(4);
                 }
+                ClearListOnUi(oldList);
             }
         }
 
@@ -264,6 +268,21 @@ namespace Jallazo.Stock
                     }
                 }
             }
+        }
+
+        private void ClearListOnUi(List<ZDTBCommonItem> oldList)
+        {
+            if (this.IsDisposed)
+            {
+                return;
+            }
+            this.BeginInvoke(new MethodInvoker(delegate ()
+            {
+                if (!ReferenceEquals(this.appToraLkInstrumentDataBindingSource.DataSource, oldList))
+                {
+                    oldList.Clear();
+                }
+            }));
         }
 
         public void ReloadInstrumentData()
@@ -544,7 +563,12 @@ namespace Jallazo.Stock
 
         void StockPosition_MouseDoubleClick(Object sender, MouseEventArgs e)
         {
-            var index = this.gridViewLiveOrder.GetSelectedRows()[0];
+            var rows = this.gridViewLiveOrder.GetSelectedRows();
+            if (rows.Length == 0)
+            {
+                return;
+            }
+            var index = rows[0];
             var realIndex = this.gridViewLiveOrder.GetDataSourceRowIndex(index);
             if (realIndex >= 0)
             {
@@ -570,7 +594,12 @@ namespace Jallazo.Stock
 
         void StockOrder_MouseDoubleClick(Object sender, MouseEventArgs e)
         {
-            var index = this.gridView1.GetSelectedRows()[0];
+            var rows = this.gridView1.GetSelectedRows();
+            if (rows.Length == 0)
+            {
+                return;
+            }
+            var index = rows[0];
             var realIndex = this.gridView1.GetDataSourceRowIndex(index);
             if (realIndex >= 0)
             {
@@ -584,7 +613,12 @@ namespace Jallazo.Stock
 
         void StockHLXOrder_MouseDoubleClick(Object sender, MouseEventArgs e)
         {
-            var index = this.gridViewOrder.GetSelectedRows()[0];
+            var rows = this.gridViewOrder.GetSelectedRows();
+            if (rows.Length == 0)
+            {
+                return;
+            }
+            var index = rows[0];
             var realIndex = this.gridViewOrder.GetDataSourceRowIndex(index);
             if (realIndex >= 0)
             {
@@ -654,7 +688,7 @@ namespace Jallazo.Stock
         {
             MethodInvoker mi = new MethodInvoker(delegate ()
             {
-                if (data.SInfo.Contains("HLX"))
+                if (data.SInfo != null && data.SInfo.Contains("HLX"))
                 {
                     var tInstrument = presenter.FindSecurity(data.SecurityID + "." + data.ExchangeIDStr);
                     if (string.IsNullOrEmpty(data.SecurityName))
