@@ -120,6 +120,7 @@ namespace Jallazo.Stock
                     }
                     
                 }
+                appCommonPositionDataBindingSource.DataSource = stockPositionSrc;
             }
             //V5.3.26-11实时委托单数据处理
             liveorderMapSrc.Clear();
@@ -134,7 +135,7 @@ namespace Jallazo.Stock
                 foreach (var item in ls2)
                 {
                     ///V5.3.13:过滤掉非HLX单子
-                    if(item.SInfo.Contains("HLX"))
+                    if(item.SInfo != null && item.SInfo.Contains("HLX"))
                     {
                         // Keyed by PrmKey, so a later order with the same key replaces the earlier
                         // one.
