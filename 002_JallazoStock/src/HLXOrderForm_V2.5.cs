@@ -240,12 +240,16 @@ namespace Jallazo.Stock
 
                 if (zdList != null)
                 {
-                    TodayZTBStockListSrcV2.Clear();
-                    for (int i = zdList.Count - 1; i >= 0; i--)
+                    MethodInvoker method = () =>
                     {
-                        APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
-                        TodayZTBStockListSrcV2.Add(newItemV2);
-                    }
+                        TodayZTBStockListSrcV2.Clear();
+                        for (int i = zdList.Count - 1; i >= 0; i--)
+                        {
+                            APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
+                            TodayZTBStockListSrcV2.Add(newItemV2);
+                        }
+                    };
+                    this.Invoke(method);
                 }
             }
             // The quote refresh and re-binding run on every pass, even when the list was not
@@ -264,13 +268,16 @@ namespace Jallazo.Stock
                 if (zdList != null)
                 {
                     //当前
-                    TodayDTBStockListSrcV2.Clear();
-
-                    for (int i = zdList.Count - 1; i >= 0; i--)
+                    this.Invoke(new MethodInvoker(() =>
                     {
-                        APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
-                        TodayDTBStockListSrcV2.Add(newItemV2);
-                    }
+                        TodayDTBStockListSrcV2.Clear();
+
+                        for (int i = zdList.Count - 1; i >= 0; i--)
+                        {
+                            APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
+                            TodayDTBStockListSrcV2.Add(newItemV2);
+                        }
+                    }));
                 }
             }
             // Today's limit-down list uses type 3 for quotes and binding, although the server is
@@ -288,13 +295,16 @@ namespace Jallazo.Stock
                 if (zdList != null)
                 {
                     //当前
-                    LXZTBStockListSrcV2.Clear();
-
-                    for (int i = zdList.Count - 1; i >= 0; i--)
+                    this.Invoke(new MethodInvoker(() =>
                     {
-                        APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
-                        LXZTBStockListSrcV2.Add(newItemV2);
-                    }
+                        LXZTBStockListSrcV2.Clear();
+
+                        for (int i = zdList.Count - 1; i >= 0; i--)
+                        {
+                            APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
+                            LXZTBStockListSrcV2.Add(newItemV2);
+                        }
+                    }));
                 }
             }
             // The history limit-up list uses type 2 here, although the server is queried with 1.
@@ -311,13 +321,16 @@ namespace Jallazo.Stock
                 if (zdList != null)
                 {
                     //当前
-                    LXDTBStockListSrcV2.Clear();
-
-                    for (int i = zdList.Count - 1; i >= 0; i--)
+                    this.Invoke(new MethodInvoker(() =>
                     {
-                        APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
-                        LXDTBStockListSrcV2.Add(newItemV2);
-                    }
+                        LXDTBStockListSrcV2.Clear();
+
+                        for (int i = zdList.Count - 1; i >= 0; i--)
+                        {
+                            APPZDTBCommonItem newItemV2 = new APPZDTBCommonItem(zdList[i]);
+                            LXDTBStockListSrcV2.Add(newItemV2);
+                        }
+                    }));
                 }
             }
             DoReshSTKMarketData(4);
@@ -912,7 +925,7 @@ namespace Jallazo.Stock
                 // When the HLX-only filter is on, only orders whose SInfo contains "HLX" enter the
                 // order grid. Entries are keyed by PrmKey, so a later report for the same key
                 // replaces the earlier one.
-                if ((presenter.Is_showHlxOrdersOnly && data.SInfo.Contains("HLX")) || !presenter.Is_showHlxOrdersOnly)
+                if ((presenter.Is_showHlxOrdersOnly && data.SInfo != null && data.SInfo.Contains("HLX")) || !presenter.Is_showHlxOrdersOnly)
                 {
                     orderMapSrc[data.PrmKey] = data;
                     // ToList hands the grid a snapshot, so later changes to the map show only
@@ -922,7 +935,7 @@ namespace Jallazo.Stock
                 }
                 // HLX orders stay in the live list only while they are cancellable. Once an order
                 // can no longer be cancelled, it is removed.
-                if (data.SInfo.Contains("HLX"))
+                if (data.SInfo != null && data.SInfo.Contains("HLX"))
                 {
                     if (data.Cancellable())
                     {
