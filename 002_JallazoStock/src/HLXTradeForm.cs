@@ -323,6 +323,8 @@ namespace Jallazo.Stock
 		{
 			// This is called from the polling thread, so control access is marshalled to the UI
 			// thread. BeginInvoke does not wait, so the loop never blocks on the UI.
+			try
+			{
 			this.BeginInvoke(new EventHandler((a, b) =>
 			  {
 				  // This fills the price once, only while the editor still shows zero. A price the
@@ -361,6 +363,10 @@ namespace Jallazo.Stock
 					  this.LowerPrice = curMarket.LowerLmtPrice;
 				  }
 			  }));
+			}
+			catch (InvalidOperationException)
+			{
+			}
 		}
 
 		private void InitRowCount()
@@ -469,7 +475,7 @@ namespace Jallazo.Stock
 					this.ShowErrMsg("无效委托量");
 					return;
 				}
-				if (volume > PostionData.Position)
+				if (PostionData == null || volume > PostionData.AvailablePosition)
 				{
 					ShowErrMsg("委托量超过可卖量");
 					return;
@@ -635,7 +641,10 @@ namespace Jallazo.Stock
 
 		private void HLXTradeForm_Activated(object sender, EventArgs e)
 		{
-
+			if (this.formDispType == FormDisplayType.Mininized)
+			{
+				this.formDispType = FormDisplayType.Show;
+			}
 		}
 
 		private void lbl_Up_Click(object sender, EventArgs e)
