@@ -30,9 +30,9 @@ namespace Jallazo.Stock
 
             this.btn_QryLiShi.MouseClick += Btn_QryLiShi_MouseClick;
             this.Load += LiShiForm_Load;
-            // This subscribes to a process-wide handler, so the form stays referenced by it after
-            // closing.
+            // This subscribes to a process-wide handler, so the form unsubscribes when it closes.
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
+            this.FormClosed += (s, args) => AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
         }
 
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
@@ -176,10 +176,10 @@ namespace Jallazo.Stock
                 case "HalfYear":
                     {
                         DateTime dt = DateTime.Now;
-                        // Same midnight first-of-month base, moved back 4 months. From a date in
-                        // May this gives 1 January.
+                        // Same midnight first-of-month base, moved back 5 months. From a date in
+                        // May this gives 1 December.
                         var date = DateTime.Parse(dt.ToString("yyyy-MM-01"));
-                        return date.AddMonths(-4);
+                        return date.AddMonths(-5);
                     }
                 case "Year":
                     {
