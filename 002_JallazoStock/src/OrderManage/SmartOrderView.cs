@@ -24,6 +24,7 @@ namespace Jallazo.Stock.OrderManage
         private QFOrderRecord_PolicyDetail recordPolicyDetailToCopy;
         private BindingSource qfOrderRecordSource;
         private UserControl smartOrderMarketView;
+        private bool loadingPolicyDetail;
         public QFOrderManagePresenter presenter { get; set; }
         /// <summary>
         /// The order here is the order of cbe_PricePolicy's items. Combo indices are turned into
@@ -125,8 +126,8 @@ namespace Jallazo.Stock.OrderManage
             lcg_TimePolicy.CustomDrawBackground += LayoutControlGroup1_CustomDrawBackground;
             lcg_VolumePolicy.CustomDrawBackground += LayoutControlGroup1_CustomDrawBackground;
             // MouseUp is used, so only toggling with the mouse enables or disables the policy
-            // groups. IsPolicyOrder itself is written only the next time
-            // UpdateCurrentRecordPolicyDetail runs.
+            // groups and writes IsPolicyOrder through
+            // UpdateCurrentRecordPolicyDetail.
             ce_EnableSkPolicy.MouseUp += Ce_EnableSkPolicy_MouseUp;
             cbe_PricePolicy.SelectedIndexChanged += Cbe_PricePolicy_SelectedIndexChanged;
             te_Price.TextChanged += Te_Price_TextChanged;
@@ -179,12 +180,11 @@ namespace Jallazo.Stock.OrderManage
                 WebMarketHandler.Instance.SmartOrder_Set(stockCode);
                 #region 更新策略详情
                 var plcDetail = qfOrderRecordToEdit.PolicyDetail;
-                // Every editor assignment from here on can raise a change handler, and each
-                // handler calls UpdateCurrentRecordPolicyDetail, which writes all the editors back
-                // into this same PolicyDetail. The plcDetail fields read further down may already
-                // have been rewritten by an earlier assignment, so reordering these lines changes
-                // what gets loaded. IndexOf gives -1 for a price type missing from
+                // Every editor assignment from here on can raise a change handler. While
+                // loadingPolicyDetail is set those handlers store nothing, and the editors are
+                // written back once after loading. IndexOf gives -1 for a price type missing from
                 // cbePriceTypeContents; that clears the combo, and the update then returns early.
+                loadingPolicyDetail = true;
                 cbe_PricePolicy.SelectedIndex = cbePriceTypeContents.ToList().IndexOf(plcDetail.Policy_PriceType);
                 te_Price.Text = qfOrderRecordToEdit.OrgPrice;
                 cbe_TimePolicy.SelectedIndex = plcDetail.Policy_TimeType;
@@ -211,6 +211,8 @@ namespace Jallazo.Stock.OrderManage
                     cbe_VolumeDepth.SelectedIndex = plcDetail.Policy_Depth - 1;
                     se_VolumeExeRatio.Value = (decimal)plcDetail.Policy_Ratio;
                 }
+                loadingPolicyDetail = false;
+                UpdateCurrentRecordPolicyDetail();
                 #endregion
             }
         }
@@ -240,10 +242,24 @@ namespace Jallazo.Stock.OrderManage
                 {
                     foreach (var src in srcs)
                     {
-                        src.PolicyDetail = recordPolicyDetailToCopy;
+                        CopyPolicyDetail(recordPolicyDetailToCopy, src.PolicyDetail);
                     }
                 }
             }
+        }
+
+        private void CopyPolicyDetail(QFOrderRecord_PolicyDetail from, QFOrderRecord_PolicyDetail to)
+        {
+            to.IsPolicyOrder = from.IsPolicyOrder;
+            to.Policy_PriceType = from.Policy_PriceType;
+            to.Policy_TimeType = from.Policy_TimeType;
+            to.Policy_VolumeType = from.Policy_VolumeType;
+            to.Policy_CancelType = from.Policy_CancelType;
+            to.Policy_StartTime = from.Policy_StartTime;
+            to.Policy_EndTime = from.Policy_EndTime;
+            to.Policy_Freq = from.Policy_Freq;
+            to.Policy_Depth = from.Policy_Depth;
+            to.Policy_Ratio = from.Policy_Ratio;
         }
 
         private void Btn_CopyPolicy_MouseClick(object sender, MouseEventArgs e)
@@ -325,16 +341,17 @@ namespace Jallazo.Stock.OrderManage
                 lcg_VolumePolicy.Enabled = false;
                 lcg_CanclePolicy.Enabled = false;
             }
+            UpdateCurrentRecordPolicyDetail();
         }
 
         /// <summary>
         /// Writes the editors into the row being edited. It returns without storing anything, not
-        /// even a typed limit price, when no row is loaded, no price type is selected, or
+        /// even a typed limit price, when no row is loaded or one is still being loaded, no price type is selected, or
         /// FindCacheMarket has no data for the security.
         /// </summary>
         private void UpdateCurrentRecordPolicyDetail()
         {
-            if (qfOrderRecordToEdit == null)
+            if (qfOrderRecordToEdit == null || loadingPolicyDetail)
             {
                 return;
             }
@@ -420,10 +437,10 @@ namespace Jallazo.Stock.OrderManage
             // SendNormalOrder reads, keeps whatever was last stored for this row.
             if (plcDetail.IsPolicyOrder)
             {
-                // Both casts need EditValue to hold a DateTime. Only the time of day is kept, e.g.
+                // Both conversions accept a DateTime or a time string in EditValue. Only the time of day is kept, e.g.
                 // 09:30:00.
-                DateTime tmSt = (DateTime)te_Start.EditValue;
-                DateTime tmEd = (DateTime)te_End.EditValue;
+                DateTime tmSt = Convert.ToDateTime(te_Start.EditValue);
+                DateTime tmEd = Convert.ToDateTime(te_End.EditValue);
                 string tmStStr = tmSt.ToString("HH:mm:ss");
                 string tmEdStr = tmEd.ToString("HH:mm:ss");
                 int freq = 0;
