@@ -190,6 +190,8 @@ namespace Jallazo.Stock
 
         void PHDJForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+
             presenter.Dispose();
 
             InstrumentDataUpdatePresenter.Instance.updateInstrument -= ReloadInstrumentData;
