@@ -128,17 +128,19 @@ namespace Jallazo.Stock.SmartMovePosition
         /// </summary>
         private void UptPrice()
         {
-            // Runs on a background thread until isDisposed is set. Each pass refreshes prices,
-            // recomputes the run orders, then marshals only the grid refresh and label update to
-            // the UI thread through BeginInvoke. Any exception in a pass is swallowed, so one bad
+            // Runs on a background thread until isDisposed is set. Each pass refreshes prices and
+            // recomputes the run orders on the UI thread through Invoke, then marshals the grid
+            // refresh and label update through BeginInvoke. Any exception in a pass is swallowed, so one bad
             // quote or a not-yet-bound list skips that pass and the loop retries a second later.
             while (!isDisposed)
             {
                 try
                 {
-                    // The data sources are read without a lock while the UI thread may replace or
-                    // edit them. A null list (not yet bound) throws here and is caught below,
+                    // The data sources are read on the UI thread, so they are not replaced or
+                    // edited meanwhile. A null list (not yet bound) throws here and is caught below,
                     // which skips the whole pass.
+                    Invoke(new Action(() =>
+                    {
                     var positions = bsRunPositionChild.DataSource as List<RunPotionChildData>;
                     for (var i = 0; i < positions.Count; i++)
                     {
@@ -200,6 +202,7 @@ namespace Jallazo.Stock.SmartMovePosition
                     // tick behind.
                     ReCalcRunPosition(false);
                     UpdateRunPositionBasket();
+                    }));
 
                     double availableAsset = PresenterHelper.GetAssetData(false)?.AssetAvailable ?? 0;
 
