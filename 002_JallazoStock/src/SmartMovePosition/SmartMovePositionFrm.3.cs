@@ -485,8 +485,8 @@ namespace Jallazo.Stock.SmartMovePosition
                 bool containsInvestor = LoginAccountManager.Default.GetInvestors(AppAssetType.Stock, true).Count > 1;
                 // 因为没弄自选股的导入界面，这里直接手动指定了第二种格式
                 UserGMarket gdata = UserGMarketManage.DefaultGMarket.LoadStandFileData(path, fileName, out errMessage, out errorLogs, true, containsInvestor, true, 2);
-                // A null result with no message goes on to the next steps.
-                if (gdata == null && !String.IsNullOrEmpty(errMessage))
+                // A null result stops here, with or without a message.
+                if (gdata == null)
                 {
                     MessageBox.Show("读取格式有误：" + errMessage);
                     return;
@@ -544,7 +544,7 @@ namespace Jallazo.Stock.SmartMovePosition
                 // delayed recalculation reads it.
                 CheckPosition(importItems);
                 bsTargetPosition.DataSource = importItems;
-                ceCheckAll.Checked = true;
+                ceTargetCheckAll.Checked = true;
                 cbeBasket.Text = fileName;
                 TraceHelper.Default.Info("智能调仓导入文件路径：" + path);
                 // This uses the same 600 ms deferred recalculation as a basket switch.
@@ -737,6 +737,10 @@ namespace Jallazo.Stock.SmartMovePosition
         {
             // 修改倍数之后，不需要连同价格一起重新计算的
             List<GBasketItemData> targetLst = bsTargetPosition.DataSource as List<GBasketItemData>;
+            if (targetLst == null)
+            {
+                return;
+            }
             // Only CheckFlag changes here. Prices are kept, and the targets are rebuilt from the
             // existing prices.
             for(int i=0; i < targetLst.Count; i++)
