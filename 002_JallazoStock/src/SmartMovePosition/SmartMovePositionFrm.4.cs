@@ -507,16 +507,15 @@ namespace Jallazo.Stock.SmartMovePosition
                         x.Direction = target.Direction;
                     }
 
-                    // The estimated amount uses the previous row's price and volumes, not x's.
-                    // With isForceUpdate these can differ from the recomputed volumes. Example:
-                    // price 10.5 × 300 = 3150.
+                    // The estimated amount uses the previous row's price and x's current volumes.
+                    // Example: price 10.5 × 300 = 3150.
                     if (x.Direction == '0')
                     {
-                        x.PredictMoney = target.LastPrice * target.BuyExcuteVolume;
+                        x.PredictMoney = target.LastPrice * x.BuyExcuteVolume;
                     }
                     else if (x.Direction == '1')
                     {
-                        x.PredictMoney = target.LastPrice * target.SellExcuteVolume;
+                        x.PredictMoney = target.LastPrice * x.SellExcuteVolume;
                     }
 
                     switch (x.PotionStatus)
