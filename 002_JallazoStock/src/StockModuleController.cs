@@ -292,10 +292,13 @@ namespace Jallazo.Stock
                     this.MenuCommand_ZiNengDaXin();
                     break;
                 case CrossDllMessageType.CMDT_AUTOTRADE:
-                    // The form is created only once. A second message does not bring it forward,
-                    // and a closed instance is never rebuilt because the field is not reset.
-                    if (this.autoTradeFrm == null)
+                    // The form is created once and rebuilt only after it has been closed. A second
+                    // message does not bring an open form forward.
+                    if (this.autoTradeFrm == null || this.autoTradeFrm.IsDisposed)
                     {
+                        // A closed form has disposed its presenter, so a rebuilt one gets a new one.
+                        if (this.autoTradeFrm != null)
+                            autoTrade = new AutomaticTradePresenter();
                         autoTradeFrm = new AutomaticTradeForm(this.autoTrade);
                         autoTradeFrm.Show();
                     }
