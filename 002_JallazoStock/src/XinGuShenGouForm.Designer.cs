@@ -940,7 +940,7 @@ namespace Jallazo.Stock
             // colShareholderIDMatch
             // 
             this.colShareholderIDMatch.Caption = "股东代码";
-            this.colShareholderIDMatch.FieldName = "SecurityName";
+            this.colShareholderIDMatch.FieldName = "ShareholderID";
             this.colShareholderIDMatch.MinWidth = 22;
             this.colShareholderIDMatch.Name = "colShareholderIDMatch";
             this.colShareholderIDMatch.Visible = true;
