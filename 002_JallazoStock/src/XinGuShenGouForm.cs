@@ -182,9 +182,12 @@ namespace Jallazo.Stock
 
                         }
                         // The value is written to the column named by fieldName, which here is the
-                        // CheckFlag constant, not the SGRightView field bound to the visible check
-                        // column.
+                        // CheckFlag constant; the SGRightView field bound to the visible check
+                        // column is set too for rows that can be ticked.
                         gridView.SetRowCellValue(i, fieldName, newStatus);
+                        var rowData = gridView.GetRow(i) as TodayXinGuData;
+                        if (rowData != null && rowData.IsChecked && newStatus != (int)DevExpress.Utils.DefaultBoolean.Default)
+                            gridView.SetRowCellValue(i, "SGRightView", newStatus);
 
                     }
                     return true;
@@ -338,6 +341,8 @@ namespace Jallazo.Stock
         }
         private void XinGuShenGouForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             // The timer is created in Load, so closing a form that never loaded would fail here.
             mRefreshListedXinGuGridTimer.Enabled = false;
             presenter.Dispose();
@@ -728,8 +733,7 @@ namespace Jallazo.Stock
             }
 
             // mYXinguSrc is kept as the same row order as the grid's data source; the check box
-            // handler indexes it by focused row handle, which only lines up while the view is
-            // unsorted.
+            // handler resolves the focused row to its bound item.
             mYXinguSrc.Clear();
             mYXinguSrc.AddRange(YKeXingu);
 
@@ -1000,13 +1004,13 @@ namespace Jallazo.Stock
             List<TodayXinGuData> targetData = new List<TodayXinGuData>();
             TodayXinGuData selectedData = null;
             int focusRowHandle = gridViewTodayXinGu.FocusedRowHandle;
-            // The focused row handle is used directly as a list index; a negative handle such as a
-            // new item or group row passes this test and throws. Only rows with IsChecked set can
+            // The focused row handle is resolved to its bound item, so sorting or rebinding does not
+            // change which offering is toggled, and rows without an item are skipped. Only rows with IsChecked set can
             // toggle between 0 and 1; others are forced back to -1 so a row without quota can
             // never be ticked.
-            if (focusRowHandle < mYXinguSrc.Count)
+            selectedData = gridViewTodayXinGu.GetRow(focusRowHandle) as TodayXinGuData;
+            if (selectedData != null)
             {
-                selectedData = mYXinguSrc[focusRowHandle];
                 if (selectedData.IsChecked)
                 {
                     selectedData.SGRightView = (selectedData.SGRightView == 0) ? 1 : 0;
@@ -1015,7 +1019,7 @@ namespace Jallazo.Stock
                 {
                     selectedData.SGRightView = -1;//无权限  
                 }
-                targetData.AddRange(mYXinguSrc);
+                targetData.AddRange(todayXinGuDataBindingSource.List.Cast<TodayXinGuData>());
 
                 // A new list is bound instead of the old one so the grid refreshes with the
                 // toggled SGRightView values.
