@@ -325,9 +325,12 @@ namespace Jallazo.Stock
             // 合并数据
             this.BeginInvoke(new EventHandler(delegate
             {
-                foreach (var updatedXinGu in data)
+                lock (mListedXinZhaiSrc)
                 {
-                    mListedXinZhaiSrc[updatedXinGu.sysCode] = updatedXinGu;
+                    foreach (var updatedXinGu in data)
+                    {
+                        mListedXinZhaiSrc[updatedXinGu.sysCode] = updatedXinGu;
+                    }
                 }
                 this.listedXinGuDataBindingSource.DataSource = mListedXinZhaiSrc.Values.ToList();
                 this.listedXinGuDataBindingSource.ResetBindings(false);
@@ -342,7 +345,12 @@ namespace Jallazo.Stock
         public void UpdateListedXinGuMarket(AppMarketData data)
         {
             ListedXinGuData pUpdatedXinGu;
-            if (mListedXinZhaiSrc.TryGetValue(data.WebSecurityId, out pUpdatedXinGu))
+            bool bFound;
+            lock (mListedXinZhaiSrc)
+            {
+                bFound = mListedXinZhaiSrc.TryGetValue(data.WebSecurityId, out pUpdatedXinGu);
+            }
+            if (bFound)
             {
                 pUpdatedXinGu.lastPrice = data.LastPrice;
                 // The unit profit is recomputed right after lastPrice changes, so the two values
