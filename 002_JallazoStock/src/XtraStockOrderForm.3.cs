@@ -145,7 +145,7 @@ namespace Jallazo.Stock
                     var stockCDInfo = stockInstSrc.Find(x => x.SecurityId == security.SecurityId && x.ExchangeId == security.ExchangeId);
 
                     bool isLimit = plengthCombination.SOPT_OrderPriceType == MonitorPriceType.MPT_LimitPrice;
-                    int maxSZVolCanOrder = isLimit ? stockCDInfo.MaxLimitOrderBuyVolume : stockCDInfo.MaxMarketOrderBuyVolume;
+                    int maxSZVolCanOrder = stockCDInfo == null ? 0 : (isLimit ? stockCDInfo.MaxLimitOrderBuyVolume : stockCDInfo.MaxMarketOrderBuyVolume);
 
                     // CDVolume 1 means a fixed piece size taken from StandVolume and capped at the
                     // exchange maximum for this price type. Any other value uses that maximum
