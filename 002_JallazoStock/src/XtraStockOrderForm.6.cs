@@ -562,8 +562,8 @@ namespace Jallazo.Stock
         }
 
         /// <summary>
-        /// The body runs through BeginInvoke, so the disable, the request and the 2000 ms wait all
-        /// happen on the UI thread. The button stays disabled for that time.
+        /// The disable and the request run through BeginInvoke on the UI thread. The 2000 ms wait
+        /// runs on the calling thread, and the button stays disabled for that time.
         /// </summary>
         void QryToraPostion()
         {
@@ -574,10 +574,10 @@ namespace Jallazo.Stock
                 // IsQryAll is false for this reload.
                 request.IsQryAll = false;
                 AppProxyHandler.Instance.ManageQueryPosition(request);
-                Thread.Sleep(2000);
-                btn_reloadPosition.Enabled = true;
             };
             BeginInvoke(cb);
+            Thread.Sleep(2000);
+            BeginInvoke((MethodInvoker)(() => btn_reloadPosition.Enabled = true));
         }
 
         /// <summary>
