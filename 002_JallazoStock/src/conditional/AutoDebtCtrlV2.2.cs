@@ -79,27 +79,28 @@ namespace Jallazo.Stock.conditional
                     break;
                 }
 
-                if (MonitorBond != null)
+                var bond = MonitorBond;
+                if (bond != null)
                 {
-                    lock (MonitorBond)
+                    lock (bond)
                     {
-                        var market = PresenterHelper.FindCacheMarket(MonitorBond.BondId, MonitorBond.ExchangeId, true);
+                        var market = PresenterHelper.FindCacheMarket(bond.BondId, bond.ExchangeId, true);
                         if (market != null)
                         {
                             // The rate box is seeded from the last price only when the selected
                             // bond's key differs from the key of the data the market book holds.
                             // Ticks for the same bond then leave a rate the user typed alone.
                             var old = this.marketBook.MarketData?.PrmKey;
-                            if (MonitorBond.PrmKey != old)
+                            if (bond.PrmKey != old)
                             {
                                 //防止修改时又把收益率变为空
-                                this.BeginInvoke(new Action(() =>
+                                SafeBeginInvoke(new Action(() =>
                                 {
                                     this.seInterestRate.Value = (decimal)market.LastPrice;
                                 }));
                             }
 
-                            var inst = this.presenter.FindSecurity(MonitorBond.BondId, MonitorBond.ExchangeId);
+                            var inst = this.presenter.FindSecurity(bond.BondId, bond.ExchangeId);
                             if (inst != null)
                             {
                                 this.marketBook.UpdateSecurityProductType(inst.ProductId);
@@ -112,7 +113,7 @@ namespace Jallazo.Stock.conditional
                 // Funds are fetched on every pass, even with no bond selected. A null result shows
                 // "0" rather than keeping the previous figure.
                 var asset = PresenterHelper.GetAssetData(false);
-                this.BeginInvoke(new Action(() =>
+                SafeBeginInvoke(new Action(() =>
                 {
                     if (asset != null)
                     {
@@ -125,6 +126,17 @@ namespace Jallazo.Stock.conditional
                 }));
 
                 Thread.Sleep(1000);
+            }
+        }
+
+        private void SafeBeginInvoke(Action action)
+        {
+            try
+            {
+                this.BeginInvoke(action);
+            }
+            catch (InvalidOperationException) when (this.IsDisposed || this.Disposing)
+            {
             }
         }
 
