@@ -102,30 +102,38 @@ namespace Jallazo.Stock.conditional
                 if (isDisposedThread)
                     return;
 
-                if (MonitorBond != null)
+                var bond = MonitorBond;
+                if (bond != null)
                 {
-                    lock (MonitorBond)
+                    lock (bond)
                     {
-                        MetaData.AppMarketData marketItem = PresenterHelper.FindCacheMarket(MonitorBond.BondId, MonitorBond.ExchangeId, true);
+                        MetaData.AppMarketData marketItem = PresenterHelper.FindCacheMarket(bond.BondId, bond.ExchangeId, true);
                         if (marketItem != null)
                         {
                             // The rate editor is overwritten with the last price only while the
                             // market book's data carries a different key from the selected bond,
                             // or none. This lets a newly picked bond reseed the rate without the
                             // loop rewriting every later edit.
-                            if (MonitorBond.PrmKey != this.marketBook.MarketData?.PrmKey)
+                            if (bond.PrmKey != this.marketBook.MarketData?.PrmKey)
                             {
                                 // Control updates from the refresh thread must be marshalled to
                                 // the UI thread.
-                                this.BeginInvoke(new Action(() =>
+                                try
                                 {
-                                    this.seInterestRate.Value = (decimal)marketItem.LastPrice;
-                                }));
+                                    this.BeginInvoke(new Action(() =>
+                                    {
+                                        this.seInterestRate.Value = (decimal)marketItem.LastPrice;
+                                    }));
+                                }
+                                catch (InvalidOperationException) when (this.IsDisposed || this.Disposing || isDisposedThread)
+                                {
+                                    return;
+                                }
                             }
                             
                             // The market book is updated only when the instrument is known to the
                             // presenter, so it is also told the product type.
-                            MetaData.AppInstrumentData securityData = presenter.FindSecurity(MonitorBond.BondId, MonitorBond.ExchangeId);
+                            MetaData.AppInstrumentData securityData = presenter.FindSecurity(bond.BondId, bond.ExchangeId);
                             if (securityData != null)
                             {
                                 this.marketBook.UpdateSecurityProductType(securityData.ProductId);
@@ -139,16 +147,23 @@ namespace Jallazo.Stock.conditional
                 var asset = PresenterHelper.GetAssetDataByServerID(false, CurrentNodeID);
                 // Funds are refreshed on every pass, even with no bond selected. A missing asset
                 // record shows "0".
-                this.BeginInvoke(new Action(() => 
+                try
                 {
-                    if (asset != null)
+                    this.BeginInvoke(new Action(() => 
                     {
-                        // For example, 12345.6 is shown as "12,345.60".
-                        this.lcAsset.Text = asset.AssetAvailable.ToString("N2");
-                    }
-                    else
-                        this.lcAsset.Text = "0";
-                }));
+                        if (asset != null)
+                        {
+                            // For example, 12345.6 is shown as "12,345.60".
+                            this.lcAsset.Text = asset.AssetAvailable.ToString("N2");
+                        }
+                        else
+                            this.lcAsset.Text = "0";
+                    }));
+                }
+                catch (InvalidOperationException) when (this.IsDisposed || this.Disposing || isDisposedThread)
+                {
+                    return;
+                }
                 System.Threading.Thread.Sleep(1000);
             }
         }
