@@ -312,7 +312,7 @@ namespace Jallazo.Stock.conditional
                 InitComboxBoxContent(com, IndexLevels);
             }
             var indexLocations = new ComboBoxEdit[] {
-                    ctrl_B2_3, ctrl_B3_3
+                    ctrl_B2_3
                 };
             foreach (var com in indexLocations)
             {
