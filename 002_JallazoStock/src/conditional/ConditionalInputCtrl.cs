@@ -464,12 +464,25 @@ namespace Jallazo.Stock.conditional
 					break;
 				}
 
-				// This runs on a background thread and reads cbeCondPriceType.SelectedIndex
-				// without marshalling to the UI thread. The getter throws if the combo is empty or
-				// has no selection, which ends the loop's thread.
-				if (CondBasePriceType == CondBasePriceType.PlusTick || CondBasePriceType == CondBasePriceType.MinusTick)
+				// This runs on a background thread, so cbeCondPriceType.SelectedIndex is read and
+				// the tip is updated on the UI thread. The getter throws if the combo is empty or
+				// has no selection, so that case is skipped.
+				if (IsHandleCreated && !IsDisposed)
 				{
-					UpdateTriggerPriceTip();
+					try
+					{
+						BeginInvoke((MethodInvoker)delegate
+						{
+							if (cbeCondPriceType.SelectedIndex >= 0
+								&& (CondBasePriceType == CondBasePriceType.PlusTick || CondBasePriceType == CondBasePriceType.MinusTick))
+							{
+								UpdateTriggerPriceTip();
+							}
+						});
+					}
+					catch (InvalidOperationException)
+					{
+					}
 				}
 
 				Thread.Sleep(1000);
