@@ -59,8 +59,7 @@ namespace Jallazo.Stock.conditional
             {
                 if ((condTriggerType == CondTriggerType.CondStopProfit)
                     || (condTriggerType == CondTriggerType.CondStopLoss)
-                    || (condTriggerType == CondTriggerType.CondCycleStopProfitOrder)
-                    || (condTriggerType == CondTriggerType.CondCycleStopProfitMarketOrder))
+                    || (condTriggerType == CondTriggerType.CondCycleStopProfitOrder))
                 {
                     cbeCacheSpot.Properties.Items.Add(CondOrderService.CondServerBasic.GetEnumFieldDescription());
                     if (Global.SkStockLogined())
@@ -68,7 +67,8 @@ namespace Jallazo.Stock.conditional
                     if (Global.SkV2StockLogined())
                         cbeCacheSpot.Properties.Items.Add(CondOrderService.CondServerSKPluginV2.GetEnumFieldDescription());
                 }
-                else if ((condTriggerType == CondTriggerType.CondStopProfitMarketOrder) || (condTriggerType == CondTriggerType.CondStopLossMarketOrder))
+                else if ((condTriggerType == CondTriggerType.CondStopProfitMarketOrder) || (condTriggerType == CondTriggerType.CondStopLossMarketOrder)
+                    || (condTriggerType == CondTriggerType.CondCycleStopProfitMarketOrder))
                 {
                     if (Global.SkStockLogined())
                         cbeCacheSpot.Properties.Items.Add(CondOrderService.CondServerSKPlugin.GetEnumFieldDescription());
@@ -146,10 +146,23 @@ namespace Jallazo.Stock.conditional
             while (true)
             {
                 if (isDisposedThread) break;
-                if (isBasket == false)
-                { if (CondBasePriceType == CondBasePriceType.TriggerEntrust || CondBasePriceType == CondBasePriceType.TriggerReboundSale)
+                // The combo is read and the tip updated on the UI thread; while the combo is
+                // rebuilt it has no selection, and that pass is skipped.
+                if (isBasket == false && IsHandleCreated && !IsDisposed)
+                {
+                    try
                     {
-                        UpdateTriggerPriceTip();
+                        BeginInvoke((MethodInvoker)delegate
+                        {
+                            if (cbeCondPriceType.SelectedItem != null
+                                && (CondBasePriceType == CondBasePriceType.TriggerEntrust || CondBasePriceType == CondBasePriceType.TriggerReboundSale))
+                            {
+                                UpdateTriggerPriceTip();
+                            }
+                        });
+                    }
+                    catch (InvalidOperationException)
+                    {
                     }
                 }
                 System.Threading.Thread.Sleep(1000);
