@@ -107,7 +107,7 @@ namespace Jallazo.Stock.conditional
                 if (CurCondTrgType == CondTriggerType.定时触发)
                 {
                     contingentType = TTORATstpContingentConditionType.TTORA_CC_Time;
-                    trgTime = (DateTime)teTriggerTime.EditValue;
+                    trgTime = DateTime.Today.Add(((DateTime)teTriggerTime.EditValue).TimeOfDay);
                     if (DateTime.Now >= trgTime)
                     {
                         MessageBox.Show("触发时间不能早于当前时间.");
@@ -586,7 +586,7 @@ namespace Jallazo.Stock.conditional
                 if (CurCondTrgType == CondTriggerType.定时触发)
                 {
                     contingentType = TTORATstpContingentConditionType.TTORA_CC_Time;
-                    triggerTime = (DateTime)teTriggerTime.EditValue;
+                    triggerTime = DateTime.Today.Add(((DateTime)teTriggerTime.EditValue).TimeOfDay);
                     if (DateTime.Now >= triggerTime)
                     {
                         MessageBox.Show("触发时间不能早于当前时间.");
