@@ -85,8 +85,8 @@ namespace Jallazo.Stock.conditional
                 if (CurCondTrgType == CondTriggerType.定时委托)
                 {
                     condType = TTORATstpContingentConditionType.THOST_FTDC_CC_DateTimerTimer;
-                    triggerDateTime = (DateTime)teTriggerTime.EditValue;
-                    // The trigger time is compared with its full date, not with the time-only form
+                    triggerDateTime = DateTime.Today.Add(((DateTime)teTriggerTime.EditValue).TimeOfDay);
+                    // The trigger time is compared as today's time of day, the same time-only form
                     // used for the window.
                     if (DateTime.Now >= triggerDateTime)
                     {
@@ -193,7 +193,7 @@ namespace Jallazo.Stock.conditional
                 if (CurCondTrgType == CondTriggerType.定时委托)
                 {
                     condType = TTORATstpContingentConditionType.THOST_FTDC_CC_DateTimerTimer;
-                    triggerDateTime = (DateTime)teTriggerTime.EditValue;
+                    triggerDateTime = DateTime.Today.Add(((DateTime)teTriggerTime.EditValue).TimeOfDay);
                     if (DateTime.Now >= triggerDateTime)
                     {
                         MessageBox.Show("触发时间不能早于当前时间");
