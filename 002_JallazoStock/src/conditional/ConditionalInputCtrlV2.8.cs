@@ -721,7 +721,17 @@ namespace Jallazo.Stock.conditional
 
             // Any key in the volume box clears the fraction buttons, because a typed volume no
             // longer matches them.
+            ckbtnAll.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnHalf.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnOneThird.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnQuarter.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnOneFive.CheckedChanged -= CkbtnAll_CheckedChanged;
             disableCkBtn();
+            ckbtnAll.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnHalf.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnOneThird.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnQuarter.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnOneFive.CheckedChanged += CkbtnAll_CheckedChanged;
         }
 
         private void TeQueVolume_TextChanged(object sender, EventArgs e)
