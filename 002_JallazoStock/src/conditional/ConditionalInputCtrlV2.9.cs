@@ -160,8 +160,7 @@ namespace Jallazo.Stock.conditional
             if (selectedTabPageIndex == 0)
             {
                 if (LKStockSecurity != null
-                    && multiShareholder.Properties.Items.Count > 1
-                    && lciMultiShareholder.Visibility != LayoutVisibility.Always)
+                    && multiShareholder.Properties.Items.Count > 1)
                 {
                     lciMultiShareholder.Visibility = LayoutVisibility.Always;
                 }
@@ -189,7 +188,7 @@ namespace Jallazo.Stock.conditional
             List<string> hoders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.STOCK, investorID, exchangeID);
             // With no saved entry for this key, the shareholder returned by the login manager for
             // the exchange is kept.
-            if (PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict.ContainsKey(key) && hoders.Contains(shareholder))
+            if (PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict.ContainsKey(key) && hoders.Contains(PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict[key]))
             {
                 shareholder = PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict[key];
             }
