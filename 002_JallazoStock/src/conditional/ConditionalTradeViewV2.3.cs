@@ -126,7 +126,7 @@ namespace Jallazo.Stock.conditional
                         // order. Its side picks the wording: '0' shows buy at or below its limit
                         // price and sell at or above AppendConditionPrice; any other side shows
                         // the reverse.
-                        var item = PresenterHelper.GetAllToraOrders()?.Find((t) => t.OrderSysID == orderData.condOrderdata.RelativeParam);
+                        var item = PresenterHelper.GetAllToraOrders()?.Find((t) => t.OrderSysID == orderData.condOrderdata.RelativeParam && t.ServerId == orderData.ServerId);
                         if (item != null)
                         {
                             if (item.Direction == '0')//根据开仓方向 判断条件单是波段买入还是波段卖出
@@ -246,7 +246,7 @@ namespace Jallazo.Stock.conditional
             // cancelled before the order itself, and orders already due for removal are skipped.
             if (orderData.SInfo != null && orderData.SInfo.StartsWith("wave"))      // 波段捞金条件单撤单
             {
-                var condCond = condOrderSrc.Values.FirstOrDefault(x => x.condOrderdata != null && orderData.OrderSysID == x.condOrderdata.RelativeParam); //波段捞金条件单
+                var condCond = condOrderSrc.Values.FirstOrDefault(x => x.condOrderdata != null && orderData.OrderSysID == x.condOrderdata.RelativeParam && x.ServerId == orderData.ServerId); //波段捞金条件单
                 if (orderData.IsCancled() && condCond != null && !condCond.ShouldRemove())
                 {
                     if (condCond.childCondintialOrderData != null)
