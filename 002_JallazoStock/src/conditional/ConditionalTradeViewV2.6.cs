@@ -348,8 +348,15 @@ namespace Jallazo.Stock.conditional
 
     private void ConditionalTradeView_Disposed(object sender, EventArgs e)
     {
-      presenter.Dispose();
-      uptCondOrderTimer.Enabled = false;
+      AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+      AppAccountLogouedHandler.Default.SKAccountLogined -= Default_SKAccountLogined;
+      AppAccountLogouedHandler.Default.SKV2AccountLogined -= Default_SKAccountLogined;
+      AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
+      presenter?.Dispose();
+      if (uptCondOrderTimer != null)
+      {
+        uptCondOrderTimer.Enabled = false;
+      }
       stockTradeDataDspCtrl.StopUpdateGuiTimer();
       condOrderMlgCtrl.StopTimer();
     }
