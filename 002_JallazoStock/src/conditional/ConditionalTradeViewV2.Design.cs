@@ -32,10 +32,9 @@ namespace Jallazo.Stock.conditional
             }
             else
             {
-                // An entry first stored under its TimeId is moved to its PrmKey key on any update
-                // that is not an Insert; dumpCondOrder records that this happened.
-                if (operationType != SKOperationType.Insert
-                    && orderData.TimeId != null
+                // An entry first stored under its TimeId is moved to its PrmKey key on any update;
+                // dumpCondOrder records that this happened.
+                if (orderData.TimeId != null
                     && condOrderSrc.ContainsKey(orderData.TimeId))
                 /**********************
                  *① 非修改 ; ② timeRg 存在 且 condOrderSrc中已添加  -- 操作1:导入
@@ -129,7 +128,7 @@ namespace Jallazo.Stock.conditional
                 case 3: //波段捞金
                     if ("波段捞金".Equals(orderData.CondCase) && orderData.condOrderdata != null)
                     {
-                        AppToraOrderData order = PresenterHelper.GetAllToraOrders()?.Find(t => t.OrderSysID == orderData.condOrderdata.RelativeParam);
+                        AppToraOrderData order = PresenterHelper.GetAllToraOrders()?.Find(t => t.OrderSysID == orderData.condOrderdata.RelativeParam && t.ServerId == orderData.ServerId);
                         if (order != null)
                         {
                             // Direction '0' puts the buy leg first. E.g. LimitPrice 10.5 and
@@ -232,7 +231,7 @@ namespace Jallazo.Stock.conditional
             if (orderData.SInfo != null && orderData.SInfo.StartsWith("wave"))
             {
                 // 波段捞金 条件单撤单处理逻辑
-                AppConditionalOrderData condOrder = condOrderSrc.Values.FirstOrDefault(x => x.condOrderdata != null && orderData.OrderSysID == x.condOrderdata.RelativeParam);
+                AppConditionalOrderData condOrder = condOrderSrc.Values.FirstOrDefault(x => x.condOrderdata != null && orderData.OrderSysID == x.condOrderdata.RelativeParam && x.ServerId == orderData.ServerId);
                 // Cancelling the related order of a wave entry cancels the conditional order too,
                 // child first, unless the entry is already due for removal.
                 if (orderData.IsCancled() && condOrder != null && !condOrder.ShouldRemove())
@@ -422,7 +421,7 @@ namespace Jallazo.Stock.conditional
 
                 if ("波段捞金".Equals(condOrder.CondCase) && condOrder.condOrderdata != null)
                 {
-                    AppToraOrderData order = PresenterHelper.GetAllToraOrders()?.Find(t => t.OrderSysID == condOrder.condOrderdata.RelativeParam);
+                    AppToraOrderData order = PresenterHelper.GetAllToraOrders()?.Find(t => t.OrderSysID == condOrder.condOrderdata.RelativeParam && t.ServerId == condOrder.ServerId);
                     if (order != null)
                     {
                         UpdateCondTriggerOrder(condOrder, order);
