@@ -189,6 +189,7 @@ namespace Jallazo.Stock.conditional
 
                         bool isRatio = true;
                         bool needCalcRatio = true;
+                        int ratioIndex = -1;
 
                         #region 价格类型
 
@@ -205,7 +206,7 @@ namespace Jallazo.Stock.conditional
 
                             // getSPMPriceType always returns true. An unknown text leaves the
                             // price type at Normal, so the error branch below never fires.
-                            string szPriceType = strs[i++].Trim(); //价格类型
+                            string szPriceType = strs.Length > i ? strs[i++].Trim() : string.Empty; //价格类型
                             SKPosMan_PriceType priceType;
                             if (!getSPMPriceType(szPriceType, out priceType))
                             {
@@ -256,6 +257,7 @@ namespace Jallazo.Stock.conditional
 
                         if (strs.Length >= (i + 1))
                         {
+                            ratioIndex = i;
                             string szPriceRatio = strs[i++].Trim(); //价格系数
                             double ratio;
                             getRaio(szPriceRatio, out ratio);
@@ -514,12 +516,10 @@ namespace Jallazo.Stock.conditional
                                         continue;
                                 }
 
-                                // Re-reads the price coefficient from a fixed column, 4 when the
-                                // price type is Normal and 6 otherwise, not from the running index
-                                // i. This overwrites whatever the coefficient column earlier in
-                                // the row set. Columns that shift the row, such as the 定时单 marker,
-                                // are not taken into account here.
-                                int index = spmData.IsNormal() ? 4 : 6;
+                                // Re-reads the price coefficient from the column it was read from
+                                // earlier in the row, so it is applied against the direction
+                                // written in the row.
+                                int index = ratioIndex;
                                 string lnSpRatio = strs[index].Trim();
                                 double val;
                                 getRaio(lnSpRatio, out val);
