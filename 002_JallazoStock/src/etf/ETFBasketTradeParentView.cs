@@ -114,9 +114,11 @@ namespace Jallazo.Stock.etf
         public void RunLoad()
         {
             // The dictionary is emptied before reloading, so orders from a previous account or
-            // node do not linger. This clear happens outside the mutex, while UpdateETFBasketOrder
-            // takes it.
+            // node do not linger. This clear happens under the mutex, as UpdateETFBasketOrder
+            // also takes it.
+            this.mutex.WaitOne();
             this.etfBasketOrderSrc.Clear();
+            this.mutex.ReleaseMutex();
 
             var data = CommonPresenter.Default.GetToraOrdersByBinfo("etfbasket");
             UpdateETFBasketOrder(data);
@@ -131,10 +133,12 @@ namespace Jallazo.Stock.etf
             // straight away instead of waiting for the counter check.
             Dictionary<int, AppToraOrderData> uniqueReqOrders = new Dictionary<int, AppToraOrderData>();
 
+            this.mutex.WaitOne();
             foreach (var item in etfBasketOrderSrc)
             {
                 uniqueReqOrders[item.Value.RequestID] = item.Value;
             }
+            this.mutex.ReleaseMutex();
 
             //以下是UI 操作
 
@@ -159,6 +163,8 @@ namespace Jallazo.Stock.etf
             // dictionary, the position list and both change flags are read and reset under it in
             // one pass.
             this.mutex.WaitOne();
+            try
+            {
 
             // The counter pair acts as a change flag. UpdateETFBasketOrder bumps lastRcvOrderCount
             // once per received order, and this block copies it into curRcvOrderCount at the end.
@@ -226,7 +232,11 @@ namespace Jallazo.Stock.etf
                 }
                 updatePosition = false;
             }
+            }
+            finally
+            {
             this.mutex.ReleaseMutex();
+            }
         }
 
         private void InitControl()
