@@ -242,6 +242,7 @@ namespace Jallazo.Stock.etf
                         else
                         {
                             ShowToast(item.SecurityID + "(" + item.SecurityName + ")不能买入碎股，将跳过此委托");
+                            continue;
                         }
                     }
                     // vol is checked after rounding, so a zero or negative volume is skipped on
@@ -280,7 +281,8 @@ namespace Jallazo.Stock.etf
                     var sinst = PresenterHelper.FindSecurity(item.SecurityID + "." + item.ExchangeID);
                     // Market-price members are sent as OrderTypeStockMarketA with Day only when
                     // the security is found with product Stock. A security found with another
-                    // product sends nothing for this member.
+                    // product is sent as OrderTypeStockMarketB with IOC; a security not found
+                    // sends nothing for this member.
                     if (item.IsMarketOrder()) // 当价格策略为市价时
                     {
                         if (sinst != null)
@@ -294,12 +296,12 @@ namespace Jallazo.Stock.etf
                                     MonitorPriceType.OrderTypeStockMarketA, ApiStockTimeConditionType.Day, ApiStockVolumeConditionType.AV,
                                     vol, item.OrderPrice, "etfbasket#" + key);
                             }
-                        }
-                        else
-                        {
-                            OrderInsertTemplatePresenter.Default.RequestOrderInsert(sinst, basketOrderDirection,
-                                      MonitorPriceType.OrderTypeStockMarketB, ApiStockTimeConditionType.IOC, ApiStockVolumeConditionType.AV,
-                                      vol, item.OrderPrice, "etfbasket#" + key);
+                            else
+                            {
+                                OrderInsertTemplatePresenter.Default.RequestOrderInsert(sinst, basketOrderDirection,
+                                          MonitorPriceType.OrderTypeStockMarketB, ApiStockTimeConditionType.IOC, ApiStockVolumeConditionType.AV,
+                                          vol, item.OrderPrice, "etfbasket#" + key);
+                            }
                         }
                     }
                     else // 价格策略不是市价，则都是限价委托
@@ -323,6 +325,8 @@ namespace Jallazo.Stock.etf
         private void Btn_deletemember_MouseClick(object sender, MouseEventArgs e)
         {
             var row = gridEtfMember.GetSelectedRowData();
+            if (row == null)
+                return;
             var key = cbe_baskets.Text;
             var v = gridETFBasketSrc.TryGetValue(key, out var m);
             if (v)
@@ -552,11 +556,12 @@ namespace Jallazo.Stock.etf
             // not applied to it.
             if (gridETFBasketSrc.ContainsKey(key))
             {
-                cbe_baskets.SelectedText = key;
+                cbe_baskets.SelectedItem = key;
                 return;
             }
             // 默认买入
             cke_directionbuy.Checked = true;
+            basketOrderDirection = ApiToraDirectionType.FB_Buy;
 
             // 补单预设插入备选项
             cbeEtfSrc.Add(etf);
@@ -609,11 +614,14 @@ namespace Jallazo.Stock.etf
             if(e.TargetDirection == ApiToraDirectionType.FB_Buy)
             {
                 cke_directionbuy.Checked = true;
+                basketOrderDirection = ApiToraDirectionType.FB_Buy;
             }
             else
             {
                 cke_directionsell.Checked = true;
+                basketOrderDirection = ApiToraDirectionType.FB_Sell;
             }
+            UpdateBasketOrderDirection();
             // A price type not in priceTypes leaves the current rule selected. Otherwise setting
             // SelectedIndex raises SelectedIndexChanged and reprices the basket on screen.
             var target = priceTypes.ToList().IndexOf(e.BasketOrderPriceType);
