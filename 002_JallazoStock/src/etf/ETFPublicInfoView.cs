@@ -149,7 +149,7 @@ namespace Jallazo.Stock.etf
                 // Net value per creation unit; a NAV of 1.2 with a unit of 100000 shows
                 // 120,000.00.
                 this.lbl_preValueUnit.Text = (target.NAV * target.CreationRedemptionUnit).ToString("N2");
-                this.lbl_preMinValueUnit.Text = (target.NAVperCU * target.CreationRedemptionUnit).ToString("N2");
+                this.lbl_preMinValueUnit.Text = target.NAVperCU.ToString("N2");
 
                 // The grid is cleared before the basket is replaced because the old members are no
                 // longer recalculated.
