@@ -772,7 +772,7 @@ public partial class YMDVw : UserControl, IYMDView<YmdPresenter> {
         // Buy capacity comes from a query.
         if (cur_direction_type == TTORATstpDirectionType.TORA_TSTP_D_Buy) {
             //如果是资金账户的切换,需要刷新最大量
-            DoQryMaxVolume();
+            DoQryMaxVolumeNoCheck();
             return;
         }
         // Sell capacity is the available quantity of the position matching security, exchange,
