@@ -10,9 +10,9 @@ namespace Jallazo.WorkingFlow4.API
         {
             // The caller owns this unmanaged block and must release it with Marshal.FreeHGlobal.
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(fld));
-            // With fDeleteOld true, StructureToPtr frees the fields of whatever already sits at
-            // ptr, and AllocHGlobal leaves that memory uninitialized.
-            Marshal.StructureToPtr(fld, ptr, true);
+            // fDeleteOld stays false: AllocHGlobal leaves that memory uninitialized, so nothing
+            // at ptr may be freed.
+            Marshal.StructureToPtr(fld, ptr, false);
 
             return ptr;
         }
