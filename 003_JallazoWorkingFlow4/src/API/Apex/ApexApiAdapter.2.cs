@@ -670,8 +670,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
             this.skCallbacks.cbRspSK_MOM_LofWithdrawEx_ASync = new ApexStServerDef.RspSK_MOM_LofWithdrawEx_ASync(this.apextradeHandler.RspSK_MOM_LofWithdrawEx_ASync);
             this.skCallbacks.cbRspSK_MOM_LofTradableQtyEx = new ApexStServerDef.RspSK_MOM_LofTradableQtyEx(this.apextradeHandler.RspSK_MOM_LofTradableQtyEx);
             this.skCallbacks.cbRspSK_MOM_QueryPSQYEx = new ApexStServerDef.RspSK_MOM_QueryPSQYEx(this.apextradeHandler.RspSK_MOM_QueryPSQYEx);
-            this.skCallbacks.cbRspSK_MOM_RtnSetFuncCallback = new ApexStServerDef.RspSK_MOM_RtnSetFuncCallback(this.apextradeHandler.RspSK_MOM_RtnSetMsgCallback);
-            this.skCallbacks.cbRspSK_MOM_RtnSetMsgCallback = new ApexStServerDef.RspSK_MOM_RtnSetMsgCallback(this.apextradeHandler.RspSK_MOM_RtnSetFuncCallback);
+            this.skCallbacks.cbRspSK_MOM_RtnSetFuncCallback = new ApexStServerDef.RspSK_MOM_RtnSetFuncCallback(this.apextradeHandler.RspSK_MOM_RtnSetFuncCallback);
+            this.skCallbacks.cbRspSK_MOM_RtnSetMsgCallback = new ApexStServerDef.RspSK_MOM_RtnSetMsgCallback(this.apextradeHandler.RspSK_MOM_RtnSetMsgCallback);
             // MOMALGO responses for user init and the grid, TWAP, TWAP+ and TPOV algorithms go to
             // the same handler. They answer the MOMALGO_S01/S02 calls made further down.
             this.skCallbacks.cbRspSK_MOMALGO_InitUser = new ApexStServerDef.RspSK_MOMALGO_InitUser(this.apextradeHandler.RspSK_MOMALGO_InitUser);
@@ -1018,9 +1018,10 @@ namespace Jallazo.WorkingFlow4.API.Apex
         /// </summary>
         public void MOMALGO_S02_HandleTwap(S05CombOrderData mCombOrderToOprt, SKOperationType sKOperationType)
         {
-            // The investor ID is read before the empty check below. If it was empty, asset, user
-            // and shareholder lookups use the empty value, while InvestorID itself is then filled
-            // from the login.
+            // An empty investor ID is filled from the login before it is read, so asset, user
+            // and shareholder lookups use the filled value.
+            if (string.IsNullOrEmpty(mCombOrderToOprt.InvestorID))
+                mCombOrderToOprt.InvestorID = Global.LoginedStockInvestorID;
             var invertorId = mCombOrderToOprt.InvestorID;
             string accountid = "";
             AppAssetData assetData = new XtraMyAssetModel().GetToraAssetByInverstroID(invertorId);
@@ -1028,10 +1029,7 @@ namespace Jallazo.WorkingFlow4.API.Apex
             {
                 accountid = assetData.AccountId;
             }
-            if (string.IsNullOrEmpty(mCombOrderToOprt.InvestorID))
-                mCombOrderToOprt.InvestorID = Global.LoginedStockInvestorID;
-            // An empty UserID is filled with the investor ID, not with the login user ID as in the
-            // grid path.
+            // An empty UserID is filled with the (filled) investor ID.
             if (string.IsNullOrEmpty(mCombOrderToOprt.UserID))
                 mCombOrderToOprt.UserID = invertorId;
             if (string.IsNullOrEmpty(mCombOrderToOprt.AccountID))
