@@ -835,8 +835,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
             skCallbacks.cbRspSK_MOM_LofWithdrawEx_ASync = apextradeHandler.RspSK_MOM_LofWithdrawEx_ASync;
             skCallbacks.cbRspSK_MOM_LofTradableQtyEx = apextradeHandler.RspSK_MOM_LofTradableQtyEx;
             skCallbacks.cbRspSK_MOM_QueryPSQYEx = apextradeHandler.RspSK_MOM_QueryPSQYEx;
-            skCallbacks.cbRspSK_MOM_RtnSetFuncCallback = apextradeHandler.RspSK_MOM_RtnSetMsgCallback;
-            skCallbacks.cbRspSK_MOM_RtnSetMsgCallback = apextradeHandler.RspSK_MOM_RtnSetFuncCallback;
+            skCallbacks.cbRspSK_MOM_RtnSetFuncCallback = apextradeHandler.RspSK_MOM_RtnSetFuncCallback;
+            skCallbacks.cbRspSK_MOM_RtnSetMsgCallback = apextradeHandler.RspSK_MOM_RtnSetMsgCallback;
             /////MOM子策略[初始化相关]
             skCallbacks.cbRspSK_MOMALGO_InitUser = apextradeHandler.RspSK_MOMALGO_InitUser;
             ///MOM-GridTrade-S01
@@ -1210,8 +1210,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
         public void MOMALGO_S02_HandleTwap(S05CombOrderData mCombOrderToOprt, SKOperationType sKOperationType)
         {
             // investorID holds the value as passed in, before the default from Global is applied
-            // below. The asset lookup, the UserID default and the shareholder lookup all use this
-            // value, not the defaulted one.
+            // below. The asset lookup uses this value; the UserID default and the shareholder
+            // lookup use the defaulted one.
             string investorID = mCombOrderToOprt.InvestorID;
             string accountid = ""; //投资者账户ID
             XtraMyAssetModel xtraMyAssetModel = new XtraMyAssetModel();
@@ -1225,6 +1225,7 @@ namespace Jallazo.WorkingFlow4.API.Apex
             {
                 mCombOrderToOprt.InvestorID = Global.LoginedStockInvestorID;
             }
+            investorID = mCombOrderToOprt.InvestorID;
             // UserID defaults to the investor ID, not to a separate user ID.
             if (string.IsNullOrEmpty(mCombOrderToOprt.UserID))
             {
@@ -1237,7 +1238,7 @@ namespace Jallazo.WorkingFlow4.API.Apex
            
             if (string.IsNullOrEmpty(mCombOrderToOprt.ShareHolderID))
             {
-                // The shareholder code is looked up for the investor ID as passed in and the
+                // The shareholder code is looked up for the defaulted investor ID and the
                 // order's exchange, and only when the order has none.
                 string shareHolderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.Stock, investorID, (ToraExchangeType)mCombOrderToOprt.iExchangeID);
                 mCombOrderToOprt.ShareHolderID = shareHolderID;
