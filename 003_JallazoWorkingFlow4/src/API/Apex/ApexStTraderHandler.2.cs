@@ -1231,7 +1231,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
             {
                 if (!time.Contains(":") && time.Length >= 6)
                 {
-                    return time.Substring(0, 2) + ":" + time.Substring(2, 2) + ":" + time.Substring(4, 2);
+                    int s = time.Length >= 14 ? 8 : 0;
+                    return time.Substring(s, 2) + ":" + time.Substring(s + 2, 2) + ":" + time.Substring(s + 4, 2);
                 }
                 else if (!string.IsNullOrEmpty(time) && time.Length >= 8)
                 {
@@ -1739,6 +1740,7 @@ namespace Jallazo.WorkingFlow4.API.Apex
                         }
                     }
 
+                    DoSendEvent(AppWorkingFlowEventType.StockQryOrder, mtr);
                 }
             }
 
