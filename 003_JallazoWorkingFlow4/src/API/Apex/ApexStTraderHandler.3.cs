@@ -745,7 +745,8 @@ namespace Jallazo.WorkingFlow4.API.apex
 
             if (!time.Contains(":") && time.Length >= 6)
             {
-                return time.Substring(0, 2) + ":" + time.Substring(2, 2) + ":" + time.Substring(4, 2);
+                int s = time.Length >= 14 ? 8 : 0;
+                return time.Substring(s, 2) + ":" + time.Substring(s + 2, 2) + ":" + time.Substring(s + 4, 2);
             }
             else
             {
@@ -1086,6 +1087,7 @@ namespace Jallazo.WorkingFlow4.API.apex
                         if (!string.IsNullOrEmpty(fld.InsertTime))
                             fld.InsertTime = MergerTime(fld.InsertTime);
 
+                        DoSendEvent(AppWorkingFlowEventType.NoticeUI_RspOrderInsert, response);
                     }
 
                 }
