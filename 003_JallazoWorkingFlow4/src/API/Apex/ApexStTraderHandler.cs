@@ -1360,8 +1360,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
                     {
                         TraceHelper.Default.Info($"Apex查询Postion:last={last} body={body}");
                         qryPositionEndFlag = true;
-                        // Set only from a successful, non-empty last row. Otherwise
-                        // QueryPositionTask keeps polling.
+                        // Taken from a successful, non-empty last row. Any other last row ends
+                        // the paged load with index 1 below.
                         qryPositionIndex = stockPosition.BrowIndex;
                     }
                 }
@@ -1369,6 +1369,11 @@ namespace Jallazo.WorkingFlow4.API.Apex
 
             if (last == 1)
             {
+                if (!qryPositionEndFlag)
+                {
+                    qryPositionIndex = 1;
+                    qryPositionEndFlag = true;
+                }
                 stockQueryController.QueryDone(AppAssetType.RIGHT_STOCK);
             }
         }
@@ -1463,7 +1468,7 @@ namespace Jallazo.WorkingFlow4.API.Apex
                     {
                         TraceHelper.Default.Info($"Apex查询Order:last={last} body={body}");
                         // The BrowIndex of the last row drives the paging in QueryOrderTask. A
-                        // failed or empty last reply never sets the flag.
+                        // failed or empty last reply ends it with index 1 below.
                         qryOrderEndFlag = true;
                         qryOrderIndex = orderRsp.rsp.BrowIndex;
                     }
@@ -1474,6 +1479,11 @@ namespace Jallazo.WorkingFlow4.API.Apex
             // row, even a failed or empty one.
             if (last == 1)
             {
+                if (!qryOrderEndFlag)
+                {
+                    qryOrderIndex = 1;
+                    qryOrderEndFlag = true;
+                }
                 Global.StockTodayQryFlag.order = true;
                 ToastShowTimeManage.ResposeShow = true;
                 stockQueryController.QueryDone(AppAssetType.RIGHT_STOCK);
@@ -1482,7 +1492,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
 
         /// <summary>
         /// Normalises a time to HH:mm:ss. A string with no colon and at least 6 characters is built
-        /// from its first six, e.g. 160024 becomes 16:00:24. A string with a colon keeps its first
+        /// from its first six, or from the six after the date when it has at least 14, e.g. 160024
+        /// and 20250103160024 become 16:00:24. A string with a colon keeps its first
         /// 8 characters, e.g. 16:00:24.500 becomes 16:00:24. Empty input gives an empty string, and
         /// so does a string with a colon that is shorter than 8 characters.
         /// </summary>
@@ -1495,7 +1506,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
             //专用于智能柜台
             if (!time.Contains(":") && time.Length >= 6)
             {
-                return time.Substring(0, 2) + ":" + time.Substring(2, 2) + ":" + time.Substring(4, 2);
+                int s = time.Length >= 14 ? 8 : 0;
+                return time.Substring(s, 2) + ":" + time.Substring(s + 2, 2) + ":" + time.Substring(s + 4, 2);
             }
 
             //之前的数据是160024，现在的是20250103160024
@@ -1540,6 +1552,11 @@ namespace Jallazo.WorkingFlow4.API.Apex
             if (last == 1)
             {
                 // Today's-trades flag and the query controller are updated on any last row.
+                if (!qryTradeEndFlag)
+                {
+                    qryTradeIndex = 1;
+                    qryTradeEndFlag = true;
+                }
                 Global.StockTodayQryFlag.trade = true;
                 stockQueryController.QueryDone(AppAssetType.RIGHT_STOCK);
             }
@@ -1996,6 +2013,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
                             {
                                 data.InsertTime = MergerTime(data.InsertTime);
                             }
+
+                            DoSendEvent(AppWorkingFlowEventType.RSP_ORDER_INFO, manageTradeResponse);
                         }
                     }
                 }
