@@ -357,9 +357,9 @@ namespace Jallazo.WorkingFlow4.API.CQC
         }
         public override void OnRtnConceptionIndexData(PELBELIX.CQCVDConceptionIndexDataField pConceptionIndexData)
         {
-            // This push is tagged with the unsubscribe reply id. The region and industry pushes
-            // use their subscribe id.
-            MarketSectorHandler.HandleRtn(((int)PELBELIX.pelbelix.QCVD_RA_RspUnSubConceptionIndexData).ToString(), makeUpJson(pConceptionIndexData, "", false, false, false));
+            // This push is tagged with the subscribe reply id, as the region and industry pushes
+            // are.
+            MarketSectorHandler.HandleRtn(((int)PELBELIX.pelbelix.QCVD_RA_RspSubConceptionIndexData).ToString(), makeUpJson(pConceptionIndexData, "", false, false, false));
         }
         #endregion
 
