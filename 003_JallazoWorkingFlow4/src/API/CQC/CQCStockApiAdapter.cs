@@ -73,8 +73,8 @@ namespace Jallazo.WorkingFlow4.API.CQC
 		}
 		public void QryCQCCreditNodePos()
 		{
-			// This credit position query still goes through the cash handler, not Credittrader.
-			trader.QryCreditNodePos();
+			// This credit position query goes through the credit handler, Credittrader.
+			Credittrader.QryCreditNodePos();
 		}
 		public void QryQueueOrder(InquiryQueueingOrdersField filed)
 		{
