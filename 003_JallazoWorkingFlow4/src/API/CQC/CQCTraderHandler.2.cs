@@ -1294,7 +1294,7 @@ namespace Jallazo.WorkingFlow4.API.CQC
             me.IsLast = true;
             // For a pushed order with this direction code, the repo order query is queued again.
             // It is not gated by QryPrematurityRepoOrderDone.
-            if (order.Direction == '6')
+            if (order != null && order.Direction == '6')
             {
                 stockQueryController.QueueQuery(AppAssetType.Stock, AppWorkingFlowType.SotckQueryRepoOrder, null);
             }
@@ -2400,7 +2400,7 @@ namespace Jallazo.WorkingFlow4.API.CQC
             {
                 //出错
 
-                TraceHelper.Default.Error("订阅ETF试算失败，inst=" + pSpecificSecurity.SecurityID + ",err=" + pRspInfo.ErrorMsg);
+                TraceHelper.Default.Error("订阅ETF试算失败，inst=" + pSpecificSecurity?.SecurityID + ",err=" + pRspInfo.ErrorMsg);
                 return;
             }
         }
@@ -2416,7 +2416,7 @@ namespace Jallazo.WorkingFlow4.API.CQC
             if (pRspInfo != null && pRspInfo.ErrorID != 0)
             {
                 //出错
-                TraceHelper.Default.Error("退订ETF试算失败，inst=" + pSpecificSecurity.SecurityID + ",err=" + pRspInfo.ErrorMsg);
+                TraceHelper.Default.Error("退订ETF试算失败，inst=" + pSpecificSecurity?.SecurityID + ",err=" + pRspInfo.ErrorMsg);
                 return;
             }
             if (pSpecificSecurity == null)
