@@ -71,6 +71,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 if (!this.optionMarketQueue.IsEmpty)
                 {
+                    try
+                    {
                     Dictionary<string, AppMarketData> priceMarketMap = new Dictionary<string, AppMarketData>();
                     // Count is taken once so the batch ends even while producers keep enqueuing;
                     // items added after this point wait for the next pass.
@@ -84,11 +86,15 @@ namespace Jallazo.WorkingFlow4.API
                         AppMarketData appMarketData = new AppMarketData(result);
                         priceMarketMap[appMarketData.PrmKey] = appMarketData;
                     }
-                    // There is no try/catch here, unlike the Tora loop. An exception from the
-                    // AppMarketData conversion or from SendEvent ends this thread for good.
+                    // As in the Tora loop, an exception from the AppMarketData conversion or from
+                    // SendEvent is caught and the current batch is dropped.
                     ManageApiMarketSubscriptionResponse response = new ManageApiMarketSubscriptionResponse(AppWorkingFlowType.RPX_EVENT_MARKET);
                     response.OptionMarketColl = priceMarketMap.Values.ToList();
                     AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.MarketData, response);
+                    }
+                    catch (Exception ex)
+                    {
+                    }
                 }
                 Thread.Sleep(1);
             }
@@ -263,12 +269,14 @@ namespace Jallazo.WorkingFlow4.API
         
         /// <summary>
         /// Same shape as the option loop, but a batch is sent only when the map is non-empty.
-        /// Exceptions are not caught here either, so one would end the thread.
+        /// Exceptions are caught here too, so one only drops the current batch.
         /// </summary>
         private void handleCtpMarket()
         {
             while (dealMarket)
             {
+                try
+                {
                 Dictionary<string, AppMarketData> priceMarketMap = new Dictionary<string, AppMarketData>();
 
                 if (!this.ctpMarketQueue.IsEmpty)
@@ -287,6 +295,10 @@ namespace Jallazo.WorkingFlow4.API
                     ManageApiMarketSubscriptionResponse response = new ManageApiMarketSubscriptionResponse(AppWorkingFlowType.RPX_EVENT_MARKET__CTP);
                     response.CtpMarketColl = priceMarketMap.Values.ToList();
                     AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.MarketData, response);
+                }
+                }
+                catch (Exception ex)
+                {
                 }
                 Thread.Sleep(1);
             }
