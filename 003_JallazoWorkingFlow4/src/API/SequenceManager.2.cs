@@ -63,8 +63,8 @@ namespace Jallazo.WorkingFlow4.API
 		private CTPLocalSesstionData LoacalSessionId = new CTPLocalSesstionData();
 
 		/// <summary>
-		/// Each Next property increments under the lock but reads the field after releasing it, so
-		/// two concurrent callers can both see the later value.
+		/// Each Next property increments and reads the field under the lock, so concurrent callers
+		/// each get a distinct value.
 		/// </summary>
 		public int NextInnerMarkIdRef
 		{
@@ -72,9 +72,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					InnerMarkId++;
+					return ++InnerMarkId;
 				}
-				return InnerMarkId;
 			}
 		}
 
@@ -84,9 +83,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					stockOptionOrderRef++;
+					return ++stockOptionOrderRef;
 				}
-				return stockOptionOrderRef;
 			}
 		}
 
@@ -96,9 +94,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					ctpOrderRef++;
+					return ++ctpOrderRef;
 				}
-				return ctpOrderRef;
 			}
 		}
 
@@ -108,9 +105,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					toraOrderRef++;
+					return ++toraOrderRef;
 				}
-				return toraOrderRef;
 			}
 		}
 
@@ -120,9 +116,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					skSequenceId++;
+					return ++skSequenceId;
 				}
-				return skSequenceId;
 			}
 		}
 
@@ -140,9 +135,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					stockOptionRequestID++;
+					return ++stockOptionRequestID;
 				}
-				return stockOptionRequestID;
 			}
 		}
 
@@ -152,9 +146,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					toraRequestId++;
+					return ++toraRequestId;
 				}
-				return toraRequestId;
 			}
 		}
 
@@ -164,9 +157,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					toraCQCRequestId++;
+					return ++toraCQCRequestId;
 				}
-				return toraCQCRequestId;
 			}
 		}
 
@@ -176,9 +168,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					mCreditRequestId++;
+					return ++mCreditRequestId;
 				}
-				return mCreditRequestId;
 			}
 		}
 
@@ -188,9 +179,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					mCreditOrderRef++;
+					return ++mCreditOrderRef;
 				}
-				return mCreditOrderRef;
 			}
 		}
 
@@ -200,9 +190,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					ctpRequestId++;
+					return ++ctpRequestId;
 				}
-				return ctpRequestId;
 			}
 		}
 
@@ -212,9 +201,8 @@ namespace Jallazo.WorkingFlow4.API
 			{
 				lock (mlocker)
 				{
-					apexOrderId++;
+					return ++apexOrderId;
 				}
-				return apexOrderId;
 			}
 		}
 
@@ -337,8 +325,11 @@ namespace Jallazo.WorkingFlow4.API
 
 		private void ResumeSequence()
 		{
-			// FileMode.Open throws if sequence.flow does not exist yet, so a first run needs the
-			// file to be present.
+			// A missing sequence.flow on a first run leaves the counters at their initial values.
+			if (!File.Exists(SequenceLocalPath))
+			{
+				return;
+			}
 			using (FileStream fileStream = new FileStream(SequenceLocalPath, FileMode.Open))
 			{
 				var fileEncode = EncodingHelper.DetectEncodingByUDE(fileStream);
