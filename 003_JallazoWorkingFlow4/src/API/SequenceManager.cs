@@ -55,9 +55,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    InnerMarkId++;
+                    return ++InnerMarkId;
                 }
-                return InnerMarkId;
             }
         }
 
@@ -67,9 +66,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++stockOptionOrderRef;
+                    return ++stockOptionOrderRef;
                 }
-                return stockOptionOrderRef;
             }
         }
 
@@ -79,9 +77,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++ctpOrderRef;
+                    return ++ctpOrderRef;
                 }
-                return ctpOrderRef;
             }
         }
 
@@ -91,9 +88,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++toraOrderRef;
+                    return ++toraOrderRef;
                 }
-                return toraOrderRef;
             }
         }
 
@@ -103,9 +99,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++skSequenceId;
+                    return ++skSequenceId;
                 }
-                return skSequenceId;
             }
         }
         /// <summary>
@@ -121,9 +116,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++stockOptionRequestID;
+                    return ++stockOptionRequestID;
                 }
-                return stockOptionRequestID;
             }
         }
 
@@ -133,9 +127,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++toraRequestId;
+                    return ++toraRequestId;
                 }
-                return toraRequestId;
             }
         }
         public int NextToraCQCRequestId
@@ -144,9 +137,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++toraCQCRequestId;
+                    return ++toraCQCRequestId;
                 }
-                return toraCQCRequestId;
             }
         }
 
@@ -156,9 +148,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++mCreditRequestId;
+                    return ++mCreditRequestId;
                 }
-                return mCreditRequestId;
             }
         }
 
@@ -168,9 +159,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++mCreditOrderRef;
+                    return ++mCreditOrderRef;
                 }
-                return mCreditOrderRef;
             }
         }
 
@@ -180,9 +170,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++ctpRequestId;
+                    return ++ctpRequestId;
                 }
-                return ctpRequestId;
             }
         }
         private Jallazo.Common.MetaData.CTPLocalSesstionData LoacalSessionId = new Jallazo.Common.MetaData.CTPLocalSesstionData();//本端当日提交请求的sesionid
@@ -194,29 +183,30 @@ namespace Jallazo.WorkingFlow4.API
         /// </summary>
         public void DoAppendCTPSessionId(string accountID,string id)
         {          
-            // Cleared first so that a missing file and a stale date both end up with a fresh empty
+            // Starts as null so that a missing file and a stale date both end up with a fresh empty
             // list below.
-            LoacalSessionId = null;
-            var filepath = "nativ\\LocalSession_" + accountID + ".json";
-            var ret = JsonConfigHelper.ReadConfig<Jallazo.Common.MetaData.CTPLocalSesstionData>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, filepath));
+            Jallazo.Common.MetaData.CTPLocalSesstionData session = null;
+            var filepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nativ\\LocalSession_" + accountID + ".json");
+            var ret = JsonConfigHelper.ReadConfig<Jallazo.Common.MetaData.CTPLocalSesstionData>(filepath);
             if (ret != null)
             {
                 if (ret.TradeDate == DateTime.Now.ToString("yyyyMMdd"))
                 {
-                    LoacalSessionId = ret;
+                    session = ret;
                 }                 
             }          
-            if (LoacalSessionId == null)
+            if (session == null)
             {
-                LoacalSessionId = new Jallazo.Common.MetaData.CTPLocalSesstionData();
-                LoacalSessionId.localSessionId = new List<string>();               
+                session = new Jallazo.Common.MetaData.CTPLocalSesstionData();
+                session.localSessionId = new List<string>();
             }
-            LoacalSessionId.localSessionId.Add(id);
+            session.localSessionId.Add(id);
                        
             // The list is re-stamped with today's date on every write.
             String date = DateTime.Now.ToString("yyyyMMdd");
-            LoacalSessionId.TradeDate = date;
-            JsonConfigHelper.WriteConfig<Jallazo.Common.MetaData.CTPLocalSesstionData>(LoacalSessionId, filepath);
+            session.TradeDate = date;
+            LoacalSessionId = session;
+            JsonConfigHelper.WriteConfig<Jallazo.Common.MetaData.CTPLocalSesstionData>(session, filepath);
         }
 
         public void AppendBoduanRequestID(int requestID)
@@ -316,9 +306,8 @@ namespace Jallazo.WorkingFlow4.API
             {
                 lock (mlocker)
                 {
-                    ++apexOrderId;
+                    return ++apexOrderId;
                 }
-                return apexOrderId;
             }
         }
         #endregion
