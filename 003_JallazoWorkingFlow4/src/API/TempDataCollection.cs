@@ -202,15 +202,17 @@ namespace Jallazo.WorkingFlow4.API
 
                             di[name] = _val;
                         }
+                    }
 
+                    // When nothing was collected the loop body never runs, so no response is sent
+                    // for this batch.
+                    if (di.Count > 0)
+                    {
                         ManageSkS04Response response = new ManageSkS04Response(AppWorkingFlowType.QueryNewToraBasket_11);
                         response.basketColl = di.Values.ToList();
 
                         AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.StockHK_Prod_Data_Coming, response);
                     }
-
-                    // When nothing was collected the loop body never runs, so no response is sent
-                    // for this batch.
                     TempDataCollection.tS4SpotColl.Clear();
                 }
             }
