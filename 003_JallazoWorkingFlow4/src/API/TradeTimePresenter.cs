@@ -5,12 +5,14 @@ using System.Threading;
 namespace Jallazo.WorkingFlow4.API
 {
     /// <summary>
-    /// Clock seeded once from the Date header of a web response, then advanced locally one second
-    /// per loop pass.
+    /// Clock seeded once from the Date header of a web response, then advanced locally by the time
+    /// elapsed since seeding, refreshed once per loop pass.
     /// </summary>
     public class TradeTimePresenter
     {
         DateTime CurentTime = DateTime.MinValue;
+        DateTime SeedTime = DateTime.MinValue;
+        System.Diagnostics.Stopwatch Tick = new System.Diagnostics.Stopwatch();
         bool IsDisposed = false;
         public static TradeTimePresenter TimeMange=new TradeTimePresenter();
 
@@ -42,11 +44,11 @@ namespace Jallazo.WorkingFlow4.API
                 {
                     break;
                 }
-                // Once seeded, the web is never asked again. Each pass adds exactly one second and
-                // sleeps 1000 ms.
+                // Once seeded, the web is never asked again. Each pass sets the seed plus the
+                // measured elapsed time and sleeps 1000 ms.
                 if (CurentTime != DateTime.MinValue)
                 {
-                    CurentTime = CurentTime.AddSeconds(1);
+                    CurentTime = SeedTime.Add(Tick.Elapsed);
                     System.Threading.Thread.Sleep(1000);
                 }
                 else
@@ -54,7 +56,9 @@ namespace Jallazo.WorkingFlow4.API
                     // A failed request returns local time, which still counts as seeded. Only a
                     // header that GMT2Local cannot parse yields MinValue, and then the loop asks
                     // again at once.
-                    CurentTime = GetNetDateTime();
+                    SeedTime = GetNetDateTime();
+                    Tick = System.Diagnostics.Stopwatch.StartNew();
+                    CurentTime = SeedTime;
                 }
             }          
         }
