@@ -1834,6 +1834,10 @@ namespace Jallazo.WorkingFlow4.API.credit
             {
                 response.crtRspInquiryStockPosition4 = Tuple.Create(SecurityID, ExchangeID, CurrentPosition, AvailablePosition);
                 DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
+                if (bIsLast)
+                {
+                    creditQueryController.QueryDone(AppAssetType.Credit);
+                }
                 return;
             }
 
