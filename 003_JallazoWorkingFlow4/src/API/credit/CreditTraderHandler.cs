@@ -1800,6 +1800,10 @@ namespace Jallazo.WorkingFlow4.API.credit
             {
                 response.crtRspInquiryStockPosition4 = Tuple.Create(securityID, exId, ccPos, unabPos);
                 DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                if (bIsLast)
+                {
+                    creditQueryController.QueryDone(AppAssetType.Debt);
+                }
                 return;
             }
 
@@ -1959,7 +1963,7 @@ namespace Jallazo.WorkingFlow4.API.credit
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.DepostanAccount);
+                creditQueryController.QueryDone(AppAssetType.Debt);
             }
             if (!IsErrHappened(pRspInfo, out string errInfo) && pInvestorTradingFee is object)
             {
