@@ -470,7 +470,7 @@ namespace Jallazo.WorkingFlow4.API.downloaddll
                 download_suscess_flags = new bool[7] { false, false, false, false, false, false,false };
                 download_paths = new string[] { "", "", "", "", "", "","" };
 
-                if (DllExist())
+                if (DllExist() && TryInit())
                 {
                     // The option list is not requested here, and the wait below expects exactly
                     // seven answers.
