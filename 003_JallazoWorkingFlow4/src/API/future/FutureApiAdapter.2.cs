@@ -23,6 +23,7 @@ namespace Jallazo.WorkingFlow4.API.future
             this.apiDldHandler = mApiDlHandler;
         }
         AppLoginEnvironment curMdLgEnvironment = AppLoginEnvironment.Production;//当前行情登录环境
+        bool mdLoggedIn = false;
         public void InitApi(HashSet<string> subSecuritySet = null)
         {
             this.futureMdSpi = new FutureMdHandler(subSecuritySet);//初始化行情API对象
@@ -37,10 +38,11 @@ namespace Jallazo.WorkingFlow4.API.future
 
         public void LoginMarket(AppLoginEnvironment lgEnvr, string[] marketAddress, bool force)
         {
-            // The default Production value counts as "not logged in yet". The first call logs in
-            // on the existing handler, and only later calls decide whether to rebuild it.
-            if (this.curMdLgEnvironment == AppLoginEnvironment.Production)
+            // The first call logs in on the existing handler, and only later calls decide
+            // whether to rebuild it.
+            if (!this.mdLoggedIn)
             {
+                    this.mdLoggedIn = true;
                     this.curMdLgEnvironment = lgEnvr;
                  TraceHelper.Default.Info("期货,行情登录," + this.curMdLgEnvironment.ToString());
                 this.futureMdSpi.DoLogin(marketAddress);
@@ -63,8 +65,8 @@ namespace Jallazo.WorkingFlow4.API.future
 
         /// <summary>
         /// isMD picks the path. Market login reuses the handler made by InitApi, so InitApi must
-        /// run first. Trader login always builds a new trader handler and does not dispose any
-        /// previous one.
+        /// run first. Trader login always builds a new trader handler and disposes any
+        /// previous one first.
         /// </summary>
         public void Login(APIServerAddressData server, string acctID, string acctPass, bool isMD, string stdAuthToken = "")
         {
@@ -74,6 +76,8 @@ namespace Jallazo.WorkingFlow4.API.future
             }
             else
             {
+                if (futureTraderSpi != null)
+                    futureTraderSpi.Dispose();
                 futureTraderSpi = new FutureTraderHandler();
                 futureTraderSpi.DoLoginQuick (server, acctID, acctPass);
             }
