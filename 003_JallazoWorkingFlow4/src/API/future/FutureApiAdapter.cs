@@ -96,6 +96,7 @@ namespace Jallazo.WorkingFlow4.API.future
             }
             else
             {
+                futureTraderSpi?.Dispose();
                 futureTraderSpi = new FutureTraderHandler();
                 futureTraderSpi.DoLoginQuick(server, acctID, acctPass);
             }
