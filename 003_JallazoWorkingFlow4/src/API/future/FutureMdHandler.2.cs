@@ -32,6 +32,7 @@ namespace Jallazo.WorkingFlow4.API.future
         /// </summary>
         readonly public HashSet<string> subSecuritySet = new HashSet<string>();
         System.Threading.Thread thread;
+        volatile bool isDisposed;
         string lgMDFront = "";
 
         /// <summary>
@@ -46,8 +47,9 @@ namespace Jallazo.WorkingFlow4.API.future
             this.ctpMdApi = CThostFtdcMdApi.CreateFtdcMdApi();
             this.ctpMdApi.RegisterSpi(this); // 注册事件类
 
-            // The thread is a foreground thread. While it waits, it keeps the process alive.
+            // The thread is a background thread. It does not keep the process alive and ends after Dispose.
             thread = new System.Threading.Thread(doReSubscribeMarketOnTime);
+            thread.IsBackground = true;
             thread.Start();
         }
         /// <summary>
@@ -57,7 +59,7 @@ namespace Jallazo.WorkingFlow4.API.future
         /// </summary>
         void doReSubscribeMarketOnTime()
         {
-            while (true)
+            while (!isDisposed)
             {
                 if (DateTime.Now.Hour >= 9)
                 {
@@ -100,19 +102,19 @@ namespace Jallazo.WorkingFlow4.API.future
         /// </summary>
         public void SubscribeMarket(string[] pSecurityAry)
         {
-            // Ignored unless logged in. OnRspUserLogin resubscribes the stored set once login
+            if (pSecurityAry == null)
+                return;
+            // The set is also read by the resubscribe thread and by login callbacks on other
+            // threads.
+            lock (subSecuritySet)
+            {
+                foreach (string secuId in pSecurityAry)
+                    subSecuritySet.Add(secuId);
+            }
+            // Only recorded unless logged in. OnRspUserLogin subscribes the stored set once login
             // succeeds.
             if (isMarketConnStable)
             {
-                if (pSecurityAry == null)
-                    return;
-                // The set is also read by the resubscribe thread and by login callbacks on other
-                // threads.
-                lock (subSecuritySet)
-                {
-                    foreach (string secuId in pSecurityAry)
-                        subSecuritySet.Add(secuId);
-                }
                 this.ctpMdApi.SubscribeMarketData(pSecurityAry, pSecurityAry.Length);
             }
         }
@@ -264,10 +266,12 @@ namespace Jallazo.WorkingFlow4.API.future
 
         /// <summary>
         /// Release stops the native API before the wrapper is disposed. A logout event is always
-        /// sent afterwards, even if no login happened. The resubscribe thread is not stopped here.
+        /// sent afterwards, even if no login happened. The resubscribe thread is told to stop here.
         /// </summary>
         public void Dispose()
         {
+            isDisposed = true;
+            isMarketConnStable = false;
             base.Dispose();
 
             if (ctpMdApi != null)
