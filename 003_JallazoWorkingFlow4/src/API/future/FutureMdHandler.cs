@@ -24,7 +24,7 @@ namespace Jallazo.WorkingFlow4.API.future
         private CThostFtdcMdApi ctpMdApi;
         /// <summary>
         /// True only between a successful login reply and the next disconnect. SubscribeMarket
-        /// drops requests while it is false and does not even record them in the set.
+        /// only records requests in the set while it is false; they are sent after login.
         /// </summary>
         private bool isMarketConnStable = false;
         private Thread thread;
@@ -41,9 +41,10 @@ namespace Jallazo.WorkingFlow4.API.future
             }
             ctpMdApi = CThostFtdcMdApi.CreateFtdcMdApi();
             ctpMdApi.RegisterSpi(this);
-            // A plain Thread is a foreground thread, so a handler created before 9:00 keeps the
+            // A background thread, so a handler created before 9:00 does not keep the
             // process alive until the resubscribe happens.
             thread = new Thread(doReSubscribeMarketOnTime);
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -106,21 +107,20 @@ namespace Jallazo.WorkingFlow4.API.future
         /// <param name="pSecurityAry"></param>
         public void SubscribeMarket(string[] pSecurityAry)
         {
+            // A null array is simply ignored.
+            if (pSecurityAry == null) return;
+
+            // The HashSet ignores duplicates, but the whole array, including any already
+            // subscribed, is still sent below once the connection is stable.
+            lock (subSecuritySet)
+            {
+                foreach (string s in pSecurityAry)
+                {
+                    subSecuritySet.Add(s);
+                }
+            }
             if (isMarketConnStable)
             {
-                // The null check sits inside the stability check, so a null array before login is
-                // simply ignored too.
-                if (pSecurityAry == null) return;
-
-                // The HashSet ignores duplicates, but the whole array, including any already
-                // subscribed, is still sent on the next line.
-                lock (subSecuritySet)
-                {
-                    foreach (string s in pSecurityAry)
-                    {
-                        subSecuritySet.Add(s);
-                    }
-                }
                 ctpMdApi.SubscribeMarketData(pSecurityAry, pSecurityAry.Length);
             }
         }
@@ -156,7 +156,7 @@ namespace Jallazo.WorkingFlow4.API.future
         {
             TraceHelper.Default.Info(String.Format("CTP柜台-期货行情服务器连接已中断:{0}", nReason));
             // Clearing the flag means subscribe calls made between the disconnect and the next
-            // login are lost.
+            // login are only recorded and are sent after that login.
             this.isMarketConnStable = false;
             Global.LoginedFutureMdAddress = null;
 
@@ -185,8 +185,8 @@ namespace Jallazo.WorkingFlow4.API.future
             }
             else
             {
-                // Must be set before SubscribeMarket, which returns without doing anything while
-                // the flag is false.
+                // Must be set before SubscribeMarket, which only records the set while the flag
+                // is false.
                 this.isMarketConnStable = true;
                 response.ResponseStatus = AppResponseStatus.Success;
                 if (subSecuritySet.Count > 0)
@@ -280,6 +280,7 @@ namespace Jallazo.WorkingFlow4.API.future
         public void Dispose()
         {
             base.Dispose();
+            this.isMarketConnStable = false;
             ctpMdApi?.Release();
             ctpMdApi?.Dispose();
 
