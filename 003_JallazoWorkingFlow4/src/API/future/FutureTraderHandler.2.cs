@@ -56,6 +56,12 @@ namespace Jallazo.WorkingFlow4.API.future{
 
             // The API instance is created, the SPI registered and the controllers bound before
             // RegisterFront and Init. Callbacks can arrive as soon as Init runs.
+            if (this.ctpTraderApi != null)
+            {
+                this.ctpTraderApi.Release();
+                this.ctpTraderApi.Dispose();
+                this.ctpTraderApi = null;
+            }
             this.ctpTraderApi = CThostFtdcTraderApi.CreateFtdcTraderApi(flowPath);
             this.ctpTraderApi.RegisterSpi((CThostFtdcTraderSpi)this);
 
