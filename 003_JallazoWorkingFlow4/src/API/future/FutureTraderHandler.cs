@@ -85,7 +85,12 @@ namespace Jallazo.WorkingFlow4.API.future
                 Directory.CreateDirectory(path);
             }
             // A new API instance is built on every login. The previous one stored in ctpTraderApi
-            // is overwritten without being released here.
+            // is released here before it is overwritten.
+            if (ctpTraderApi != null)
+            {
+                ctpTraderApi.Release();
+                ctpTraderApi.Dispose();
+            }
             ctpTraderApi = CThostFtdcTraderApi.CreateFtdcTraderApi(path);
             ctpTraderApi.RegisterSpi(this);
 
