@@ -200,6 +200,7 @@ namespace Jallazo.WorkingFlow4.API.option
             // queued are not sent.
             isConnected = false;
             isContOrderFlux = false;
+            orderFluxThd?.Join();
             orderFluxThd = null;
             // Release and Dispose run only when a session exists. The exit event is also sent only
             // in that case, so a second Exit call stays silent.
