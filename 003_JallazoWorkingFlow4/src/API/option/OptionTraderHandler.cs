@@ -70,8 +70,13 @@ namespace Jallazo.WorkingFlow4.API.option
         {
             this.isConnected = false;
             this.isContOrderFlux = false;
-            // The thread is not joined. Dropping the reference does not stop it; only the
-            // isContOrderFlux flag does.
+            // The thread is joined, so any send or retry it is in finishes before the API is
+            // released below. Dropping the reference does not stop it; only the isContOrderFlux
+            // flag does.
+            if (this.orderFluxThd != null)
+            {
+                this.orderFluxThd.Join();
+            }
             this.orderFluxThd = null;
             if (this.toraTraderApi != null)
             {
