@@ -65,6 +65,7 @@ namespace Jallazo.WorkingFlow4.API.stock
             // created at 10:00 or later gets no timed re-send.
             if (DateTime.Now.Hour < 10) {
                 thread = new Thread(doReSubscribeMarketOnTime);
+                thread.IsBackground = true;
                 thread.Start();
             }
         }
@@ -84,6 +85,11 @@ namespace Jallazo.WorkingFlow4.API.stock
         }
 
         private void reSubscribeMarket_stk() {
+            // toraMdApi is null after DoRelease, which turns a late re-send into a no-op.
+            if (toraMdApi == null) {
+                return;
+            }
+
             lock (subSecuritySet_stk) {
                 // The keys are copied to an array so the dictionary itself is not enumerated while
                 // the API is called. Empty sets are still sent here, unlike in reSubscribeIOPV.
