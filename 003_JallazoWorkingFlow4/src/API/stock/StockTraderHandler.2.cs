@@ -62,6 +62,12 @@ namespace Jallazo.WorkingFlow4.API.stock
         public void InitStockTrader()
         {
 
+            if (toraTraderApi != null)
+            {
+                toraTraderApi.Release();
+                toraTraderApi.Dispose();
+                toraTraderApi = null;
+            }
             isConnected = false;
             isUserReqReLogin = true;
             // Each account and node pair gets its own flow folder, for example
@@ -471,8 +477,7 @@ namespace Jallazo.WorkingFlow4.API.stock
             response.ResponseMessage = "证券：正在查询投资者信息";
             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.AppEvent_API_Login_Response, response);
             // With cached securities no security reply will ever arrive, so the follow-up queries
-            // that OnRspQrySecurity would queue are queued here. This list has no trade query,
-            // while OnRspQrySecurity's list does.
+            // that OnRspQrySecurity would queue are queued here, the trade query included.
             if (stockSecurityInfoCached)
             {
                 //查询委托
@@ -504,6 +509,7 @@ namespace Jallazo.WorkingFlow4.API.stock
                 AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.AppEvent_API_Login_Response, response);
 
                 QueueQuery(AppWorkingFlowType.AppFlow_API_Req_QueryIPOInfo);
+                QueueQuery(AppWorkingFlowType.AppFlow_API_Req_QueryStockTrade);
                 // Marks the stock external system for a fresh query. OnRtnCondOrder does the same.
                 Global.AddQryExternalSystemParam(new AppQryExternalSystemParam() { AssetType = AppAssetType.TradeStock, Func = QryExternalSystemFunc.InitExternalSystem, isNeedQry = true });
                 QueueQuery(AppWorkingFlowType.AppFlow_API_Req_QueryBondConversionInfo);
