@@ -589,7 +589,9 @@ namespace Jallazo.WorkingFlow4.API.stock
             }
             else
             {
-                this.traderManager.GetStockTrader(MtpNodeManger.Dft.CurSTKNode)
+                var curNode = MtpNodeManger.Dft.CurSTKNode;
+                if ( curNode == null)  return;
+                this.traderManager.GetStockTrader(curNode)
                                   .ToraTransferPosition(pFld);
             }
         }
