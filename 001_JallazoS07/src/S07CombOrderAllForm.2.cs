@@ -500,7 +500,7 @@ namespace Jallazo.S07
 						break;
 					case 11:
 					{
-						List<string> stockShareholderAll = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Stock, s05CombOrderData.InvestorID, s05CombOrderData.iExchangeID);
+						List<string> stockShareholderAll = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Credit, s05CombOrderData.InvestorID, s05CombOrderData.iExchangeID);
 						if (stockShareholderAll != null && stockShareholderAll.Count > 0)
 						{
 							s05CombOrderData.ShareHolderTmep = stockShareholderAll[0];

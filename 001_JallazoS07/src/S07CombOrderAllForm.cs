@@ -45,6 +45,10 @@ namespace Jallazo.S07
                         oBox.Items.AddRange(list);
                         oBox.EndUpdate();
                     }
+                    else
+                    {
+                        (e.RepositoryItem as RepositoryItemComboBox).Items.Clear();
+                    }
                 }
             }
         }

@@ -685,9 +685,9 @@ namespace Jallazo.S07.separate_make
         {
             if (BasketOrder)
             {
-                // Basket orders run on a background thread so that per-item submission does not
-                // block the UI. Single-stock orders run on the caller's thread.
-                new Thread(TPOVBasketOrder) { IsBackground = true }.Start();
+                // Basket orders run on the UI thread, which reads the controls, shows the
+                // messages and raises the close event.
+                TPOVBasketOrder();
                 return;
             }
             TPOVStockOrder();
@@ -860,7 +860,7 @@ namespace Jallazo.S07.separate_make
         {
             if (BasketOrder)
             {
-                new Thread(TWAPBasketOrder) { IsBackground = true }.Start();
+                TWAPBasketOrder();
                 return;
             }
             TWAPStcokOrder();
