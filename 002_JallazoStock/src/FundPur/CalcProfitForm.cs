@@ -51,6 +51,7 @@ namespace Jallazo.Stock.FundPur
             // Both worker loops poll this flag and leave at their next check or within one sleep
             // slice.
             isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
         }
 
         private void CalcProfitForm_Load(object sender, EventArgs e)

@@ -47,6 +47,7 @@ namespace Jallazo.Stock.FundPur
         private void ETFMtLayerOrdersVw_Disposed(object sender, EventArgs e)
         {
             vw_data.StopTimer();
+            ETFMyLayerOrderCollection.Dft.OnMtLayerOrdersUpdated -= Dft_OnMtLayerOrdersUpdated;
         }
 
         /// <summary>

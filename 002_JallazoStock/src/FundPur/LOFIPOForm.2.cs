@@ -335,6 +335,8 @@ namespace Jallazo.Stock.FundPur
             // Set first so the market-data loop stops issuing BeginInvoke calls to a form that is
             // closing.
             isDisposed = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             vw_livOrder.StopUpdateGuiTimer();
             vw_tradedata.StopUpdateGuiTimer();
             presenter.Dispose();

@@ -84,10 +84,10 @@ namespace Jallazo.Stock.FundPur
                     double price = 0;
                     if (cacheMarket != null)
                     {
-                        // Direction '1' takes the lower limit price and any other direction the
-                        // upper one. Without cached market data, the position's current price is
-                        // used instead.
-                        if (closePositionDirection == '1')
+                        // Directions '1' and '3' take the lower limit price and any other
+                        // direction the upper one. Without cached market data, the position's
+                        // current price is used instead.
+                        if (closePositionDirection == '1' || closePositionDirection == '3')
                         {
                             price = cacheMarket.LowerLmtPrice;
                         }
@@ -616,7 +616,7 @@ namespace Jallazo.Stock.FundPur
 
                 // The settings form opens only for a click in the column header panel on the "..."
                 // column. Visibility is reapplied only when the form returns OK.
-                if (hitInfo.InColumnPanel && "...".Equals(hitInfo.Column.Caption) && new ETFMemberInfoSetForm().ShowDialog() == DialogResult.OK)
+                if (hitInfo.InColumnPanel && hitInfo.Column != null && "...".Equals(hitInfo.Column.Caption) && new ETFMemberInfoSetForm().ShowDialog() == DialogResult.OK)
                 {
                     RefreshETFMemberInfo();
                 }
