@@ -610,7 +610,7 @@ namespace Jallazo.SharedControls
                         {
                             setting.EndTime = ((DateTime)timeVWAPEnd_Sell.EditValue).ToString("HHmmss");
                         }
-                        if (ck_VWAP_Inter.Checked)
+                        if (ck_VWAP_Inter_Sell.Checked)
                         {
                             setting.OrderInsertFreq = (int)spinVWAPFreq_Sell.Value;
                         }
