@@ -137,27 +137,29 @@ namespace Jallazo.Stock.conditional
                 }
 
                 // Until a bond is selected only the available funds are refreshed.
-                if (MonitorBond != null)
+                var bond = MonitorBond;
+                if (bond != null)
                 {
-                    lock (MonitorBond)
+                    lock (bond)
                     {
-                        AppMarketData market = PresenterHelper.FindCacheMarket(MonitorBond.BondId, MonitorBond.ExchangeId, true);
+                        AppMarketData market = PresenterHelper.FindCacheMarket(bond.BondId, bond.ExchangeId, true);
                         if (market != null)
                         {
                             // The rate field is overwritten with the last price only while the
                             // market book holds a quote whose PrmKey differs from the selected
                             // bond's, or holds no quote. It is not refreshed on every tick.
-                            if (MonitorBond.PrmKey != marketBook.MarketData?.PrmKey)
+                            if (bond.PrmKey != marketBook.MarketData?.PrmKey)
                             {
-                                this.BeginInvoke(new Action(
+                                if (!SafeBeginInvoke(new Action(
                                     () =>
                                     {
                                         seInterestRate.Value = (decimal)market.LastPrice;
                                     }
-                                    ));
+                                    )))
+                                    break;
                             }
 
-                            AppInstrumentData instrument = presenter.FindSecurity(MonitorBond.BondId, MonitorBond.ExchangeId);
+                            AppInstrumentData instrument = presenter.FindSecurity(bond.BondId, bond.ExchangeId);
                             if (instrument != null)
                             {
                                 marketBook.UpdateSecurityProductType(instrument.ProductId);
@@ -170,7 +172,7 @@ namespace Jallazo.Stock.conditional
                 // 可用资金
                 AppAssetData asset = PresenterHelper.GetAssetData(false);
                 // Controls are only touched on the UI thread. A missing asset shows "0".
-                this.BeginInvoke(new Action(
+                if (!SafeBeginInvoke(new Action(
                     () =>
                     {
                         if (asset != null)
@@ -184,9 +186,24 @@ namespace Jallazo.Stock.conditional
                             lcAsset.Text = "0";
                         }
                     }
-                    ));
+                    )))
+                    break;
                 // Quotes and funds refresh once per second.
                 Thread.Sleep(1000);
+            }
+        }
+
+        /// <summary> Posts to the UI thread; false once the control is disposed. </summary>
+        private bool SafeBeginInvoke(Action action)
+        {
+            try
+            {
+                this.BeginInvoke(action);
+                return true;
+            }
+            catch (InvalidOperationException) when (this.IsDisposed || this.Disposing || isDisposedThread)
+            {
+                return false;
             }
         }
 

@@ -53,7 +53,7 @@ namespace Jallazo.Stock.conditional
                 if ("波段捞金".Equals(x.CondCase) && x.condOrderdata != null)
                 {
                     // RelativeParam holds the OrderSysID of the swing pair's parent order.
-                    var boduanOfferToraParentOrder = PresenterHelper.GetAllToraOrders()?.Find(t => t.OrderSysID == x.condOrderdata.RelativeParam);
+                    var boduanOfferToraParentOrder = PresenterHelper.GetAllToraOrders()?.Find(t => t.OrderSysID == x.condOrderdata.RelativeParam && t.ServerId == x.ServerId);
                     if (boduanOfferToraParentOrder != null)
                     {
                         // The parent's limit price comes first in the rule, as a buy level when

@@ -102,7 +102,17 @@ namespace Jallazo.Credit.conditional
             {
                 btnInsert.Focus();
             }
+            ckbtnAll.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnHalf.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnOneThird.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnQuarter.CheckedChanged -= CkbtnAll_CheckedChanged;
+            ckbtnOneFive.CheckedChanged -= CkbtnAll_CheckedChanged;
             DisableCkBtn();
+            ckbtnAll.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnHalf.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnOneThird.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnQuarter.CheckedChanged += CkbtnAll_CheckedChanged;
+            ckbtnOneFive.CheckedChanged += CkbtnAll_CheckedChanged;
         }
         private void TeQueVolume_TextChanged(object sender, EventArgs e)
         {
@@ -432,8 +442,7 @@ namespace Jallazo.Credit.conditional
             //Ⅰ.限定到委卖：只有选择＊标的证券，才会显示出来多股东的控制按钮：
             if (selectedTabPageIndex == 0)
             {
-                if (LKCreditSecurity != null && multiShareholder.Properties.Items.Count > 1 &&
-                    lciMultiShareholder.Visibility != LayoutVisibility.Always)
+                if (LKCreditSecurity != null && multiShareholder.Properties.Items.Count > 1)
                 {
                     lciMultiShareholder.Visibility = LayoutVisibility.Always;
                 }

@@ -202,11 +202,23 @@ namespace Jallazo.Credit.conditional
             {
                 if (isDisposedThread)
                     break;
-                if (!isBasket)
+                // The combo is read and the tip updated on the UI thread; while the combo is
+                // rebuilt it has no selection, and that pass is skipped.
+                if (!isBasket && IsHandleCreated && !IsDisposed)
                 {
-                    if (CondBasePriceType == CondBasePriceType.BidPriceTick || CondBasePriceType == CondBasePriceType.AskPriceTick)
+                    try
                     {
-                        UpdateTriggerPriceTip();
+                        BeginInvoke((MethodInvoker)delegate
+                        {
+                            if (cbeCondPriceType.SelectedItem != null
+                                && (CondBasePriceType == CondBasePriceType.BidPriceTick || CondBasePriceType == CondBasePriceType.AskPriceTick))
+                            {
+                                UpdateTriggerPriceTip();
+                            }
+                        });
+                    }
+                    catch (InvalidOperationException)
+                    {
                     }
                 }
                 Thread.Sleep(1000);

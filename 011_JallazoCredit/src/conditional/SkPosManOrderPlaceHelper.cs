@@ -190,7 +190,7 @@ namespace Jallazo.Credit.conditional
                                 ols.posManType = PosManType.Time;
                                 index++;
                             }
-                            string lnPriceType = words[index++].Trim();
+                            string lnPriceType = words.Length > index ? words[index++].Trim() : string.Empty;
                             SKPosMan_PriceType pt;
                             // getSPMPriceType always returns true, so an unknown text silently
                             // becomes Follow and this error branch is never taken.
@@ -217,6 +217,7 @@ namespace Jallazo.Credit.conditional
                         }
                         bool isFollowByRatio = true;
                         bool isDefaultRatio = true; //是否使用默认的浮动值
+                        int ratioIndex = -1;
                         // The ratio-mode column and the phase-range, interval and count columns
                         // are present only for non-Normal orders. For Normal rows these columns
                         // are skipped, which shifts every later column index.
@@ -231,6 +232,7 @@ namespace Jallazo.Credit.conditional
                         }
                         if (words.Length >= index + 1)  //价格浮动(挂单后的)
                         {
+                            ratioIndex = index;
                             string lnPriceRatio = words[index++].Trim();
                             double ratio;
                             getRaio(lnPriceRatio, out ratio);
@@ -404,11 +406,10 @@ namespace Jallazo.Credit.conditional
                                     errorLog.Add(new ErrorLoadFileLog(i + 1, "委托方向不合法"));
                                     continue;
                                 }
-                                // The ratio column is re-read by fixed position: column 4 for
-                                // normal orders, column 6 otherwise, so it overrides the earlier
-                                // ratio once the real direction is known. Shifting the column
-                                // layout means changing these constants too.
-                                int temp = ols.IsNormal() ? 4 : 6;
+                                // The ratio column is re-read from the column it was read from
+                                // earlier in the row, so it is applied against the direction
+                                // written in the row.
+                                int temp = ratioIndex;
                                 string lnPriceRatio = words[temp].Trim();
                                 double ratio;
                                 getRaio(lnPriceRatio, out ratio);
