@@ -220,10 +220,11 @@ namespace Jallazo.WorkingFlow4.API
                             hSK4Spot = new S01SpotBasketData(basketTemp, itemTemp,false);
                             dicTemp[basketTemp] = hSK4Spot;
                         }
+                    }
 
-                        // This send is inside the foreach, so one event goes out per buffered row,
-                        // each with the baskets built so far. With rows A1, A2, B1 there are three
-                        // events: [A], [A], [A, B].
+                    // One event goes out after the foreach, with all baskets; none when no row came.
+                    if (dicTemp.Count > 0)
+                    {
                         ManageSkS04Response resp = new ManageSkS04Response(AppWorkingFlowType.WorkEvent_438);
                         resp.basketColl = dicTemp.Values.ToList();
                         AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Event_S04_Spot, resp);

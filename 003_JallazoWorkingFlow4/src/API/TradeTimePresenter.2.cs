@@ -11,6 +11,10 @@ namespace Jallazo.WorkingFlow4.API
 
 		private DateTime CurentTime = DateTime.MinValue;
 
+		private DateTime SeedTime = DateTime.MinValue;
+
+		private System.Diagnostics.Stopwatch Tick = new System.Diagnostics.Stopwatch();
+
 		/// <summary>
 		/// Shared trading clock. Run must be called for it to track network time.
 		/// </summary>
@@ -43,17 +47,19 @@ namespace Jallazo.WorkingFlow4.API
 				{
 					break;
 				}
-				// After the first fetch, time advances by adding one second per Sleep(1000). Loop
-				// overhead makes it drift behind real time.
+				// After the first fetch, time is the fetched time plus the measured elapsed time,
+				// refreshed once per Sleep(1000).
 				if (CurentTime != DateTime.MinValue)
 				{
-					CurentTime = CurentTime.AddSeconds(1.0);
+					CurentTime = SeedTime.Add(Tick.Elapsed);
 					Thread.Sleep(1000);
 					continue;
 				}
 				// A failed fetch returns DateTime.Now, which is not MinValue, so fetching never
 				// retries.
-				CurentTime = GetNetDateTime();
+				SeedTime = GetNetDateTime();
+				Tick = System.Diagnostics.Stopwatch.StartNew();
+				CurentTime = SeedTime;
 			}
 		}
 

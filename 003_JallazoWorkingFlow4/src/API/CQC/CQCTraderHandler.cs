@@ -3065,7 +3065,7 @@ namespace Jallazo.WorkingFlow4.API.CQC
         {
             if (pRspInfo != null && pRspInfo.ErrorID != 0)
             {
-                TraceHelper.Default.Error("订阅ETF试算失败，inst=" + pSpecificSecurity.SecurityID + ",err=" + pRspInfo.ErrorMsg);
+                TraceHelper.Default.Error("订阅ETF试算失败，inst=" + pSpecificSecurity?.SecurityID + ",err=" + pRspInfo.ErrorMsg);
                 return;
             }
         }
@@ -3082,7 +3082,7 @@ namespace Jallazo.WorkingFlow4.API.CQC
             // subscribed in the cache.
             if (pRspInfo != null && pRspInfo.ErrorID != 0)
             {
-                TraceHelper.Default.Error("退订ETF试算失败，inst=" + pSpecificSecurity.SecurityID + ",err=" + pRspInfo.ErrorMsg);
+                TraceHelper.Default.Error("退订ETF试算失败，inst=" + pSpecificSecurity?.SecurityID + ",err=" + pRspInfo.ErrorMsg);
                 return;
             }
             if (pSpecificSecurity == null)

@@ -40,6 +40,12 @@ namespace Jallazo.WorkingFlow4.API.stock
 
         public void InitStockTrader()
         {
+            if (toraTraderApi != null)
+            {
+                toraTraderApi.Release();
+                toraTraderApi.Dispose();
+                toraTraderApi = null;
+            }
             isConnected = false;
             isUserReqReLogin = true;
 
