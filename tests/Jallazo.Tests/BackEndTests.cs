@@ -47,5 +47,32 @@ namespace Jallazo.Tests
             Assert.Equal(1, seq.NextCTPRequestId);
             seq.Dispose();
         }
+
+        /// <summary>
+        /// The CTP session ids of today's logins are kept in nativ/LocalSession_ACCOUNT.json beside the program, so an
+        /// earlier login's session stays known after a later one, also when the program was started from another folder.
+        /// </summary>
+        [Fact]
+        public void CtpSessionIdsOfEarlierLoginsTodayStayKnown()
+        {
+            SequenceManager seq = SequenceManager.Instance;
+            string other = Path.Combine(Path.GetTempPath(), "jallazo-cwd-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(other, "nativ"));
+            string saved = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nativ", "LocalSession_7000999.json");
+            try
+            {
+                Environment.CurrentDirectory = other;
+                seq.DoAppendCTPSessionId("7000999", "31");
+                seq.DoAppendCTPSessionId("7000999", "32");
+                Assert.True(seq.IsLocalSesstionOrder("31"));
+                Assert.True(seq.IsLocalSesstionOrder("32"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = StartTests.AppFolder();
+                Directory.Delete(other, true);
+                File.Delete(saved);
+            }
+        }
     }
 }

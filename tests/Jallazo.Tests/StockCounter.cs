@@ -284,7 +284,7 @@ namespace Jallazo.Tests
         /// window can take them: the app has one shell, shown before any login, while the shells earlier tests made (forms
         /// without a handle, or closed) would throw from BeginInvoke; those are taken off, then put back (disposed shells for good).
         /// </summary>
-        private sealed class NodeEvents : IDisposable
+        internal sealed class NodeEvents : IDisposable
         {
             private readonly List<Action> putBack = new List<Action>();
 

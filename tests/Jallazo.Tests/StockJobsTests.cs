@@ -394,7 +394,8 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 条件单 (600000 limited to 9.45-11.55): the page starts on 条件买入; a buy typed in (triggered at 10.2, 200 shares) is listed,
+        /// 条件单 (600000 limited to 9.45-11.55): the page starts on 条件买入; a buy typed in (triggered at 10.2, 半 pressed, then 200
+        /// shares typed and Enter: the typed volume stays) is listed,
         /// and selected alone and 运行 confirmed, it reaches the counter's condition-order service as a buy at the upper limit.
         /// </summary>
         [Fact]
@@ -413,7 +414,13 @@ namespace Jallazo.Tests
                 var box = Field<DevExpress.XtraEditors.LookUpEdit>(Field<UserControl>(input, "lueSecurity"), "lue_Security");
                 MonoTests.Pick(box, r => ((Jallazo.Common.MetaData.AppInstrumentData)r).SecurityId == "600000");
                 Field<Control>(input, "teTriggerPrice").Text = "10.2";
-                Field<Control>(input, "teOrderVolume").Text = "200";
+                // 半 pressed, then 200 typed and Enter: the typed volume stays and 半 is cleared
+                Field<DevExpress.XtraEditors.CheckButton>(input, "ckbtnHalf").PerformClick();
+                Control volume = Field<Control>(input, "teOrderVolume");
+                volume.Text = "200";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(volume, "box"), new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("200", volume.Text);
+                Assert.False(Field<DevExpress.XtraEditors.CheckButton>(input, "ckbtnHalf").Checked);
                 var orders = Field<System.Collections.IDictionary>(view, "condOrderSrc");
                 List<object> before = orders.Values.Cast<object>().ToList();
                 Yes(() => MouseClick(Field<Control>(input, "btnInsert")));
@@ -515,7 +522,7 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// 火流星 (a mobile number logged in): the page says its permission server did not answer; the user picks 600000
+        /// 火流星 (a mobile number logged in): the page says its permission server did not answer and lists the holding (600000, 1000); the user picks 600000
         /// and buys 100 at 10.5, answering the permission prompt; the order (the 火流星 tag) reaches the counter.
         /// </summary>
         [Fact]
@@ -531,7 +538,11 @@ namespace Jallazo.Tests
                     List<string> said = Yes(Click(layout, "火流星"), SystemMenuTests.When(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("MessageBox")), () => { }));
                     Assert.Equal("火流星(证券)", layout.CurPageCaption);
                     Assert.Contains(said, t => t.StartsWith("火流星权限查找失败"));
-                    object input = Field<object>(ShellTests.Page(layout), "stockOrderInputVw");
+                    Control page = ShellTests.Page(layout);
+                    // the page's load has run once it has bound the orders it loaded (right after the holdings)
+                    Assert.True(Until(() => Field<BindingSource>(page, "appToraOrderDataBindingSource").DataSource is System.Collections.IList), "the page did not load");
+                    Assert.Contains(Field<BindingSource>(page, "appCommonPositionDataBindingSource").List.OfType<Jallazo.Common.MetaData.AppCommonPositionData>(), p => p.SecurityID == "600000" && p.Position == 1000);
+                    object input = Field<object>(page, "stockOrderInputVw");
 
                     Order(input, "10.5", "100");
                     Assert.True(Until(() => desk.Inserts.Count == 1), "no order reached the counter");
@@ -715,7 +726,7 @@ namespace Jallazo.Tests
             lookup.GetType().GetMethod("Lue_Security_Closed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lookup, new object[] { box, null });
         }
 
-        /// <summary> 基金认购: the counter's LOF offering (501901 at 1.0) picked, 5000 typed, 认购 pressed: the subscription reaches the counter. </summary>
+        /// <summary> 基金认购: the counter's LOF offering (501901 at 1.0) picked, 5000 typed, 认购 pressed: the subscription reaches the counter; after a node change the offering is listed once. </summary>
         [Fact]
         public void FundSubscriptionReachesTheCounter()
         {
@@ -735,6 +746,12 @@ namespace Jallazo.Tests
 
                 Assert.Equal(new object[] { "501901", '4', 5000, 1.0, "stkcnrg" },
                     Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "Direction", "VolumeTotalOriginal", "LimitPrice", "SInfo"));
+
+                // the notice the code sends on a node switch reloads the form: the offering is still listed once
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Field<Control>(form, "vw_tradedata"), "gridViewCustom");
+                using (new Counter.NodeEvents()) Jallazo.Common.Mvp.AppAccountLogouedHandler.Default.ChangeNode(AppAssetType.Stock);
+                Application.DoEvents();
+                Assert.Equal(1, Enumerable.Range(0, grid.RowCount).Count(i => ((Jallazo.Common.MetaData.IPOInfoData)grid.GetRow(i)).SecurityID == "501901"));
             });
         }
 
@@ -772,7 +789,7 @@ namespace Jallazo.Tests
             });
         }
 
-        /// <summary> LOF申赎: the counter's Shanghai LOF (501900) picked, 赎回 chosen, 3000 typed and pressed: the redemption reaches the counter. </summary>
+        /// <summary> LOF申赎: it shows the node's available cash; the counter's Shanghai LOF (501900) picked, 赎回 chosen, 3000 typed and pressed: the redemption reaches the counter. </summary>
         [Fact]
         public void LofRedemptionReachesTheCounter()
         {
@@ -785,6 +802,8 @@ namespace Jallazo.Tests
                 Handled();
                 Click(layout, "LOF申赎")();
                 var form = Shown<StockModule::Jallazo.Stock.FundPur.LOFPurForm_v2>();
+                var cash = Field<Control>(form, "ct_lb_kyzj");
+                Assert.True(Until(() => cash.Text == "可用资金：100000.00 元"), cash.Text);
                 PickIn(Field<UserControl>(form, "vw_security"), r => ((Jallazo.Common.MetaData.AppInstrumentData)r).SecurityId == "501900");
                 MouseClick(Field<Control>(form, "btn_rdm"));
                 Field<Control>(form, "ct_te_volume").Text = "3000";
@@ -808,7 +827,7 @@ namespace Jallazo.Tests
             });
         }
 
-        /// <summary> The CMDT_AUTOTRADE message opens the 业务处理 (automatic trade) window over the module's presenter. </summary>
+        /// <summary> The CMDT_AUTOTRADE message opens the 业务处理 (automatic trade) window over the module's presenter, and again once it is closed. </summary>
         [Fact]
         public void AutoTradeMessageOpensTheAutomaticTradeWindow()
         {
@@ -821,6 +840,8 @@ namespace Jallazo.Tests
                 Assert.IsType<StockModule::Jallazo.Stock.AutomaticTradeForm>(form);
                 Assert.Equal("业务处理", form.Text);
                 Assert.Empty(thrown);
+                // closed, the message opens it again
+                Assert.IsType<StockModule::Jallazo.Stock.AutomaticTradeForm>(Assert.Single(Opened(() => CrossDllMessageHandler.Instance.SendMessage(new CrossDllMessage(CrossDllMessageType.CMDT_AUTOTRADE)))));
             });
         }
 

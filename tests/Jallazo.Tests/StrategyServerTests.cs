@@ -578,7 +578,8 @@ namespace Jallazo.Tests
         /// <summary>
         /// 两融>算法交易, TWAP: the credit security picked from the list the counter's answer filled, 1000 to buy, price type
         /// 3-FIX_BETWEEN_OPPOSITEPRICE99, 确认: the order reaches the strategy server with them (the type's one-byte code);
-        /// VWAP with no price type picked, and TWAP+ after its 默认, go out with the list's first, 0-PRICETYPE_FIX.
+        /// VWAP with no price type picked, and TWAP+ after its 默认, go out with the list's first, 0-PRICETYPE_FIX; POV, TWAP and VWAP on the 篮子 tab
+        /// with no basket say 请选择篮子 and leave the form open.
         /// </summary>
         [Fact]
         public void CreditAlgoTradeTwapOrderReachesTheStrategyServer()
@@ -616,6 +617,17 @@ namespace Jallazo.Tests
                 StServer.Called("ReqSK_S25_AddAndRunTWAPOrder", sent);
                 Assert.Equal(first, StServer.Struct<Jallazo.Common.structs.S245TWAPOrder>("ReqSK_S25_AddAndRunTWAPOrder", 1).iPriceType);
                 Assert.Empty(messages);
+
+                // POV, TWAP and VWAP on the 篮子 tab with the basket box emptied: 请选择篮子 while the click runs (on the window's own thread), the form stays open
+                foreach (var b in new[] { new[] { "btn_POV", "PlaceTPOVOrderBtn" }, new[] { "btn_TWAP", "PlaceNTWAPOrderBtn" }, new[] { "btn_VWAP", "PlaceVWAPOrderBtn" } })
+                    Modal<S07Module::Jallazo.S07.separate_make.CombOrderForm>(() => MouseClick(Field<Control>(view, b[0])), form =>
+                    {
+                        Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtBasket");
+                        Control basket = Field<Control>(form, "s07BasketCombOrderSettingForm");
+                        Field<Control>(basket, "cbeBaskets").Text = "";
+                        Assert.Equal(new[] { "请选择篮子" }, ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(basket, b[1]).PerformClick()));
+                        Assert.True(form.Visible, b[0]);
+                    });
             }, "Jallazo.S07/S07TPOVController", "Jallazo.Credit/CreditModuleController");
         }
 
