@@ -466,8 +466,8 @@ namespace Jallazo.S05TPOV
                     {
                         if (setting._TwapAddAutoVolIndex == 3)
                         {
-                            record.iMaxVolume = setting.MinVolume;
-                            record.iMinVolume = setting.MaxVolume;
+                            record.iMaxVolume = setting.MaxVolume;
+                            record.iMinVolume = setting.MinVolume;
                         }
                     }
                 }

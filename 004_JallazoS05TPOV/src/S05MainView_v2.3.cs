@@ -482,8 +482,8 @@ namespace Jallazo.S05TPOV
                 }
                 if (setting.TradeMethod == TradeMethodType.TradeMethodTwapPlus && setting._TwapAddAutoVolIndexChanged && setting._TwapAddAutoVolIndex == (int)VolumeCalcType.DoNone)
                 {
-                    record.iMaxVolume = setting.MinVolume;
-                    record.iMinVolume = setting.MaxVolume;
+                    record.iMaxVolume = setting.MaxVolume;
+                    record.iMinVolume = setting.MinVolume;
                 }
                 if (setting._DirectionChanged)
                     record.iDirection = setting.Direction;

@@ -108,9 +108,8 @@ namespace Jallazo.S05TPOV.separate_make
             {
                 this.lciTwapAddRadioTip.Text = "Tick";
                 spTWAPAddRatio.Properties.IsFloatValue = false;
-                // Switching to ticks copies the plain TWAP ratio, truncated to an integer, into
-                // the add-on ratio, replacing whatever the add-on field held before.
-                spTWAPAddRatio.Value = (int)spTWAPRatio.Value;
+                // Switching to ticks truncates the add-on ratio to an integer.
+                spTWAPAddRatio.Value = (int)spTWAPAddRatio.Value;
             }
 
         }

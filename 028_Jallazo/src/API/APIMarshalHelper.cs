@@ -20,7 +20,7 @@ namespace Jallazo.API
             // returned block and must release it with Marshal.FreeHGlobal.
             int length = Marshal.SizeOf(fld);
             IntPtr intPtr = Marshal.AllocHGlobal(length);
-            Marshal.StructureToPtr(fld, intPtr, true);
+            Marshal.StructureToPtr(fld, intPtr, false);
             return intPtr;
         }
 

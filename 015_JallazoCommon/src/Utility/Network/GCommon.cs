@@ -374,7 +374,7 @@ namespace Jallazo.Common.Utility.Network
             success = true;
             try
             {
-                Marshal.StructureToPtr(structure, structPtr, true);
+                Marshal.StructureToPtr(structure, structPtr, false);
 
                 Marshal.Copy(structPtr, bytes, 0, size);
 
