@@ -356,6 +356,7 @@ namespace Jallazo.Credit
                 }
                 //显示投资者选择框
                 continsMoreInverst = true;
+                lciInvestors.Visibility = LayoutVisibility.Always;
                 //初始化对应投资者的股东账户
                 InitShareHolderByInvertId(cbeInvestors.Text);
             }
@@ -373,6 +374,10 @@ namespace Jallazo.Credit
             {
                 lciShareholders.Visibility = LayoutVisibility.Never;
                 Height -= lciShareholders.Height;
+            }
+            else
+            {
+                lciShareholders.Visibility = LayoutVisibility.Always;
             }
         }
 

@@ -872,14 +872,14 @@ namespace Jallazo.Credit
                 }
 
                 //委托 成交 撤单
-                if ((presenter.Is_showHlxOrdersOnly && data.SInfo.Contains("HLX")) || !presenter.Is_showHlxOrdersOnly)
+                if ((presenter.Is_showHlxOrdersOnly && data.SInfo != null && data.SInfo.Contains("HLX")) || !presenter.Is_showHlxOrdersOnly)
                 {
                     orderMapSrc[data.PrmKey] = data;
                     appToraOrderDataBindingSource.DataSource = orderMapSrc.Values.ToList();
                     appToraOrderDataBindingSource.ResetBindings(false);
                 }
 
-                if (data.SInfo.Contains("HLX"))
+                if (data.SInfo != null && data.SInfo.Contains("HLX"))
                 {
                     #region 委托撤单 更新
                     // The HLX live list holds only cancellable orders, and an order leaves it as

@@ -216,7 +216,7 @@ namespace Jallazo.Credit
                     // Only orders whose SInfo contains "HLX" are shown. Each is keyed by PrmKey,
                     // so a repeated key keeps the last one. Only cancellable orders also go into
                     // the live list.
-                    if (order.SInfo.Contains("HLX"))
+                    if (order.SInfo != null && order.SInfo.Contains("HLX"))
                     {
                         orderMapSrc[order.PrmKey] = order;
                         if (order.Cancellable())

@@ -1043,14 +1043,14 @@ namespace Jallazo.Credit
                 // in orderMapSrc, so switching the filter off later will not bring it back.
                 // Storing by PrmKey makes a later report of the same order replace the earlier
                 // one.
-                if ((presenter.Is_showHlxOrdersOnly && data.SInfo.Contains("HLX"))
+                if ((presenter.Is_showHlxOrdersOnly && data.SInfo != null && data.SInfo.Contains("HLX"))
                     || !presenter.Is_showHlxOrdersOnly)
                 {
                     this.orderMapSrc[data.PrmKey] = data;
                     this.appToraOrderDataBindingSource.DataSource = this.orderMapSrc.Values.ToList();
                     this.appToraOrderDataBindingSource.ResetBindings(false);
                 }
-                if (data.SInfo.Contains("HLX"))
+                if (data.SInfo != null && data.SInfo.Contains("HLX"))
                 {
                     #region "HLXORDERQUEUE处理"
                     // The HLX queue holds only orders that can still be cancelled; once an order

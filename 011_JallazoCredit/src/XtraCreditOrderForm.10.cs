@@ -523,18 +523,18 @@ namespace Jallazo.Credit
 
         private void QryToraPostion()
         {
-            // BeginInvoke runs the whole body on the UI thread, so the button can be touched here.
-            // The reload button stays disabled through the request and a two-second pause.
+            // The disable and the request run through BeginInvoke on the UI thread; the two-second
+            // pause runs on the calling thread, and the reload button stays disabled through it.
             MethodInvoker act = () =>
             {
                 btn_reLoadPostion.Enabled = false;
                 ManageQueryPositionRequest request = new ManageQueryPositionRequest(AppWorkingFlowType.ManageQueryPosition);
                 request.IsQryAll = false;
                 AppProxyHandler.Instance.ManageQueryPosition(request);
-                Thread.Sleep(2000);
-                btn_reLoadPostion.Enabled = true;
             };
             BeginInvoke(act);
+            Thread.Sleep(2000);
+            BeginInvoke((MethodInvoker)(() => btn_reLoadPostion.Enabled = true));
         }
 
         private void Btn_batchDBPTransferIn_MouseClick(object sender, MouseEventArgs e)

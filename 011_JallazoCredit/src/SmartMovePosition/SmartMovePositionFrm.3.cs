@@ -516,7 +516,7 @@ namespace Jallazo.Credit.SmartMovePosition
                 var gdata = UserGMarketManage.DefaultGMarket.LoadStandFileData(fileName, name, out msg, out errorLogs, true, isSymbol, false,
                     2, serverId);
 
-                if (gdata == null && !string.IsNullOrEmpty(msg))
+                if (gdata == null)
                 {
                     MessageBox.Show("读取格式有误：" + msg);
                     return;

@@ -28,6 +28,10 @@ namespace Jallazo.Credit.SmartMovePosition
         private void SeMultiple_ValueChanged(object sender, EventArgs e)
         {
             var lst = this.bsTargetPosition.DataSource as List<GBasketItemData>;
+            if (lst == null)
+            {
+                return;
+            }
             for(int i = 0; i < lst.Count; i++)
             {
                 lst[i].CheckFlag = 1;

@@ -273,6 +273,10 @@ namespace Jallazo.Credit.BelsaRio.settingForm
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Common.Mvp.AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();

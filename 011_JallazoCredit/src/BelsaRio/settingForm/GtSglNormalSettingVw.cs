@@ -349,7 +349,7 @@ namespace Jallazo.Credit.BelsaRio.settingForm
                 rgBasePriceType.SelectedIndex = 1;
                 lciBasePrice.Visibility = vis[1];
 
-                speBasePrice.Value = (decimal)_to_modify.dLastTradePrice;
+                speBasePrice.Value = (decimal)(_to_modify.dLastTradePrice != 0 ? _to_modify.dLastTradePrice : _to_modify.dBasePrice);
             }
 
             //单笔委托量
