@@ -439,6 +439,9 @@ namespace Jallazo.WorkingFlow4.API.stserver
             return "";
         }
 
+        [ThreadStatic]
+        private static bool _deepOrderRetrying;
+
         /// <summary>
         /// Runs DeepOrderFunc up to five times and stops at the first 0. i counts down from 4 to 0,
         /// so cnt runs from 1 to 5 and the pause after a failed attempt is 100 * cnt ms: 100, 200,
@@ -447,10 +450,13 @@ namespace Jallazo.WorkingFlow4.API.stserver
         /// </summary>
         private void TrySKDeepOrder(BasketDeepOrderRecordData order,SKOperationType pOptType, bool isQryChild = false)
         {
-            // Every call waits here before its first attempt, including the nested calls made from
-            // failed child queries.
+            // Every call waits here before its first attempt.
             Thread.Sleep(20);
 
+            var wasRetrying = _deepOrderRetrying;
+            _deepOrderRetrying = true;
+            try
+            {
             for (int i = 4; i >= 0; i--)
             {
                 var ret = DeepOrderFunc(order, pOptType, isQryChild);
@@ -463,6 +469,11 @@ namespace Jallazo.WorkingFlow4.API.stserver
                     break;
                 else
                     Thread.Sleep(100*(5- i));
+            }
+            }
+            finally
+            {
+                _deepOrderRetrying = wasRetrying;
             }
         }
 
@@ -537,11 +548,10 @@ namespace Jallazo.WorkingFlow4.API.stserver
                                 TraceHelper.Default.Trade(msg);
 
                                 // A failed child query goes to TrySKDeepOrder, which calls back
-                                // into this branch with isQryChild true. Each attempt there that
-                                // fails enters TrySKDeepOrder again, so retry rounds nest inside
-                                // one another for as long as the request keeps failing. The parent
+                                // into this branch with isQryChild true. Attempts made inside that
+                                // retry round do not start another round. The parent
                                 // query branch below has no retry and only returns the code.
-                                if (ret != 0)
+                                if (ret != 0 && !_deepOrderRetrying)
                                     TrySKDeepOrder(order, pOptType, true);
                             }
                             else
