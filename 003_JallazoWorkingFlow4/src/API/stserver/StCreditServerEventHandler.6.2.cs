@@ -485,9 +485,9 @@ namespace Jallazo.WorkingFlow4.API.stserver
         // GT-查询，（<->stCreditServerApi.ReqSK_S20_QryGridTrade）
         public void RspSK_S20_QryGridTrade(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
-            // This query reply carries the S15 query flow type but is sent on the S16 event. A
-            // listener on the S16 event that switches on flow type will see an S15 value here.
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.SK_S15_QryGridTrade, AppWorkingFlowEventType.OnSK_ManageS16GridTradeEvent);
+            // This query reply carries the S16 query flow type and is sent on the S16 event, so
+            // S16 listeners that switch on flow type handle it as an S16 query.
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.SK_S16_QryGridTrade, AppWorkingFlowEventType.OnSK_ManageS16GridTradeEvent);
         }
 
         // GT-启动，（<->stCreditServerApi.ReqSK_S20_RunGridTrade）
