@@ -445,7 +445,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
         public void RspSK_S20_QryGridTrade(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.SE05_Response_QryGTOrder, AppWorkingFlowEventType.CS_S16GridTrade);
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.SE06_Response_QryGTOrder, AppWorkingFlowEventType.CS_S16GridTrade);
         }
 
         public void RspSK_S20_RunGridTrade(string id, bool success, int sequenceid, string msg)
