@@ -304,7 +304,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
         public void RspSK_S14_QryVWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
             //以回报方式处理
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.Task_14_RTNTWAPOrderStatus, AppWorkingFlowEventType.SK_S14_ArbTradeWindow);
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.Task_14_RTNTWAPOrderStatus, AppWorkingFlowEventType.SK_S14_ArbTrade);
         }
 
         /// <summary>
