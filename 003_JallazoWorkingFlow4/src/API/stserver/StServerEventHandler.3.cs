@@ -145,7 +145,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
         public void RspSK_S20_QryGridTrade(System.IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.S19RTNGridTradeStatus, AppWorkingFlowEventType.ManageS16GridTrade);
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.S20RTNGridTradeStatus, AppWorkingFlowEventType.ManageS16GridTrade);
         }
 
         public void RspSK_S20_RunGridTrade(string id, bool success, int sequenceid, string msg)
