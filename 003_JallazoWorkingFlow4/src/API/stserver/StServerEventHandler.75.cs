@@ -32,8 +32,22 @@ namespace Jallazo.WorkingFlow4.API.stserver
 		/// <param name="last"></param>
         public void RspSK_S17_QryTWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
-            // Query replies reach listeners with a null id and the K_S17_QryTwapVwapOrder type,
-            // which the S17 TWAP and VWAP status pushes also carry.
+            // Each queried record reaches listeners as order data; the status reply carries a null id.
+            // Both use the K_S17_QryTwapVwapOrder type, which the S17 TWAP and VWAP status pushes also carry.
+            if (comborder != IntPtr.Zero)
+            {
+                S178TWAPOrder? pResult =
+                    APIMarshalHelper.DePackageApiStruct<S178TWAPOrder>(comborder);
+                if (pResult != null)
+                {
+                    ManageSkS05Response data = new ManageSkS05Response(AppWorkingFlowType.K_S17_QryTwapVwapOrder);
+                    data.mOrderData = new S05CombOrderData(pResult.Value);
+                    AppProxyHandler.Instance.SendEvent(
+                        AppWorkingFlowEventType.OnTraderOrderUpdate,
+                        data);
+                }
+            }
+
             RspOperateS07TPOVOrder(null, success, sequenceid, msg,
                 AppWorkingFlowType.K_S17_QryTwapVwapOrder,
                 AppWorkingFlowEventType.OnTraderOrderUpdate);
