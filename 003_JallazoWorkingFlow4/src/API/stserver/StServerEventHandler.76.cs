@@ -598,7 +598,7 @@ namespace Jallazo.WorkingFlow4.API.stserver
         public void RspSK_S23_QryVWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
             // 查询vwap订单
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.OprtQryICECombOrder, AppWorkingFlowEventType.Event_MANAGE_SK_S07);
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.OprtQryICECombOrder, AppWorkingFlowEventType.EventSK_S23_OPRTORDER);
         }
 
         public void RspSK_S23_RunVWAPOrder(string id, bool success, int sequenceid, string msg)
