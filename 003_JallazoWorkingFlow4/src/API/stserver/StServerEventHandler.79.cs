@@ -373,10 +373,9 @@ namespace Jallazo.WorkingFlow4.API.stserver
 
         public void RspSK_S14_QryVWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
-            // This query result is raised on eRspRegApiS14VWAPOrderEvent. Every other S14 method
-            // raises eRspRegApiS14TPOVOrderEvent, so a subscriber to only one of the two events
-            // does not see the other.
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.eRegApiS14QryTWAPOrder, AppWorkingFlowEventType.eRspRegApiS14VWAPOrderEvent);
+            // This query result is raised on eRspRegApiS14TPOVOrderEvent, the same event as every
+            // other S14 method.
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.eRegApiS14QryTWAPOrder, AppWorkingFlowEventType.eRspRegApiS14TPOVOrderEvent);
         }
 
         public void RspSK_S14_RunVWAPOrder(string id, bool success, int sequenceid, string msg)
