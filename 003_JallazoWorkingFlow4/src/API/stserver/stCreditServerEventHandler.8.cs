@@ -527,7 +527,10 @@ namespace Jallazo.WorkingFlow4.API.stserver
                         {
                             verified = typed.data;
                             if (!typed.success && !string.IsNullOrEmpty(typed.errorMessage))
+                            {
                                 err = typed.errorMessage;
+                                success = false;
+                            }
                         }
                         else if (bool.TryParse(body.Trim().Trim('"'), out var direct))
                         {
