@@ -245,6 +245,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
             switch (operationType)
             {
                 case SKOperationType.OPRT_Create:
+                case SKOperationType.OPRT_CreateOnly:
                     stStatus = StCreditServerUtilityV2.ReqSK_S15_AddGridTrade(orderData.szNode, orderData, seqId);
                     string addErrorMsg = stStatus == 0 ? "星途-发送创建现货网格交易策略成功" : string.Format("星途-发送创建现货网格交易策略失败:[{0}]", stStatus);
                     TraceHelper.Default.Trade(addErrorMsg);
@@ -436,6 +437,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
             switch (operationType)
             {
                 case SKOperationType.OPRT_Create:
+                case SKOperationType.OPRT_CreateOnly:
                     stStatus = StCreditServerUtilityV2.ReqSK_S19_AddGridTrade(orderData.szNode, orderData, seqId);
                     string addErrorMsg = stStatus == 0 ? "星途-发送创建两融网格交易策略成功" : string.Format("星途-发送创建两融网格交易策略失败:[{0}]", stStatus);
                     TraceHelper.Default.Trade(addErrorMsg);
