@@ -367,7 +367,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         public void RspSK_S20_QryGridTrade(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
 
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.QRY_SKS15_GRIDTRADE_ORDER, AppWorkingFlowEventType.s20);
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.QRY_SKS16_GRIDTRADE_ORDER, AppWorkingFlowEventType.s20);
         }
         /**
          * 运行s20算法下单
