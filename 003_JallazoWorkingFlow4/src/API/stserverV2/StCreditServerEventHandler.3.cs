@@ -262,11 +262,14 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         /// Restores one saved user-defined message per call, chosen by its key: "skcondition" for a
         /// condition order, "stkcomb" for a stock combination order, "crtcomb" for a credit
         /// combination order. A failed reply, a pointer that does not unpack, an unknown key, or
-        /// any record skipped or deleted below sends no event at all. A listener waiting for IsLast
-        /// therefore never sees it when the final record is dropped.
+        /// any record skipped or deleted below sends no record. When the final record is dropped,
+        /// an event with no record and IsLast set is sent in its place.
         /// </summary>
         public void RspSK_QryUserDefineMsg(IntPtr para, bool success, int sequenceid, string msg, bool last)
         {
+            bool sent = false;
+            try
+            {
             if (success)
             {
                 stUserDefineMsg? defMsg = APIMarshalHelper.DePackageApiStruct<stUserDefineMsg>(para);
@@ -311,6 +314,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
                             // SKType tells the listener which of the three record kinds the
                             // response carries.
                             response.SKType = SKUserDefMsgType.SKTYPE_STSK;
+                            sent = true;
                             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.SK_STOCK_SDK_USR_DEFINE_MSG_OPERATE_EVENT, response);
                             break;
                         case "stkcomb":
@@ -373,6 +377,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
                             stRsp.CombCondOrder = combOrder;
                             stRsp.IsLast = last;
                             stRsp.SKType = SKUserDefMsgType.SKTYPE_STSKCOMB;
+                            sent = true;
                             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.SK_STOCK_SDK_USR_DEFINE_MSG_OPERATE_EVENT, stRsp);
                             break;
                         case "crtcomb":
@@ -418,12 +423,26 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
                             crtRsp.CombCondOrder = crtCombOrder;
                             crtRsp.IsLast = last;
                             crtRsp.SKType = SKUserDefMsgType.SKTYPE_CRTSKCOMB;
+                            sent = true;
                             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.SK_STOCK_SDK_USR_DEFINE_MSG_OPERATE_EVENT, crtRsp);
                             break;
                         default:
                             break;
                     }
 
+                }
+            }
+            }
+            finally
+            {
+                if (last && !sent)
+                {
+                    ManageSkUserDefMsgResponse endRsp = new ManageSkUserDefMsgResponse(AppWorkingFlowType.SK_STOCK_SDK_QRY_USR_DEFINE_MSG_RESPONSE);
+                    endRsp.OprtSequenceId = sequenceid;
+                    endRsp.OprtSuccess = success;
+                    endRsp.OprtErrMsg = msg;
+                    endRsp.IsLast = true;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.SK_STOCK_SDK_USR_DEFINE_MSG_OPERATE_EVENT, endRsp);
                 }
             }
         }
