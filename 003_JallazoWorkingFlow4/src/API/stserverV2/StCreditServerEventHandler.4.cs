@@ -118,11 +118,18 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
             RspOperateS07TPOVOrder(id, success, sequenceid, msg, AppWorkingFlowType.CreditAutoDebtDel, AppWorkingFlowEventType.CreditS21);
         }
         /// <summary>
-        /// The query reports under CreditCloseCancel with a null id. The comborder record and the
-        /// last flag are not passed on.
+        /// The query reports under CreditCloseCancel with a null id. The comborder record is sent
+        /// as a CreditS21 event; the last flag is not passed on.
         /// </summary>
         public void RspSK_S21_QryAutoDebt(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
+            stAutoDebt? qryOrder = APIMarshalHelper.DePackageApiStruct<stAutoDebt>(comborder);
+            if (qryOrder.HasValue)
+            {
+                ManageSkS21Response mQryRsp = new ManageSkS21Response(AppWorkingFlowType.CreditCloseCancel);
+                mQryRsp.mOrderData = new AutoDebtData(qryOrder.Value);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.CreditS21, mQryRsp);
+            }
             RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.CreditCloseCancel, AppWorkingFlowEventType.CreditS21);
         }
         public void RspSK_S21_RunAutoDebt(string id, bool success, int sequenceid, string msg)
@@ -176,6 +183,13 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         }
         public void RspSK_S28_QryAutoDebt(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
+            stAutoDebt2? qryOrder = APIMarshalHelper.DePackageApiStruct<stAutoDebt2>(comborder);
+            if (qryOrder.HasValue)
+            {
+                ManageSkS21Response mQryRsp = new ManageSkS21Response(AppWorkingFlowType.CreditCloseCancel);
+                mQryRsp.mOrderData = new AutoDebtData(qryOrder.Value);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.CreditS21, mQryRsp);
+            }
             RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.CreditCloseCancel, AppWorkingFlowEventType.CreditS21);
         }
         public void RspSK_S28_RunAutoDebt(string id, bool success, int sequenceid, string msg)
@@ -227,6 +241,13 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
         }
         public void RspSK_S29_QryAutoDebt(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
+            stAutoDebt3? qryOrder = APIMarshalHelper.DePackageApiStruct<stAutoDebt3>(comborder);
+            if (qryOrder.HasValue)
+            {
+                ManageSkS21Response mQryRsp = new ManageSkS21Response(AppWorkingFlowType.CreditCloseCancel);
+                mQryRsp.mOrderData = new AutoDebtData(qryOrder.Value);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.CreditS21, mQryRsp);
+            }
             RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.CreditCloseCancel, AppWorkingFlowEventType.CreditS21);
         }
         public void RspSK_S29_RunAutoDebt(string id, bool success, int sequenceid, string msg)
