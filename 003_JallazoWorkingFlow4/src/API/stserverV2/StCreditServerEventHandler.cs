@@ -138,7 +138,7 @@ namespace Jallazo.WorkingFlow4.API.stserverV2
 
         public void RspSK_S13_QryVWAPOrder(IntPtr comborder, bool success, int sequenceid, string msg, bool last)
         {
-            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.S05MANAGESADDRTN, AppWorkingFlowEventType.Evt_StCrediServerAPI_ManageSkS05BackResponse);
+            RspOperateS07TPOVOrder(null, success, sequenceid, msg, AppWorkingFlowType.S05MANAGESQRY, AppWorkingFlowEventType.Evt_StCrediServerAPI_ManageSkS05BackResponse);
         }
 
         public void RspSK_S13_RunVWAPOrder(string id, bool success, int sequenceid, string msg)
