@@ -61,6 +61,7 @@ namespace Jallazo.WorkingFlow4
         /// volatile and no lock guards it.
         /// </summary>
         private bool isDisposed = false;
+        private readonly object qryParamsLock = new object();
 
         public AppProxyAdapter()
         {
@@ -95,7 +96,7 @@ namespace Jallazo.WorkingFlow4
             qryThread.IsBackground = true;
 
             // Both handlers edit the shared Global.QryExternalSystemParams list, which the query
-            // thread also walks. Neither side takes a lock.
+            // thread also walks. The logout handler and the query thread's copy take qryParamsLock.
             AppAccountLogouedHandler.Default.OnNodeChanged += Default_OnNodeChanged;
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
         }
@@ -106,6 +107,8 @@ namespace Jallazo.WorkingFlow4
         /// </summary>
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e )
         {
+            lock (qryParamsLock)
+            {
             for (int j = 0; j < Global.QryExternalSystemParams.Count; j++)
             {
                 AppQryExternalSystemParam appQryExternalSystemParam = Global.QryExternalSystemParams[j];
@@ -117,6 +120,7 @@ namespace Jallazo.WorkingFlow4
                     // removed.
                     j--;
                 }
+            }
             }
         }
 
@@ -146,14 +150,20 @@ namespace Jallazo.WorkingFlow4
             switch (mRequest.WorkingFlowType)
             {
                 case AppWorkingFlowType.Jallazo_应用程序初始化://应用程序初始化
-                    // Any exception thrown during initialisation is swallowed here. The UI then
-                    // hears only about whatever progress events were sent before the failure.
+                    // Any exception thrown during initialisation is caught here and reported to
+                    // the UI as a final event with an error status.
                     try
                     {
                         ManageJallazo_InitApp(mRequest);
                     }
                     catch
-                    { 
+                    {
+                        ManageJallazoResponse errRsp = new ManageJallazoResponse();
+                        errRsp.wfType = AppWorkingFlowType.Jallazo_应用程序初始化;
+                        errRsp.ResponseStatus = AppResponseStatus.Error;
+                        errRsp.ResponseMessage = "初始化异常，程序即将退出.";
+                        errRsp.InitCompleted = true;
+                        DoSendEvent(AppWorkingFlowEventType.Jallazo_ExitApp, errRsp);
                     }
                         break;
                 case AppWorkingFlowType.Jallazo_应用程序退出:
@@ -1693,8 +1703,8 @@ namespace Jallazo.WorkingFlow4
         }
 
         /// <summary>
-        /// Runs three steps in order: login, user info, accounts. If the user-info step fails, no
-        /// response is sent at all. The N-view account load is started in every case, even after a
+        /// Runs three steps in order: login, user info, accounts. If the user-info step fails, an
+        /// error response is sent. The N-view account load is started in every case, even after a
         /// failed login.
         /// </summary>
         private void ManageLoginReqLoginJallazo(ManageLoginRequest request)
@@ -1706,7 +1716,13 @@ namespace Jallazo.WorkingFlow4
             if (string.IsNullOrEmpty(msg))
             {
                 int userId = apiManager.ReqLoadUserInfo(request.reqMobileNo, token, out msg);
-                if (string.IsNullOrEmpty(msg))
+                if (!string.IsNullOrEmpty(msg))
+                {
+                    respData.ResponseStatus = AppResponseStatus.Error;
+                    respData.ResponseMessage = msg;
+                    this.DoSendEvent(AppWorkingFlowEventType.Login_NSightLoginResponse, respData);
+                }
+                else
                 {
                     // A msg set by ReqLoadAccounts is not checked. Success is reported with
                     // whatever accounts came back.
@@ -3065,11 +3081,16 @@ namespace Jallazo.WorkingFlow4
         {
             while (!isDisposed)
             {
-                // Count is read again on every iteration while the event handlers may be removing
-                // items from the same list.
-                for (int j = 0; j < Global.QryExternalSystemParams.Count; j++)
+                // The pass walks a copy taken under qryParamsLock, so the logout handler cannot
+                // remove items from under it.
+                AppQryExternalSystemParam[] qryParams;
+                lock (qryParamsLock)
                 {
-                    AppQryExternalSystemParam appQryExternalSystemParam = Global.QryExternalSystemParams[j];
+                    qryParams = Global.QryExternalSystemParams.ToArray();
+                }
+                for (int j = 0; j < qryParams.Length; j++)
+                {
+                    AppQryExternalSystemParam appQryExternalSystemParam = qryParams[j];
                     if (appQryExternalSystemParam.isNeedQry)
                     {
                         appQryExternalSystemParam.isNeedQry = false;
