@@ -1970,6 +1970,28 @@ namespace Jallazo.WorkingFlow4.Models
 
             AppProxyHandler.Instance.RspManageGBasket -= Instance_RspManageGBasket;
 
+            AppProxyHandler.Instance.RspManageSkS10 -= Instance_RspManageSkS10;
+
+            AppProxyHandler.Instance.RspManageSkS09 -= Instance_RspManageSkS09;
+
+            AppProxyHandler.Instance.RspManageSkS11 -= Instance_RspManageSkS11;
+
+            AppProxyHandler.Instance.RspManageSkS12 -= Instance_RspManageSkS12;
+
+            AppProxyHandler.Instance.RspManageSkS15 -= Instance_RspManageSkS15;
+
+            AppProxyHandler.Instance.RspManageSkS16 -= Instance_RspManageSkS16;
+
+            AppProxyHandler.Instance.RspManageSkS21 -= Instance_RspManageSkS21;
+
+            AppProxyHandler.Instance.RspManageLogin -= Instance_RspManageLogin;
+
+            AppProxyHandler.Instance.RspManageSkUserDefMsg -= Instance_RspManageSkUserDefMsg;
+
+            AppProxyHandler.Instance.RspManageLog -= Instance_RspManageLog;
+
+            AppProxyHandler.Instance.RspManageSKErroMsg -= Instance_RspManageSkErroMsg;
+
             // Blocks the calling thread for one second before Dispose returns.
             Thread.Sleep(1000);
         }
