@@ -320,8 +320,14 @@ namespace Jallazo.S05TPOV
                 cmb_allBasket.Properties.EndUpdate();
 
                 // Null arguments re-run the text handler for whatever the combo now shows. This
-                // rebinds the grid to the rebuilt maps.
-                Cmb_allBasket_TextChanged(null, null);
+                // rebinds the grid to the rebuilt maps. A source basket whose order list is
+                // already bound keeps that list.
+                string szShown = cmb_allBasket.Text;
+                if (!mGBasketSrc.ContainsKey(szShown) || mGBasket_ComSrc.ContainsKey(szShown)
+                    || gBasketItemDataBindingSource.DataSource == null)
+                {
+                    Cmb_allBasket_TextChanged(null, null);
+                }
             }));
         }
 
