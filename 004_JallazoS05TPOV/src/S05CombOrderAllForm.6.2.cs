@@ -78,23 +78,22 @@ namespace Jallazo.S05TPOV
         /// </summary>
         private void btn_BasketSportTWAPPLUS_Click(object sender, EventArgs e)
         {
-            Guid guid = new Guid();
+            Guid guid = Guid.NewGuid();
             // This is declared before it is assigned so the lambda can refer to itself when it
             // unsubscribes.
             HandleCrossDllMessage rspSltBasket = null;
             rspSltBasket = (rstMsg) =>
             {
 
-                // The handler detaches itself on the first reply of this type, so each click
-                // leaves at most one pending subscription. Only a reply carrying this click's guid
-                // reloads the basket.
+                // The handler detaches itself on the first reply of this type that carries this
+                // click's guid, and only that reply reloads the basket.
                 if (rstMsg.mMessageType == CrossDllMessageType.CommondCode_EI_ALGORITHM_STANDREQ)
                 {
                     if (((NtfyImportGBasketMsg)rstMsg).guid == guid)
                     {
                         this.presenter.LoadGBasketData();
+                        CrossDllMessageHandler.Instance.evtHandleCrsDllMessage -= rspSltBasket;
                     }
-                    CrossDllMessageHandler.Instance.evtHandleCrsDllMessage -= rspSltBasket;
                 }
             };
             // Subscribe before sending so that a reply raised during SendMessage is not missed.
@@ -443,6 +442,7 @@ namespace Jallazo.S05TPOV
                 this.spVWAPRatio.Value = (int)this.spVWAPRatio.Value;
                 gr_Dradio.FieldName = "iPriceTickStr";
             }
+            DoChangeStandComberOrderData("VWAP", false, false);
         }
 
 
@@ -705,12 +705,12 @@ namespace Jallazo.S05TPOV
             // Both select-all handlers are detached while Checked is set in code, so these
             // assignments do not start a select-all or unselect-all over every row. They are
             // reattached at the end.
-            this.ceSltAll.CheckedChanged -= this.CeSltAll_CheckedChanged;
-            this.ceUntiSlt.CheckedChanged -= this.CeUntiSlt_CheckedChanged;
             if (gBasketItemDataBindingSource.DataSource == null)
             {
                 return;
             }
+            this.ceSltAll.CheckedChanged -= this.CeSltAll_CheckedChanged;
+            this.ceUntiSlt.CheckedChanged -= this.CeUntiSlt_CheckedChanged;
             // DataSource is expected to be a List<S05CombOrderData>.
             S05CombOrderData[] item_arr = (gBasketItemDataBindingSource.DataSource as List<S05CombOrderData>).ToArray();
             int total_count = 0;
