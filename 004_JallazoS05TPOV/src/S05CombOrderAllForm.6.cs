@@ -78,10 +78,10 @@ namespace Jallazo.S05TPOV
         /// <param name="e"></param>
         private void btn_BasketSportTWAPPLUS_Click(object sender, EventArgs e)
         {
-            Guid msgID =new Guid();
+            Guid msgID =Guid.NewGuid();
             HandleCrossDllMessage rspSltBasket = null;
-            // One-shot handler. It removes itself on the first NtfyImportGBasket message, whether
-            // or not the guid matches. Only a matching guid reloads the basket.
+            // One-shot handler. It removes itself on the first NtfyImportGBasket message whose
+            // guid matches. Only a matching guid reloads the basket.
             rspSltBasket = delegate(CrossDllMessage rstMsg)
             {
                 if (rstMsg.mMessageType == CrossDllMessageType.NtfyImportGBasket)
@@ -89,9 +89,9 @@ namespace Jallazo.S05TPOV
                     if ((rstMsg as NtfyImportGBasketMsg).guid == msgID)//获取一篮子证券，自行处理
                     {
                         presenter.LoadGBasketData();
-                    }
 
-                    CrossDllMessageHandler.Instance.evtHandleCrsDllMessage -= rspSltBasket;
+                        CrossDllMessageHandler.Instance.evtHandleCrsDllMessage -= rspSltBasket;
+                    }
                 }
             };
             // Subscribe before sending so a reply raised during SendMessage is not missed.
@@ -430,8 +430,7 @@ namespace Jallazo.S05TPOV
 
         private void cmbVwapRadioType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Same percentage/Tick split as TWAP, but this handler does not trigger a VWAP
-            // recalculation directly.
+            // Same percentage/Tick split as TWAP.
             if (cmbVwapRadioType.SelectedIndex == 0)
             {
                 lciVwapRadioTip.Text = "%";
@@ -452,6 +451,7 @@ namespace Jallazo.S05TPOV
                 gr_Dradio.FieldName = "iPriceTickStr";
 
             }
+            DoChangeStandComberOrderData("VWAP", false);
         }
 
         private void cmbIceRadioType_SelectedIndexChanged(object sender, EventArgs e)
@@ -488,13 +488,13 @@ namespace Jallazo.S05TPOV
         /// </summary>
         private void DoChangeCKEStatus()
         {
-            ceSltAll.CheckedChanged -= new EventHandler(CeSltAll_CheckedChanged);
-            ceUntiSlt.CheckedChanged -= new EventHandler(CeUntiSlt_CheckedChanged);
-
             if (gBasketItemDataBindingSource.DataSource == null)
             {
                 return;
             }
+
+            ceSltAll.CheckedChanged -= new EventHandler(CeSltAll_CheckedChanged);
+            ceUntiSlt.CheckedChanged -= new EventHandler(CeUntiSlt_CheckedChanged);
             S05CombOrderData[] currData = (gBasketItemDataBindingSource.DataSource as List<S05CombOrderData>).ToArray();
             int totNum = 0, count1 = 0, count2 = 0;
             for (int i = 0; i < currData.Length; i++)
