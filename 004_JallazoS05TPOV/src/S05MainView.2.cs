@@ -79,6 +79,7 @@ namespace Jallazo.S05TPOV
             List<S05CombOrderData> hasChoosedList = new List<S05CombOrderData>();
             // Reads grid rows in their displayed order and maps each back to its binding source
             // row, so sorting or filtering in the grid does not pick the wrong order.
+            this.Invoke(new EventHandler((e, s) => {
             for (int i = 0; i < gridViewCombOrder.RowCount; i++)
             {
                 try
@@ -96,6 +97,7 @@ namespace Jallazo.S05TPOV
 
                 }
             }
+            }));
 
             if (hasChoosedList!=null&& hasChoosedList.Count>0)
             {
@@ -319,6 +321,7 @@ namespace Jallazo.S05TPOV
 
         public void UpdateCombOrder(S05CombOrderData data, SKOperationType pOptType)
         {
+            this.BeginInvoke(new EventHandler((sender, args) => {
             try
             {
                 if (string.IsNullOrEmpty(data.SecurityName))
@@ -382,6 +385,7 @@ namespace Jallazo.S05TPOV
             catch (Exception)
             {
             }
+            }));
 
 
         }
@@ -595,7 +599,7 @@ namespace Jallazo.S05TPOV
 
                 // Volumes are pushed to the chart only when they belong to the order the chart is
                 // showing.
-                if(mInterestedOrder.szCombOrderID == pCombOrderID)
+                if(mInterestedOrder != null && mInterestedOrder.szCombOrderID == pCombOrderID)
                 {
                     Jallazo.Common.Utility.WebMarketHandler.Instance.SetS05OrderVolume(mMarketDllControlID, data);
                 }
@@ -702,6 +706,7 @@ namespace Jallazo.S05TPOV
         }
         public void UpdateStkOrder(AppToraOrderData data)
         {
+            this.BeginInvoke(new EventHandler((e, s) => {
             var securityData = presenter.FindSecurity(data.SecurityID, data.ExchangeIDStr);
             if (securityData != null)
             {
@@ -719,6 +724,7 @@ namespace Jallazo.S05TPOV
             UpdateStkErroOrder(data);
 
             isOrderChanged = true;
+            }));
         }
 
         /// <summary>
@@ -779,6 +785,7 @@ namespace Jallazo.S05TPOV
 
         public void UpdateStkTrades(List<AppCommonFillData> data)
         {
+            this.BeginInvoke(new EventHandler((e, s) => {
             foreach (var trade in data)
             {
                 var securityData = presenter.FindSecurity(trade.SecurityId, trade.ExchangeIdStr);
@@ -792,6 +799,7 @@ namespace Jallazo.S05TPOV
             DoCalculateTradeAvgPriceLoadS05Data();
 
             isTradeChanged = true;
+            }));
         }
 
         private void UpdateStkTrade()
