@@ -1040,11 +1040,21 @@ namespace Jallazo.S05TPOV
                                 }
                                 else
                                 {
-                                    // This path always re-enters as IOC with a reference price of
-                                    // 0, whatever time condition the check returned.
+                                    // This path always re-enters as IOC, whatever time condition
+                                    // the check returned.
+                                    double refprice = 0;
+                                    //R301. 上海160 回填价用最新价
+                                    if (sec.ProductId == 'i')
+                                    {
+                                        var market = PresenterHelper.FindCacheMarket(selectData.SecurityID, selectData.ExchangeIDStr);
+                                        if (market != null)
+                                        {
+                                            refprice = market.LastPrice;
+                                        }
+                                    }
                                     OrderInsertTemplatePresenter.Default.RequestOrderReInsert(selectData, sec,
                                                   (ApiToraDirectionType)selectData.Direction, MonitorPriceType.MONITOR_PL, ApiStockTimeConditionType.IOC,
-                                                  ApiStockVolumeConditionType.AV, nVolume, 0);
+                                                  ApiStockVolumeConditionType.AV, nVolume, refprice);
                                 }
 
                             }
