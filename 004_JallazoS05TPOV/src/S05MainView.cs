@@ -104,8 +104,7 @@ namespace Jallazo.S05TPOV {
             LayoutManager = manager;
             // Created unsignalled, so anything waiting on it blocks until Set is called.
             _mreLck = new ManualResetEvent(false);
-            // Subscribed to a shared handler and not unsubscribed in the Disposed handler, so the
-            // handler keeps this view reachable after disposal.
+            // Subscribed to a shared handler and unsubscribed in the Disposed handler.
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
             AppAccountLogouedHandler.Default.OnNodeChanged += Default_OnNodeChanged;
          }
@@ -133,12 +132,16 @@ namespace Jallazo.S05TPOV {
         }
 
         /// <summary>
-        /// Sets the flag the update threads check before disposing the presenter. Disposing twice,
-        /// or before Load, reaches presenter.Dispose while presenter may be null.
+        /// Sets the flag the update threads check before disposing the presenter. The presenter is
+        /// null when the view is disposed before Load.
         /// </summary>
         private void S05MainView_Disposed(object sender, EventArgs e) {
             isDisposedThread = true;
-            presenter.Dispose();
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
+            if (presenter != null) {
+                presenter.Dispose();
+            }
         }
 
         /// <summary>
