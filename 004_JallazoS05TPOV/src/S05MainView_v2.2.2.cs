@@ -50,7 +50,7 @@ namespace Jallazo.S05TPOV
                     {
                         // Discards queued entries without processing them, then clears the flag so
                         // the next pass goes back to normal handling.
-                        for (int cnt = 0; cnt < ProxyQueue.Count; cnt++)
+                        for (int cnt = 0, total = ProxyQueue.Count; cnt < total; cnt++)
                         {
                             S05CombTaskOrderData data;
                             ProxyQueue.TryDequeue(out data);
@@ -125,8 +125,8 @@ namespace Jallazo.S05TPOV
                                                 // A comb order id seen for the first time sets
                                                 // ckeUpdate.
                                                 ckeUpdate = true;
+                                                data.comOrderData.IsSecected = is_skOrder_AllSelected;
                                             }
-                                            data.comOrderData.IsSecected = is_skOrder_AllSelected;
                                             mCombOrderSrc[data.comOrderData.szCombOrderID] = data.comOrderData;
                                             // basketNameList keeps each non-empty basket name only
                                             // once.
