@@ -46,7 +46,7 @@ namespace Jallazo.S05TPOV
                 {
                     if (ProxyQueue.IsEmpty == false)
                     {
-                        for (int i = 0; i < ProxyQueue.Count; i++)
+                        for (int i = 0, n = ProxyQueue.Count; i < n; i++)
                         {
                             S05CombTaskOrderData rt;
                             ProxyQueue.TryDequeue(out rt);
@@ -125,11 +125,8 @@ namespace Jallazo.S05TPOV
                                             else
                                             {
                                                 ckeUpdate = true;
+                                                rt.comOrderData.IsSecected = is_skOrder_AllSelected;
                                             }
-                                            // IsSecected is set from is_skOrder_AllSelected after
-                                            // the copy above, so the value copied from the old
-                                            // entry does not survive.
-                                            rt.comOrderData.IsSecected = is_skOrder_AllSelected;
                                             mCombOrderSrc[rt.comOrderData.szCombOrderID] = rt.comOrderData;
 
                                             // The basket name list stays free of duplicates and
