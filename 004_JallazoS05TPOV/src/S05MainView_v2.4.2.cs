@@ -23,18 +23,22 @@ namespace Jallazo.S05TPOV
         private void ZhanTAll()
         {
             List<S05CombOrderData> list = new List<S05CombOrderData>();
-            for (int i = 0; i < this.mlgrid_CombOrder.gridView1.RowCount; i++)
+            // The grid is read on the UI thread.
+            this.Invoke(new EventHandler((object e, EventArgs s) =>
             {
-                object row = mlgrid_CombOrder.gridView1.GetRow(i);
-                if (row != null)
+                for (int i = 0; i < this.mlgrid_CombOrder.gridView1.RowCount; i++)
                 {
-                    S05CombOrderData item = (S05CombOrderData)row;
-                    if (item.IsZhantingAllowed() && item.IsSecected)
+                    object row = mlgrid_CombOrder.gridView1.GetRow(i);
+                    if (row != null)
                     {
-                        list.Add(item);
+                        S05CombOrderData item = (S05CombOrderData)row;
+                        if (item.IsZhantingAllowed() && item.IsSecected)
+                        {
+                            list.Add(item);
+                        }
                     }
                 }
-            }
+            }));
             if (list != null)
             {
                 int count = list.Count;
@@ -366,6 +370,14 @@ namespace Jallazo.S05TPOV
             // the same list object.
             appCommonPositionDatas.Clear();
             appCommonPositionDatas.AddRange(data);
+            appCommonPositionDatas.ForEach(x =>
+            {
+                bool t_s;
+                if (t_slts.TryGetValue(x.PrimaryKey, out t_s))
+                {
+                    x.IsSelected = t_s;
+                }
+            });
             t_slts = null;
         }
 
@@ -503,7 +515,7 @@ namespace Jallazo.S05TPOV
             this.BeginInvoke(new EventHandler((object e, EventArgs s) =>
             {
                 // Volume for any order other than the one shown in detail is dropped.
-                if (mInterestedOrder.szCombOrderID == pCombOrderID)
+                if (mInterestedOrder != null && mInterestedOrder.szCombOrderID == pCombOrderID)
                 {
                         Jallazo.Common.Utility.WebMarketHandler.Instance.SetS05OrderVolume(mMarketDllControlID, data);
                 }
