@@ -84,18 +84,22 @@ namespace Jallazo.S05TPOV
         private void ZhanTAll()
         {
             var cOrders = new List<S05CombOrderData>();
-            for (int i = 0; i < mlgrid_CombOrder.gridView1.RowCount; i++)
+            // The grid is read on the UI thread.
+            this.Invoke(new EventHandler(delegate
             {
-                S05CombOrderData comData = (S05CombOrderData)mlgrid_CombOrder.gridView1.GetRow(i);
-                if (comData != null)
+                for (int i = 0; i < mlgrid_CombOrder.gridView1.RowCount; i++)
                 {
-                    if (comData.IsZhantingAllowed() && comData.IsSecected)
+                    S05CombOrderData comData = (S05CombOrderData)mlgrid_CombOrder.gridView1.GetRow(i);
+                    if (comData != null)
                     {
-                        cOrders.Add(comData);
-                    }
+                        if (comData.IsZhantingAllowed() && comData.IsSecected)
+                        {
+                            cOrders.Add(comData);
+                        }
 
+                    }
                 }
-            }
+            }));
 
             if (cOrders != null)
             {
@@ -430,6 +434,13 @@ namespace Jallazo.S05TPOV
             // the same instance.
             positionSrc.Clear();
             positionSrc.AddRange(data);
+            positionSrc.ForEach(x =>
+            {
+                if (t_slts.TryGetValue(x.PrimaryKey, out bool t_s))
+                {
+                    x.IsSelected = t_s;
+                }
+            });
 
             t_slts = null;
         }
@@ -571,7 +582,7 @@ namespace Jallazo.S05TPOV
             {
                 // Only volume updates for the order shown in the chart are forwarded. Others are
                 // dropped.
-                if (this.mInterestedOrder.szCombOrderID == pCombOrderID)
+                if (this.mInterestedOrder != null && this.mInterestedOrder.szCombOrderID == pCombOrderID)
                 {
                     WebMarketHandler.Instance.SetS05OrderVolume(this.mMarketDllControlID, data);
                 }
