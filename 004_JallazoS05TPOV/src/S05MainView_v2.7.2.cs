@@ -114,7 +114,7 @@ namespace Jallazo.S05TPOV
             DateTime leftStart = DateTime.ParseExact(gData.szStartTime, "HHmmss", format);
             DateTime leftEnd = DateTime.ParseExact(gData.szEndTime, "HHmmss", format);
 
-            int leftRounds = PresenterHelper.CalculateLeftRounds(targetInst, leftStart, leftEnd, gData.iInterTime);
+            int leftRounds = targetInst == null ? 0 : PresenterHelper.CalculateLeftRounds(targetInst, leftStart, leftEnd, gData.iInterTime);
             var leftSeconds = gData.iTarget;
 
             if (leftSeconds > 0 && leftRounds > 0)
@@ -591,12 +591,16 @@ namespace Jallazo.S05TPOV
             
         }
 
+        private readonly object fundDetailSync = new object();
+
         public void UpdateToraOrderFundDetail(List<AppToraOrderFundDetailData> toraOrderFundDetail)
         {
-            // The work runs on a pool thread. The grid and the button are touched only through
-            // BeginInvoke and Invoke.
+            // The work runs on a pool thread, one run at a time. The grid and the button are
+            // touched only through Invoke.
             Task.Run(() =>
             {
+                lock (fundDetailSync)
+                {
                 try
                 {
                     MethodInvoker mi = new MethodInvoker(() => { });
@@ -656,7 +660,7 @@ namespace Jallazo.S05TPOV
                         src.AddRange(stockTradePoolSrc);
                         gridViewStockTradePool.RefreshData();
                     });
-                    BeginInvoke(mi);
+                    Invoke(mi);
                 }
                 catch (Exception ex)
                 {
@@ -671,6 +675,7 @@ namespace Jallazo.S05TPOV
                                 btn_Refsh.Enabled = true;
                             });
                     this.Invoke(mi);
+                }
                 }
             });
         }
