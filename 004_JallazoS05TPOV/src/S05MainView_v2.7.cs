@@ -298,7 +298,7 @@ namespace Jallazo.S05TPOV
             CultureInfo provider = new CultureInfo("zh-CN", true);       //格式 本地时间敏感
             DateTime dtStart = DateTime.ParseExact(gData.szStartTime, "HHmmss", provider);
             DateTime dtEnd = DateTime.ParseExact(gData.szEndTime, "HHmmss", provider);
-            int orderBatchCount = PresenterHelper.CalculateLeftRounds(pAstk, dtStart, dtEnd, gData.iInterTime);
+            int orderBatchCount = pAstk == null ? 0 : PresenterHelper.CalculateLeftRounds(pAstk, dtStart, dtEnd, gData.iInterTime);
             int orderTotalVolume = gData.iTarget;
             if (orderTotalVolume > 0 && orderBatchCount > 0)
             {
