@@ -18,6 +18,8 @@ namespace Jallazo.S05TPOV
 {
 	public partial class S05MainView_v2 : XtraUserControl, IS05View<S05Presenter>, IView<S05Presenter>, IViewDisposeGuiDataSource
 	{
+		private readonly object fundDetailSyncRoot = new object();
+
 		public void UpdateToraOrderFundDetail(List<AppToraOrderFundDetailData> toraOrderFundDetail)
 		{
 			// Runs off the UI thread, so every control is reached only through BeginInvoke or
@@ -26,55 +28,58 @@ namespace Jallazo.S05TPOV
 			{
 				try
 				{
-					foreach (AppToraOrderData item in presenter.LoadAllOrders().ToArray())
+					lock (fundDetailSyncRoot)
 					{
-						// Orders that have no OrderSysID are keyed by PrmKey instead of FundKey.
-						// An order already in toraOrderSrc is updated in place, not replaced.
-						string key = item.FundKey;
-						if (string.IsNullOrEmpty(item.OrderSysID))
+						foreach (AppToraOrderData item in presenter.LoadAllOrders().ToArray())
 						{
-							key = item.PrmKey;
-						}
-						CurrentDateStockOrderData orderData;
-						if (!toraOrderSrc.TryGetValue(key, out orderData))
-						{
-							orderData = new CurrentDateStockOrderData(item);
-							toraOrderSrc[key] = orderData;
-						}
-						orderData.UpdateToraOrder(item);
-					}
-					if (toraOrderFundDetail != null)
-					{
-						foreach (AppToraOrderFundDetailData item2 in toraOrderFundDetail.ToArray())
-						{
-							CurrentDateStockOrderData fundOrder;
-							// A fund detail whose FundKey matches no order is dropped.
-							if (toraOrderSrc.TryGetValue(item2.FundKey, out fundOrder))
+							// Orders that have no OrderSysID are keyed by PrmKey instead of FundKey.
+							// An order already in toraOrderSrc is updated in place, not replaced.
+							string key = item.FundKey;
+							if (string.IsNullOrEmpty(item.OrderSysID))
 							{
-								fundOrder.UpdateOrderFundDetail(item2);
+								key = item.PrmKey;
+							}
+							CurrentDateStockOrderData orderData;
+							if (!toraOrderSrc.TryGetValue(key, out orderData))
+							{
+								orderData = new CurrentDateStockOrderData(item);
+								toraOrderSrc[key] = orderData;
+							}
+							orderData.UpdateToraOrder(item);
+						}
+						if (toraOrderFundDetail != null)
+						{
+							foreach (AppToraOrderFundDetailData item2 in toraOrderFundDetail.ToArray())
+							{
+								CurrentDateStockOrderData fundOrder;
+								// A fund detail whose FundKey matches no order is dropped.
+								if (toraOrderSrc.TryGetValue(item2.FundKey, out fundOrder))
+								{
+									fundOrder.UpdateOrderFundDetail(item2);
+								}
 							}
 						}
-					}
-					Dictionary<string, AppLiShiStockTradeDataItem> dictionary = new Dictionary<string, AppLiShiStockTradeDataItem>();
-					// Checking checkEdit3 passes false to LoadTrades_v2.
-					AppCommonFillData[] array = presenter.LoadTrades_v2(!checkEdit3.Checked).ToArray();
-					int count = array.Length;
-					// With no fills the pool is emptied. Otherwise CalcTrayPool rebuilds it from
-					// the fills.
-					if (count <= 0)
-					{
-						stockTradePoolSrc.Clear();
-					}
-					else
-					{
-						for (int j = 0; j < count; j++)
+						Dictionary<string, AppLiShiStockTradeDataItem> dictionary = new Dictionary<string, AppLiShiStockTradeDataItem>();
+						// Checking checkEdit3 passes false to LoadTrades_v2.
+						AppCommonFillData[] array = presenter.LoadTrades_v2(!checkEdit3.Checked).ToArray();
+						int count = array.Length;
+						// With no fills the pool is emptied. Otherwise CalcTrayPool rebuilds it from
+						// the fills.
+						if (count <= 0)
 						{
-							AppCommonFillData appCommonFillData = array[j];
-							// Fills sharing a PmKey collapse into one item, and the last one in
-							// the array wins.
-							dictionary[appCommonFillData.PmKey] = new AppLiShiStockTradeDataItem(appCommonFillData);
+							stockTradePoolSrc.Clear();
 						}
-						CalcTrayPool(dictionary.Values.ToList());
+						else
+						{
+							for (int j = 0; j < count; j++)
+							{
+								AppCommonFillData appCommonFillData = array[j];
+								// Fills sharing a PmKey collapse into one item, and the last one in
+								// the array wins.
+								dictionary[appCommonFillData.PmKey] = new AppLiShiStockTradeDataItem(appCommonFillData);
+							}
+							CalcTrayPool(dictionary.Values.ToList());
+						}
 					}
 					MethodInvoker refreshPool = delegate
 					{
@@ -82,7 +87,10 @@ namespace Jallazo.S05TPOV
 						// same DataSource object.
 						List<AppLiShiStockTradeDataItem> list2 = (List<AppLiShiStockTradeDataItem>)bsStockTradePool.DataSource;
 						list2.Clear();
-						list2.AddRange(stockTradePoolSrc);
+						lock (fundDetailSyncRoot)
+						{
+							list2.AddRange(stockTradePoolSrc);
+						}
 						gridViewStockTradePool.RefreshData();
 					};
 					BeginInvoke(refreshPool);
