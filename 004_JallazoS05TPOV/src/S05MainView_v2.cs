@@ -473,6 +473,10 @@ namespace Jallazo.S05TPOV
         private void S05MainView_Disposed(object sender, EventArgs e)
         {
             isDisposedThread = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
+            JsonHelper.OnCustomConfigUpdated -= JsonHelper_OnCustomConfigUpdated;
+            UserCustomConifgHelper.Instance.OnUserCustomConfigUpdated -= Instance_OnUserCustomConfigUpdated;
             tdorder = null;
             tdTrade = null;
             tdposition = null;
