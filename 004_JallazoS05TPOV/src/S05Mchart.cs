@@ -464,13 +464,14 @@ namespace Jallazo.S05TPOV
 				return;
 			}
 			int count = this.PriceArr.Count;
+			long? prevVolume = (count >= 2) ? this.CalcData[count - 2].Volume : new long?(0L);
 			S05Mchart.StockData stockData = this.CalcData[num];
 			stockData.LastPrice = new double?(Math.Round(b_price, this.priceDecimal));
 			stockData.Volume = new long?(b_volume);
 			// Volume is cumulative, so the per-minute volume is the new total minus the total
 			// stored two slots before the current PriceArr length. With fewer than two prices
-			// received, the index is negative and the lookup throws.
-			stockData.MinVolume = ((b_volume - this.CalcData[count - 2].Volume).HasValue ? new long?(b_volume - this.CalcData[count - 2].Volume.GetValueOrDefault()) : null);
+			// received, the total before the session, zero, is used.
+			stockData.MinVolume = ((b_volume - prevVolume).HasValue ? new long?(b_volume - prevVolume.GetValueOrDefault()) : null);
 			stockData.UpdateTime = b_time.Substring(0, 5);
 			// PriceArr holds one price per filled minute. An earlier or current slot overwrites
 			// the last entry, the next slot appends, and a jump past empty minutes carries this
@@ -489,13 +490,13 @@ namespace Jallazo.S05TPOV
 				{
 					S05Mchart.StockData stockData2 = this.CalcData[i];
 					stockData2.LastPrice = new double?(Math.Round(b_price, this.priceDecimal));
-					stockData2.Volume = this.CalcData[count - 1].Volume;
+					stockData2.Volume = (count >= 1) ? this.CalcData[count - 1].Volume : new long?(0L);
 					stockData2.MinVolume = new long?(0L);
 					this.CalcData[i] = stockData2;
 				}
 				this.PriceArr.Add(Math.Round(b_price, this.priceDecimal));
 			}
-			long? nullable = ((b_volume - this.CalcData[count - 2].Volume).HasValue ? new long?(b_volume - this.CalcData[count - 2].Volume.GetValueOrDefault()) : null);
+			long? nullable = ((b_volume - prevVolume).HasValue ? new long?(b_volume - prevVolume.GetValueOrDefault()) : null);
 			long value = nullable.Value;
 			this.CalcData[num] = stockData;
 			this.SetMaxMin((decimal)b_price, value);
@@ -658,8 +659,11 @@ namespace Jallazo.S05TPOV
 					list.Add(TradeMarks_Price[i]);
 				}
 			}
-			// Throws if every entry is zero; callers only reach this after at least one fill price
-			// has been stored.
+			// With no fill price stored there is nothing to draw.
+			if (list.Count == 0)
+			{
+				return;
+			}
 			double num = list[list.Count - 1];
 			int num2 = Array.LastIndexOf<double>(TradeMarks_Price, num);
 			// Empty minutes between fills take the previous fill price, so the fill line runs flat
