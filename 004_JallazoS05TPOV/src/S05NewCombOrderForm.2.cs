@@ -512,7 +512,7 @@ namespace Jallazo.S05TPOV
                                 break;
                         }
 
-                        SetPriceLimitType("TWAP", false);
+                        SetPriceLimitType("TWAPAdd", false);
 
                         switch (TPOVCfg.Priority)
                         {
