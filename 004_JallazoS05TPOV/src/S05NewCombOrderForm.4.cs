@@ -46,10 +46,12 @@ namespace Jallazo.S05TPOV
                             return;
                         }
                         int minVol;
-                        // TryParse leaves minVol at 0 when the text is not a whole number, so only
-                        // emptiness is rejected here. Any other text counts as zero in the checks
-                        // below.
-                        int.TryParse(minVoltemp, out minVol);
+                        // Text that is not a whole number is rejected like an empty box.
+                        if (!int.TryParse(minVoltemp, out minVol))
+                        {
+                            MessageBox.Show("请输入单笔最小委托量");
+                            return;
+                        }
                         // Equal values pass: a minimum equal to the total volume is accepted even
                         // though the message says "less than".
                         if (minVol > pVolume)
@@ -65,7 +67,11 @@ namespace Jallazo.S05TPOV
                             return;
                         }
                         int maxVol;
-                        int.TryParse(maxVoltemp, out maxVol);
+                        if (!int.TryParse(maxVoltemp, out maxVol))
+                        {
+                            MessageBox.Show("请输入单笔最大委托量");
+                            return;
+                        }
                         if (minVol > maxVol)
                         {
                             MessageBox.Show("单笔最小委托量应小于单笔最大委托量");
@@ -125,8 +131,8 @@ namespace Jallazo.S05TPOV
                         mEditingOrder.Priority = cbTwapAddVolumeType.SelectedIndex == 0 ? 'a' : 'b';
 
                         // Index 0 sets no price bound. Index 1 reads only the upper bound, index 2
-                        // only the lower bound, and index 3 both. The boxes that are read must
-                        // contain numbers double.Parse accepts under the current culture.
+                        // only the lower bound, and index 3 both. A box that is read and does not
+                        // hold a number shows an error and stops the order.
                         switch (cmbLimitPriceTypeTWAPAdd.SelectedIndex)
                         {
                             case 0:
@@ -134,16 +140,20 @@ namespace Jallazo.S05TPOV
                                 break;
                             case 1:
                                 mEditingOrder.cPriceLimitType = 'b';
-                                mEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPAddUPPrice.Text);
+                                if (!double.TryParse(txtTWAPAddUPPrice.Text, out var limitPrice1)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceUpperLimit = limitPrice1;
                                 break;
                             case 2:
                                 mEditingOrder.cPriceLimitType = 'c';
-                                mEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPAddDOWNPrice.Text);
+                                if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out var limitPrice2)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceLowerLimit = limitPrice2;
                                 break;
                             case 3:
                                 mEditingOrder.cPriceLimitType = 'd';
-                                mEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPAddUPPrice.Text);
-                                mEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPAddDOWNPrice.Text);
+                                if (!double.TryParse(txtTWAPAddUPPrice.Text, out var limitPrice3)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceUpperLimit = limitPrice3;
+                                if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out var limitPrice4)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceLowerLimit = limitPrice4;
                                 break;
                         }
                         if (cmbTwapAddRadioType.SelectedIndex == 0)
@@ -277,16 +287,20 @@ namespace Jallazo.S05TPOV
                         break;
                     case 1:
                         NewEditingOrder.cPriceLimitType = 'b';
-                        NewEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(txtTWAPAddUPPrice.Text, out var limitPrice5)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceUpperLimit = limitPrice5;
                         break;
                     case 2:
                         NewEditingOrder.cPriceLimitType = 'c';
-                        NewEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPAddDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out var limitPrice6)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceLowerLimit = limitPrice6;
                         break;
                     case 3:
                         NewEditingOrder.cPriceLimitType = 'd';
-                        NewEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPAddUPPrice.Text);
-                        NewEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPAddDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPAddUPPrice.Text, out var limitPrice7)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceUpperLimit = limitPrice7;
+                        if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out var limitPrice8)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceLowerLimit = limitPrice8;
                         break;
                 }
                 if (cmbTwapAddRadioType.SelectedIndex == 0)
@@ -394,16 +408,20 @@ namespace Jallazo.S05TPOV
                                 break;
                             case 1:
                                 mEditingOrder.cPriceLimitType = 'b';
-                                mEditingOrder.dPriceUpperLimit = double.Parse(txtVWAPUPPrice.Text);
+                                if (!double.TryParse(txtVWAPUPPrice.Text, out var limitPrice9)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceUpperLimit = limitPrice9;
                                 break;
                             case 2:
                                 mEditingOrder.cPriceLimitType = 'c';
-                                mEditingOrder.dPriceLowerLimit = double.Parse(txtVWAPDOWNPrice.Text);
+                                if (!double.TryParse(txtVWAPDOWNPrice.Text, out var limitPrice10)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceLowerLimit = limitPrice10;
                                 break;
                             case 3:
                                 mEditingOrder.cPriceLimitType = 'd';
-                                mEditingOrder.dPriceUpperLimit = double.Parse(txtVWAPUPPrice.Text);
-                                mEditingOrder.dPriceLowerLimit = double.Parse(txtVWAPDOWNPrice.Text);
+                                if (!double.TryParse(txtVWAPUPPrice.Text, out var limitPrice11)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceUpperLimit = limitPrice11;
+                                if (!double.TryParse(txtVWAPDOWNPrice.Text, out var limitPrice12)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.dPriceLowerLimit = limitPrice12;
                                 break;
                         }
                         if (cmbVwapRadioType.SelectedIndex == 0)
@@ -489,16 +507,20 @@ namespace Jallazo.S05TPOV
                         break;
                     case 1:
                         NewEditingOrder.cPriceLimitType = 'b';
-                        NewEditingOrder.dPriceUpperLimit = double.Parse(txtVWAPUPPrice.Text);
+                        if (!double.TryParse(txtVWAPUPPrice.Text, out var limitPrice13)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceUpperLimit = limitPrice13;
                         break;
                     case 2:
                         NewEditingOrder.cPriceLimitType = 'c';
-                        NewEditingOrder.dPriceLowerLimit = double.Parse(txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtVWAPDOWNPrice.Text, out var limitPrice14)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceLowerLimit = limitPrice14;
                         break;
                     case 3:
                         NewEditingOrder.cPriceLimitType = 'd';
-                        NewEditingOrder.dPriceUpperLimit = double.Parse(txtVWAPUPPrice.Text);
-                        NewEditingOrder.dPriceLowerLimit = double.Parse(txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtVWAPUPPrice.Text, out var limitPrice15)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceUpperLimit = limitPrice15;
+                        if (!double.TryParse(txtVWAPDOWNPrice.Text, out var limitPrice16)) { ShowErrMsg("无效价格"); return; }
+                        NewEditingOrder.dPriceLowerLimit = limitPrice16;
                         break;
                 }
                 if (cmbVwapRadioType.SelectedIndex == 0)
@@ -747,8 +769,8 @@ namespace Jallazo.S05TPOV
                     string txt_BeginTime = timeVWAPStart.Text;
                     string txt_EndTime = timeVWAPEnd.Text;
                     int gapTime = (int)spinVWAPFreq.Value;
-                    string startDate = dateVWAPStart.Text;
-                    string endDate = dateVWAPEnd.Text;
+                    string startDate = ((DateTime)dateVWAPStart.EditValue).ToString("yyyyMMdd");
+                    string endDate = ((DateTime)dateVWAPEnd.EditValue).ToString("yyyyMMdd");
                     S05CombOrderData entry = new S05CombOrderData
                     {
                         szSecurityID = member.StockID,
@@ -768,6 +790,8 @@ namespace Jallazo.S05TPOV
                     System.Threading.Thread.Sleep(10);
                 }
             }
+
+            Close();
         }
 
         /// <summary>
