@@ -376,16 +376,20 @@ namespace Jallazo.S05TPOV
                         //下单保护价
                         var index = cmbLimitPriceTypeTPOV.SelectedIndex;
                         // The price-limit index selects type a to d: b sets the upper bound, c the
-                        // lower bound, d both. double.Parse throws if the needed text box is empty
-                        // or not a number, and an index outside 0 to 3 leaves cPriceLimitType
-                        // unset.
+                        // lower bound, d both. An empty or non-numeric needed text box shows an
+                        // error and stops the order, and an index outside 0 to 3 leaves
+                        // cPriceLimitType unset.
+                        double upPrice, downPrice;
                         switch (index)
                         {
                             case 0: mEditingOrder.cPriceLimitType = 'a'; break;
-                            case 1: mEditingOrder.cPriceLimitType = 'b'; mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text); break;
-                            case 2: mEditingOrder.cPriceLimitType = 'c'; mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text); break;
-                            case 3: mEditingOrder.cPriceLimitType = 'd'; mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
-                                mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text); break;
+                            case 1: if (!double.TryParse(txtTPOVUPPrice.Text, out upPrice)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.cPriceLimitType = 'b'; mEditingOrder.dPriceUpperLimit = upPrice; break;
+                            case 2: if (!double.TryParse(txtTPOVDOWNPrice.Text, out downPrice)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.cPriceLimitType = 'c'; mEditingOrder.dPriceLowerLimit = downPrice; break;
+                            case 3: if (!double.TryParse(txtTPOVUPPrice.Text, out upPrice) || !double.TryParse(txtTPOVDOWNPrice.Text, out downPrice)) { ShowErrMsg("无效价格"); return; }
+                                mEditingOrder.cPriceLimitType = 'd'; mEditingOrder.dPriceUpperLimit = upPrice;
+                                mEditingOrder.dPriceLowerLimit = downPrice; break;
                         }
                         string interAction;
                         // The odd-lot check returns true when the user must confirm. Only an
