@@ -523,9 +523,9 @@ namespace Jallazo.S05TPOV
                 int iTarget;
                 if (CheckValidationForEditing(out iDirection, out iTarget))
                 {
-                    string szStartTime = timeTWAPStart.Text;
-                    string szEndTime = timeTWAPEnd.Text;
-                    int iInterTime = (int)spinTWAPFreq.Value;
+                    string szStartTime = timeTWAPPLUSStart.Text;
+                    string szEndTime = timeTWAPPLUSEnd.Text;
+                    int iInterTime = (int)spinTWAPPLUSFreq.Value;
 
                     mEditingOrder.iDirection = iDirection;
                     mEditingOrder.iTarget = iTarget;
@@ -606,7 +606,7 @@ namespace Jallazo.S05TPOV
             //编辑
             else
             {
-                if (mEditingOrder.SuanFaMing != "VWAP")
+                if (mEditingOrder.SuanFaMing != "VWAPPLUS")
                 {
                     ShowErrMsg("当前算法为" + mEditingOrder.SuanFaMing);
                     return;
@@ -616,11 +616,11 @@ namespace Jallazo.S05TPOV
                 int iTarget;
                 if (CheckValidationForEditing(out iDirection, out iTarget))
                 {
-                    string szStartTime = timeVWAPStart.Text;
-                    string szEndTime = timeVWAPEnd.Text;
-                    int iInterTime = (int)spinVWAPFreq.Value;
-                    string szStartDate = dateVWAPStart.Text;
-                    string szEndDate = dateVWAPStart.Text;
+                    string szStartTime = timeVWAPPLUSStart.Text;
+                    string szEndTime = timeVWAPPLUSEnd.Text;
+                    int iInterTime = (int)spinVWAPPLUSFreq.Value;
+                    string szStartDate = dateVWAPPLUSStart.Text;
+                    string szEndDate = dateVWAPPLUSEnd.Text;
 
                     mEditingOrder.iDirection = iDirection;
                     mEditingOrder.iTarget = iTarget;
