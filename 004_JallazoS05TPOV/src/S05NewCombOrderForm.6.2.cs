@@ -149,6 +149,16 @@ namespace Jallazo.S05TPOV
                         mEditingOrder.VIPType = 'S';
                         mEditingOrder.Priority = cbTwapAddVolumeType.SelectedIndex == 0 ? Convert.ToChar('a') : Convert.ToChar('b');
                         int ai = cmbLimitPriceTypeTWAPAdd.SelectedIndex;
+                        if ((ai == 1 || ai == 3) && !double.TryParse(txtTWAPAddUPPrice.Text, out _))
+                        {
+                            MessageBox.Show("请输入价格上限");
+                            return;
+                        }
+                        if ((ai == 2 || ai == 3) && !double.TryParse(txtTWAPAddDOWNPrice.Text, out _))
+                        {
+                            MessageBox.Show("请输入价格下限");
+                            return;
+                        }
                         switch (ai)
                         {
                             case 0:
@@ -156,9 +166,8 @@ namespace Jallazo.S05TPOV
                                 break;
                             case 1:
                                 mEditingOrder.cPriceLimitType = Convert.ToChar('b');
-                                // Double.Parse throws on empty or non-numeric limit text, so a
-                                // selected limit type requires its price box or boxes to hold a
-                                // number.
+                                // The checks above make sure the chosen price box or boxes hold
+                                // a number.
                                 mEditingOrder.dPriceUpperLimit = Double.Parse(txtTWAPAddUPPrice.Text);
                                 break;
                             case 2:
