@@ -273,11 +273,12 @@ namespace Jallazo.S05TPOV
                 else if (mEditingOrder.SuanFaMing == "TWAP+")
                 {
                     PPLUSStart.SelectedPage = TwapAddPage;
-                    // Unlike the TWAP and VWAP pages, DateTime.Parse uses the current culture. It
-                    // throws on a null or unparseable string, so a bad stored time aborts the rest
-                    // of this load.
-                    timeTWAPAddStart.EditValue = DateTime.Parse(mEditingOrder.szStartTime);
-                    timeTWAPAddEnd.EditValue = DateTime.Parse(mEditingOrder.szEndTime);
+                    // As on the TWAP and VWAP pages, times are parsed as "HHmmss". On failure the
+                    // editor is set to midnight instead of throwing.
+                    DateTime.TryParseExact(mEditingOrder.szStartTime, "HHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtStartTime);
+                    timeTWAPAddStart.EditValue = dtStartTime;
+                    DateTime.TryParseExact(mEditingOrder.szEndTime, "HHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtEndTime);
+                    timeTWAPAddEnd.EditValue = dtEndTime;
                     spinTWAPAddFreq.Value = (decimal)(mEditingOrder.iInterTime);
                     if (mEditingOrder.iInterTimeType == 1)
                     {
@@ -308,7 +309,7 @@ namespace Jallazo.S05TPOV
                             }
                             break;
                     }
-                    SetPriceLimitType("TWAP+", false);
+                    SetPriceLimitType("TWAPAdd", false);
                     switch (mEditingOrder.Priority)
                     {
                         case 'a':
@@ -346,8 +347,10 @@ namespace Jallazo.S05TPOV
                 else if (mEditingOrder.SuanFaMing == "Iceberg")
                 {
                     PPLUSStart.SelectedPage = ICEPage;
-                    timeICEStart.EditValue = DateTime.Parse(mEditingOrder.szStartTime);
-                    timeICEEnd.EditValue = DateTime.Parse(mEditingOrder.szEndTime);
+                    DateTime.TryParseExact(mEditingOrder.szStartTime, "HHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtStartTime);
+                    timeICEStart.EditValue = dtStartTime;
+                    DateTime.TryParseExact(mEditingOrder.szEndTime, "HHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtEndTime);
+                    timeICEEnd.EditValue = dtEndTime;
                     // Only the PriceType codes '1', '6' and 'b' map to a combo position. Other
                     // codes leave the selection unchanged.
                     switch (mEditingOrder.PriceType)
