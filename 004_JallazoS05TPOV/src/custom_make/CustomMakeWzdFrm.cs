@@ -142,6 +142,11 @@ namespace Jallazo.S05TPOV.custom_make
         {
             if (ce_radio_ice.Checked)
             {
+                if (cm_suanfa_page != null)
+                {
+                    wp_options.Controls.Remove(cm_suanfa_page as UserControl);
+                    (cm_suanfa_page as UserControl)?.Dispose();
+                }
                 cm_suanfa_page = new IceBergWzdPg();
 
             }
@@ -173,9 +178,8 @@ namespace Jallazo.S05TPOV.custom_make
 
             try
             {
-                // Each pass through this step adds the new strategy page to wp_options without
-                // removing the one added before, so going back and forward again stacks controls
-                // on the page.
+                // Each pass through this step adds the strategy page to wp_options; a page built
+                // earlier is removed before a new one replaces it.
                 wp_options.Controls.Add(cm_suanfa_page as UserControl);
                 wp_options.Text = cm_suanfa_page.PageName;
 
