@@ -199,7 +199,7 @@ namespace Jallazo.S05TPOV.custom_make
             {
             }
 
-            return null;
+            return new object[] { s05_comb };
         }
 
         public string SummarySuanfa()
