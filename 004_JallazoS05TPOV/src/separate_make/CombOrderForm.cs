@@ -32,8 +32,8 @@ namespace Jallazo.S05TPOV.separate_make
             this.SuanfaType = pSuanfaType;
             this.Load += new EventHandler(this.CombOrderForm_Load);
             this.FormClosing += new FormClosingEventHandler(this.S05CombOrderForm_FormClosing);
-            // The handler is attached to a shared default instance and is not detached anywhere
-            // here, so the instance keeps a reference to this form after it closes.
+            // The handler is attached to a shared default instance and is detached when the form
+            // closes, so the instance does not keep a reference to this form afterwards.
             AppAccountLogouedHandler.Default.OnAccountLogouted += new EventHandler<AccountLogoutedEventArgs>(this.Default_OnAccountLogouted);
         }
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
@@ -42,6 +42,11 @@ namespace Jallazo.S05TPOV.separate_make
             // asset types are ignored.
             if (e.LogoutedAccountType != AppAssetType.TORA仿真环境)
             {
+                return;
+            }
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action(this.Close));
                 return;
             }
             this.Close();
@@ -54,6 +59,7 @@ namespace Jallazo.S05TPOV.separate_make
 
         private void S05CombOrderForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= new EventHandler<AccountLogoutedEventArgs>(this.Default_OnAccountLogouted);
             // Both panels are created only in Load, so closing before the form has loaded reaches
             // here with them still null.
             this.s05CombOrderSettingForm.Dispose();
