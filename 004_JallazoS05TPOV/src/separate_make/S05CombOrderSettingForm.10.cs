@@ -93,7 +93,7 @@ namespace Jallazo.S05TPOV.separate_make
                 // Tick mode takes whole ticks only, so float input is turned off.
                 lciTwapAddRadioTip.Text = "Tick";
                 spTWAPAddRatio.Properties.IsFloatValue = false;
-                spTWAPAddRatio.Value =(int) spTWAPRatio.Value;
+                spTWAPAddRatio.Value =(int) spTWAPAddRatio.Value;
             }
         }
 
