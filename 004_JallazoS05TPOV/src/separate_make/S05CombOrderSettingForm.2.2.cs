@@ -88,10 +88,10 @@ namespace Jallazo.S05TPOV.separate_make
             int ordergap = (int)spinEditLimitSecods.Value;
 
             int timeDelayBatch = (int)spLasDelayMinutes.Value;
-            DateTime startTM = DateTime.Parse(startTime);
+            DateTime startTM = DateTime.Parse(timeLASStart.Text);
             int timeDelay = 0;
             (timeDelay, _) = CalcWaitTime(0);
-            DateTime endTM = DateTime.Parse(endTime);
+            DateTime endTM = DateTime.Parse(timeLASEnd.Text);
 
             BasketData basket = getCurrentBasket();
             string ShareholderID = "";
@@ -105,6 +105,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 else
                 {
+                    ShareholderID = "";
                     string strShareholderKey = string.Format("{0}_{1}_{2}_{3}_{4}",
                         (int)AppAssetType.Stock,
                         Global.LoginedStockUserIdAll, InvestorsID, CurrentNodeID, exchangeId);
