@@ -359,10 +359,11 @@ namespace Jallazo.S05TPOV.separate_make
 
         private void CmbInvestors_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // With no security chosen, nothing is refreshed: not positions, the shareholder list
-            // or the basket list.
+            // With no security chosen, positions and the shareholder list are not refreshed; only
+            // the basket list is reloaded.
             if (mTargetSecurity == null)
             {
+                InitBasketData();
                 return;
             }
 
