@@ -450,12 +450,9 @@ namespace Jallazo.S05TPOV.separate_make
         {
             if (BasketOrder)
             {
-                // Basket submission runs on a background thread so that per-item equity checks and
-                // order sends do not block the UI thread. Because IsBackground is true, the thread
-                // ends with the process, so orders not yet sent are dropped if the application
-                // exits mid-basket.
-                System.Threading.Thread thread = new System.Threading.Thread(TPOVBasketOrder) { IsBackground = true };
-                thread.Start();
+                // Basket submission runs on the UI thread, since it reads the editors and closes
+                // the form.
+                TPOVBasketOrder();
             }
             else
             {
@@ -522,19 +519,22 @@ namespace Jallazo.S05TPOV.separate_make
                         break;
                     case 1:
                         mEditingOrder.cPriceLimitType = 'b';
-                        // double.Parse throws on empty or non-numeric text. The single-stock path
+                        // The typed text must parse as a number. The single-stock path
                         // sends the typed values as absolute prices, without converting them from
                         // percentages.
-                        mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out var upPrice1)) { ShowErrMsg("无效价格"); return; }
+                        mEditingOrder.dPriceUpperLimit = upPrice1;
                         break;
                     case 2:
                         mEditingOrder.cPriceLimitType = 'c';
-                        mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVDOWNPrice.Text, out var downPrice2)) { ShowErrMsg("无效价格"); return; }
+                        mEditingOrder.dPriceLowerLimit = downPrice2;
                         break;
                     case 3:
                         mEditingOrder.cPriceLimitType = 'd';
-                        mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
-                        mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out var upPrice3) || !double.TryParse(txtTPOVDOWNPrice.Text, out var downPrice3)) { ShowErrMsg("无效价格"); return; }
+                        mEditingOrder.dPriceUpperLimit = upPrice3;
+                        mEditingOrder.dPriceLowerLimit = downPrice3;
                         break;
                     default: break;
                 }
@@ -578,14 +578,13 @@ namespace Jallazo.S05TPOV.separate_make
                 switch (limitPriceType)
                 {
                     case 1:
-                        PriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        PriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        PriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
-                        PriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out PriceUpperLimit) || !double.TryParse(txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         // Only the basket path rejects an inverted range here, before any order is
                         // built. The single-stock path copies the two prices as typed.
                         if (PriceUpperLimit < PriceLowerLimit)
@@ -814,8 +813,7 @@ namespace Jallazo.S05TPOV.separate_make
         {
             if (BasketOrder)
             {
-                System.Threading.Thread thread = new System.Threading.Thread(TWAPBasketOrder) { IsBackground = true };
-                thread.Start();
+                TWAPBasketOrder();
             }
             else
             {
