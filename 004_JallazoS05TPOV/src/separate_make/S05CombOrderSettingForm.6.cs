@@ -98,16 +98,19 @@ namespace Jallazo.S05TPOV.separate_make
                         break;
                     case 1:
                         this.mEditingOrder.cPriceLimitType = '1';
-                        this.mEditingOrder.dPriceUpperLimit = double.Parse(this.txtTWAPUPPrice.Text);
+                        if (!double.TryParse(this.txtTWAPUPPrice.Text, out var upPrice1)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceUpperLimit = upPrice1;
                         break;
                     case 2:
                         this.mEditingOrder.cPriceLimitType = '2';
-                        this.mEditingOrder.dPriceLowerLimit = double.Parse(this.txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTWAPDOWNPrice.Text, out var downPrice2)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceLowerLimit = downPrice2;
                         break;
                     case 3:
                         this.mEditingOrder.cPriceLimitType = '3';
-                        this.mEditingOrder.dPriceUpperLimit = double.Parse(this.txtTWAPUPPrice.Text);
-                        this.mEditingOrder.dPriceLowerLimit = double.Parse(this.txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTWAPUPPrice.Text, out var upPrice3) || !double.TryParse(this.txtTWAPDOWNPrice.Text, out var downPrice3)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceUpperLimit = upPrice3;
+                        this.mEditingOrder.dPriceLowerLimit = downPrice3;
                         break;
                 }
                 // The ratio or tick offset is set only for price types that RadioTypeShow accepts.
@@ -210,14 +213,13 @@ namespace Jallazo.S05TPOV.separate_make
                 switch (limitPriceType)
                 {
                     case 1:
-                        _PriceUpperLimit = double.Parse(txtTWAPUPPrice.Text);
+                        if (!double.TryParse(txtTWAPUPPrice.Text, out _PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        _PriceLowerLimit = double.Parse(txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPDOWNPrice.Text, out _PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        _PriceUpperLimit = double.Parse(txtTWAPUPPrice.Text);
-                        _PriceLowerLimit = double.Parse(txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPUPPrice.Text, out _PriceUpperLimit) || !double.TryParse(txtTWAPDOWNPrice.Text, out _PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         // The range is checked once, before any item is built, so a bad range
                         // submits nothing. Equal bounds are accepted.
                         if (_PriceUpperLimit < _PriceLowerLimit)
@@ -328,16 +330,14 @@ namespace Jallazo.S05TPOV.separate_make
 
         #region twapadd
         /// <summary>
-        /// Basket orders run on a background thread, so the click returns at once. Single orders
-        /// stay on the UI thread, where their confirmation dialogs are shown.
+        /// Basket orders also run on the UI thread, since they read the editors and close the form.
+        /// Single orders stay on the UI thread, where their confirmation dialogs are shown.
         /// </summary>
         private void PlaceTWAPAddOrderBtn_Click(object sender, EventArgs e)
         {
             if (this.BasketOrder)
             {
-                Thread td = new Thread(TWAPAddBasketOrder);
-                td.IsBackground = true;
-                td.Start();
+                TWAPAddBasketOrder();
             }
             else
             {
@@ -440,16 +440,19 @@ namespace Jallazo.S05TPOV.separate_make
                         break;
                     case 1:
                         this.mEditingOrder.cPriceLimitType = '1';
-                        this.mEditingOrder.dPriceUpperLimit = double.Parse(this.txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(this.txtTWAPAddUPPrice.Text, out var upPrice1)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceUpperLimit = upPrice1;
                         break;
                     case 2:
                         this.mEditingOrder.cPriceLimitType = '2';
-                        this.mEditingOrder.dPriceLowerLimit = double.Parse(this.txtTWAPAddDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTWAPAddDOWNPrice.Text, out var downPrice2)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceLowerLimit = downPrice2;
                         break;
                     case 3:
                         this.mEditingOrder.cPriceLimitType = '3';
-                        this.mEditingOrder.dPriceUpperLimit = double.Parse(this.txtTWAPAddUPPrice.Text);
-                        this.mEditingOrder.dPriceLowerLimit = double.Parse(this.txtTWAPAddDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTWAPAddUPPrice.Text, out var upPrice3) || !double.TryParse(this.txtTWAPAddDOWNPrice.Text, out var downPrice3)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceUpperLimit = upPrice3;
+                        this.mEditingOrder.dPriceLowerLimit = downPrice3;
                         break;
                 }
                 if (this.cmbTwapAddRadioType.SelectedIndex == 0)
@@ -541,14 +544,13 @@ namespace Jallazo.S05TPOV.separate_make
                 switch (limitPriceType)
                 {
                     case 1:
-                        _PriceUpperLimit = double.Parse(txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(txtTWAPAddUPPrice.Text, out _PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        _PriceLowerLimit = double.Parse(txtTWAPAddDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out _PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        _PriceLowerLimit = double.Parse(txtTWAPAddDOWNPrice.Text);
-                        _PriceUpperLimit = double.Parse(txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out _PriceLowerLimit) || !double.TryParse(txtTWAPAddUPPrice.Text, out _PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         if (_PriceUpperLimit < _PriceLowerLimit)
                         {
                             ShowErrMsg("区间上限应大于区间下限");
@@ -586,7 +588,7 @@ namespace Jallazo.S05TPOV.separate_make
                                 break;
                             case 1:
                                 this.mEditingOrder.cPriceLimitType = '1';
-                                this.mEditingOrder.dPriceUpperLimit = double.Parse(this.txtTWAPAddUPPrice.Text);
+                                this.mEditingOrder.dPriceUpperLimit = _PriceUpperLimit;
                                 break;
                             case 2:
                                 this.mEditingOrder.cPriceLimitType = '2';
@@ -812,15 +814,13 @@ namespace Jallazo.S05TPOV.separate_make
 
         #region vwap-246
         /// <summary>
-        /// As with TWAP_ADD, basket orders run on a background thread.
+        /// As with TWAP_ADD, basket orders run on the UI thread.
         /// </summary>
         private void PlaceVWAPOrderBtn_Click(object sender, EventArgs e)
         {
             if (this.BasketOrder)
             {
-                Thread td = new Thread(VWAPBasketOrder);
-                td.IsBackground = true;
-                td.Start();
+                VWAPBasketOrder();
             }
             else
             {
@@ -906,16 +906,19 @@ namespace Jallazo.S05TPOV.separate_make
                         break;
                     case 1:
                         this.mEditingOrder.cPriceLimitType = '1';
-                        this.mEditingOrder.dPriceUpperLimit = double.Parse(this.txtVWAPUPPrice.Text);
+                        if (!double.TryParse(this.txtVWAPUPPrice.Text, out var upPrice1)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceUpperLimit = upPrice1;
                         break;
                     case 2:
                         this.mEditingOrder.cPriceLimitType = '2';
-                        this.mEditingOrder.dPriceLowerLimit = double.Parse(this.txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtVWAPDOWNPrice.Text, out var downPrice2)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceLowerLimit = downPrice2;
                         break;
                     case 3:
                         this.mEditingOrder.cPriceLimitType = '3';
-                        this.mEditingOrder.dPriceUpperLimit = double.Parse(this.txtVWAPUPPrice.Text);
-                        this.mEditingOrder.dPriceLowerLimit = double.Parse(this.txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtVWAPUPPrice.Text, out var upPrice3) || !double.TryParse(this.txtVWAPDOWNPrice.Text, out var downPrice3)) { ShowErrMsg("无效价格"); return; }
+                        this.mEditingOrder.dPriceUpperLimit = upPrice3;
+                        this.mEditingOrder.dPriceLowerLimit = downPrice3;
                         break;
                 }
                 if (this.cmbVwapRadioType.SelectedIndex == 0)
