@@ -250,8 +250,9 @@ namespace Jallazo.S05TPOV.separate_make
         {
             if (this.BasketOrder)
             {
-                // Basket submission runs on a background thread. A single-stock order stays on the
-                // calling UI thread because it shows message boxes and invokes CloseEvent.
+                // Basket submission starts on a background thread and is marshalled back to the UI
+                // thread. A single-stock order stays on the calling UI thread because it shows
+                // message boxes and invokes CloseEvent.
                 var t = new Thread(new ThreadStart(this.TWAPAddBasketOrder));
                 t.IsBackground = true;
                 t.Start();
@@ -423,6 +424,11 @@ namespace Jallazo.S05TPOV.separate_make
 
         private void TWAPAddBasketOrder()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(this.TWAPAddBasketOrder));
+                return;
+            }
             int directionId;
             if (CheckBasketValidation(out directionId))
             {
@@ -714,11 +720,8 @@ namespace Jallazo.S05TPOV.separate_make
         {
             if (this.BasketOrder)
             {
-                // Basket orders go to a background thread and single orders stay on the UI thread,
-                // the same split as the TWAP+ button.
-                var t = new Thread(new ThreadStart(this.VWAPBasketOrder));
-                t.IsBackground = true;
-                t.Start();
+                // Basket orders, like single orders, run on the UI thread.
+                this.VWAPBasketOrder();
             }
             else
             {
