@@ -67,19 +67,35 @@ namespace Jallazo.S05TPOV.separate_make
                 double UpPriceLimit = 0;
                 double DownPriceLimit = 0;
                 // Index 0 leaves both limits at 0. Index 1 sets only the upper limit, 2 only the
-                // lower, 3 both. double.Parse throws on empty or non-numeric text, so the chosen
-                // limit boxes must hold a number.
+                // lower, 3 both. Empty or non-numeric text in a chosen limit box shows a message
+                // and stops the basket.
                 switch (LimitPriceType)
                 {
                     case 1:
-                        UpPriceLimit = double.Parse(txtVWAPUPPrice.Text);
+                        if (!double.TryParse(txtVWAPUPPrice.Text, out UpPriceLimit))
+                        {
+                            ShowErrMsg("无效区间上限");
+                            return;
+                        }
                         break;
                     case 2:
-                        DownPriceLimit = double.Parse(txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtVWAPDOWNPrice.Text, out DownPriceLimit))
+                        {
+                            ShowErrMsg("无效区间下限");
+                            return;
+                        }
                         break;
                     case 3:
-                        UpPriceLimit = double.Parse(txtVWAPUPPrice.Text);
-                        DownPriceLimit = double.Parse(txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtVWAPUPPrice.Text, out UpPriceLimit))
+                        {
+                            ShowErrMsg("无效区间上限");
+                            return;
+                        }
+                        if (!double.TryParse(txtVWAPDOWNPrice.Text, out DownPriceLimit))
+                        {
+                            ShowErrMsg("无效区间下限");
+                            return;
+                        }
                         // Equal limits pass; only an upper limit below the lower one stops the
                         // whole basket.
                         if (UpPriceLimit < DownPriceLimit)
@@ -129,8 +145,11 @@ namespace Jallazo.S05TPOV.separate_make
                             foreach (var item in SetUtility.GetMarkets())
                             {
                                 key = TimeToIDUtility.GetSecurityKey(Security, item.ExchangeID);
-                                if (dic.ContainsKey(key)) continue;
-                                break;
+                                if (dic.ContainsKey(key))
+                                {
+                                    ExchangeID = (char)item.ExchangeID;
+                                    break;
+                                }
                             }
                         }
                         // Convert.ToInt32 throws if the item volume cannot be represented as an
@@ -764,9 +783,9 @@ namespace Jallazo.S05TPOV.separate_make
 
                 if (CheckValidationForEditing(out char pDirection, out int pVolume))
                 {
-                    string szStartTime = this.timeTWAPStart.Text;
-                    string szEndTime = this.timeTWAPEnd.Text;                                    
-                    int iInterTime = (int)this.spinTWAPFreq.Value;
+                    string szStartTime = this.timeTWAPPLUSStart.Text;
+                    string szEndTime = this.timeTWAPPLUSEnd.Text;                                    
+                    int iInterTime = (int)this.spinTWAPPLUSFreq.Value;
                     mEditingOrder.iDirection = pDirection;
                     mEditingOrder.iTarget = pVolume;
                     mEditingOrder.szStartTime = szStartTime;
@@ -825,8 +844,8 @@ namespace Jallazo.S05TPOV.separate_make
             }
             else
             {
-                // Editing here requires the loaded order's algorithm name to be exactly "VWAP".
-                if (mEditingOrder.SuanFaMing != "VWAP")
+                // Editing here requires the loaded order's algorithm name to be exactly "VWAPPLUS".
+                if (mEditingOrder.SuanFaMing != "VWAPPLUS")
                 {
                     ShowErrMsg("当前算法为" + mEditingOrder.SuanFaMing);
                     return;
@@ -835,11 +854,11 @@ namespace Jallazo.S05TPOV.separate_make
 
                 if (CheckValidationForEditing(out char pDirection, out int pVolume))
                 {
-                    string szStartTime = this.timeVWAPStart.Text;
-                    string szEndTime = this.timeVWAPEnd.Text;
-                    int iInterTime = (int)this.spinVWAPFreq.Value;
-                    string szStartDate = this.dateVWAPStart.Text;
-                    string szEndDate = this.dateVWAPEnd.Text;
+                    string szStartTime = this.timeVWAPPLUSStart.Text;
+                    string szEndTime = this.timeVWAPPLUSEnd.Text;
+                    int iInterTime = (int)this.spinVWAPPLUSFreq.Value;
+                    string szStartDate = this.dateVWAPPLUSStart.Text;
+                    string szEndDate = this.dateVWAPPLUSEnd.Text;
 
                     mEditingOrder.iDirection = pDirection;
                     mEditingOrder.iTarget = pVolume;
@@ -963,10 +982,9 @@ namespace Jallazo.S05TPOV.separate_make
 
             if (this.BasketOrder)
             {
-                // The basket order runs on a background thread so the UI thread stays free.
-                // IsBackground lets the process exit while it is still running. A single stock
-                // order runs on the UI thread.
-                new System.Threading.Thread(ICEBasketOrder) { IsBackground = true }.Start();
+                // The basket order runs on the UI thread too, since it reads the editors and
+                // closes the form.
+                ICEBasketOrder();
             }
             else
             {
