@@ -67,13 +67,20 @@ namespace Jallazo.S05TPOV.separate_make
                 // lower.
                 switch (limitPriceType)
                 {
-                    // double.Parse throws on empty or non-numeric text, so a limit box left blank
-                    // aborts the whole submission with an exception.
-                    case 1: PriceUpperLimit = double.Parse(this.txtVWAPUPPrice.Text); break;
-                    case 2: PriceLowerLimit = double.Parse(this.txtVWAPDOWNPrice.Text); break;
+                    // Empty or non-numeric limit text shows an error and stops the submission.
+                    case 1:
+                        if (!double.TryParse(this.txtVWAPUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
+                        break;
+                    case 2:
+                        if (!double.TryParse(this.txtVWAPDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
+                        break;
                     case 3:
-                        PriceUpperLimit = double.Parse(this.txtVWAPUPPrice.Text);
-                        PriceLowerLimit = double.Parse(this.txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtVWAPUPPrice.Text, out PriceUpperLimit)
+                            || !double.TryParse(this.txtVWAPDOWNPrice.Text, out PriceLowerLimit))
+                        {
+                            ShowErrMsg("无效价格");
+                            return;
+                        }
                         if (PriceUpperLimit < PriceLowerLimit)
                         {
                             ShowErrMsg("区间上限应大于区间下限");
@@ -745,11 +752,9 @@ namespace Jallazo.S05TPOV.separate_make
                 int pVolume;
                 if (CheckValidationForEditing(out pDirection, out pVolume))
                 {
-                    // In edit mode the times and interval are read from the TWAP controls, not the
-                    // TWAPPLUS ones used on insert.
-                    string startTime = this.timeTWAPStart.Text;
-                    string endTime = this.timeTWAPEnd.Text;
-                    int interTime = (int)spinTWAPFreq.Value;
+                    string startTime = this.timeTWAPPLUSStart.Text;
+                    string endTime = this.timeTWAPPLUSEnd.Text;
+                    int interTime = (int)spinTWAPPLUSFreq.Value;
 
                     mEditingOrder.iDirection = pDirection;
                     mEditingOrder.iTarget = pVolume;
@@ -825,9 +830,8 @@ namespace Jallazo.S05TPOV.separate_make
             }
             else
             {
-                // The edit path accepts only orders whose algorithm is "VWAP" and reads from the
-                // VWAP controls, not the VWAPPLUS ones.
-                if (mEditingOrder.SuanFaMing != "VWAP")
+                // The edit path accepts only orders whose algorithm is "VWAPPLUS".
+                if (mEditingOrder.SuanFaMing != "VWAPPLUS")
                 {
                     ShowErrMsg("当前算法为" + mEditingOrder.SuanFaMing);
                     return;
@@ -836,12 +840,12 @@ namespace Jallazo.S05TPOV.separate_make
                 int pVolume;
                 if (CheckValidationForEditing(out pDirection, out pVolume))
                 {
-                    string startTime = this.timeVWAPStart.Text;
-                    string endTime = this.timeVWAPEnd.Text;
-                    int interTime = (int)spinVWAPFreq.Value;
+                    string startTime = this.timeVWAPPLUSStart.Text;
+                    string endTime = this.timeVWAPPLUSEnd.Text;
+                    int interTime = (int)spinVWAPPLUSFreq.Value;
 
-                    string startDate = this.dateVWAPStart.Text;
-                    string endDate = this.dateVWAPEnd.Text;
+                    string startDate = this.dateVWAPPLUSStart.Text;
+                    string endDate = this.dateVWAPPLUSEnd.Text;
                     
                     mEditingOrder.iDirection = pDirection;
                     mEditingOrder.iTarget = pVolume;
@@ -946,12 +950,10 @@ namespace Jallazo.S05TPOV.separate_make
         private void paceICEOrderBtn_Click(object sender, EventArgs e)
         {
 
-            // Basket orders run on a background thread so many orders do not block the UI thread;
-            // it ends with the process if still running.
+            // Basket orders run on the UI thread too, since they read the editors and close the form.
             if (BasketOrder)
             {
-                System.Threading.Thread threadForBasketOrder = new System.Threading.Thread(ICEBasketOrder) { IsBackground = true };
-                threadForBasketOrder.Start();
+                ICEBasketOrder();
             }
             else
             {
