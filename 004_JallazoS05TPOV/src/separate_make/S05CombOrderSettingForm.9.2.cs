@@ -205,6 +205,7 @@ namespace Jallazo.S05TPOV.separate_make
                     if (string.IsNullOrEmpty(InvestorsID))
                     {
                         ShowErrMsg("请选择客户号");
+                        return;
                     }
                 }
                 else
