@@ -238,7 +238,7 @@ namespace Jallazo.S05TPOV.separate_make
                                     txtTWAPAddDOWNPrice.Text = twapadd.dPriceLowerLimit.ToString();
                                     break;
                             }
-                            SetPriceLimitType("TWAP", false);
+                            SetPriceLimitType("TWAPAdd", false);
                             switch (twapadd.Priority)
                             {
                                 case 'a':
