@@ -508,7 +508,7 @@ namespace Jallazo.Arbitrage
                     {
                         reOrders.Add(od);
                         //
-                        List<AppCommonFillData> cfd = trades.FindAll(x => x.OrderSysId == x.OrderSysId);
+                        List<AppCommonFillData> cfd = trades.FindAll(x => x.OrderSysId == od.OrderSysID);
                         if (cfd != null && cfd.Count > 0)
                         {
                             reTrades.AddRange(cfd);
