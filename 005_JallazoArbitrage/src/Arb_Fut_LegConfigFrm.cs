@@ -161,6 +161,7 @@ namespace Jallazo.Arbitrage
 
         private void Cbe_pricetype_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cbe_pricetype.SelectedIndex < 0) return;
             MonitorPriceType pt = (MonitorPriceType)priceTypes[cbe_pricetype.SelectedIndex];
             // BY_PRICE, BY_DELTA_AFTER_FILTER and BY_OLD_ABS_PRICE show the tick offset.
             // BY_POSITION shows the price. BY_LAST_PRICE shows neither.
