@@ -31,14 +31,16 @@ namespace Jallazo.Arbitrage
             switch (msg.mMessageType)
             {
                  
-                // A new main view is built and added on every message of this type; nothing is
-                // cached.
+                // The main view is built and added on the first message of this type and is
+                // reused afterwards.
                 case CrossDllMessageType.ARBITRAGE: // 套利跳转
                     {
-                        var vw = new ArbMainVw();
-                        vw.InitGui();
-
-                        AppLayoutManager.AddPageView("期现套利", vw);
+                        if (vw_arb == null)
+                        {
+                            vw_arb = new ArbMainVw();
+                            vw_arb.InitGui();
+                            AppLayoutManager.AddPageView("期现套利", vw_arb);
+                        }
                         // The page is looked up by its caption, which must equal the one passed to
                         // AddPageView.
                         AppLayoutManager.OpenPage("", "期现套利");
