@@ -14,6 +14,7 @@ namespace Jallazo.Arbitrage.suanfa
         public BTRStrategySetting DftSetting { get; set; }
 
         private CheckEdit[] ck_ctrls = null;
+        private BTRStrategySetting rejectedSetting = null;
 
         public IceBergPgVw()
         {
@@ -289,6 +290,10 @@ namespace Jallazo.Arbitrage.suanfa
 
         public void CalcSetting()
         {
+            if (this.DftSetting == null)
+            {
+                this.DftSetting = this.rejectedSetting;
+            }
             this.DftSetting.OrderType = 'd';
             this.DftSetting.VipType = 'S';
             this.DftSetting.Priority = 'a';
@@ -300,6 +305,7 @@ namespace Jallazo.Arbitrage.suanfa
             if (cNum < this.ck_ctrls.Length)
             {
                 MessageBox.Show("请勾选全部设置参数。");
+                this.rejectedSetting = DftSetting;
                 DftSetting = null;
             }
             else
