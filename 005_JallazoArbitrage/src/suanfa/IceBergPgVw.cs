@@ -13,6 +13,8 @@ namespace Jallazo.Arbitrage.suanfa {
 
         public BTRStrategySetting DftSetting { get; set; }
 
+        private BTRStrategySetting lastSetting;
+
         #region ui
         DevExpress.XtraEditors.CheckEdit[] ck_ctrls;
         #endregion
@@ -273,6 +275,8 @@ namespace Jallazo.Arbitrage.suanfa {
         #endregion
         public void CalcSetting()
         {
+            if (this.DftSetting == null)
+                this.DftSetting = lastSetting;
             this.DftSetting.OrderType = 'd';
             this.DftSetting.VipType = 'S';
             this.DftSetting.Priority = 'a';
@@ -283,6 +287,7 @@ namespace Jallazo.Arbitrage.suanfa {
             if (ck_ctrls.Count(x => x.Checked) < this.ck_ctrls.Length)
             {
                 MessageBox.Show("请勾选全部设置参数。");
+                lastSetting = DftSetting;
                 DftSetting = null;
                 return;
             }
