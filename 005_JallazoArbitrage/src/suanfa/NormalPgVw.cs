@@ -22,6 +22,7 @@ namespace Jallazo.Arbitrage.suanfa
 
         public BTRStrategySetting DftSetting { get; set; }
 
+        private BTRStrategySetting rejectedSetting;
 
         #region 界面初始化等相关
         public void InitGui(BTRStrategySetting setting)
@@ -131,6 +132,8 @@ namespace Jallazo.Arbitrage.suanfa
                 posPriceType = 0;
             }
             cbeNormalPriceType.SelectedIndex = posPriceType;
+            this.spTick.Value = this.DftSetting.Tick;
+            this.tePrice.Value = (decimal)this.DftSetting.Price;
 
         }
         #endregion
@@ -196,6 +199,10 @@ namespace Jallazo.Arbitrage.suanfa
 
         public void CalcSetting()
         {
+            if (this.DftSetting == null)
+            {
+                this.DftSetting = this.rejectedSetting;
+            }
 
             if (this.cbeNormalPriceType.Enabled)
             {
@@ -236,6 +243,7 @@ namespace Jallazo.Arbitrage.suanfa
                     // Setting DftSetting to null is how a missing custom price is rejected, so
                     // callers must check it for null after CalcSetting. This block must stay the
                     // last step, because any later step would dereference the null.
+                    this.rejectedSetting = this.DftSetting;
                     this.DftSetting = null;
                     MessageBox.Show("请输入自定义价格", "提示");
                 }
