@@ -48,6 +48,7 @@ namespace Jallazo.Arbitrage.suanfa
         }
 
         private DevExpress.XtraEditors.CheckEdit[] ck_ctrls = null;
+        private BTRStrategySetting heldSetting = null;
 
         /// <summary>
         /// This must run before CalcSetting, since it builds ck_ctrls and DftSetting. Handlers are
@@ -238,6 +239,10 @@ namespace Jallazo.Arbitrage.suanfa
 
         public void CalcSetting()
         {
+            if (DftSetting == null)
+            {
+                DftSetting = heldSetting;
+            }
             DftSetting.OrderType = 'a';
             DftSetting.VipType = 'S';
             // With the "指定" volume mode, the run-volume box joins the boxes that must be ticked.
@@ -251,6 +256,7 @@ namespace Jallazo.Arbitrage.suanfa
             if (ck_ctrls.Count(x => x.Checked) < ck_ctrls.Length)
             {
                 MessageBox.Show("请勾选全部设置参数。");
+                heldSetting = DftSetting;
                 DftSetting = null;
                 return;
             }
