@@ -253,8 +253,14 @@ namespace Jallazo.Arbitrage.suanfa
 
         public BTRStrategySetting DftSetting { get; set; }
 
+        private BTRStrategySetting pendingSetting;
+
         public void CalcSetting()
         {
+            if (this.DftSetting == null)
+            {
+                this.DftSetting = this.pendingSetting;
+            }
             this.DftSetting.OrderType = 'a';
             this.DftSetting.VipType = 'S';
             // If any box is unticked, a message is shown and DftSetting becomes null, so callers
@@ -263,6 +269,7 @@ namespace Jallazo.Arbitrage.suanfa
             if (checkedCount < this.ck_ctrls.Length)
             {
                 XtraMessageBox.Show("请勾选全部设置参数。");
+                this.pendingSetting = this.DftSetting;
                 this.DftSetting = null;
                 return;
             }
