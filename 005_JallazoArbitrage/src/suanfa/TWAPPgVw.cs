@@ -39,6 +39,7 @@ namespace Jallazo.Arbitrage.suanfa
 
 
         CheckEdit[] ck_ctrls;
+        BTRStrategySetting baseSetting;
         public void InitGui(BTRStrategySetting setting)
         {
             this.BackColor = AppConstantString.AppGridBackColor;
@@ -79,6 +80,8 @@ namespace Jallazo.Arbitrage.suanfa
                 this.DftSetting = new BTRStrategySetting(setting);
                 this.DftSetting.TradeMethod = this.TradeMethod;
             }
+
+            this.baseSetting = new BTRStrategySetting(this.DftSetting);
 
             // CalcSetting rejects the settings unless every box in this list is ticked.
             this.ck_ctrls = new CheckEdit[] { this.ck_TWAP_BeginTime,this.ck_TWAP_EndTime,this.ck_TWAP_Inter,this.ck_TWAP_PriceType,this.ck_TWAP_PriceFloatTick,this.ck_TWAP_VolumeType,this.ck_TWAP_ErrNum};
@@ -257,6 +260,11 @@ namespace Jallazo.Arbitrage.suanfa
         #region 获取对话框设定值
         public void CalcSetting()
         {
+            if (this.DftSetting == null)
+            {
+                this.DftSetting = new BTRStrategySetting(this.baseSetting);
+                this.DftSetting.TradeMethod = this.TradeMethod;
+            }
             // These are written before the check below, but on failure the whole object is
             // dropped.
             DftSetting.OrderType = '1';     //默认 限价
