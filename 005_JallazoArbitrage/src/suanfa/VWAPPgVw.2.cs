@@ -13,6 +13,7 @@ namespace Jallazo.Arbitrage.suanfa
     {
         public TradeMethodType TradeMethod { get; set; }
         public BTRStrategySetting DftSetting { get; set; }
+        private BTRStrategySetting heldSetting;
         /// <summary>
         /// The position of each value here is the combo index. The list is rebuilt from this array,
         /// and both loading and saving map index to value through it, so reordering it changes what
@@ -265,6 +266,8 @@ namespace Jallazo.Arbitrage.suanfa
         /// </summary>
         public void CalcSetting()
         {
+            if (DftSetting == null)
+                DftSetting = heldSetting;
             // These two fields are always written with fixed values, whether or not validation
             // passes.
             DftSetting.OrderType = 'b';
@@ -275,6 +278,7 @@ namespace Jallazo.Arbitrage.suanfa
             if (i < ck_ctrls.Length)
             {
                 MessageBox.Show("请勾选全部设置参数。");
+                heldSetting = DftSetting;
                 DftSetting = null;
             }
             else
