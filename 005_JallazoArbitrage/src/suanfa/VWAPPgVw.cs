@@ -23,6 +23,7 @@ namespace Jallazo.Arbitrage.suanfa
     public partial class VWAPPgVw : DevExpress.XtraEditors.XtraUserControl, IArbMethodView
     {
         CheckEdit[] ck_ctrls;
+        private BTRStrategySetting rejectedSetting;
 
         public VWAPPgVw()
         {
@@ -255,6 +256,7 @@ S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L5,                          //对�
         }
         public void CalcSetting()
         {
+            this.DftSetting = this.DftSetting ?? this.rejectedSetting;
             this.DftSetting.OrderType = (char)S02MdOrderInternalStatus.EXTERN_ORDER_STATUS_FOR_SEND_INIT;
             this.DftSetting.VipType = (char)S14OrderVirtualType.EXTERN_ORDERVIRTUAL_AUTONOMYORDER;
             // All nine checkboxes must be ticked. On rejection DftSetting is left null and none of
@@ -263,6 +265,7 @@ S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L5,                          //对�
             if (checkCount < ck_ctrls.Length)
             {//要求勾选所有的参数项目
                 MessageBox.Show("请勾选全部设置参数。");
+                this.rejectedSetting = this.DftSetting;
                 this.DftSetting = null;
                 return;
             }
