@@ -107,6 +107,7 @@ namespace Jallazo.App
 
                 fm_main.WindowState = FormWindowState.Minimized;
                 fm_main.Run();
+                GC.KeepAlive(mutex);
             }
         }
 
