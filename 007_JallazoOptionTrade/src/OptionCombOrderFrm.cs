@@ -57,6 +57,8 @@ namespace Jallazo.OptionTrade
 
         private void OptionCombOrderFrm_Disposed(object sender, EventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             if (presenter != null)
             {
                 presenter.Dispose();
