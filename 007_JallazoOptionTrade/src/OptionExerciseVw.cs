@@ -46,6 +46,8 @@ namespace Jallazo.OptionTrade
 
         private void OptionExerciseVw_Disposed(object sender, EventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             // The presenter's lifetime is tied to this control. It is disposed and released when
             // the control is disposed.
             if (presenter != null) presenter.Dispose();
