@@ -53,6 +53,8 @@ namespace Jallazo.OptionTrade
 
         private void OptionLockVw_Disposed(object sender, EventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             presenter?.Dispose();
             presenter = null;
         }
@@ -326,6 +328,7 @@ namespace Jallazo.OptionTrade
                 {
                     lockDir = TTORATstpSPLockTypeType.SPUnlock;
                 }
+                if (cbeMarkets.SelectedIndex < 0 || cbeStocks.SelectedIndex < 0) return;
                 // The code is taken from the same [market][stock] table that the combo boxes were
                 // filled from.
                 string code = codes[cbeMarkets.SelectedIndex][cbeStocks.SelectedIndex];
