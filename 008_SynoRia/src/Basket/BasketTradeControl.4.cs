@@ -320,9 +320,8 @@ namespace SynoRia.Basket
 		{
 			if (e.Column.Caption == "执行数量")
 			{
-				// This row comes from gridView1 using a handle raised by gridView2, unlike the
-				// operation column below, which reads from the sender.
-				BasketCTPChildOrderRecordData basketCTPChildOrderRecordData = multiLevelGridControl.gridView1.GetRow(e.RowHandle) as BasketCTPChildOrderRecordData;
+				// This row is read from the sender, like the operation column below.
+				BasketCTPChildOrderRecordData basketCTPChildOrderRecordData = (sender as GridView).GetRow(e.RowHandle) as BasketCTPChildOrderRecordData;
 				if (basketCTPChildOrderRecordData == null)
 				{
 					return;
