@@ -29,8 +29,8 @@ namespace SynoRia.Basket
         /// <summary>
         /// Handles the action buttons in the parent basket grid. The row is found from the editor's
         /// location, not from the focused row, so the action applies to the row whose button was
-        /// pressed. Tags are 0 start, 1 stop, 2 strategy, 3 supplement. Any exception is swallowed,
-        /// so a failure here leaves the grid unchanged with no message.
+        /// pressed. Tags are 0 start, 1 stop, 2 strategy, 3 supplement. Any exception is caught
+        /// and its message is shown to the user.
         /// </summary>
         private void BasketTradeActionBtnEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -147,8 +147,9 @@ namespace SynoRia.Basket
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ShowErrMsg(ex.Message);
             }
         }
 
