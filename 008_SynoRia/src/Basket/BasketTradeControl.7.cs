@@ -25,8 +25,8 @@ namespace SynoRia.Basket
         /// </summary>
         private void WithDrwawTradeOneTime(BasketCTPChildOrderRecordData x)
         {
-            // Every exception is swallowed. If one is thrown partway through the loop, the orders
-            // already inserted stay sent and the rest are skipped silently.
+            // Every exception is caught and shown to the user. If one is thrown partway through the
+            // loop, the orders already inserted stay sent and the rest are skipped.
             try
             {
                 //获取剩余交易手数
@@ -165,8 +165,9 @@ namespace SynoRia.Basket
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("篮子下单失败：" + ex.Message);
             }
         }
         #endregion 外盘交易技术
