@@ -57,9 +57,9 @@ namespace SynoRia
         private void BelsaRioBackFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A user close is cancelled and the window only hidden, so the embedded view survives
-            // and the form can be shown again; only a futures logout sets isExit and lets the
-            // close go through.
-            if (!isExit)
+            // and the form can be shown again; a futures logout sets isExit and lets the
+            // close go through, as do application exit and system shutdown.
+            if (!isExit && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 this.Hide();
