@@ -56,14 +56,15 @@ namespace SynoRia
                     }
                 case CrossDllMessageType.NtfyOrderFormHide:
                     {
-                        // Assumes a show message came first; after a destroy message the field is
-                        // null here.
-                        this.mFutureForm.Hide();
+                        // After a destroy message the field is null and there is no form to hide.
+                        if (this.mFutureForm != null)
+                            this.mFutureForm.Hide();
                         break;
                     }
                 case CrossDllMessageType.NtfyOrderFormDestroy:
                     {
-                        this.mFutureForm.Close();
+                        if (this.mFutureForm != null)
+                            this.mFutureForm.Close();
                         // Cleared so the next show or selection message builds a fresh form.
                         this.mFutureForm = null;
                         break;
