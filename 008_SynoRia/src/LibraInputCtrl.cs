@@ -140,7 +140,7 @@ namespace SynoRia
                             backInstMarkt.LastPrice * backInstMarginRate.LongMarginRatioByMoney;
                     }
 
-                    if (acuMargin > assert.AssetAvailable)
+                    if (assert != null && acuMargin > assert.AssetAvailable)
                     {
                         presenter.ShowToast("保证金不足，开仓失败");
                         return;
