@@ -110,13 +110,19 @@ namespace SynoRia
                         {
                             var TotalVol = infos[idx].OrderVolume + res;
                             // The remainder is folded into the last child only while that child
-                            // stays within MaxVol. Otherwise no child carries it.
+                            // stays within MaxVol. Otherwise it is placed as an extra child.
                             if (TotalVol <= MaxVol)
                             {
                                 if (IsNeedAppendOrder(isBuy, TotalVol, MinVol))
                                 {
                                     infos[idx].OrderVolume = TotalVol;
                                 }
+                            }
+                            else if (IsNeedAppendOrder(isBuy, res, MinVol))
+                            {
+                                var extra = new SetOrderInfo(sysID, res, price);
+                                extra.id = infos.Count + 1;
+                                infos.Add(extra);
                             }
 
                         }
