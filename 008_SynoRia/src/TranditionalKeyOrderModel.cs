@@ -452,6 +452,7 @@ namespace SynoRia
                        // A null market clears the price box to 0.
                        if (pMarket == null)
                        {
+                           monitorMarket = null;
                            spePrice.Value = 0;
                            return;
                        }
