@@ -286,7 +286,8 @@ namespace SynoRia
             this.formDispType = FormDisplayType.Auto;
             // Positions are reloaded every time the window is shown, not only on load.
             var positionColl = this.presenter.LoadFuturePositions();
-            this.UpdatePosition(positionColl);
+            if (positionColl != null)
+                this.UpdatePosition(positionColl);
             if (UseThreeKeyOrderModel)
             {
                 if (mThreeKeyOrderModel != null)
