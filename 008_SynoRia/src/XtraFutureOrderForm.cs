@@ -318,7 +318,7 @@ namespace SynoRia
             var value = 0.0;
             // EditValue is parsed through its string form. If the text does not parse as a double,
             // nothing is saved and the grid keeps showing the typed value.
-            if (double.TryParse(selectedItem.EditValue.ToString(), out value))
+            if (double.TryParse(Convert.ToString(selectedItem.EditValue), out value))
             {
                 // The cost is stored against the selected position's DispPrmKey, not against the
                 // edited row object. The row that raised the edit is expected to be the selected
