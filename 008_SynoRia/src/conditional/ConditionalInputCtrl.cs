@@ -875,10 +875,10 @@ namespace SynoRia.conditional
                 return;
             }
 
-            this.positionSrc.Clear();
-            this.positionSrc.AddRange(positionDatas);
             this.BeginInvoke(new Action(() =>
             {
+                this.positionSrc.Clear();
+                this.positionSrc.AddRange(positionDatas);
                 if (monitorPosition != null)
                 {
                     monitorPosition = positionDatas.Find(x => x.PrmKey == monitorPosition.PrmKey);
@@ -890,8 +890,8 @@ namespace SynoRia.conditional
                     }
                 }
 
-                // Assigning DataSource again makes the binding pick up the refilled list.
-                this.bsPosition.DataSource = this.positionSrc;
+                // Resetting the bindings makes the binding pick up the refilled list.
+                this.bsPosition.ResetBindings(false);
             }));
         }
 
