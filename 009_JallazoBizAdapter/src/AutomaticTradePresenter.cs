@@ -41,11 +41,11 @@ namespace Jallazo.BizAdapter
             new List<AppToraRationalInfoData>(); // 可配债列表
 
         private List<TodayXinGuData> mTmpTodayBSEXinguSrc = new List<TodayXinGuData>(); // 当前北交所申购列表
-        private MvpInstrumentModel securityModel;
-        private PositionModel positionModel;
+        private MvpInstrumentModel securityModel = new MvpInstrumentModel();
+        private PositionModel positionModel = new PositionModel();
         private S15Model s15modle;
 
-        private SUserDefMsgModel suerDefModel = null;
+        private SUserDefMsgModel suerDefModel = new SUserDefMsgModel();
 
         public AutomaticTradePresenter()
         {
