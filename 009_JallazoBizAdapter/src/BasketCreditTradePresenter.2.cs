@@ -574,7 +574,7 @@ namespace Jallazo.BizAdapter
         }
         public AppCreditPositionQuotaData GetCreditPostionQuotaData(string stockId,string exchangeId,char sellType)
         {
-            var quotaData = this.m_CreditPositionQuotaSrc.Find(x => x.CreditQuotaType == '1' && x.SecurityID == stockId && x.ExchangeIDStr == exchangeId && x.CreditQuotaType==sellType);
+            var quotaData = this.m_CreditPositionQuotaSrc.Find(x => x.SecurityID == stockId && x.ExchangeIDStr == exchangeId && x.CreditQuotaType==sellType);
             return quotaData;
         }
         public int CalculateHuanQuanKeYong(string key)
