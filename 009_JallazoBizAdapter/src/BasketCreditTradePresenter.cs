@@ -613,7 +613,7 @@ namespace Jallazo.BizAdapter
 
         public AppCreditPositionQuotaData GetCreditPostionQuotaData(string stockId, string exchangeId, char sellType)
         {
-            var quotaData = m_CreditPositionQuotaSrc.Find(x => x.CreditQuotaType == '1' && x.SecurityID == stockId && x.ExchangeIDStr == exchangeId && x.CreditQuotaType == sellType);
+            var quotaData = m_CreditPositionQuotaSrc.Find(x => x.SecurityID == stockId && x.ExchangeIDStr == exchangeId && x.CreditQuotaType == sellType);
             return quotaData;
         }
 
@@ -1850,6 +1850,14 @@ namespace Jallazo.BizAdapter
             bTradeData.inverstroid = Global.LoginedCreditInvestorID;
             bTradeData.bskDate = DateTime.Now.ToString("yyyyMMdd");
             var locPath = $@"nativ\CreditBasket_" + Global.LoginedCreditInvestorID + ".json";
+            if (basketTradeRecord == null)
+            {
+                if (File.Exists(locPath))
+                {
+                    File.Delete(locPath);
+                }
+                return;
+            }
             {
                 var tmpBtrs = basketTradeRecord.Values.ToArray();
                 if (tmpBtrs != null && tmpBtrs.Length > 0)
