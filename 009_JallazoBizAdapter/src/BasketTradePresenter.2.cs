@@ -1714,13 +1714,13 @@ namespace Jallazo.BizAdapter
         /// </summary>
         public void LoadBasketExtendDayData()
         {
-            string bask = $@"nativ\StockExtendBasket_{Global.LoginedStockMtUser}.json";
+            string bask = $@"nativ\StockExtendBasket_{Global.LoginedStockInvestorID}.json";
             string baskPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, bask);
             BasketTradeRecordDataForSave basketTrade = JsonConfigHelper.ReadConfig<BasketTradeRecordDataForSave>(baskPath);
             if (basketTrade != null)
             {
                 DateTime dateTime = DateTime.ParseExact(basketTrade.bskDate, "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
-                if (dateTime != DateTime.Today && basketTrade.inverstroid == Global.LoginedStockMtUser)
+                if (dateTime != DateTime.Today && basketTrade.inverstroid == Global.LoginedStockInvestorID)
                 {
                     basketTrade.recordDataList.ForEach(x =>
                     {
