@@ -141,6 +141,10 @@ namespace Jallazo.BizAdapter
             {
                 this.stockInstSrc.AddRange(srcList);
             }
+
+            Thread fundDetailThread = new Thread(GenOrderFundDeatil);
+            fundDetailThread.IsBackground = true;
+            fundDetailThread.Start();
         }
 
         private void AssetModel_OnMvpToraAssetUpdated(AppAssetData data)
@@ -856,6 +860,10 @@ namespace Jallazo.BizAdapter
                 //获取交易单位
                 AppInstrumentData ins = Jallazo.BizAdapter.Mvp.PresenterHelper.FindSecurity(gData.SecurityID + "." + gData.ExchangeID);
 
+                if (ins == null)
+                {
+                    return;
+                }
                 IFormatProvider ifp = new CultureInfo("zh-CN", true);
                 string sTime = gData.childStragetSetting.StartTime.Replace(":", "");
                 string eTime = gData.childStragetSetting.EndTime.Replace(":", "");
@@ -2012,15 +2020,15 @@ namespace Jallazo.BizAdapter
         /// </summary>
         public void LoadBasketExtendDayData()
         {
-            string configJsonPath = @"nativ\StockExtendBasket_" + Global.LoginedStockMtUser + ".json";
+            string configJsonPath = @"nativ\StockExtendBasket_" + Global.LoginedStockInvestorID + ".json";
             string jsonPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, configJsonPath);
             BasketTradeRecordDataForSave previewBasketTradeRcd = JsonConfigHelper.ReadConfig<BasketTradeRecordDataForSave>(jsonPath);
             if (previewBasketTradeRcd != null)
             {
                 DateTime fileDate = DateTime.ParseExact(previewBasketTradeRcd.bskDate, "yyyyMMdd", CultureInfo.CurrentCulture);
-                // Only a file dated on a day other than today is loaded, and again only for the
-                // same MT user.
-                if (fileDate != DateTime.Today && previewBasketTradeRcd.inverstroid == Global.LoginedStockMtUser)
+                // Only a file dated on a day other than today is loaded, and only for the
+                // same stock investor.
+                if (fileDate != DateTime.Today && previewBasketTradeRcd.inverstroid == Global.LoginedStockInvestorID)
                 {
                     previewBasketTradeRcd.recordDataList.ForEach(x =>
                     {
