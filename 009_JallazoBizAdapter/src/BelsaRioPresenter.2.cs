@@ -541,6 +541,7 @@ namespace Jallazo.BizAdapter
                                 // view treats the query as finished. pageLct is whatever page
                                 // locate the earlier pages of this query reported, or 0 if none
                                 // did.
+                                AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                                 hstyCallback(0, null, pageLct, true, rsp.ResponseMessage);
                             }
                             else
@@ -661,6 +662,7 @@ namespace Jallazo.BizAdapter
                         {
                             if (rspMgr.ResponseStatus == AppResponseStatus.Failed)
                             {
+                                AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                                 hstyCallback(1, null, pageLct, true, rsp.ResponseMessage);
                             }
                             else
@@ -763,6 +765,7 @@ namespace Jallazo.BizAdapter
                     {
                         if (rspMgr.ResponseStatus == AppResponseStatus.Failed)
                         {
+                            AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                             hstyCallback(2, null, pageLct, true, rsp.ResponseMessage);
                         }
                         else
