@@ -560,6 +560,7 @@ namespace Jallazo.BizAdapter
                             {
                                 // A failed response reports no data and marks the query as
                                 // finished, with the page locator seen so far.
+                                AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                                 hstyCallback?.Invoke(0, null, pageLct, true, toraRsp.ResponseMessage);
                             }
                             else
@@ -652,6 +653,7 @@ namespace Jallazo.BizAdapter
                         {
                             if (toraRsp.ResponseStatus == AppResponseStatus.Failed)
                             {
+                                AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                                 hstyCallback?.Invoke(1, null, pageLct, true, toraRsp.ResponseMessage);
                             }
                             else
@@ -733,6 +735,7 @@ namespace Jallazo.BizAdapter
                     {
                         if (toraRsp.ResponseStatus == AppResponseStatus.Failed)
                         {
+                            AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                             hstyCallback?.Invoke(2, null, pageLct, true, toraRsp.ResponseMessage);
                         }
                         else
