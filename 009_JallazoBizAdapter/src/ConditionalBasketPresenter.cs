@@ -1037,7 +1037,7 @@ namespace Jallazo.BizAdapter
             int tid = TimeToIDUtility.GetCurrentTimeID();
             // Unlike the normal two-condition field, the second segment here is the quoted text
             // '0', not 0; anything that parses SInfo sees those three characters.
-            field.SInfo = string.Format("{0}|'0'|0|{1}", "sk.p", tid);
+            field.SInfo = string.Format("{0}|'0'|0|{1}", "sk.q", tid);
 
             field.IInfo = condOrderCaseID;
 
