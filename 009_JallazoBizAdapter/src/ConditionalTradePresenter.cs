@@ -952,7 +952,7 @@ namespace Jallazo.BizAdapter
                     minPrice = condOrder.dCondPrice;
                     maxPrice = condOrder.AppendConditionPrice;
                 }
-                if (condOrder.CondTriggerType == SKTriggerConditionGrid.T_PriceRange && marketData.LastPrice <= minPrice && marketData.LastPrice >= maxPrice)
+                if (condOrder.CondTriggerType == SKTriggerConditionGrid.T_PriceRange && marketData.LastPrice >= minPrice && marketData.LastPrice <= maxPrice)
                 {
                     return true;                    
                 }
