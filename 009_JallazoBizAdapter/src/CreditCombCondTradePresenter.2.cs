@@ -295,9 +295,10 @@ namespace Jallazo.BizAdapter
             if (data.TriggerOrderPriceType != '1')
             {
                 double calcOrderPrice = 0;
-                // If there is no cached quote, LimitPrice keeps the value stored on the order.
+                // If there is no cached quote, or the trigger type is not 2 to 4, LimitPrice keeps
+                // the value stored on the order.
                 AppMarketData appMarketData = PresenterHelper.FindCacheMarket(data.SecurityID, data.ExchangeIDStr, true);
-                if (appMarketData != null)
+                if (appMarketData != null && "234".IndexOf(data.TriggerOrderPriceType) >= 0)
                 {
                     switch (data.TriggerOrderPriceType)
                     {
@@ -310,8 +311,7 @@ namespace Jallazo.BizAdapter
                     }
                     AppCreditSecurityData secu = PresenterHelper.FindCreditSecurity(data.SecurityID + "." + data.ExchangeIDStr);
                     // For securities with a price limit, the computed price is clamped into
-                    // [LowerLmtPrice, UpperLmtPrice]. A trigger type outside 2 to 4 leaves the
-                    // price at 0, which the lower limit then raises to LowerLmtPrice.
+                    // [LowerLmtPrice, UpperLmtPrice].
                     if (secu != null && secu.bPriceLimit && calcOrderPrice > appMarketData.UpperLmtPrice)
                         calcOrderPrice = appMarketData.UpperLmtPrice;
                     else if (secu != null && secu.bPriceLimit && calcOrderPrice < appMarketData.LowerLmtPrice)
