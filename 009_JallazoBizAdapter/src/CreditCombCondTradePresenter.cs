@@ -88,7 +88,7 @@ namespace Jallazo.BizAdapter
         private void PositionModel_OnMvpCreditPositionUpdated(bool bUpdateToGui = false)
         {
             var positions = positionModel.GetCreditPositions(true).FindAll(x => x.CurrentPosition > 0);
-            combCondTradeView.UpdateCreditPositions(positions);
+            combCondTradeView?.UpdateCreditPositions(positions);
         }
 
         private void Instance_OnMarketServerUpdated(object sender, EventArgs e)
@@ -245,9 +245,9 @@ namespace Jallazo.BizAdapter
             field.SInfo = "crtcomb" + data.SzCondOrderID;
 
             // Trigger price types (set by GetCombCondOrderPriceType): '1' is a custom price, '2'
-            // the last price, '3' ask 1 and '4' bid 1. Anything other than '1' is priced from the
-            // cached market at send time.
-            if (!(data.TriggerOrderPriceType == '1'))
+            // the last price, '3' ask 1 and '4' bid 1. Anything other than '1' or '\0' is priced
+            // from the cached market at send time; '\0' keeps the stored LimitPrice.
+            if (!(data.TriggerOrderPriceType == '1') && data.TriggerOrderPriceType != '\0')
             {
                 double tgtPrice = 0;
                 var matchedMarket = PresenterHelper.FindCacheMarket(data.SecurityID, data.ExchangeIDStr, true);
@@ -279,7 +279,7 @@ namespace Jallazo.BizAdapter
                     field.LimitPrice = tgtPrice;
                 }
             }
-            else
+            else if (data.TriggerOrderPriceType == '1')
             {
                 if (data.OrderPriceType == '2')
                 {
@@ -376,6 +376,8 @@ namespace Jallazo.BizAdapter
                     // are sent with IsRunning = false so the helper can drop them.
                     if (condOrder.IsRunning())
                     {
+                        try
+                        {
                         combCondData.PriceTick = condOrder.PriceTick;
                         combCondData.ProductId = condOrder.ProductId;
                         // Parameters are comma-separated integers, e.g. "12,26,9" becomes [12, 26,
@@ -437,6 +439,12 @@ namespace Jallazo.BizAdapter
 
                             return true;
                         });
+                        }
+                        catch (Exception ex)
+                        {
+                            TraceHelper.Default.Error(ex.ToString());
+                            combCondData.IsRunning = false;
+                        }
                     }
                     message.CombCondDatas.Add(combCondData);
                 }
