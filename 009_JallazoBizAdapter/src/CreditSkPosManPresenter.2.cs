@@ -54,8 +54,7 @@ namespace Jallazo.BizAdapter
         private void Mdl_asset_OnMvpCreditCQCRealTimeInfoUpdated(bool uptToGui)
         {
             // The null check lets real-time credit updates arrive before RegisterView without
-            // failing. The other handlers have no such check and throw NullReferenceException if
-            // an event fires before a view is registered.
+            // failing. The other event handlers use the same check.
             creditSkPosManView?.UpdateCreditRealTimeInfo(mdl_asset.GetCQCRealTimeCreditInfo(true));
 
         }
@@ -75,7 +74,7 @@ namespace Jallazo.BizAdapter
             // Only positions with CurrentPosition above zero are shown; flat and negative rows are
             // left out.
             List<AppCreditPositionData> positionDatas = positionModel.GetCreditPositions(true).FindAll(x => x.CurrentPosition>0);
-            creditSkPosManView.UpdateCreditPositions(positionDatas);
+            creditSkPosManView?.UpdateCreditPositions(positionDatas);
         }
 
         void StockTradeModel_evtToraTradeUpdated(AppCreditTradeData data)
@@ -86,12 +85,12 @@ namespace Jallazo.BizAdapter
             {
                 if (isCreditPosManTrade(data))
                 {
-                    creditSkPosManView.UpdateCreditTrade(data);
+                    creditSkPosManView?.UpdateCreditTrade(data);
                 }
             }
             else
             {
-                creditSkPosManView.UpdateCreditTrade(data);
+                creditSkPosManView?.UpdateCreditTrade(data);
             }
         }
         void StockTradeModel_evtToraOrderUpdated(AppCreditOrderData data)
@@ -100,12 +99,12 @@ namespace Jallazo.BizAdapter
             {
                 if (isCreditPosManOrder(data))
                 {
-                    creditSkPosManView.UpdateCreditOrder(data);
+                    creditSkPosManView?.UpdateCreditOrder(data);
                 }
             }
             else
             {
-                creditSkPosManView.UpdateCreditOrder(data);
+                creditSkPosManView?.UpdateCreditOrder(data);
             }
         }
         /// <summary>
@@ -116,11 +115,11 @@ namespace Jallazo.BizAdapter
         {
             if (e.isSuccess)
             {
-                creditSkPosManView.DoCreditPosManOrderOprtSuccess(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
+                creditSkPosManView?.DoCreditPosManOrderOprtSuccess(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
             }
             else
             {
-                creditSkPosManView.ShowErrMsg(e.creditPosManOrderData, e.operationType, e.errMsg,true);
+                creditSkPosManView?.ShowErrMsg(e.creditPosManOrderData, e.operationType, e.errMsg,true);
             }
            
         }
@@ -130,7 +129,7 @@ namespace Jallazo.BizAdapter
         /// <param name="e"></param>
         void StockPosManModel_SkStockPosManOrderChanged(object sender, SkPosManModelEventArgs e)
         {
-            creditSkPosManView.UpdateSkPosManData(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
+            creditSkPosManView?.UpdateSkPosManData(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
         }
         /// <summary>
         /// 注册界面组件
