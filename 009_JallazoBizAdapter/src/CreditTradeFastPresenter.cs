@@ -308,7 +308,7 @@ namespace Jallazo.BizAdapter
 
             if (rspjson != null)
             {
-                status = JsonHelper.DeserializeAppData<SignStatusInfo>(rspjson);
+                status = JsonHelper.DeserializeAppData<SignStatusInfo>(rspjson) ?? status;
             }
             else
             {
@@ -697,11 +697,16 @@ namespace Jallazo.BizAdapter
         {
             if (!string.IsNullOrEmpty(Queue_StockKey))
             {
-                if (QStockList.ContainsKey(Queue_StockKey))
+                QStockData qData;
+                bool found;
+                lock (QStockList)
+                {
+                    found = QStockList.TryGetValue(Queue_StockKey, out qData);
+                }
+                if (found)
                 {
                     if (mainThradeTask)
                     {
-                        var qData = QStockList[Queue_StockKey];
 
                         if (qData.Price != 0)
                         {
@@ -765,9 +770,12 @@ namespace Jallazo.BizAdapter
         {
             this.Queue_StockKey = key;
 
-            if (!QStockList.ContainsKey(key))
+            lock (QStockList)
             {
-                QStockList.Add(key, data);
+                if (!QStockList.ContainsKey(key))
+                {
+                    QStockList.Add(key, data);
+                }
             }
         }
         /// <summary>
@@ -780,14 +788,17 @@ namespace Jallazo.BizAdapter
             this.Queue_StockKey = key;
             this.Queue_Stock = skId;
 
-            if (!QStockList.ContainsKey(key))
+            lock (QStockList)
             {
-                QStockData data = new QStockData();
-                data.StockId = skId;
-                data.ExId = exId;
-                data.Type = type;
-                data.Price = price;
-                QStockList.Add(key, data);
+                if (!QStockList.ContainsKey(key))
+                {
+                    QStockData data = new QStockData();
+                    data.StockId = skId;
+                    data.ExId = exId;
+                    data.Type = type;
+                    data.Price = price;
+                    QStockList.Add(key, data);
+                }
             }
         }
 
@@ -1511,7 +1522,7 @@ namespace Jallazo.BizAdapter
                 if (!string.IsNullOrEmpty(result))
                 {
                     var resultObj = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(result);
-                    if (resultObj.message == "SUCCESS")
+                    if (resultObj != null && resultObj.message == "SUCCESS")
                     {
                         orderView?.UpdateSXED(resultObj.data);
                     }
