@@ -329,7 +329,7 @@ namespace Jallazo.BizAdapter
                 if (!string.IsNullOrEmpty(response))
                 {
                     XinGuJsonData<SXEDGetItem> res = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(response);
-                    if (res.message == "SUCCESS")
+                    if (res != null && res.message == "SUCCESS")
                     {
                         vw_ymd?.UpdateSXED(res.data);
                     }
