@@ -261,8 +261,6 @@ namespace Jallazo.BizAdapter
                 UpdateSecurityName(data);
                 targetView.UpdateStockTrades(new List<AppCommonFillData>() { data });
             }
-
-            targetView.UpdateStockTrades(new List<AppCommonFillData>() { data });
         }
 
         private void TradeUpdateModel_EvtToraCQCOrderSUpdated(AppToraOrderData data)
