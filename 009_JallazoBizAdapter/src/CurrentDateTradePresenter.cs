@@ -62,6 +62,7 @@ namespace Jallazo.BizAdapter
             securityModel = new Cache.Mvp.MvpInstrumentModel();
 
             assetModel = new Cache.Mvp.XtraMyAssetModel();
+            assetModel.OnMvpToraAssetUpdated += new Common.Mvp.DlgMvpAssetUpdatedSingle(AssetModel_OnMvpToraAssetUpdated);
             assetModel.OnMvpToraCQCAssetUpdated += new Common.Mvp.DlgMvpAssetUpdated(AssetModel_OnMvpToraCQCAssetUpdated);
             assetModel.OnMvpCreditRealTimeInfoUpdated += new Common.Mvp.DlgMvpAssetUpdated(AssetModel_OnMvpCreditRealTimeInfoUpdated);
             assetModel.OnMvpCreditCQCRealTimeInfoUpdated += new Common.Mvp.DlgMvpCrtAssetUpdated(AssetModel_OnMvpCreditCQCRealTimeInfoUpdated);
@@ -456,7 +457,7 @@ namespace Jallazo.BizAdapter
             targetView?.UpdateCtpDeposite(vSrc);
         }
 
-        private void AssetModel_OnMvpToraAssetUpdated()
+        private void AssetModel_OnMvpToraAssetUpdated(Common.MetaData.AppAssetData data)
         {
             UpdateAsset();
         }
@@ -1361,6 +1362,7 @@ namespace Jallazo.BizAdapter
             positionModel.Dispose();
 
 
+            assetModel.OnMvpToraAssetUpdated -= new Common.Mvp.DlgMvpAssetUpdatedSingle(AssetModel_OnMvpToraAssetUpdated);
             assetModel.OnMvpToraCQCAssetUpdated -= new Common.Mvp.DlgMvpAssetUpdated(AssetModel_OnMvpToraCQCAssetUpdated);
             assetModel.OnMvpCreditRealTimeInfoUpdated -= new Common.Mvp.DlgMvpAssetUpdated(AssetModel_OnMvpCreditRealTimeInfoUpdated);
             assetModel.OnMvpCreditCQCRealTimeInfoUpdated -= new Common.Mvp.DlgMvpCrtAssetUpdated(AssetModel_OnMvpCreditCQCRealTimeInfoUpdated);
