@@ -195,8 +195,9 @@ namespace Jallazo.BizAdapter
 
         public void Dispose()
         {
-            // Throws if start was never called, because hndOrders is then null.
-            hndOrders.Abort();
+            // hndOrders is null if start was never called.
+            if (hndOrders != null)
+                hndOrders.Abort();
         }
     }
 }
