@@ -179,7 +179,7 @@ namespace Jallazo.BizAdapter
         {
             // mdl_trade stays null until start runs, hence the null-conditional call.
             mdl_trade?.Dispose();
-            hndOrders.Abort();
+            hndOrders?.Abort();
         }
         #endregion
     }
