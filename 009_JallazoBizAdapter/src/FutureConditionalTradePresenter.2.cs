@@ -125,18 +125,18 @@ namespace Jallazo.BizAdapter
 
         private void FutureTradeModel_evtCtpTradeUpdated(MetaData.AppCommonFillData data)
         {
-            conditionalTradeView.UpdateCtpTrade(data);
+            conditionalTradeView?.UpdateCtpTrade(data);
         }
 
         private void FuturePositionModel_OnMvpCtpPositionUpdated(bool bUpdateToGui = false)
         {
             List<MetaData.AppCommonPositionData> currentPositions = LoadFuturePositions();
-            conditionalTradeView.UpdateCtpPositions(currentPositions);
+            conditionalTradeView?.UpdateCtpPositions(currentPositions);
         }
 
         private void FutureTradeModel_evtCtpOrderUpdated(MetaData.AppCtpOrderData data)
         {
-            conditionalTradeView.UpdateCtpOrder(data);
+            conditionalTradeView?.UpdateCtpOrder(data);
         }
 
         public void RegisterView(IFutureConditionalTradeView<FutureConditionalTradePresenter> view)
