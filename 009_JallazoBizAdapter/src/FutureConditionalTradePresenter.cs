@@ -136,7 +136,7 @@ namespace Jallazo.BizAdapter
 
         private void FutureTradeModel_evtCtpTradeUpdated(AppCommonFillData data)
         {
-            conditionalTradeView.UpdateCtpTrade(data);
+            conditionalTradeView?.UpdateCtpTrade(data);
         }
 
         /// <summary>
@@ -146,12 +146,12 @@ namespace Jallazo.BizAdapter
         private void FuturePositionModel_OnMvpCtpPositionUpdated(bool bUpdateToGui = false)
         {
             var positions = LoadFuturePositions();
-            conditionalTradeView.UpdateCtpPositions(positions);
+            conditionalTradeView?.UpdateCtpPositions(positions);
         }
         
         private void FutureTradeModel_evtCtpOrderUpdated(AppCtpOrderData data)
         {
-            conditionalTradeView.UpdateCtpOrder(data);
+            conditionalTradeView?.UpdateCtpOrder(data);
         }
 
         public void RegisterView(IFutureConditionalTradeView<FutureConditionalTradePresenter> view)
