@@ -326,9 +326,9 @@ namespace Jallazo.BizAdapter
             {
                 return false;
             }
-            // The test returns false only when part 0 is not "sk" and part 1 is not "B" as well. A
-            // four-part string that matches either one counts as a grouped order.
-            if (GtOrderSInfo[0] != "sk" && GtOrderSInfo[1] != "B")
+            // The test returns false when part 0 is not "sk" or part 1 is not "B". A four-part
+            // string counts as a grouped order only when both match.
+            if (GtOrderSInfo[0] != "sk" || GtOrderSInfo[1] != "B")
             {
                 return false;
             }
