@@ -574,6 +574,7 @@ namespace Jallazo.BizAdapter
                     {
                         if (res.ResponseStatus == AppResponseStatus.Failed) //出错情况
                         {
+                            AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                             // On failure data is null and isTtlLast is true, so a caller that
                             // pages until isTtlLast stops here; err carries the response message.
                             hstyCallback(0, null, pageLct, true,res.ResponseMessage); //请求完毕
@@ -642,6 +643,7 @@ namespace Jallazo.BizAdapter
                     {
                         if (res.ResponseStatus == AppResponseStatus.Failed) //出错情况
                         {
+                            AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                             hstyCallback(1, null, pageLct, true, res.ResponseMessage); //请求完毕
                         }
                         else
