@@ -91,6 +91,12 @@ namespace Jallazo.BizAdapter
                                             isTotalLast = response.IsTotalLast;
                                         }
                                     }
+                                    else
+                                    {
+                                        AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
+                                        WebMarketHandler.Instance.Market_OnQryHistoryTrade(sysCode, JsonHelper.SerializeAppData(fields));
+                                        isTotalLast = true;
+                                    }
                                 }
                             };
                             AppProxyHandler.Instance.RspManageQueryPosition += dlg;
@@ -212,6 +218,12 @@ namespace Jallazo.BizAdapter
                                         isTotalLast = response.IsTotalLast;
                                     }
                                 }
+                                else
+                                {
+                                    AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
+                                    WebMarketHandler.Instance.Market_OnQryHistoryTrade(sysCode, JsonHelper.SerializeAppData(fields));
+                                    isTotalLast = true;
+                                }
                             }
                         };
                         AppProxyHandler.Instance.RspManageQueryPosition += dlg;
@@ -291,6 +303,12 @@ namespace Jallazo.BizAdapter
                                         }
                                         isTotalLast = response.IsTotalLast;
                                     }
+                                }
+                                else
+                                {
+                                    AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
+                                    WebMarketHandler.Instance.Market_OnQryHistoryTrade(sysCode, JsonHelper.SerializeAppData(fields));
+                                    isTotalLast = true;
                                 }
                             }
                         };
