@@ -89,6 +89,12 @@ namespace Jallazo.BizAdapter
                                             isTotalLast = response.IsTotalLast;
                                         }
                                     }
+                                    else
+                                    {
+                                        AppProxyHandler.Instance.RspManageQueryPosition -= handler;
+                                        WebMarketHandler.Instance.Market_OnQryHistoryTrade(sysCode, JsonHelper.SerializeAppData<List<dynamic>>(fields));
+                                        isTotalLast = true;
+                                    }
                                 }
                             };
                             AppProxyHandler.Instance.RspManageQueryPosition += handler;
@@ -219,6 +225,12 @@ namespace Jallazo.BizAdapter
                                         isTotalLast = response.IsTotalLast;
                                     }
                                 }
+                                else
+                                {
+                                    AppProxyHandler.Instance.RspManageQueryPosition -= handler;
+                                    WebMarketHandler.Instance.Market_OnQryHistoryTrade(sysCode, JsonHelper.SerializeAppData<List<dynamic>>(fields));
+                                    isTotalLast = true;
+                                }
                             }
                         };
                         AppProxyHandler.Instance.RspManageQueryPosition += handler;
@@ -301,6 +313,12 @@ namespace Jallazo.BizAdapter
                                         }
                                         isTotalLast = response.IsTotalLast;
                                     }
+                                }
+                                else
+                                {
+                                    AppProxyHandler.Instance.RspManageQueryPosition -= handler;
+                                    WebMarketHandler.Instance.Market_OnQryHistoryTrade(sysCode, JsonHelper.SerializeAppData<List<dynamic>>(fields));
+                                    isTotalLast = true;
                                 }
                             }
                         };
