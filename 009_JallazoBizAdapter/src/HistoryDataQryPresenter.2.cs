@@ -81,6 +81,7 @@ namespace Jallazo.BizAdapter
                         if (rspn.ResponseStatus == AppResponseStatus.Failed)
                         {
                             hstyStockView.UpdateErrMsg(rspn.ResponseMessage);
+                            AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
                             return;
                         }
                         // Each response carries one record. Records are gathered until IsPageLast,
@@ -139,10 +140,9 @@ namespace Jallazo.BizAdapter
                     var rsts = new List<AppLiShiStockOrderDataItem>();
                     if (nsres != null)
                     {
-                        // response is dereferenced without a null check. A payload that
-                        // deserializes but lacks response would throw here and never reach the
-                        // view.
-                        if (nsres.response.content != null)
+                        // response may be missing from an error payload, so it is checked before
+                        // content is read.
+                        if (nsres.response?.content != null)
                         {
                             foreach (var it in nsres.response.content)
                                 rsts.Add(new AppLiShiStockOrderDataItem(it));
@@ -1245,8 +1245,8 @@ namespace Jallazo.BizAdapter
                         if (rspn.ResponseStatus == AppResponseStatus.Failed)
                         {
                             hstyOptionView.UpdateErrMsg(rspn.ResponseMessage);
-                            // Unlike the other back-end queries, this one also unsubscribes on
-                            // failure, so a failed request leaves no handler behind. In the others
+                            // Unlike most other back-end queries, this one also unsubscribes on
+                            // failure, so a failed request leaves no handler behind. In most others
                             // a failed response returns while the handler stays attached until a
                             // response with IsPageLast arrives for the same flow type.
                             AppProxyHandler.Instance.RspManageQueryPosition -= dlg;
