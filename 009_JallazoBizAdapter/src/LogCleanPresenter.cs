@@ -101,7 +101,7 @@ namespace Jallazo.BizAdapter
                 // handled afterwards.
                 foreach (var item in DeleteFiles)
                 {
-                    if (File.Exists(item)) File.Delete(item);
+                    try { if (File.Exists(item)) File.Delete(item); } catch (IOException) { }
                 }
                 // Matches "zip" anywhere in the full path, not only the extension.
                 var zipFileslist = DeleteFiles.FindAll(x => x.Contains("zip"));
@@ -186,9 +186,12 @@ namespace Jallazo.BizAdapter
                         //获取日志文件的结尾部分 
                         //示例:jallazo_log_ACCOUNT_010079_20180516_082917.txt
                         string temp = pathArray[pathArray.Length - 1];
-                        // GetLogDate concatenates every digit and colon in the name, so digits
-                        // outside the date also end up in the result.
-                        var logDate = GetLogDate(temp);
+                        // A name segment that is an exact date is preferred. Otherwise GetLogDate
+                        // concatenates every digit and colon in the name, so digits outside the
+                        // date also end up in the result.
+                        var logDate = temp.Split('_', '.').FirstOrDefault(s => s.Length == 8 &&
+                                          DateTime.TryParseExact(s, "yyyyMMdd", CultureInfo.InvariantCulture,
+                                              DateTimeStyles.None, out _)) ?? GetLogDate(temp);
                         if (!string.IsNullOrEmpty(logDate))
                         {
                             if (logDate.Length > 8) logDate = logDate.Substring(0, 8);
