@@ -72,7 +72,7 @@ namespace Jallazo.BizAdapter
                                 // '-', sAccount stays the whole field and guiyuan stays empty.
                                 if (iType >= 6) //有柜员号
                                 {
-                                    string[] sTradeRart = sArry[0].Split('-');
+                                    string[] sTradeRart = sArry[0].Split(new char[] { '-' }, 3);
                                     if (sTradeRart.Length >= 2)
                                     {
                                         sAccount = sTradeRart[0];
@@ -85,7 +85,7 @@ namespace Jallazo.BizAdapter
                                 }
                                 else
                                 {
-                                    string[] sTradeRart = sArry[0].Split('-');
+                                    string[] sTradeRart = sArry[0].Split(new char[] { '-' }, 2);
                                     if (sTradeRart.Length >= 1 && !string.IsNullOrEmpty(sTradeRart[0]))
                                         sAccount = sTradeRart[0];
                                     if (sTradeRart.Length >= 2 && !string.IsNullOrEmpty(sTradeRart[1]))
