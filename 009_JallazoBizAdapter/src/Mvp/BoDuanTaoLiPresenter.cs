@@ -21,6 +21,7 @@ namespace Jallazo.BizAdapter.Mvp
         public AppToradOrderAndCondOrderData CurrentOrderCond;
         private string SecrityKey = "";
         public List<AppToradOrderAndCondOrderData> orderAndCondList = new List<AppToradOrderAndCondOrderData>();
+        private readonly object orderAndCondLock = new object();
 
         public BoDuanTaoLiPresenter(IBoDuanTaoLiView<BoDuanTaoLiPresenter> pView)
         {
@@ -87,7 +88,7 @@ namespace Jallazo.BizAdapter.Mvp
             List<AppToraOrderData> ToraOrderlst;
             this.mTradeModel.GetInitOrderData(out CtpOrderlst, out ToraOrderlst, true);
             //ora条件委托
-            this.orderAndCondList.Clear();
+            var loaded = new List<AppToradOrderAndCondOrderData>();
             var lst = this.mTradeModel.GetToraCondOrders(true);
             if (lst != null)
             {
@@ -111,11 +112,24 @@ namespace Jallazo.BizAdapter.Mvp
                         {
                             h.AppToradOrderAndCondOrderData_Set(foundTradeIts_find);
                         }
-                        this.orderAndCondList.Add(h);
+                        loaded.Add(h);
                     }
                 }
             }
-            return this.orderAndCondList;
+            lock (this.orderAndCondLock)
+            {
+                this.orderAndCondList.Clear();
+                this.orderAndCondList.AddRange(loaded);
+                return new List<AppToradOrderAndCondOrderData>(this.orderAndCondList);
+            }
+        }
+
+        private List<AppToradOrderAndCondOrderData> SnapshotOrderAndCondList()
+        {
+            lock (this.orderAndCondLock)
+            {
+                return new List<AppToradOrderAndCondOrderData>(this.orderAndCondList);
+            }
         }
 
         private void PositionModel_OnMvpToraPositionUpdated(bool bUpdateToGui)
@@ -292,7 +306,7 @@ namespace Jallazo.BizAdapter.Mvp
                     {
                         CurrentOrderCond.AppToradOrderAndCondOrderData_Set(data);
                         PlaceCondOrder(CurrentOrderCond);
-                        orderAndCondList.Add(CurrentOrderCond);
+                        lock (orderAndCondLock) { orderAndCondList.Add(CurrentOrderCond); }
                     }
                     finally
                     {
@@ -305,11 +319,12 @@ namespace Jallazo.BizAdapter.Mvp
             // refresh from this same update.
             if (null != data && SequenceManager.Instance.IsExistsBuoDuanRequestID(data.RequestID))
             {
-                var orderCond = orderAndCondList.Find(p => p.RequestID == data.RequestID);
+                AppToradOrderAndCondOrderData orderCond;
+                lock (orderAndCondLock) { orderCond = orderAndCondList.Find(p => p.RequestID == data.RequestID); }
                 if (null != orderCond)
                 {
                     orderCond.AppToradOrderAndCondOrderData_Set(data);
-                    tjdView?.UpdateCondOrders(orderAndCondList);
+                    tjdView?.UpdateCondOrders(SnapshotOrderAndCondList());
                 }
             }
         }
@@ -351,11 +366,12 @@ namespace Jallazo.BizAdapter.Mvp
         {
             // Conditional orders from other screens use other tags and are ignored.
             if (data.SInfo != "sk.p" || data.IInfo != 1006) { return; }
-            var foundIts = orderAndCondList.Find(p => p.OrderSysID == data.RelativeParam);
+            AppToradOrderAndCondOrderData foundIts;
+            lock (orderAndCondLock) { foundIts = orderAndCondList.Find(p => p.OrderSysID == data.RelativeParam); }
             if (null != foundIts)
             {
                 foundIts.AppToradOrderAndCondOrderData_Set(data);
-                tjdView?.UpdateCondOrders(orderAndCondList);
+                tjdView?.UpdateCondOrders(SnapshotOrderAndCondList());
             }
             else
             {
@@ -370,8 +386,8 @@ namespace Jallazo.BizAdapter.Mvp
                 {
                     h.AppToradOrderAndCondOrderData_Set(foundIts_find);
                     h.AppToradOrderAndCondOrderData_Set(data);
-                    orderAndCondList.Add(h);
-                    tjdView?.UpdateCondOrders(orderAndCondList);
+                    lock (orderAndCondLock) { orderAndCondList.Add(h); }
+                    tjdView?.UpdateCondOrders(SnapshotOrderAndCondList());
                 }
             }
         }
