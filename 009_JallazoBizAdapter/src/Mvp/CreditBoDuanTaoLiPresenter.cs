@@ -20,6 +20,7 @@ namespace Jallazo.BizAdapter.Mvp
         private TradeUpdateModel mTradeModel;
         public AppCreditToradOrderAndCondOrderData CurrentOrderCond;
         public List<AppCreditToradOrderAndCondOrderData> orderAndCondList = new List<AppCreditToradOrderAndCondOrderData>();
+        private readonly object listLock = new object();
 
         public CreditBoDuanTaoLiPresenter(ICreditBoDuanTaoLiView<CreditBoDuanTaoLiPresenter> pView)
         {
@@ -39,40 +40,43 @@ namespace Jallazo.BizAdapter.Mvp
         private void MTradeModel_evtCreditCondOrderUpdated(AppCreditCondOrderData data)
         {
             if (data.SInfo != "wave") { return; }
-            var foundIts = orderAndCondList.Find(p =>
-                (p.OrderSysID == data.IInfo.ToString()));
-            // The ErroId of 28928 on a known pair resends the conditional order through
-            // PlaceCondOrderIsTrade instead of updating the row. The -1000 test cannot change the
-            // result once 28928 matches.
-            if (data.ErroId != -1000 && data.ErroId == 28928 && null != foundIts)
+            lock (listLock)
             {
-                PlaceCondOrderIsTrade(foundIts);
-            }
-            else
-            {
-                if (null != foundIts)
+                var foundIts = orderAndCondList.Find(p =>
+                    (p.OrderSysID == data.IInfo.ToString()));
+                // The ErroId of 28928 on a known pair resends the conditional order through
+                // PlaceCondOrderIsTrade instead of updating the row. The -1000 test cannot change the
+                // result once 28928 matches.
+                if (data.ErroId != -1000 && data.ErroId == 28928 && null != foundIts)
                 {
-                    foundIts.AppToradOrderAndCondOrderData_Set(data);
-                    tjdView?.UpdateCondOrders(orderAndCondList);
+                    PlaceCondOrderIsTrade(foundIts);
                 }
                 else
                 {
-                    //信用委托
-                    List<AppCtpOrderData> CtpOrderlst;
-                    List<AppCreditOrderData> CreditOrderlst;
-                    mTradeModel.GetInitCreditOrderData(out CtpOrderlst, out CreditOrderlst);
-
-                    AppCreditToradOrderAndCondOrderData h = new AppCreditToradOrderAndCondOrderData();
-                    var foundIts_find = CreditOrderlst.Find(p => p.OrderSysID == data.IInfo.ToString());
-                    if (null != foundIts_find)
+                    if (null != foundIts)
                     {
-                        h.AppToradOrderAndCondOrderData_Set(foundIts_find);
-                        h.AppToradOrderAndCondOrderData_Set(data);
-                        orderAndCondList.Add(h);
+                        foundIts.AppToradOrderAndCondOrderData_Set(data);
                         tjdView?.UpdateCondOrders(orderAndCondList);
                     }
+                    else
+                    {
+                        //信用委托
+                        List<AppCtpOrderData> CtpOrderlst;
+                        List<AppCreditOrderData> CreditOrderlst;
+                        mTradeModel.GetInitCreditOrderData(out CtpOrderlst, out CreditOrderlst);
+
+                        AppCreditToradOrderAndCondOrderData h = new AppCreditToradOrderAndCondOrderData();
+                        var foundIts_find = CreditOrderlst.Find(p => p.OrderSysID == data.IInfo.ToString());
+                        if (null != foundIts_find)
+                        {
+                            h.AppToradOrderAndCondOrderData_Set(foundIts_find);
+                            h.AppToradOrderAndCondOrderData_Set(data);
+                            orderAndCondList.Add(h);
+                            tjdView?.UpdateCondOrders(orderAndCondList);
+                        }
+                    }
                 }
-            } 
+            }
         }
 
         /// <summary>
@@ -135,32 +139,35 @@ namespace Jallazo.BizAdapter.Mvp
         public List<AppCreditToradOrderAndCondOrderData> LoadOrders()
         {
             //信用委托
-            this.orderAndCondList.Clear();
-            List<AppCtpOrderData> CtpOrderlst;
-            List<AppCreditOrderData> CreditOrderlst;
-            this.mTradeModel.GetInitCreditOrderData(out CtpOrderlst, out CreditOrderlst);
-            var lst = this.mTradeModel.GetCreditCondOrders(true);
-            if (lst != null)
+            lock (listLock)
             {
-                var foundIts = lst.FindAll(p => p.SInfo == "wave" &&  p.FrontID != 0 && p.SessionID != 0);
-                if (foundIts != null)
+                this.orderAndCondList.Clear();
+                List<AppCtpOrderData> CtpOrderlst;
+                List<AppCreditOrderData> CreditOrderlst;
+                this.mTradeModel.GetInitCreditOrderData(out CtpOrderlst, out CreditOrderlst);
+                var lst = this.mTradeModel.GetCreditCondOrders(true);
+                if (lst != null)
                 {
-                    for (int i = 0; i < foundIts.Count; i++)
+                    var foundIts = lst.FindAll(p => p.SInfo == "wave" &&  p.FrontID != 0 && p.SessionID != 0);
+                    if (foundIts != null)
                     {
-                        AppCreditToradOrderAndCondOrderData h = new AppCreditToradOrderAndCondOrderData();
-                        h.AppToradOrderAndCondOrderData_Set(foundIts[i]);
-                        // Pairing uses IInfo as the linked order's OrderSysID. Unmatched
-                        // conditional orders are still listed on their own.
-                        var foundTradeIts_find = CreditOrderlst.Find(p => p.OrderSysID == h.IInfo.ToString());
-                        if (null != foundTradeIts_find)
+                        for (int i = 0; i < foundIts.Count; i++)
                         {
-                            h.AppToradOrderAndCondOrderData_Set(foundTradeIts_find);
+                            AppCreditToradOrderAndCondOrderData h = new AppCreditToradOrderAndCondOrderData();
+                            h.AppToradOrderAndCondOrderData_Set(foundIts[i]);
+                            // Pairing uses IInfo as the linked order's OrderSysID. Unmatched
+                            // conditional orders are still listed on their own.
+                            var foundTradeIts_find = CreditOrderlst.Find(p => p.OrderSysID == h.IInfo.ToString());
+                            if (null != foundTradeIts_find)
+                            {
+                                h.AppToradOrderAndCondOrderData_Set(foundTradeIts_find);
+                            }
+                            this.orderAndCondList.Add(h);
                         }
-                        this.orderAndCondList.Add(h);
                     }
                 }
+                return this.orderAndCondList;
             }
-            return this.orderAndCondList;
         }
 
         private void TradeModel_evtOrderUpdated(AppCreditOrderData data)
@@ -178,7 +185,10 @@ namespace Jallazo.BizAdapter.Mvp
                     {
                         CurrentOrderCond.AppToradOrderAndCondOrderData_Set(data);
                         PlaceCondOrder(CurrentOrderCond);
-                        orderAndCondList.Add(CurrentOrderCond);
+                        lock (listLock)
+                        {
+                            orderAndCondList.Add(CurrentOrderCond);
+                        }
                     }
                     finally
                     {
@@ -189,11 +199,14 @@ namespace Jallazo.BizAdapter.Mvp
           
             if (null != data && SequenceManager.Instance.IsExistsBuoDuanRequestID(data.RequestID))
             {
-                var orderCond = orderAndCondList.Find(p => p.RequestID == data.RequestID);
-                if (null != orderCond)
+                lock (listLock)
                 {
-                    orderCond.AppToradOrderAndCondOrderData_Set(data);
-                    tjdView?.UpdateCondOrders(orderAndCondList);
+                    var orderCond = orderAndCondList.Find(p => p.RequestID == data.RequestID);
+                    if (null != orderCond)
+                    {
+                        orderCond.AppToradOrderAndCondOrderData_Set(data);
+                        tjdView?.UpdateCondOrders(orderAndCondList);
+                    }
                 }
             }
         }
