@@ -639,7 +639,7 @@ namespace Jallazo.BizAdapter.Mvp
                     var methond = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(json);
                     // Only a message equal to "SUCCESS" is passed on. Any other reply is dropped
                     // silently.
-                    if (methond.message == "SUCCESS")
+                    if (methond != null && methond.message == "SUCCESS")
                     {
                         this.mCreditView?.UpdateSXED(methond.data);
                     }
