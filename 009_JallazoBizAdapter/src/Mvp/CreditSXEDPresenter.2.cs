@@ -58,6 +58,10 @@ namespace Jallazo.BizAdapter.Mvp
                 if (!string.IsNullOrEmpty(resJson))
                 {
                     XinGuJsonData<SXEDGetItem> item = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(resJson);
+                    if (item == null)
+                    {
+                        return;
+                    }
                     // Only the exact message "SUCCESS" counts as success; any other message is
                     // shown to the user as is.
                     if (item.message == "SUCCESS")
@@ -103,7 +107,7 @@ namespace Jallazo.BizAdapter.Mvp
                 {
                     XinGuJsonData<KHXXItem> item = JsonHelper.DeserializeAppData<XinGuJsonData<KHXXItem>>(resJson);
                     // On failure this is only logged; the view gets nothing.
-                    if (item.message == "SUCCESS")
+                    if (item?.message == "SUCCESS")
                     {
                         sxedView?.UpdateCustomer(item.data);
                     }
@@ -164,6 +168,10 @@ namespace Jallazo.BizAdapter.Mvp
                 if (!string.IsNullOrEmpty(resJson))
                 {
                     XinGuJsonData<System.Collections.Generic.List<SXEDSerialItem>> item = JsonHelper.DeserializeAppData<XinGuJsonData<System.Collections.Generic.List<SXEDSerialItem>>>(resJson);
+                    if (item == null)
+                    {
+                        return;
+                    }
                     if (item.message == "SUCCESS")
                     {
 
