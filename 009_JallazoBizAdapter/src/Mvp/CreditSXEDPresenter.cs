@@ -65,11 +65,11 @@ namespace Jallazo.BizAdapter.Mvp
                 if (string.IsNullOrEmpty(result) == false)
                 {
                     var obj = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(result);
-                    if (obj.message == "SUCCESS")
+                    if (obj != null && obj.message == "SUCCESS")
                     {
                         sxedView?.UpdateSXED(obj.data);
                     }
-                    else
+                    else if (obj != null)
                     {
                         sxedView?.ShowToast(obj.message);
                     }
@@ -109,7 +109,7 @@ namespace Jallazo.BizAdapter.Mvp
                 if (string.IsNullOrEmpty(result) == false)
                 {
                     var obj = JsonHelper.DeserializeAppData<XinGuJsonData<KHXXItem>>(result);
-                    if (obj.message == "SUCCESS")
+                    if (obj?.message == "SUCCESS")
                     {
                         sxedView?.UpdateCustomer(obj.data);
                     }
@@ -166,7 +166,7 @@ namespace Jallazo.BizAdapter.Mvp
                 if (string.IsNullOrEmpty(result) == false)
                 {
                     var obj = JsonHelper.DeserializeAppData<XinGuJsonData<List<SXEDSerialItem>>>(result);
-                    if (obj.message == "SUCCESS")
+                    if (obj != null && obj.message == "SUCCESS")
                     {
                         var gridItems = new List<SXEDSerialInGrid>();
                         // Null or empty data still sends the view an empty list.
@@ -179,7 +179,7 @@ namespace Jallazo.BizAdapter.Mvp
                         }
                         sxedView?.UpdateSXEDSerial(gridItems);
                     }
-                    else
+                    else if (obj != null)
                     {
                         sxedView?.ShowToast(obj.message);
                     }
