@@ -121,11 +121,18 @@ namespace Jallazo.BizAdapter.Mvp
         private void TradeModel_evtToraTradeUpdated(AppCommonFillData data)
         {
             // Every fill is forwarded without the arbitrage filter applied to orders.
-            fundHedgeDockView.UpdateStockTrade(data);
+            if (fundHedgeDockView != null)
+            {
+                fundHedgeDockView.UpdateStockTrade(data);
+            }
         }
 
         private void TradeModel_evtToraOrderUpdated(AppToraOrderData data)
         {
+            if (fundHedgeDockView == null)
+            {
+                return;
+            }
             if (Global.LoginApexSys)
             {
                 if (!string.IsNullOrEmpty(data.SInfo) && !string.IsNullOrEmpty(ETFBasketApexPresenter.IsETFAPEXOrder(data.SInfo)))
