@@ -124,12 +124,20 @@ namespace Jallazo.BizAdapter.Mvp
 
         private void TradeModel_evtToraTradeUpdated(AppCommonFillData data)
         {
+            if (this.fundHedgeDockView == null)
+            {
+                return;
+            }
             // Every fill is forwarded without the order filter that is applied to order updates.
             this.fundHedgeDockView.UpdateStockTrade(data);
         }
 
         private void TradeModel_evtToraOrderUpdated(AppToraOrderData data)
         {
+            if (this.fundHedgeDockView == null)
+            {
+                return;
+            }
             if (Global.LoginApexSys)
             {
                 if (!string.IsNullOrEmpty(data.SInfo) && !string.IsNullOrEmpty(ETFBasketApexPresenter.IsETFAPEXOrder(data.SInfo)))
