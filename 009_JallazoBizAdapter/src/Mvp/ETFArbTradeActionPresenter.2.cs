@@ -62,12 +62,12 @@ namespace Jallazo.BizAdapter.Mvp
         {
             await Task.Run(() =>
             {
-                // ordRsts and trades are filtered before their null checks below, so a null list
-                // throws here first.
+                // ordRsts and trades may be null; a null list yields a null filtered list, which
+                // the null checks below skip.
                 tradeModel.GetInitOrderData(out List<AppCtpOrderData> ctpRepData, out List<AppToraOrderData> ordRsts, true);
-                List<AppToraOrderData> etfarbOrderList = ordRsts.Where(x => IsETFArbOrder(x)).ToList();
+                List<AppToraOrderData> etfarbOrderList = ordRsts?.Where(x => IsETFArbOrder(x)).ToList();
                 List<AppCommonFillData> trades = tradeModel.GetInitTradeData(true);
-                List<AppCommonFillData> etfarbTradeList = trades.Where(x => IsETFArbTrade(etfarbOrderList, x)).ToList();
+                List<AppCommonFillData> etfarbTradeList = trades?.Where(x => IsETFArbTrade(etfarbOrderList, x)).ToList();
                 List<AppCommonPositionData> positions = positionModel.GetToraPositions(true);
 
                 if (ordRsts != null) arbTradeActionView?.UpdateETFOrder(etfarbOrderList.ToArray());
