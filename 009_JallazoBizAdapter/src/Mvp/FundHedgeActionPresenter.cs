@@ -161,7 +161,7 @@ namespace Jallazo.BizAdapter.Mvp
 
                                 bool close1stFund = false;
                              
-                                double AssetAvailable = assetModel.GetToraAssetByServerID(this.CurrentNodeID).AssetAvailable;
+                                double AssetAvailable = GetToraAsset(this.CurrentNodeID);
                                 if (close1stFund)
                                 {
                                     if (AssetAvailable > caluOrderAmt)
