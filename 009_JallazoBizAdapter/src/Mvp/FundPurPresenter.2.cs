@@ -389,9 +389,9 @@ namespace Jallazo.BizAdapter.Mvp
             }
             if (IsForLOF)
             {
-                // Live LOF updates take directions '8' and '9', not the '0' and '1' used in
-                // GetLOFTradeData.
-                if (data.Direction == '8' || data.Direction == '9')
+                // Live LOF updates take directions '0' and '1', the same ones the LOF screen sends
+                // and GetLOFTradeData lists.
+                if (data.Direction == '0' || data.Direction == '1')
                 {
                     AppInstrumentData secu = securityModel.FindSecurity(data.SecurityID + "." + data.ExchangeIDStr);
                     if (secu == null)
