@@ -192,7 +192,7 @@ namespace Jallazo.BizAdapter.Mvp
 
                     if (BasketShowConfig.Cfg.ShowCRTRQFZ)
                     {
-                        List<AppCreditCreditDebtData> rqfz = debs.FindAll(x => x.CreditDebtType == '1');
+                        List<AppCreditCreditDebtData> rqfz = debs?.FindAll(x => x.CreditDebtType == '1');
                         if (rqfz != null && rqfz.Count > 0)
                         {
                             GBasketData rqfz_basket = new GBasketData("我的融券负债"); //展示融券负债数据
@@ -345,6 +345,7 @@ namespace Jallazo.BizAdapter.Mvp
                         }
                     }
                     
+                    this.basket_view.UpdateStandBasketData(standBasketData);
                     break;
             }
         }
