@@ -287,8 +287,8 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
-        /// Converts the cached credit debts into history rows for the debt view. A null or empty
-        /// list returns without touching the view, so the screen keeps whatever it showed before.
+        /// Converts the cached credit debts into history rows for the debt view. A null list
+        /// returns without touching the view; an empty list clears the view.
         /// </summary>
         void M_PositionModel_OnMvpCreditDebtUpdated(bool bUpdateToGui = false)
         {
@@ -296,7 +296,10 @@ namespace Jallazo.BizAdapter.Mvp
             if (lstCreditDeal == null)
                 return;
             if (lstCreditDeal.Count == 0)
+            {
+                lsCreditDebtView?.UpdateLiShiDebt(new List<AppLiShiCreditDebtDataItem>(), true, 1);
                 return;
+            }
             List<AppLiShiCreditDebtDataItem> tmpHoldings = new List<AppLiShiCreditDebtDataItem>();
             tmpHoldings.AddRange(lstCreditDeal.Select(x =>
             {
@@ -330,7 +333,7 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
-        /// Unlike the debt handler, an empty list still reaches the view, so the screen is cleared.
+        /// As in the debt handler, an empty list still reaches the view, so the screen is cleared.
         /// Only null is skipped.
         /// </summary>
         private void PositionModel_OnMvpCreditPositionUpdated(bool bUpdateToGui = false)
