@@ -285,6 +285,7 @@ namespace Jallazo.BizAdapter.Mvp
                 // its own label.
                 case AppWorkingFlowType.ManageOrderRequest:
                 case AppWorkingFlowType.ManageJxOrderRequest:
+                case AppWorkingFlowType.ManageOrderRequestV2:
                     assetType = AppAssetType.Stock;
                     direction = request.ToraOrderToPlc.Direction;
                     securityID = request.ToraOrderToPlc.SecurityID;
@@ -309,6 +310,8 @@ namespace Jallazo.BizAdapter.Mvp
                     orderFuncType = condModel.CondCase;
                     break;
                 case AppWorkingFlowType.ManageCreditOrderRequest:
+                case AppWorkingFlowType.ManageCrdOrderRequestV2:
+                case AppWorkingFlowType.ManageCreditOrderRequestV2:
                     assetType = AppAssetType.Credit;
                     responseType = AppWorkingFlowType.ManageCrdResponse;
                     direction = request.mCreditOrderToPlc.Direction;
