@@ -230,7 +230,7 @@ namespace Jallazo.BizAdapter.Mvp
             string orderFuncType = string.Empty;
             AppWorkingFlowType toastType = AppWorkingFlowType.StkOrderCanceled;
             // Only the workflow types listed below set the inputs for the check. Any other type,
-            // such as ToraOrderInsertV2ForJX, CreditOrderInsertV2, BasketOrderInsert or the cancel
+            // such as BasketOrderInsert or the cancel
             // types, keeps direction '\0' and asset All. CheckBuyTradeRight and
             // CheckSellTradeRight find no rule set for All and return true, so the check at the
             // end passes those requests without looking at the security.
@@ -248,6 +248,7 @@ namespace Jallazo.BizAdapter.Mvp
                     break;
                 case AppWorkingFlowType.ToraOrderInsert:
                 case AppWorkingFlowType.ToraOrderInsertV2:
+                case AppWorkingFlowType.ToraOrderInsertV2ForJX:
                     assetType = AppAssetType.Stock;
                     direction = request.ToraOrderToPlc.Direction;
                     securityID = request.ToraOrderToPlc.SecurityID;
@@ -273,6 +274,7 @@ namespace Jallazo.BizAdapter.Mvp
                     orderFuncType = stkConOrder.CondCase;
                     break;
                 case AppWorkingFlowType.CreditOrderInsert:
+                case AppWorkingFlowType.CreditOrderInsertV2:
                     assetType = AppAssetType.Credit;
                     toastType = AppWorkingFlowType.CrtOrderCanceled;
                     direction = request.mCreditOrderToPlc.Direction;
@@ -718,7 +720,7 @@ namespace Jallazo.BizAdapter.Mvp
 		        var request = MakeupOrderInsertRequest(field);
 				request.nodeId = serverId;
 		        // This must come after MakeupOrderInsertRequest, which sets ToraOrderInsert.
-		        // ToraOrderInsertV2ForJX is not among the types CheckTradeRight inspects.
+		        // ToraOrderInsertV2ForJX is checked by CheckTradeRight like ToraOrderInsert.
 		        request.WorkingFlowType = AppWorkingFlowType.ToraOrderInsertV2ForJX;
 				OrderInsertRequest(request);
 	        }
@@ -2879,6 +2881,7 @@ oldOrder.ShareholderID, iinfo, oldOrder.CreditDebtID);
 			{
 				TradeUpdateModel tradeModel = new TradeUpdateModel();
 				DlgToraOrderUpdated rspHandler = null;
+				bool iocSent = false;
 
 				// This handler runs in two stages and removes itself only in the second. The first
 				// stage, on the old order's cancel, sends IOC pieces at MonitorUpperLimit. The
@@ -2896,6 +2899,7 @@ oldOrder.ShareholderID, iinfo, oldOrder.CreditDebtID);
 							// second branch of this same handler. Only the IOC orders sent here
 							// carry it, and they are what that branch waits for.
 							requestID = TimeToIDUtility.NextTimeID();
+							iocSent = true;
 
 							var newSetOrderInfoList = (List<SetOrderInfo>)null;
 							SplitApartBigOrderHelper.AutoGenOrderList(security, AppAssetType.Stock, directionType == ApiToraDirectionType.Buy, oldOrder.VolumeTotal, out newSetOrderInfoList);
@@ -2924,7 +2928,7 @@ oldOrder.ShareholderID, iinfo, oldOrder.CreditDebtID);
 								OrderInsertRequest(request);
 							}
 						}
-						else if (order.RequestID == requestID && order.VolumeLeft == order.VolumeTraded && order.VolumeTotal > 0)
+						else if (iocSent && order.RequestID == requestID && order.VolumeLeft == order.VolumeTraded && order.VolumeTotal > 0)
 						{
 
 							//销毁
