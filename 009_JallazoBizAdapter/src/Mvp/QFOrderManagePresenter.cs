@@ -92,8 +92,7 @@ namespace Jallazo.BizAdapter.Mvp
         /// </summary>
         public void OprtQFRecord(QFOrderData data, SKOperationType optType, bool directToCache = false)
         {
-            // Writing to the cache happens before, and independently of, the login check, so a new
-            // record can be cached twice when offline and directToCache is set.
+            // Writing to the cache happens before, and independently of, the login check.
             if (directToCache)
             {
                 s5Model.WriteQFIIOrderToCache(data, optType);
@@ -129,7 +128,7 @@ namespace Jallazo.BizAdapter.Mvp
                     List<QFOrderData> recordData = s5Model.GetQFOrders();
                     orderManageView?.UpdateQFIIOrders(recordData);
                 }
-                else if (optType == SKOperationType.Qh_Record_New)
+                else if (optType == SKOperationType.Qh_Record_New && !directToCache)
                 {
                     s5Model.WriteQFIIOrderToCache(data, SKOperationType.Qh_Record_New);
                 }
@@ -202,6 +201,7 @@ namespace Jallazo.BizAdapter.Mvp
         {
             tradeModel.evtToraOrderUpdated -= TradeModel_evtToraOrderUpdated;
             s5Model.evtQFIIRecordUpdated -= S5Model_evtQFIIRecordUpdated;
+            s5Model.evtS05CombOrderUpdated -= S5Model_evtS05CombOrderUpdated;
             s5Model.OnS05CombOrderFailed -= S5Model_OnS05CombOrderFailed;
             AppProxyHandler.Instance.RspManageSkS05 -= Instance_RspManageSkS05;
             tradeModel.Dispose();
