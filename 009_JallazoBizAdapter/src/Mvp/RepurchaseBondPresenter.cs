@@ -170,6 +170,7 @@ namespace Jallazo.BizAdapter.Mvp
             mMarketModel.OnToraMarketUpdated -= MMarketModel_OnToraMarketUpdated;
             mTradeModel.evtToraOrderUpdated -= MTradeModel_evtToraOrderUpdated;
             mTradeModel.evtToraTradeUpdated -= MTradeModel_evtToraTradeUpdated;
+            AppProxyHandler.Instance.RtnManageTrade -= Instance_RtnManageTrade;
 
             mAssetModel.Dispose();
             mMarketModel.Dispose();
