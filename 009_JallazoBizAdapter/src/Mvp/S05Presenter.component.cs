@@ -1075,6 +1075,7 @@ namespace Jallazo.BizAdapter.Mvp
             this.mPositionModel.OnMvpToraPositionUpdated -= PositionModel_OnMvpToraPositionUpdated;
             this.mPositionModel.OnMvpToraOrderFundDetailUpdate -= PositionModel_OnMvpToraOrderFundDetailUpdate;
             WebMarketHandler.Instance.S05_UpdateOrderVolumeEvent -= Rtn_S05_UptTWAPOrderVolumeDetail;
+            AppProxyHandler.Instance.RspManageSkS05 -= Instance_RspManageSkS05;
             // 子类先释放，防止父类发出通知
             this.mS05Model.Dispose();
             this.mTradeModel.Dispose();
