@@ -301,7 +301,7 @@ namespace Jallazo.BizAdapter.Mvp
                 List<AppCreditTradeData> data = new List<AppCreditTradeData>();
                 if (Is_showSFTradesOnly)
                 {
-                    data = mTradeModel.GetCreditTradesByPolicy(new char[] { 'a', 'b', 'c', 'l', 'm', 'o', 'w', 'A', 'y', 'x', 'H', 'J', 'S', 'V', 'U', 'T', 'X', '3' });
+                    data = mTradeModel.GetCreditTradesByPolicy(new char[] { 'a', 'b', 'c', 'l', 'm', 'o', 'w', 'A', 'y', 'x', 'H', 'J', 'S', 'V', 'U', 'T', 'X', '3', '5' });
                 }
                 else
                 {
@@ -474,7 +474,7 @@ namespace Jallazo.BizAdapter.Mvp
             field.Direction = orderData.Direction;
             field.OrderPriceType = orderData.OrderPriceType;
             field.LimitPrice = orderData.LimitPrice;
-            field.InvestorID = Global.LoginedStockInvestorID;
+            field.InvestorID = Global.LoginedCreditInvestorID;
             field.ShareholderID = LoginAccountManager.Default.GetStockShareholder(AppAssetType.CreditStock, field.InvestorID, (ToraExchangeType)field.ExchangeID);
             
             field.TimeCondition = orderData.TimeCondition;
@@ -992,7 +992,7 @@ namespace Jallazo.BizAdapter.Mvp
                 int round = PresenterHelper.CalculateLeftRounds(stkIns, postionTimeStart, postionTimeEnd, gData.iInterTime);
 
                 int iTarget = gData.iTarget;
-                if (iTarget > 0 && round > 0)
+                if (stkIns != null && iTarget > 0 && round > 0)
                 {
                     // Slice is target / rounds, floored to whole trading units. Example: 10000
                     // over 30 rounds with a unit of 100 gives 333, which floors to 300.
@@ -1125,6 +1125,7 @@ namespace Jallazo.BizAdapter.Mvp
             mPositionModel.OnMvpCreditOrderFundDetailUpdate -= PositionModel_OnMvpCreditOrderFundDetailUpdate;
             mPositionModel.OnMvpCreditPositionUpdated -= MPositionModel_OnMvpCreditPositionUpdated;
             Utility.WebMarketHandler.Instance.S05_UpdateOrderVolumeEvent -= Rtn_S05_UptTWAPOrderVolumeDetail;
+            AppProxyHandler.Instance.RspManageSkS07 -= Instance_RspManageSkS07;
             mS07Model.Dispose();
             mTradeModel.Dispose();
             mPositionModel.Dispose();
