@@ -300,8 +300,8 @@ namespace Jallazo.BizAdapter.Mvp
                 List<AppCreditTradeData> trades = new List<AppCreditTradeData>();
                 if (this.Is_showSFTradesOnly)
                 {
-                    //TWAP(a):a  VWAP(b):b  PVWAP(c):c       Basket_TWAP(l):l    Basket_VWAP(m):m        Basket_PVWAP(o):o       Arbitration(w):w       TWAP+(A):A       BTWAP(y):y       BVWAP(x):x       基准价格(H):H    跟随价格(J):J    本金计算(S):S    VSpread(V):V    使用者自定义T(U):U   专项TWAP(T):T          专项子股TWAP(X):X     Tracking3(3):3
-                    trades = this.mTradeModel.GetCreditTradesByPolicy(new char[] { 'a', 'b', 'c', 'l', 'm', 'o', 'w', 'A', 'y', 'x', 'H', 'J', 'S', 'V', 'U', 'T', 'X', '3' });
+                    //TWAP(a):a  VWAP(b):b  PVWAP(c):c       Basket_TWAP(l):l    Basket_VWAP(m):m        Basket_PVWAP(o):o       Arbitration(w):w       TWAP+(A):A       BTWAP(y):y       BVWAP(x):x       基准价格(H):H    跟随价格(J):J    本金计算(S):S    VSpread(V):V    使用者自定义T(U):U   专项TWAP(T):T          专项子股TWAP(X):X     Tracking3(3):3    FW-Test(5):5
+                    trades = this.mTradeModel.GetCreditTradesByPolicy(new char[] { 'a', 'b', 'c', 'l', 'm', 'o', 'w', 'A', 'y', 'x', 'H', 'J', 'S', 'V', 'U', 'T', 'X', '3', '5' });
                 }
                 else
                 {
@@ -1010,6 +1010,7 @@ namespace Jallazo.BizAdapter.Mvp
             {
                 //根据总剩余的量/剩余总轮数来计算每轮至少的量。
                 AppCreditSecurityData instData = PresenterHelper.FindCreditSecurity(gData.szSecurityID + "." + gData.ExchangeID);
+                if (instData != null)
                 {
                     IFormatProvider provider = new CultureInfo("zh-CN", true);
                     DateTime dtstart = DateTime.ParseExact(gData.szStartTime.Replace(":", ""), "HHmmss", provider);
@@ -1137,6 +1138,7 @@ namespace Jallazo.BizAdapter.Mvp
             mPositionModel.OnMvpCreditPositionUpdated -= this.MPositionModel_OnMvpCreditPositionUpdated;
 
             WebMarketHandler.Instance.S05_UpdateOrderVolumeEvent -= this.Rtn_S05_UptTWAPOrderVolumeDetail;
+            AppProxyHandler.Instance.RspManageSkS07 -= this.Instance_RspManageSkS07;
 
             this.mS07Model.Dispose();
             this.mTradeModel.Dispose();
