@@ -42,8 +42,8 @@ namespace Jallazo.BizAdapter.Mvp
             mTradeModel.evtCreditTradeUpdated += MTradeModel_evtToraTradeUpdated;
             mPositionModel = new PositionModel();
 
-            // This subscription to the shared proxy is never removed in Dispose, so the handler
-            // keeps firing after disposal.
+            // This subscription to the shared proxy is removed in Dispose, so the handler
+            // stops firing after disposal.
             AppProxy.Instance.RspManageSkS07 += Instance_RspManageSkS07;
         }
         public void RegisterView(IS07EditView<S07Presenter> pEditView)
@@ -270,6 +270,7 @@ namespace Jallazo.BizAdapter.Mvp
             this.mS05Model.evtS05CombOrderVolumeUpdated -= MS05Model_evtS05CombOrderVolumeUpdated;
             this.mTradeModel.evtCreditOrderUpdated -= MTradeModel_evtToraOrderUpdated;
             this.mTradeModel.evtCreditTradeUpdated -= MTradeModel_evtToraTradeUpdated;
+            AppProxy.Instance.RspManageSkS07 -= Instance_RspManageSkS07;
 
             this.mS05Model.Dispose();
             this.mTradeModel.Dispose();
