@@ -115,7 +115,7 @@ namespace Jallazo.BizAdapter.Mvp
         /// <param name="data"></param>
         public void QueryConversionBondData(AppToraConbersionBondData data)
         {
-            var request = new Jallazo.Common.RequestResponse.ManageOrderRequest(AppWorkingFlowType.TORASTOCKSOPTIONORDER);
+            var request = new Jallazo.Common.RequestResponse.ManageOrderRequest(AppWorkingFlowType.TORASTOCKCONVERTBONDORDER);
             request.ToraBondFiled = data.ToStruct();
             AppProxyHandler.Instance.ManageOrder(request);
         }
