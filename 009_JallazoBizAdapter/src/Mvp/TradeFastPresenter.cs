@@ -696,13 +696,19 @@ namespace Jallazo.BizAdapter.Mvp
             // Serves two callers. The polling thread (mainThradeTask true) re-queries the queue
             // for the current key. SetQueueStockVolume (needUpdate true) only redraws from the
             // cached order list.
-            if (!string.IsNullOrEmpty(Queue_StockKey))
+            string stockKey = Queue_StockKey;
+            if (!string.IsNullOrEmpty(stockKey))
             {
-                if (QStockList.ContainsKey(Queue_StockKey))
+                QStockData data;
+                bool found;
+                lock (QStockList)
+                {
+                    found = QStockList.TryGetValue(stockKey, out data);
+                }
+                if (found)
                 {
                     if (mainThradeTask)
                     {
-                        QStockData data = QStockList[Queue_StockKey];
 
                         // A price of 0 means none was supplied. It is then taken from market data:
                         // the upper limit price for ZTB, the lower one otherwise.
@@ -726,7 +732,7 @@ namespace Jallazo.BizAdapter.Mvp
 
                     if (needUpdate)
                     {
-                        UpdateOrderListForChangeView(Queue_StockKey);
+                        UpdateOrderListForChangeView(stockKey);
                     }
                 }
             }
@@ -762,9 +768,12 @@ namespace Jallazo.BizAdapter.Mvp
             Queue_StockKey = key;
             // The first entry for a key wins. Later calls only make it current and never replace
             // its stock, type or price.
-            if (!QStockList.ContainsKey(key))
+            lock (QStockList)
             {
-                QStockList.Add(key, data);
+                if (!QStockList.ContainsKey(key))
+                {
+                    QStockList.Add(key, data);
+                }
             }
         }
 
@@ -775,14 +784,17 @@ namespace Jallazo.BizAdapter.Mvp
         {
             Queue_StockKey = key;
             Queue_Stock = skId;
-            if (!QStockList.ContainsKey(key))
+            lock (QStockList)
             {
-                QStockData stockData = new QStockData();
-                stockData.StockId = skId;
-                stockData.ExId = exId;
-                stockData.Type = type;
-                stockData.Price = price;
-                QStockList.Add(key, stockData);
+                if (!QStockList.ContainsKey(key))
+                {
+                    QStockData stockData = new QStockData();
+                    stockData.StockId = skId;
+                    stockData.ExId = exId;
+                    stockData.Type = type;
+                    stockData.Price = price;
+                    QStockList.Add(key, stockData);
+                }
             }
         }
 
@@ -1484,7 +1496,7 @@ namespace Jallazo.BizAdapter.Mvp
                         if (skData.Length >= 3)
                         {
                             var skData2Array = stockCondModel.GetCurSkCondOrders();
-                            S09CondOrderData skData2 = skData2Array.Find(x => x.SZCondOrderID == skData[2]);
+                            S09CondOrderData skData2 = skData2Array?.Find(x => x.SZCondOrderID == skData[2]);
                             if (skData2 != null)
                             {
                                 return new AppConditionalOrderData(skData2).cCondOrderFunc == '1';
