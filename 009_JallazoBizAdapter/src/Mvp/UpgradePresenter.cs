@@ -116,6 +116,7 @@ namespace Jallazo.BizAdapter.Mvp
         {
             var url = DownLoadUrl + @"forceupdate.json";
             string[] strVer, strServerVer;
+            forceupdatData = null;
             if (HttpDownload(url, @"nativ/forceupdate.json"))
             {
                 var text = ReadFile(@"nativ/forceupdate.json");
