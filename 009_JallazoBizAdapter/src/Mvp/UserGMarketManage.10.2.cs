@@ -83,10 +83,10 @@ namespace Jallazo.BizAdapter.Mvp
                 Ero = condErro;                
                 if (!string.IsNullOrEmpty(Ero)) return targetOrder;
 
-                // This is an exact match, so a multiplier form such as "摊薄成本价*95%" does not take
-                // this branch. It falls through to the percentage branch instead. As a result the
-                // split on '*' below only ever yields one part, and prec stays 0.
-                if ("摊薄成本价".Equals(condValueStr[1]) || "开仓成本价".Equals(condValueStr[1]))
+                // This is a substring match, so a multiplier form such as "摊薄成本价*95%" takes
+                // this branch and does not reach the percentage branch. The split on '*' below
+                // then yields the multiplier part.
+                if (condValueStr[1].Contains("摊薄成本价") || condValueStr[1].Contains("开仓成本价"))
                 {
                     
                         bool avg = condValueStr[1].Contains("摊薄成本价");
@@ -267,6 +267,8 @@ namespace Jallazo.BizAdapter.Mvp
                                     Ero = "自定义价格需要指定价格";
                                     return targetOrder;
                                 }
+                                double.TryParse(tjdData[6], out price);
+                                targetOrder.dLimitPrice = price;
                                 if (price <= 0)
                                 {
                                     // The custom price must be strictly positive.
@@ -355,6 +357,8 @@ namespace Jallazo.BizAdapter.Mvp
                                     Ero = "自定义价格需要指定价格";
                                     return targetOrder;
                                 }
+                                double.TryParse(tjdData[5], out price);
+                                targetOrder.dLimitPrice = price;
                                 if (price <= 0)
                                 {
                                     Ero = "自定义价格指定价格非法";
@@ -658,8 +662,12 @@ namespace Jallazo.BizAdapter.Mvp
                             targetOrder.VolumeCondition = '1';
                             if ("涨停价".Equals(ptype) || "跌停价".Equals(ptype) )
                             {
-                                    // appData is used without a null check. When the security is
-                                    // not found, this line throws outside the try block.
+                                    // When the security is not found, the quote type is refused.
+                                    if (appData == null)
+                                    {
+                                        Ero = "该证券不支持报价类型：" + ptype;
+                                        return targetOrder;
+                                    }
                                     targetOrder.LimitPrice = "涨停价".Equals(ptype) ?
                                         appData.UpperLimitPriceEx : appData.LowerLimitPriceEx;
                             }
@@ -745,8 +753,13 @@ namespace Jallazo.BizAdapter.Mvp
                             targetOrder.VolumeCondition = '1';
                             if ("涨停价".Equals(ptype) || "跌停价".Equals(ptype))
                             {
-                                // creditData is used without a null check, in the same way as the
-                                // plain-account branch.
+                                // When the security is not found, the quote type is refused, in the
+                                // same way as the plain-account branch.
+                                if (creditData == null)
+                                {
+                                    Ero = "该证券不支持报价类型：" + ptype;
+                                    return targetOrder;
+                                }
                                 targetOrder.LimitPrice = "涨停价".Equals(ptype) ? creditData.UpperLimitPriceEx : creditData.LowerLimitPriceEx;
 
                             }
