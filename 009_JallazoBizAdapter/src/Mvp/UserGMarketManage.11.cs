@@ -439,6 +439,7 @@ namespace Jallazo.BizAdapter.Mvp
                             ciParam.VolumeCondition = '1';
                             if ("涨停价".Equals(orderTypeStr) || "跌停价".Equals(orderTypeStr))
                             {
+                                if (market == null) { Ero = "证券代码参数有误"; return ciParam; }
                                 ciParam.LimitPrice = "涨停价".Equals(orderTypeStr) ? market.UpperLimitPriceEx : market.LowerLimitPriceEx;
                             }
                             else
@@ -523,6 +524,7 @@ namespace Jallazo.BizAdapter.Mvp
                             ciParam.VolumeCondition = '1';
                             if ("涨停价".Equals(orderTypeStr) || "跌停价".Equals(orderTypeStr))
                             {
+                                if (crtSec == null) { Ero = "证券代码参数有误"; return ciParam; }
                                 ciParam.LimitPrice = "涨停价".Equals(orderTypeStr) ? crtSec.UpperLimitPriceEx : crtSec.LowerLimitPriceEx;
                             }
                             else
@@ -733,12 +735,14 @@ namespace Jallazo.BizAdapter.Mvp
                     if (isCredit)
                     {
                         AppCreditSecurityData crtSec = PresenterHelper.FindCreditSecurity(seId + "." + exId);
+                        if (crtSec == null) { tjdEro = "获取Tick出错"; return retTick; }
                         double t = (crtSec.PreClosePrice * val1) / 100;
                         retTick = (int)(t / (double)crtSec.PriceTick);
                     }
                     else
                     {
                         AppInstrumentData market = PresenterHelper.FindSecurity(seId + "." + exId);
+                        if (market == null) { tjdEro = "获取Tick出错"; return retTick; }
                         double t = (market.PreClosePrice * val1) / 100;
                         retTick = (int)(t / (double)(double)market.PriceTick);
                     }
