@@ -453,6 +453,11 @@ namespace Jallazo.BizAdapter.Mvp
                             // "限价" and "自定义价格" need a positive field 6.
                             if (tjd_zdlx.Equals("涨停价") || tjd_zdlx.Equals("跌停价"))
                             {
+                                if (appinstrumentData == null)
+                                {
+                                    Ero = "证券代码参数有误";
+                                    return condorderparam;
+                                }
                                 condorderparam.LimitPrice = tjd_zdlx.Equals("涨停价") ? appinstrumentData.UpperLimitPriceEx : appinstrumentData.LowerLimitPriceEx;
 
                             }
@@ -532,6 +537,11 @@ namespace Jallazo.BizAdapter.Mvp
                             condorderparam.VolumeCondition = (char)ApiAppOrderVolumeConditionType.Any;
                             if (tjd_zdlx.Equals("涨停价") || tjd_zdlx.Equals("跌停价"))
                             {
+                                if (appCreditSecurityData == null)
+                                {
+                                    Ero = "证券代码参数有误";
+                                    return condorderparam;
+                                }
                                 condorderparam.LimitPrice = tjd_zdlx.Equals("涨停价") ? appCreditSecurityData.UpperLimitPriceEx : appCreditSecurityData.LowerLimitPriceEx;
                             }
                             else
@@ -758,9 +768,14 @@ namespace Jallazo.BizAdapter.Mvp
                     if (isCredit)
                     {
                         // The key is seId + "." + exId as given, so exId must already be the
-                        // exchange description text. The lookup result is used without a null
-                        // check.
+                        // exchange description text. A missing security sets an error and gives
+                        // 0 ticks.
                         var appCreditSecurityData = PresenterHelper.FindCreditSecurity(seId + "." + exId);
+                        if (appCreditSecurityData == null)
+                        {
+                            tjdEro = "获取Tick出错";
+                            return tick;
+                        }
                         double diff = appCreditSecurityData.PreClosePrice * ratePc / 100;
                         // The cast truncates toward zero. For example, a previous close of 10.00,
                         // 3% and a tick of 0.01 give a diff of 0.30 and about 30 ticks, though
@@ -771,6 +786,11 @@ namespace Jallazo.BizAdapter.Mvp
                     else
                     {
                         var appInstrumentData = PresenterHelper.FindSecurity(seId + "." + exId);
+                        if (appInstrumentData == null)
+                        {
+                            tjdEro = "获取Tick出错";
+                            return tick;
+                        }
                         double diff = appInstrumentData.PreClosePrice * ratePc / 100;
                         tick = (int)(diff / appInstrumentData.PriceTick);
                     }
