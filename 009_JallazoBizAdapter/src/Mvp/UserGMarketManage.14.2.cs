@@ -193,10 +193,9 @@ namespace Jallazo.BizAdapter.Mvp
                 if (triggerCondition.Contains("%"))
                 {
                     var p = triggerCondition.Split('%');
-                    if (p.Length >= 1)
+                    double d;
+                    if (double.TryParse(p[0], out d))
                     {
-                        double d;
-                        double.TryParse(p[0], out d);
                         // The percentage is stored as a fraction and conditionPrice is set to 0,
                         // so the caller tells the two modes apart by rate. Example: "2.0%" gives
                         // p[0] = "2.0" and rate = 0.02.
