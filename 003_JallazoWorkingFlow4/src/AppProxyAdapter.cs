@@ -131,7 +131,9 @@ namespace Jallazo.WorkingFlow4
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
             // Only entries whose AssetType equals the logged-out type are touched. Entries for
-            // other asset types keep their flags.
+            // other asset types keep their flags. DoQuery walks the list under the same lock.
+            lock (qryParamsLock)
+            {
             for (int i = 0; i < Global.QryExternalSystemParams.Count; i++)
             {
                 AppQryExternalSystemParam para = Global.QryExternalSystemParams[i];
@@ -157,6 +159,7 @@ namespace Jallazo.WorkingFlow4
                 // If accounts of this type remain, the entry is kept and flagged, so DoQuery
                 // re-queries it on its next pass.
                 para.isNeedQry = true;
+            }
             }
         }
 
@@ -208,6 +211,14 @@ namespace Jallazo.WorkingFlow4
                     }
                     catch (Exception ex)
                     {
+                        // A failure is reported as the final event with an error status, as the
+                        // fatal steps of InitApp do.
+                        ManageJallazoResponse errRsp = new ManageJallazoResponse();
+                        errRsp.wfType = AppWorkingFlowType.InitApp;
+                        errRsp.ResponseStatus = AppResponseStatus.ERROR;
+                        errRsp.ResponseMessage = "初始化异常，程序即将退出.";
+                        errRsp.InitCompleted = true;
+                        this.DoSendEvent(AppWorkingFlowEventType.AppManage, errRsp);
                     }
                     break;
                 case AppWorkingFlowType.CloseApp:
@@ -3330,6 +3341,7 @@ namespace Jallazo.WorkingFlow4
 
         private bool isDisposed = false;
         private Thread qryThread = null;
+        private readonly object qryParamsLock = new object();
 
         /// <summary>
         /// 查询方法
@@ -3340,12 +3352,16 @@ namespace Jallazo.WorkingFlow4
             // pass already running has finished.
             while (!isDisposed)
             {
-                // Count is read again on every iteration. An entry removed by
-                // Default_OnAccountLogouted during a pass therefore shortens this loop instead of
-                // leaving a stale upper bound.
-                for (int i = 0; i < Global.QryExternalSystemParams.Count; i++)
+                // The pass walks a copy taken under qryParamsLock, so Default_OnAccountLogouted
+                // cannot remove entries from under it.
+                AppQryExternalSystemParam[] paras;
+                lock (qryParamsLock)
                 {
-                    AppQryExternalSystemParam para = Global.QryExternalSystemParams[i];
+                    paras = Global.QryExternalSystemParams.ToArray();
+                }
+                for (int i = 0; i < paras.Length; i++)
+                {
+                    AppQryExternalSystemParam para = paras[i];
                     if (!para.isNeedQry)
                     {
                         continue;
