@@ -262,7 +262,8 @@ namespace Jallazo.S05TPOV
 
             // The combo update is posted to the UI thread. It lists the source basket names
             // followed by the user marker keys, then reruns the text handler so the current text
-            // is rebound against the new data.
+            // is rebound against the new data. A source basket whose order list is already bound
+            // keeps that list.
             this.BeginInvoke(new EventHandler((object s, EventArgs e) =>
             {
                 string selcBasket = this.cmb_allBasket.Text;
@@ -276,7 +277,11 @@ namespace Jallazo.S05TPOV
                 }
                 this.cmb_allBasket.Properties.EndUpdate();
 
-                this.Cmb_allBasket_TextChanged(null, null);
+                if (!mGBasketSrc.ContainsKey(selcBasket) || mGBasket_ComSrc.ContainsKey(selcBasket)
+                    || this.gBasketItemDataBindingSource.DataSource == null)
+                {
+                    this.Cmb_allBasket_TextChanged(null, null);
+                }
 
             }));
         }

@@ -507,7 +507,7 @@ namespace Jallazo.S05TPOV
                                     break;
                                 }
                         }
-                        SetPriceLimitType("TWAP", false);
+                        SetPriceLimitType("TWAPAdd", false);
                         switch (twap.Priority)
                         {
                             case 'a':

@@ -441,16 +441,20 @@ namespace Jallazo.S05TPOV
                                 break;
                             case 1:
                                 this.mEditingOrder.cPriceLimitType = 'b';
-                                this.mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
+                                if (!double.TryParse(txtTPOVUPPrice.Text, out var limitPrice1)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceUpperLimit = limitPrice1;
                                 break;
                             case 2:
                                 this.mEditingOrder.cPriceLimitType = 'c';
-                                this.mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                                if (!double.TryParse(txtTPOVDOWNPrice.Text, out var limitPrice2)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceLowerLimit = limitPrice2;
                                 break;
                             case 3:
                                 this.mEditingOrder.cPriceLimitType = 'd';
-                                this.mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
-                                this.mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                                if (!double.TryParse(txtTPOVUPPrice.Text, out var limitPrice3)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceUpperLimit = limitPrice3;
+                                if (!double.TryParse(txtTPOVDOWNPrice.Text, out var limitPrice4)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceLowerLimit = limitPrice4;
                                 break;
                             default:
                                 break;
@@ -516,16 +520,20 @@ namespace Jallazo.S05TPOV
                         break;
                     case 1:
                         this.NewEditingOrder.cPriceLimitType = 'b';
-                        this.NewEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out var limitPrice5)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceUpperLimit = limitPrice5;
                         break;
                     case 2:
                         this.NewEditingOrder.cPriceLimitType = 'c';
-                        this.NewEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVDOWNPrice.Text, out var limitPrice6)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceLowerLimit = limitPrice6;
                         break;
                     case 3:
                         this.NewEditingOrder.cPriceLimitType = 'd';
-                        this.NewEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
-                        this.NewEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out var limitPrice7)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceUpperLimit = limitPrice7;
+                        if (!double.TryParse(txtTPOVDOWNPrice.Text, out var limitPrice8)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceLowerLimit = limitPrice8;
                         break;
                     default:
                         break;
@@ -626,16 +634,20 @@ namespace Jallazo.S05TPOV
                                 break;
                             case 1:
                                 this.mEditingOrder.cPriceLimitType = 'b';
-                                this.mEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPUPPrice.Text);
+                                if (!double.TryParse(txtTWAPUPPrice.Text, out var limitPrice9)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceUpperLimit = limitPrice9;
                                 break;
                             case 2:
                                 this.mEditingOrder.cPriceLimitType = 'c';
-                                this.mEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPDOWNPrice.Text);
+                                if (!double.TryParse(txtTWAPDOWNPrice.Text, out var limitPrice10)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceLowerLimit = limitPrice10;
                                 break;
                             case 3:
                                 this.mEditingOrder.cPriceLimitType = 'd';
-                                this.mEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPUPPrice.Text);
-                                this.mEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPDOWNPrice.Text);
+                                if (!double.TryParse(txtTWAPUPPrice.Text, out var limitPrice11)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceUpperLimit = limitPrice11;
+                                if (!double.TryParse(txtTWAPDOWNPrice.Text, out var limitPrice12)) { ShowErrMsg("无效价格"); return; }
+                                this.mEditingOrder.dPriceLowerLimit = limitPrice12;
                                 break;
                             default:
                                 break;
@@ -743,16 +755,20 @@ namespace Jallazo.S05TPOV
                         break;
                     case 1:
                         this.NewEditingOrder.cPriceLimitType = 'b';
-                        this.NewEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPUPPrice.Text);
+                        if (!double.TryParse(txtTWAPUPPrice.Text, out var limitPrice13)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceUpperLimit = limitPrice13;
                         break;
                     case 2:
                         this.NewEditingOrder.cPriceLimitType = 'c';
-                        this.NewEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPDOWNPrice.Text, out var limitPrice14)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceLowerLimit = limitPrice14;
                         break;
                     case 3:
                         this.NewEditingOrder.cPriceLimitType = 'd';
-                        this.NewEditingOrder.dPriceUpperLimit = double.Parse(txtTWAPUPPrice.Text);
-                        this.NewEditingOrder.dPriceLowerLimit = double.Parse(txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPUPPrice.Text, out var limitPrice15)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceUpperLimit = limitPrice15;
+                        if (!double.TryParse(txtTWAPDOWNPrice.Text, out var limitPrice16)) { ShowErrMsg("无效价格"); return; }
+                        this.NewEditingOrder.dPriceLowerLimit = limitPrice16;
                         break;
                     default:
                         break;

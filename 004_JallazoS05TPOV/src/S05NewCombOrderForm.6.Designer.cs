@@ -266,8 +266,16 @@ namespace Jallazo.S05TPOV
 				else if (this.mEditingOrder.SuanFaMing == "TWAP+") // 加强型 TWAP
 				{
 					this.PPLUSStart.SelectedPage = this.TwapAddPage;
-					this.timeTWAPAddStart.EditValue = DateTime.Parse(this.mEditingOrder.szStartTime);
-					this.timeTWAPAddEnd.EditValue = DateTime.Parse(this.mEditingOrder.szEndTime);
+					DateTime.TryParseExact(this.mEditingOrder.szStartTime,
+						"HHmmss", System.Globalization.CultureInfo.InvariantCulture,
+						System.Globalization.DateTimeStyles.None,
+						out var resultStart);
+					this.timeTWAPAddStart.EditValue = resultStart;
+					DateTime.TryParseExact(this.mEditingOrder.szEndTime,
+						"HHmmss", System.Globalization.CultureInfo.InvariantCulture,
+						System.Globalization.DateTimeStyles.None,
+						out var resultEnd);
+					this.timeTWAPAddEnd.EditValue = resultEnd;
 					this.spinTWAPAddFreq.Value = this.mEditingOrder.iInterTime;
 					if (this.mEditingOrder.iInterTimeType == 1)
 						this.spinTWAPAddFreq.Value = 30;
@@ -290,7 +298,7 @@ namespace Jallazo.S05TPOV
 							this.txtTWAPAddDOWNPrice.Text = this.mEditingOrder.dPriceLowerLimit.ToString();
 							break;
 					}
-					this.SetPriceLimitType("TWAP+", false);
+					this.SetPriceLimitType("TWAPAdd", false);
 					switch (this.mEditingOrder.Priority)
 					{
 						case 'a':
@@ -327,8 +335,16 @@ namespace Jallazo.S05TPOV
 				else if (this.mEditingOrder.SuanFaMing == "Iceberg")
 				{
 					this.PPLUSStart.SelectedPage = this.ICEPage;
-					this.timeICEStart.EditValue = DateTime.Parse(this.mEditingOrder.szStartTime);
-					this.timeICEEnd.EditValue = DateTime.Parse(this.mEditingOrder.szEndTime);
+					DateTime.TryParseExact(this.mEditingOrder.szStartTime,
+						"HHmmss", System.Globalization.CultureInfo.InvariantCulture,
+						System.Globalization.DateTimeStyles.None,
+						out var resultStart);
+					this.timeICEStart.EditValue = resultStart;
+					DateTime.TryParseExact(this.mEditingOrder.szEndTime,
+						"HHmmss", System.Globalization.CultureInfo.InvariantCulture,
+						System.Globalization.DateTimeStyles.None,
+						out var resultEnd);
+					this.timeICEEnd.EditValue = resultEnd;
 					switch (this.mEditingOrder.PriceType)//价格类型设置
 					{
 						case '1':

@@ -39,6 +39,11 @@ namespace Jallazo.S07.separate_make
             {
                 return;
             }
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action(this.Close));
+                return;
+            }
             this.Close();
         }
 
@@ -49,6 +54,7 @@ namespace Jallazo.S07.separate_make
 
         private void S07CombOrderForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= new EventHandler<AccountLogoutedEventArgs>(this.Default_OnAccountLogouted);
             this.s07CombOrderSettingForm.Dispose();
             this.s07BasketCombOrderSettingForm.Dispose();
         }

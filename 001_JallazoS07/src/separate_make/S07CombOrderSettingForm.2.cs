@@ -517,7 +517,7 @@ namespace Jallazo.S07.separate_make
                             default:
                                 break;
                         }
-                        SetPriceLimitType("TWAP");
+                        SetPriceLimitType("TWAPAdd");
                         
                         switch (twap_data.Priority)
                         {

@@ -455,7 +455,7 @@ namespace Jallazo.S07.separate_make
                                 break;
                         }
 
-                        SetPriceLimitType("TWAP", false);
+                        SetPriceLimitType("TWAPAdd", false);
 
                         switch(data.Priority)
                         {

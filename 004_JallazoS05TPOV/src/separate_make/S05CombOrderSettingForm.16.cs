@@ -64,10 +64,10 @@ namespace Jallazo.S05TPOV.separate_make
             int orderFreq = (int)spinEditLimitSecods.Value;
 
             int timeDelayBatch = (int)spTwapDelayMinutes.Value;
-            DateTime startTM = DateTime.Parse(startTime);
+            DateTime startTM = DateTime.Parse(timeTwapStart.Text);
             int timeDelay = 0;
             (timeDelay, _) = CalcWaitTime(0);
-            DateTime endTM = DateTime.Parse(endTime);
+            DateTime endTM = DateTime.Parse(timeTwapEnd.Text);
             int limitPriceType;
             double PriceLowerLimit, PriceUpperLimit;
             GetCurrentPriceRange(out limitPriceType, out PriceLowerLimit, out PriceUpperLimit);
@@ -93,6 +93,7 @@ namespace Jallazo.S05TPOV.separate_make
                     // Key layout is asset_user_investor_node_exchange. A configured default
                     // shareholder for this exchange takes precedence over the account lookup
                     // below.
+                    ShareholderID = "";
                     string strShareholderKey = string.Format("{0}_{1}_{2}_{3}_{4}",
                         AppAssetType.Stock,
                         Global.LoginedStockUserIdAll, InvestorsID, CurrentNodeID, exchangeId);
@@ -231,10 +232,10 @@ namespace Jallazo.S05TPOV.separate_make
             int orderFreq = (int)spinEditLimitSecods.Value;
 
             int timeDelayBatch = (int)spTwapAddDelayMinutes.Value;
-            DateTime startTM = DateTime.Parse(startTime);
+            DateTime startTM = DateTime.Parse(timeTWAPAddStart.Text);
             int timeDelay = 0;
             (timeDelay, _) = CalcWaitTime(0);
-            DateTime endTM = DateTime.Parse(endTime);
+            DateTime endTM = DateTime.Parse(timeTWAPAddEnd.Text);
             int limitPriceType;
             double PriceLowerLimit, PriceUpperLimit;
             GetCurrentPriceRange(out limitPriceType, out PriceLowerLimit, out PriceUpperLimit);
@@ -256,6 +257,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 else
                 {
+                    ShareholderID = "";
                     string strShareholderKey = string.Format("{0}_{1}_{2}_{3}_{4}",
                         AppAssetType.Stock,
                         Global.LoginedStockUserIdAll, InvestorsID, CurrentNodeID, exchangeId);
@@ -364,10 +366,10 @@ namespace Jallazo.S05TPOV.separate_make
             string endDate = dateVWAPEnd.Text;
 
             int timeDelayBatch = (int)spVwapDelayMinutes.Value;
-            DateTime startTM = DateTime.Parse(startTime);
+            DateTime startTM = DateTime.Parse(timeVWAPStart.Text);
             int timeDelay = 0;
             (timeDelay, _) = CalcWaitTime(0);
-            DateTime endTM = DateTime.Parse(endTime);
+            DateTime endTM = DateTime.Parse(timeVWAPEnd.Text);
             int limitPriceType;
             double PriceLowerLimit, PriceUpperLimit;
             GetCurrentPriceRange(out limitPriceType, out PriceLowerLimit, out PriceUpperLimit);
@@ -387,6 +389,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 else
                 {
+                    ShareholderID = "";
                     string strShareholderKey = string.Format("{0}_{1}_{2}_{3}_{4}",
                         AppAssetType.Stock,
                         Global.LoginedStockUserIdAll, InvestorsID, CurrentNodeID, exchangeId);
@@ -516,6 +519,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 else
                 {
+                    ShareholderID = "";
                     string strShareholderKey = string.Format("{0}_{1}_{2}_{3}_{4}",
                         AppAssetType.Stock,
                         Global.LoginedStockUserIdAll, InvestorsID, CurrentNodeID, exchangeId);
@@ -712,6 +716,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 else
                 {
+                    ShareholderID = "";
                     string strShareholderKey = string.Format("{0}_{1}_{2}_{3}_{4}",
                         AppAssetType.Stock,
                         Global.LoginedStockUserIdAll, InvestorsID, CurrentNodeID, exchangeId);

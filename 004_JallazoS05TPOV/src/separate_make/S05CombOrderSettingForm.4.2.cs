@@ -234,7 +234,7 @@ namespace Jallazo.S05TPOV.separate_make
                                 break;
                         }
 
-                        SetPriceLimitType("TWAP", false);
+                        SetPriceLimitType("TWAPAdd", false);
 
                         switch (data2.Priority)
                         {

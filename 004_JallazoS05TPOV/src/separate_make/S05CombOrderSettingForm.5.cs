@@ -448,12 +448,11 @@ namespace Jallazo.S05TPOV.separate_make
 
         private void PlaceTPOVOrderBtn_Click(object sender, EventArgs e)
         {
-            // A basket order runs on a background thread and makes one presenter call per item. A
-            // single-stock order runs on the UI thread.
+            // A basket order makes one presenter call per item. Both run on the UI thread, since
+            // they read the editors and close the form.
             if (BasketOrder)
             {
-                new Thread(TPOVBasketOrder)
-                { IsBackground = true }.Start();
+                TPOVBasketOrder();
             }
             else
             {
@@ -526,17 +525,20 @@ namespace Jallazo.S05TPOV.separate_make
 
                     case 1:
                         mEditingOrder.cPriceLimitType = 'b';//有上限价
-                        mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out var upPrice1)) { ShowErrMsg("无效价格"); return; }
+                        mEditingOrder.dPriceUpperLimit = upPrice1;
                         break;
 
                     case 2:
                         mEditingOrder.cPriceLimitType = 'c';//有下限价
-                        mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVDOWNPrice.Text, out var downPrice2)) { ShowErrMsg("无效价格"); return; }
+                        mEditingOrder.dPriceLowerLimit = downPrice2;
                         break;
                     case 3:
                         mEditingOrder.cPriceLimitType = 'd';//有限价区间
-                        mEditingOrder.dPriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
-                        mEditingOrder.dPriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(txtTPOVUPPrice.Text, out var upPrice3) || !double.TryParse(txtTPOVDOWNPrice.Text, out var downPrice3)) { ShowErrMsg("无效价格"); return; }
+                        mEditingOrder.dPriceUpperLimit = upPrice3;
+                        mEditingOrder.dPriceLowerLimit = downPrice3;
                         break;
                 }
 
@@ -585,15 +587,14 @@ namespace Jallazo.S05TPOV.separate_make
             switch (limitPriceType)
             {
                 case 1:
-                    PriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
+                    if (!double.TryParse(txtTPOVUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                     break;
 
                 case 2:
-                    PriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                    if (!double.TryParse(txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                     break;
                 case 3:
-                    PriceUpperLimit = double.Parse(txtTPOVUPPrice.Text);
-                    PriceLowerLimit = double.Parse(txtTPOVDOWNPrice.Text);
+                    if (!double.TryParse(txtTPOVUPPrice.Text, out PriceUpperLimit) || !double.TryParse(txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                     // This check compares the percentages as entered. The single-stock path makes
                     // no such comparison.
                     if (PriceUpperLimit < PriceLowerLimit)
@@ -821,8 +822,7 @@ namespace Jallazo.S05TPOV.separate_make
         {
             if (BasketOrder)
             {
-                new Thread(TWAPBasketOrder)
-                { IsBackground = true }.Start();
+                TWAPBasketOrder();
             }
             else
             {
