@@ -10,6 +10,7 @@ namespace Jallazo.Arbitrage.suanfa {
     public class NormalPgVw : DevExpress.XtraEditors.XtraUserControl, IArbMethodView {
         public TradeMethodType TradeMethod { get; set; }
         public BTRStrategySetting DftSetting { get; set; }
+        BTRStrategySetting rejectedSetting;
         /// <summary>
         /// Combo item i is priceTypes[i], and code reads this array by SelectedIndex, so reordering
         /// it renumbers the items.
@@ -103,6 +104,8 @@ namespace Jallazo.Arbitrage.suanfa {
                 stIndex = 0;
             }
             this.cbeNormalPriceType.SelectedIndex = stIndex;
+            this.spTick.Value = this.DftSetting.Tick;
+            this.tePrice.Value = (decimal)this.DftSetting.Price;
         }
         private void Ck_CheckedChanged(object sender, EventArgs e) {
             var ctrl = sender as DevExpress.XtraEditors.CheckEdit;
@@ -135,7 +138,9 @@ namespace Jallazo.Arbitrage.suanfa {
 
         }
         public void CalcSetting() {
-
+            if (DftSetting == null) {
+                DftSetting = rejectedSetting;
+            }
 
             if (this.cbeNormalPriceType.Enabled) {
                 int idx = cbeNormalPriceType.SelectedIndex;
@@ -162,6 +167,7 @@ namespace Jallazo.Arbitrage.suanfa {
                 if (this.DftSetting.Price <= 0) {
                     // A null DftSetting is how a missing or non-positive fixed price is reported,
                     // so callers must check it after CalcSetting.
+                    rejectedSetting = DftSetting;
                     DftSetting =null;
                     MessageBox.Show("请输入自定义价格","提示");     
                 }

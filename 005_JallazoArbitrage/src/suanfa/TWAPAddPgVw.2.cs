@@ -18,6 +18,7 @@ namespace Jallazo.Arbitrage.suanfa
         public BTRStrategySetting DftSetting { get; set; }
 
         private CheckEdit[] ck_ctrls;
+        private BTRStrategySetting heldSetting;
         private Enum[] suanfaPriceType =
         {
             S05OrderPriceType.opVIP,  //vip价 
@@ -315,6 +316,10 @@ namespace Jallazo.Arbitrage.suanfa
         /// </summary>
         public void CalcSetting()
         {
+            if (DftSetting == null)
+            {
+                DftSetting = heldSetting;
+            }
             DftSetting.OrderType = 'a';
             DftSetting.VipType = 'S';
 
@@ -329,6 +334,7 @@ namespace Jallazo.Arbitrage.suanfa
             if (count < ck_ctrls.Length)
             {
                 MessageBox.Show("请勾选全部设置参数。");
+                heldSetting = DftSetting;
                 DftSetting = null;
                 return;
             }
