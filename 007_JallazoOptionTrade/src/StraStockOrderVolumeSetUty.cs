@@ -116,14 +116,20 @@ namespace Jallazo.OptionTrade
 					{
 						int mergedVolume = list[lastIndex].OrderVolume + remainder;
 						// The leftover is merged into the last order only if it stays within
-						// maxVolume; otherwise it is dropped and the split totals less than
-						// OrderVolume.
+						// maxVolume; otherwise it goes out as an extra order.
 						if (mergedVolume <= maxVolume)
 						{
 							if (StraStockOrderVolumeSetUty.IsNeedAppendOrder(isBuy, mergedVolume, minVolume))
 							{
 								list[lastIndex].OrderVolume = mergedVolume;
 							}
+						}
+						else if (StraStockOrderVolumeSetUty.IsNeedAppendOrder(isBuy, remainder, minVolume))
+						{
+							list.Add(new SetOrderInfo(sysID, remainder, price)
+							{
+								id = list.Count + 1
+							});
 						}
 					}
 				}
