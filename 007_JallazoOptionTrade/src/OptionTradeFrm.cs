@@ -1337,8 +1337,11 @@ namespace Jallazo.OptionTrade
 
         void OptionTradeFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application exit and system shutdown close the form.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             hideFrm();
-            // Closing is always cancelled and the form is only hidden. The instance, its event
+            // A user close is cancelled and the form is only hidden. The instance, its event
             // subscriptions and its background threads stay alive, and ShowUp brings the same
             // window back.
             e.Cancel = true;

@@ -1461,12 +1461,14 @@ namespace Jallazo.OptionTrade
         }
 
         /// <summary>
-        /// Closing is always cancelled and the window only hides, so this instance, its timers and
+        /// A user close is cancelled and the window only hides, so this instance, its timers and
         /// its background threads stay alive for the next ShowUp. This also applies to the Close
-        /// call in logoutAccount.
+        /// call in logoutAccount. Application exit and system shutdown close the form.
         /// </summary>
         private void OptionTradeFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             hideFrm();
             e.Cancel = true;
         }

@@ -337,11 +337,14 @@ namespace Jallazo.Credit
         }
 
         /// <summary>
-        /// Closing is cancelled and the form is only hidden, so this instance and its event
-        /// subscriptions outlive a user close. formDispType marks it as closed for the next show.
+        /// A user close is cancelled and the form is only hidden, so this instance and its event
+        /// subscriptions outlive it. formDispType marks it as closed for the next show. Application
+        /// exit and system shutdown close the form.
         /// </summary>
         void XtraCreditOrderForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             this.SaveCurrentSize();
             this.Hide();
             formDispType = FormDisplayType.Close;

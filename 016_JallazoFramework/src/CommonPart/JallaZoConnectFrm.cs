@@ -212,8 +212,10 @@ namespace Jallazo.Framework.CommonPart
 
         private void JallaZoConnectFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form hidden, so the instance and its handle live on for
-            // later disconnect reports.
+            // A user close is cancelled and the form hidden, so the instance and its handle live on
+            // for later disconnect reports; application exit and system shutdown close it.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Hide();
         }

@@ -133,9 +133,11 @@ namespace Jallazo.Framework.CommonPart
             {
                 IsClick = false;
             }
-            // Closing is always cancelled and the window hidden, so the instance survives and
-            // keeps logging. Clearing IsClick lets the next error pop the window up and auto-hide
-            // it again.
+            // A user close is cancelled and the window hidden, so the instance survives and
+            // keeps logging; application exit and system shutdown close it. Clearing IsClick lets
+            // the next error pop the window up and auto-hide it again.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Hide();
         }

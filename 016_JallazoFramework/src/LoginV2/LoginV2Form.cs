@@ -305,9 +305,9 @@ namespace Jallazo.Framework.LoginV2
 
 		private void LoginV2Form_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Cancelling turns every close into a hide. The view is unregistered from the
+			// Cancelling turns every user close into a hide. The view is unregistered from the
 			// presenter only on a real close.
-			if (!NeedClosed)
+			if (!NeedClosed && e.CloseReason == CloseReason.UserClosing)
 			{
 				e.Cancel = true;
 				Hide();
