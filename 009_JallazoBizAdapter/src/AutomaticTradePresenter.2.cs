@@ -16,8 +16,8 @@ namespace Jallazo.BizAdapter
 
         Cache.Mvp.XtraMyAssetModel mAssetModel;
         TradeUpdateModel mTradeModel;
-        private Jallazo.Cache.Mvp.MvpInstrumentModel securityModel;
-        private Cache.Mvp.PositionModel positionModel;
+        private Jallazo.Cache.Mvp.MvpInstrumentModel securityModel = new Jallazo.Cache.Mvp.MvpInstrumentModel();
+        private Cache.Mvp.PositionModel positionModel = new Cache.Mvp.PositionModel();
 
         public event TodayXinguDataHandle xinguUpdateEvent;
         public event UpdateAutomaticvsIndex UpdateAutomaticvsIndexEvent;
@@ -48,7 +48,7 @@ namespace Jallazo.BizAdapter
         /// <summary>
         /// 条件单
         /// </summary>
-        private SUserDefMsgModel suerDefModel = null;
+        private SUserDefMsgModel suerDefModel = new SUserDefMsgModel();
         public AutomaticTradePresenter()
         {
             AppProxyHandler.Instance.RspManageJallazo += Instance_RspManageJallazo;

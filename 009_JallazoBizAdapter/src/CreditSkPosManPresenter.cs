@@ -69,7 +69,7 @@ namespace Jallazo.BizAdapter
             // Only positions with CurrentPosition above zero are pushed. Empty or short positions
             // are left out.
             var positions = positionModel.GetCreditPositions().FindAll(x => x.CurrentPosition > 0);
-            creditSkPosManView.UpdateCreditPositions(positions);
+            creditSkPosManView?.UpdateCreditPositions(positions);
         }
         #endregion
 
@@ -79,11 +79,11 @@ namespace Jallazo.BizAdapter
             if (Is_showPmTradesOnly)
             {
                 if (isCreditPosManTrade(data))
-                { creditSkPosManView.UpdateCreditTrade(data); }
+                { creditSkPosManView?.UpdateCreditTrade(data); }
             }
             else
             {
-                creditSkPosManView.UpdateCreditTrade(data);
+                creditSkPosManView?.UpdateCreditTrade(data);
             }
         }
 
@@ -93,12 +93,12 @@ namespace Jallazo.BizAdapter
             {
                 if (isCreditPosManOrder(data))
                 {
-                    creditSkPosManView.UpdateCreditOrder(data);
+                    creditSkPosManView?.UpdateCreditOrder(data);
                 }
             }
             else
             {
-                creditSkPosManView.UpdateCreditOrder(data);
+                creditSkPosManView?.UpdateCreditOrder(data);
             }
         }
         #endregion
@@ -112,17 +112,17 @@ namespace Jallazo.BizAdapter
         {
             if (e.isSuccess)
             {
-                creditSkPosManView.DoCreditPosManOrderOprtSuccess(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
+                creditSkPosManView?.DoCreditPosManOrderOprtSuccess(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
             }
             else
             {
-                creditSkPosManView.ShowErrMsg(e.creditPosManOrderData, e.operationType, e.errMsg);
+                creditSkPosManView?.ShowErrMsg(e.creditPosManOrderData, e.operationType, e.errMsg);
             }
         }
 
         private void StockPosManModel_SkStockPosManOrderChanged(object sender, SkPosManModelEventArgs e)
         {
-            creditSkPosManView.UpdateSkPosManData(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
+            creditSkPosManView?.UpdateSkPosManData(new AppSkPosManData(e.creditPosManOrderData), e.operationType);
         }
 
         public void RegisterView(ICreditSkPosManView<CreditSkPosManPresenter> view)

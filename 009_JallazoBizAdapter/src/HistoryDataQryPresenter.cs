@@ -229,16 +229,15 @@ namespace Jallazo.BizAdapter
                 string urlRsp = HttpRequestUrlRetryOnce(urlReq);
                 // The raw reply is logged, with null logged as "".
                 TraceHelper.Default.Info(urlRsp ?? "");
-                // A null object here is reported as service unavailable. A non-null object is
-                // treated as having a non-null response part, which is read before code is
-                // checked.
+                // A null object here is reported as service unavailable. An error reply may lack
+                // the response part, so it is checked for null before content is read.
                 NSightStockHisOrder rstOrder = JsonHelper.DeserializeAppData<NSightStockHisOrder>(urlRsp);
                 List<AppLiShiStockOrderDataItem> rsts = new List<AppLiShiStockOrderDataItem>();
                 if (rstOrder != null)
                 {
                     // A null content list still produces an empty list. When code is 0, the view
                     // therefore gets an empty page rather than an error.
-                    if (rstOrder.response.content != null)
+                    if (rstOrder.response?.content != null)
                     {
                         foreach (NSightStockHisOrderItem item in rstOrder.response.content)
                         {
@@ -364,7 +363,7 @@ namespace Jallazo.BizAdapter
                 List<AppLiShiStockTradeDataItem> rsts = new List<AppLiShiStockTradeDataItem>();
                 if (rstOrder != null)
                 {
-                    if (rstOrder.response.content != null)
+                    if (rstOrder.response?.content != null)
                     {
                         foreach (NSightStockHisTradeItem item in rstOrder.response.content)
                         {
@@ -475,7 +474,7 @@ namespace Jallazo.BizAdapter
                 List<AppLiShiStockCaptialItem> rsts = new List<AppLiShiStockCaptialItem>();
                 if (rstOrder != null)
                 {
-                    if (rstOrder.response.content != null)
+                    if (rstOrder.response?.content != null)
                     {
                         foreach (NSightStockHisAssetItem item in rstOrder.response.content)
                         {
@@ -728,7 +727,7 @@ namespace Jallazo.BizAdapter
                 List<AppLiShiHoldingDataItem> rsts = new List<AppLiShiHoldingDataItem>();
                 if (rstOrder != null)
                 {
-                    if (rstOrder.response.content != null)
+                    if (rstOrder.response?.content != null)
                     {
                         foreach (NSightStockHisPositionItem item in rstOrder.response.content)
                         {
@@ -836,7 +835,7 @@ namespace Jallazo.BizAdapter
                 List<AppLiShiProfitDataItem> rsts = new List<AppLiShiProfitDataItem>();
                 if (rstOrder != null)
                 {
-                    if (rstOrder.response.content != null)
+                    if (rstOrder.response?.content != null)
                     {
                         foreach (NSightStockHisProfitItem item in rstOrder.response.content)
                         {

@@ -94,7 +94,7 @@ namespace Jallazo.BizAdapter
         {
             // Closed positions (0 shares) are left out.
             List<AppCommonPositionData> stockPositions = positionModel.GetToraPositions(true).FindAll(x => x.Position > 0);
-            combCondTradeView.UpdateStockPositions(stockPositions);
+            combCondTradeView?.UpdateStockPositions(stockPositions);
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Jallazo.BizAdapter
                 ShareholderID = data.ShareholderID
             };
             //最新价与盘口价格，不用于最优价格
-            if (data.TriggerOrderPriceType != '1')
+            if (data.TriggerOrderPriceType != '1' && data.TriggerOrderPriceType != '\0')
             {
                 double triPrice = 0.0;
                 AppMarketData triggerMarketData = PresenterHelper.FindCacheMarket(data.SecurityID, data.ExchangeIDStr, true);
@@ -279,7 +279,7 @@ namespace Jallazo.BizAdapter
                     orderField.LimitPrice = triPrice;
                 }
             }
-            else//自定义价格
+            else if (data.TriggerOrderPriceType == '1')//自定义价格
             {
                 // Custom price applies the tick offset only to limit orders ('2'). Other price
                 // types are sent with LimitPrice as given.
@@ -363,6 +363,8 @@ namespace Jallazo.BizAdapter
                 };
                 if (order.IsRunning())
                 {
+                    try
+                    {
                     combCondData.PriceTick = order.PriceTick;
                     combCondData.ProductId = order.ProductId;
                     // MACDParam and KDJParam must be comma-separated integers. int.Parse throws on
@@ -420,6 +422,12 @@ namespace Jallazo.BizAdapter
                         combCondData.Conds.Add(condEC);
                         return true;
                     });
+                    }
+                    catch (Exception ex)
+                    {
+                        TraceHelper.Default.Error(ex.ToString());
+                        combCondData.IsRunning = false;
+                    }
                 }
                 ccMsg.CombCondDatas.Add(combCondData);
             }

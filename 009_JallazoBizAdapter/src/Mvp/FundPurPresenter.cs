@@ -409,9 +409,9 @@ namespace Jallazo.BizAdapter.Mvp
 
 			if(IsForLOF)
 			{
-				// Live LOF updates match Redeem9 and Purchase8. The initial LOF load in
-				// GetLOFTradeData filters on Buy_0 and Sell_1.
-				if (data.Direction == (char)TTORATstpDirectionType.Redeem9 || data.Direction == (char)TTORATstpDirectionType.Purchase8)
+				// Live LOF updates match Sell_1 and Buy_0, the directions the LOF screen sends and
+				// the initial LOF load in GetLOFTradeData filters on.
+				if (data.Direction == (char)TTORATstpDirectionType.Sell_1 || data.Direction == (char)TTORATstpDirectionType.Buy_0)
 				{
 					AppInstrumentData info = securityModel.FindSecurity(data.SecurityID + "." + data.ExchangeIDStr);
 					if (info == null)

@@ -188,15 +188,14 @@ namespace Jallazo.BizAdapter.Mvp
                 string conditonStr = tjdData[3];
                 // A percentage such as "2%" splits into "2" and "", giving rate 0.02 with
                 // conditionPrice 0, so only the rate carries the trigger. The percentage is not
-                // range-checked: "-1.5%" gives -0.015, and "0%" or unparseable text gives rate 0,
-                // the same rate an absolute price sets.
+                // range-checked: "-1.5%" gives -0.015, and "0%" gives rate 0, the same rate an
+                // absolute price sets. Unparseable text is refused.
                 if (conditonStr.Contains("%"))
                 {
                     double per;
                     string[] cj = conditonStr.Split('%');
-                    if (cj.Length >= 1)
+                    if (double.TryParse(cj[0], out per))
                     {
-                        double.TryParse(cj[0], out per);
                         rate = per / 100.0;
                         condOrder.conditionPrice = 0;
                     }

@@ -241,6 +241,8 @@ namespace Jallazo.BizAdapter.Mvp
                                     Ero = "自定义价格需要指定价格";
                                     return value;
                                 }
+                                double.TryParse(tjdData[6], out orderPrice);
+                                value.dLimitPrice = orderPrice;
                                 if (orderPrice <= 0.0)
                                 {
                                     Ero = "自定义价格指定价格非法";
@@ -323,6 +325,8 @@ namespace Jallazo.BizAdapter.Mvp
                                     Ero = "自定义价格需要指定价格";
                                     return value;
                                 }
+                                double.TryParse(tjdData[5], out orderPrice2);
+                                value.dLimitPrice = orderPrice2;
                                 if (orderPrice2 <= 0.0)
                                 {
                                     Ero = "自定义价格指定价格非法";
@@ -607,7 +611,12 @@ namespace Jallazo.BizAdapter.Mvp
                             if ("涨停价".Equals(priceTypeText) || "跌停价".Equals(priceTypeText))
                             {
                                 // These branches use the Ex limit prices, unlike the stop-loss
-                                // builder above.
+                                // builder above. An unknown security refuses the quote type.
+                                if (appInstrumentData == null)
+                                {
+                                    Ero = "该证券不支持报价类型：" + priceTypeText;
+                                    return condOrderInputParam;
+                                }
                                 condOrderInputParam.LimitPrice = ("涨停价".Equals(priceTypeText) ? appInstrumentData.UpperLimitPriceEx : appInstrumentData.LowerLimitPriceEx);
                             }
                             else
@@ -690,6 +699,11 @@ namespace Jallazo.BizAdapter.Mvp
                             condOrderInputParam.VolumeCondition = '1';
                             if ("涨停价".Equals(priceTypeText) || "跌停价".Equals(priceTypeText))
                             {
+                                if (appCreditSecurityData == null)
+                                {
+                                    Ero = "该证券不支持报价类型：" + priceTypeText;
+                                    return condOrderInputParam;
+                                }
                                 condOrderInputParam.LimitPrice = ("涨停价".Equals(priceTypeText) ? appCreditSecurityData.UpperLimitPriceEx : appCreditSecurityData.LowerLimitPriceEx);
                             }
                             else
