@@ -107,6 +107,14 @@ namespace Jallazo.Tests
                 Assert.Equal("股票被禁止买入", shown.Description);
                 Assert.Equal("SSE", shown.ExchangeId);
                 Assert.Contains(TradeRightLogger.ReadTradeRightLog(), x => x.SecurityId == view.Code && x.Description == "股票被禁止买入");
+
+                // the same buy sent on the node-bound flow (ToraOrderInsertV2ForJX) is refused as well
+                failed.Reset();
+                OrderInsertTemplatePresenter.Default.OrderInsertRequest(new ManageOrderRequest(AppWorkingFlowType.ToraOrderInsertV2ForJX)
+                {
+                    ToraOrderToPlc = new CTORATstpInputOrderField { SecurityID = view.Code, ExchangeID = '1', Direction = (char)ApiToraDirectionType.atdt_Buy, LimitPrice = 10, VolumeTotalOriginal = 100 }
+                });
+                Assert.True(failed.Wait(TimeSpan.FromSeconds(10)), "the node-bound buy is not refused");
             }
             finally
             {

@@ -264,7 +264,7 @@ namespace Jallazo.Tests
         }
 
         /// <summary> The market feed quotes 600000 at the given last price (the program's own handler of the quote, StockMdHandler.OnRtnMarketData). </summary>
-        private static void Quote(double last)
+        internal static void Quote(double last)
         {
             object adapter = Field<object>(Jallazo.Common.AppProxyHandler.Instance, "proxyAdapter");
             var md = Field<TSTP_XMDAPI.CTORATstpXMdSpi>(Field<object>(adapter, "stockApiAdapter"), "toraSHMdSpi");
@@ -617,16 +617,24 @@ namespace Jallazo.Tests
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jallazo-stock-" + Guid.NewGuid().ToString("N").Substring(0, 8), "证券篮子.csv");
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
             System.IO.File.WriteAllText(file, "600000.SH,100\r\n000001.SZ,200\r\n");
+            string keptFile = null;
             try
             {
                 InShell(layout =>
                 {
                     var thrown = new List<Exception>();
                     Application.ThreadException += (s, e) => thrown.Add(e.Exception);
+                    // yesterday's basket kept for the next day (隔夜篮子, 600000 100) is loaded when the page opens
+                    var kept = new Jallazo.Common.MetaData.BasketTradeRecordDataForSave { inverstroid = Global.LoginedStockInvestorID, bskDate = DateTime.Today.AddDays(-1).ToString("yyyyMMdd") };
+                    kept.recordDataList.Add(new Jallazo.Common.MetaData.BasketTradeRecordDataSave { BasketName = "隔夜篮子" });
+                    kept.recordDataList[0].ChildOrderRecords.Add(new Jallazo.Common.MetaData.BasketChildOrderRecordDataSave { SecurityID = "600000", ExchangeID = "SSE", exeVolume = 100 });
+                    keptFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nativ", "StockExtendBasket_" + Global.LoginedStockInvestorID + ".json");
+                    System.IO.File.WriteAllText(keptFile, Jallazo.Common.Utility.JsonHelper.SerializeAppData(kept));
                     Click(layout, "篮子交易")();
                     Application.DoEvents();
                     Assert.Equal("篮子交易(证券)", layout.CurPageCaption);
                     Control page = ShellTests.Page(layout);
+                    Assert.Equal(new[] { "600000" }, Basket(page, "隔夜篮子").ChildOrderRecords.Select(c => c.SecurityID));
                     Assert.True(Until(() => Field<DevExpress.XtraLayout.LayoutControlItem>(page, "layoutControlItem102").Visibility == DevExpress.XtraLayout.Utils.LayoutVisibility.Never), "the asset details are not folded");
                     Assert.Empty(thrown);
                     Field<OpenFileDialog>(page, "BasketFileReader").FileName = file;
@@ -656,6 +664,7 @@ namespace Jallazo.Tests
             {
                 NoTo = null;
                 System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
+                if (keptFile != null) System.IO.File.Delete(keptFile);
             }
         }
 
@@ -789,13 +798,13 @@ namespace Jallazo.Tests
             });
         }
 
-        /// <summary> LOF申赎: it shows the node's available cash; the counter's Shanghai LOF (501900) picked, 赎回 chosen, 3000 typed and pressed: the redemption reaches the counter. </summary>
+        /// <summary> LOF申赎: it shows the node's available cash; the counter's Shanghai LOF (501900) picked, 赎回 chosen, 3000 typed and pressed: the redemption reaches the counter, and its report shows in the form's order list. </summary>
         [Fact]
         public void LofRedemptionReachesTheCounter()
         {
             InShell(layout =>
             {
-                StockCounter.Answer("CTORATstpTraderApi_ReqOrderInsert", (api, args) => 0);
+                var desk = new OrderDesk();
                 Forget("CTORATstpTraderApi_ReqOrderInsert");
                 StockCounter.Push("OnRspQrySecurity", StockCounter.Struct("CTORATstpSecurityField", "SecurityID", "501900", "ExchangeID", '1', "ShortSecurityName", "测试LOF",
                     "SecurityName", "测试LOF", "MarketID", '1', "ProductID", '1', "SecurityType", 'A', "PriceTick", 0.001), StockCounter.Ok(), 0, true);
@@ -810,6 +819,8 @@ namespace Jallazo.Tests
                 Yes(() => MouseClick(Field<Control>(form, "btn_ipo")));
 
                 Assert.Equal(new object[] { "501900", (char)ApiToraDirectionType.Sell, 3000 }, Fields(Sent("CTORATstpTraderApi_ReqOrderInsert"), "SecurityID", "Direction", "VolumeTotalOriginal"));
+                var orders = Field<Jallazo.SharedControls.TradeDataDisplayControl>(form, "vw_tradedata");
+                Assert.True(Until(() => orders.AllOrders.Any(o => o.OrderSysID == desk.SysIds[0])), "the redemption's report is not in the order list");
             });
         }
 

@@ -232,7 +232,8 @@ namespace Jallazo.Tests
         /// <summary>
         /// 普通>算法交易, TWAP, with no settings saved yet (a user's first algorithm order): the security picked, 1000 to buy,
         /// 确认 (no price type picked): the order reaches the strategy server with them and the price type shown, 3-对手方最优;
-        /// a second order with 2-MIDPRICE picked goes out with that type's one-byte code.
+        /// a second order with 2-MIDPRICE picked goes out with that type's one-byte code; with an upper price limit chosen and
+        /// its box left empty, 确认 shows 无效价格 and sends nothing; a reported order's status change keeps its tick.
         /// </summary>
         [Fact]
         public void AlgoTradeTwapOrderReachesTheStrategyServer()
@@ -243,6 +244,7 @@ namespace Jallazo.Tests
             OnPage("普通", "算法交易", view =>
             {
                 var messages = new List<string>();
+                bool noUpperLimit = false;
                 Func<int, Jallazo.Common.structs.S3031TWAPOrder> place = priceType =>
                 {
                     int sent = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
@@ -253,8 +255,15 @@ namespace Jallazo.Tests
                         Field<DevExpress.XtraEditors.RadioGroup>(setting, "rdDirection").SelectedIndex = 0;
                         Field<DevExpress.XtraEditors.SpinEdit>(setting, "spinVolume").Value = 1000;
                         if (priceType >= 0) Field<DevExpress.XtraEditors.ComboBoxEdit>(setting, "cbTwapPriceType").SelectedIndex = priceType;
+                        if (noUpperLimit)
+                        {
+                            // an upper price limit chosen and its box left empty
+                            Field<DevExpress.XtraEditors.ComboBoxEdit>(setting, "cmbLimitPriceTypeTWAP").SelectedIndex = 1;
+                            Field<Control>(setting, "txtTWAPUPPrice").Text = "";
+                        }
                         messages.AddRange(ShellTests.MessagesDuring(() => Field<DevExpress.XtraEditors.SimpleButton>(setting, "PlaceTWAPOrderBtn").PerformClick()));
                     });
+                    if (noUpperLimit) return default(Jallazo.Common.structs.S3031TWAPOrder);
                     StServer.Called("ReqSK_S30_AddAndRunTWAPOrder", sent);
                     return StServer.Struct<Jallazo.Common.structs.S3031TWAPOrder>("ReqSK_S30_AddAndRunTWAPOrder", 1);
                 };
@@ -266,6 +275,28 @@ namespace Jallazo.Tests
                 Assert.Equal('e', order.iPriceType);
                 Assert.Equal((char)Jallazo.Common.structs.S05OrderPriceType.MIDPRICE, place(2).iPriceType);
                 Assert.Empty(messages);
+
+                // the upper limit chosen but left empty: the form says so and sends nothing
+                int before = StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder");
+                noUpperLimit = true;
+                place(-1);
+                Assert.Equal(new[] { "无效价格" }, messages);
+                Assert.Equal(before, StServer.Calls("ReqSK_S30_AddAndRunTWAPOrder"));
+
+                // the server reports two orders, the trader unticks the first, then the second's status changes: it stays ticked
+                var main = (Jallazo.S05TPOV.S05MainView_v2)view;
+                var grid = Field<Jallazo.SharedControls.MultiLevelGridControl>(main, "mlgrid_CombOrder").gridView1;
+                Func<string, char, S05CombOrderData> report = (id, status) => new S05CombOrderData { szCombOrderID = id, szSecurityID = "600000", iExchangeID = '1', iStatus = status, SuanFaMing = "TWAP", PriceType = 'e', szStartTime = "09:30:00", szEndTime = "10:00:00" };
+                Func<string, S05CombOrderData> listed = id => Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i) as S05CombOrderData).First(o => o?.szCombOrderID == id);
+                main.UpdateCombOrder(report("S05-1", 'R'), SKOperationType.Add);
+                main.UpdateCombOrder(report("S05-2", 'R'), SKOperationType.Add);
+                Assert.True(Until(() => grid.RowCount == 2), "the reported orders are not listed");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => grid.GetRow(i) == listed("S05-1"));
+                typeof(Jallazo.S05TPOV.S05MainView_v2).GetMethod("BasketChdSelectedEdit_CheckedChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                Assert.False(listed("S05-1").IsSecected);
+                main.UpdateCombOrder(report("S05-2", 'T'), SKOperationType.Upt);
+                Assert.True(Until(() => listed("S05-2").iStatus == 'T'), "the status change is not shown");
+                Assert.True(listed("S05-2").IsSecected, "the status change unticks the order");
             }, "Jallazo.S05TPOV/S05TPOVController", "Jallazo.Stock/StockModuleController");
         }
 
@@ -386,9 +417,19 @@ namespace Jallazo.Tests
             StServer.StockLogIn();
             int saved = StServer.Calls("ReqSK_AddUserDefineMsg");
             using (var presenter = new Jallazo.BizAdapter.StockCombCondTradePresenter())
+            {
                 presenter.InputCombCondOrder(new AppCombCondOrderData { SecurityID = "600000", ExchangeID = '1', Direction = '0', VolumeTotalOriginal = 1000, CondLogic = "A1", CondParam = "A1#0#10" });
+                StServer.Called("ReqSK_AddUserDefineMsg", saved);
 
-            StServer.Called("ReqSK_AddUserDefineMsg", saved);
+                // triggered, a limit order (限价, no trigger price type) goes out at its own price while 600000 is quoted
+                StockJobsTests.Quote(10.5);
+                using (var sent = new SentRequests())
+                {
+                    presenter.PlaceOrder(new AppCombCondOrderData { SecurityID = "600000", ExchangeID = '1', Direction = '0', VolumeTotalOriginal = 1000, OrderPriceType = '2', LimitPrice = 10.2 });
+                    Assert.Equal(10.2, sent.Next<Jallazo.Common.RequestResponse.ManageOrderRequest>("ManageOrder", AppWorkingFlowType.ToraOrderAdd).ToraOrderToPlc.LimitPrice);
+                }
+            }
+
             var msg = StServer.Struct<Jallazo.Common.structs.stUserDefineMsg>("ReqSK_AddUserDefineMsg", 0);
             Assert.Equal("stkcomb", msg.szKey);
             Assert.Contains("600000", msg.szValue);
@@ -562,9 +603,17 @@ namespace Jallazo.Tests
                 {
                     presenter.StartMessageHandler();
                     presenter.InputCombCondOrder(new AppCombCondOrderData { SecurityID = "600000", ExchangeID = '1', Direction = '0', VolumeTotalOriginal = 1000, CondLogic = "A1", CondParam = "A1#0#10" });
+                    StServer.Called("ReqSK_AddUserDefineMsg", saved);
+
+                    // triggered, a limit order (限价, no trigger price type) goes out at its own price while 600000 is quoted
+                    StockJobsTests.Quote(10.5);
+                    using (var sent = new SentRequests())
+                    {
+                        presenter.PlaceOrder(new AppCombCondOrderData { SecurityID = "600000", ExchangeID = '1', Direction = '0', VolumeTotalOriginal = 1000, OrderPriceType = '2', LimitPrice = 10.2 });
+                        Assert.Equal(10.2, sent.Next<Jallazo.Common.RequestResponse.ManageOrderRequest>("ManageOrder", AppWorkingFlowType.CreditOrderAdd).mCreditOrderToPlc.LimitPrice);
+                    }
                 }
 
-                StServer.Called("ReqSK_AddUserDefineMsg", saved);
                 var msg = StServer.Struct<Jallazo.Common.structs.stUserDefineMsg>("ReqSK_AddUserDefineMsg", 0);
                 Assert.Equal("crtcomb", msg.szKey);
                 Assert.Contains("600000", msg.szValue);

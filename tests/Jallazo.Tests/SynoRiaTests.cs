@@ -95,7 +95,8 @@ namespace Jallazo.Tests
         /// The login went out with the broker id the orders carry. A quote picked on the market page opens 期货交易 on its
         /// contract (the order window, logged in); 买入 with 2 lots at
         /// 3510 goes out to the counter with the account's broker, investor and user ids; the counter reports it, and 撤单 on
-        /// the live order sends its cancel with the same ids.
+        /// the live order sends its cancel with the same ids. In 传统下单, with buys split at the contract's maximum (500),
+        /// 1499 lots go out whole: 3 × 499 and the remainder 2.
         /// </summary>
         [Fact]
         public void FuturesOrderGoesOutWithTheAccountsIdsAndIsCancelled()
@@ -134,6 +135,32 @@ namespace Jallazo.Tests
                     Func<string, object> sentCancel = f => StockCounter.Field(cancel, f);
                     Assert.Equal(new object[] { "10010", "8000123", "8000123", "S" + field("OrderRef"), "SHFE", '0' },
                         new[] { sentCancel("BrokerID"), sentCancel("InvestorID"), sentCancel("UserID"), sentCancel("OrderSysID"), sentCancel("ExchangeID"), sentCancel("ActionFlag") });
+
+                    // 传统下单 (key model 1), buys split by the contract's single-order maximum (500) without the dialog:
+                    // 1499 lots go out whole, as 3 × 499 and the remainder 2
+                    var settings = PrivateSettingConfigManager.PrivateSetting;
+                    GlobalTradeCDConfig cdBuy = settings.FutureCD_Buy;
+                    int keyModel = settings.TradeCommonSet_Future.FutureOrderKeyModel;
+                    settings.FutureCD_Buy = new GlobalTradeCDConfig { IsRun = true, IsShow = false, CDVolume = 0, CDstrategy = 0 };
+                    settings.TradeCommonSet_Future.FutureOrderKeyModel = 1;
+                    try
+                    {
+                        ((XtraFutureOrderForm)form).SwitchOrderModel(false);
+                        TranditionalKeyOrderModel traditional = null;
+                        Assert.True(Until(() => (traditional = Field<TranditionalKeyOrderModel>(form, "mTraditionalKeyOrderModel")) != null && traditional.Parent != null && traditional.IsHandleCreated), "传统下单 not shown");
+                        CrossDllMessageHandler.Instance.SendMessage(pick);
+                        Assert.True(Until(() => Field<AppInstrumentData>(traditional, "monitorInstrument")?.SecurityId == "rb2501"), "the picked contract is not set");
+                        Application.DoEvents();
+                        Field<DevExpress.XtraEditors.SpinEdit>(traditional, "spePrice").Value = 3510;
+                        Field<DevExpress.XtraEditors.SpinEdit>(traditional, "speVolume").Value = 1499;
+                        OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.MouseClick(Field<Button>(traditional, "btn_PlaceOrder")));
+                        Assert.Equal(new[] { 499, 499, 499, 2 }, Enumerable.Range(0, 4).Select(i => (int)StockCounter.Field(Next(inserts), "VolumeTotalOriginal")).ToArray());
+                    }
+                    finally
+                    {
+                        settings.FutureCD_Buy = cdBuy;
+                        settings.TradeCommonSet_Future.FutureOrderKeyModel = keyModel;
+                    }
                 }
                 finally
                 {
