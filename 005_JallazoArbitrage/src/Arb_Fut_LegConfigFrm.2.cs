@@ -151,7 +151,7 @@ namespace Jallazo.Arbitrage
 
         private void Cbe_pricetype_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // SelectedIndex must be a valid position in priceTypes; -1 would throw here.
+            if (cbe_pricetype.SelectedIndex < 0) return;
             MonitorPriceType mt=(MonitorPriceType)priceTypes[cbe_pricetype.SelectedIndex];
             // The three float-based types show the tick offset row, BASE_PRICE shows the fixed
             // price row, and any other type shows neither.
