@@ -84,6 +84,9 @@ namespace Jallazo.BizAdapter.Mvp
                             case "北京":
                                 cExchangeID = (char)TTORATstpExchangeIDType.BJE;
                                 break;
+                            default:
+                                errorLogs.Add(new ErrorLoadFileLog(i + 1, oneCell + "交易所有误"));
+                                continue;
                         }
                         oneData.szSecurityID = szSecurityID;
                         oneData.cExchangeID = cExchangeID;
@@ -561,10 +564,14 @@ namespace Jallazo.BizAdapter.Mvp
                     if (wArr.Length >= 13)
                     {
                         string securityIDstr = wArr[0];
+                        // A code without an exchange suffix is logged and the row skipped.
+                        if (securityIDstr.Split('.').Length < 2)
+                        {
+                            errorLogs.Add(new ErrorLoadFileLog(i + 1, securityIDstr + "格式有误"));
+                            continue;
+                        }
                         string securityID = securityIDstr.Split('.')[0];
                         TTORATstpExchangeIDType exchangeID = default(TTORATstpExchangeIDType);
-                        // A code without a '.' makes this index throw. The catch below then fails
-                        // the whole file instead of logging just that row.
                         switch (securityIDstr.Split('.')[1].ToUpper())
                         {
                             case "SH":
