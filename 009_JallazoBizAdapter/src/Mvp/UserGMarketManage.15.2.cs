@@ -63,7 +63,7 @@ namespace Jallazo.BizAdapter.Mvp
                         }
 
                         // The symbol must be exactly code.exchange, e.g. 600000.SH; an unknown
-                        // suffix is not rejected and leaves cExchangeID as '\0'.
+                        // suffix is logged and the row skipped.
                         string[] symSegs = szSymbol.Split('.');
                         if (symSegs.Length != 2)
                         {
@@ -86,8 +86,8 @@ namespace Jallazo.BizAdapter.Mvp
                                 cExchangeID = '4';
                                 break;
                             default:
-
-                                break;
+                                errorLogs.Add(new ErrorLoadFileLog(i + 1, szSymbol + "格式有误"));
+                                continue;
                         }
                         gtt.szSecurityID = szSecurityID;
                         gtt.cExchangeID = cExchangeID;
@@ -532,8 +532,12 @@ namespace Jallazo.BizAdapter.Mvp
                     {
                         //1 标的
                         string szSymbol = fields[0];
-                        // Splitting on '.' here assumes a suffix is present; a symbol without one
-                        // throws, and the catch then fails the whole file.
+                        // A symbol without an exchange suffix is logged and the row skipped.
+                        if (szSymbol.Split('.').Length < 2)
+                        {
+                            errorLogs.Add(new ErrorLoadFileLog(i + 1, szSymbol + "格式有误"));
+                            continue;
+                        }
                         string szSecurityID = szSymbol.Split('.')[0];
                         char cExchangeID = '\0';
                         switch (szSymbol.Split('.')[1].ToUpper())
