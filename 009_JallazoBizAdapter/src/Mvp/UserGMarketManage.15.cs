@@ -82,6 +82,9 @@ namespace Jallazo.BizAdapter.Mvp
                             case "北京":
                                 cExchangeID = (char)TTORATstpExchangeIDType.TORA_TSTP_EXD_BSE;
                                 break;
+                            default:
+                                errorLogs.Add(new ErrorLoadFileLog(i + 1, tmpSecurity + "格式有误"));
+                                continue;
                         }
                         gt.szSecurityID = sltSecurityStr;
                         gt.cExchangeID = cExchangeID;
@@ -833,9 +836,8 @@ namespace Jallazo.BizAdapter.Mvp
                     return false;
                 }
 
-                // This is a plain substring test on the whole parameter text, not a match against
-                // block ids.
-                if (!condParam.Contains(item))
+                // Each id must head one of the ';'-separated parameter blocks.
+                if (!condParam.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Any(p => p.Split(new char[] { '#' })[0] == item))
                 {
                     errMsg = "没配置条件" + item + "的参数";
                     return false;
