@@ -81,9 +81,8 @@ namespace Jallazo.BizAdapter.Mvp
 						///4-BSE
 
 						auto_ExchangeID = '\0';
-						// An unrecognised exchange suffix leaves the exchange as '\0' and the row
-						// is still accepted; the combined-order parser rejects the same case
-						// instead.
+						// An unrecognised exchange suffix is logged and the row skipped, as the
+						// combined-order parser does.
 						switch (splitParams[1].ToUpper())
 						{
 							case "SH":
@@ -98,6 +97,9 @@ namespace Jallazo.BizAdapter.Mvp
 							case "北京":
 								auto_ExchangeID = '4';// '4-BSE';
 								break;
+							default:
+								errorLogs.Add(new ErrorLoadFileLog(i + 1, securityId + "格式有误"));
+								continue;
 						}
 						parmData.szSecurityID = auto_SecurityID;
 						parmData.cExchangeID = auto_ExchangeID;
@@ -948,7 +950,7 @@ namespace Jallazo.BizAdapter.Mvp
 						errMsg = "条件逻辑包含无效字符：" + item;
 						return false;
 					}
-					else if (!condParam.Contains(item))
+					else if (!condParam.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Any(p => p.Split(new char[] { '#' })[0] == item))
 					{
 						errMsg = "没配置条件" + item + "的参数";
 						return false;
