@@ -213,9 +213,9 @@ namespace Jallazo.BizAdapter.Mvp
         public static void SaveLocalUserData(int[] dataList)
         {
             var Path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nativ\\csv.txt");
-            // The new name is numbered from the current count. After a deletion it can repeat an
-            // existing name, which the loader would then skip as a duplicate.
-            var Name = string.Format("本地格式{0}", CSVList.Count + 1);
+            // The new name is numbered from the current count, moving past any name already in
+            // the list or the file, so the loader does not skip it as a duplicate.
+            var Name = NextLocalFormatName(Path);
             var Context = string.Format("{0}:{1}:{2}:{3}:{4}", Name, dataList[0], dataList[1], dataList[2], dataList[3]);
             // This appends one line in the system encoding without adding to CSVList, so the
             // in-memory list only sees it after a reload.
@@ -282,11 +282,29 @@ namespace Jallazo.BizAdapter.Mvp
         public static void SetLocalUserData(int[] dataList)
         {
             var Path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nativ\\csv.txt");
-            var Name = string.Format("本地格式{0}", CSVList.Count + 1);
+            var Name = NextLocalFormatName(Path);
             var Context = string.Format("{0}:{1}:{2}:{3}:{4}", Name, dataList[0], dataList[1], dataList[2], dataList[3]);
             StreamWriter writer = new StreamWriter(Path, true, AppConstantString.SystemEncoding);
             writer.WriteLine(Context);
             writer.Close();
+        }
+
+        private static string NextLocalFormatName(string path)
+        {
+            var used = new HashSet<string>(CSVList.Keys);
+            if (File.Exists(path))
+            {
+                foreach (var line in File.ReadAllLines(path, AppConstantString.SystemEncoding))
+                {
+                    used.Add(line.Split(':')[0]);
+                }
+            }
+            int n = CSVList.Count + 1;
+            while (used.Contains(string.Format("本地格式{0}", n)))
+            {
+                n++;
+            }
+            return string.Format("本地格式{0}", n);
         }
 
         /// <summary>
