@@ -283,8 +283,8 @@ namespace Jallazo.BizAdapter.Mvp
                                 double dbTmp;
 
                                 // Each side is parsed on its own here. A side that does not parse
-                                // is left at 0 and adds no message. Only a missing security or a
-                                // missing previous close sets one.
+                                // is reported as unrecognised, as are a missing security or a
+                                // missing previous close.
                                 if (double.TryParse(str1.TrimEnd('%'), out dbTmp))
                                 {
                                     var security = PresenterHelper.FindSecurity(prmKey);
@@ -304,6 +304,10 @@ namespace Jallazo.BizAdapter.Mvp
                                     {
                                         ret = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                     }
+                                }
+                                else
+                                {
+                                    ret = "区间价格幅度" + strPrice + "无法识别";
                                 }
                                 // dbTmp is reused for the second side. The security is looked up
                                 // again, so the two sides may see different data if the source
@@ -328,6 +332,10 @@ namespace Jallazo.BizAdapter.Mvp
                                         ret = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                     }
                                 }
+                                else
+                                {
+                                    ret = "区间价格幅度" + strPrice + "无法识别";
+                                }
                             }
                             else
                             {
@@ -346,9 +354,8 @@ namespace Jallazo.BizAdapter.Mvp
                             }
                             else
                             {
-                                // If there is no '-' at all, Split gives one element, neither
-                                // price is set, and the method returns success with both at 0.
-                                // This matches the summary note that both zero is a normal return.
+                                // If there is no '-' at all, Split gives one element and the
+                                // text is reported as unrecognised.
                                 var strUptDwnPriceTmp = strPrice.Split('-');
                                 if (strUptDwnPriceTmp != null && strUptDwnPriceTmp.Length == 2)
                                 {
@@ -372,6 +379,10 @@ namespace Jallazo.BizAdapter.Mvp
                                     {
                                         ret = "区间价格" + strPrice + "无法识别";
                                     }
+                                }
+                                else
+                                {
+                                    ret = "区间价格" + strPrice + "无法识别";
                                 }
                             }
                         }
@@ -620,8 +631,8 @@ namespace Jallazo.BizAdapter.Mvp
 
                                 double dbTmp;
 
-                                // A side that fails to parse here is left at 0 without a message.
-                                // Only lookup and previous-close failures are reported.
+                                // A side that fails to parse here is reported as unrecognised,
+                                // as are lookup and previous-close failures.
                                 if (double.TryParse(str1.TrimEnd('%'), out dbTmp))
                                 {
                                     AppCreditSecurityData security =
@@ -642,6 +653,10 @@ namespace Jallazo.BizAdapter.Mvp
                                     {
                                         ret = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                     }
+                                }
+                                else
+                                {
+                                    ret = "区间价格幅度" + strPrice + "无法识别";
                                 }
                                 if (double.TryParse(str2.TrimEnd('%'), out dbTmp))
                                 {
@@ -664,6 +679,10 @@ namespace Jallazo.BizAdapter.Mvp
                                     {
                                         ret = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                     }
+                                }
+                                else
+                                {
+                                    ret = "区间价格幅度" + strPrice + "无法识别";
                                 }
                             }
                             else
@@ -702,6 +721,10 @@ namespace Jallazo.BizAdapter.Mvp
                                     {
                                         ret = "区间价格" + strPrice + "无法识别";
                                     }
+                                }
+                                else
+                                {
+                                    ret = "区间价格" + strPrice + "无法识别";
                                 }
                             }
                         }
