@@ -317,6 +317,10 @@ namespace Jallazo.BizAdapter.Mvp
                                             errorMessage = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                         }
                                     }
+                                    else
+                                    {
+                                        errorMessage = "区间价格幅度" + value + "无法识别";
+                                    }
 
                                     // The second part is parsed and looked up on its own, whatever
                                     // happened with the first part. A message set here replaces
@@ -341,6 +345,10 @@ namespace Jallazo.BizAdapter.Mvp
                                         {
                                             errorMessage = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                         }
+                                    }
+                                    else
+                                    {
+                                        errorMessage = "区间价格幅度" + value + "无法识别";
                                     }
                                 }
                                 else
@@ -384,6 +392,10 @@ namespace Jallazo.BizAdapter.Mvp
                                     {
                                         errorMessage = "区间价格" + value + "无法识别";
                                     }
+                                }
+                                else
+                                {
+                                    errorMessage = "区间价格" + value + "无法识别";
                                 }
                             }
                             break;
@@ -665,6 +677,10 @@ namespace Jallazo.BizAdapter.Mvp
                                             errorMessage = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                         }
                                     }
+                                    else
+                                    {
+                                        errorMessage = "区间价格幅度" + value + "无法识别";
+                                    }
 
                                     double secondroseval = 0;
                                     if (double.TryParse(secondstep.TrimEnd('%'), out secondroseval))
@@ -686,6 +702,10 @@ namespace Jallazo.BizAdapter.Mvp
                                         {
                                             errorMessage = "区间价格涨幅获取异常,未找到" + prmKey + "股票";
                                         }
+                                    }
+                                    else
+                                    {
+                                        errorMessage = "区间价格幅度" + value + "无法识别";
                                     }
                                 }
                                 else
@@ -721,6 +741,10 @@ namespace Jallazo.BizAdapter.Mvp
                                     {
                                         errorMessage = "区间价格" + value + "无法识别";
                                     }
+                                }
+                                else
+                                {
+                                    errorMessage = "区间价格" + value + "无法识别";
                                 }
                             }
                             break;
