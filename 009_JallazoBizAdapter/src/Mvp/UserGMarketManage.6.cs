@@ -502,6 +502,7 @@ namespace Jallazo.BizAdapter.Mvp
                         }
                         break;
                     case 3:
+                        errorLog.Add(new ErrorLoadFileLog(i + 1, "加载出错，暂不支持定时委托"));
                         break;
                     case 4:
                         if (data.Length < 6)
