@@ -493,7 +493,8 @@ namespace Jallazo.BizAdapter.Mvp
                             }
                             break;
                         case (int)AppstCondOrderData.ExStrategyType.Predictionorder:
-                            break;
+                            errorLog.Add(new ErrorLoadFileLog(i + 1, "加载出错，暂不支持定时委托"));
+                            continue;
 
                         case (int)AppstCondOrderData.ExStrategyType.SharePrice:
                             if (tempStrs.Length < 6)
