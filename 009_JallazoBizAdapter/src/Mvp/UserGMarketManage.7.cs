@@ -270,6 +270,11 @@ namespace Jallazo.BizAdapter.Mvp
                                 // limits and need no field 6.
                                 if ("涨停价".Equals(strBJLX) || "跌停价".Equals(strBJLX))
                                 {
+                                    if (security == null)
+                                    {
+                                        Ero = "证券代码参数有误";
+                                        return condOrderInputParam;
+                                    }
                                     condOrderInputParam.LimitPrice = "涨停价".Equals(strBJLX) ? security.UpperLimitPriceEx : security.LowerLimitPriceEx;
                                 }
                                 else
@@ -375,6 +380,11 @@ namespace Jallazo.BizAdapter.Mvp
 
                                 if ("涨停价".Equals(strBJLX) || "跌停价".Equals(strBJLX))
                                 {
+                                    if (creditSecurity == null)
+                                    {
+                                        Ero = "证券代码参数有误";
+                                        return condOrderInputParam;
+                                    }
                                     condOrderInputParam.LimitPrice = "涨停价".Equals(strBJLX) ? creditSecurity.UpperLimitPriceEx : creditSecurity.LowerLimitPriceEx;
                                 }
                                 else
@@ -806,6 +816,11 @@ namespace Jallazo.BizAdapter.Mvp
 
                                 if ("涨停价".Equals(strBJLX) || "跌停价".Equals(strBJLX))
                                 {
+                                    if (security == null)
+                                    {
+                                        Ero = "证券代码参数有误";
+                                        return condOrderInputParam;
+                                    }
                                     condOrderInputParam.LimitPrice = "涨停价".Equals(strBJLX) ? security.UpperLimitPriceEx : security.LowerLimitPriceEx;
                                 }
                                 else
@@ -903,6 +918,11 @@ namespace Jallazo.BizAdapter.Mvp
 
                                 if ("涨停价".Equals(strBJLX) || "跌停价".Equals(strBJLX))
                                 {
+                                    if (creditSecurity == null)
+                                    {
+                                        Ero = "证券代码参数有误";
+                                        return condOrderInputParam;
+                                    }
                                     condOrderInputParam.LimitPrice = "涨停价".Equals(strBJLX) ? creditSecurity.UpperLimitPriceEx : creditSecurity.LowerLimitPriceEx;
                                 }
                                 else
