@@ -612,8 +612,8 @@ namespace Jallazo.BizAdapter.Mvp
                 stCond.cTimeCondition = (char)orderPriceTypeData.TimeConditionType;
                 stCond.cVolumeCondition = (char)orderPriceTypeData.VolumeConditionType;
                 // For best-price orders, the limit is derived from the trigger price and the
-                // security's tick. A nonzero result keeps any limit price typed in the command
-                // from being used.
+                // security's tick. A nonzero result is kept unless a non-credit command gives a
+                // custom limit price.
                 if (orderPriceTypeData.OrderPriceType == MonitorPriceType.BestPrice)
                 {
                     //最优五档，需要设置绕多少个Tick
@@ -638,12 +638,12 @@ namespace Jallazo.BizAdapter.Mvp
             {
                 if (!string.IsNullOrEmpty(tjdData[5])) orderPriceType = tjdData[5];
                 double limitPrice = 0;
-                // The typed limit is read only while dLimitPrice is still 0. When it is not read,
-                // the local limitPrice stays 0.
-                if (tjdData.Length >= 7 && stCond.dLimitPrice == 0)
+                // The typed limit is always read, but it replaces dLimitPrice here only while
+                // dLimitPrice is still 0.
+                if (tjdData.Length >= 7)
                 {
                     double.TryParse(tjdData[6], out limitPrice);
-                    stCond.dLimitPrice = limitPrice;
+                    if (stCond.dLimitPrice == 0) stCond.dLimitPrice = limitPrice;
                 }
 
                 if (!string.IsNullOrEmpty(orderPriceType))
@@ -688,6 +688,7 @@ namespace Jallazo.BizAdapter.Mvp
                                     Ero = "自定义价格指定价格非法";
                                     return stCond;
                                 }
+                                stCond.dLimitPrice = limitPrice;
                             }
                             break;
                         case "最新价":
