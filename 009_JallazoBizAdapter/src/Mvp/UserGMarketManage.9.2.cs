@@ -242,6 +242,11 @@ namespace Jallazo.BizAdapter.Mvp
                             if ("涨停价".Equals(quertstr) || "跌停价".Equals(quertstr))
                             {
                                 // The up or down limit price replaces any value taken from [6].
+                                if (appinstrument == null)
+                                {
+                                    Ero = "证券代码参数有误";
+                                    return param;
+                                }
                                 param.LimitPrice = "涨停价".Equals(quertstr) ? appinstrument.UpperLimitPriceEx : appinstrument.LowerLimitPriceEx;
                             }
                             else
@@ -324,6 +329,11 @@ namespace Jallazo.BizAdapter.Mvp
                             param.VolumeCondition = '1';
                             if ("涨停价".Equals(quertstr) || "跌停价".Equals(quertstr))
                             {
+                                if (appCreditSetCtsd == null)
+                                {
+                                    Ero = "证券代码参数有误";
+                                    return param;
+                                }
                                 param.LimitPrice = "涨停价".Equals(quertstr) ? appCreditSetCtsd.UpperLimitPriceEx : appCreditSetCtsd.LowerLimitPriceEx;
                             }
                             else
@@ -701,6 +711,11 @@ namespace Jallazo.BizAdapter.Mvp
                             if ("涨停价".Equals(quertstr) || "跌停价".Equals(quertstr))
                             {
                                 // The up or down limit price replaces any value taken from [6].
+                                if (appinstrument == null)
+                                {
+                                    Ero = "证券代码参数有误";
+                                    return param;
+                                }
                                 param.LimitPrice = "涨停价".Equals(quertstr) ? appinstrument.UpperLimitPriceEx : appinstrument.LowerLimitPriceEx;
                             }
                             else
@@ -777,6 +792,11 @@ namespace Jallazo.BizAdapter.Mvp
                             param.VolumeCondition = '1';
                             if ("涨停价".Equals(quertstr) || "跌停价".Equals(quertstr))
                             {
+                                if (appCreditSetCtsd == null)
+                                {
+                                    Ero = "证券代码参数有误";
+                                    return param;
+                                }
                                 param.LimitPrice = "涨停价".Equals(quertstr) ? appCreditSetCtsd.UpperLimitPriceEx : appCreditSetCtsd.LowerLimitPriceEx;
                             }
                             else
