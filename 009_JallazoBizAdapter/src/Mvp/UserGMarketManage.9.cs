@@ -80,6 +80,11 @@ namespace Jallazo.BizAdapter.Mvp
                         data.dConditionPrice = GetTJDOrderPirce(data.szSecurityID, exchangeId, secPrice, out double mRate,
                            out string Error);
                         rate = mRate;
+                        Ero = Error;
+                        if (!string.IsNullOrEmpty(Ero))
+                        {
+                            return data;
+                        }
                     }
                     else
                     {
@@ -129,6 +134,11 @@ namespace Jallazo.BizAdapter.Mvp
                     {
                         data.dConditionPrice = GetTJDOrderPirce(data.szSecurityID, exchangeId, secPrice, out double mRate, out string Error);
                         rate = mRate;
+                        Ero = Error;
+                        if (!string.IsNullOrEmpty(Ero))
+                        {
+                            return data;
+                        }
                     }
                     else
                     {
@@ -186,6 +196,11 @@ namespace Jallazo.BizAdapter.Mvp
                         data.dConditionPrice = GetTJDOrderPirce(data.szSecurityID, exchangeId, secPrice,
                            out double mRate, out string Error);
                         rate = mRate;
+                        Ero = Error;
+                        if (!string.IsNullOrEmpty(Ero))
+                        {
+                            return data;
+                        }
                     }
                     else
                     {
@@ -259,6 +274,11 @@ namespace Jallazo.BizAdapter.Mvp
                         data.dConditionPrice = GetTJDOrderPirce(data.szSecurityID, exchangeId, secPrice,
                            out double mRate, out string Error);
                         rate = mRate;
+                        Ero = Error;
+                        if (!string.IsNullOrEmpty(Ero))
+                        {
+                            return data;
+                        }
                     }
                     else
                     {
