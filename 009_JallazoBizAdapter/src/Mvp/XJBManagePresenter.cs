@@ -591,14 +591,14 @@ namespace Jallazo.BizAdapter.Mvp
         {
             // Looks up the caption for the fund code, then the rate table stored under that
             // caption. Both are filled only by XJB_GetIncomeRateListV2. Returns 0 when the code or
-            // caption is unknown. Max throws if the stored list is empty.
+            // caption is unknown, or when the stored list is empty.
             if (XjbProduct.ContainsKey(codeId))
             {
                 foreach (string key in XJBIncomrateList.Keys)
                 {
                     if (XjbProduct[codeId].Equals(key))
                     {
-                        double maxv = XJBIncomrateList[key].Max(x => x.yearlyROE);
+                        double maxv = XJBIncomrateList[key].Select(x => x.yearlyROE).DefaultIfEmpty(0).Max();
                         return maxv;
                     }
                 }
