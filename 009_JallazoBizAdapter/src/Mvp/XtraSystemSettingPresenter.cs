@@ -111,7 +111,7 @@ namespace Jallazo.BizAdapter.Mvp
             currSkCfg.ConfigType = SkConfigType.LogLevelMode;
             // PLATFORM maps to S01_BASIS. Every other price mode maps to S02_FUTURE.
             currSkCfg.PLatformStgType = priceMode == S01PriceMonitor.PLATFORM ? SK_StrategyType.S01_BASIS : SK_StrategyType.S02_FUTURE;
-            currSkCfg.LogLevel = LogUtility.CatchS01LogLevel();
+            currSkCfg.LogLevel = logLevel;
             
             req.SkConfig = currSkCfg;
 
