@@ -52,19 +52,22 @@ namespace Jallazo.BizAdapter
                 try
                 {
                     int count = 0;
-                    foreach (var sect_key in toraChangeOrderCount.Keys)
+                    lock (toraChangeOrderCount)
                     {
-                        // Splitting on '_' yields four parts only when the security and exchange
-                        // IDs contain no '_' themselves.
-                        var entity = sect_key.Split('_');
-                        if (entity.Length == 4)
+                        foreach (var sect_key in toraChangeOrderCount.Keys)
                         {
-                            int dvalue = DoGetOrderCancleCountByIInfo(entity[1], entity[2], entity[3]);
-                            int maxcount = toraChangeOrderCount[sect_key];
-                            int lefcount = maxcount - dvalue;
-                            if (lefcount > 0)
+                            // Splitting on '_' yields four parts only when the security and exchange
+                            // IDs contain no '_' themselves.
+                            var entity = sect_key.Split('_');
+                            if (entity.Length == 4)
                             {
-                                count++;
+                                int dvalue = DoGetOrderCancleCountByIInfo(entity[1], entity[2], entity[3]);
+                                int maxcount = toraChangeOrderCount[sect_key];
+                                int lefcount = maxcount - dvalue;
+                                if (lefcount > 0)
+                                {
+                                    count++;
+                                }
                             }
                         }
                     }
@@ -89,10 +92,13 @@ namespace Jallazo.BizAdapter
         public void DoAddCaclOrderCount(string key, int senceId)
         {
             string senceKey = string.Format("{0}_{1}", key, senceId);
-            if (!toraChangeOrderCount.ContainsKey(senceKey))
+            lock (toraChangeOrderCount)
             {
-                // int.Parse throws on an empty or non-numeric ZDCBMaxCount setting.
-                toraChangeOrderCount.Add(senceKey, int.Parse(ArbitrageConfig.ZDCBMaxCount));
+                if (!toraChangeOrderCount.ContainsKey(senceKey))
+                {
+                    // int.Parse throws on an empty or non-numeric ZDCBMaxCount setting.
+                    toraChangeOrderCount.Add(senceKey, int.Parse(ArbitrageConfig.ZDCBMaxCount));
+                }
             }
         }
         private int _tradePercent = 0;
@@ -133,7 +139,10 @@ namespace Jallazo.BizAdapter
         {
             if (string.IsNullOrEmpty(orderData.OrderSysID)) return;
             //加入等待撤单的容器里
-            toraOrderSrc[orderData.OrderSysID] = orderData;
+            lock (toraOrderSrc)
+            {
+                toraOrderSrc[orderData.OrderSysID] = orderData;
+            }
         }
 
         /// <summary>
@@ -147,16 +156,26 @@ namespace Jallazo.BizAdapter
             string key_sence = string.Format("{0}_{1}", key, orderData.IInfo);
 
             //加入等待撤单的容器里
-            toraOrderSrc[orderData.OrderSysID] = orderData;
-            currentToraOrderSrc[orderData.OrderSysID] = orderData;
+            lock (toraOrderSrc)
+            {
+                toraOrderSrc[orderData.OrderSysID] = orderData;
+            }
+            lock (toraChangeOrderCount)
+            {
+                currentToraOrderSrc[orderData.OrderSysID] = orderData;
+            }
             //需要重发委托部分， 部分撤单部分已成交
             if ((orderData.IsCancled() && orderData.VolumeTotal > 0 && (orderData.VolumeLeft == orderData.VolumeTraded)))
             {
-                // Groups never registered through DoAddCaclOrderCount are not re-sent.
-                if (!toraChangeOrderCount.ContainsKey(key_sence)) return;
-
                 string currentIInfo = orderData.IInfo.ToString();
-                var cancle_left = DoGetLeftCancleOrderCountByIInfo(orderData.SecurityID, orderData.ExchangeIDStr,currentIInfo);
+                int cancle_left;
+                lock (toraChangeOrderCount)
+                {
+                    // Groups never registered through DoAddCaclOrderCount are not re-sent.
+                    if (!toraChangeOrderCount.ContainsKey(key_sence)) return;
+
+                    cancle_left = DoGetLeftCancleOrderCountByIInfo(orderData.SecurityID, orderData.ExchangeIDStr,currentIInfo);
+                }
                 // A left count of 0 still passes this check, so a re-send can happen on the last
                 // allowed cancel.
                 if (cancle_left >= 0 && zdcbFlag)
@@ -297,20 +316,29 @@ namespace Jallazo.BizAdapter
                         {
                             // Iterates a copy because the dictionary can be changed by order
                             // updates while the loop runs.
-                            toraOrderSrc.Values.ToList().ForEach(x =>
+                            List<AppToraOrderData> orders;
+                            lock (toraOrderSrc)
+                            {
+                                orders = toraOrderSrc.Values.ToList();
+                            }
+                            orders.ForEach(x =>
                             {
                                 if (x.Cancellable())
                                 {
                                     string key = "yjtl_" + x.SecurityID + "_" + x.ExchangeIDStr;
                                     string key_sence = string.Format("{0}_{1}", key, x.IInfo);
                                     int maxcount = 0;
-                                    if (toraChangeOrderCount.ContainsKey(key_sence))
+                                    int chgcount;
+                                    lock (toraChangeOrderCount)
                                     {
-                                        maxcount = toraChangeOrderCount[key_sence];
-                                    }
-                                    else return;
+                                        if (toraChangeOrderCount.ContainsKey(key_sence))
+                                        {
+                                            maxcount = toraChangeOrderCount[key_sence];
+                                        }
+                                        else return;
 
-                                    int chgcount =DoGetOrderCancleCountByIInfo(x.SecurityID, x.ExchangeIDStr,x.IInfo.ToString());
+                                        chgcount =DoGetOrderCancleCountByIInfo(x.SecurityID, x.ExchangeIDStr,x.IInfo.ToString());
+                                    }
                                     int delcount = maxcount - chgcount;
 
                                     if (delcount > 0 && zdcbFlag)
@@ -417,9 +445,15 @@ namespace Jallazo.BizAdapter
 
         public void Reset()
         {
-            this.toraOrderSrc.Clear();
-            this.currentToraOrderSrc.Clear();
-            this.toraChangeOrderCount.Clear();
+            lock (toraOrderSrc)
+            {
+                this.toraOrderSrc.Clear();
+            }
+            lock (toraChangeOrderCount)
+            {
+                this.currentToraOrderSrc.Clear();
+                this.toraChangeOrderCount.Clear();
+            }
         }
 
         /// <summary>
