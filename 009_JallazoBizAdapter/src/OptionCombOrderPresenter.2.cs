@@ -99,9 +99,10 @@ namespace Jallazo.BizAdapter
 
             // 所有专属期权合约（非套利合约）持有仓位大于0必然是已开仓合约
             List<AppOptionPositionData> optPosts = positionMdl.GetOptionPositions().FindAll(x => x.IsSpecPosition() && x.Position > 0);
-            // With no open legs the view is not updated, so it keeps the last list it was given.
+            // With no open legs the view is given an empty list.
             if (optPosts.Count == 0)
             {
+                combOrderView.UpdatePositions(positionDatas);
                 return;
             }
 
@@ -237,8 +238,8 @@ namespace Jallazo.BizAdapter
         private void updateCombPositions()
         {
             List<AppOptionCombPositionDetailData> details = positionMdl.GetOptionCombPositionDetails();
-            // A null or empty detail list leaves the view showing the previous details.
-            if (details != null && details.Count > 0)
+            // A null detail list leaves the view showing the previous details.
+            if (details != null)
             {
                 combOrderView.UpdateCombPositionDetails(details);
             }
