@@ -199,7 +199,7 @@ namespace Jallazo.BizAdapter
             AppOptionTradingAccountData asset = null;
             List<AppOptionTradingAccountData> assets = assetModel.GetOptionAsset();
             if (assets != null)
-                asset = assets.Find(x => (x.AccountID.Contains(investorID)));
+                asset = assets.Find(x => (x.AccountID == investorID)) ?? assets.Find(x => (x.AccountID.Contains(investorID)));
 
             return asset;
         }
