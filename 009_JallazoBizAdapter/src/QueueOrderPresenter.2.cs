@@ -273,6 +273,11 @@ namespace Jallazo.BizAdapter
 
                         }
                     }
+                    else if (data.IsLast)
+                    {
+                        AppProxyHandler.Instance.RspManageQueueOrder -= dlg;
+                        orderView?.UpdateQueueOrder(sysCode, "");
+                    }
                 }
                 if (data.WorkingFlowType == AppWorkingFlowType.QueueFormCreditInquiry && actType == 1)//信用
                 {
@@ -325,6 +330,11 @@ namespace Jallazo.BizAdapter
 
                         }
                     }
+                    else if (data.IsLast)
+                    {
+                        AppProxyHandler.Instance.RspManageQueueOrder -= dlg;
+                        orderView?.UpdateQueueOrder(sysCode, "");
+                    }
                 }
                 if (data.WorkingFlowType == AppWorkingFlowType.OptionQueueOrder && actType == 2)
                 {
@@ -376,6 +386,11 @@ namespace Jallazo.BizAdapter
                                 orderView?.UpdateQueueOrder(sysCode, dataStr);
                             }
                         }
+                    }
+                    else if (data.IsLast)
+                    {
+                        AppProxyHandler.Instance.RspManageQueueOrder -= dlg;
+                        orderView?.UpdateQueueOrder(sysCode, "");
                     }
                 }
             };
