@@ -262,6 +262,11 @@ namespace Jallazo.BizAdapter
                         }
 
                     }
+                    else if (qrsp.IsLast)
+                    {
+                        AppProxyHandler.Instance.RspManageQueueOrder -= dlg;
+                        this.orderView?.UpdateQueueOrder(SysCode, "");
+                    }
                 }
                 else if (qrsp.WorkingFlowType == AppWorkingFlowType.Wf_CrtQueueOrder_Query && actType == 1)
                 {
@@ -316,6 +321,11 @@ namespace Jallazo.BizAdapter
 
                         }
 
+                    }
+                    else if (qrsp.IsLast)
+                    {
+                        AppProxyHandler.Instance.RspManageQueueOrder -= dlg;
+                        this.orderView?.UpdateQueueOrder(SysCode, "");
                     }
                 }
                 else if (qrsp.WorkingFlowType == AppWorkingFlowType.Wf_Opt_QueueOrder_Query && actType == 2)
@@ -373,6 +383,11 @@ namespace Jallazo.BizAdapter
 
                         }
 
+                    }
+                    else if (qrsp.IsLast)
+                    {
+                        AppProxyHandler.Instance.RspManageQueueOrder -= dlg;
+                        this.orderView?.UpdateQueueOrder(SysCode, "");
                     }
                 }
             };
