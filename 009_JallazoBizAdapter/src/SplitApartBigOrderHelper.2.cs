@@ -40,8 +40,8 @@ namespace Jallazo.BizAdapter
                     else
                     {
                         maxOrdervolume = securityInfo.MaxMarketOrderSellVolume;
-                        // The minimum comes from the buy-side field for sells too.
-                        minOrdervolume = securityInfo.MinMarketOrderBuyVolume;
+                        // The minimum comes from the sell-side field for sells.
+                        minOrdervolume = securityInfo.MinMarketOrderSellVolume;
                     }
 
 
@@ -57,7 +57,7 @@ namespace Jallazo.BizAdapter
                     else
                     {
                         maxOrdervolume = crSecurityInfo.MaxMarketOrderSellVolume;
-                        minOrdervolume = crSecurityInfo.MinMarketOrderBuyVolume;
+                        minOrdervolume = crSecurityInfo.MinMarketOrderSellVolume;
                     }
                     break;
             }
