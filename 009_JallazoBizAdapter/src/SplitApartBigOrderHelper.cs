@@ -52,7 +52,7 @@ namespace Jallazo.BizAdapter
                     else
                     {
                         maxMarketOrder = ins.MaxMarketOrderSellVolume;
-                        minMarketOrder = ins.MinMarketOrderBuyVolume;
+                        minMarketOrder = ins.MinMarketOrderSellVolume;
                     }
                     break;
                 case AppAssetType.Credit:
@@ -67,7 +67,7 @@ namespace Jallazo.BizAdapter
                     else
                     {
                         maxMarketOrder = creIns.MaxMarketOrderSellVolume;
-                        minMarketOrder = creIns.MinMarketOrderBuyVolume;
+                        minMarketOrder = creIns.MinMarketOrderSellVolume;
                     }
                     break;
             }
