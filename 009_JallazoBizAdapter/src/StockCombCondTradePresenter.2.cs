@@ -78,7 +78,7 @@ namespace Jallazo.BizAdapter
         private void PositionModel_OnMvpToraPositionUpdated(bool bUpdateToGui = false)
         {
             List<AppCommonPositionData> list = positionModel.GetToraPositions(true).FindAll(x => x.Position > 0);
-            combCondTradeView.UpdateStockPositions(list);
+            combCondTradeView?.UpdateStockPositions(list);
         }
 
         private void Instance_OnMarketServerUpdated(object sender, EventArgs e)
@@ -212,7 +212,14 @@ namespace Jallazo.BizAdapter
                     isCondOrderUpdated = false;
                     // Every order is rewritten to shared memory, not only running ones, so the
                     // helper also learns which ones have stopped.
-                    UpdateToMemory(userDefMsgModel.GetCurStkCombCondOrders());
+                    try
+                    {
+                        UpdateToMemory(userDefMsgModel.GetCurStkCombCondOrders());
+                    }
+                    catch (Exception ex)
+                    {
+                        TraceHelper.Default.Error(ex.ToString());
+                    }
                 }
                 Thread.Sleep(50);
             }
@@ -245,7 +252,7 @@ namespace Jallazo.BizAdapter
             field.InvestorID = data.InvestorID;
             field.ShareholderID = data.ShareholderID;
             //根据触发价格类型重新计算委托价
-            if (data.TriggerOrderPriceType != '1') //非自定义价格
+            if (data.TriggerOrderPriceType != '1' && data.TriggerOrderPriceType != '\0') //非自定义价格
             {
                 double dTmp = 0;
                 AppMarketData cacheMarket = PresenterHelper.FindCacheMarket(data.SecurityID, data.ExchangeIDStr, true);
@@ -278,7 +285,7 @@ namespace Jallazo.BizAdapter
                     field.LimitPrice = dTmp;
                 }
             }
-            else //自定义价格的话
+            else if (data.TriggerOrderPriceType == '1') //自定义价格的话
             {
                 // For a custom price, ticks are added only to limit orders. Other price types keep
                 // the saved price.
@@ -303,11 +310,11 @@ namespace Jallazo.BizAdapter
             if (Is_showCCTradesOnly)
             {
                 if (IsStockCombCondOrder(data))
-                    combCondTradeView.UpdateStockTrade(data);
+                    combCondTradeView?.UpdateStockTrade(data);
             }
             else
             {
-                combCondTradeView.UpdateStockTrade(data);
+                combCondTradeView?.UpdateStockTrade(data);
             }
         }
         /// <summary>
@@ -319,11 +326,11 @@ namespace Jallazo.BizAdapter
             if (Is_showCCOrdersOnly)
             {
                 if (IsStockCombCondOrder(data))
-                    combCondTradeView.UpdateStockOrder(data);
+                    combCondTradeView?.UpdateStockOrder(data);
             }
             else
             {
-                combCondTradeView.UpdateStockOrder(data);
+                combCondTradeView?.UpdateStockOrder(data);
             }
         }
 
@@ -1374,6 +1381,11 @@ namespace Jallazo.BizAdapter
             userDefMsgModel.Dispose();
 
             WebMarketHandler.Instance.OnMarketServerUpdated -= Instance_OnMarketServerUpdated;
+
+            if (SMMessageHandler.Handler != null)
+            {
+                SMMessageHandler.Handler.NofitySMMessageUpdated -= Handler_NofitySMMessageUpdated;
+            }
 
         }
 
