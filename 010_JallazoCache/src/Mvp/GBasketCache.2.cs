@@ -332,6 +332,7 @@ namespace Jallazo.Cache.Mvp
         {
             if (success)
             {
+                HandleGBasketOprtRsp(seqId, optType);
                 t_GBasketToOprt.Remove(seqId);
             }
         }
