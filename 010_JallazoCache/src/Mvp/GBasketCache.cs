@@ -317,6 +317,7 @@ namespace Jallazo.Cache.Mvp
             if (!success)
                 return;
 
+            HandleGBasketOprtRsp(seqId, optType);
             t_GBasketToOprt.Remove(seqId);
         }
 
