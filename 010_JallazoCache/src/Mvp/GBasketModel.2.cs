@@ -90,12 +90,12 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// Only the basket-updated handler is removed; the query handler stays attached, so the
-        /// cache keeps a reference to this model.
+        /// Both handlers are removed, so the cache no longer keeps a reference to this model.
         /// </summary>
         public void Dispose()
         {
             cache.evtSkGBasketUpdated -= Cache_evtSkGBasketUpdated;
+            cache.qryBasketEvt -= Cache_qryBasketEvt;
         }
     }
 }
