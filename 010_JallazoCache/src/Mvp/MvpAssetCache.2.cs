@@ -360,9 +360,9 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// Replaces a CQC credit funds record. Totals are first zeroed when a stored record exists.
-        /// They are then refilled from the real-time info for the same investor and server if that
-        /// is cached. Without real-time info the totals stay at zero.
+        /// Replaces a CQC credit funds record. Totals are first carried over from the stored record
+        /// when one exists. They are then refilled from the real-time info for the same investor
+        /// and server if that is cached.
         /// </summary>
         public void WriteCQCCreditAsset(AppCreditTradingAccountData data, bool islast)
         {
@@ -375,6 +375,10 @@ namespace Jallazo.Cache.Mvp
                 double cp = 0;
                 if (CreditCQCAssetColl.TryGetValue(data.PrimaryCQCKey, out assetInDb))
                 {
+                    totalAsset = assetInDb.CreditTotalAsset;
+                    totalValue = assetInDb.CreditTotalValue;
+                    totalProfit = assetInDb.CreditTotalProfit;
+                    cp = assetInDb.CreditPositionProfit;
                     if (assetInDb.CreditTotalAsset >= 0)
                     {
                         data.CreditTotalAsset = totalAsset;
@@ -524,8 +528,8 @@ namespace Jallazo.Cache.Mvp
         }
  
         /// <summary>
-        /// Same repo addition as WriteLastTotalAsset(list), and it runs over stockAssetColl as
-        /// well. It also rebuilds the total and today's profit and always raises the CQC stock
+        /// Same repo addition as WriteLastTotalAsset(list), but it runs over stockCQCAssetColl.
+        /// It also rebuilds the total and today's profit and always raises the CQC stock
         /// event.
         /// </summary>
         public void WriteCQCToraAsset(List<AppPrematuiityRepoOrderData> reqOrderDataList)
@@ -533,7 +537,7 @@ namespace Jallazo.Cache.Mvp
             //为了避免资产列表时间滞后相加，改为统一在资产最后时间执行
             if (stockCQCAssetColl != null && reqOrderDataList != null)
             {
-                stockAssetColl.Values.ToList().ForEach(x =>
+                stockCQCAssetColl.Values.ToList().ForEach(x =>
                 {
                     //差价单未归档的预约购回（未归档的已经再资产列表计算了）
                     double perValume = reqOrderDataList.FindAll(y => y.ExpireDay != Global.TradingDate && y.ServerID.ToString() == x.ServerId).Sum(z => z.RepoTotalMoney);
@@ -541,9 +545,9 @@ namespace Jallazo.Cache.Mvp
                     //总资产需增加提前购回金额
                     x.LastMarketValue = x.LastMarketValue+perValume;
                     x.PerValume = perValume;
-                    // The repo amount stands in for market value in the total. Example: available
-                    // 50000 + repo 20000 + frozen 1000 + fee 5 = 71005.00.
-                    x.AssetTotal = System.Math.Round(x.AssetAvailable + perValume + x.FrozenCash + x.FrozenCommion
+                    // The held market value goes into the total. Example: available 50000 +
+                    // market value 20000 + frozen 1000 + fee 5 = 71005.00.
+                    x.AssetTotal = System.Math.Round(x.AssetAvailable + x.AssetMargin + x.FrozenCash + x.FrozenCommion
                          + x.UnDeliveredFrozenCash + x.UnDeliveredFrozenCommission, 2);
                     // Today's profit = total - previous balance - yesterday's value - deposits +
                     // withdrawals. Example: 71005 - 10000 - 60000 - 0 + 0 = 1005.00.
@@ -714,8 +718,11 @@ namespace Jallazo.Cache.Mvp
                     assetInDb.AssetJDAvailable = data.UsefulMoney;
                     assetInDb.AssetJDFetchLimit = data.FetchLimit;
                 }
-                mCreditRealTimeInfo.AssetJDAvailable = data.UsefulMoney;
-                mCreditRealTimeInfo.AssetJDFetchLimit = data.FetchLimit;
+                if (mCreditRealTimeInfo != null)
+                {
+                    mCreditRealTimeInfo.AssetJDAvailable = data.UsefulMoney;
+                    mCreditRealTimeInfo.AssetJDFetchLimit = data.FetchLimit;
+                }
 
                 AppCreditRealTimeCreditInfoData tempInfo = null;
                 if (mCreditCQCInfoSrc.TryGetValue(data.Prmkey, out tempInfo))
