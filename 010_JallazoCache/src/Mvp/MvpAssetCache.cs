@@ -429,6 +429,10 @@ namespace Jallazo.Cache.Mvp {
 				double dCreditTotalProfit = 0;
 				double dCreditPositionProfit = 0;
 				if (this.CreditCQCAssetColl.TryGetValue(data.PrimaryCQCKey, out dataInner)) {
+					dCreditTotalAsset = dataInner.CreditTotalAsset;
+					dCreditTotalValue = dataInner.CreditTotalValue;
+					dCreditTotalProfit = dataInner.CreditTotalProfit;
+					dCreditPositionProfit = dataInner.CreditPositionProfit;
 					if (dataInner.CreditTotalAsset >= 0) {
 						data.CreditTotalAsset = dCreditTotalAsset;
 						data.CreditTotalValue = dCreditTotalValue;
@@ -590,13 +594,13 @@ namespace Jallazo.Cache.Mvp {
 			// Like the overload above, each call adds to LastMarketValue. The event fires even
 			// when the list is null.
 			if (this.stockCQCAssetColl != null && reqOrderDataList != null) {
-				this.stockAssetColl.Values.ToList().ForEach(x =>
+				this.stockCQCAssetColl.Values.ToList().ForEach(x =>
 				{
 					// 对应前置的客户
 					double lastMarketValue = reqOrderDataList.FindAll(y => y.ExpireDay != Global.TradingDate && y.ServerID.ToString() == x.ServerId).Sum(z=>z.RepoTotalMoney);
 					x.LastMarketValue = x.LastMarketValue + lastMarketValue;
 					x.PerValume = lastMarketValue;
-					x.AssetTotal = Math.Round(x.AssetAvailable + lastMarketValue + x.FrozenCash + x.FrozenCommion + x.UnDeliveredFrozenCash + x.UnDeliveredFrozenCommission, 2);
+					x.AssetTotal = Math.Round(x.AssetAvailable + x.AssetMargin + x.FrozenCash + x.FrozenCommion + x.UnDeliveredFrozenCash + x.UnDeliveredFrozenCommission, 2);
 					// This is today's profit net of cash movements: total minus yesterday's
 					// balance and holdings minus deposits plus withdrawals. For example, 35505 −
 					// 10000 − 24000 − 1000 + 0 gives 505.
