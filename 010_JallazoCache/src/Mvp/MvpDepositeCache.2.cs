@@ -495,7 +495,8 @@ namespace Jallazo.Cache.Mvp
             {
 
                 BankAccount bankdata =  toraAsset.BankAccountList.FirstOrDefault(x => x.BankAccountId == data.BankAccountId);
-                bankdata.Balance = data.BankBalance;
+                if (bankdata != null)
+                    bankdata.Balance = data.BankBalance;
                 if (islast)
                     OnMvpToraBankBalanceUpdated?.Invoke();
             }
@@ -508,7 +509,8 @@ namespace Jallazo.Cache.Mvp
             if (data.ServerId == creditAsset.ServerId)
             {
                 BankAccount bankdata = creditAsset.BankAccountList.FirstOrDefault(x => x.BankAccountId == data.BankAccountId);
-                bankdata.Balance = data.BankBalance;
+                if (bankdata != null)
+                    bankdata.Balance = data.BankBalance;
                 if (islast)
                     OnMvpCreditBankBalanceUpdated?.Invoke();
             }
@@ -547,7 +549,8 @@ namespace Jallazo.Cache.Mvp
                     if (x.ServerId == data.ServerId)
                     {
                         BankAccount bankdata = x.BankAccountList.FirstOrDefault(y => y.BankAccountId == data.BankAccountID);
-                        bankdata.Balance = data.Amount;
+                        if (bankdata != null)
+                            bankdata.Balance = data.Amount;
                         if (islast)
                             OnMvpOptionBankBalanceUpdated?.Invoke();
                     }
