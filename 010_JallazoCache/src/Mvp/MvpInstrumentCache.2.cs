@@ -630,7 +630,7 @@ namespace Jallazo.Cache.Mvp
                     S01SpotBasketItemData item = new S01SpotBasketItemData
                     {
                         SecurityId = pInst.SecurityID,
-                        ExchangeId = ((TTORATstpExchangeIDType)pInst.ExchangeID).GetEnumFieldDescription(),
+                        ExchangeId = ((TTORATstpExchangeIDType)pInst.memberExchangeID).GetEnumFieldDescription(),
                         Volume = pInst.Volume
                     };
                     data.Add(new Tuple<string, S01SpotBasketItemData>(key, item));
