@@ -220,14 +220,12 @@ namespace Jallazo.Cache.Mvp
         {
             if (data != null)
             {
-                // Check-then-add is not atomic, and the inner Dictionary is not thread-safe, so
-                // concurrent writers for one key can lose points.
-                if (!cqcMinETFCalc_map.ContainsKey(data.PrmKey))
-                {
-                    cqcMinETFCalc_map[data.PrmKey] = new Dictionary<string, AppMinETFCalcData>();
-                }
-
-                cqcMinETFCalc_map[data.PrmKey][data.UpdateTime] = data;
+                // Each write stores a new inner Dictionary, so one already handed out is never
+                // modified.
+                cqcMinETFCalc_map.AddOrUpdate(
+                    data.PrmKey,
+                    k => new Dictionary<string, AppMinETFCalcData> { { data.UpdateTime, data } },
+                    (k, old) => new Dictionary<string, AppMinETFCalcData>(old) { [data.UpdateTime] = data });
             }
 
             if (IsLast)
@@ -248,7 +246,8 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// Returns the live inner dictionary, not a copy, and null for an unknown key.
+        /// Returns the current inner dictionary, which later writes replace rather than modify, and
+        /// null for an unknown key.
         /// </summary>
         public Dictionary<string, AppMinETFCalcData> CQCMinETFCalcData(string prmKey)
         {
