@@ -319,6 +319,7 @@ namespace Jallazo.Cache.Mvp
                         // of the two rows are also added together.
                         if (oldPos.Position > 0)
                         {
+                            double newMarketValue = pos.MarketValue;
                             pos.CurPrice = oldPos.CurPrice;
                             pos.MarketValue = oldPos.MarketValue;
                             pos.PositionCostPrice = oldPos.PositionCostPrice;
@@ -334,9 +335,9 @@ namespace Jallazo.Cache.Mvp
                                 pos.Position += oldPos.Position;
                                 pos.YdPosition = pos.Position - pos.TdPosition;
                                 pos.AvailablePosition += oldPos.AvailablePosition;
-                                // MarketValue was already copied from the old row just above, so
-                                // this addition doubles the old value onto the new row.
-                                pos.MarketValue += oldPos.MarketValue;
+                                // MarketValue is the sum of the new row's own value and the old
+                                // row's value.
+                                pos.MarketValue = newMarketValue + oldPos.MarketValue;
                                 pos.PositionCost =pos.PositionCost + oldPos.PositionCost;
                                 pos.PositionHoldingCost = pos.PositionHoldingCost + oldPos.PositionHoldingCost;
                                 pos.UseMargin += oldPos.UseMargin;
