@@ -209,12 +209,16 @@ namespace Jallazo.Cache.Mvp
                 }
                 else if (optType == SKOperationType.Upt)
                 {
-                    // The indexer throws KeyNotFoundException if the basket is no longer cached,
-                    // for example after ClearCache.
-                    spotBasketMap[data.BasketName].UptItems(data.BasketItems);
-                    if (OnBasketUpdated != null)
-                        OnBasketUpdated(spotBasketMap[data.BasketName], SKOperationType.Upt);
-                    WriteLogModel.Instance.Log(new AppLogData(AppLogLevel.Info, "股票篮子" + data.BasketName + "已更新", "", AppLogCategory.QuoteSketonS04));
+                    // A basket that is no longer cached, for example after ClearCache, is
+                    // skipped.
+                    S01SpotBasketData outData;
+                    if (spotBasketMap.TryGetValue(data.BasketName, out outData))
+                    {
+                        outData.UptItems(data.BasketItems);
+                        if (OnBasketUpdated != null)
+                            OnBasketUpdated(outData, SKOperationType.Upt);
+                        WriteLogModel.Instance.Log(new AppLogData(AppLogLevel.Info, "股票篮子" + data.BasketName + "已更新", "", AppLogCategory.QuoteSketonS04));
+                    }
                 }
             }
         }
