@@ -183,6 +183,8 @@ namespace Jallazo.Cache.Mvp
 			mCreditCQCOrderMap.Clear();
 			mCreditTransferMap.Clear();
             mCreditCQCTransferMap.Clear();
+            mCreditCondOrderMap.Clear();
+            mCreditDebtExtendMap.Clear();
             // for 期权
             optionOrderMap.Clear();
             optionCQCOrderMap.Clear();
