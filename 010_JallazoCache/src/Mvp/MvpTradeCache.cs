@@ -343,6 +343,8 @@ namespace Jallazo.Cache.Mvp
             mCreditCQCOrderMap.Clear();
             mCreditTransferMap.Clear();
             mCreditCQCTransferMap.Clear();
+            mCreditCondOrderMap.Clear();
+            mCreditDebtExtendMap.Clear();
 
             // 期权
             optionOrderMap.Clear();
