@@ -105,6 +105,9 @@ namespace Jallazo.Cache.Mvp
             
             mQfOrderSrc.Clear();
             mQfOrderToOprt.Clear();
+
+            tradeModel = new TradeUpdateModel();
+            tradeModel.evtToraOrderUpdated += TradeModel_evtToraOrderUpdated;
         }
 
         /// <summary>
@@ -306,15 +309,15 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// Start adds the record and stop removes it, and only when a pending request exists. The
-        /// pending entry is dropped in every case, including other operation types.
+        /// Start adds the record and stop removes it, and only on success when a pending request
+        /// exists. The pending entry is dropped in every case, including other operation types.
         /// </summary>
         public void WriteQFIIOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
             if (optType == SKOperationType.QFII_START)
             {
                 QFOrderData od;
-                if (mQfOrderToOprt.TryGetValue(seqId, out od))
+                if (success && mQfOrderToOprt.TryGetValue(seqId, out od))
                 {
                     mQfOrderSrc[od.QFOrderRecordID] = od;
                     evtQFIIRecordUpdated?.Invoke(null, null);
@@ -323,7 +326,7 @@ namespace Jallazo.Cache.Mvp
             else if (optType == SKOperationType.QFII_STOP)
             {
                 QFOrderData od;
-                if (mQfOrderToOprt.TryGetValue(seqId, out od))
+                if (success && mQfOrderToOprt.TryGetValue(seqId, out od))
                 {
                     QFOrderData tmp;
                     mQfOrderSrc.TryRemove(od.QFOrderRecordID, out tmp);
