@@ -77,8 +77,8 @@ namespace Jallazo.Cache.Mvp
 
         /// <summary>
         /// The handler is detached and the model disposed first so no order update lands while the
-        /// maps are cleared. tradeModel is not recreated, so this instance receives no further
-        /// order updates afterwards.
+        /// maps are cleared. A new tradeModel is then created and subscribed, so this instance
+        /// receives order updates again afterwards.
         /// </summary>
         public void DoClearCache()
         {
@@ -93,6 +93,9 @@ namespace Jallazo.Cache.Mvp
             this.mTmpOrderVolumes.Clear();
             this.mQfOrderSrc.Clear();
             this.mQfOrderToOprt.Clear();
+
+            tradeModel = new TradeUpdateModel();
+            tradeModel.evtToraOrderUpdated += this.TradeModel_evtToraOrderUpdated;
         }
 
         public event OnDeepOrderUpdated evtDeepOrderUpdated;
@@ -303,15 +306,15 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// The success flag is not consulted. Whenever seqId is pending, an insert stores the order
-        /// and a cancel removes it, and the pending entry is dropped for every operation type.
+        /// Only on success, when seqId is pending, an insert stores the order and a cancel removes
+        /// it; the pending entry is dropped for every operation type.
         /// </summary>
         public void WriteQFIIOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
             if (optType == SKOperationType.CInsert)
             {
                 QFOrderData writedData;
-                if (mQfOrderToOprt.TryGetValue(seqId, out writedData))
+                if (success && mQfOrderToOprt.TryGetValue(seqId, out writedData))
                 {
                     mQfOrderSrc[writedData.QFOrderRecordID] = writedData;
                     evtQFIIRecordUpdated?.Invoke(null, null);
@@ -320,7 +323,7 @@ namespace Jallazo.Cache.Mvp
             else if (optType == SKOperationType.CCancel)
             {
                 QFOrderData delData;
-                if (mQfOrderToOprt.TryGetValue(seqId, out delData))
+                if (success && mQfOrderToOprt.TryGetValue(seqId, out delData))
                 {
                     QFOrderData removedValue;
                     mQfOrderSrc.TryRemove(delData.QFOrderRecordID, out removedValue);
