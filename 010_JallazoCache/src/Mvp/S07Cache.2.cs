@@ -115,8 +115,9 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// On failure a message is built per operation type but not passed on. The pending entry is
-        /// removed in every case, so a later response for the same sequence id finds nothing.
+        /// On failure a message is built per operation type and, when a pending request exists for
+        /// the sequence id, it is marked 'F' and passed on through the failure event. The pending
+        /// entry is removed in every case, so a later response for the same sequence id finds nothing.
         /// </summary>
         public void WriteS5OrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
@@ -146,6 +147,19 @@ namespace Jallazo.Cache.Mvp
                 else if (optType == SKOperationType.PauseS05Comb)
                 {
                     prefix = "停止股票篮子委托时出现异常";
+                }
+                if (mCombOrderToOprt.TryGetValue(seqId, out var failed))
+                {
+                    failed.iStatus = 'F';
+                    S05CombOrderEventArgs args = new S05CombOrderEventArgs()
+                    {
+                        target = failed,
+                        message = prefix,
+                        seqenceId = seqId,
+                        OptType = optType
+                    };
+                    if (failed.szNode == MtpNodeManger.Dft.CurCRTNode.nodeIdStr)
+                        OnS05CombOrderFailed?.Invoke(this, args);
                 }
             }
             mCombOrderToOprt.Remove(seqId);
