@@ -136,6 +136,14 @@ namespace Jallazo.Cache.Mvp
                 {
                     strMsg = "更新股票篮子委托时出现异常";
                 }
+                S05CombOrderData failedData;
+                if (mCombOrderToOprt.TryGetValue(seqId, out failedData))
+                {
+                    failedData.iStatus = 'F';
+                    var failedArgs = new S05CombOrderEventArgs { target = failedData, message = strMsg, seqenceId = seqId, Id = failedData.szCombOrderID, OptType = optType };
+                    if (Global.IsCRTMultiNode || failedData.szNode == MtpNodeManger.Dft.CurCRTNode?.nodeIdStr)
+                        OnS05CombOrderFailed?.Invoke(this, failedArgs);
+                }
             }
 
             // Runs whatever the outcome, so a repeated response for the same seqId finds no
