@@ -55,7 +55,6 @@ namespace Jallazo.Cache.Mvp
             this.cache.OnMvpCreditCQCRealTimeInfoUpdated += new DlgMvpCrtAssetUpdated(Cache_OnMvpCreditCQCRealTimeInfoUpdated);
             this.cache.OnMvpCreditInfoUpdated += new DlgMvpAssetUpdated(Cache_OnMvpCreditInfoUpdated);
             this.cache.OnMvpCreditCQCInfoUpdated += new DlgMvpAssetUpdated(Cache_OnMvpCreditCQCInfoUpdated);
-            this.cache.OnMvpCreditAssetUpdated += new DlgMvpCreditAssetUpdatedSingle(Cache_OnMvpCreditAssetUpdated);
             this.cache.OnMvpCreditInterestRateUpdated += new DlgMvpAssetUpdated(Cache_OnMvpCreditInterestRateUpdated);
             this.cache.OnCreditIPONumberResultUpdated += new DlgMvpAssetUpdated(Cache_OnCreditIPONumberResultUpdated);
             this.cache.OnCreditIPOMatchNumberResultUpdated += new DlgMvpAssetUpdated(Cache_OnCreditIPOMatchNumberResultUpdated);
@@ -436,6 +435,8 @@ namespace Jallazo.Cache.Mvp
             this.cache.OnOptionCQCAssetUpdated -= new DlgMvpAssetUpdated(Cache_OnOptionCQCAssetUpdated);
             this.cache.OnMvpCreditCQCRealTimeInfoUpdated -= new DlgMvpCrtAssetUpdated(Cache_OnMvpCreditCQCRealTimeInfoUpdated);
             this.cache.OnMvpCreditCQCInfoUpdated -= new DlgMvpAssetUpdated(Cache_OnMvpCreditCQCInfoUpdated);
+            this.cache.OnMvpToraCQCAssetUpdated -= new DlgMvpAssetUpdated(Cache_OnMvpToraCQCAssetUpdated);
+            this.cache.OnMvpCreditCQCAssetUpdated -= new DlgMvpAssetUpdated(Cache_OnMvpCreditCQCAssetUpdated);
         }
     }
 }
