@@ -101,9 +101,9 @@ namespace Jallazo.Cache
                         SeqId = seqId
                     };
 
-                    // Unlike the push path, this comparison does not check the current credit node
-                    // for null first.
-                    if (data.szNode == MtpNodeManger.Dft.CurCRTNode.nodeIdStr)
+                    // With no current credit node, for example after a credit logout, the failure
+                    // is still reported.
+                    if (MtpNodeManger.Dft.CurCRTNode == null || data.szNode == MtpNodeManger.Dft.CurCRTNode.nodeIdStr)
                         SkBelsaRioOprtFailed?.Invoke(this, em);
                 }
                 else
