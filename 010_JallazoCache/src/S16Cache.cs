@@ -103,7 +103,7 @@ namespace Jallazo.Cache
 
             if (MtpNodeManger.Dft.CurCRTNode != null && data.szNode == MtpNodeManger.Dft.CurCRTNode.nodeIdStr)
                 SkBelsaRioChanged?.Invoke(null, arg);
-            if (Global.IsCRTMultiNode)
+            else if (Global.IsCRTMultiNode)
                 SkBelsaRioChanged?.Invoke(null, arg);
 
         }
@@ -140,7 +140,7 @@ namespace Jallazo.Cache
                         errMsg = errMsg,
                         SeqId = seqId,
                     };
-                    if (Global.IsCRTMultiNode || data.szNode == MtpNodeManger.Dft.CurCRTNode.nodeIdStr)
+                    if (Global.IsCRTMultiNode || MtpNodeManger.Dft.CurCRTNode == null || data.szNode == MtpNodeManger.Dft.CurCRTNode.nodeIdStr)
                         SkBelsaRioOprtFailed?.Invoke(this, arg);
                 }
                 else
