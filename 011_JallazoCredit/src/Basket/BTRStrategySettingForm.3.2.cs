@@ -218,9 +218,9 @@ namespace Jallazo.Credit.Basket
 			this.VWAPPLUSPage.PageVisible = false;
 			this.TWAPAddPage.PageVisible = false;
 			this.twapPage.PageVisible = false;
-			// NormalTradePage was just shown by the loop and is hidden again here. Its key still
-			// decides the selected page if the setting's method is TradeMethod_Normal.
-			this.NormalTradePage.PageVisible = false;
+			// NormalTradePage was just shown by the loop and is hidden again here, unless the
+			// setting's method is TradeMethod_Normal, in which case it stays shown and selected.
+			this.NormalTradePage.PageVisible = settings.TradeMethod == TradeMethodType.TradeMethod_Normal;
 		}
 
 		/// <summary>
