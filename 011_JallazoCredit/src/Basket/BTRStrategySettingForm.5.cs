@@ -181,6 +181,11 @@ namespace Jallazo.Credit.Basket
                     cbTwapAddPriceType.SelectedIndex =
                         suanfaPriceType.FindIndex((S05OrderPriceType)setting.PriceType);
 
+                    if (cbTwapAddPriceType.SelectedIndex == -1)
+                    {
+                        cbTwapAddPriceType.SelectedIndex = 0;
+                    }
+
                     switch (setting.Priority)
                     {
                         case 'a':
@@ -279,14 +284,14 @@ namespace Jallazo.Credit.Basket
                             break;
                     }
 
-                    // Only '1' and '2' are mapped. Any other sendType leaves the volume-type combo
+                    // Only 1 and 2 are mapped. Any other sendType leaves the volume-type combo
                     // unchanged.
                     switch (setting.sendType)
                     {
-                        case '1':
+                        case 1:
                             cbICEVolumeType.SelectedIndex = 0;
                             break;
-                        case '2':
+                        case 2:
                             cbICEVolumeType.SelectedIndex = 1;
                             break;
                     }
