@@ -278,9 +278,9 @@ namespace Jallazo.Credit.Basket
                         }
 
                         spinVWAPFreq_Sell.Value = (decimal)setting.OrderInsertFreq;
-                        // Only the sell start date is loaded; the sell end date keeps the value
-                        // set by InitTime.
+                        // The sell start and end dates are loaded the same way as the buy dates.
                         dateVWAPStart_Sell.DateTime = DateTime.ParseExact(GetStandTimeStr(setting.StartDate, "/"), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
+                        dateVWAPEnd_Sell.DateTime = DateTime.ParseExact(GetStandTimeStr(setting.EndDate, "/"), "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
 
                         timeVWAPStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                         timeVWAPEnd_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
@@ -388,14 +388,14 @@ namespace Jallazo.Credit.Basket
                             default:
                                 break;
                         }
-                        // sendType '1' and '2' pick the first and second volume option; other
+                        // sendType 1 and 2 pick the first and second volume option; other
                         // codes leave the combo unchanged.
                         switch (setting.sendType)
                         {
-                            case '1':
+                            case 1:
                                 cbICEVolumeType.SelectedIndex = 0;
                                 break;
-                            case '2':
+                            case 2:
                                 cbICEVolumeType.SelectedIndex = 1;
                                 break;
                             default:
@@ -450,10 +450,10 @@ namespace Jallazo.Credit.Basket
                         }
                         switch (setting.sendType)
                         {
-                            case '1':
+                            case 1:
                                 cbICEVolumeType_Sell.SelectedIndex = 0;
                                 break;
-                            case '2':
+                            case 2:
                                 cbICEVolumeType_Sell.SelectedIndex = 1;
                                 break;
                             default:
