@@ -439,12 +439,12 @@ namespace Jallazo.Credit.Basket
 
                     if (ck_VWAP_BeginDate_Sell.Checked)
                     {
-                        setting_Sell.StartDate = dateVWAPStart.DateTime.ToString("yyyyMMdd");
+                        setting_Sell.StartDate = dateVWAPStart_Sell.DateTime.ToString("yyyyMMdd");
                     }
 
                     if (ck_VWAP_EndDate_Sell.Checked)
                     {
-                        setting_Sell.EndDate = dateVWAPEnd.DateTime.ToString("yyyyMMdd");
+                        setting_Sell.EndDate = dateVWAPEnd_Sell.DateTime.ToString("yyyyMMdd");
                     }
 
                     if (ck_VWAP_BeginTime_Sell.Checked)
