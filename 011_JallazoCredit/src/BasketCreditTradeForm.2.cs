@@ -379,7 +379,7 @@ namespace Jallazo.Credit
 
         private void RgCreditQuotaType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            (bsCreditDebts.DataSource as List<GBasketItemData>).ForEach(x =>
+            (bsCreditDebts.DataSource as List<GBasketItemData>)?.ForEach(x =>
             {
                 x.CreditQuotaType = CreditQuotaTypeTx;
             });
@@ -851,6 +851,10 @@ namespace Jallazo.Credit
         private void MoveCheckItem(int direction)
         {
             int index = clb_SellRepaySecurity.SelectedIndex;
+            if (index < 0)
+            {
+                return;
+            }
             // sourceIndex is the destination slot. The top and bottom edges are rejected below, so
             // it stays in range.
             int sourceIndex = index + direction;
@@ -1124,6 +1128,7 @@ namespace Jallazo.Credit
             this.BeginInvoke((EventHandler)((a, b) =>
             {
                 clb_SellRepaySecurity.BeginUpdate();
+                clb_SellRepaySecurity.Items.Clear();
                 foreach (AppCreditCreditDebtData key in m_CreditDebtSrc.ToArray())
                 {
                     clb_SellRepaySecurity.Items.Add(key.RepayMoneyDiaplayStr);
