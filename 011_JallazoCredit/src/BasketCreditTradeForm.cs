@@ -150,7 +150,7 @@ namespace Jallazo.Credit
         /// </summary>
         private void RgCreditQuotaType_SelectedIndexChanged(object sender, EventArgs e) {
             (bsCreditDebts.DataSource as List<GBasketItemData>)
-                .ForEach(x => {
+                ?.ForEach(x => {
                     x.CreditQuotaType = CreditQuotaTypeTx;
                 });
 
@@ -1117,6 +1117,7 @@ namespace Jallazo.Credit
             this.BeginInvoke(new EventHandler((s, e) =>
             {
                 this.clb_SellRepaySecurity.BeginUpdate();
+                this.clb_SellRepaySecurity.Items.Clear();
                 foreach (AppCreditCreditDebtData item in this.m_CreditDebtSrc.ToArray())
                 {
                     this.clb_SellRepaySecurity.Items.Add(item.RepayMoneyDiaplayStr);
