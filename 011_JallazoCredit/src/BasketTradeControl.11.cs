@@ -248,13 +248,7 @@ namespace Jallazo.Credit
                     Dictionary<string, AppLiShiCreditTradeDataItem> tradeSrc = new Dictionary<string, AppLiShiCreditTradeDataItem>();
                     AppCreditTradeData[] tempTradeArray = this.tradeDisplayCtrl.AllTrades.ToArray();
                     int tradeArrayLen = tempTradeArray.Length;
-                    // CalcCreditTradePool returns early on an empty list without clearing, so the
-                    // pool must be cleared here. Otherwise rows from earlier trades would remain.
-                    if (tradeArrayLen <= 0)
-                    {
-                        this.creditTradePoolSrc.Clear();
-                    }
-                    else
+                    if (tradeArrayLen > 0)
                     {
                         for (int i = 0; i < tradeArrayLen; ++i)
                         {
@@ -266,11 +260,21 @@ namespace Jallazo.Credit
                         // The per-day average is set first. CalcCreditTradePool works on copies
                         // and then overwrites PriceAvg on the pooled rows with turnover / volume.
                         this.SetCreditTradePriceAvg_v2(tradeSrc);
-                        this.CalcCreditTradePool(tradeSrc.Values.ToList());
                     }
 
                     lockFlag = () =>
                     {
+                        // CalcCreditTradePool returns early on an empty list without clearing, so the
+                        // pool must be cleared here. Otherwise rows from earlier trades would remain.
+                        if (tradeArrayLen <= 0)
+                        {
+                            this.creditTradePoolSrc.Clear();
+                        }
+                        else
+                        {
+                            this.CalcCreditTradePool(tradeSrc.Values.ToList());
+                        }
+
                         this.tradeDisplayCtrl.UpdateDataSource(this.creditTradePoolSrc, TradeDataDisplayPageType.CreditGroupByOrderView);
 
                         if (creditOrderFundDetail != null)
