@@ -515,7 +515,7 @@ namespace Jallazo.Credit
                     }
                 }
                 //检查是否有卖出信号
-                var allSig = recordData.ChildOrderRecords.FindAll(x => x.Direction == 'j');
+                var allSig = recordData.ChildOrderRecords?.FindAll(x => x.Direction == 'j');
                 //查询股份库存
                 if (allSig != null && allSig.Count > 0)
                 {
@@ -523,7 +523,7 @@ namespace Jallazo.Credit
                 }
 
                 //检查是否存在买券还券
-                var allSigRepay = recordData.ChildOrderRecords.FindAll(x => x.Direction == 'i' || x.Direction == 'm');
+                var allSigRepay = recordData.ChildOrderRecords?.FindAll(x => x.Direction == 'i' || x.Direction == 'm');
                 //查询负债
                 if (allSigRepay != null && allSigRepay.Count > 0)
                 {
@@ -535,9 +535,9 @@ namespace Jallazo.Credit
                 basketTradeRecordSrc[recordData.basketRecordID] = recordData;
                 // Instrument data and policy volumes are filled only when every child has a
                 // positive exePrice. A single price at or below zero skips both.
-                var checkBidPrice = recordData.ChildOrderRecords.Find(x => x.exePrice <= 0);
+                var checkBidPrice = recordData.ChildOrderRecords?.Find(x => x.exePrice <= 0);
 
-                if (checkBidPrice == null)
+                if (checkBidPrice == null && recordData.ChildOrderRecords != null)
                 {
                     recordData.ChildOrderRecords.ForEach(x =>
                     {
@@ -555,7 +555,7 @@ namespace Jallazo.Credit
                 recordData.ServerId = MtpNodeManger.Dft.CurCRTNode.nodeId;
                 // Iterates a snapshot, so records added to ChildOrderRecords by the Gen calls are
                 // not visited and do not break the enumeration.
-                recordData.ChildOrderRecords.ToList().ForEach(x =>
+                recordData.ChildOrderRecords?.ToList().ForEach(x =>
                 {
                     x.PostionVolume = presenter.CalculateHuanQuanKeYong(x.SecurityID + "." + x.ExchangeID);
                     // Only new recorder-type children with a positive volume and a parent basket
@@ -576,7 +576,7 @@ namespace Jallazo.Credit
                 mInterestedBasket = recordData;
                 // Focus goes to the last basket that has children. For example, 3 such baskets
                 // give index 2, and none gives -1.
-                livingOrderFocusRowIndex = basketTradeRecordSrc.Values.ToList().FindAll(x => x.ChildOrderRecords.Count > 0).Count - 1;
+                livingOrderFocusRowIndex = basketTradeRecordSrc.Values.ToList().FindAll(x => x.ChildOrderRecords?.Count > 0).Count - 1;
                 UpdateBarketDataSource();
             }
 
