@@ -50,8 +50,14 @@ namespace Jallazo.Credit
                         presenter.HandleBTRQryStatus(TradeMethodType.HTSC);
                     }
                 }
-                System.Threading.Thread.Sleep(5000);
-                btn_RefshStatus.Enabled = true;
+                System.Windows.Forms.Timer reEnableTimer = new System.Windows.Forms.Timer { Interval = 5000 };
+                reEnableTimer.Tick += (c, d) =>
+                {
+                    reEnableTimer.Stop();
+                    reEnableTimer.Dispose();
+                    btn_RefshStatus.Enabled = true;
+                };
+                reEnableTimer.Start();
             }));
         }
 
