@@ -319,6 +319,9 @@ namespace Jallazo.Credit
 
         private void BasketTradeControl_Disposed(object sender, EventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.SKAccountLogined -= Default_SKAccountLogined;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             updGruiTimer.Stop();
             updGruiTimer = null;
             updGruiChdTimer.Stop();
