@@ -448,6 +448,8 @@ namespace Jallazo.Credit
             }
         }
 
+        private Font liveOrderDirectionBoldFont;
+
         private void GridViewLiveOrder_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             if (!PrivateSettingConfigManager.PrivateSetting.Credit.ShowUnfilledOrderInDifferentColor)
@@ -462,7 +464,9 @@ namespace Jallazo.Credit
             }
             else if (e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                if (liveOrderDirectionBoldFont == null)
+                    liveOrderDirectionBoldFont = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = liveOrderDirectionBoldFont;
                 var r = ((GridView)sender).GetRow(e.RowHandle);
                 // Orders that are neither buy nor sell keep the default colour, but the bold font
                 // is still applied.
