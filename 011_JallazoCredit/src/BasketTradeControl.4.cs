@@ -567,12 +567,18 @@ namespace Jallazo.Credit
 				{
 					PostionProfitCalcPresenter.Instance.DelConfigData(AppAssetType.Credit, data[i].DispPrmKey);
 					data.RemoveAt(i);
+					continue;
 				}
 
 				if (selectedPos != null && pos.PrimaryKey == selectedPos.PrimaryKey)
 				{
 					dsID = i;
 				}
+			}
+
+			if (dsID >= 0)
+			{
+				dsID = data.FindIndex(x => x.PrimaryKey == selectedPos.PrimaryKey);
 			}
 
 			src.Clear();
@@ -607,7 +613,7 @@ namespace Jallazo.Credit
 				// grid is filled straight away.
 				if (mInterestedBasket == null && basketTradeRecordSrc.Values.Count > 0)
 				{
-					var t = basketTradeRecordSrc.Values.ToList().FindAll(x => x.ShowToUser);
+					var t = basketTradeRecordSrc.Values.ToList().FindAll(x => x.ChildOrderRecords != null && x.ChildOrderRecords.Count > 0 && x.ShowToUser);
 					for (int i = t.Count - 1; i >= 0; i--)
 					{
 						if (t[i].ShowToUser)
