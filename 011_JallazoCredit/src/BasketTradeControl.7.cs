@@ -743,7 +743,7 @@ namespace Jallazo.Credit
             mCancleSetOrderEditor.Buttons[1].Visible = false;
             mCancleSetOrderEditor.Buttons[2].Visible = false;
             mCancleSetOrderEditor.Buttons[3].Visible = true;
-            mCancleSetOrderEditor.Buttons[4].Visible = false;
+            mCancleSetOrderEditor.Buttons[4].Visible = true;
             mCancleSetOrderEditor.Buttons[5].Visible = false;
             mCancleSetOrderEditor.Buttons[6].Visible = false;
 
