@@ -635,7 +635,11 @@ namespace Jallazo.Credit
                     return;
                 this.presenter.HandleChdSE(child, actionType == 0);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                TraceHelper.Default.Error(ex.ToString());
+                MessageBox.Show(ex.Message, "提示");
+            }
         }
         #endregion
     }
