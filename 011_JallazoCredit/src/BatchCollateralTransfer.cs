@@ -179,14 +179,14 @@ namespace Jallazo.Credit
                     {
                         needUpdateStockPosition = false;
 
-                        UpdateCandList();
+                        XtraGridHelper.UpdateGuiByInvoker(this, new MethodInvoker(UpdateCandList));
                     }
                 }
 
                 if (needUpdateTransferTip)
                 {
                     needUpdateTransferTip = false;
-                    UpdateCreditTransferTip();
+                    XtraGridHelper.UpdateGuiByInvoker(this, new MethodInvoker(UpdateCreditTransferTip));
                 }
                 Thread.Sleep(1000);
             }
@@ -619,8 +619,7 @@ namespace Jallazo.Credit
                 default:
                     break;
             }
-            // The list may be rebuilt on the poller thread, so only the grid refresh is marshalled
-            // to the UI thread.
+            // The poller marshals this whole method to the UI thread, so the list is rebuilt there.
             MethodInvoker mi = () => { gridViewBatchCollateralTransfer.RefreshData(); };
             XtraGridHelper.UpdateGuiByInvoker(this, mi);
             UpdateCreditTransferTip();
