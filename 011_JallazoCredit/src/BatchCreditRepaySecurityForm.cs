@@ -233,24 +233,24 @@ namespace Jallazo.Credit {
 
         /// <summary>
         /// Background loop that polls the dirty flags once a second. The public Update* methods
-        /// only set flags, so the real work runs here, off the UI thread, with at most one run per
+        /// only set flags, and this loop runs the real work on the UI thread, at most one run per
         /// second for any burst of events.
         /// </summary>
         private void UpdateDebtInfo() {
             while (!isDisposed) {
                 if (isDebtInfoUpdated) {
                     isDebtInfoUpdated = false;
-                    IniCreditAndPositionData();
+                    Invoke(new Action(IniCreditAndPositionData));
                 }
                 // Buy-to-repay tracks orders and repay-with-shares tracks transfers. Each mode
                 // ignores the other's flag, so that flag stays set.
                 if (isOrderUpdated && isForBuyRepay) {
                     isOrderUpdated = false;
-                    UpdateCreditOrder();
+                    Invoke(new Action(UpdateCreditOrder));
                 }
                 if (isTransferUpdated && !isForBuyRepay) {
                     isTransferUpdated = false;
-                    UpdateCreditTransfer();
+                    Invoke(new Action(UpdateCreditTransfer));
                 }
                 Thread.Sleep(1000);
             }
@@ -343,9 +343,12 @@ namespace Jallazo.Credit {
                         RelativePosition = stupDatas[0].RelativePosition,
                         CreditDebtType = stupDatas[0].CreditDebtType,
                     };
-                    if (isReload) {
+                    AppCreditDebtParent lastParent;
+                    if (isReload || !creditDebtParents.TryGetValue(stupDataGrp.Key, out lastParent)) {
                         // isSelected isReload 状态为true时，使用全选状态
                         stupData.IsSelected = ceCheckAll.Checked;
+                    } else {
+                        stupData.IsSelected = lastParent.IsSelected;
                     }
                     foreach (var debt in stupDatas) {
                         stupData.Volume += debt.Volume;
@@ -365,7 +368,7 @@ namespace Jallazo.Credit {
                             // are new in this refresh keep the defaults.
                             var lastDebt = lastDebts.Find(x => x.CreditDebtID == debt.CreditDebtID);
                             if (lastDebt != null) {
-                                debt.ExecuteVolume = lastDebt.ExecuteVolume;
+                                debt.ExecuteVolume = Math.Min(lastDebt.ExecuteVolume, debt.UnpaidVolume - debt.RepayUntradeVolume);
                                 debt.IsSelected = lastDebt.IsSelected;
                                 debt.ExecuteStatus = lastDebt.ExecuteStatus;
                             }
@@ -517,7 +520,7 @@ namespace Jallazo.Credit {
                     if (itm2.ExecutePriceStr != "0")
                         itm.ExecutePriceStr = itm2.ExecutePriceStr;
                     if (itm2.ExecuteVolume != 0)
-                        itm.ExecuteVolume = itm2.ExecuteVolume;
+                        itm.ExecuteVolume = Math.Min(itm2.ExecuteVolume, itm.UnpaidVolume - itm.RepayUntradeVolume);
                     for (int i = 0; i < tmp.Count; i++) {
                         if (tmp[i].PrimaryKey == itm.PrimaryKey) {
                             tmp[i] = itm;
@@ -629,8 +632,8 @@ namespace Jallazo.Credit {
         }
 
         /// <summary>
-        /// Runs on the polling thread and on the UI thread (through CeCombineRepay_CheckedChanged
-        /// and UpdateCreditDebtParents setting the flag). In merged mode it pushes the parents to
+        /// Runs on the UI thread, through the polling loop (also after CeCombineRepay_CheckedChanged
+        /// and UpdateCreditDebtParents set the flag). In merged mode it pushes the parents to
         /// the multi-level grid. Otherwise it refreshes the flat grid through BeginInvoke.
         /// </summary>
         public void UpdateCreditTransfer() {
