@@ -461,8 +461,9 @@ namespace Jallazo.Credit.BelsaRio {
                         record.SZBasketName = basketSeries;
                         recordDates.Add(record);
                     }
-                } catch {
-
+                } catch (Exception ex) {
+                    otMsg = $"第{i + 1}行数据转换失败：{ex.Message}";
+                    return null;
                 }
             }
             return recordDates;
