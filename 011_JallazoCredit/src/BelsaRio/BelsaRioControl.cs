@@ -136,6 +136,8 @@ namespace Jallazo.Credit.BelsaRio
             multiLevelGridControl.StopTimer();
             isDisposedThread = true;
             InstrumentDataUpdatePresenter.Instance.updateInstrument -= ReloadInstrumentData;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
         }
 
         public void InitMainGTControl(BelsaRioMainControl gc)
@@ -395,12 +397,12 @@ namespace Jallazo.Credit.BelsaRio
                 if (this.IsDisposed) break;
                 if (hasPositionUpdated )
                 {
+                    hasPositionUpdated = false;
                     List<AppCreditPositionData> synPostions = presenter.LoadPositions();
                     tradeDisplayCtrl.UpdateDataSource(synPostions, TradeDataDisplayPageType.Position);
-                    hasPositionUpdated = false;
                 }
-                // The flag is cleared after the load. A position event that arrives during the
-                // load is therefore absorbed by this pass.
+                // The flag is cleared before the load. A position event that arrives during the
+                // load therefore triggers another pass.
                 System.Threading.Thread.Sleep(3000);
             }
         }
@@ -417,8 +419,8 @@ namespace Jallazo.Credit.BelsaRio
                 if (this.IsDisposed) break;
                 if (hasTradeUpdated)
                 {
-                    reLoadTradeData();
                     hasTradeUpdated = false;
+                    reLoadTradeData();
                 }
                 System.Threading.Thread.Sleep(1000);    
             }
@@ -468,7 +470,7 @@ namespace Jallazo.Credit.BelsaRio
             {
                 InitBelsaRioData();
                 tradeDisplayCtrl.ClearGui();
-                orderMapSrc.Clear();
+                lock (orderMapSrc) orderMapSrc.Clear();
                 hasTradeUpdated = true;
                 reLoadTradeData();
             });
@@ -799,7 +801,7 @@ namespace Jallazo.Credit.BelsaRio
         {
             if (this.presenter == null) return;
             GTTrdaeSrc.Clear();
-            orderMapSrc.Clear();
+            lock (orderMapSrc) orderMapSrc.Clear();
             List<BelsaRioRecordData> tmpSrc = presenter.GetBelsaRioData();
             if (tmpSrc != null)
             {
@@ -832,67 +834,70 @@ namespace Jallazo.Credit.BelsaRio
         private void reLoadTradeData()
         {
             if (this.presenter == null) return;
-            // Cleared before refilling so that orders which no longer come back from LoadOrders do
-            // not linger in the map.
-            orderMapSrc.Clear();
-            
-            AppCreditOrderData[] orders = presenter.LoadOrders().ToArray();
-            int orderLength = orders.Length;
-            for (int i = 0; i < orderLength; i++)
+            lock (orderMapSrc)
             {
-                AppCreditOrderData pOrder = orders[i];
-                AppOrderFuncType tempOrdType = pOrder.GetOrderFuncType();
-                if (AppOrderFuncType.S17MchartOrder == tempOrdType 
-                    || AppOrderFuncType.BelsaRioOrder == tempOrdType 
-                    || AppOrderFuncType.NetTradeInverstAccount == tempOrdType)
-                {
-                    orderMapSrc[pOrder.PrimaryKey] = pOrder;
-                }
-            }
-            List<AppCreditOrderData> tmpAllOrders = new List<AppCreditOrderData>();
-            if (_is_showGtOrdersOnly == true)
-            {
-                tmpAllOrders.AddRange(orderMapSrc.Values);
-            }
-            else
-            {
-                tmpAllOrders.AddRange(orders);
-            }
-            // The chart's order history is seeded once from the current snapshot. Later orders
-            // reach it one at a time through UpdateStkOrder.
-            if (is_firstShowH5Order)
-            {
-                UpdateH5Orders(tmpAllOrders);
-                is_firstShowH5Order = false;
-            }
-            this.tradeDisplayCtrl.UpdateDataSource(tmpAllOrders, TradeDataDisplayPageType.TradeOrder_Queue);
-            List<AppCreditTradeData> tradetmp = new List<AppCreditTradeData>();
-            AppCreditTradeData[] tradeDataItems = presenter.LoadTrades().ToArray();
-            if (_is_showBelsaRiosOnly == false)
-            {
-                tradetmp.AddRange(tradeDataItems);
-            }
-            else
-            {
-                orderLength = tradeDataItems.Length;
+                // Cleared before refilling so that orders which no longer come back from LoadOrders do
+                // not linger in the map.
+                orderMapSrc.Clear();
+
+                AppCreditOrderData[] orders = presenter.LoadOrders().ToArray();
+                int orderLength = orders.Length;
                 for (int i = 0; i < orderLength; i++)
                 {
-                    AppCreditTradeData pTrade = tradeDataItems[i];
-                    if (isMyBTRTrade(pTrade))
+                    AppCreditOrderData pOrder = orders[i];
+                    AppOrderFuncType tempOrdType = pOrder.GetOrderFuncType();
+                    if (AppOrderFuncType.S17MchartOrder == tempOrdType 
+                        || AppOrderFuncType.BelsaRioOrder == tempOrdType 
+                        || AppOrderFuncType.NetTradeInverstAccount == tempOrdType)
                     {
-                        tradetmp.Add(pTrade);
+                        orderMapSrc[pOrder.PrimaryKey] = pOrder;
                     }
                 }
-            }
+                List<AppCreditOrderData> tmpAllOrders = new List<AppCreditOrderData>();
+                if (_is_showGtOrdersOnly == true)
+                {
+                    tmpAllOrders.AddRange(orderMapSrc.Values);
+                }
+                else
+                {
+                    tmpAllOrders.AddRange(orders);
+                }
+                // The chart's order history is seeded once from the current snapshot. Later orders
+                // reach it one at a time through UpdateStkOrder.
+                if (is_firstShowH5Order)
+                {
+                    UpdateH5Orders(tmpAllOrders);
+                    is_firstShowH5Order = false;
+                }
+                this.tradeDisplayCtrl.UpdateDataSource(tmpAllOrders, TradeDataDisplayPageType.TradeOrder_Queue);
+                List<AppCreditTradeData> tradetmp = new List<AppCreditTradeData>();
+                AppCreditTradeData[] tradeDataItems = presenter.LoadTrades().ToArray();
+                if (_is_showBelsaRiosOnly == false)
+                {
+                    tradetmp.AddRange(tradeDataItems);
+                }
+                else
+                {
+                    orderLength = tradeDataItems.Length;
+                    for (int i = 0; i < orderLength; i++)
+                    {
+                        AppCreditTradeData pTrade = tradeDataItems[i];
+                        if (isMyBTRTrade(pTrade))
+                        {
+                            tradetmp.Add(pTrade);
+                        }
+                    }
+                }
 
-            // The same one-time seeding applies to trades, and later trades come through
-            // UpdateStkTrade.
-            if (is_firstShowH5Trade)
-            {
-                UpdateH5Trades(tradetmp);
-                is_firstShowH5Trade = false;
+                // The same one-time seeding applies to trades, and later trades come through
+                // UpdateStkTrade.
+                if (is_firstShowH5Trade)
+                {
+                    UpdateH5Trades(tradetmp);
+                    is_firstShowH5Trade = false;
+                }
+                this.tradeDisplayCtrl.UpdateDataSource(tradetmp, TradeDataDisplayPageType.TradeOrder_Transaction);
             }
-            this.tradeDisplayCtrl.UpdateDataSource(tradetmp, TradeDataDisplayPageType.TradeOrder_Transaction);
         }
 
         public void UpdateH5Orders(List<AppCreditOrderData> data)
@@ -1773,7 +1778,7 @@ namespace Jallazo.Credit.BelsaRio
         {
             GTTrdaeSrc.Clear();
             tradeDisplayCtrl.ClearGui();
-            orderMapSrc.Clear();
+            lock (orderMapSrc) orderMapSrc.Clear();
 
             multiLevelGridControl.ClearGui();
             multiLevelGridControl.UpdateDataSource(null, -1, -1);
