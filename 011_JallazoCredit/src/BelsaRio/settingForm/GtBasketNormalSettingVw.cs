@@ -385,7 +385,7 @@ namespace Jallazo.Credit.BelsaRio.settingForm
                     else
                     {
                         rec.dBasePrice = (double)this.speBasePrice.Value;
-                        if (rec.dBasePrice < 0)
+                        if (rec.dBasePrice <= 0)
                         {
                             sbMsg.AppendLine(v.StockID + ",请输入正确的启动价格");
                             continue;
@@ -640,6 +640,7 @@ namespace Jallazo.Credit.BelsaRio.settingForm
                         //持久化有，就用持久化的
                         return shareHolderCode;
                     }
+                    shareHolderCode = string.Empty;
                 }
             }
 
