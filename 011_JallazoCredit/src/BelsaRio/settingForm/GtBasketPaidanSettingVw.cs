@@ -411,7 +411,7 @@ namespace Jallazo.Credit.BelsaRio.settingForm
                         sb.AppendLine(item.StockID + ",请输入区间最大价格");
                         continue;
                     }
-                    if (maxPrice <= 0)
+                    if (minPrice <= 0)
                     {
                         sb.AppendLine(item.StockID + ",请输入区间最小价格");
                         continue;
@@ -536,6 +536,7 @@ namespace Jallazo.Credit.BelsaRio.settingForm
                     {
                         return szShareholderID;
                     }
+                    szShareholderID = string.Empty;
                 }
             }
             if (string.IsNullOrEmpty(szShareholderID))
