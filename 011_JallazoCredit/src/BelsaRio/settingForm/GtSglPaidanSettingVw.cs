@@ -388,8 +388,8 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             // box.
             this.checkEdit1.Checked = (this._to_modify.cCancelType == 'a');
             // This reverses dInterval = interval × PriceTick from the record builders, turning a
-            // price distance back into a tick count. The int cast drops any fractional part.
-            this.speInteralTime.Value = (int)(this._to_modify.dInterval / this._to_modify.PriceTick);
+            // price distance back into a tick count, rounded to the nearest whole tick.
+            this.speInteralTime.Value = (int)Math.Round(this._to_modify.dInterval / this._to_modify.PriceTick);
             this.speDeep.Value = this._to_modify.iSteps;
 
             #region 基本价格设置
@@ -399,7 +399,7 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             // This lvs is ordered {Always, Never}, the reverse of the handlers' arrays. Index 1 is
             // picked when the base price is 0, which hides the custom price editor.
             this.lciBasePrice2.Visibility = lvs[this._to_modify.dBasePrice == 0.00f ? 1 : 0];
-            this.speBasePrice2.Value = (decimal)this._to_modify.dLastTradePrice;
+            this.speBasePrice2.Value = (decimal)(this._to_modify.dLastTradePrice != 0 ? this._to_modify.dLastTradePrice : this._to_modify.dBasePrice);
             #endregion
 
             this.spe_OrderVolume2.Value = this._to_modify.iVolume;
@@ -430,12 +430,16 @@ namespace Jallazo.Credit.BelsaRio.settingForm
             DateTime inst_enddatetodate = DateTime.Now;
             DateTime.TryParseExact(this._to_modify.szEndDate, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out inst_enddatetodate);
             // DateTimePicker rejects a Value below MinDate. Init set MinDate to today, so it is
-            // lowered here to let an earlier stored start date be shown.
+            // lowered here to let an earlier stored start or end date be shown.
             if (this.dtOrderStartDate2.MinDate > inst_startdatetodate)
             {
                 this.dtOrderStartDate2.MinDate = inst_startdatetodate;
             }
             this.dtOrderStartDate2.Value = inst_startdatetodate;
+            if (this.dtOrderEndDate2.MinDate > inst_enddatetodate)
+            {
+                this.dtOrderEndDate2.MinDate = inst_enddatetodate;
+            }
             this.dtOrderEndDate2.Value = inst_enddatetodate;
             #endregion
 
