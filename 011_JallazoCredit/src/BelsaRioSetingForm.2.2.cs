@@ -751,9 +751,9 @@ namespace Jallazo.Credit
                 ///网格参数指定
                 this.rgcCancelType.SelectedIndex = this.data.cCancelType == 'a' ? 1 : 0;
                 // Converts the stored price interval back to a tick count. For example, 0.05 /
-                // 0.01 gives 5. The cast truncates, so a value just below a whole tick count, from
-                // floating-point error, loses one tick.
-                this.speInteralTime.Value = (int)(data.dInterval / priceTick);
+                // 0.01 gives 5. The quotient is rounded to the nearest whole tick count, so a
+                // value just below it, from floating-point error, keeps its full count.
+                this.speInteralTime.Value = (int)Math.Round(data.dInterval / priceTick);
                 this.speDeep.Value = this.data.iSteps;
                 this.rgBasePriceType2.SelectedIndex = this.data.dBasePrice != 0 ? 1 : 0;
                 this.lciBasePrice2.Visibility = (data.dBasePrice == 0 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always);
