@@ -819,9 +819,9 @@ namespace Jallazo.Credit
                 tabPane1.SelectedPage = tabNavigationPage2;
 
                 rgcCancelType.SelectedIndex = data.cCancelType == 'a' ? 1 : 0;
-                // Turns the stored interval back into a tick count. The (int) cast truncates
-                // toward zero, so any remainder below one tick is lost.
-                speInteralTime.Value = (int)(data.dInterval / priceTick);
+                // Turns the stored interval back into a tick count, rounded to the nearest whole
+                // tick.
+                speInteralTime.Value = (int)Math.Round(data.dInterval / priceTick);
                 speDeep.Value = data.iSteps;
 
                 rgBasePriceType2.SelectedIndex = data.dBasePrice == 0 ? 0 : 1;
