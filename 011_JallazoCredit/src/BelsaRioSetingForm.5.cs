@@ -446,6 +446,7 @@ namespace Jallazo.Credit
                     this.cbeInvestors.Text = Global.LoginedStockInvestorID;
                 }
                 this.continsMoreInverst = true;
+                this.lciInvestors.Visibility = LayoutVisibility.Always;
                 this.InitShareHolderByInvertId(this.cbeInvestors.Text);
             }
             else
@@ -461,6 +462,10 @@ namespace Jallazo.Credit
             {
                 this.lciShareholders.Visibility = LayoutVisibility.Never;
                 base.Height -= this.lciShareholders.Height;
+            }
+            else
+            {
+                this.lciShareholders.Visibility = LayoutVisibility.Always;
             }
         }
 
