@@ -179,12 +179,12 @@ namespace Jallazo.Credit
                 {
                     // A protection price is pre-filled only for ExchangeChar '1' or '4'. For other
                     // markets the price row is hidden, so no price is shown next to a non-limit
-                    // type there. Selling to repay (卖券还款) starts at the upper limit price and
-                    // every other direction at the lower limit. When m_TargetDebtMarket is null
+                    // type there. Selling to repay (卖券还款) starts at the lower limit price and
+                    // every other direction at the upper limit. When m_TargetDebtMarket is null
                     // the label still changes to "保护价" but the value stays as it was.
                     if (m_TargetDebtMarket.ExchangeChar == '1' || m_TargetDebtMarket.ExchangeChar == '4')
                     {
-                        this.spinRepaySecurity_JiaGe.Value = (m_TargetDirection == ApiCreditDirectionType.卖券还款 ? (decimal)m_TargetDebtMarket.UpperLmtPrice : (decimal)m_TargetDebtMarket.LowerLmtPrice);
+                        this.spinRepaySecurity_JiaGe.Value = (m_TargetDirection == ApiCreditDirectionType.卖券还款 ? (decimal)m_TargetDebtMarket.LowerLmtPrice : (decimal)m_TargetDebtMarket.UpperLmtPrice);
                     }
                     else
                     {
