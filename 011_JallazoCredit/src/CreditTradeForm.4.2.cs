@@ -355,7 +355,7 @@ namespace Jallazo.Credit
             {
                 // The action is applied to the first selected row, not necessarily the row whose
                 // button was clicked. Any exception, including when nothing is selected, is
-                // swallowed by the empty catch.
+                // shown to the user by the catch.
                 int sIdx = gridViewCrtLiveOrder.GetSelectedRows()[0];
                 var order = (AppCreditOrderData)gridViewCrtLiveOrder.GetRow(sIdx);
 
@@ -387,9 +387,9 @@ namespace Jallazo.Credit
                         }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
