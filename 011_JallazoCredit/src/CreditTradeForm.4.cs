@@ -403,8 +403,9 @@ namespace Jallazo.Credit
                         break;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
