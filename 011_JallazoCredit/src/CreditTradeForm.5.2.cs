@@ -421,16 +421,16 @@ namespace Jallazo.Credit
                                             }
                                         }
                                     }
+                                    return;
                                 }
                             }
-                            // Once the volume exceeded the buy-side cap, the method returns here.
-                            // This includes a sell whose own cap was not exceeded, and that sell
-                            // is never placed.
-                            return;
+                            // Once the volume exceeded the buy-side cap, a buy returns here. A sell
+                            // that was not split falls through and is placed as one order.
+                            if (m_TargetDirection == ApiCreditDirectionType.TradingDirection_Buy) { return; }
                         }
                     }
-                    // This line is reached only when splitting is off or the volume is within the
-                    // cap. A null price combination places nothing.
+                    // This line is reached only when splitting is off, the volume is within the
+                    // cap, or a sell was not split. A null price combination places nothing.
                     this.presenter.CreditOrderPlace(m_InterestedSecurity.SecurityID, (char)m_TargetDirection, (char)src.SOPT_OrderPriceType, (char)src.SOPT_TimeConditionType, (char)src.SOPT_VolumeConditionType, m_InterestedSecurity.ExchangeID, vol, price, (char)qutType, "", "");
                 }
             }
