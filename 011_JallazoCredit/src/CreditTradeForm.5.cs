@@ -479,9 +479,13 @@ namespace Jallazo.Credit
                                     }
                                 }
                             }
-                            // Returns whenever the buy threshold was exceeded, so the single order
+                            // Returns once the order was handled by splitting, so the single order
                             // below is not placed in that case.
-                            return;
+                            if (m_TargetDirection == ApiCreditDirectionType.Enum_融资买入 ||
+                                (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsRun && volume > defVal && defVal > 0))
+                            {
+                                return;
+                            }
                         }
                     }
 
