@@ -534,6 +534,7 @@ namespace Jallazo.Credit
                 else if (showType == CmdtShowType.Type_13_CreditHelper_to_CreditTradeDirectRepayMoneyPage)
                 {
                     this.chkDirectRepayMoney.Checked = true;
+                    ChkDirectRepayMoney_MouseClick(null, null);
 
                     if (data != null)
                     {
@@ -568,6 +569,7 @@ namespace Jallazo.Credit
                             // For a single repayment the debt is added to the combo and selected,
                             // which raises the selection-changed handler. For a combined repayment
                             // there is no item to select, so the handler is called directly.
+                            cmbRepayMoneySeucrityDebt.Properties.Items.Clear();
                             cmbRepayMoneySeucrityDebt.Properties.Items.Add(data.RepayVolumeDisplayStr);
                             cmbRepayMoneySeucrityDebt.SelectedIndex = 0;
                         }
@@ -577,6 +579,7 @@ namespace Jallazo.Credit
 
                         }
 
+                        this.cmbRepaySecurity_FuZhaiLieBiao.Properties.Items.Clear();
                         this.cmbRepaySecurity_FuZhaiLieBiao.Properties.Items.Add(data.RepayVolumeDisplayStr);
                         this.cmbRepaySecurity_FuZhaiLieBiao.SelectedIndex = 0;
                         // Written after the handler above, so the text box always shows the debt's
