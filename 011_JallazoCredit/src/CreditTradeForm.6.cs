@@ -552,6 +552,7 @@ namespace Jallazo.Credit
                 else if (showType == CmdtShowType.CST_Credit_RepayMoney)
                 {
                     this.chkDirectRepayMoney.Checked = true;
+                    ChkDirectRepayMoney_MouseClick(null, null);
                     if (data != null)
                     {
                         this.m_TargetDebt = data; //更新一下操作的负债
@@ -583,6 +584,7 @@ namespace Jallazo.Credit
 
                         if (this.ceSingleRepay.Checked)
                         {
+                            this.cmbRepayMoneySeucrityDebt.Properties.Items.Clear();
                             this.cmbRepayMoneySeucrityDebt.Properties.Items.Add(data.RepayVolumeDisplayStr);
                             this.cmbRepayMoneySeucrityDebt.SelectedIndex = 0;
                         }
@@ -591,6 +593,7 @@ namespace Jallazo.Credit
                             CmbRepayMoneySeucrityDebt_SelectedIndexChanged(null, null);
                         }
 
+                        this.cmbRepaySecurity_FuZhaiLieBiao.Properties.Items.Clear();
                         this.cmbRepaySecurity_FuZhaiLieBiao.Properties.Items.Add(data.RepayVolumeDisplayStr);
                         this.cmbRepaySecurity_FuZhaiLieBiao.SelectedIndex = 0;
                      
