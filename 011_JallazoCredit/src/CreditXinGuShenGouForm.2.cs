@@ -192,9 +192,6 @@ namespace Jallazo.Credit
             var result = false;
             if (gridView != null)
             {
-                // Sorting is cleared before the loop so row handles 0..RowCount-1 are walked in a
-                // stable order while values are written.
-                gridView.ClearSorting();
                 // Posts any open cell edit first, so a half-finished edit is not written back over
                 // the bulk value.
                 gridView.PostEditor();
@@ -206,6 +203,9 @@ namespace Jallazo.Credit
                 {
                     if (hitInfo.Column != null && hitInfo.Column.FieldName == fieldName)
                     {
+                        // Sorting is cleared before the loop so row handles 0..RowCount-1 are
+                        // walked in a stable order while values are written.
+                        gridView.ClearSorting();
                         for (int i = 0; i < gridView.RowCount; i++)
                         {
                             int newVal = 2; //2表示强制为0
@@ -416,6 +416,7 @@ namespace Jallazo.Credit
             // with the new node's data.
             IpoQuoDataSrc.Clear();
             mYXinguSrc.Clear();
+            todayXinGuDataBindingSource.ResetBindings(false);
             mTodayXinguSrc.Clear();
             mListedXinGuSrc.Clear();
             mIPOOrderSrc.Clear();
@@ -534,7 +535,9 @@ namespace Jallazo.Credit
                 if (data != null)
                 {
                     mIpoQuota = data;
-                    foreach (var xingu in mTodayXinguSrc.Values)
+                    // Copies are marked, so the shared entries in mTodayXinguSrc stay unlocked.
+                    var quotaSrc = mTodayXinguSrc.Values.Select(x => x.Clone()).ToList();
+                    foreach (var xingu in quotaSrc)
                     {
                         if (xingu.exchangeId == "SSE")
                         {
@@ -559,9 +562,8 @@ namespace Jallazo.Credit
                         }
                     }
                     // 可申购与否
-                    foreach (var key in mTodayXinguSrc.Keys)
+                    foreach (var xingu in quotaSrc)
                     {
-                        var xingu = mTodayXinguSrc[key];
                         // New bonds are always marked subscribable, whatever the quotas are.
                         if (xingu.DispAssetClass == "新债")
                         {
@@ -621,11 +623,11 @@ namespace Jallazo.Credit
                             }
                             else if (xingu.type == 3)
                             {
-                                // In this pass, type 3 eligibility is judged on SHMaxVolume, while
-                                // the blocking pass above used KCMaxVolume.
+                                // In this pass, type 3 eligibility is judged on KCMaxVolume, as in
+                                // the blocking pass above.
                                 if (xingu.exchangeId == "SSE")
                                 {
-                                    if (mIpoQuota.SHMaxVolume > 0)
+                                    if (mIpoQuota.KCMaxVolume > 0)
                                     {
                                         // 可以申购
                                         xingu.Right = "可申购";
@@ -657,7 +659,7 @@ namespace Jallazo.Credit
                             }
                         }
                     }
-                    todayXinGuDataBindingSource.DataSource = mTodayXinguSrc.Values.ToList();
+                    todayXinGuDataBindingSource.DataSource = quotaSrc;
                     todayXinGuDataBindingSource.ResetBindings(false);
                 }
             }
