@@ -191,16 +191,16 @@ namespace Jallazo.Credit
             bool flag = false;
             if (gridView != null)
             {
-                // Clears sorting and posts any open edit first, so an active editor does not
-                // overwrite the values written below and rows are not reordered while the loop
-                // walks them by handle.
-                gridView.ClearSorting();
+                // Posts any open edit first, so an active editor does not overwrite the values
+                // written below. Sorting is cleared on a header hit, so rows are not reordered
+                // while the loop walks them by handle.
                 gridView.PostEditor();
                 // Click carries no coordinates, so the hit test uses the current mouse position in
                 // grid client coordinates.
                 GridHitInfo hInfo = gridView.CalcHitInfo(((Control)gridView.GridControl).PointToClient(Control.MousePosition));
                 if (hInfo.InColumn && hInfo.Column != null && hInfo.Column.FieldName == fieldName)
                 {
+                    gridView.ClearSorting();
                     for (int i = 0; i < ((BaseView)gridView).RowCount; i++)
                     {
                         // Maps the header state to the value written to every row: 0 gives 1, 1
@@ -397,7 +397,8 @@ namespace Jallazo.Credit
         /// <summary>
         /// Every merge cache is cleared before new requests go out, because the Update methods
         /// merge by key. Without this, rows from the previous node would stay beside the new ones.
-        /// The order grid is emptied at once; the other grids change when their data arrives.
+        /// The order grid is emptied at once and the today grid is refreshed; the other grids
+        /// change when their data arrives.
         /// </summary>
         private void RunLoad()
         {
@@ -407,6 +408,7 @@ namespace Jallazo.Credit
             }
             IpoQuoDataSrc.Clear();
             mYXinguSrc.Clear();
+            this.todayXinGuDataBindingSource.ResetBindings(false);
             this.mTodayXinguSrc.Clear();
             this.mListedXinGuSrc.Clear();
             this.mIPOOrderSrc.Clear();
@@ -517,9 +519,9 @@ namespace Jallazo.Credit
         }
 
         /// <summary>
-        /// Applies one quota record to the shared, unexpanded offerings; null is ignored. Whichever
-        /// of this method and UpdateIpoAllQuota rebinds last decides whether the grid shows shared
-        /// rows or per-account rows.
+        /// Applies one quota record to copies of the shared, unexpanded offerings; null is ignored.
+        /// Whichever of this method and UpdateIpoAllQuota rebinds last decides whether the grid
+        /// shows shared rows or per-account rows.
         /// </summary>
         public void UpdateIpoQuota(AppIpoQuotaData data)
         {
@@ -529,9 +531,10 @@ namespace Jallazo.Credit
                 {
                     mIpoQuota = data;
 
-                    // Raises CheckFlag to 2 when the matching board has no quota. Nothing in this
-                    // loop resets it, so the lock survives later quotas on the same object.
-                    foreach (var item in this.mTodayXinguSrc.Values)
+                    // Raises CheckFlag to 2 when the matching board has no quota. The loop works
+                    // on copies, so the shared entries in mTodayXinguSrc stay unlocked.
+                    var quotaSrc = this.mTodayXinguSrc.Values.Select(x => x.Clone()).ToList();
+                    foreach (var item in quotaSrc)
                     {
                         if (item.exchangeId == "SSE")
                         {
@@ -559,10 +562,9 @@ namespace Jallazo.Credit
                         }
                     }
 
-                    // Iterates a snapshot of the keys; entries are changed in place, not replaced.
-                    foreach (var item1 in this.mTodayXinguSrc.Keys.ToList())
+                    // Iterates the same copies; they are changed in place, not replaced.
+                    foreach (var item in quotaSrc)
                     {
-                        var item = this.mTodayXinguSrc[item1];
                         // Rows with DispAssetClass "新债" are always offered. Type and exchange
                         // pairs not listed below keep their previous Right and IsChecked.
                         if (item.DispAssetClass == "新债")
@@ -619,7 +621,7 @@ namespace Jallazo.Credit
                         {
                             if (item.exchangeId == "SSE")
                             {
-                                if (mIpoQuota.SHMaxVolume > 0)
+                                if (mIpoQuota.KCMaxVolume > 0)
                                 {
                                     item.Right = "可申购";
                                     item.IsChecked = true;
@@ -648,7 +650,7 @@ namespace Jallazo.Credit
                             }
                         }
                     }
-                    this.todayXinGuDataBindingSource.DataSource = this.mTodayXinguSrc.Values.ToList();
+                    this.todayXinGuDataBindingSource.DataSource = quotaSrc;
                     this.todayXinGuDataBindingSource.ResetBindings(false);
                 }
             }));
