@@ -121,7 +121,11 @@ namespace Jallazo.Credit
 		{
 			var selectDebts = new List<AppCreditCreditDebtData>();
 			int focuIdx = this.gridViewExtendableLongDebt.FocusedRowHandle;
-			var viewDatas = m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == (char)CreditDebtType.Buy && x.DebtExtendable());
+			List<AppCreditCreditDebtData> viewDatas;
+			lock (m_CreditDebtSrc)
+			{
+				viewDatas = m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == (char)CreditDebtType.Buy && x.DebtExtendable());
+			}
 			if (viewDatas != null && focuIdx < viewDatas.Count)
 			{
 				var data = viewDatas[focuIdx];
@@ -305,6 +309,8 @@ namespace Jallazo.Credit
 			// The presenter is disposed on every close, including the closes forced by the account
 			// check and by logout.
 			presenter.Dispose();
+			AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+			AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
 		}
 
 		private void DebtExtendForm_Load(object sender, EventArgs e)
@@ -394,17 +400,25 @@ namespace Jallazo.Credit
 				}
 				// Entries are keyed by PrmKey, so a repeated update replaces a debt instead of
 				// duplicating it. Nothing here removes an entry.
-				m_CreditDebtSrc[x.PrmKey] = x;
+				lock (m_CreditDebtSrc)
+				{
+					m_CreditDebtSrc[x.PrmKey] = x;
+				}
 			}
 			BeginInvoke(new EventHandler((sd, ezz) =>
 			{
 				// Both filtered lists are rebuilt from the whole cache on the UI thread, because
 				// this method can be called from other threads.
-				var buyData = m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == (char)CreditDebtType.Buy && x.DebtExtendable());
+				List<AppCreditCreditDebtData> allDebts;
+				lock (m_CreditDebtSrc)
+				{
+					allDebts = m_CreditDebtSrc.Values.ToList();
+				}
+				var buyData = allDebts.FindAll(x => x.CreditDebtType == (char)CreditDebtType.Buy && x.DebtExtendable());
 				appCreditBuyCreditDebtDataBindingSource.DataSource = buyData;
 				appCreditBuyCreditDebtDataBindingSource.ResetBindings(false);
 
-				var sellData = m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == (char)CreditDebtType.Asell && x.DebtExtendable());
+				var sellData = allDebts.FindAll(x => x.CreditDebtType == (char)CreditDebtType.Asell && x.DebtExtendable());
 				appCreditSellCreditDebtDataBindingSource.DataSource = sellData;
 				appCreditSellCreditDebtDataBindingSource.ResetBindings(false);
 			}));
@@ -431,13 +445,21 @@ namespace Jallazo.Credit
 				{
 					x.SecurityName = x.SecurityID;
 				}
-				m_CreditDebtExtendSrc[x.PrmKey] = x;
+				lock (m_CreditDebtExtendSrc)
+				{
+					m_CreditDebtExtendSrc[x.PrmKey] = x;
+				}
 			}
 			BeginInvoke(new EventHandler((sd, ezz) =>
 			{
 				// Only requests in FromBank or FromBankOk state are listed. CustomRowCellEdit then
 				// decides which of them show the cancel button.
-				var srcData = m_CreditDebtExtendSrc.Values.ToList().FindAll(x => x.ExtendStatus == (char)ExtendStatus.FromBank || x.ExtendStatus == (char)ExtendStatus.FromBankOk);
+				List<AppCreditDebtExtendData> allExtends;
+				lock (m_CreditDebtExtendSrc)
+				{
+					allExtends = m_CreditDebtExtendSrc.Values.ToList();
+				}
+				var srcData = allExtends.FindAll(x => x.ExtendStatus == (char)ExtendStatus.FromBank || x.ExtendStatus == (char)ExtendStatus.FromBankOk);
 				appCancelableCreditDebtExtendDataBindingSource.DataSource = srcData;
 				appCancelableCreditDebtExtendDataBindingSource.ResetBindings(false);
 			}));
