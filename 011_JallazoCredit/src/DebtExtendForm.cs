@@ -32,6 +32,7 @@ namespace Jallazo.Credit
             // appearance.
             mVsbEditor = this.ribe_DebtExtendCancel.Clone() as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit;
             this.mVsbEditor.Buttons[0].Visible = true;
+            this.mVsbEditor.ButtonClick += Ribe_DebtExtendCancel_ButtonClick;
             mInVsbEditor = this.ribe_DebtExtendCancel.Clone() as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit;
             this.mInVsbEditor.Buttons[0].Visible = false;
 
@@ -123,7 +124,8 @@ namespace Jallazo.Credit
 
             var rowhandle = this.gridViewExtendableLongDebt.FocusedRowHandle;//先记录编辑的行号 
 
-            var srcStore = m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == '0' && x.DebtExtendable()).ToList();
+            List<AppCreditCreditDebtData> srcStore;
+            lock (m_CreditDebtSrc) { srcStore = m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == '0' && x.DebtExtendable()).ToList(); }
             if (srcStore == null || rowhandle >= srcStore.Count) { return; }
             var toChange = srcStore[rowhandle];//然后通过行号取得编辑的行的数据
         }
@@ -316,6 +318,8 @@ namespace Jallazo.Credit
         /// </summary>
         private void DebtExtendForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             (this.presenter as CreditDebtExtendPresenter).Dispose();
         }
         private void DebtExtendForm_Load(object sender, EventArgs e)
@@ -404,18 +408,20 @@ namespace Jallazo.Credit
                 }
                 // Rows are merged by PrmKey: a repeated key replaces the earlier row, and rows are
                 // never removed here.
-                this.m_CreditDebtSrc[item.PrmKey] = item;
+                lock (this.m_CreditDebtSrc) { this.m_CreditDebtSrc[item.PrmKey] = item; }
             }
             // Rebuilt on the UI thread from the whole dictionary. Type '0' goes to the financing
             // grid and '1' to the securities-lending grid. Only rows passing DebtExtendable
             // appear, and rows of any other type appear in neither grid.
             this.BeginInvoke(new EventHandler((a, b) =>
             {
-                var toSlt = this.m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == '0' && x.DebtExtendable());
+                List<AppCreditCreditDebtData> debts;
+                lock (this.m_CreditDebtSrc) { debts = this.m_CreditDebtSrc.Values.ToList(); }
+                var toSlt = debts.FindAll(x => x.CreditDebtType == '0' && x.DebtExtendable());
                 this.appCreditBuyCreditDebtDataBindingSource.DataSource = toSlt;
                 this.appCreditBuyCreditDebtDataBindingSource.ResetBindings(false);
 
-                var toSltS = this.m_CreditDebtSrc.Values.ToList().FindAll(x => x.CreditDebtType == '1' && x.DebtExtendable());
+                var toSltS = debts.FindAll(x => x.CreditDebtType == '1' && x.DebtExtendable());
                 this.appCreditSellCreditDebtDataBindingSource.DataSource = toSltS;
                 this.appCreditSellCreditDebtDataBindingSource.ResetBindings(false);
             }));
@@ -436,13 +442,15 @@ namespace Jallazo.Credit
                 {
                     item.SecurityName = item.SecurityID;
                 }
-                this.m_CreditDebtExtendSrc[item.PrmKey] = item;
+                lock (this.m_CreditDebtExtendSrc) { this.m_CreditDebtExtendSrc[item.PrmKey] = item; }
             }
             this.BeginInvoke(new EventHandler((a, b) =>
             {
                 // Only ExtendStatus '1' or '2' is listed. Records with other statuses stay in the
                 // dictionary but are not shown.
-                var toSlt = this.m_CreditDebtExtendSrc.Values.ToList().FindAll(x => (x.ExtendStatus == '1' || x.ExtendStatus == '2'));
+                List<AppCreditDebtExtendData> extends;
+                lock (this.m_CreditDebtExtendSrc) { extends = this.m_CreditDebtExtendSrc.Values.ToList(); }
+                var toSlt = extends.FindAll(x => (x.ExtendStatus == '1' || x.ExtendStatus == '2'));
                 this.appCancelableCreditDebtExtendDataBindingSource.DataSource = toSlt;
                 this.appCancelableCreditDebtExtendDataBindingSource.ResetBindings(false);
             }));
