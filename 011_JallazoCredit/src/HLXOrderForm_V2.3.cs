@@ -334,7 +334,7 @@ namespace Jallazo.Credit
             {
                 // The bold font is applied before the row lookup, so the direction cell is bold
                 // even when the row cannot be fetched and no colour is set.
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
                 object obj = gridViewOrder.GetRow(e.RowHandle);
                 if (obj == null)
                 {
@@ -426,7 +426,7 @@ namespace Jallazo.Credit
             }
             else if (e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
                 object obj = gridViewTrade.GetRow(e.RowHandle);
                 if (obj == null)
                 {
@@ -464,7 +464,7 @@ namespace Jallazo.Credit
             {
                 // The bold font is set before the null check, so the direction column is bold even
                 // for rows without data.
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
                 object obj = gridView1.GetRow(e.RowHandle);
                 if (obj == null)
                 {
@@ -480,6 +480,19 @@ namespace Jallazo.Credit
                     e.Appearance.ForeColor = (Color)AppConstantString.AppGridMarketDownForeColor;
                 }
             }
+        }
+
+        private Font boldCellFont;
+        private Font boldCellFontBase;
+
+        private Font GetBoldCellFont(Font baseFont)
+        {
+            if (boldCellFont == null || !Equals(boldCellFontBase, baseFont))
+            {
+                boldCellFontBase = baseFont;
+                boldCellFont = new Font(baseFont, FontStyle.Bold);
+            }
+            return boldCellFont;
         }
 
         #endregion
