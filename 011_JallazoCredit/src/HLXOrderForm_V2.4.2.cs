@@ -275,14 +275,19 @@ namespace Jallazo.Credit
                 List<ZDTBCommonItem> ItemList = (presenter as CreditTradeFastPresenter).GetTodayZDTBList(1);
                 if (ItemList != null)
                 {
-                    TodayZTBStockListSrcV2.Clear();
+                    var newList = new List<APPZDTBCommonItem>();
                     // The server list is stored in reverse order. An empty list still clears the
                     // view, while a null list keeps the previous rows.
                     for (int i = ItemList.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem sitem = new Jallazo.Common.MetaData.APPZDTBCommonItem(ItemList[i]);
-                        TodayZTBStockListSrcV2.Add(sitem);
+                        newList.Add(sitem);
                     }
+                    Invoke((MethodInvoker)delegate ()
+                    {
+                        TodayZTBStockListSrcV2.Clear();
+                        TodayZTBStockListSrcV2.AddRange(newList);
+                    });
                 }
             }
 
@@ -299,12 +304,17 @@ namespace Jallazo.Credit
                 List<ZDTBCommonItem> ItemList = (presenter as CreditTradeFastPresenter).GetTodayZDTBList(2);
                 if (ItemList != null)
                 {
-                    TodayDTBStockListSrcV2.Clear();
+                    var newList = new List<APPZDTBCommonItem>();
                     for (int i = ItemList.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem sitem = new Jallazo.Common.MetaData.APPZDTBCommonItem(ItemList[i]);
-                        TodayDTBStockListSrcV2.Add(sitem);
+                        newList.Add(sitem);
                     }
+                    Invoke((MethodInvoker)delegate ()
+                    {
+                        TodayDTBStockListSrcV2.Clear();
+                        TodayDTBStockListSrcV2.AddRange(newList);
+                    });
                 }
             }
             DoReshSTKMarketData(3);
@@ -317,12 +327,17 @@ namespace Jallazo.Credit
                 List<ZDTBCommonItem> ItemList = (presenter as CreditTradeFastPresenter).GetLXZDTBList(1);
                 if (ItemList != null)
                 {
-                    LXZTBStockListSrcV2.Clear();
+                    var newList = new List<APPZDTBCommonItem>();
                     for (int i = ItemList.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem sitem = new Jallazo.Common.MetaData.APPZDTBCommonItem(ItemList[i]);
-                        LXZTBStockListSrcV2.Add(sitem);
+                        newList.Add(sitem);
                     }
+                    Invoke((MethodInvoker)delegate ()
+                    {
+                        LXZTBStockListSrcV2.Clear();
+                        LXZTBStockListSrcV2.AddRange(newList);
+                    });
                 }
             }
             DoReshSTKMarketData(2);
@@ -335,12 +350,17 @@ namespace Jallazo.Credit
                 List<ZDTBCommonItem> ItemList = (presenter as CreditTradeFastPresenter).GetLXZDTBList(2);
                 if (ItemList != null)
                 {
-                    LXDTBStockListSrcV2.Clear();
+                    var newList = new List<APPZDTBCommonItem>();
                     for (int i = ItemList.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem sitem = new Jallazo.Common.MetaData.APPZDTBCommonItem(ItemList[i]);
-                        LXDTBStockListSrcV2.Add(sitem);
+                        newList.Add(sitem);
                     }
+                    Invoke((MethodInvoker)delegate ()
+                    {
+                        LXDTBStockListSrcV2.Clear();
+                        LXDTBStockListSrcV2.AddRange(newList);
+                    });
                 }
             }
             DoReshSTKMarketData(4);
@@ -644,6 +664,7 @@ namespace Jallazo.Credit
         #region GridView Event
         private void StockPosition_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (gridViewSTKDT1.SelectedRowsCount == 0) return;
             int rowHandle = gridViewSTKDT1.GetSelectedRows()[0];
             // Row handles follow the grid's sorting and grouping. GetDataSourceRowIndex maps a
             // handle to the binding-source index and is negative for group rows.
@@ -669,6 +690,7 @@ namespace Jallazo.Credit
 
         private void StockOrder_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (gridView1.SelectedRowsCount == 0) return;
             int rowHandle = gridView1.GetSelectedRows()[0];
             int row = gridView1.GetDataSourceRowIndex(rowHandle);
             if (row >= 0)
