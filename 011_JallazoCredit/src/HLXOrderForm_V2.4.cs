@@ -375,8 +375,8 @@ namespace Jallazo.Credit
 
         /// <summary>
         /// Does nothing when price is 0 or negative. A locked price wins; otherwise a protected
-        /// price type replaces the given price with the limit price: upper for Buy, lower
-        /// otherwise.
+        /// price type replaces the given price with the limit price: upper for Buy and Buy360,
+        /// lower otherwise.
         /// </summary>
         protected void UpdatePriceInput(AppMarketData pMarket, double price = 0)
         {
@@ -386,9 +386,10 @@ namespace Jallazo.Credit
                 {
                     price = creditOrderInputVw.GetLockedPrice(pMarket);
                 }
-                else if (GetUsingCombination(creditOrderInputVw.InputPriceType).needProtection)
+                else if (GetUsingCombination(creditOrderInputVw.InputPriceType)?.needProtection == true)
                 {
-                    if (curOrderInputDirection == Jallazo.Common4.TTORATstpDirectionType.Buy)
+                    if (curOrderInputDirection == Jallazo.Common4.TTORATstpDirectionType.Buy
+                        || curOrderInputDirection == Jallazo.Common4.TTORATstpDirectionType.Buy360)
                     {
                         price = pMarket.UpperLmtPrice;
                     }
@@ -764,7 +765,7 @@ namespace Jallazo.Credit
                         monitorMarket = pMarket;
 
                         double price = pMarket.LastPrice;
-                        if (GetUsingCombination(creditOrderInputVw.InputPriceType).needProtection)
+                        if (GetUsingCombination(creditOrderInputVw.InputPriceType)?.needProtection == true)
                         {
                             if (curOrderInputDirection == Jallazo.Common4.TTORATstpDirectionType.Buy
                                 || curOrderInputDirection == Jallazo.Common4.TTORATstpDirectionType.Buy360)
