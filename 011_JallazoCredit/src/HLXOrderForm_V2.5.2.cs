@@ -74,6 +74,8 @@ namespace Jallazo.Credit
         }
         public void UpdateCondOrder(AppConditionalOrderData orderData, SKOperationType operationType)
         {
+            MethodInvoker mi = new MethodInvoker(() =>
+            {
             // Only orders whose cCondOrderFunc is '1' are handled. All others are ignored.
             if (orderData.cCondOrderFunc == '1')
             {
@@ -88,10 +90,10 @@ namespace Jallazo.Credit
                     this.condOrderSrc[orderData.PrmKey] = orderData;
                 }
 
-                // The OTO child replaces the stale copy held by its already linked parent.
+                // The OTO child is linked into the OCO parent that names it, replacing any stale copy.
                 if (orderData.ContingentConditionType == (int)CondConditionType.OTO)
                 {
-                    var parentData = condOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
+                    var parentData = condOrderSrc.Values.ToList().Find(itm => itm.ContingentConditionType == (int)CondConditionType.OCO && itm.childszCondOrderID == orderData.szCondOrderID);
                     if (parentData != null)
                     {
                         parentData.childCondintialOrderData = orderData;
@@ -100,8 +102,8 @@ namespace Jallazo.Credit
                 }
                 else if (orderData.ContingentConditionType == (int)CondConditionType.OCO)
                 {
-                    // The OCO link forms only if the child is already in condOrderSrc. Otherwise
-                    // it waits for the parent's next update.
+                    // The OCO link forms here if the child is already in condOrderSrc. Otherwise
+                    // it forms when the child arrives.
                     string conderId = orderData.childszCondOrderID;
                     var childData = condOrderSrc.Values.ToList().Find(x => x.szCondOrderID == conderId);
                     if (childData != null)
@@ -152,14 +154,15 @@ namespace Jallazo.Credit
                 // tick in one rebind.
                 this.condOrderChanged = true;
             }
-
+            });
+            updateGuiByInvoke(mi);
         }
         private void UptCondOrderTimer_Tick(object sender, EventArgs e)
         {
             if (condOrderChanged)
             {
-                CondOderBindingToView();
                 condOrderChanged = false;
+                CondOderBindingToView();
             }
         }
         private void CondOderBindingToView()
