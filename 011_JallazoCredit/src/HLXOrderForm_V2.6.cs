@@ -381,14 +381,21 @@ namespace Jallazo.Credit
                 var t_lst_ztb_list = this.presenter.GetTodayZDTBList((int)ZDTBTypeEnum.ZTB);
                 if (t_lst_ztb_list != null)
                 {
-                    this.TodayZTBStockListSrcV2.Clear();
+                    var t_new_list = new List<APPZDTBCommonItem>();
                     // Walking backwards reverses the server order: a list A, B, C is shown as C,
                     // B, A. A null result keeps the previous list untouched.
                     for (int i = t_lst_ztb_list.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem t_item = new APPZDTBCommonItem(t_lst_ztb_list[i]);
-                        this.TodayZTBStockListSrcV2.Add(t_item);
+                        t_new_list.Add(t_item);
                     }
+                    // The bound list is replaced on the UI thread so the grid never sees it half
+                    // filled.
+                    this.Invoke((MethodInvoker)delegate ()
+                    {
+                        this.TodayZTBStockListSrcV2.Clear();
+                        this.TodayZTBStockListSrcV2.AddRange(t_new_list);
+                    });
                 }
             }
             // Quotes are refreshed and the grid rebound on every pass, even when the list itself
@@ -404,12 +411,17 @@ namespace Jallazo.Credit
                 var t_lst_ztb_list = this.presenter.GetTodayZDTBList((int)ZDTBTypeEnum.DTB);
                 if (t_lst_ztb_list != null)
                 {
-                    this.TodayDTBStockListSrcV2.Clear();
+                    var t_new_list = new List<APPZDTBCommonItem>();
                     for (int i = t_lst_ztb_list.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem t_item = new APPZDTBCommonItem(t_lst_ztb_list[i]);
-                        this.TodayDTBStockListSrcV2.Add(t_item);
+                        t_new_list.Add(t_item);
                     }
+                    this.Invoke((MethodInvoker)delegate ()
+                    {
+                        this.TodayDTBStockListSrcV2.Clear();
+                        this.TodayDTBStockListSrcV2.AddRange(t_new_list);
+                    });
                 }
             }
             DoReshSTKMarketData((int)AppZDTBEnum.DTB);
@@ -423,12 +435,17 @@ namespace Jallazo.Credit
                 var t_lst_lx_ztb = this.presenter.GetLXZDTBList((int)ZDTBTypeEnum.ZTB);
                 if (t_lst_lx_ztb != null)
                 {
-                    this.LXZTBStockListSrcV2.Clear();
+                    var t_new_list = new List<APPZDTBCommonItem>();
                     for (int i = t_lst_lx_ztb.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem t_item = new APPZDTBCommonItem(t_lst_lx_ztb[i]);
-                        this.LXZTBStockListSrcV2.Add(t_item);
+                        t_new_list.Add(t_item);
                     }
+                    this.Invoke((MethodInvoker)delegate ()
+                    {
+                        this.LXZTBStockListSrcV2.Clear();
+                        this.LXZTBStockListSrcV2.AddRange(t_new_list);
+                    });
                 }
             }
             DoReshSTKMarketData((int)AppZDTBEnum.LXZTB);
@@ -442,12 +459,17 @@ namespace Jallazo.Credit
                 var t_lst_lx_dtb = this.presenter.GetLXZDTBList((int)ZDTBTypeEnum.DTB);
                 if (t_lst_lx_dtb != null)
                 {
-                    this.LXDTBStockListSrcV2.Clear();
+                    var t_new_list = new List<APPZDTBCommonItem>();
                     for (int i = t_lst_lx_dtb.Count - 1; i >= 0; i--)
                     {
                         APPZDTBCommonItem t_item = new APPZDTBCommonItem(t_lst_lx_dtb[i]);
-                        this.LXDTBStockListSrcV2.Add(t_item);
+                        t_new_list.Add(t_item);
                     }
+                    this.Invoke((MethodInvoker)delegate ()
+                    {
+                        this.LXDTBStockListSrcV2.Clear();
+                        this.LXDTBStockListSrcV2.AddRange(t_new_list);
+                    });
                 }
             }
             DoReshSTKMarketData((int)AppZDTBEnum.LXDTB);
@@ -784,6 +806,10 @@ namespace Jallazo.Credit
         /// <param name="e"></param>
         private void StockPosition_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (this.gridViewSTKDT1.SelectedRowsCount <= 0)
+            {
+                return;
+            }
             int rowHandle = this.gridViewSTKDT1.GetSelectedRows()[0];
             int t_rowIndex = this.gridViewSTKDT1.GetDataSourceRowIndex(rowHandle);
             // Group rows have no data row and give a negative index, so double-clicking one does
@@ -813,6 +839,10 @@ namespace Jallazo.Credit
         /// </summary>
         private void StockOrder_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (this.gridView1.SelectedRowsCount <= 0)
+            {
+                return;
+            }
             int rowHandle = this.gridView1.GetSelectedRows()[0];
             int t_rowIndex = this.gridView1.GetDataSourceRowIndex(rowHandle);
             if (t_rowIndex >= 0)
@@ -895,7 +925,7 @@ namespace Jallazo.Credit
         /// </summary>
         private void GridTrade_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // Unlike the other double-click handlers, this one checks that a row is selected
+            // Like the other double-click handlers, this one checks that a row is selected
             // before indexing.
             if (this.gridViewTrade.SelectedRowsCount > 0)
             {
