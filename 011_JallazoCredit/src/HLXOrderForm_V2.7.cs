@@ -64,6 +64,8 @@ namespace Jallazo.Credit
 
         public void UpdateCondOrder(AppConditionalOrderData orderData, SKOperationType operationType)
         {
+            MethodInvoker mi = delegate
+            {
             // Only HLX-function conditional orders are tracked. All others are ignored.
             if (orderData.cCondOrderFunc == (sbyte)CondOrderFunc.HLX)
             {
@@ -80,7 +82,7 @@ namespace Jallazo.Credit
                     // A parent update is pushed into the child that holds a copy of it, and the
                     // child's condition type is derived again.
                     case (int)EConditionOrderType.CTP_MARKET_PARENT:
-                        var childSub = condOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
+                        var childSub = condOrderSrc.Values.ToList().Find(itm => itm.ContingentConditionType == (int)EConditionOrderType.CTP_MARKET_CHILD && itm.childszCondOrderID == orderData.szCondOrderID);
                         if (childSub != null)
                         {
                             childSub.childCondintialOrderData = orderData;
@@ -140,15 +142,17 @@ namespace Jallazo.Credit
                 // thread, and it batches many updates into one redraw.
                 condOrderChanged = true;
             }
+            };
+            updateGuiByInvoke(mi);
         }
         private void UptCondOrderTimer_Tick(object sender, EventArgs e)
         {
             if (condOrderChanged)
             {
-                CondOderBindingToView();
-                // The flag is cleared only after binding. An update arriving during the bind sets
+                // The flag is cleared before binding. An update arriving during the bind sets
                 // it again and is picked up on the next tick.
                 condOrderChanged = false;
+                CondOderBindingToView();
             }
         }
         private void CondOderBindingToView()
