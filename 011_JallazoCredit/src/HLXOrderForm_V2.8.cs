@@ -295,9 +295,8 @@ namespace Jallazo.Credit
                     TotalAsset += detail.TotalAsset;
                     NetAsset += detail.NetAsset;
                     // Day profit per node is net asset change less deposits plus withdrawals, e.g.
-                    // 105 - 100 - 3 + 0 = 2. The variable keeps summing across the nodes visited
-                    // so far.
-                    PanProfit += detail.NetAsset - detail.PreNetAsset - detail.Deposit + detail.Withdraw;
+                    // 105 - 100 - 3 + 0 = 2. The variable holds only the current node's value.
+                    PanProfit = detail.NetAsset - detail.PreNetAsset - detail.Deposit + detail.Withdraw;
                     StockMarketValue += detail.StockMarketValue;
                     UsefulMoney += detail.UsefulMoney;
                     UsefulMartin += detail.UsefulMargin;
