@@ -78,6 +78,8 @@ namespace Jallazo.Credit
             // 
             // gridColumn28
             // 
+            this.gridColumn28.Caption = "换手率";
+            this.gridColumn28.FieldName = "turnoverRate";
             this.gridColumn28.Name = "gridColumn28";
             this.gridColumn28.OptionsColumn.AllowEdit = false;
             this.gridColumn28.Visible = true;
