@@ -345,7 +345,7 @@ namespace Jallazo.Credit
                 if (stockOrderInputVw.IsPriceLocked())
                 {
                     price = stockOrderInputVw.GetLockedPrice(pMarket);
-                }else if(GetUsingCombination(stockOrderInputVw.InputPriceType).needProtection)
+                }else if(GetUsingCombination(stockOrderInputVw.InputPriceType)?.needProtection == true)
                 {
                     if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Buy
                         || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_XYJY_BUY)
@@ -682,7 +682,7 @@ namespace Jallazo.Credit
                         // upper limit for both buy directions and the lower limit for sell. For
                         // example, with limits 11.00/9.00, a buy fills 11.00 and a sell fills
                         // 9.00.
-                        if (GetUsingCombination(stockOrderInputVw.InputPriceType).needProtection)
+                        if (GetUsingCombination(stockOrderInputVw.InputPriceType)?.needProtection == true)
                         {
                             if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Buy
                                 || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_XYJY_BUY)
