@@ -301,7 +301,7 @@ namespace Jallazo.Credit.SmartMovePosition
             // and Money, CalcPrice and the base grid are ignored.
             if (ceMoveByVolume.Checked)
             {
-                targetData.ForEach(new Action<GBasketItemData>(x =>
+                targetData?.ForEach(new Action<GBasketItemData>(x =>
                 {
                     x.ExecuteVolume = x.Volume * Multiple;
                 }));
