@@ -487,38 +487,37 @@ namespace Jallazo.Credit.SmartMovePosition
                         x.Direction = old.Direction;
                     }
 
-                    // The estimate uses the previous row's last price and volumes. For example,
-                    // 10.5 × 200 gives 2100. Rows with no previous entry keep PredictMoney, their
-                    // quote fields and their status out of the counters.
+                    // The estimate uses the last price and the row's current volumes. For example,
+                    // 10.5 × 200 gives 2100. Rows with no previous entry get no PredictMoney and
+                    // no quote fields.
                     if (x.Direction == '0')
                     {
-                        x.PredictMoney = old.LastPrice * old.BuyExcuteVolume;
+                        x.PredictMoney = x.LastPrice * x.BuyExcuteVolume;
                     }
                     else if (x.Direction == '1')
                     {
-                        x.PredictMoney = old.LastPrice * old.SellExcuteVolume;
+                        x.PredictMoney = x.LastPrice * x.SellExcuteVolume;
                     }
-                    // Only rows matched to a previous entry are counted. Clear and None both count
-                    // towards the 清仓 figure.
-                    switch (x.PotionStatus)
-                    {
-                        case RunPositionStatus.New:
-                            newPositonCount++;
-                            break;
-                        case RunPositionStatus.Add:
-                            addPositonCount++;
-                            break;
-                        case RunPositionStatus.Sub:
-                            subPositonCount++;
-                            break;
-                        case RunPositionStatus.Clear:
-                        case RunPositionStatus.None:
-                            clearPositonCount++;
-                            break;
-                        case RunPositionStatus.DirectionEquals:
-                            ignoreCount++;
-                            break;
-                    }
+                }
+                // Every row is counted. Clear and None both count towards the 清仓 figure.
+                switch (x.PotionStatus)
+                {
+                    case RunPositionStatus.New:
+                        newPositonCount++;
+                        break;
+                    case RunPositionStatus.Add:
+                        addPositonCount++;
+                        break;
+                    case RunPositionStatus.Sub:
+                        subPositonCount++;
+                        break;
+                    case RunPositionStatus.Clear:
+                    case RunPositionStatus.None:
+                        clearPositonCount++;
+                        break;
+                    case RunPositionStatus.DirectionEquals:
+                        ignoreCount++;
+                        break;
                 }
             });
             // The list is replaced in place so that the object bound to bsRunPositionChild stays
