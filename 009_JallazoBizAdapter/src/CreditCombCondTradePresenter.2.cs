@@ -95,15 +95,13 @@ namespace Jallazo.BizAdapter
         }
 
         /// <summary>
-        /// Only positions with CurrentPosition above zero are shown. Unlike the other handlers,
-        /// this one calls the view without a null check, so the view must be registered before any
-        /// position event arrives.
+        /// Only positions with CurrentPosition above zero are shown.
         /// </summary>
         void PositionModel_OnMvpCreditPositionUpdated(bool bUpdateToGui = false)
         {
            List<AppCreditPositionData> Creditpositions= positionModel.GetCreditPositions(true).FindAll(x => x.CurrentPosition > 0);
           
-            combCondTradeView.UpdateCreditPositions(Creditpositions);
+            combCondTradeView?.UpdateCreditPositions(Creditpositions);
 
 
         }
@@ -259,7 +257,14 @@ namespace Jallazo.BizAdapter
                 }
                 if (isCondOrderUpdated)
                 {
-                    UpdateToMemory(userDefMsgModel.GetCurCrtCombCondOrders());
+                    try
+                    {
+                        UpdateToMemory(userDefMsgModel.GetCurCrtCombCondOrders());
+                    }
+                    catch (Exception ex)
+                    {
+                        TraceHelper.Default.Error(ex.ToString());
+                    }
                     isCondOrderUpdated = false;
                 }
               
@@ -1264,6 +1269,8 @@ namespace Jallazo.BizAdapter
             userDefMsgModel.Dispose();
 
             WebMarketHandler.Instance.OnMarketServerUpdated -= Instance_OnMarketServerUpdated;
+            if (SMMessageHandler.Handler != null)
+                SMMessageHandler.Handler.NofitySMMessageUpdated -= Handler_NofitySMMessageUpdated;
           
          
         }

@@ -1440,6 +1440,8 @@ namespace Jallazo.BizAdapter
             userDefMsgModel.Dispose();
 
             WebMarketHandler.Instance.OnMarketServerUpdated -= Instance_OnMarketServerUpdated;
+            if (SMMessageHandler.Handler != null)
+                SMMessageHandler.Handler.NofitySMMessageUpdated -= Handler_NofitySMMessageUpdated;
         }
 
         #region 查询信用头寸

@@ -207,7 +207,7 @@ namespace Jallazo.BizAdapter
 
             List<AppOptionTradingAccountData> assets = assetModel.GetOptionAsset();
             if (assets != null)
-                matchedAsset = assets.Find(x => x.AccountID.Contains(investorID));
+                matchedAsset = assets.Find(x => x.AccountID == investorID) ?? assets.Find(x => x.AccountID.Contains(investorID));
 
             return matchedAsset;
         }

@@ -296,11 +296,11 @@ namespace Jallazo.BizAdapter
         {
             if (Is_showCCTradesOnly)
             {
-                if (IsStockCombCondOrder(data)) combCondTradeView.UpdateStockTrade(data);
+                if (IsStockCombCondOrder(data)) combCondTradeView?.UpdateStockTrade(data);
             }
             else
             {
-                combCondTradeView.UpdateStockTrade(data);
+                combCondTradeView?.UpdateStockTrade(data);
             }
         }
 
@@ -308,11 +308,11 @@ namespace Jallazo.BizAdapter
         {
             if (Is_showCCOrdersOnly)
             {
-                if (IsStockCombCondOrder(data)) combCondTradeView.UpdateStockOrder(data);
+                if (IsStockCombCondOrder(data)) combCondTradeView?.UpdateStockOrder(data);
             }
             else
             {
-                combCondTradeView.UpdateStockOrder(data);
+                combCondTradeView?.UpdateStockOrder(data);
             }
         }
 
@@ -1328,6 +1328,8 @@ namespace Jallazo.BizAdapter
             userDefMsgModel.SkStockCondOrderOprtFailed -= UserDefMsgModel_SkStockCondOrderOprtFailed;
             userDefMsgModel.Dispose();
             WebMarketHandler.Instance.OnMarketServerUpdated -= Instance_OnMarketServerUpdated;
+            if (SMMessageHandler.Handler != null)
+                SMMessageHandler.Handler.NofitySMMessageUpdated -= Handler_NofitySMMessageUpdated;
         }
     }
 }

@@ -219,7 +219,10 @@ namespace Jallazo.BizAdapter.Mvp
         public void InsertToraOrderInitTask(AppToraOrderData orderData)
         {
             if (string.IsNullOrEmpty(orderData.OrderSysID)) return;
-            toraOrderSrc[orderData.OrderSysID] = orderData;
+            lock (toraOrderSrc)
+            {
+                toraOrderSrc[orderData.OrderSysID] = orderData;
+            }
         }
 
         /// <summary>
@@ -228,8 +231,12 @@ namespace Jallazo.BizAdapter.Mvp
         public void InsertToraOrderTask(AppToraOrderData orderData)
         {
             if (string.IsNullOrEmpty(orderData.OrderSysID)) return;
-            bool known = toraOrderSrc.ContainsKey(orderData.OrderSysID);
-            toraOrderSrc[orderData.OrderSysID] = orderData;
+            bool known;
+            lock (toraOrderSrc)
+            {
+                known = toraOrderSrc.ContainsKey(orderData.OrderSysID);
+                toraOrderSrc[orderData.OrderSysID] = orderData;
+            }
             string key = orderData.SecurityID + "_" + orderData.ExchangeIDStr;
 
             if (zdcbFlag && known && orderData.IsCancled() && orderData.VolumeTotal > 0 && GetLeftCount(key) > 0)
@@ -299,7 +306,12 @@ namespace Jallazo.BizAdapter.Mvp
                 {
                     if (zdcbFlag)
                     {
-                        foreach (AppToraOrderData x in toraOrderSrc.Values.ToList())
+                        List<AppToraOrderData> orders;
+                        lock (toraOrderSrc)
+                        {
+                            orders = toraOrderSrc.Values.ToList();
+                        }
+                        foreach (AppToraOrderData x in orders)
                         {
                             string key = x.SecurityID + "_" + x.ExchangeIDStr;
                             if (x.Cancellable() && GetLeftCount(key) > 0)

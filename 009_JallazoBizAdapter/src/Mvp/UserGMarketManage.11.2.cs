@@ -69,6 +69,7 @@ namespace Jallazo.BizAdapter.Mvp
                         double temp1 = GetTJDOrderPirce(stCondOrdero.szSecurityID, strExchangeID, szText, out tempRate, out Parm);
                         stCondOrdero.dConditionPrice = temp1;
                         rate = tempRate;
+                        if (!string.IsNullOrEmpty(Parm)) { Ero = Parm; return stCondOrdero; }
                     }
                     else
                     {
@@ -107,6 +108,7 @@ namespace Jallazo.BizAdapter.Mvp
                         double temp1 = GetTJDOrderPirce(stCondOrdero.szSecurityID, strExchangeID, szText, out tempRate, out Parm);
                         stCondOrdero.dConditionPrice = temp1;
                         rate = tempRate;
+                        if (!string.IsNullOrEmpty(Parm)) { Ero = Parm; return stCondOrdero; }
                     }
                     else
                     {
@@ -150,6 +152,7 @@ namespace Jallazo.BizAdapter.Mvp
                         double temp1 = GetTJDOrderPirce(stCondOrdero.szSecurityID, strExchangeID, szText, out tempRate, out Parm);
                         stCondOrdero.dConditionPrice = temp1;
                         rate = tempRate;
+                        if (!string.IsNullOrEmpty(Parm)) { Ero = Parm; return stCondOrdero; }
                     }
                     else
                     {
@@ -206,6 +209,7 @@ namespace Jallazo.BizAdapter.Mvp
                         double temp1 = GetTJDOrderPirce(stCondOrdero.szSecurityID, strExchangeID, szText, out tempRate, out Parm);
                         stCondOrdero.dConditionPrice = temp1;
                         rate = tempRate;
+                        if (!string.IsNullOrEmpty(Parm)) { Ero = Parm; return stCondOrdero; }
                     }
                     else
                     {

@@ -1082,6 +1082,9 @@ namespace Jallazo.BizAdapter.Mvp
                         case "BJ":
                             exId = '4';
                             break;
+                        default:
+                            errorLogs.Add(new ErrorLoadFileLog(i + 1, stockIdStr + "格式有误"));
+                            continue;
                     }
                     belsaRio.szSecurityID = s2;
                     belsaRio.cExchangeID = exId;

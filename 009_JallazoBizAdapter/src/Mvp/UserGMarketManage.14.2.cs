@@ -1094,6 +1094,9 @@ namespace Jallazo.BizAdapter.Mvp
                             case "BJ":
                                 exchangeID = (char)TTORATstpExchangeIDType.BJ;
                                 break;
+                            default:
+                                errorLogs.Add(new ErrorLoadFileLog(i + 1, securityStr + "格式有误"));
+                                continue;
                         }
                         belsaRioParmData.szSecurityID = securityId;
                         belsaRioParmData.cExchangeID = exchangeID;
