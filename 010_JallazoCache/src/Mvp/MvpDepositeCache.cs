@@ -479,7 +479,8 @@ namespace Jallazo.Cache.Mvp
             if (assetData != null && data.ServerId == assetData.ServerId)
             {
                 BankAccount bankAccount = assetData.BankAccountList.FirstOrDefault(x => x.BankAccountId == data.BankAccountId);
-                bankAccount.Balance = data.BankBalance;
+                if (bankAccount != null)
+                    bankAccount.Balance = data.BankBalance;
                 // The event fires only when a matching asset exists.
                 if(islast)
                     OnMvpToraBankBalanceUpdated?.Invoke(data);
@@ -495,7 +496,8 @@ namespace Jallazo.Cache.Mvp
                 if (data.ServerId == CreditData.ServerId)
                 {
                     BankAccount bankAccount = CreditData.BankAccountList.FirstOrDefault(x => x.BankAccountId == data.BankAccountId);
-                    bankAccount.Balance = data.BankBalance;
+                    if (bankAccount != null)
+                        bankAccount.Balance = data.BankBalance;
                     if (islast)
                         OnMvpCreditBankBalanceUpdated?.Invoke(data);
                 }
@@ -535,7 +537,8 @@ namespace Jallazo.Cache.Mvp
                             y.BankAccountId == data.BankAccountID);
                         // The option balance is taken from Amount, not from a separate bank
                         // balance field.
-                        bankAccount.Balance = data.Amount;
+                        if (bankAccount != null)
+                            bankAccount.Balance = data.Amount;
                         if (islast)
                             OnMvpOptionBankBalanceUpdated?.Invoke();
                     }

@@ -795,7 +795,7 @@ namespace Jallazo.Cache.Mvp
                     S01SpotBasketItemData item = new S01SpotBasketItemData
                     {
                         SecurityId = pInst.SecurityID,
-                        ExchangeId = ((Common4.TTORATstpExchangeIDType)pInst.ExchangeID).GetEnumFieldDescription(),
+                        ExchangeId = ((Common4.TTORATstpExchangeIDType)pInst.memberExchangeID).GetEnumFieldDescription(),
                         Volume = pInst.Volume
                     };
                     tempData.Add(new Tuple<string, S01SpotBasketItemData>(key, item));

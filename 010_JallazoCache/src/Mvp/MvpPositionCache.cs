@@ -346,6 +346,7 @@ namespace Jallazo.Cache.Mvp
                     {
                         if (cachePos.Position > 0)
                         {
+                            double newMarketValue = position.MarketValue;
                             position.CurPrice = cachePos.CurPrice;
                             position.MarketValue = cachePos.MarketValue;
                             position.PositionCostPrice = cachePos.PositionCostPrice;
@@ -363,7 +364,7 @@ namespace Jallazo.Cache.Mvp
                                 position.YdPosition = position.Position - position.TdPosition;
                                 position.AvailablePosition += cachePos.AvailablePosition;
 
-                                position.MarketValue += cachePos.MarketValue;
+                                position.MarketValue = newMarketValue + cachePos.MarketValue;
                                 position.PositionCost = position.PositionCost + cachePos.PositionCost;
                                 position.PositionHoldingCost = position.PositionHoldingCost + cachePos.PositionHoldingCost;
                                 position.UseMargin += cachePos.UseMargin;

@@ -50,10 +50,6 @@ namespace Jallazo.Cache.Mvp
             cache.OnMvpCreditCQCRealTimeInfoUpdated += new DlgMvpCrtAssetUpdated(Cache_OnMvpCreditCQCRealTimeInfoUpdated);
             cache.OnMvpCreditInfoUpdated += new DlgMvpAssetUpdated(Cache_OnMvpCreditInfoUpdated);
             cache.OnMvpCreditCQCInfoUpdated += new DlgMvpAssetUpdated(Cache_OnMvpCreditCQCInfoUpdated);
-            // OnMvpCreditAssetUpdated was already attached above, so this second subscription
-            // makes the handler run twice per cache event; Dispose removes it twice to match, and
-            // the two counts must stay equal.
-            cache.OnMvpCreditAssetUpdated += new DlgMvpAssetUpdated(Cache_OnMvpCreditAssetUpdated);
             cache.OnMvpCreditInterestRateUpdated += new DlgMvpAssetUpdated(Cache_OnMvpCreditInterestRateUpdated);
             cache.OnCreditIPONumberResultUpdated += new DlgMvpAssetUpdated(Cache_OnCreditIPONumberResultUpdated);
             cache.OnCreditIPOMatchNumberResultUpdated += new DlgMvpAssetUpdated(Cache_OnCreditIPOMatchNumberResultUpdated);
