@@ -412,7 +412,7 @@ namespace Jallazo.Credit
             }
             else if (e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
                 var row = this.gridViewOrder.GetRow(e.RowHandle);
                 if (row == null)
                 {
@@ -508,7 +508,7 @@ namespace Jallazo.Credit
             }
             else if (e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
                 var row = this.gridViewTrade.GetRow(e.RowHandle);
                 if (row == null)
                 {
@@ -548,7 +548,7 @@ namespace Jallazo.Credit
             }
             else if (e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
                 var row=this.gridView1.GetRow(e.RowHandle);
                 if (row==null)
                 {
@@ -564,6 +564,19 @@ namespace Jallazo.Credit
                     e.Appearance.ForeColor = AppConstantString.AppGridMarketDownForeColor;
                 }
             }
+        }
+
+        private Font boldCellFont;
+        private Font boldCellFontBase;
+
+        private Font GetBoldCellFont(Font baseFont)
+        {
+            if (boldCellFont == null || !Equals(boldCellFontBase, baseFont))
+            {
+                boldCellFontBase = baseFont;
+                boldCellFont = new Font(baseFont, FontStyle.Bold);
+            }
+            return boldCellFont;
         }
 
         private void LayoutControlGroup9_CustomDrawBackground(object sender, DevExpress.XtraEditors.GroupBackgroundCustomDrawEventArgs e)

@@ -70,8 +70,8 @@ namespace Jallazo.Credit.BelsaRio
             // skipped.
             for (int rowIdx = 0; rowIdx < gridViewGBasketItem.RowCount; rowIdx++)
             {
-                // Any exception on a row is swallowed and that row is simply left out of the
-                // result. A malformed row never stops the other rows from being sent.
+                // Any exception on a row aborts the whole basket: otMsg names the row and null is
+                // returned, as for an inverted price range.
                 try
                 {
                     int dataIndex = gridViewGBasketItem.GetDataSourceRowIndex(rowIdx);
@@ -113,9 +113,10 @@ namespace Jallazo.Credit.BelsaRio
                             tmoLst.Add(gttd);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    otMsg = $"第{rowIdx + 1}行数据转换失败：{ex.Message}";
+                    return null;
                 }
             }
             return tmoLst;

@@ -387,12 +387,16 @@ namespace Jallazo.Credit.BelsaRio.settingForm
                 out DateTime d2);
 
             // The pickers were limited to today above, and assigning a Value below MinDate throws.
-            // So a saved start date in the past first lowers MinDate.
+            // So a saved start or end date in the past first lowers that picker's MinDate.
             if (dtOrderStartDate.MinDate > d1)
             {
                 dtOrderStartDate.MinDate = d1;
             }
             dtOrderStartDate.Value = d1;
+            if (dtOrderEndDate.MinDate > d2)
+            {
+                dtOrderEndDate.MinDate = d2;
+            }
             dtOrderEndDate.Value = d2;
 
             spe_MaxVolume.Value = _to_modify.iMaxNetBuyVolume;
@@ -423,10 +427,10 @@ namespace Jallazo.Credit.BelsaRio.settingForm
                 // rebuilds limits and labels from this index, so it must already hold the right
                 // mode.
                 comboBoxEdit1.SelectedIndex = 0;
-                // Percent mode stores a fraction, so it is scaled back to percent. The int cast
-                // drops any fraction of a percent: -0.0125 shows as -1, not -1.25.
-                spinEdit3.Value = (int)(_to_modify.dLowerRange * 100);
-                spinEdit4.Value = (int)(_to_modify.dUpperRange * 100);
+                // Percent mode stores a fraction, so it is scaled back to percent. The decimal
+                // cast keeps any fraction of a percent: -0.0125 shows as -1.25.
+                spinEdit3.Value = (decimal)(_to_modify.dLowerRange * 100);
+                spinEdit4.Value = (decimal)(_to_modify.dUpperRange * 100);
             }
             else
             {
