@@ -46,7 +46,7 @@ namespace Jallazo.Stock
 
             if(e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
 
                 // GetRow can return null for handles without a data row, so those cells keep only
                 // the bold font.
@@ -88,7 +88,7 @@ namespace Jallazo.Stock
             if(e.Column.FieldName == "DirectionStr")
             {
 
-                e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
 
                 // GetRow can return null for handles without a data row, so those cells keep only
                 // the bold font.
@@ -108,6 +108,19 @@ namespace Jallazo.Stock
                     return;
                 }
             }
+        }
+
+        private Font boldCellFont;
+        private Font boldCellFontBase;
+
+        private Font GetBoldCellFont(Font baseFont)
+        {
+            if (boldCellFont == null || !Equals(boldCellFontBase, baseFont))
+            {
+                boldCellFontBase = baseFont;
+                boldCellFont = new Font(baseFont, FontStyle.Bold);
+            }
+            return boldCellFont;
         }
 
         private void LayoutControlGroup4_CustomDrawBackground(object sender, GroupBackgroundCustomDrawEventArgs e)

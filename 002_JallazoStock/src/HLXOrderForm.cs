@@ -424,7 +424,7 @@ namespace Jallazo.Stock
             {
                 // The bold font is set before the null-row check, so direction cells of rows
                 // without data are still bold but get no direction colour.
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
                 Object obj = gridViewTrade.GetRow(e.RowHandle);
                 if (obj == null)
                 {

@@ -369,7 +369,7 @@ namespace Jallazo.Stock
             {
                 // Bold is applied before the null-row check, so the direction cell is bold even
                 // when no row is found.
-                e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
 
                 object obj = this.gridViewTrade.GetRow(e.RowHandle);
                 if (obj == null)
@@ -398,7 +398,7 @@ namespace Jallazo.Stock
             }
             else if (e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
 
                 object obj = this.gridView1.GetRow(e.RowHandle);
                 if (obj == null)
@@ -427,7 +427,7 @@ namespace Jallazo.Stock
             }
             else if (e.Column.FieldName == "DirectionStr")
             {
-                e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                e.Appearance.Font = GetBoldCellFont(e.Appearance.Font);
 
                 object obj = this.gridViewOrder.GetRow(e.RowHandle);
                 if (obj == null)
@@ -441,6 +441,19 @@ namespace Jallazo.Stock
                 else if (appOrder.IsASellOrder())
                     e.Appearance.ForeColor = AppConstantString.AppGridMarketDownForeColor;
             }
+        }
+
+        private System.Drawing.Font boldCellFont;
+        private System.Drawing.Font boldCellFontBase;
+
+        private System.Drawing.Font GetBoldCellFont(System.Drawing.Font baseFont)
+        {
+            if (boldCellFont == null || !Equals(boldCellFontBase, baseFont))
+            {
+                boldCellFontBase = baseFont;
+                boldCellFont = new System.Drawing.Font(baseFont, System.Drawing.FontStyle.Bold);
+            }
+            return boldCellFont;
         }
         #endregion
         #region ButtonClickEvent

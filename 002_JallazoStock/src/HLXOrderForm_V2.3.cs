@@ -312,7 +312,7 @@ namespace Jallazo.Stock
                 else
                 {
                     var priceType = stockOrderInputVw.InputPriceType;
-                    bool needProtect = this.GetUsingCombination(priceType).needProtection;
+                    bool needProtect = this.GetUsingCombination(priceType)?.needProtection == true;
                     // With protection, the limit price replaces the last price: buy takes the
                     // upper limit and sell the lower. For example, last 10.00, upper 11.00 and
                     // lower 9.00 give 11.00 for a buy and 9.00 for a sell.
@@ -682,7 +682,7 @@ namespace Jallazo.Stock
                     {
                         monitorMarket = pMarket;
                         double price = pMarket.LastPrice;
-                        bool needProtect = this.GetUsingCombination(stockOrderInputVw.InputPriceType).needProtection;
+                        bool needProtect = this.GetUsingCombination(stockOrderInputVw.InputPriceType)?.needProtection == true;
                         if (needProtect)
                         {
                             if (this.curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Buy)

@@ -29,6 +29,8 @@ namespace Jallazo.Stock
 		/// </summary>
 		public void UpdateCondOrder(AppConditionalOrderData orderData, SKOperationType operationType)
 		{
+			MethodInvoker mi = delegate
+			{
 			if (orderData.cCondOrderFunc == '1')
 			{
 				if (operationType == SKOperationType.Delete)
@@ -43,10 +45,10 @@ namespace Jallazo.Stock
 				{
 				case 2:
 				{
-					// A child arriving after its parent replaces the stale child reference held by
-					// that parent; case 1 covers the opposite arrival order, so linking works
-					// either way round.
-					AppConditionalOrderData parentOrder = condOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
+					// A child arriving after its parent is linked into the parent that names it,
+					// replacing any stale copy; case 1 covers the opposite arrival order, so
+					// linking works either way round.
+					AppConditionalOrderData parentOrder = condOrderSrc.Values.ToList().Find(itm => itm.ContingentConditionType == 1 && itm.childszCondOrderID == orderData.szCondOrderID);
 					if (parentOrder != null)
 					{
 						parentOrder.childCondintialOrderData = orderData;
@@ -102,14 +104,16 @@ namespace Jallazo.Stock
 				// updates costs one rebind.
 				condOrderChanged = true;
 			}
+			};
+			updateGuiByInvoke(mi);
 		}
 
 		private void UptCondOrderTimer_Tick(object sender, EventArgs e)
 		{
 			if (condOrderChanged)
 			{
-				CondOderBindingToView();
 				condOrderChanged = false;
+				CondOderBindingToView();
 			}
 		}
 

@@ -137,9 +137,6 @@ namespace Jallazo.Stock
             var result = false;
             if (gridView != null)
             {
-                // Sorting is cleared first so visible row indexes match the data source, since the
-                // loop below maps them with GetDataSourceRowIndex.
-                gridView.ClearSorting();
                 // Pending cell edits are posted before the bulk change so they are not lost or
                 // applied over the new values.
                 gridView.PostEditor();
@@ -150,6 +147,9 @@ namespace Jallazo.Stock
                 // return false and leave the header state alone.
                 if (hi.InColumn && hi.Column != null && hi.Column.FieldName == fieldName)
                 {
+                    // Sorting is cleared first so visible row indexes match the data source, since
+                    // the loop below maps them with GetDataSourceRowIndex.
+                    gridView.ClearSorting();
                     for (var i = 0; i < gridView.RowCount; i++)
                     {
                         // With a current status of 2 neither branch matches, so every row is set
@@ -742,8 +742,8 @@ namespace Jallazo.Stock
         }
 
         /// <summary>
-        /// Applies one quota to every offering in the dictionary without splitting by account, and
-        /// binds the dictionary values directly, which replaces the per-account rows built by
+        /// Applies one quota to copies of every offering in the dictionary without splitting by
+        /// account, and binds the copies, which replaces the per-account rows built by
         /// InitIpoQuota.
         /// </summary>
         public void UpdateIpoQuota(AppIpoQuotaData data)
@@ -755,7 +755,9 @@ namespace Jallazo.Stock
                     mIpoQuota = data;
 
                     //无限制新股
-                    foreach (var item in mTodayXinguSrc.Values)
+                    // Copies are marked, so the shared entries in mTodayXinguSrc stay unlocked.
+                    var quotaSrc = mTodayXinguSrc.Values.Select(x => x.Clone()).ToList();
+                    foreach (var item in quotaSrc)
                     {
                         if (item.exchangeId == "SSE")
                         {
@@ -783,9 +785,8 @@ namespace Jallazo.Stock
                         }
                     }
 
-                    foreach (var key in mTodayXinguSrc.Keys)
+                    foreach (var itemData in quotaSrc)
                     {
-                        TodayXinGuData itemData = mTodayXinguSrc[key];
                         if (itemData.AssetClassFlag == 1)
                         {
                             itemData.Right = "可申购";
@@ -903,7 +904,7 @@ namespace Jallazo.Stock
                         }
 
                     }
-                    todayXinGuDataBindingSource.DataSource = mTodayXinguSrc.Values.ToList();
+                    todayXinGuDataBindingSource.DataSource = quotaSrc;
                     todayXinGuDataBindingSource.ResetBindings(false);
                 }
             }));

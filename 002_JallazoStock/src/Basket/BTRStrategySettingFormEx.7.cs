@@ -410,9 +410,8 @@ namespace Jallazo.Stock.Basket
                     break;
                 case Common.TradeMethodType.VWAP:
                     #region VWAP算法 交易量加权
-                    // Both dates are formatted once, before any tick is checked, and are shared by
-                    // the buy and sell sides. The format is yyyyMMdd, so 5 March 2024 becomes
-                    // "20240305".
+                    // Both buy dates are formatted once, before any tick is checked. The format is
+                    // yyyyMMdd, so 5 March 2024 becomes "20240305".
                     string startDate = this.dateVWAPStart.DateTime.ToString("yyyyMMdd");
                     string endDate = this.dateVWAPEnd.DateTime.ToString("yyyyMMdd");
                     if (ck_VWAP_BeginDate.Checked)
@@ -483,11 +482,11 @@ namespace Jallazo.Stock.Basket
                     //卖
                     if (ck_VWAP_BeginDate_Sell.Checked)
                     {
-                        setting_Sell.StartDate = startDate;
+                        setting_Sell.StartDate = this.dateVWAPStart_Sell.DateTime.ToString("yyyyMMdd");
                     }
                     if (ck_VWAP_EndDate_Sell.Checked)
                     {
-                        setting_Sell.EndDate = endDate;
+                        setting_Sell.EndDate = this.dateVWAPEnd_Sell.DateTime.ToString("yyyyMMdd");
                     }
                     if (ck_VWAP_BeginTime_Sell.Checked)
                     {

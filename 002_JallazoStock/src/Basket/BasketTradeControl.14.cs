@@ -315,8 +315,8 @@ namespace Jallazo.Stock.Basket
             // Add would.
             this.basketTradeRecordSrc[recordData.BasketRecordID] = recordData;
             //如果是通过篮子sdk创建，那么仓压数值已经发送意味着发生交易日子单已经被收盘子单金额计算过。需要在此处加以区分
-            var existed0Price = recordData.ChildOrderRecords.Find(x => x.exePrice <= 0);
-            if (existed0Price == null)
+            var existed0Price = recordData.ChildOrderRecords?.Find(x => x.exePrice <= 0);
+            if (existed0Price == null && recordData.ChildOrderRecords != null)
             {
                 recordData.ChildOrderRecords.ForEach(x =>
                 {
@@ -331,8 +331,8 @@ namespace Jallazo.Stock.Basket
 
 
             recordData.ServerId = MtpNodeManger.Dft.CurSTKNode.nodeId;//2019 0705 注直接创建的使用minTrade的NODEID
-            var subs = recordData.ChildOrderRecords.ToList();
-            subs.ForEach(x =>
+            var subs = recordData.ChildOrderRecords?.ToList();
+            subs?.ForEach(x =>
             {
                 var _holdSecurityInfo = presenter.CalculateHuanQuanKeYongVol(x.SecurityID + "." + x.ExchangeID);
                 x.PostionVolume = _holdSecurityInfo;
@@ -361,7 +361,7 @@ namespace Jallazo.Stock.Basket
             this.mInterestedBasket = recordData;
             // Focuses the last basket that has children. For example, 4 such baskets give index 3,
             // and none gives -1.
-            parentBasketFocusRowIndex = basketTradeRecordSrc.Values.ToList().FindAll(x => x.ChildOrderRecords.Count > 0).Count - 1;
+            parentBasketFocusRowIndex = basketTradeRecordSrc.Values.ToList().FindAll(x => x.ChildOrderRecords?.Count > 0).Count - 1;
             UpdateBarketDataSource();
         }
 

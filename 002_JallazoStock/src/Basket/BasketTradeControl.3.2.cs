@@ -760,13 +760,19 @@ namespace Jallazo.Stock.Basket
                     PostionProfitCalcPresenter.Instance.DelConfigData(AppAssetType.Position, data[i].DispPrmKey);
                     //应该是数量==0 就去掉  --
                     data.RemoveAt(i);
+                    continue;
                 }
-                // Removals happen only at or after i, so i stays the row's index in the final list
-                // unless this row itself was removed.
                 if ((t_sltRow != null) && (pos.PrimaryKey == t_sltRow.PrimaryKey))
                 {
                     dsID = i;
                 }
+            }
+
+            // Rows before the focused one may have been removed after it was found, so its index
+            // is looked up again in the final list.
+            if (dsID >= 0)
+            {
+                dsID = data.FindIndex(x => x.PrimaryKey == t_sltRow.PrimaryKey);
             }
 
             // The list is refilled in place, so the binding source keeps the same list instance.

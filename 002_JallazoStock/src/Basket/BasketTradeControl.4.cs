@@ -384,14 +384,14 @@ namespace Jallazo.Stock.Basket
                             // last copy wins.
                             curDict[tradeItm.PmKey] = new AppLiShiStockTradeDataItem(tradeItm);
                         }
-
-                        CalcTrayPool(curDict.Values.ToList());
                     }
 
-                    else
-                        stockTradePoolSrc.Clear();
                     handler = new MethodInvoker(() =>
                     {
+                        if (tradeTmpLen > 0)
+                            CalcTrayPool(curDict.Values.ToList());
+                        else
+                            stockTradePoolSrc.Clear();
                         tradeDisplayCtrl.UpdateDataSource(stockTradePoolSrc, TradeDataDisplayPageType.TodayWx);
                         UpdateToraTradeFundDetail(toraOrderFundDetail);
                     });

@@ -124,6 +124,8 @@ namespace Jallazo.Stock.Basket
             }
         }
 
+        private Font chdDirectionBoldFont;
+
         private void GridView2_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             if (e.Column.Caption == "涨跌幅")
@@ -177,7 +179,9 @@ namespace Jallazo.Stock.Basket
             }
             if (e.Column.Caption == "方向")
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                if (chdDirectionBoldFont == null)
+                    chdDirectionBoldFont = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = chdDirectionBoldFont;
                 BasketChildOrderRecordData data = (sender as GridView).GetRow(e.RowHandle) as BasketChildOrderRecordData;
                 if (data == null)
                 {

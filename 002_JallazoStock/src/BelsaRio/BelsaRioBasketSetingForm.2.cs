@@ -410,8 +410,11 @@ namespace Jallazo.Stock.BelsaRio
                         recordList.Add(_rdata);
                     }
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    otMsg = $"第{i + 1}行数据转换失败：{ex.Message}";
+                    return null;
+                }
             }
 
             return recordList;
@@ -494,8 +497,11 @@ namespace Jallazo.Stock.BelsaRio
                         recordList.Add(_rdata);
                     }
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    otMsg = $"第{i + 1}行数据转换失败：{ex.Message}";
+                    return null;
+                }
             }
 
             return recordList;

@@ -484,8 +484,7 @@ namespace Jallazo.Stock.SmartMovePosition
             runPositionTemp.ForEach(x =>
             {
                 // Rows are matched to the previous list by SecurityIdKey. Only matched rows
-                // inherit quotes, manual selection and counts, so a newly added security is not
-                // counted in the statistics until the next refresh.
+                // inherit quotes and manual selection; every row is counted in the statistics.
                 RunPotionChildData target = runPositions.Find(t => t?.SecurityIdKey == x.SecurityIdKey);
                 if (target != null)
                 {
@@ -517,26 +516,26 @@ namespace Jallazo.Stock.SmartMovePosition
                     {
                         x.PredictMoney = target.LastPrice * x.SellExcuteVolume;
                     }
+                }
 
-                    switch (x.PotionStatus)
-                    {
-                        case RunPositionStatus.New:
-                            newPositonCount++;
-                            break;
-                        case RunPositionStatus.Add:
-                            addPositonCount++;
-                            break;
-                        case RunPositionStatus.Sub:
-                            subPositonCount++;
-                            break;
-                        case RunPositionStatus.Clear:
-                        case RunPositionStatus.ClearFalse:
-                            clearPositonCount++;
-                            break;
-                        case RunPositionStatus.Ignore:
-                            ignoreCount++;
-                            break;
-                    }
+                switch (x.PotionStatus)
+                {
+                    case RunPositionStatus.New:
+                        newPositonCount++;
+                        break;
+                    case RunPositionStatus.Add:
+                        addPositonCount++;
+                        break;
+                    case RunPositionStatus.Sub:
+                        subPositonCount++;
+                        break;
+                    case RunPositionStatus.Clear:
+                    case RunPositionStatus.ClearFalse:
+                        clearPositonCount++;
+                        break;
+                    case RunPositionStatus.Ignore:
+                        ignoreCount++;
+                        break;
                 }
             });
             // The list is replaced in place because the binding source holds this same list

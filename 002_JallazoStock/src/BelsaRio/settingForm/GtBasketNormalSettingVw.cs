@@ -647,6 +647,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
                         //确保股东账号属于该节点
                         return ShareholderID;
                     }
+                    ShareholderID = string.Empty;
                 }
             }
 

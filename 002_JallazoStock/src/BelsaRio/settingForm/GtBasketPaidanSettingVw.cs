@@ -538,6 +538,7 @@ namespace Jallazo.Stock.BelsaRio.settingForm
                     {
                         return shareholderID;
                     }
+                    shareholderID = string.Empty;
                 }
             }
 

@@ -304,8 +304,8 @@ namespace Jallazo.Stock.BelsaRio.settingForm
             // custom price. This matches the 0 written by the gen methods.
             rgBasePriceType2.SelectedIndex = (0.0 != _to_modify.dBasePrice) ? 1 : 0;
             this.lciBasePrice2.Visibility = LayoutVisibility[(0.0 != _to_modify.dBasePrice) ? 1 : 0];
-            // The spinner is filled from dLastTradePrice, not from dBasePrice.
-            speBasePrice2.Value = (decimal)_to_modify.dLastTradePrice;
+            // The spinner is filled from dLastTradePrice, else from dBasePrice.
+            speBasePrice2.Value = (decimal)(_to_modify.dLastTradePrice != 0 ? _to_modify.dLastTradePrice : _to_modify.dBasePrice);
 
             this.spe_OrderVolume2.Value = _to_modify.iVolume;
 
