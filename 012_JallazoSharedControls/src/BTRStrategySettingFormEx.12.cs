@@ -621,13 +621,11 @@ namespace Jallazo.SharedControls
                     //卖出类设置
                     if (this.ck_VWAP_BeginDate_Sell.Checked)
                     {
-                        // This reuses the buy-side date editors, so the two sides cannot have
-                        // different VWAP dates.
-                        setting_Sell.StartDate = sVwapStartDate;
+                        setting_Sell.StartDate = this.dateVWAPStart_Sell.DateTime.ToString("yyyyMMdd");
                     }
                     if (this.ck_VWAP_EndDate_Sell.Checked)
                     {
-                        setting_Sell.EndDate = sVwapEndDate;
+                        setting_Sell.EndDate = this.dateVWAPEnd_Sell.DateTime.ToString("yyyyMMdd");
                     }
 
                     if (this.ck_VWAP_BeginTime_Sell.Checked)
