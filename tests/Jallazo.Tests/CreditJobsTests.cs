@@ -428,7 +428,8 @@ namespace Jallazo.Tests
         /// <summary>
         /// 还款还券, each kind from its option with the form's own inputs, against the counter's debts (D1: 融资 on 600000,
         /// D2: 融券 500 of 000001): 直接还款 (refused without an amount, then 1000 transferred), 直接还券 (D2's 500 shares),
-        /// 担保品划入, 卖券还款 (sells 600000 against D1), 买券还券 (buys 000001 against D2) and 融资买入.
+        /// 担保品划入, 卖券还款 (sells 600000 against D1), 买券还券 (buys 000001 against D2), 融资买入, 融券卖出 (whole, above
+        /// the 融资买入 split size) and the 直接还款 page opened for D1 (pays D1's unpaid amount).
         /// </summary>
         [Fact]
         public void RepayFormSendsEachKindOfRepayment()
@@ -447,7 +448,7 @@ namespace Jallazo.Tests
                         var messages = new List<string>();
                         Func<string, Action, AppRequest> place = (option, input) =>
                         {
-                            Click(Field<Control>(form, option));
+                            if (option != null) Click(Field<Control>(form, option));
                             Application.DoEvents();
                             input();
                             using (var sent = new SentRequests())
@@ -500,6 +501,39 @@ namespace Jallazo.Tests
                             spin("spinVolume", 200);
                             spin("spinPrice", 10.5m);
                         })));
+                        // a 融券卖出 above the 融资买入 split size, with 融券 splitting off, goes out whole
+                        var setting = PrivateSettingConfigManager.PrivateSetting;
+                        GlobalTradeCDConfig splitBuy = setting.CreditCD_Buy, splitSell = setting.CreditCD_Sell;
+                        setting.CreditCD_Buy = new GlobalTradeCDConfig { IsRun = true, CDVolume = 1, StandVolume = 100 };
+                        setting.CreditCD_Sell = new GlobalTradeCDConfig();
+                        AppCreditSecurityData security = null;
+                        int maxBuy = 0;
+                        try
+                        {
+                            Assert.Equal("000001 j 200@10.5  92", order(place("chkCreditSell", () =>
+                            {
+                                MonoTests.Pick(Field<DevExpress.XtraEditors.LookUpEdit>(Field<Jallazo.SharedControls.SecurityLookupEditor>(form, "lueSecurity"), "lue_Security"), r => true);
+                                security = Field<AppCreditSecurityData>(form, "m_InterestedSecurity");
+                                maxBuy = security.MaxLimitOrderBuyVolume;
+                                security.MaxLimitOrderBuyVolume = 1000000;
+                                spin("spinVolume", 200);
+                                spin("spinPrice", 10.5m);
+                            })));
+                        }
+                        finally
+                        {
+                            setting.CreditCD_Buy = splitBuy;
+                            setting.CreditCD_Sell = splitSell;
+                            if (security != null) security.MaxLimitOrderBuyVolume = maxBuy;
+                        }
+                        // the 直接还款 page opened for D1 (as the credit helper does): D1's unpaid amount is paid against D1
+                        var d1 = (AppCreditCreditDebtData)Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewCrtBuyDebt").GetRow(0);
+                        var repay = Assert.IsType<ManageDeposite40Request>(place(null, () =>
+                        {
+                            form.SetUpstockShowPage(CmdtShowType.CST_Credit_RepayMoney, d1);
+                            Application.DoEvents();
+                        }));
+                        Assert.Equal("10500 f D1 92", repay.CreditInputTransferFundField.Amount + " " + repay.CreditInputTransferFundField.TransferDirection + " " + repay.CreditInputTransferFundField.CreditDebtID + " " + repay.nodeId);
                         Assert.Equal(new[] { "无效金额" }, messages);
                     }
                     finally
@@ -800,6 +834,16 @@ namespace Jallazo.Tests
                     Until(() => run.RowCount >= 2);
                     Assert.Equal(new[] { "000001 0", "600000 1" }, Enumerable.Range(0, run.RowCount).Select(i => (CreditRunPotionChildData)run.GetRow(i))
                         .Select(r => r.SecurityID + " " + r.Direction).OrderBy(x => x));
+                    // worked out afresh (no earlier run rows, the form's recalculations held off meanwhile), the statistics count
+                    // each run position: 000001 new
+                    lock (form.GetType().GetField("obj", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+                    {
+                        Field<BindingSource>(form, "bsRunPositionChild").List.Clear();
+                        form.GetType().GetMethod("ReCalcRunPosition", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
+                        Application.DoEvents();
+                        string stats = Field<DevExpress.XtraEditors.LabelControl>(form, "lcStatistics").Text;
+                        Assert.Contains("新仓:1<", stats);
+                    }
 
                     var settings = new List<string>();
                     List<string> said;
@@ -853,7 +897,8 @@ namespace Jallazo.Tests
         /// <summary>
         /// 篮子交易: the page opens with its grids in it (its refresh threads find a window for them, so the process lives
         /// on); a basket file (600000 100, 000001 200) loaded into the page (what 装载 does once its file is picked)
-        /// shows as one basket of two children, and 启动 confirmed sends both as credit buys on the account's node.
+        /// shows as one basket of two children, and 启动 confirmed sends both as credit buys on the account's node;
+        /// 刷新 then shows greyed for its pause and comes back.
         /// </summary>
         [Fact]
         public void BasketIsLoadedAndStartedAtTheCounter()
@@ -897,6 +942,12 @@ namespace Jallazo.Tests
                     });
                     Assert.Equal(new[] { "总共可运行篮子数量1条，是否立即运行？" }, said);
                     lock (orders) Assert.Equal(new[] { "000001 0 200", "600000 0 100" }, orders.OrderBy(o => o));
+
+                    // 刷新 shows greyed while its status queries are out and comes back later, the page going on meanwhile
+                    var refresh = Field<DevExpress.XtraEditors.SimpleButton>(page, "btn_RefshStatus");
+                    refresh.PerformClick();
+                    Assert.True(Until(() => !refresh.Enabled), "刷新 is never shown greyed");
+                    Assert.True(Until(() => refresh.Enabled), "刷新 does not come back");
                 });
             }
             finally

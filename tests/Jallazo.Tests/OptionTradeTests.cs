@@ -339,6 +339,24 @@ namespace Jallazo.Tests
                     Func<string, object> field = f => StockCounter.Field(combine, f);
                     Assert.Equal(new object[] { "C10004000", '1', (char)49, (char)48, 3, "I000323", "O000323" },
                         new[] { field("SecurityID"), field("ExchangeID"), field("CombinationStrategy"), field("CombDirection"), field("Volume"), field("InvestorID"), field("ShareholderID") });
+
+                    // both legs closed (the counter now answers them with none left): picking a strategy lists no pair any more
+                    IntPtr[] held = OptionCounter.Counter.Rows["OnRspQryPosition"];
+                    try
+                    {
+                        IntPtr[] closed = OptionCounter.Counter.Rows["OnRspQryPosition"] = new[] { "10004000|2", "10004001|3" }.Select(leg => StockCounter.Struct("CTORATstpSPPositionField",
+                            "InvestorID", "I000323", "ShareholderID", "O000323", "SecurityID", leg.Split('|')[0], "ExchangeID", '1', "MarketID", '1', "PosiDirection", leg[9], "HedgeFlag", '1')).ToArray();
+                        for (int i = 0; i < closed.Length; i++) OptionCounter.Push("OnRspQryPosition", closed[i], OptionCounter.Counter.Ok(), 0, i == closed.Length - 1);
+                        Assert.True(Until(() => Counter.Positions.GetOptionPositions().All(p => p.Position == 0)), "the legs were not closed");
+                        Field<ComboBoxEdit>(view, "cbStrgs").SelectedIndex = 1;
+                        Assert.True(Until(() => pairs.RowCount == 0), "the closed legs are still listed as a pair");
+                    }
+                    finally
+                    {
+                        OptionCounter.Counter.Rows["OnRspQryPosition"] = held;
+                        for (int i = 0; i < held.Length; i++) OptionCounter.Push("OnRspQryPosition", held[i], OptionCounter.Counter.Ok(), 0, i == held.Length - 1);
+                        Assert.True(Until(() => Counter.Positions.GetOptionPositions().Any(p => p.SecurityID == "10004000" && p.Position == 10)), "the positions were not restored");
+                    }
                 }
                 finally
                 {

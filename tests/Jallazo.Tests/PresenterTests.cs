@@ -141,5 +141,37 @@ namespace Jallazo.Tests
             Assert.True(Until(() => { try { return System.IO.File.ReadAllLines("nativ/tradeRightLog.csv").Length == kept.Count; } catch (System.IO.IOException) { return false; } }), "the earlier day's line is kept");
             Assert.Single(TradeRightLogger.ReadTradeRightLog(), x => x.SecurityId == code);
         }
+
+        /// <summary>
+        /// Files a user loads: in a condition file a 定时委托 row and a 止盈单 at 涨停价 for a code the lookup does not know are each
+        /// logged against their line (the import went on without a word, or threw); a grid basket row whose code has an unknown
+        /// exchange suffix is logged, not kept; a 启用上下限 range of one plain number is refused (it gave bounds of 0).
+        /// </summary>
+        [Fact]
+        public void LoadedFilesLogTheirBadRows()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jallazo-files-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            System.IO.Directory.CreateDirectory(dir);
+            try
+            {
+                string cond = System.IO.Path.Combine(dir, "条件单.csv");
+                System.IO.File.WriteAllText(cond, "定时委托,600000.SH,100\r\n止盈单,999999.SH,最新价>=10,100,,涨停价\r\n", System.Text.Encoding.UTF8);
+                Assert.Empty(UserGMarketManage.DefaultGMarket.LoadCondintalData2(cond, 0, out string err, out List<ErrorLoadFileLog> condLog));
+                Assert.Equal(new[] { 1, 2 }, condLog.ConvertAll(l => l.Row));
+
+                string grid = System.IO.Path.Combine(dir, "网格.csv");
+                System.IO.File.WriteAllText(grid, "600999.SH,100,,比例,-2,2\r\n600999.XX,100,,比例,-2,2\r\n", System.Text.Encoding.UTF8);
+                var rows = UserGMarketManage.DefaultGMarket.LoadBelsaRioBasketData_v3(grid, "网格", new List<AppInstrumentData>(), out err, out List<ErrorLoadFileLog> gridLog);
+                Assert.Equal(new[] { '1' }, rows.ConvertAll(r => r.cExchangeID));
+                Assert.Equal(new[] { 2 }, gridLog.ConvertAll(l => l.Row));
+
+                object[] range = { 'd', "600999.SSE", 1, "15", 0d, 0d };
+                Assert.Equal("区间价格15无法识别", typeof(UserGMarketManage).GetMethod("CalcLimitUpandDownPrice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(UserGMarketManage.DefaultGMarket, range));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -574,6 +574,17 @@ namespace Jallazo.Tests
                     .Invoke(box, new object[] { box.Properties.Buttons[1] }));
                 var run = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewRunChilds");
                 Assert.True(Until(() => run.RowCount > 0), "no run positions");
+                // worked out afresh (no earlier run rows, the form's recalculations held off meanwhile), the statistics count
+                // each run position: 000001 new
+                Assert.True(Until(() => run.RowCount >= 2), "the holding is not in the run positions");
+                lock (form.GetType().GetField("obj", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+                {
+                    Field<BindingSource>(form, "bsRunPositionChild").List.Clear();
+                    form.GetType().GetMethod("ReCalcRunPosition", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
+                    Application.DoEvents();
+                    string stats = Field<DevExpress.XtraEditors.LabelControl>(form, "lcStatistics").Text;
+                    Assert.Contains("新仓:1<", stats);
+                }
                 var settings = new List<string>();
                 List<string> said;
                 using (var user = new System.Windows.Forms.Timer { Interval = 200 })

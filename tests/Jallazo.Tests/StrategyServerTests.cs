@@ -479,7 +479,8 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// 两融>策略交易>网格交易, 单只 (the 普通网格 dialog, its date pickers as its designer sets them, on its single-stock view): 600000 picked, 300 a grid, buy 2% down and sell 2% up between 9 and 11, net 3000 each
-        /// way, 确定: the credit normal grid reaches the strategy server (S16 add).
+        /// way, 确定: the credit normal grid reaches the strategy server (S16 add). On the 篮子 tab a fixed start price left at
+        /// 0 is refused; saved grids that ended yesterday open for 修改 with their tick interval and percents as saved.
         /// </summary>
         [Fact]
         public void CreditGridTradeReachesTheStrategyServer()
@@ -512,6 +513,46 @@ namespace Jallazo.Tests
                 Assert.Equal("600000", order.szSecurityID);
                 Assert.Equal(300, order.iVolume);
                 Assert.Equal(11, order.dPriceMax);
+
+                // 篮子 tab, the basket 两融网格篮子 (600000): 指定价格 with the start price left at 0 is refused, not sent at the latest price
+                IntPtr row = Marshal.AllocHGlobal(Marshal.SizeOf<Jallazo.Common.structs.stGSpotBasket>());
+                Marshal.StructureToPtr(new Jallazo.Common.structs.stGSpotBasket { sStockID = "600000", sExchange = "SSE", iVolume = 1000 }, row, false);
+                StServer.Answer("stCreditServerApiAdapter", "RspSK_G_QrySpotBasket", "两融网格篮子", row, true, 0, "", true);
+                Handled();
+                messages.Clear();
+                Modal<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2>(() => MouseClick(Field<Control>(grid, "btnStock")), form =>
+                {
+                    Control input = Field<Control>(form, "vw_setting_bsk");
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(input, "vw_cmb_basketNames").EditValue = "两融网格篮子";
+                    Field<DevExpress.XtraEditors.RadioGroup>(input, "rgBasePriceType").SelectedIndex = 1;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spe_OrderVolume").Value = 300;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit3").Value = -2;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit4").Value = 2;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spe_MaxVolume").Value = 3000;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spe_MinVolume").Value = 3000;
+                    // the range 10% either side of the previous close
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(input, "cbPriceMaxType").SelectedIndex = 1;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spPriceMax").Value = 10;
+                    Field<DevExpress.XtraEditors.ComboBoxEdit>(input, "cbPriceMinType").SelectedIndex = 1;
+                    Field<DevExpress.XtraEditors.SpinEdit>(input, "spPriceMin").Value = -10;
+                    messages.AddRange(ShellTests.MessagesDuring(() => MouseClick(Field<Control>(input, "btn1"))));
+                });
+                Assert.Equal("600000,请输入正确的启动价格", Assert.Single(messages).Trim());
+                Assert.Equal(sent + 1, StServer.Calls("ReqSK_S16_AddGridTrade"));
+
+                // 修改 of saved grids that ended yesterday: they open; the 排单网格 of 29 ticks of 0.01 shows 29 ticks, the
+                // 普通网格 of -1.25% / 1.25% shows those percents
+                string before = DateTime.Today.AddDays(-2).ToString("yyyyMMdd"), yesterday = DateTime.Today.AddDays(-1).ToString("yyyyMMdd");
+                var paidan = new BelsaRioParmData { BelsaRioType = BelsaRioType.Paidan, szSecurityID = "600000", cExchangeID = '1', PriceTick = 0.01, dInterval = 29 * 0.01, iSteps = 2, szStartDate = before, szEndDate = yesterday };
+                Modal<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2>(() => new CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2(paidan).ShowDialog(),
+                    form => Assert.Equal(29, Field<DevExpress.XtraEditors.SpinEdit>(Field<Control>(form, "vw_paidan_spt"), "speInteralTime").Value));
+                var normal = new BelsaRioParmData { BelsaRioType = BelsaRioType.Noral, szSecurityID = "600000", cExchangeID = '1', PriceTick = 0.01, cPriceType = 'a', dLowerRange = -0.0125, dUpperRange = 0.0125, szStartDate = before, szEndDate = yesterday };
+                Modal<CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2>(() => new CreditModule::Jallazo.Credit.BelsaRio.settingForm.GtSettingFormV2(normal).ShowDialog(), form =>
+                {
+                    Control input = Field<Control>(form, "vw_setting_spt");
+                    Assert.Equal(-1.25m, Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit3").Value);
+                    Assert.Equal(1.25m, Field<DevExpress.XtraEditors.SpinEdit>(input, "spinEdit4").Value);
+                });
             }, "Jallazo.Credit/CreditModuleController");
         }
 
