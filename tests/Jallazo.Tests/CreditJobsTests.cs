@@ -166,9 +166,13 @@ namespace Jallazo.Tests
             }, "Jallazo.MyAsset", "MyAssetModuleController");
         }
 
-        /// <summary> 火流星 needs a logged-in mobile number: without one it says so, opens the mobile login and no page. </summary>
+        /// <summary>
+        /// 火流星 needs a logged-in mobile number: without one it says so, opens the mobile login and no page; with one it
+        /// opens the 火流星(两融) page, its load throwing nothing, with its 涨停 and 连续涨停 lists, and says its permission
+        /// server did not answer.
+        /// </summary>
         [Fact]
-        public void HuoLiuXingAsksForAMobileLoginFirst()
+        public void HuoLiuXingOpensOnceAMobileIsLoggedIn()
         {
             string mobile = Global.LoginedMobileNo;
             try
@@ -199,6 +203,16 @@ namespace Jallazo.Tests
                     Assert.Equal(new[] { "MobileLoginForm" }, dialogs);
                     var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(XtraTabLayoutManager).GetField("TabLayout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(layout);
                     Assert.Equal(0, tabs.TabPages.Count);
+
+                    Global.LoginedMobileNo = "13800000000";
+                    var thrown = new List<Exception>();
+                    Application.ThreadException += (s, e) => thrown.Add(e.Exception);
+                    List<string> said = StockJobsTests.Yes(menu.MenuBtn.PerformClick, SystemMenuTests.When(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("MessageBox")), () => { }));
+                    Assert.Empty(thrown);
+                    Assert.Equal("火流星(两融)", layout.CurPageCaption);
+                    Assert.Contains(said, t => t.StartsWith("火流星权限查找失败"));
+                    var pages = Field<DevExpress.XtraTab.XtraTabControl>(ShellTests.Page(layout), "xtraTabControl1").TabPages;
+                    Assert.Equal(new[] { "涨停", "连续涨停" }, pages.Take(2).Select(p => p.Text));
                 });
             }
             finally
