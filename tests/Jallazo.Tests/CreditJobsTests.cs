@@ -169,12 +169,16 @@ namespace Jallazo.Tests
         /// <summary>
         /// 火流星 needs a logged-in mobile number: without one it says so, opens the mobile login and no page; with one it
         /// opens the 火流星(两融) page, its load throwing nothing, with its 涨停 and 连续涨停 lists, and says its permission
-        /// server did not answer.
+        /// server did not answer; a credit buy picked from the 涨停 list at a protected price type takes the upper limit price.
         /// </summary>
         [Fact]
         public void HuoLiuXingOpensOnceAMobileIsLoggedIn()
         {
             string mobile = Global.LoginedMobileNo;
+            StartTests.Started();
+            string ztbUrl = AppConfig.Instance.ToadyZTBGet_Url;
+            var ztb = new Service("{\"code\":0,\"message\":\"SUCCESS\",\"data\":[{\"sysCode\":\"600000.SH\",\"exId\":\"SSE\",\"price\":10.0,\"name\":\"样本600000\",\"turnoverRate\":1.0,\"id\":\"600000\"}]}");
+            AppConfig.Instance.ToadyZTBGet_Url = ztb.Url;
             try
             {
                 InShell(layout =>
@@ -213,11 +217,32 @@ namespace Jallazo.Tests
                     Assert.Contains(said, t => t.StartsWith("火流星权限查找失败"));
                     var pages = Field<DevExpress.XtraTab.XtraTabControl>(ShellTests.Page(layout), "xtraTabControl1").TabPages;
                     Assert.Equal(new[] { "涨停", "连续涨停" }, pages.Take(2).Select(p => p.Text));
+
+                    // 涨停融资追单 (a credit buy), 对手方最优 (a protected price type): 600000 (quoted 10) double-clicked in the 涨停 list fills its upper limit price
+                    Control page = ShellTests.Page(layout);
+                    StockJobsTests.Quote(10);
+                    var ztbView = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewSTKDT1");
+                    Assert.True(Until(() => ztbView.RowCount > 0), "the 涨停 list is empty");
+                    Action pick = () =>
+                    {
+                        ztbView.FocusedRowHandle = 0;
+                        ztbView.SelectRow(0);
+                        typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(page, "gridSTK1"), new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+                    };
+                    Click(Field<Control>(page, "spbtnCreditBuyDir"));
+                    pick();
+                    var input = Field<Jallazo.SharedControls.StockOrderInputVw>(page, "creditOrderInputVw");
+                    var types = Field<DevExpress.XtraEditors.ComboBoxEdit>(input, "cbePriceType");
+                    types.SelectedIndex = types.Properties.Items.IndexOf("对手方最优");
+                    pick();
+                    Assert.Equal(new object[] { "对手方最优", 11m }, new object[] { types.Text, Field<DevExpress.XtraEditors.SpinEdit>(input, "tePrice").Value });
                 });
             }
             finally
             {
                 Global.LoginedMobileNo = mobile;
+                AppConfig.Instance.ToadyZTBGet_Url = ztbUrl;
+                ztb.Dispose();
             }
         }
 
