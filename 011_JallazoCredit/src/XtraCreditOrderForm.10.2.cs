@@ -596,10 +596,10 @@ namespace Jallazo.Credit
                 ManageQueryPositionRequest qryPosition = new ManageQueryPositionRequest(AppWorkingFlowType.Credit);
                 qryPosition.IsQryAll = false;
                 AppProxyHandler.Instance.ManageQueryPosition(qryPosition);
-                Thread.Sleep(2000);
-                btn_reLoadPostion.Enabled = true;
             };
             BeginInvoke(updater);
+            Thread.Sleep(2000);
+            BeginInvoke((MethodInvoker)(() => btn_reLoadPostion.Enabled = true));
 
         }
 
