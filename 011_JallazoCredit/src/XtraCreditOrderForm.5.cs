@@ -158,7 +158,7 @@ namespace Jallazo.Credit
                 {
                     this.monitorMarket = new AppMarketData();
                     this.monitorMarket.SecurityId = pOrder.SecurityID;
-                    this.monitorMarket.ExchangeChar = sec.ExchangeID;
+                    this.monitorMarket.ExchangeChar = pOrder.ExchangeID;
                     this.monitorMarket.ExchangeId = pOrder.ExchangeIDStr;
                 }
 
@@ -199,7 +199,10 @@ namespace Jallazo.Credit
                     creditOrderInputVw.UpdateVolume(pOrder.VolumeLeft.ToString());
                 }
                 //跳转到选定委托的合约行情;
-                WebMarketHandler.Instance.JumpMarket(sec.SysCode);
+                if (sec != null)
+                {
+                    WebMarketHandler.Instance.JumpMarket(sec.SysCode);
+                }
 
             };
 
@@ -353,9 +356,9 @@ namespace Jallazo.Credit
                 }
                 else if (GetUsingCombination(creditOrderInputVw.InputPriceType).needProtection)
                 {
-                    // With price protection on, Buy and SpeedBuy take the upper limit price and
-                    // every other direction takes the lower limit.
-                    if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Credit_Buy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Credit_SpeedBuy)
+                    // With price protection on, Buy, MarginBuy and SpeedBuy take the upper limit
+                    // price and every other direction takes the lower limit.
+                    if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Buy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Credit_Buy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Credit_MarginBuy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Credit_SpeedBuy)
                     {
                         price = pMarket.UpperLmtPrice;
                     }
