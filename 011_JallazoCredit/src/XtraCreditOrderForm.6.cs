@@ -152,7 +152,7 @@ namespace Jallazo.Credit
                     var security = mCreditSecuritySrc.Find(x => x.SecurityID == tg.SecurityID && x.ExchangeID == tg.ExchangeID);
                     // The cap depends on the price type: limit orders use MaxLimitOrderSellVolume
                     // and market orders use MaxMarketOrderSellVolume.
-                    int maxValue = isLimit ? security.MaxLimitOrderSellVolume : security.MaxMarketOrderSellVolume;
+                    int maxValue = security == null ? 0 : (isLimit ? security.MaxLimitOrderSellVolume : security.MaxMarketOrderSellVolume);
                     if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.CDVolume == 1)
                     {
                         if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume >= 0)
