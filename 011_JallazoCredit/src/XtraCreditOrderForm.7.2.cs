@@ -144,11 +144,11 @@ namespace Jallazo.Credit
                         monitorMarket = pMarket;
 						var inputPrice = pMarket.LastPrice;
                         CreditOrderPriceTypeCombination combination = GetUsingCombination(creditOrderInputVw.InputPriceType);
-                        // With protection, CrdBuy and CrdSell take the upper limit price. Every
+                        // With protection, Buy, CrdBuy, ApiCRDBuy and SmartBuy take the upper limit price. Every
                         // other direction takes the lower limit price.
                         if (combination != null && combination.needProtection)
                         {
-                            if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_CrdBuy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_CrdSell)
+                            if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_CrdBuy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Buy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_ApiCRDBuy || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_SmartBuy)
                             {
                                 inputPrice = pMarket.UpperLmtPrice;
                             }
