@@ -54,6 +54,8 @@ namespace Jallazo.Credit.conditional
             var npm = this.gridViewBasket.RowCount;
             if (npm <= 0)
             {
+                this.ck_ALL.CheckedChanged += new System.EventHandler(this.Ck_ALL_CheckedChanged);
+                this.ck_NALL.CheckedChanged += new System.EventHandler(this.Ck_NALL_CheckedChanged);
                 return;
             }
             int n = 0, sn = 0, nn = 0;
