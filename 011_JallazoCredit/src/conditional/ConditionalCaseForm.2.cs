@@ -70,8 +70,8 @@ namespace Jallazo.Credit.conditional
             // KeyPreview lets the form see Escape even when a child control has focus.
             this.KeyPreview = true;
             this.KeyUp += new KeyEventHandler(this.ConditionalCaseForm_KeyUp);
-            // The form subscribes to a long-lived singleton event. Nothing shown here
-            // unsubscribes, so the singleton keeps a reference to the form after it closes.
+            // The form subscribes to a long-lived singleton event. FormClosed unsubscribes,
+            // so the singleton keeps no reference to the form after it closes.
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
             this.FormClosed += ConditionalCaseForm_FormClosed;
         }
@@ -196,6 +196,7 @@ namespace Jallazo.Credit.conditional
         /// </summary>
         private void ConditionalCaseForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
             if (conditionalInputCtrl != null)
                 conditionalInputCtrl.Dispose();
             conditionalInputCtrl = null;
