@@ -373,6 +373,7 @@ namespace Jallazo.Credit.conditional
             {
                 case -1:
                 case 0:
+                default:
                     priceTriggerTypes = new TTORATstpCreditContingentConditionType[]
                     {
                         TTORATstpCreditContingentConditionType.BuyPriceGreaterEqual,
@@ -402,8 +403,7 @@ namespace Jallazo.Credit.conditional
                             TTORATstpCreditContingentConditionType.SellRebound
                         };
                     }
-                    // Any page id other than -1, 0 or 1 leaves priceTriggerTypes as it was. If it
-                    // was never set, the foreach below throws.
+                    // Any page id other than 1 gets the full list of price conditions.
                     break;
             }
 
