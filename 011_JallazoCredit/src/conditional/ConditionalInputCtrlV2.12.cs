@@ -95,7 +95,7 @@ namespace Jallazo.Credit.conditional
             var otData = curOrderPriceTypeDatas.FirstOrDefault((x) => x.mPriceType == ot.Value1);
             var queVolume = Convert.ToInt32(sePackageCount.Value);
             // 处理条件单录入，整理录入参数
-            var trgPriceType = TTORATstpTriggerOrderPriceTypeTypeExt.All_VisibableTypes.Where((x) => x.GetEnumFieldDescription() == SelectedOrderPriceType).First();
+            var trgPriceType = TTORATstpTriggerOrderPriceTypeTypeExt.All_VisibableTypes.Where((x) => x.GetEnumFieldDescription() == SelectedOrderPriceType).FirstOrDefault();
             bool isOverMaxNum = false;
             var customTrigTime = Convert.ToDateTime(seCustomTrigTime.EditValue);
             var inputParams = new List<CondOrderInputParam>(BasketItemInputDatas.Count);
