@@ -192,8 +192,8 @@ namespace Jallazo.Credit.conditional
                             }
                             string lnPriceType = words.Length > index ? words[index++].Trim() : string.Empty;
                             SKPosMan_PriceType pt;
-                            // getSPMPriceType always returns true, so an unknown text silently
-                            // becomes Follow and this error branch is never taken.
+                            // getSPMPriceType returns false for an unknown text; a blank text
+                            // keeps the Follow default.
                             if (!getSPMPriceType(lnPriceType, out pt))
                             {
                                 errorLog.Add(new ErrorLoadFileLog(i + 1, "价格类型格式不合法"));
@@ -459,12 +459,11 @@ namespace Jallazo.Credit.conditional
                             ols.szShareholderID = gc;
                         }
                         // With no replace rounds, the cancel and replace times are moved to one
-                        // second before the end time. If the row gave no end time, endTime is
-                        // still DateTime.MinValue, and AddSeconds(-1) on it throws; the catch
-                        // below then aborts the whole import and returns the exception message.
+                        // second before the end time. If the row gave no end time, the default
+                        // end time in szEndTime is used.
                         if (ols.iPhase2MaxRound <= 0)
                         {
-                            ols.szTime2 = endTime.AddSeconds(-1).ToString("HHmmss");
+                            ols.szTime2 = DateTime.ParseExact(ols.szEndTime, "HHmmss", System.Globalization.CultureInfo.InvariantCulture).AddSeconds(-1).ToString("HHmmss");
                             ols.szTime3 = ols.szTime2;
                         }
                         // A designated price ignores any ratio or tick offset, so both are reset
@@ -592,10 +591,10 @@ namespace Jallazo.Credit.conditional
                 if (DescriptionHelper.GetEnumFieldDescription(it) == lnPriceType)
                 {
                     priceType = it;
-                    break;
+                    return true;
                 }
             }
-            return true;
+            return String.IsNullOrEmpty(lnPriceType);
         }
 
         bool getSPMSmallType(string lnSmallType, out SKPosMan_SmallOrderHandleType smallType)
