@@ -127,7 +127,15 @@ namespace Jallazo.Credit.yumaidan
                     {
                         var market = PresenterHelper.FindCacheMarket(cur_security.SecurityID, cur_security.ExchangeIDStr);
 
-                        doRefreshMarket(market);
+                        try
+                        {
+                            doRefreshMarket(market);
+                        }
+                        catch (InvalidOperationException) when (is_this_disposed || IsDisposed || !IsHandleCreated)
+                        {
+                            // No handle to queue on: the view is closing, and the loop ends once
+                            // is_this_disposed is set, or its handle is being made again.
+                        }
                     }
                 }
                 Thread.Sleep(1000);
@@ -1687,6 +1695,9 @@ namespace Jallazo.Credit.yumaidan
                         };
 
                         //新的委托加入到委托资金明细的合集中
+                        List<AppLiShiCreditTradeDataItem> pool;
+                        lock (creditOrderSrc)
+                        {
                         var liveOrders = vw_trade_data.AllOrders.ToArray();
                         foreach (var order in liveOrders)
                         {
@@ -1742,7 +1753,9 @@ namespace Jallazo.Credit.yumaidan
                             CalcCreditTradePool(dict.Values.ToList());
 
                         }
-                        mi = () => { vw_trade_data.UpdateDataSource(creditTradePoolSrc, TradeDataDisplayPageType.TradePool); };
+                        pool = creditTradePoolSrc.ToList();
+                        }
+                        mi = () => { vw_trade_data.UpdateDataSource(pool, TradeDataDisplayPageType.TradePool); };
                         this.BeginInvoke(mi);
                     }
                     catch (Exception ez)
