@@ -341,7 +341,7 @@ namespace Jallazo.SharedControls
                     // match the yyyyMMdd pattern.
                     dateVWAPStart.DateTime = DateTime.ParseExact(GetStandTimeStr(stdate,"/"), "yyyyMMdd",
                 System.Globalization.CultureInfo.CurrentCulture);
-                    dateVWAPPLUSEnd.DateTime = DateTime.ParseExact(GetStandTimeStr(enddate, "/"), "yyyyMMdd",
+                    dateVWAPEnd.DateTime = DateTime.ParseExact(GetStandTimeStr(enddate, "/"), "yyyyMMdd",
                System.Globalization.CultureInfo.CurrentCulture);
 
                     if (!string.IsNullOrEmpty(myBTRSetting.StartTime))
