@@ -480,7 +480,7 @@ namespace Jallazo.SharedControls
                 case TradeMethodType.Default: //普通交易时的设置。
                     if (direction == '1')
                     {
-                        cbeNormalPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LastPrice);
+                        cbeNormalPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, setting.PriceTypeEnum);
                         if (cbeNormalPriceType_Sell.SelectedIndex == -1)
                         {
                             cbeNormalPriceType_Sell.SelectedIndex = 6;
@@ -489,7 +489,7 @@ namespace Jallazo.SharedControls
                     }
                     else
                     {
-                        cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, MonitorPriceType.LimitPriceMinusTick);
+                        cbeNormalPriceType.SelectedIndex = DescriptionHelper.FindIndex(priceTypes, setting.PriceTypeEnum);
                         if (cbeNormalPriceType.SelectedIndex == -1)
                         {
                             cbeNormalPriceType.SelectedIndex = 6;
