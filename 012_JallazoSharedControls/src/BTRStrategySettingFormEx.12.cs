@@ -507,7 +507,7 @@ namespace Jallazo.SharedControls
                         setting_Sell.TwapAddAutoVolIndex = 3;//使用指定数量
                     }
 
-                    if (this.cke_Twap_SellDelay.Checked)
+                    if (this.cke_TwapAdd_SellDelay.Checked)
                     {
                         setting_Sell.TimeDelay = (int)this.sp_TwapAdd_SellDelay.Value;
                         setting_Sell.TimeDelayStockBatch = (int)this.sp_TwapAdd_SellDelayBatch.Value;
