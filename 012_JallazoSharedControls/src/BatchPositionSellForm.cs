@@ -360,11 +360,11 @@ namespace Jallazo.SharedControls
             // would re-enter here and overwrite every row's selection.
             if (this.updatingCheckStatus) return;
 
+            bool checkAllValue = this.ceCheckAll.Checked;
+
             // This fires CeCheckOther_CheckedChanged. With Checked false, that handler only
             // refreshes the check-all state and does not invert the rows.
             this.ceCheckOther.Checked = false;
-
-            bool checkAllValue = this.ceCheckAll.Checked;
             var positions = this.bsPosition.DataSource as List<BatchPositionSellData>;
             if (positions != null)
             {
@@ -589,7 +589,10 @@ namespace Jallazo.SharedControls
             // thread, so it does not keep the process alive.
             while (!this.isDisposed)
             {
-                this.CalcItemPrice();
+                if (this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new MethodInvoker(this.CalcItemPrice));
+                }
                 Thread.Sleep(1000);
             }
         }
