@@ -67,7 +67,7 @@ namespace Jallazo.SharedControls
                 string strA = ((long)double.Parse(val)).ToString();
                 // Dropping the last 8 digits is integer division by 100,000,000 (亿) with
                 // truncation, e.g. "123456789012" becomes "1234".
-                string ret = strA.Substring(0, strA.Length - 8);
+                string ret = (long.Parse(strA) / 100000000).ToString();
                 this.lblTradingDay.Text = $"{m_MarginData.data[m_MarginData.data.Count - 1].tradeDate}   {ret}亿";
             }));
        
@@ -82,7 +82,7 @@ namespace Jallazo.SharedControls
                 return;
             this.BeginInvoke(new System.EventHandler((e, g) =>
             {
-                var arrCreditRealTimeInfo = m_CreditRealTimeInfo.ToArray();
+                var arrCreditRealTimeInfo = creditRealTimeInfo.ToArray();
 
                 //总资产
                 double totalAssetVal = 0;
@@ -155,7 +155,7 @@ namespace Jallazo.SharedControls
                     this.lblCreidtMoney.Text = remainCirculateAssetVal.ToString("N2");
                     // Ratios are summed across entries, and P2 multiplies by 100, so 1.5 shows as
                     // "150.00%".
-                    this.lblHeJi_WeiChiDanBao.Text = m_CreditRealTimeInfo.Sum(x => x.CollateralRatio).ToString("P2");
+                    this.lblHeJi_WeiChiDanBao.Text = creditRealTimeInfo.Sum(x => x.CollateralRatio).ToString("P2");
                 }
             }));
         }
