@@ -56,7 +56,10 @@ namespace Jallazo.SharedControls
 
                 // The delegate reads the field when it runs, not the argument, so a newer list
                 // passed in the meantime is what gets summed.
-                AppCreditRealTimeCreditInfoData[] CreditRealTimeInfo = m_CreditRealTimeInfo.ToArray();
+                List<AppCreditRealTimeCreditInfoData> realTimeInfo = m_CreditRealTimeInfo;
+                if (realTimeInfo == null)
+                    return;
+                AppCreditRealTimeCreditInfoData[] CreditRealTimeInfo = realTimeInfo.ToArray();
                 // 总资产
                 double TotalAsset = 0;
                 // 资产净值
@@ -133,7 +136,7 @@ namespace Jallazo.SharedControls
 
                     // Per-account ratios are added up. P2 multiplies by 100, so a sum of 1.5 shows
                     // as 150.00%.
-                    lblHeJi_WeiChiDanBao.Text = m_CreditRealTimeInfo.Sum(x => x.CollateralRatio).ToString("P2");
+                    lblHeJi_WeiChiDanBao.Text = realTimeInfo.Sum(x => x.CollateralRatio).ToString("P2");
                 }
             }));
 
@@ -184,7 +187,7 @@ namespace Jallazo.SharedControls
                 // eight digits gives hundred millions without rounding, e.g. 1523456789012 becomes
                 // "15234" and is shown as 15234亿.
                 string value = ((long)double.Parse(m_MarginData.data[m_MarginData.data.Count - 1].indexValue)).ToString();
-                string reslt = value.Substring(0, value.Length - 8);
+                string reslt = (long.Parse(value) / 100000000).ToString();
 
 
                 lblTradingDay.Text = m_MarginData.data[m_MarginData.data.Count - 1].tradeDate + "   " + reslt + "亿";
