@@ -641,23 +641,23 @@ namespace Jallazo.SharedControls
                 }
             }
 
-            // The three checks run in order, and a later match wins. With an empty list num_total
-            // is 0, so both "all" and "none" match, and the result is "none" with select-all
-            // unticked. Mixed ticks leave select-all ticked but greyed.
+            // The three checks run in order, and a later match wins. With an empty list none of
+            // them runs, so the mode chosen before is kept. Mixed ticks leave select-all ticked
+            // but greyed.
             if (num_selected > 0 && num_unselected > 0)
             {
                 this.ce_slt_all.Checked = true;
                 this.ce_slt_all.Properties.Appearance.ForeColor = Color.Gray;
                 liveOrder_SelectedType = "part";
             }
-            if (num_selected == num_total)
+            if (num_total > 0 && num_selected == num_total)
             {
                 this.ce_slt_all.Checked = true;
                 this.ce_untislt_all.Checked = false;
                 this.ce_slt_all.Properties.Appearance.ForeColor = Color.Gold;
                 liveOrder_SelectedType = "all";
             }
-            if (num_unselected == num_total)
+            if (num_total > 0 && num_unselected == num_total)
             {
                 this.ce_slt_all.Checked = false;
                 this.ce_slt_all.Properties.Appearance.ForeColor = Color.Gold;
@@ -697,9 +697,9 @@ namespace Jallazo.SharedControls
         /// <param name="e"></param>
         private void LivingOrderActionEditor_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // Takes the first selected row. MultiSelect is on, so with several rows selected this
-            // may not be the row whose button was clicked.
-            int focusRow = gridViewLivingOrder.GetSelectedRows()[0];
+            // The in-place editor belongs to the focused row, so that row is the one whose button
+            // was clicked, whatever else is selected.
+            int focusRow = gridViewLivingOrder.FocusedRowHandle;
             var rowObj = this.gridViewLivingOrder.GetRow(focusRow);
             var args = new LivingOrderDisplayActionClickedArgs()
             {
@@ -748,13 +748,15 @@ namespace Jallazo.SharedControls
             // A null argument is ignored and leaves the list as it was.
             if (para != null)
             {
+                // Copies into an array first, so the caller's list is read only once.
+                var rowObjs = (List<AppCreditOrderData>)para;
+                AppCreditOrderData[] src = rowObjs.ToArray();
+                // The bound list is changed on the UI thread, where the grid reads it.
+                MethodInvoker apply = () =>
+                {
                 lock (bsLivingOrder)
                 {
-                    // Copies into an array first, so the caller's list is read only once under the
-                    // lock.
-                    var rowObjs = (List<AppCreditOrderData>)para;
                     var existList = (List<AppCreditOrderData>)bsLivingOrder.DataSource;
-                    AppCreditOrderData[] src = rowObjs.ToArray();
                     // An empty update clears the grid and returns early; the flag is set here
                     // because the flag at the end is skipped.
                     if (src.Length == 0)
@@ -822,6 +824,15 @@ namespace Jallazo.SharedControls
                 }
                 // Posts a repaint for the next pass of the refresh thread.
                 isLivingOrderUpdateNeeded = true;
+                };
+                if (this.InvokeRequired && this.IsHandleCreated)
+                {
+                    this.BeginInvoke(apply);
+                }
+                else
+                {
+                    apply();
+                }
             }
         }
 
