@@ -616,7 +616,7 @@ namespace Jallazo.SharedControls
                 liveOrder_SelectedType = "part";
             }
 
-            if (selectedCount == totalCount)
+            if (totalCount > 0 && selectedCount == totalCount)
             {
                 this.ce_slt_all.Checked = true;
                 this.ce_untislt_all.Checked = false;
@@ -624,7 +624,7 @@ namespace Jallazo.SharedControls
                 liveOrder_SelectedType = "all";
             }
 
-            if (unSelectedCount == totalCount)
+            if (totalCount > 0 && unSelectedCount == totalCount)
             {
                 this.ce_slt_all.Checked = false;
                 this.ce_slt_all.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
@@ -640,7 +640,7 @@ namespace Jallazo.SharedControls
             // 操作列
             int[] selectedRows = this.gridViewLivingOrder.GetSelectedRows();
 
-            int rowHandle = selectedRows[0];
+            int rowHandle = this.gridViewLivingOrder.FocusedRowHandle;
             var rowData = this.gridViewLivingOrder.GetRow(rowHandle);
 
             LivingOrderDisplayActionClickedArgs args = new LivingOrderDisplayActionClickedArgs
