@@ -447,14 +447,14 @@ namespace Jallazo.SharedControls
             try
             {
                 AppCreditPositionData posData = null;
-                // Acts on the first handle in the view's selection, not on the editor that raised
-                // the click. With MultiSelect on, other selected rows are ignored, and with no
-                // selection, data reaches subscribers as null.
+                // Acts on the focused row, which holds the editor that raised the click. With
+                // MultiSelect on, other selected rows are ignored, and with no selection, data
+                // reaches subscribers as null.
                 int[] selectedRows = this.gridViewPosition.GetSelectedRows();
                 if (selectedRows != null && selectedRows.Length > 0)
                 {
-                    //只处理第一个选中的数据行
-                    int selectedRowIndex = selectedRows[0];
+                    //只处理按钮所在的数据行
+                    int selectedRowIndex = this.gridViewPosition.FocusedRowHandle;
                     posData = (AppCreditPositionData)gridViewPosition.GetRow(selectedRowIndex);
                 }
 
@@ -578,7 +578,7 @@ namespace Jallazo.SharedControls
             // exchange is compared through ExchangeIDStr, not the ExchangeChn display column.
             var allPos = bsPosition.DataSource as List<AppCreditPositionData>;
 
-            return allPos.Find(p => p.InvestorID == investorID && p.SecurityID == securityID
+            return allPos?.Find(p => p.InvestorID == investorID && p.SecurityID == securityID
             && p.ExchangeIDStr == exchangeID);
         }
     }
