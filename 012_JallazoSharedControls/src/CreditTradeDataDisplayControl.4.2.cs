@@ -202,13 +202,13 @@ namespace Jallazo.SharedControls
             try
             {
                 var data = (AppCreditPositionData)null;
-                // Only the first selected row is sent, and data stays null when nothing is
-                // selected. e.Button.Tag must be a boxed int, or the cast throws into the catch
+                // The focused row, whose button was pressed, is sent, and data stays null when
+                // nothing is selected. e.Button.Tag must be a boxed int, or the cast throws into the catch
                 // below.
                 var rows = gridViewPosition.GetSelectedRows();
                 if (rows != null && rows.Length > 0)
                 {
-                    var row = rows[0];
+                    var row = gridViewPosition.FocusedRowHandle;
                     data = (AppCreditPositionData)gridViewPosition.GetRow(row);
                 }
 
@@ -528,6 +528,7 @@ namespace Jallazo.SharedControls
         {
             //更新数据源
             stockTradeSrc.Clear();
+            para.ForEach(x => stockTradeSrc[x.PrmKey] = x);
         }
 
         private void DoHandleStockTradeDataSource(AppCreditTradeData para)
