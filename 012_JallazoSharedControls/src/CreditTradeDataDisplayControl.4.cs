@@ -195,6 +195,7 @@ namespace Jallazo.SharedControls
         private void DoHandleStockBasketTradesDataSource(List<AppCreditTradeData> para)
         {
             stockTradeSrc.Clear();
+            para.ForEach(x => stockTradeSrc[x.PrmKey] = x);
         }
 
         private void DoHandleStockTradeDataSource(AppCreditTradeData para)
