@@ -436,7 +436,7 @@ namespace Jallazo.SharedControls
                             if (asset == null) continue;
                             totalAsset_value += asset.TotalAsset;
                             netAsset_value += asset.NetAsset;
-                            todayProfit_value += asset.NetAsset - asset.PreNetAsset - asset.Deposit + asset.Withdraw;
+                            todayProfit_value = asset.NetAsset - asset.PreNetAsset - asset.Deposit + asset.Withdraw;
                             stockval_value += asset.StockMarketValue;
                             usableMon_value += asset.UsefulMoney;
                             usableMargin_value += asset.UsefulMargin;
