@@ -140,7 +140,7 @@ namespace Jallazo.SharedControls
                 // rebind.
                 this.isLivingOrderUpdateNeeded = false;
 
-                gridViewLivingOrder.SelectRow(focusedHandle);
+                gridViewLivingOrder.FocusedRowHandle = focusedHandle;
                 gridViewLivingOrder.TopRowIndex = topIndex; 
             }
         }
@@ -335,9 +335,9 @@ namespace Jallazo.SharedControls
         /// <param name="e"></param>
         private void LivingOrderActionEditor_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            // The target is the first selected row, not the row that holds the clicked cell. The
+            // The target is the focused row, which holds the clicked cell. The
             // view allows multi-select.
-            int focusedRowHandle = this.gridViewLivingOrder.GetSelectedRows()[0];
+            int focusedRowHandle = this.gridViewLivingOrder.FocusedRowHandle;
             var focusedRowObj = this.gridViewLivingOrder.GetRow(focusedRowHandle);
 
             LivingOrderDisplayActionClickedArgs para = new LivingOrderDisplayActionClickedArgs()
