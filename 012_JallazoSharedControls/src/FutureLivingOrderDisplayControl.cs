@@ -73,6 +73,8 @@ namespace Jallazo.SharedControls
         /// </summary>
         private readonly Dictionary<string, AppCtpOrderData> futureOrderSrc = new Dictionary<string, AppCtpOrderData>();
 
+        private readonly object futureOrderSrcLock = new object();
+
         private System.Windows.Forms.Timer updGuiTimer;
 
         private GridColumn[] futureLivingOrderColumnAry;
@@ -147,17 +149,20 @@ namespace Jallazo.SharedControls
 
                 // Only cancellable orders are listed, newest first by the InsertDate + InsertTime
                 // string, compared as text rather than as a date.
-                this.bsLivingOrder.DataSource = this.futureOrderSrc.Values.Where(x => x.Cancellable()).
-                    OrderByDescending(t => t.InsertDate + t.InsertTime).ToList();
+                lock (this.futureOrderSrcLock)
+                {
+                    this.bsLivingOrder.DataSource = this.futureOrderSrc.Values.Where(x => x.Cancellable()).
+                        OrderByDescending(t => t.InsertDate + t.InsertTime).ToList();
 
-                this.bsLivingOrder.ResetBindings(false);
-                // The flag is cleared only after the grid has been rebound, so every change made
-                // before this tick is shown.
-                this.isLivingOrderUpdateNeeded = false;
+                    this.bsLivingOrder.ResetBindings(false);
+                    // The flag is cleared only after the grid has been rebound, so every change made
+                    // before this tick is shown.
+                    this.isLivingOrderUpdateNeeded = false;
+                }
 
-                // The selection is restored by row position, not by order, so if rows were added
-                // or removed a different order can end up selected.
-                this.gridViewLivingOrder.SelectRow(focusIndex);
+                // The focus is restored by row position, not by order, so if rows were added
+                // or removed a different order can end up focused.
+                this.gridViewLivingOrder.FocusedRowHandle = focusIndex;
                 this.gridViewLivingOrder.TopRowIndex = topRowIndex;
             }
         }
@@ -168,8 +173,11 @@ namespace Jallazo.SharedControls
         /// </summary>
         public void ClearGui()
         {
-            this.isLivingOrderUpdateNeeded = false;
-            this.futureOrderSrc.Clear();
+            lock (this.futureOrderSrcLock)
+            {
+                this.isLivingOrderUpdateNeeded = false;
+                this.futureOrderSrc.Clear();
+            }
 
             if (this.InvokeRequired)
             {
@@ -369,9 +377,9 @@ namespace Jallazo.SharedControls
 
         private void LivingOrderActionEditor_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // With MultiSelect on, Target is the data of the first selected row. Subscribers
-            // receive the button editor as sender, not this control.
-            int selectedRowIndex = this.gridViewLivingOrder.GetSelectedRows()[0];
+            // Target is the data of the focused row, which is the row whose button was clicked.
+            // Subscribers receive the button editor as sender, not this control.
+            int selectedRowIndex = this.gridViewLivingOrder.FocusedRowHandle;
             var selectedRow = this.gridViewLivingOrder.GetRow(selectedRowIndex);
             var eventArg = new LivingOrderDisplayActionClickedArgs
             {
@@ -407,21 +415,24 @@ namespace Jallazo.SharedControls
             // Replaces the whole set. A null argument leaves the list empty, and the grid is
             // emptied on the next tick. The argument must be a List<AppCtpOrderData>, or the cast
             // throws.
-            this.futureOrderSrc.Clear();
-
-            if (para != null)
+            lock (this.futureOrderSrcLock)
             {
-                var dataSrc = (List<AppCtpOrderData>)para;
-
                 this.futureOrderSrc.Clear();
-                dataSrc.ForEach(x => 
-                {
-                    // Keyed by PrmKey, so when keys repeat the last order wins.
-                    this.futureOrderSrc[x.PrmKey] = x;
-                });
-            }
 
-            this.isLivingOrderUpdateNeeded = true;
+                if (para != null)
+                {
+                    var dataSrc = (List<AppCtpOrderData>)para;
+
+                    this.futureOrderSrc.Clear();
+                    dataSrc.ForEach(x => 
+                    {
+                        // Keyed by PrmKey, so when keys repeat the last order wins.
+                        this.futureOrderSrc[x.PrmKey] = x;
+                    });
+                }
+
+                this.isLivingOrderUpdateNeeded = true;
+            }
         }
 
         /// <summary>
@@ -431,17 +442,20 @@ namespace Jallazo.SharedControls
         {
             // Merges into the current set. An order with an existing PrmKey replaces the stored
             // one, and a null argument only forces a redraw.
-            if (para != null)
+            lock (this.futureOrderSrcLock)
             {
-                var dataSrc = (List<AppCtpOrderData>)para;
-
-                dataSrc.ForEach(x =>
+                if (para != null)
                 {
-                    this.futureOrderSrc[x.PrmKey] = x;
-                });
-            }
+                    var dataSrc = (List<AppCtpOrderData>)para;
 
-            this.isLivingOrderUpdateNeeded = true;
+                    dataSrc.ForEach(x =>
+                    {
+                        this.futureOrderSrc[x.PrmKey] = x;
+                    });
+                }
+
+                this.isLivingOrderUpdateNeeded = true;
+            }
         }
 
         protected override void Dispose(bool disposing)
