@@ -99,6 +99,11 @@ namespace Jallazo.SharedControls
 
         private readonly Dictionary<string, AppAssetData> futureAssetSrc =
             new Dictionary<string, AppAssetData>();
+
+        /// <summary>
+        /// Guards the four stores, which are written by data updates and read by the UI timer.
+        /// </summary>
+        private readonly object srcLock = new object();
         private bool isAssetDftVisible = true;
         /// <summary>
         /// 在位存储状态的委托列表，用于显示未成交委托
@@ -109,7 +114,7 @@ namespace Jallazo.SharedControls
             {
                 // Each call builds a new list of the cancellable orders, so callers may change it
                 // without touching the store.
-                return futureOrderSrc.Values.Where(x => x.Cancellable()).ToList();
+                lock (srcLock) return futureOrderSrc.Values.Where(x => x.Cancellable()).ToList();
             }
         }
 
@@ -120,7 +125,7 @@ namespace Jallazo.SharedControls
         {
             get
             {
-                return futureOrderSrc.Values.Where(x => x.Cancellable()).ToList();
+                lock (srcLock) return futureOrderSrc.Values.Where(x => x.Cancellable()).ToList();
             }
         }
 
@@ -131,7 +136,7 @@ namespace Jallazo.SharedControls
         {
             get
             {
-                return futureOrderSrc.Values.ToList();
+                lock (srcLock) return futureOrderSrc.Values.ToList();
             }
         }
         /// <summary>
@@ -304,7 +309,9 @@ namespace Jallazo.SharedControls
                 // The list is a snapshot, so the grid never enumerates the dictionary that
                 // UpdateDataSource keeps writing to. Orders are sorted by descending
                 // BrokerOrderSeq, so the newest is on top.
-                bsOrder.DataSource = this.futureOrderSrc.Values.OrderByDescending(x => x.BrokerOrderSeq).ToList();
+                List<AppCtpOrderData> orders;
+                lock (srcLock) orders = this.futureOrderSrc.Values.OrderByDescending(x => x.BrokerOrderSeq).ToList();
+                bsOrder.DataSource = orders;
                 bsOrder.ResetBindings(false);
 
                 isOrderUpdateNeeded = false;
@@ -317,7 +324,9 @@ namespace Jallazo.SharedControls
                 int hdle = gridViewTrade.FocusedRowHandle;
                 int topRowIndex = gridViewTrade.TopRowIndex;
 
-                bsTrade.DataSource = this.futureTradeSrc.Values.OrderByDescending(x => x.BrokerOrderSeq).ToList();
+                List<AppCommonFillData> trades;
+                lock (srcLock) trades = this.futureTradeSrc.Values.OrderByDescending(x => x.BrokerOrderSeq).ToList();
+                bsTrade.DataSource = trades;
                 bsTrade.ResetBindings(false);
 
                 isTradeUpdateNeeded = false;
@@ -332,7 +341,9 @@ namespace Jallazo.SharedControls
                 int topRowIndex = gridViewPosition.TopRowIndex;
 
                 // Positions are not sorted; rows follow the dictionary's enumeration order.
-                bsPosition.DataSource = this.futurePositionSrc.Values.ToList();
+                List<AppCommonPositionData> positions;
+                lock (srcLock) positions = this.futurePositionSrc.Values.ToList();
+                bsPosition.DataSource = positions;
                 bsPosition.ResetBindings(false);
 
                 isPositionUpdateNeeded = false;
@@ -343,9 +354,10 @@ namespace Jallazo.SharedControls
             // This block is not gated by tab visibility, because the summary labels on the
             // position tab read the same data. An empty asset list leaves the flag set and the
             // labels showing their previous numbers until a non-empty list arrives.
-            if (isAssetUpdateNeeded && this.futureAssetSrc.Count > 0)
+            List<AppAssetData> ls;
+            lock (srcLock) ls = this.futureAssetSrc.Values.ToList();
+            if (isAssetUpdateNeeded && ls.Count > 0)
             {
-                var ls = this.futureAssetSrc.Values.ToList();
                 // The labels show only the first record, while the asset grid below is bound to
                 // all of them.
                 AppAssetData data = ls[0];
@@ -420,10 +432,13 @@ namespace Jallazo.SharedControls
             isTradeUpdateNeeded = false;
             isPositionUpdateNeeded = false;
             isAssetUpdateNeeded = false;
-            futureOrderSrc.Clear();
-            futureTradeSrc.Clear();
-            futurePositionSrc.Clear();
-            futureAssetSrc.Clear();
+            lock (srcLock)
+            {
+                futureOrderSrc.Clear();
+                futureTradeSrc.Clear();
+                futurePositionSrc.Clear();
+                futureAssetSrc.Clear();
+            }
             if (this.InvokeRequired)
             {
                 // Invoke is synchronous, so the grids are unbound before ClearGui returns.
@@ -991,7 +1006,7 @@ namespace Jallazo.SharedControls
         {
             // Upserts by PrimaryKey: a record replaces the stored one with the same key, or is
             // added as a new one.
-            this.futureTradeSrc[para.PrimaryKey] = para;
+            lock (srcLock) this.futureTradeSrc[para.PrimaryKey] = para;
             isTradeUpdateNeeded = true;
         }
 
@@ -999,13 +1014,17 @@ namespace Jallazo.SharedControls
         {
             // A full list replaces the whole store. If keys repeat, the last item with that key
             // wins.
-            this.futureOrderSrc.Clear();
-            para.ForEach(x => this.futureOrderSrc[x.PrmKey] = x);
+            lock (srcLock)
+            {
+                this.futureOrderSrc.Clear();
+                para.ForEach(x => this.futureOrderSrc[x.PrmKey] = x);
+            }
 
             //未成交委托
             if (tnp_livingOrder.PageVisible)
             {
-                var lvdata = (this.futureOrderSrc.Values.Where(x => x.Cancellable()).ToList());
+                List<AppCtpOrderData> lvdata;
+                lock (srcLock) lvdata = (this.futureOrderSrc.Values.Where(x => x.Cancellable()).ToList());
                 livingOrderDisplayControl.UpdateDataSource(lvdata);
             }
 
@@ -1014,12 +1033,13 @@ namespace Jallazo.SharedControls
 
         private void DoHandleFutureOrderDataSource(AppCtpOrderData para)
         {
-            this.futureOrderSrc[para.PrmKey] = para;
+            lock (srcLock) this.futureOrderSrc[para.PrmKey] = para;
 
             //未成交委托
             if (tnp_livingOrder.PageVisible)
             {
-                var lvdata = (this.futureOrderSrc.Values.Where(x => x.Cancellable()).ToList());
+                List<AppCtpOrderData> lvdata;
+                lock (srcLock) lvdata = (this.futureOrderSrc.Values.Where(x => x.Cancellable()).ToList());
                 livingOrderDisplayControl.UpdateDataSource(lvdata);
             }
 
@@ -1032,37 +1052,49 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void DoHandleLivingOrderDataSource(AppCtpOrderData para)
         {
-            this.futureOrderSrc[para.PrmKey] = para;
-
-            var lvdata = (this.futureOrderSrc.Values.Where(x => x.Cancellable()).ToList());
+            List<AppCtpOrderData> lvdata;
+            lock (srcLock)
+            {
+                this.futureOrderSrc[para.PrmKey] = para;
+                lvdata = (this.futureOrderSrc.Values.Where(x => x.Cancellable()).ToList());
+            }
             livingOrderDisplayControl.UpdateDataSource(lvdata);
         }
 
         private void DoHandleFutureTradesDataSource(List<AppCommonFillData> para)
         {
-            this.futureTradeSrc.Clear();
-            para.ForEach(x => this.futureTradeSrc[x.PrimaryKey] = x);
+            lock (srcLock)
+            {
+                this.futureTradeSrc.Clear();
+                para.ForEach(x => this.futureTradeSrc[x.PrimaryKey] = x);
+            }
             isTradeUpdateNeeded = true;
         }
 
         private void DoHandleStockTradeDataSource(AppCommonFillData para)
         {
-            this.futureTradeSrc[para.PrimaryKey] = para;
+            lock (srcLock) this.futureTradeSrc[para.PrimaryKey] = para;
             isTradeUpdateNeeded = true;
         }
 
 
         private void DoHandleFuturePositionDataSource(List<AppCommonPositionData> para)
         {
-            this.futurePositionSrc.Clear();
-            para.ForEach(x => this.futurePositionSrc[x.PrimaryKey] = x);
+            lock (srcLock)
+            {
+                this.futurePositionSrc.Clear();
+                para.ForEach(x => this.futurePositionSrc[x.PrimaryKey] = x);
+            }
             isPositionUpdateNeeded = true;
         }
 
         private void DoHandleFutureAssetDataSrouce(List<AppAssetData> para)
         {
-            this.futureAssetSrc.Clear();
-            para.ForEach(x => this.futureAssetSrc[x.PrimaryKey] = x);
+            lock (srcLock)
+            {
+                this.futureAssetSrc.Clear();
+                para.ForEach(x => this.futureAssetSrc[x.PrimaryKey] = x);
+            }
             isAssetUpdateNeeded = true;
         }
 
@@ -1079,7 +1111,7 @@ namespace Jallazo.SharedControls
             // value. Changing that list does not touch the store.
             var args = new FutureCloseAllPositionEventArgs();
             args.data = new List<AppCommonPositionData>();
-            args.data.AddRange(this.futurePositionSrc.Values.ToList());
+            lock (srcLock) args.data.AddRange(this.futurePositionSrc.Values.ToList());
             OnCloseAllPositionClicked?.Invoke(this, args);
         }
 
