@@ -345,23 +345,26 @@ namespace Jallazo.SharedControls
 
                 // The labels show only the first account in dictionary order. The funds grid below
                 // binds every account.
-                AppAssetData asset = data[0];
+                if (data.Count > 0)
+                {
+                    AppAssetData asset = data[0];
 
-                // f2 rounds to two decimals, for example 12345.678 becomes "12345.68".
-                this.lc_money1.Text = string.Format("{0:f2}", asset.AssetTotal);
-                this.lc_money2.Text = string.Format("{0:f2}", asset.PositionProfit);
-                if (asset.PositionProfit > 0)
-                {
-                    this.lc_money2.ForeColor = AppConstantString.AppGridMarketUpForeColor;
+                    // f2 rounds to two decimals, for example 12345.678 becomes "12345.68".
+                    this.lc_money1.Text = string.Format("{0:f2}", asset.AssetTotal);
+                    this.lc_money2.Text = string.Format("{0:f2}", asset.PositionProfit);
+                    if (asset.PositionProfit > 0)
+                    {
+                        this.lc_money2.ForeColor = AppConstantString.AppGridMarketUpForeColor;
+                    }
+                    else if (asset.PositionProfit < 0)
+                    {
+                        this.lc_money2.ForeColor = AppConstantString.AppGridMarketDownForeColor;
+                    }
+                    this.lc_money3.Text = string.Format("{0:f2}", asset.AssetMargin);
+                    this.lc_money4.Text = string.Format("{0:f2}", asset.AssetFrozenMargin);
+                    this.lc_money5.Text = string.Format("{0:f2}", asset.AssetAvailable);
+                    this.lc_money6.Text = string.Format("{0:f2}", asset.AssetWithdrawable);
                 }
-                else if (asset.PositionProfit < 0)
-                {
-                    this.lc_money2.ForeColor = AppConstantString.AppGridMarketDownForeColor;
-                }
-                this.lc_money3.Text = string.Format("{0:f2}", asset.AssetMargin);
-                this.lc_money4.Text = string.Format("{0:f2}", asset.AssetFrozenMargin);
-                this.lc_money5.Text = string.Format("{0:f2}", asset.AssetAvailable);
-                this.lc_money6.Text = string.Format("{0:f2}", asset.AssetWithdrawable);
 
                 // Only the focused row is restored here. The funds grid keeps no scroll position.
                 int handle = this.gridViewAsset.FocusedRowHandle;
@@ -440,6 +443,7 @@ namespace Jallazo.SharedControls
                     this.bsOrder.DataSource = null;
                     this.bsTrade.DataSource = null;
                     this.bsPosition.DataSource = null;
+                    this.ClearAssetDisplay();
                 }));
             }
             else
@@ -447,7 +451,19 @@ namespace Jallazo.SharedControls
                 this.bsOrder.DataSource = null;
                 this.bsTrade.DataSource = null;
                 this.bsPosition.DataSource = null;
+                this.ClearAssetDisplay();
             }
+        }
+
+        private void ClearAssetDisplay()
+        {
+            this.bsAsset.DataSource = null;
+            this.lc_money1.Text = string.Empty;
+            this.lc_money2.Text = string.Empty;
+            this.lc_money3.Text = string.Empty;
+            this.lc_money4.Text = string.Empty;
+            this.lc_money5.Text = string.Empty;
+            this.lc_money6.Text = string.Empty;
         }
 
 
