@@ -289,7 +289,7 @@ namespace Jallazo.SharedControls
             }
 
             // all select
-            if (select == cnt)
+            if (cnt > 0 && select == cnt)
             {
                 this.ceCheckAll.Checked = true;
                 this.ceUnCheckAll.Checked = false;
@@ -297,7 +297,7 @@ namespace Jallazo.SharedControls
                 liveOrder_SelectedType = "all";
             }
 
-            if (unselect == cnt)
+            if (cnt > 0 && unselect == cnt)
             {
                 this.ceCheckAll.Checked = false;
                 this.ceCheckAll.Properties.Appearance.ForeColor = System.Drawing.Color.Gold;
@@ -676,8 +676,8 @@ namespace Jallazo.SharedControls
         }
 
         /// <summary>
-        /// Tag is the clicked button's Tag (0 cancel, 1 modify, 2 trade). Target is the first of
-        /// the view's selected rows, and no event is raised when nothing is selected.
+        /// Tag is the clicked button's Tag (0 cancel, 1 modify, 2 trade). Target is the focused row,
+        /// whose button was clicked, and no event is raised when nothing is selected.
         /// </summary>
         private void LivingOrderActionEditor_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -685,7 +685,7 @@ namespace Jallazo.SharedControls
             {
                 int[] selectedRows = this.gridViewLivingOrder.GetSelectedRows();
 
-                int rowHandle = selectedRows[0];
+                int rowHandle = this.gridViewLivingOrder.FocusedRowHandle;
                 object obj = this.gridViewLivingOrder.GetRow(rowHandle);
 
 
