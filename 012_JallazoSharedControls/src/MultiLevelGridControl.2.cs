@@ -132,6 +132,9 @@ namespace Jallazo.SharedControls
                     var detailView = this.gridView1.GetVisibleDetailView(this.gridView1.FocusedRowHandle) as GridView;
 
                     int detailTopRowIndex = 0;
+                    bool isDetailFocused = focusedGridView?.Name == "gridView2";
+                    int focusedDetailRowHandle = isDetailFocused ? focusedGridView.FocusedRowHandle : 0;
+                    int focusedDetailTopRowIndex = isDetailFocused ? focusedGridView.TopRowIndex : 0;
                     if (detailView != null)
                     {
                         detailTopRowIndex = detailView.TopRowIndex;
@@ -160,12 +163,12 @@ namespace Jallazo.SharedControls
                         // A focused detail view is recognised by its template's name. Its focused
                         // row and scroll position are copied onto the detail view of the refocused
                         // master row.
-                        if (focusedGridView?.Name == "gridView2")
+                        if (isDetailFocused)
                         {
                             this.gridControl1.FocusedView = newDetailView;
-                            newDetailView.FocusedRowHandle = focusedGridView.FocusedRowHandle;
-                            newDetailView.TopRowIndex = focusedGridView.TopRowIndex;
-                            newDetailView.SelectRow(focusedGridView.FocusedRowHandle);
+                            newDetailView.FocusedRowHandle = focusedDetailRowHandle;
+                            newDetailView.TopRowIndex = focusedDetailTopRowIndex;
+                            newDetailView.SelectRow(focusedDetailRowHandle);
                         }
                         else
                         {
