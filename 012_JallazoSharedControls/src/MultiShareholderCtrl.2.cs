@@ -75,6 +75,7 @@ namespace Jallazo.SharedControls
             this.cbeShareholders.Properties.AppearanceDropDown.BackColor = Common.AppConstantString.AppGridBackColor;
 
             LoginAccountManager.Default.OnCurrentInvestorChanged += Default_OnCurrentInvestorChanged;
+            this.Disposed += (s, e) => LoginAccountManager.Default.OnCurrentInvestorChanged -= Default_OnCurrentInvestorChanged;
             this.cbeInvestors.SelectedIndexChanged += CbeInvestors_SelectedIndexChanged;
             InitInverstor();
         }
@@ -124,6 +125,7 @@ namespace Jallazo.SharedControls
                 }
 
                 continsMoreInverst = true;
+                this.lciInvestors.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 this.cbeInvestors.Focus();
                 InitShareHolderByInvertId(this.cbeInvestors.Text, this.curSecurityExchange);
             }
@@ -143,6 +145,14 @@ namespace Jallazo.SharedControls
                 {
                     lciParent.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 }
+            }
+            else
+            {
+                this.lciShareholders.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            }
+            if (continsMoreShareHolder || continsMoreInverst)
+            {
+                lciParent.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             }
         }
 
