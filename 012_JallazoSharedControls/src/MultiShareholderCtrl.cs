@@ -73,6 +73,7 @@ namespace Jallazo.SharedControls
 
 
             LoginAccountManager.Default.OnCurrentInvestorChanged += Default_OnCurrentInvestorChanged;
+            Disposed += (s, e) => LoginAccountManager.Default.OnCurrentInvestorChanged -= Default_OnCurrentInvestorChanged;
 
 
             // Hooked before InitInverstor, so selection changes made there already reach this
@@ -125,6 +126,7 @@ namespace Jallazo.SharedControls
                     cbeInvestors.SelectedIndex = index;
                 }
                 continsMoreInverst = true;
+                lciInvestors.Visibility = LayoutVisibility.Always;
                 cbeInvestors.Focus();
                 InitShareHolderByInvertId(cbeInvestors.Text, curSecurityExchange);
             }
@@ -147,6 +149,14 @@ namespace Jallazo.SharedControls
                 {
                     lciParent.Visibility = LayoutVisibility.Never;
                 }
+            }
+            else
+            {
+                lciShareholders.Visibility = LayoutVisibility.Always;
+            }
+            if (continsMoreShareHolder || continsMoreInverst)
+            {
+                lciParent.Visibility = LayoutVisibility.Always;
             }
         }
 
