@@ -576,13 +576,12 @@ namespace Jallazo.SharedControls
 
         /// <summary>
         /// The action column's button Tag is passed on: 0 cancel, 1 amend, 2 fill. The row comes
-        /// from the first selected row, not from the cell clicked, and an empty selection throws
-        /// here.
+        /// from the focused row, which is the row whose button cell was clicked.
         /// </summary>
         private void LivingOrderActionEditor_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             int[] selectedRows = gridViewLivingOrder.GetSelectedRows();
-            int row = selectedRows[0];
+            int row = gridViewLivingOrder.FocusedRowHandle;
             var rowdata = gridViewLivingOrder.GetRow(row);
 
             var param = new LivingOrderDisplayActionClickedArgs()
@@ -625,6 +624,13 @@ namespace Jallazo.SharedControls
         {
             if (para != null)
             {
+                if (this.InvokeRequired)
+                {
+                    var copy = new List<AppOptionOrderData>((List<AppOptionOrderData>)para);
+                    this.BeginInvoke(new MethodInvoker(() => UpdateDataSource(copy)));
+                    return;
+                }
+
                 lock (bsLivingOrder)
                 {
                     List<AppOptionOrderData> l_temp = (List<AppOptionOrderData>)para;
