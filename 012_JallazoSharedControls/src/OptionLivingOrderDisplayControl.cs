@@ -546,10 +546,9 @@ namespace Jallazo.SharedControls
 
         private void LivingOrderActionEditor_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // The target is the first selected row of the view, not the row whose button was
-            // pressed. The tag is 0 for cancel, 1 for modify, 2 for trade.
-            var rowNos = this.gridViewLivingOrder.GetSelectedRows();
-            var rowNo = rowNos[0];
+            // The target is the focused row, the row whose button was pressed. The tag is 0 for
+            // cancel, 1 for modify, 2 for trade.
+            var rowNo = this.gridViewLivingOrder.FocusedRowHandle;
             object value = this.gridViewLivingOrder.GetRow(rowNo);
             var args = new LivingOrderDisplayActionClickedArgs()
             {
@@ -586,6 +585,13 @@ namespace Jallazo.SharedControls
         {
             if (para != null)
             {
+                // The bound list is rebuilt on the UI thread, so the grid never reads it mid-rebuild.
+                if (this.InvokeRequired)
+                {
+                    var para_cp = new List<Jallazo.Common.MetaData.AppOptionOrderData>((List<Jallazo.Common.MetaData.AppOptionOrderData>)para);
+                    this.BeginInvoke(new MethodInvoker(() => this.UpdateDataSource(para_cp)));
+                    return;
+                }
 
                 lock (this.bsLivingOrder)
                 {
