@@ -436,11 +436,11 @@ namespace Jallazo.SharedControls {
             // Any exception, including a failed cast of the row or tag, is swallowed, so a click
             // that cannot be handled raises no event.
             try {
-                // The trade passed on is the first selected row, not necessarily the row whose
-                // button was pressed; with MultiSelect on, several rows may be selected.
+                // The trade passed on is the focused row, which is the row whose button was
+                // pressed, even when MultiSelect leaves several rows selected.
                 var rowHandles = this.gridViewTrade.GetSelectedRows();
                 if (null != rowHandles && rowHandles.Length != 0) {
-                    var firstRow = rowHandles[0];
+                    var firstRow = this.gridViewTrade.FocusedRowHandle;
                     var targetRow = (AppOptionTradeData)this.gridViewTrade.GetRow(firstRow);
                     var arg = new OptionTradeDataActionClickEventArgs() {
                         tag = (int)e.Button.Tag,
