@@ -461,14 +461,14 @@ namespace Jallazo.SharedControls
         {
             try
             {
-                // The event carries the first selected row. With multi-select on, that need not be
-                // the row whose button was pressed.
+                // The event carries the focused row, which is the row whose button was pressed,
+                // even when several rows are selected.
                 int[] selRows = this.gridViewTrade.GetSelectedRows();
                 if (selRows == null || selRows.Length == 0)
                 {
                     return;
                 }
-                int idx = selRows[0];
+                int idx = this.gridViewTrade.FocusedRowHandle;
                 AppOptionTradeData data = (AppOptionTradeData)this.gridViewTrade.GetRow(idx);
                 OptionTradeDataActionClickEventArgs ex = new OptionTradeDataActionClickEventArgs()
                 {
