@@ -363,10 +363,10 @@ namespace Jallazo.SharedControls
                     return;
                 }
 
-                int rowNo = selRows[0];
+                int rowNo = this.gridViewPosition.FocusedRowHandle;
                 AppOptionPositionData data = (AppOptionPositionData)this.gridViewPosition.GetRow(rowNo);
-                // The action is applied to the first selected row, which is not necessarily the
-                // row whose button was pressed.
+                // The action is applied to the focused row, which is the row whose button was
+                // pressed.
                 OptionTradeDataActionClickEventArgs e1 = new OptionTradeDataActionClickEventArgs() { tag = (int)e.Button.Tag, pageType = TradeDataDisplayPageType.Position, data = data };
                 OnTradeDataActionClicked?.Invoke(this, e1);
             }
@@ -703,10 +703,10 @@ namespace Jallazo.SharedControls
         private void ConstTypeSpinEdit_EditValueChanged(object sender, EventArgs e)
         {
             // The sender is the in-place SpinEdit editor, not the repository item. The edited row
-            // is taken to be the first selected row.
+            // is the focused row, the one whose cell holds the editor.
             DevExpress.XtraEditors.SpinEdit spin = (DevExpress.XtraEditors.SpinEdit)sender;
             // Parsing uses the current culture. Text that does not parse raises no event.
-            if (double.TryParse(spin.EditValue.ToString(), out var costm) == true)
+            if (double.TryParse(spin.EditValue?.ToString(), out var costm) == true)
             {
                 try
                 {
@@ -716,7 +716,7 @@ namespace Jallazo.SharedControls
                         return;
                     }
 
-                    int rowNo = selRows[0];
+                    int rowNo = this.gridViewPosition.FocusedRowHandle;
                     var data = (AppOptionPositionData)this.gridViewPosition.GetRow(rowNo);
                     if (data != null)
                     {
