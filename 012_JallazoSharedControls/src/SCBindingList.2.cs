@@ -24,33 +24,44 @@ namespace Jallazo.SharedControls
         public void DeleteData(T item)
         {
             this.mutex.WaitOne();
-            int index = FindMatch(item);
-            ListChangedEventArgs e = null;
-            if (index >= 0)
+            try
             {
-                RemoveAt(index);
-                allKeys.RemoveAt(index);
-                e = new ListChangedEventArgs(ListChangedType.ItemDeleted, index);
-                OnListChanged(e);
+                int index = FindMatch(item);
+                ListChangedEventArgs e = null;
+                if (index >= 0)
+                {
+                    RemoveAt(index);
+                    allKeys.RemoveAt(index);
+                    e = new ListChangedEventArgs(ListChangedType.ItemDeleted, index);
+                    OnListChanged(e);
+                }
             }
-
-            this.mutex.ReleaseMutex();
+            finally
+            {
+                this.mutex.ReleaseMutex();
+            }
         }
 
         public void ClearAll()
         {
             this.mutex.WaitOne();
-            DoClearAll();
-            this.mutex.ReleaseMutex();
+            try
+            {
+                DoClearAll();
+            }
+            finally
+            {
+                this.mutex.ReleaseMutex();
+            }
         }
         private void DoClearAll()
         {
             int count = this.Count;
             // Count is read before clearing because one ItemDeleted event is raised per former
-            // record, from 0 up to count-1.
+            // record, from count-1 down to 0.
             this.Clear();
             allKeys.Clear();
-            for (int i = 0;i < count;i++)
+            for (int i = count - 1;i >= 0;i--)
             {
                 ListChangedEventArgs e = new ListChangedEventArgs(ListChangedType.ItemDeleted, i);
                 OnListChanged(e);
@@ -61,18 +72,30 @@ namespace Jallazo.SharedControls
         public void PushData(T item)
         {
             this.mutex.WaitOne();
-            DoPushData(item);
-            this.mutex.ReleaseMutex();
+            try
+            {
+                DoPushData(item);
+            }
+            finally
+            {
+                this.mutex.ReleaseMutex();
+            }
         }
 
         public void PushData(T[] itemAry)
         {
             this.mutex.WaitOne();
-            for (int i = 0; i < itemAry.Length; i++)
+            try
             {
-                DoPushData(itemAry[i]);
+                for (int i = 0; i < itemAry.Length; i++)
+                {
+                    DoPushData(itemAry[i]);
+                }
             }
-            this.mutex.ReleaseMutex();
+            finally
+            {
+                this.mutex.ReleaseMutex();
+            }
         }
 
         private void DoPushData(T item)
