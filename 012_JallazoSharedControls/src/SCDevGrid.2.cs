@@ -175,6 +175,7 @@ namespace Jallazo.SharedControls
             if (this.bIsBandedView)
             {
                 devBandedGridView = new BandedGridView();
+                devGridView = devBandedGridView;
                 devGrid.MainView = this.devBandedGridView;
                 devGrid.ViewCollection.Add(this.devBandedGridView);
                 this.devBandedGridView.GridControl = devGrid;
@@ -731,9 +732,8 @@ namespace Jallazo.SharedControls
             bool res = false;
             if (gridView != null)
             {
-                // Sorting is cleared and any open edit posted first so row indexes and values
-                // match what the loop writes.
-                gridView.ClearSorting();
+                // Any open edit is posted first, and sorting is cleared on a header hit, so row
+                // indexes and values match what the loop writes.
                 gridView.PostEditor();
                 GridHitInfo hInfo;
                 Point pt = gridView.GridControl.PointToClient(Control.MousePosition);
@@ -742,6 +742,7 @@ namespace Jallazo.SharedControls
                 // row; rows already at 2 are skipped.
                 if (hInfo.InColumn && hInfo.Column != null && hInfo.Column.FieldName == fieldName)
                 {
+                    gridView.ClearSorting();
                     for (int i = 0; i < gridView.RowCount; i++)
                     {
                         var newrelStatus = 2;
