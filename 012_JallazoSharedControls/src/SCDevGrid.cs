@@ -111,10 +111,11 @@ namespace Jallazo.SharedControls
         public T[] GetDataSource()
         {
             // RowCount covers only rows that pass the active filter, in their displayed order.
-            var rowCount = this.devGridView.RowCount;
+            GridView view = this.bIsBandedView ? this.devBandedGridView : this.devGridView;
+            var rowCount = view.RowCount;
             var rtn = new T[rowCount];
             for (int i = 0; i < rowCount; i++) {
-                rtn[i] =(T)this.devGridView.GetRow(i);
+                rtn[i] =(T)view.GetRow(i);
             }
             return rtn;
         }
@@ -568,16 +569,17 @@ namespace Jallazo.SharedControls
             {
                 return;
             }
+            GridView view = this.bIsBandedView ? this.devBandedGridView : this.devGridView;
             for (int i = 0; i < fields.Length; i++)
             {
-                int findedLocate = this.devGridView.LocateByValue(fields[i], value);
+                int findedLocate = view.LocateByValue(fields[i], value);
                 // LocateByValue returns int.MinValue when nothing matches. Fields are searched in
                 // the given order and the first match wins. For example, with {"Code","Name"}, a
                 // hit in Code is never compared against Name.
                 if (findedLocate != int.MinValue)
                 {
-                    this.devGridView.FocusedRowHandle = findedLocate;
-                    this.devGridView.SelectRow(findedLocate);
+                    view.FocusedRowHandle = findedLocate;
+                    view.SelectRow(findedLocate);
                     return;
                 }
             }
@@ -749,9 +751,6 @@ namespace Jallazo.SharedControls
             bool bRtn = false;
             if (gridView != null)
             {
-                // Any active sort is dropped as a side effect of clicking the check column's
-                // header.
-                gridView.ClearSorting();
                 // The open cell editor is committed first, so its pending value does not overwrite
                 // the bulk change afterwards.
                 gridView.PostEditor();
@@ -763,6 +762,9 @@ namespace Jallazo.SharedControls
                 hitInfo = gridView.CalcHitInfo(pt);
                 if (hitInfo.InColumn && hitInfo.Column != null && hitInfo.Column.FieldName == fieldName)
                 {
+                    // Any active sort is dropped as a side effect of clicking the check column's
+                    // header.
+                    gridView.ClearSorting();
                     for (int i = 0; i < gridView.RowCount; i++)
                     {
                         // The value written is the opposite of the header state: 0 becomes 1 and 1
