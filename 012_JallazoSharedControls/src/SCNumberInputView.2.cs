@@ -74,7 +74,7 @@ namespace Jallazo.SharedControls
             decimal cur_value = Value;
             // A step is taken only if the result stays within MaxValue, with no clamping. E.g.
             // value 9, Increment 2, MaxValue 10: 11 is over, so it stays 9.
-            if (cur_value + Increment <= MaxValue)
+            if (Increment <= MaxValue - cur_value)
             {
                 Value += Increment;
             }
