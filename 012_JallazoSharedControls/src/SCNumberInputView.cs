@@ -65,7 +65,7 @@ namespace Jallazo.SharedControls
         {
             // Steps only while the result stays within MaxValue. For example, 1000 plus 100
             // against a MaxValue of 1050 leaves 1000.
-            if ((Value + Increment) <= MaxValue)
+            if (Increment <= (MaxValue - Value))
             {
                 Value += Increment;
             }
