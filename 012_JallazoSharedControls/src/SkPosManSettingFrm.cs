@@ -715,11 +715,25 @@ namespace Jallazo.SharedControls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            if (this.Visible)
+            {
+                AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
+            }
         }
 
         /// <summary>
