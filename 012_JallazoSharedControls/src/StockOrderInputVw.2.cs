@@ -1633,7 +1633,8 @@ namespace Jallazo.SharedControls
 					case ToraExchangeType.SH:
 					case ToraExchangeType.SZ:
 						if (TTORATstpDirectionType.Buy == directionType ||
-							TTORATstpDirectionType.CreditBuy == directionType)
+							TTORATstpDirectionType.CreditBuy == directionType ||
+							TTORATstpDirectionType.Smart_Buy == directionType)
 						{
 							tePrice.Value = (decimal)tUppLmtPrice;
 
