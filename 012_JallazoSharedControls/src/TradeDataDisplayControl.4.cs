@@ -73,16 +73,16 @@ namespace Jallazo.SharedControls
                     this.tradeColumns[i].Visible = false;
                 }
 
-                if ("TradeTime" == orderColumns[i].FieldName)
+                if ("TradeTime" == this.tradeColumns[i].FieldName)
                 {
-                    orderColumns[i].SortMode = DevExpress.XtraGrid.ColumnSortMode.Value;
-                    orderColumns[i].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                    this.tradeColumns[i].SortMode = DevExpress.XtraGrid.ColumnSortMode.Value;
+                    this.tradeColumns[i].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
                 }
 
             }
 
-            // MultiSelect lets several rows be selected. The action buttons act on the first
-            // selected row only.
+            // MultiSelect lets several rows be selected. The action buttons act on the focused
+            // row, whose button was pressed.
             this.gridViewTrade.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFullFocus;
             this.gridViewTrade.OptionsSelection.MultiSelect = true;
             this.gridViewTrade.RowCellStyle += GridViewTrade_RowCellStyle;
@@ -295,12 +295,12 @@ namespace Jallazo.SharedControls
             try
             {
                 AppCommonFillData fillData = null;
-                // The row used is the first selected row, which is not necessarily the row whose
-                // button was pressed when several rows are selected.
+                // The row used is the focused row, the row whose button was pressed, even when
+                // several rows are selected.
                 var selectedRows = this.gridViewTrade.GetSelectedRows();
                 if(null!=selectedRows && selectedRows.Length>0)
                 {
-                    int selectedRowHandle = selectedRows[0];
+                    int selectedRowHandle = this.gridViewTrade.FocusedRowHandle;
                     fillData = (AppCommonFillData)this.gridViewTrade.GetRow(selectedRowHandle);
                 }
                 // When nothing is selected the event is still raised, with data set to null.
