@@ -269,12 +269,12 @@ namespace Jallazo.SharedControls
             {
                 var data = default(AppCommonPositionData);
                 
-                // Only the first selected row is used. With no selection, data stays null and the
-                // event is still raised with it.
+                // The focused row, whose button was pressed, is used. With no selection, data stays
+                // null and the event is still raised with it.
                 int[] selectedRows = gridViewPosition.GetSelectedRows();
                 if (selectedRows != null && selectedRows.Length > 0)
                 {
-                    int selectedRow = selectedRows[0];
+                    int selectedRow = gridViewPosition.FocusedRowHandle;
                     data = (AppCommonPositionData)gridViewPosition.GetRow(selectedRow);
                 }
                 StockPositionActionEventArgs arg = new StockPositionActionEventArgs()
@@ -554,7 +554,7 @@ namespace Jallazo.SharedControls
                         }
                         break;
                     case TradeDataDisplayPageType.BasketTrade:
-                        if (tnp_Basketorder.PageVisible && para != null)
+                        if (tnp_BasketTrade.PageVisible && para != null)
                         {
                             MethodInvoker action = new MethodInvoker(() =>
                             {
