@@ -379,7 +379,7 @@ namespace Jallazo.SharedControls
 
                                 nodeColumn5.Visible = true;
                                 var operColumn = gridViewPosition.Columns.FirstOrDefault(m => m.Caption == "操作");
-                                if (operColumn != null)
+                                if (operColumn != null && operColumn.Visible)
                                 {
                                     // The node column takes the operation column's index and sits
                                     // just before it.
