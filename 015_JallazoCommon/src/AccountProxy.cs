@@ -53,7 +53,7 @@ namespace Jallazo.Common
                     if (e.isExistAll)
                     {
                         nodes.RemoveWhere(x => x.tradeMarket == "2");
-                        curCrtNode = null;
+                        CurCRTNode = null;
                     }
                     else
                     {
@@ -63,7 +63,7 @@ namespace Jallazo.Common
                             curcrtNodeId = curCrtNode.nodeId;
                         }
                         nodes.RemoveWhere(x => x.tradeMarket == "2" && x.nodeId == curcrtNodeId);
-                        curCrtNode = null;
+                        CurCRTNode = null;
                         Global.RemoveCreditCondOrderCurr(curcrtNodeId);
                     }
                     break; 
@@ -366,11 +366,11 @@ namespace Jallazo.Common
                 {
                     if (nodeMarket.InvestorID == null)
                     {
-                        node.InvestorID = new List<string>();
+                        nodeMarket.InvestorID = new List<string>();
                     }
-                    if (!node.InvestorID.Contains(InvestorID))
+                    if (!nodeMarket.InvestorID.Contains(InvestorID))
                     {
-                        node.InvestorID.Add(InvestorID);
+                        nodeMarket.InvestorID.Add(InvestorID);
                     }
                 }
             }
