@@ -44,7 +44,7 @@ namespace Jallazo.Common
 
         private readonly ConcurrentQueue<SendRequestData> ProxyRequestsQueue = null;//因为Queue不是线程安全的，所以使用ConcurrentQueue替代
         private Thread ProxyRequestDeQueueThd = null;
-        private bool RunDeQueueThd = true;
+        private volatile bool RunDeQueueThd = true;
 
         /// <summary>
         /// This is the only consumer. Each pass takes at most 500 requests and then sleeps 5 ms
@@ -412,6 +412,7 @@ namespace Jallazo.Common
         {
             FreeSelf();
             RunDeQueueThd = false;
+            ProxyRequestDeQueueThd.Join();
             proxyAdapter.Dispose();
         }
     }
