@@ -698,9 +698,8 @@ namespace Jallazo.Common
             {
                 lock (mlocker)
                 {
-                    InnerMarkId++;
+                    return ++InnerMarkId;
                 }
-                return InnerMarkId;
             }
         }
         /// <summary>
@@ -712,9 +711,8 @@ namespace Jallazo.Common
             {
                 lock (mlocker)
                 {
-                    InnerCreditMarkId++;
+                    return ++InnerCreditMarkId;
                 }
-                return InnerCreditMarkId;
             }
         }
 
