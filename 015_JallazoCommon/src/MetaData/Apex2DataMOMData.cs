@@ -107,7 +107,7 @@ namespace Jallazo.Common.MetaData
             mm.Volume = Volume;
             mm.Postion = Postion;
             mm.Direction = Direction;
-            mm.Direction_Lc = Direction;
+            mm.Direction_Lc = Direction_Lc;
             mm.GVolume = GVolume;
             mm.Direction = Direction;
             mm.SuanFa = SuanFa;
