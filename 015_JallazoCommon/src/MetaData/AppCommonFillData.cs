@@ -328,8 +328,8 @@ namespace Jallazo.Common.MetaData
         }
 
         /// <summary>
-        /// ServerId is taken from the current login, not from pTrade, so the copy's key can differ
-        /// from the source's. OrderLocalId is not copied.
+        /// ServerId is copied from pTrade, so the copy keeps the source's key. OrderLocalId is not
+        /// copied.
         /// </summary>
         public AppCommonFillData(AppCommonFillData pTrade)
         {
@@ -363,7 +363,7 @@ namespace Jallazo.Common.MetaData
             TradeDate = pTrade.TradeDate;
             TradeTime = pTrade.TradeTime;
             toraTradeSource = pTrade.toraTradeSource;
-            ServerId = Global.StockLoginedNodeID;
+            ServerId = pTrade.ServerId;
 
         }
 
