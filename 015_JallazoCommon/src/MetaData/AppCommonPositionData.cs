@@ -525,10 +525,9 @@ namespace Jallazo.Common.MetaData
             YdPosition = (int)pPositionField.PreQty;
             TdPosition = (int)pPositionField.CurrentQty;
             Position = (int)pPositionField.CurrentQty;
-            // This source sets the cached prices directly, not the costs. PositionCost stays 0,
-            // and the prices are only derived when CostBalance is zero or below.
-            PositionCostPrice = pPositionField.CostBalance;
-            PositionCostPrice = pPositionField.CostBalance;
+            // This source sets the open cost from CostBalance, so the open cost price is derived
+            // per share. The holding cost price is set directly.
+            PositionCost = pPositionField.CostBalance;
             PositionHoldingCostPrice = pPositionField.DiluteCostPrice;
             AvailablePosition = (int)pPositionField.QtyAvl;
             FrozenPosition = (int)pPositionField.OrderFrozenQty;
