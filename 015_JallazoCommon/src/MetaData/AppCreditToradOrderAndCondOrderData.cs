@@ -760,13 +760,13 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public string TriggerCondition_Cond
         {
-            // Joins the trigger type text, the trigger price, the order's Direction code as a raw
-            // character and the order's original volume. For example, a type text T, price 10.5,
-            // Direction '0' and volume 200 give "T10.5,0200股". The price and direction come from
-            // different halves of the row.
+            // Joins the trigger type text, the trigger price, the condition's direction code as a raw
+            // character and the condition's original volume. For example, a type text T, price 10.5,
+            // direction '0' and volume 200 give "T10.5,0200股". All four values come from the
+            // condition half of the row.
             get
             {
-                return string.Format("{0}{1},{2}{3}股", this.ContingentCondition_Cond, this.ConditionPrice_Cond, this.Direction, this.VolumeTotalOriginal);
+                return string.Format("{0}{1},{2}{3}股", this.ContingentCondition_Cond, this.ConditionPrice_Cond, this.mDirection_Cond, this.VolumeTotalOriginal_Cond);
             }
         }
         /// <summary>
