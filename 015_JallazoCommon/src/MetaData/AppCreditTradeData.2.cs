@@ -157,8 +157,7 @@ namespace Jallazo.Common.MetaData
 
         /// <summary>
         /// Copies only the listed fields; SecurityName, the Sk fields, the source type and the
-        /// cached sort time keep their defaults. ServerId is taken from the currently logged-in
-        /// credit node, not from pField.
+        /// cached sort time keep their defaults. ServerId is copied from pField.
         /// </summary>
         public AppCreditTradeData(AppCreditTradeData pField)
         {
@@ -183,7 +182,7 @@ namespace Jallazo.Common.MetaData
             this.CurrencyID = pField.CurrencyID; //币种代码
             this.OrderRef = pField.OrderRef; //报单引用
             this.DepartmentID = pField.DepartmentID; //营业部代码
-            this.ServerId = Global.CreditLoginedNodeID;
+            this.ServerId = pField.ServerId;
         }
 
         /// <summary>
