@@ -37,8 +37,8 @@ namespace Jallazo.Common.MetaData
         public char TransferDirection { get; set; }
 
         /// <summary>
-        /// Backing value for TransferDirectionStr. The getter returns it only while ExternalNodeID
-        /// is blank.
+        /// Backing value for TransferDirectionStr. The getter returns it while ExternalNodeID or
+        /// ServerId is blank.
         /// </summary>
         private string transferDirectionStr;
 
@@ -47,16 +47,15 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                // A non-blank ExternalNodeID overrides whatever a constructor stored. The text is
-                // rebuilt from the node and ServerId instead, so the enum description set by the
-                // TORA constructors is shown only when no node is known.
-                if (string.IsNullOrWhiteSpace(ExternalNodeID))
+                // A non-blank ExternalNodeID with a non-blank ServerId overrides whatever a
+                // constructor stored. The text is rebuilt from the node and ServerId instead, so the
+                // enum description set by the TORA constructors is shown when either is unknown.
+                if (string.IsNullOrWhiteSpace(ExternalNodeID) || string.IsNullOrWhiteSpace(ServerId))
                     return transferDirectionStr;
-                var dirStr = string.Empty;
+                var dirStr = transferDirectionStr;
                 // 'c' runs from the node to the server and 'd' runs the other way. With
-                // ExternalNodeID "7" and ServerId "S1", 'c' gives "7->S1". A null ServerId
-                // concatenates as empty, giving "7->". Any other direction yields an empty string,
-                // not the stored value.
+                // ExternalNodeID "7" and ServerId "S1", 'c' gives "7->S1". Any other direction
+                // yields the stored value.
                 if ('c' == TransferDirection)
                     dirStr = ExternalNodeID + "->" + ServerId;
                 else if ('d' == TransferDirection)
