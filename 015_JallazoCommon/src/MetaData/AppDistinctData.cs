@@ -689,11 +689,11 @@ namespace Jallazo.Common.MetaData
             int iord_total = Orders.GroupBy(i=>i.DispPrmKey)
                                     .Select(g=>g.OrderBy(i=>i.InsertComparTime).First())
                                     .Sum(i=>i.VolumeTotalOriginal);
-            // Traded volume is summed over every row, including repeats of the same DispPrmKey, so
-            // every traded figure counts toward progress.
-            var traded_total = Orders.Sum(x => x.VolumeTraded);
+            // Traded volume takes, for each DispPrmKey, the largest running figure among its rows,
+            // so repeats of the same key are not counted twice.
+            var traded_total = Orders.GroupBy(i=>i.DispPrmKey).Sum(g => g.Max(x => x.VolumeTraded));
             // Progress is truncated, not rounded. Example: 2 rows share one DispPrmKey, the
-            // earlier one has VolumeTotalOriginal 1000, and the rows traded 300 and 366, so 666 /
+            // earlier one has VolumeTotalOriginal 1000, and the rows report running traded 300 and 666, so 666 /
             // 1000 * 100 = 66.6, shown as "66%".
             var px = (int)((double)traded_total / (double)iord_total * 100d);
             
