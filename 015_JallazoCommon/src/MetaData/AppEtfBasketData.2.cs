@@ -399,6 +399,9 @@ namespace Jallazo.Common.MetaData
                 case TTORATstpMarketIDType.TORA_TSTP_MKD_SZThreeB:
                     exDestype = TTORATstpExchangeIDType.TORA_TSTP_EXD_SZSE;
                     break;
+                case TTORATstpMarketIDType.TORA_TSTP_MKD_BJMain:
+                    exDestype = TTORATstpExchangeIDType.TORA_TSTP_EXD_BSE;
+                    break;
                 // Foreign and both HK connect markets are all routed to SZSE.
                 case TTORATstpMarketIDType.TORA_TSTP_MKD_Foreign:
                 case TTORATstpMarketIDType.TORA_TSTP_MKD_SZHK:
