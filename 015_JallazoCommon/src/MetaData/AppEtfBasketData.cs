@@ -363,7 +363,7 @@ namespace Jallazo.Common.MetaData
             }
 
             TTORATstpMarketIDType marketID = (TTORATstpMarketIDType)MarketID;
-            // Markets not listed below, such as BJMain, keep this SSE default.
+            // Markets not listed below keep this SSE default.
             TTORATstpExchangeIDType exchangeID = TTORATstpExchangeIDType.TORA_TSTP_EXD_SSE;
             switch (marketID)
             {
@@ -376,6 +376,9 @@ namespace Jallazo.Common.MetaData
                 case TTORATstpMarketIDType.TORA_TSTP_MKD_SZThreeA:
                 case TTORATstpMarketIDType.TORA_TSTP_MKD_SZThreeB:
                     exchangeID = TTORATstpExchangeIDType.TORA_TSTP_EXD_SZSE;
+                    break;
+                case TTORATstpMarketIDType.TORA_TSTP_MKD_BJMain:
+                    exchangeID = TTORATstpExchangeIDType.TORA_TSTP_EXD_BSE;
                     break;
                 case TTORATstpMarketIDType.TORA_TSTP_MKD_Foreign:
                 case TTORATstpMarketIDType.TORA_TSTP_MKD_SZHK:
