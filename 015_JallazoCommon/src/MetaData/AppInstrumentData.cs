@@ -837,7 +837,7 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                return (IsSSE() || IsSZSE) && !IsSZHK;
+                return (IsSSE() || IsSZSE) && !IsSZHK && !IsSHHK;
             }
         }
 
