@@ -37,7 +37,7 @@ namespace Jallazo.Common.MetaData
 
         /// <summary>
         /// Public field, so Newtonsoft.Json still serializes it. ExchangeIDStr and securityIdTx
-        /// read this, not ExchangeId. Only the history constructor sets it.
+        /// read this, not ExchangeId. Both data constructors set it.
         /// </summary>
         public char ExchangeChar;
         public string ExchangeIDStr { get
@@ -124,6 +124,7 @@ namespace Jallazo.Common.MetaData
             securityId = data.SecurityID;
             exchangeId = data.ExchangeIDStr;
             ExchangeId = data.ExchangeID;
+            ExchangeChar = data.ExchangeID;
             tradingDay = data.TradingDay;
             volume = data.CurrentPosition;
             // Stores the rounded total position cost, not a per-share price.
