@@ -88,14 +88,11 @@ namespace Jallazo.Common.MetaData
 
 		public string ExchangeIDStr { get => DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)ExchangeChar); }
 
-		/// <summary>
-		/// ExchangeChar is not set here, so securityIdTx and ExchangeIDStr get the '\0' cast for
-		/// rows built this way.
-		/// </summary>
 		public AppLiShiHoldingDataItem(AppCommonPositionData data)
 		{
 			securityId = data.SecurityID;
 			exchangeId = data.ExchangeIdStr;
+			ExchangeChar = data.ExchangeId;
 			if (!string.IsNullOrEmpty(data.SecurityName))
 			{
 				instrumentName = data.SecurityName;
@@ -121,7 +118,7 @@ namespace Jallazo.Common.MetaData
 
 		/// <summary>
 		/// Builds a position back from this row; later assignments override earlier ones, so
-		/// PositionCost ends as holdCost and InvestorID as investorId.
+		/// InvestorID ends as investorId.
 		/// </summary>
 		public AppCommonPositionData GetAppPostionData()
 		{
@@ -147,7 +144,7 @@ namespace Jallazo.Common.MetaData
 			data.InvestorID = investorId;
 			// This writes this row's own uncirculatedVolume, not the returned position.
 			uncirculatedVolume = data.AvailablePosition;
-			data.PositionCost = holdCost;
+			data.MarketValue = holdCost;
 			data.FloatingProfit = totalProfit;
 			return data;
 		}
