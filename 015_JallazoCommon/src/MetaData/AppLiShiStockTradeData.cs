@@ -149,6 +149,8 @@ namespace Jallazo.Common.MetaData
                 HstyOrderSysID = itm.HstyOrderSysID,
                 ExchangeStr = itm.ExchangeStr,
                 ExchangeChn = itm.ExchangeChn,
+                SysCode = itm.SysCode,
+                MarketTx = itm.MarketTx,
                 HstyDirection = itm.HstyDirection
             };
             return item;
