@@ -1269,7 +1269,10 @@ namespace Jallazo.Common.MetaData
                     break;
             }
 
-            AssetType = 0;//均为股票
+            AssetType = 1;//均为期权
+            // The feed carries no pre-settlement price, so the change is still measured from the
+            // previous close.
+            CTPPreSettPrice = PreClosePrice;
             // Only exchange chars '1' and '2' get a web ID suffix. Any other value leaves
             // WebSecurityId null for the tick lookup.
             if (ExchangeChar == '1')
