@@ -1212,7 +1212,7 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public bool IsARemotePolicyOrder()
         {
-            return this.IsAConditionalOrder() || this.IsACombCondOrder() || this.IsAPosManOrder() || this.IsAGridOrder();
+            return this.IsAConditionalOrder() || (this.SInfo != null && (this.IsACombCondOrder() || this.IsAPosManOrder())) || this.IsAGridOrder();
         }
         public bool IsAConditionalOrder()
         {
@@ -1222,7 +1222,11 @@ namespace Jallazo.Common.MetaData
                 return true;
             }
 
-            // SInfo must not be null unless OrderType is '4'.
+            // A null SInfo is not a conditional order unless OrderType is '4'.
+            if (SInfo == null)
+            {
+                return false;
+            }
             if (SInfo.StartsWith("BTR") && IInfo == 1001)
             {
 
