@@ -709,10 +709,9 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                // The direction and volume here come from the exchange order fields, not the _Cond
-                // ones. On a record filled only from a trigger order they stay at their defaults.
+                // The direction and volume here come from the trigger order's _Cond fields.
                 // ConditionPrice_Cond is printed with the default double format.
-                return string.Format("{0}{1},{2}{3}股", this.ContingentCondition_Cond, this.ConditionPrice_Cond, Direction, VolumeTotalOriginal);
+                return string.Format("{0}{1},{2}{3}股", this.ContingentCondition_Cond, this.ConditionPrice_Cond, this.Direction_Cond, this.VolumeTotalOriginal_Cond);
             }
         }
 
