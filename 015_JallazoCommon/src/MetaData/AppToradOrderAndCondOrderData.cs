@@ -501,7 +501,7 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                return string.Format("{0}{1},{2}{3}股", ContingentCondition_Cond, ConditionPrice_Cond, Direction, VolumeTotalOriginal);
+                return string.Format("{0}{1},{2}{3}股", ContingentCondition_Cond, ConditionPrice_Cond, Direction_Cond, VolumeTotalOriginal_Cond);
             }
         }
         public string orderInfo_Cond { get; set; }
@@ -641,6 +641,7 @@ namespace Jallazo.Common.MetaData
             IInfo_Cond = pFld.IInfo;
             mOperway_Cond = pFld.mOperway;
             mCondCheck_Cond = pFld.mCondCheck;
+            mContingentCondition_Cond = pFld.mContingentCondition;
 
             ConditionPrice_Cond = pFld.ConditionPrice;
             PriceTicks_Cond = pFld.PriceTicks;
