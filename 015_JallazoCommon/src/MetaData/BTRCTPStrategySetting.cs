@@ -108,6 +108,7 @@ namespace Jallazo.Common.MetaData
             if (setting._VolumeChanged) _Volume = setting.Volume;
             if (setting._PriceTypeEnumChanged) _PriceTypeEnum = setting.PriceTypeEnum;
             if (setting._DirectionChanged) _Direction = setting.Direction;
+            if (setting._HedgeChanged) _Hedge = setting.Hedge;
         }
         /// <summary>
         /// Assigns through the properties, so every change flag is set. A later UpdateFrom that
