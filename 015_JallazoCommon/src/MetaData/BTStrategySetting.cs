@@ -325,7 +325,7 @@ namespace Jallazo.Common.MetaData
         public int VolumeCheckMin
         {
             get { return _VolumeCheckMin; }
-            // The flag name has a double leading underscore; it is listed in HasChange but not
+            // The flag name has a double leading underscore; it is listed in HasChange and
             // cleared by ResetChange.
             set { _VolumeCheckMin = value; __VolumeCheckMinChanged = true; }
         }
@@ -633,7 +633,7 @@ namespace Jallazo.Common.MetaData
 					_MaxVolumeChanged, _MinVolumeChanged, _PriceTickChanged, _folatChanged, _cAllocateTypeChanged,
 					_iErrorNumberChanged, _TickChanged, _VolumeChanged, _PriceTypeEnumChanged, _TriggerTimeChanged, _DirectionChanged, 
 					_PostionExcuteChanged,_FinalTradeChanged,_TwapAddAutoVolIndexChanged,_basketPlaceVolumeChanged,_basketPlaceVolumeTypeChanged,
-                    __VolumeCheckMinChanged
+                    __VolumeCheckMinChanged, _TimeDelayChanged, _EndTimeDelayChanged
            };
             var count = arr.Count(x => x);
 
@@ -716,6 +716,12 @@ namespace Jallazo.Common.MetaData
             _DirectionChanged = false;
 		    _basketPlaceVolumeChanged = false;
             _basketPlaceVolumeTypeChanged = false;
+            _PostionExcuteChanged = false;
+            _FinalTradeChanged = false;
+            _TwapAddAutoVolIndexChanged = false;
+            _TimeDelayChanged = false;
+            _EndTimeDelayChanged = false;
+            __VolumeCheckMinChanged = false;
         }
 
         /// <summary>
