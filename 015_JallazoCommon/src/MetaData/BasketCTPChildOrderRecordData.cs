@@ -1258,6 +1258,11 @@ namespace Jallazo.Common.MetaData
                 exePrice = market.LastPrice;
             }
 
+            if (priceTypeEnum == MonitorPriceType.UserPrice && withPrice <= 0)
+            {
+                withPrice = exePrice;
+            }
+
             // PriceTick counts instrument ticks and may be negative. Example: an instrument tick
             // of 0.2 with PriceTick -2 lowers the price by 0.4. The offset is added again on each
             // call, after the price has been recomputed from market data.
