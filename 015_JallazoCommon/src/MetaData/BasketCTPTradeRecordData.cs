@@ -353,9 +353,9 @@ namespace Jallazo.Common.MetaData
 
         public BasketCTPTradeRecordData()
         {
-            // The ID is the first six digits of the current time ID. IDs made within the same
-            // leading-digit window collide, and the text must parse as an int.
-            basketRecordID = int.Parse(TimeToIDUtility.GetCurrentTimeID().ToString().Substring(0, 6));
+            // The ID counts the milliseconds since midnight: unique within the day and at most
+            // eight digits, so "BTR." plus the ID fits the twelve characters of an order ref.
+            basketRecordID = (int)DateTime.Now.TimeOfDay.TotalMilliseconds;
             BasketRecordID = "BTR." + basketRecordID.ToString();
         }
 
