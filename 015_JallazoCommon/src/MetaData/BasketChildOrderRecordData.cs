@@ -2586,7 +2586,6 @@ namespace Jallazo.Common.MetaData
         /// <param name="para"></param>
         public void AssignStrategyOrderStatus(S05CombOrderData para)
         {
-            orgPolicyOrder = para;
             int index = orgPolicyOrderAG.FindIndex(x => x.szCombOrderID == para.szCombOrderID);
             if (index >= 0)
             {
