@@ -195,7 +195,7 @@ namespace Jallazo.Common.MetaData
         public string ServerId { get {
                 if (LatestOrderStatus != null)
                     return LatestOrderStatus.ServerId;
-                else if (orgPolicyOrder != null && !string.IsNullOrEmpty(orgInputOrder.SecurityID))
+                else if (orgPolicyOrder != null && !string.IsNullOrEmpty(orgPolicyOrder.ServerId))
                     return orgPolicyOrder.ServerId;
                 else if (parentBasket != null) return parentBasket.ServerId;
                 return "";
@@ -2075,16 +2075,16 @@ namespace Jallazo.Common.MetaData
 
             // Any type other than WithPrice gets a protective condition price. It is the up or
             // down limit when the instrument has limits, otherwise ±10% of the previous close.
-            // Only direction '0' counts as a buy here, so 'i' takes the sell side. With no
+            // Directions '0' and 'i' count as buys here. With no
             // instrument data the condition price is left unset.
             if (priceTypeEnum != MonitorPriceType.WithPrice)
             {
                 if (InstrumentData != null)
                 {
                     if (InstrumentData.IsLimitPrice())
-                        orderField.ConditionPrice = Direction == '0' ? InstrumentData.UpperLimitPrice : InstrumentData.LowerLimitPrice;
+                        orderField.ConditionPrice = (Direction == '0' || Direction == 'i') ? InstrumentData.UpperLimitPrice : InstrumentData.LowerLimitPrice;
                     else
-                        orderField.ConditionPrice = Direction == '0' ? InstrumentData.PreClosePrice * 1.1 : InstrumentData.PreClosePrice * 0.9;
+                        orderField.ConditionPrice = (Direction == '0' || Direction == 'i') ? InstrumentData.PreClosePrice * 1.1 : InstrumentData.PreClosePrice * 0.9;
                 }
             }
             else
