@@ -32,8 +32,11 @@ namespace Jallazo.Common.MetaData
         /// <summary>资产页「落盘」列、熔断「篮子单操作记录」统一，统一去掉 LoadTime 日期。</summary>
         public static string FormatLoadTime(string customId)
         {
-            // Only 6-character input is formatted, so a full yyyyMMdd"T"HHmmss value returns null.
+            // A full yyyyMMdd"T"HHmmss value has its date part removed; 6-character input is then formatted.
             // For example, "143025" gives "14:30:25".
+            int tIndex = string.IsNullOrEmpty(customId) ? -1 : customId.IndexOf('T');
+            if (tIndex >= 0)
+                customId = customId.Substring(tIndex + 1);
             string clock;
             if (TryFormatClock(customId, out clock))
                 return clock;
