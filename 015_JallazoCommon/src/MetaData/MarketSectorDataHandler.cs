@@ -41,7 +41,7 @@ namespace Jallazo.Common.MetaData
     {
         /// <summary>
         /// Built when the type is initialized, which also starts the three threads. They are
-        /// foreground threads, so they keep the process alive while cntRun stays true.
+        /// background threads, so they do not keep the process alive.
         /// </summary>
         private static readonly MarketSectorHandler handler = new MarketSectorHandler();
 
@@ -95,6 +95,10 @@ namespace Jallazo.Common.MetaData
             handleReqMsgThd = new Thread(doHandleReqMessage);
             handleRspMsgThd = new Thread(doHandleRspMessage);
             handleRtnMsgThd = new Thread(doHandleRtnMessage);
+
+            handleReqMsgThd.IsBackground = true;
+            handleRspMsgThd.IsBackground = true;
+            handleRtnMsgThd.IsBackground = true;
 
             handleReqMsgThd.Start();
             handleRspMsgThd.Start();
