@@ -102,8 +102,10 @@ namespace Jallazo.Common.MetaData
             this.handleRspMsgThd = new Thread(new ThreadStart(doHandleRspMessage));
             this.handleRtnMsgThd = new Thread(new ThreadStart(doHandleRtnMessage));
 
-            // These are foreground threads, since IsBackground is never set, so they can keep the
-            // process alive until Dispose is called.
+            // These are background threads, so they do not keep the process alive on shutdown.
+            this.handleReqMsgThd.IsBackground = true;
+            this.handleRspMsgThd.IsBackground = true;
+            this.handleRtnMsgThd.IsBackground = true;
             this.handleReqMsgThd.Start();
             this.handleRspMsgThd.Start();
             this.handleRtnMsgThd.Start();
