@@ -160,6 +160,9 @@ namespace Jallazo.Common.MetaData
             msgHandler = new Thread(handleMessage);
             rspHandler = new Thread(handleRsp);
 
+            msgHandler.IsBackground = true;
+            rspHandler.IsBackground = true;
+
             msgHandler.Start();
             rspHandler.Start();
         }
