@@ -39,9 +39,13 @@ namespace Jallazo.Common.MetaData
             Boolean ipo;
             Boolean.TryParse(ps[0], out ipo);
             Char ppt;
-            // Only a one-char text parses. If ToString writes the enum name, this fails and the
-            // price type falls back to zero.
-            Char.TryParse(ps[1], out ppt);
+            // A one-char text is taken as the value's character; other text, as ToString writes
+            // it, is parsed as the enum name.
+            MonitorPriceType pptn;
+            if (!Char.TryParse(ps[1], out ppt))
+                Enum.TryParse(ps[1], out pptn);
+            else
+                pptn = (MonitorPriceType)ppt;
             Int32 ptt;
             Int32.TryParse(ps[2], out ptt);
             Int32 pvt;
@@ -55,7 +59,7 @@ namespace Jallazo.Common.MetaData
             Double pr;
             Double.TryParse(ps[9], out pr);
             IsPolicyOrder=ipo;
-            Policy_PriceType = (MonitorPriceType)ppt;
+            Policy_PriceType = pptn;
             Policy_TimeType= ptt;
             Policy_VolumeType= pvt;
             Policy_CancelType = pct;
