@@ -205,8 +205,6 @@ namespace Jallazo.Common.MetaData
             S01FeeParam ret = new S01FeeParam();
             ret.sExchange = jys;
             ret.sFeeName = feeName;
-            if (ret.dRation < 1) ret.cFeeType = 'R';
-            else ret.cFeeType = 'A';
             if (string.Compare(jys, JYS_SSE) == 0)
             {
                 if (string.Compare(feeName, SXF_Yongjin) == 0)
@@ -253,6 +251,8 @@ namespace Jallazo.Common.MetaData
                     ret.dRation = CFFEX_FTUFEE_HANDLE;
                 }
             }
+            if (ret.dRation < 1 && string.Compare(feeName, SXF_ZuidiSxf) != 0) ret.cFeeType = 'R';
+            else ret.cFeeType = 'A';
             return ret;
         }
 
