@@ -227,6 +227,8 @@ namespace Jallazo.Common.MetaData
             IniMemory();
             msgHandler = new Thread(handleMessage);
             rspHandler = new Thread(handleRsp);
+            msgHandler.IsBackground = true;
+            rspHandler.IsBackground = true;
             msgHandler.Start();
             rspHandler.Start();
         }
@@ -349,7 +351,18 @@ namespace Jallazo.Common.MetaData
             if (memorys.TryGetValue(name, out memory))
             {
                 msg.Request();
-                memory.WriteWithStream(msg.ToString());
+                using (var mutex = new Mutex(false, name + "#lock"))
+                {
+                    try { mutex.WaitOne(); } catch (AbandonedMutexException) { }
+                    try
+                    {
+                        memory.WriteWithStream(msg.ToString());
+                    }
+                    finally
+                    {
+                        mutex.ReleaseMutex();
+                    }
+                }
             }
         }
 
@@ -359,6 +372,11 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public override void NotifyResponse(string codeTx, SharedMemory memory)
         {
+            using (var mutex = new Mutex(false, string.Format("{0}|{1}#lock", codeTx, Global.CurrentProcessId)))
+            {
+            try { mutex.WaitOne(); } catch (AbandonedMutexException) { }
+            try
+            {
             var text = memory.ReadWithStream();
             if(text!=null)
             switch (codeTx)
@@ -386,6 +404,12 @@ namespace Jallazo.Common.MetaData
                             TraceHelper.Default.Error(ex.ToString());
                         }
                     break;
+            }
+            }
+            finally
+            {
+                mutex.ReleaseMutex();
+            }
             }
         }
     }
@@ -423,30 +447,60 @@ namespace Jallazo.Common.MetaData
             // Marks the message as a reply before writing, so the client's RspUpdated check picks
             // it up.
             msg.Response();
-            memory.WriteWithStream(msg.ToString());
+            using (var mutex = new Mutex(false, name + "#lock"))
+            {
+                try { mutex.WaitOne(); } catch (AbandonedMutexException) { }
+                try
+                {
+                    memory.WriteWithStream(msg.ToString());
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
+                }
+            }
         }
 
         public override void NotifyResponse(string codeTx, SharedMemory memory)
         {
+            using (var mutex = new Mutex(false, string.Format("{0}|{1}#lock", codeTx, Global.CurrentProcessId)))
+            {
+            try { mutex.WaitOne(); } catch (AbandonedMutexException) { }
+            try
+            {
             var text = memory.ReadWithStream();
             if (text != null)
                 switch (codeTx)
                 {
                     case nameof(SMMessageCodeType.SM_MCT_StkCombCondA):
                     case nameof(SMMessageCodeType.SM_MCT_CrtCombCondA):
-                        // Unlike the client side, a deserialization error is not caught here and
-                        // stops the polling thread.
-                        var msg = JsonConvert.DeserializeObject<CombCondMessage>(text);
-                        // Clearing ReqUpdated and writing back marks the request as consumed, so
-                        // it is not raised twice.
-                        if (msg != null && msg.ReqUpdated)
+                        // As on the client side, a deserialization error is logged and the
+                        // mapping is left as it is.
+                        try
                         {
-                            notifyMessage(msg);
-                            msg.ReqUpdated = false;
-                            memory.WriteWithStream(msg.ToString());
+                            var msg = JsonConvert.DeserializeObject<CombCondMessage>(text);
+                            // Clearing ReqUpdated and writing back marks the request as consumed, so
+                            // it is not raised twice.
+                            if (msg != null && msg.ReqUpdated)
+                            {
+                                notifyMessage(msg);
+                                msg.ReqUpdated = false;
+                                memory.WriteWithStream(msg.ToString());
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            TraceHelper.Default.Info(text);
+                            TraceHelper.Default.Error(ex.ToString());
                         }
                         break;
                 }
+            }
+            finally
+            {
+                mutex.ReleaseMutex();
+            }
+            }
         }
     }
 
