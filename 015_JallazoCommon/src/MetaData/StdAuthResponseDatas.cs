@@ -68,8 +68,8 @@ namespace Jallazo.Common.MetaData
         }
 
         /// <summary>
-        /// Builds the JSON by hand, with keys in insertion order. Values are not escaped, so a
-        /// password containing a quote or backslash produces invalid JSON. A null value is written
+        /// Builds the JSON by hand, with keys in insertion order. Quotes, backslashes and control
+        /// characters in values are escaped. A null value is written
         /// as an empty string.
         /// </summary>
         public string BuildPostData()
@@ -93,7 +93,7 @@ namespace Jallazo.Common.MetaData
             {
                 var key = keys[i];
                 var valueStr = loginParaDict[key];
-                jsonStr.Append("\"" + key + "\":\"" + valueStr + "\"");
+                jsonStr.Append("\"" + key + "\":" + Newtonsoft.Json.JsonConvert.ToString(valueStr ?? ""));
                 // The comma goes only between pairs, so eight keys give seven commas and no
                 // trailing comma.
                 if (i < keys.Length - 1) jsonStr.Append(",");
