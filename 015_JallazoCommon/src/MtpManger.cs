@@ -136,7 +136,10 @@ namespace Jallazo.Common
             {
                 curStkNode = value;
                 if (curStkNode != null && nodes.Count(x => x.tradeMarket == "1") > 1)
+                {
                     Global.LoginedStockUserId = curStkNode.tradeAccount + "(" + curStkNode.nodeId + ")";
+                    Global.StockLoginedNodeID = curStkNode.nodeId;
+                }
                 else if (curStkNode != null)
                 {
                     Global.LoginedStockUserId = curStkNode.tradeAccount;
@@ -317,11 +320,11 @@ namespace Jallazo.Common
                 {
                     if (source.InvestorID == null)
                     {
-                        node.InvestorID = new List<string>();
+                        source.InvestorID = new List<string>();
                     }
-                    if (!node.InvestorID.Contains(InvestorID))
+                    if (!source.InvestorID.Contains(InvestorID))
                     {
-                        node.InvestorID.Add(InvestorID);
+                        source.InvestorID.Add(InvestorID);
                     }
                 }
             }
