@@ -23,11 +23,10 @@ namespace Jallazo.Common.RequestResponse
         /// <summary>
         /// 待操作证券组合费率参数
         /// </summary>
-        public readonly MetaData.S01FeeParamData FeeParamToOprt;
+        public MetaData.S01FeeParamData FeeParamToOprt;
 
         /// <summary>
-        /// FeeParamToOprt is readonly and is never assigned here, so it always keeps its default
-        /// value.
+        /// The working flow type chooses the operation to apply to FeeParamToOprt.
         /// </summary>
         public ManageSkFeeParamRequest(AppWorkingFlowType wfType) : base(wfType) { }
     }
