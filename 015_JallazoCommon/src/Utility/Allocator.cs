@@ -96,10 +96,10 @@ namespace Jallazo.Common.Utility
 
                 var orderedStocks = Stocks
                 .Select(s => {
-                    double excess = s.CurrentValue - s.TargetValue;  // 現值-規劃值，大=比較賺to賣不要
+                    double excess = s.TargetQty * s.CalcPrice - s.TargetValue;  // 規劃後市值-目標值，大=比較賺to賣不要
                     double unitCost = s.Unit * s.CalcPrice;           // 張數乘理論股價=壓低現金投入數
-                    // A stock held below its target value gets a positive score, and the furthest
-                    // below, relative to target, goes first.
+                    // A stock whose planned holding is below its target value gets a positive score,
+                    // and the furthest below, relative to target, goes first.
                     double score = -excess / s.TargetValue;           // 正值=該補，排序高者優先
                     return new { Stock = s, Score = score, UnitCost = unitCost };
                 })
