@@ -252,13 +252,14 @@ namespace Jallazo.Common.Utility
         public ApiStockTimeConditionType SOPT_TimeConditionType;
         public ApiStockVolumeConditionType SOPT_VolumeConditionType;
         public bool needProtection;
+        public TTORATstpLotTypeType SOPT_LotType = TTORATstpLotTypeType.TORA_TSTP_LT_RoundLot;
 
         public CreditOrderPriceTypeCombination()
         {
         }
 
         /// <summary>
-        /// The lotTypeType argument is accepted but never stored, and the default for ndProtect is
+        /// The lotTypeType argument is stored in SOPT_LotType, and the default for ndProtect is
         /// true while object initializers above leave needProtection false unless set.
         /// </summary>
         public CreditOrderPriceTypeCombination(string name, ToraExchangeType exchange, MonitorPriceType priceType, ApiStockTimeConditionType timeCondition, ApiStockVolumeConditionType volumeCondition, bool ndProtect = true, TTORATstpLotTypeType lotTypeType = TTORATstpLotTypeType.TORA_TSTP_LT_RoundLot)
@@ -269,6 +270,7 @@ namespace Jallazo.Common.Utility
             SOPT_TimeConditionType = timeCondition;
             SOPT_VolumeConditionType = volumeCondition;
             needProtection = ndProtect;
+            SOPT_LotType = lotTypeType;
         }
     }
 }
