@@ -144,12 +144,14 @@ namespace Jallazo.Common.Utility
         /// <summary>子单查询回显记录</summary>
         public static BasketDeepOrderRecordData CreateChildEcho(DeepOrderParentQryPendingItem item, AppAssetType assetType)
         {
-            return new BasketDeepOrderRecordData
+            var echo = new BasketDeepOrderRecordData
             {
                 CustomId = null,
                 AccountId = item?.AccountId,
                 DeepOrderAssetType = assetType,
             };
+            CopyTo(item, echo);
+            return echo;
         }
     }
 }
