@@ -34,7 +34,7 @@ namespace Jallazo.Common.Utility
 
             // Opened before the try, so an open failure throws to the caller instead of setting
             // errMsg.
-            FileStream file = new FileStream(exlPath, FileMode.Open);
+            FileStream file = new FileStream(exlPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             IWorkbook workbook = null;
             ISheet m_sheetData = null;
 
@@ -67,8 +67,9 @@ namespace Jallazo.Common.Utility
 
                 for (var ci = 0; ci < colCount; ci++)
                 {
-                    // Assumes every header cell up to LastCellNum exists and holds text.
-                    var colCellValue = fstRow.GetCell(ci).StringCellValue;
+                    // Header cells that are missing or do not hold text are ignored.
+                    var colCell = fstRow.GetCell(ci);
+                    var colCellValue = (colCell == null || colCell.CellType != CellType.String) ? null : colCell.StringCellValue;
                     if (string.Compare(colCellValue, SecurityIdHeaderStr) == 0)
                         securityIdIndex = ci;
                     else if (string.Compare(colCellValue, WeightVolumeHeaderStr) == 0)
@@ -84,9 +85,9 @@ namespace Jallazo.Common.Utility
                 // Data starts on the row after the header and includes LastRowNum.
                 for (int i = m_sheetData.FirstRowNum + 1; i <= rowCnt; i++)
                 {
-                    // A missing row makes GetRow return null, which throws into the catch and ends
-                    // the import.
+                    // A missing row makes GetRow return null; such rows are skipped.
                     var curRow = m_sheetData.GetRow(i);
+                    if (curRow == null) continue;
 
                     var securityId = string.Empty;
                     var volume = int.MinValue;
