@@ -702,9 +702,8 @@ namespace Jallazo.Common.Utility
                     continue;
                 }
 
-                // Items are changed in place. ExchangeID is set before the shareholder lookup so
-                // that only found items are switched.
-                item.ExchangeID = szExchangeId;
+                // Items are changed in place. ExchangeID is set after the shareholder lookup so
+                // that only items with a Shenzhen shareholder are switched.
                 if (string.IsNullOrEmpty(item.InvestorID))
                     item.InvestorID = Global.LoginedStockInvestorID;
 
@@ -713,9 +712,17 @@ namespace Jallazo.Common.Utility
                     item.InvestorID,
                     ToraExchangeType.EXD_SZSE,
                     serverId);
-                // An empty Shenzhen shareholder lookup leaves the previous ShareholderID in place.
-                if (!string.IsNullOrEmpty(stockSh))
-                    item.ShareholderID = stockSh;
+                // An empty Shenzhen shareholder lookup leaves the item on its original exchange
+                // and reports it as failed.
+                if (string.IsNullOrEmpty(stockSh))
+                {
+                    failedLabels.Add(string.IsNullOrEmpty(item.SecurityName)
+                        ? item.SecurityID
+                        : item.SecurityID + "(" + item.SecurityName + ")");
+                    continue;
+                }
+                item.ExchangeID = szExchangeId;
+                item.ShareholderID = stockSh;
 
                 // The count covers converted items only. Skipped null or empty items are neither
                 // counted nor reported in failedLabels.
