@@ -39,8 +39,9 @@ namespace Jallazo.Common.Utility.Network
 				return;
 			sw.WriteLine("--------------MarketDll启动 V20231128--------------");
 
-            if (m_thread != null)
-                m_thread.Start();
+            m_thread = new Thread(LogThread);
+            m_thread.IsBackground = true;
+            m_thread.Start();
 		}
         ~GLog()
         {
