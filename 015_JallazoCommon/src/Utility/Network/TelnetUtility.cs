@@ -37,6 +37,8 @@ namespace Jallazo.Common.Utility.Network
         private bool bParseSuc = true;
         private FtdHeader ftdHeader = new FtdHeader(0);
 
+        private volatile int m_connGen = 0;
+
         #endregion
 
         public TelnetUtility()
@@ -95,13 +97,16 @@ namespace Jallazo.Common.Utility.Network
             else
             {
                 //开启新线程后台连接
+                int gen = m_connGen;
                 var taskReConnect = System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
                     int j = 0;
-                    while (m_bRun)
+                    while (m_bRun && gen == m_connGen)
                     {
                         j++;
                         System.Threading.Thread.Sleep(10000);
+                        if (!m_bRun || gen != m_connGen)
+                            return;
 
                         m_telnet.Connect(m_setting.sIP, m_setting.iPort, out success);
                         if (success && m_telnet != null)
@@ -203,9 +208,14 @@ namespace Jallazo.Common.Utility.Network
 
         private void SendAllSub()
         {
-            foreach (var syscode in m_subSet)
-                SendMsg(MsgFun.Build_Subscribe(m_id, syscode));
-            LOG("重新订阅行情(总数" + m_subSet.Count() + ")");
+            int count;
+            lock (m_subSet)
+            {
+                foreach (var syscode in m_subSet)
+                    SendMsg(MsgFun.Build_Subscribe(m_id, syscode));
+                count = m_subSet.Count();
+            }
+            LOG("重新订阅行情(总数" + count + ")");
         }
 
         private bool CheckAndReconnect()
@@ -327,6 +337,7 @@ namespace Jallazo.Common.Utility.Network
             LOG("准备退出");
             // Clearing m_bRun ends both the receive loop and any background retry loop.
             m_bRun = false;
+            m_connGen++;
             if (m_thread != null)
             {
                 // The wait lasts until the current loop pass, including its 100 ms sleep,
@@ -367,7 +378,8 @@ namespace Jallazo.Common.Utility.Network
             LOG("订阅分时推送:" + syscode);
             // m_subSet ignores duplicates. It is what gets replayed after each login and
             // reconnect.
-            m_subSet.Add(syscode);
+            lock (m_subSet)
+                m_subSet.Add(syscode);
         }
         public void Subscribe_M(List<string> list)
         {
@@ -381,8 +393,9 @@ namespace Jallazo.Common.Utility.Network
 
             SendMsg(MsgFun.Build_Subscribe(m_id, list));
             LOG("订阅分时推送:数量:" + list.Count());
-            foreach (var str in list)
-                m_subSet.Add(str);
+            lock (m_subSet)
+                foreach (var str in list)
+                    m_subSet.Add(str);
         }
         /// <summary>
         /// 退订推送
@@ -398,7 +411,8 @@ namespace Jallazo.Common.Utility.Network
             SendMsg(MsgFun.Build_UnSubscribe(m_id, syscode));
             LOG("退订分时推送:" + syscode);
             // Removing the code here keeps it from being resubscribed after a reconnect.
-            m_subSet.Remove(syscode);
+            lock (m_subSet)
+                m_subSet.Remove(syscode);
         }
 
         public void UnSubscribe_M(List<string> list)
@@ -413,8 +427,9 @@ namespace Jallazo.Common.Utility.Network
 
             SendMsg(MsgFun.Build_UnSubscribe(m_id, list));
             LOG("退订分时推送:数量:" + list.Count());
-            foreach (var str in list)
-                m_subSet.Remove(str);
+            lock (m_subSet)
+                foreach (var str in list)
+                    m_subSet.Remove(str);
         }
 
         /// <summary>
