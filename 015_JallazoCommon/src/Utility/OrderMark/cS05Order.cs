@@ -97,9 +97,12 @@ namespace Jallazo.Common.Utility.OrderMark
         public void Logout(stSysNode sysnode)
         {
             int count = 0;
-            // This loop runs without m_tradelock.
-            foreach (var pair in m_tradedata)
-                pair.Value.ClearSys(sysnode, ref count);
+            // This loop runs under m_tradelock.
+            lock (m_tradelock)
+            {
+                foreach (var pair in m_tradedata)
+                    pair.Value.ClearSys(sysnode, ref count);
+            }
             LOG("删除" + sysnode.sys + "-" + sysnode.node + "系统成交数据" + count + "条", eMarkType.eDefault);
         }
 
