@@ -91,9 +91,12 @@ namespace Jallazo.Common.Utility.OrderMark
         public void Logout(stSysNode sysnode)
         {
             int count = 0;
-            // This loop runs without m_tradelock.
-            foreach (var pair in m_tradedata)
-                pair.Value.ClearSys(sysnode, ref count);
+            // This loop runs under m_tradelock.
+            lock (m_tradelock)
+            {
+                foreach (var pair in m_tradedata)
+                    pair.Value.ClearSys(sysnode, ref count);
+            }
             LOG("删除" + sysnode.sys + "-" + sysnode.node + "系统成交数据" + count + "条", eMarkType.eDefault);
         }
 
@@ -123,9 +126,9 @@ namespace Jallazo.Common.Utility.OrderMark
         /// <param name="order"></param>
         public void Credit_OnRtnOrder(AppCreditOrderData order, string node)
         {
-            // Only direction '0' or '1' orders are taken, and only the first record for each
-            // OrderSysID.
-            if ((order.Direction != '0' && order.Direction != '1') || order.SInfo.Length <= 0 || m_OrderIDMap.ContainsKey(order.OrderSysID))
+            // Only buy, sell and margin direction ('0', '1', 'i', 'j', 'k', 'l') orders are taken,
+            // and only the first record for each OrderSysID.
+            if ((order.Direction != '0' && order.Direction != '1' && order.Direction != 'i' && order.Direction != 'j' && order.Direction != 'k' && order.Direction != 'l') || order.SInfo.Length <= 0 || m_OrderIDMap.ContainsKey(order.OrderSysID))
                 return;
             string orderid = "";
             if (!ParseOrderid(order.SInfo, ref orderid))
