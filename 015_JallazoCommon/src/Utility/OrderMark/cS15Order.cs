@@ -208,9 +208,12 @@ namespace Jallazo.Common.Utility.OrderMark
         public void Logout(stSysNode sysnode)
         {
             int delnum = 0;
-            foreach (var item in m_tradedata)
+            lock (m_tradelock)
             {
-                item.Value.ClearSys(sysnode, ref delnum);
+                foreach (var item in m_tradedata)
+                {
+                    item.Value.ClearSys(sysnode, ref delnum);
+                }
             }
             LOG("删除" + sysnode.sys + "-" + sysnode.node + "系统成交数据" + delnum + "条", eMarkType.eDefault);
         }
