@@ -80,9 +80,12 @@ namespace Jallazo.Common.Utility.OrderMark
         public void Logout(stSysNode sysnode)
         {
             int delnum = 0;
-            foreach (var item in m_tradedata)
+            lock (m_tradelock)
             {
-                item.Value.ClearSys(sysnode, ref delnum);
+                foreach (var item in m_tradedata)
+                {
+                    item.Value.ClearSys(sysnode, ref delnum);
+                }
             }
             LOG("删除" + sysnode.sys + "-" + sysnode.node + "系统成交数据" + delnum + "条", eMarkType.eDefault);
         }
@@ -100,7 +103,7 @@ namespace Jallazo.Common.Utility.OrderMark
 
         public void Credit_OnRtnOrder(AppCreditOrderData order,string node)
         {
-            if (order.Direction != '0' && order.Direction != '1') return;
+            if (order.Direction != '0' && order.Direction != '1' && order.Direction != 'i' && order.Direction != 'j' && order.Direction != 'k' && order.Direction != 'l') return;
             // Orders already mapped and untagged orders are skipped. Only tags that parse as
             // "sk.<x>.<orderid>" register a mapping.
             if (order.SInfo.Length == 0 || m_OrderIDMap.ContainsKey(order.OrderSysID)) return;
