@@ -110,7 +110,7 @@ namespace Jallazo.Common.Utility
                 int d = s.TargetQty - s.CurrentQty;
                 return d > 0 ? d * s.CalcPrice : 0;
             });
-            double cashLeft = cash - realBuyCost;
+            double cashLeft = cash + sellCostMin - realBuyCost;
             return cashLeft;
         }
     }
