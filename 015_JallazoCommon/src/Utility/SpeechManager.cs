@@ -41,7 +41,7 @@ namespace Jallazo.Common.Utility
         {
             // Created but not started; a Thread can be started only once, so after Dispose a later
             // Speech call would try to start it again.
-            thd_speech = new Thread(doHandleSpeech);
+            thd_speech = new Thread(doHandleSpeech) { IsBackground = true };
         }
 
         private void start_speech()
