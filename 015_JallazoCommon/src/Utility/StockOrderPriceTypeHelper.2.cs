@@ -170,6 +170,7 @@ namespace Jallazo.Common.Utility
 
             optCombBEComm.Clear();
             optCombBELimit.Clear();
+            usingCombID = -1;
 
             var s1 = new StockOrderPriceTypeCombination("限价", TTORATstpExchangeIDType.TORA_TSTP_EXD_SSE, MonitorPriceType.LimitPrice, ApiStockTimeConditionType.GFD, ApiStockVolumeConditionType.AV, false);
             this.optCombSHComm.Add(s1);
@@ -285,8 +286,8 @@ namespace Jallazo.Common.Utility
         /// </param>
         private void updateUsingCombination(int id)
         {
-            // The id alone decides whether to refill, so after GenOPTWithPriceCombinations,
-            // UsingCombination keeps the old entries until a different id is chosen.
+            // The id alone decides whether to refill; GenOPTWithPriceCombinations resets the id,
+            // so the next call after it refills UsingCombination.
             if (usingCombID == id)
             {
                 hasUsingCombinationChanged = false;
