@@ -664,7 +664,7 @@ namespace Jallazo.Common.Utility
                 foreach (DataColumn dtcolumn in data.Columns)
                 {
                     string str = item[dtcolumn].ToString();
-                    if (!str.Contains("SPS"))
+                    if (!dtcolumn.ColumnName.Contains("SPS"))
                     {
                         lineStr += item[dtcolumn].ToString() + ",";
                     }
