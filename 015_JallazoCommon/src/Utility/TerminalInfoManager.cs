@@ -232,7 +232,6 @@ namespace Jallazo.Common.Utility
                 TraceHelper.Default.Error("GetLocalApexDeviceInfo " + ex.Message);
                 TraceHelper.Default.Error("GetLocalApexDeviceInfo " + ex.StackTrace);
             }
-            terminalInfo.Append("PC;");
             terminalInfo.Append("IIP=" + iip + ";");
             terminalInfo.Append("IPORT=" + iport + ";");
             terminalInfo.Append("LIP=" + lip + ";");
