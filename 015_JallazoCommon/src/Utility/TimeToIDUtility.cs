@@ -55,9 +55,10 @@ namespace Jallazo.Common.Utility
             stcMutex.WaitOne();
             // IDs rise by one per call from the seeded time, not from the current clock, so they
             // stay unique only while this counter is the sole source.
-            CurrTimeID = CurrTimeID + 1;
+            int id = CurrTimeID + 1;
+            CurrTimeID = id;
             stcMutex.ReleaseMutex();
-            return CurrTimeID;
+            return id;
 
 
         }
