@@ -49,6 +49,7 @@ namespace Jallazo.Common.Utility
 
             if (logWriter != null)
             {
+                Trace.Listeners.Remove("jallazoTraceListeners");
                 logWriter.Close();
             }
 
@@ -72,8 +73,11 @@ namespace Jallazo.Common.Utility
             }
             Info(s + "（" + Global.ClientName + "）");
 
-            thread = new Thread(new ThreadStart(this.doWriteLog));
-            thread.Start();
+            if (thread == null || !thread.IsAlive)
+            {
+                thread = new Thread(new ThreadStart(this.doWriteLog));
+                thread.Start();
+            }
         }
 
         public void Info(string msg)
