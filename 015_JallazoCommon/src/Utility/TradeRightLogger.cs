@@ -88,13 +88,13 @@ namespace Jallazo.Common.Utility
                     sb.Append($"{(int)x.AssetType},");
                     sb.Append(x.AccountId + ",");
                     sb.Append(x.SecurityId + ",");
-                    sb.Append(x.SecurityName + ",");
+                    sb.Append(x.SecurityName?.Replace(",", "，") + ",");
                     sb.Append(x.ExchangeId + ",");
                     sb.Append(x.ExchangeChn + ",");
                     sb.Append(x.ServerId + ",");
                     sb.Append(x.UpdateDate + ",");
                     sb.Append(x.UpdateTime + ",");
-                    sb.Append(x.Description + ",");
+                    sb.Append(x.Description?.Replace(",", "，") + ",");
                     sb.Append(x.Direction + ",");
                     // OrderFuncType is the last field, so it has no trailing comma. Null becomes
                     // empty, which keeps the count at 12 fields.
