@@ -434,6 +434,7 @@ namespace Jallazo.Framework
         private void AppShell_Load(object sender, EventArgs e)
         {
             ToastManager.Default.Init(this);
+            this.SizeChanged += AppShell_SizeChanged;
             DevExpress.XtraEditors.WindowsFormsSettings.DefaultFont = new Font("微软雅黑", 9F); //仅对新增控件有效
 
             ((XtraTabLayoutManager)AppLayoutManager).BottemItem_Market_Trade.evtSecuritySelected += new DlgOnSecuritySelected(SearchForm_evtSecuritySelected);
@@ -956,7 +957,8 @@ namespace Jallazo.Framework
 
         private void saveCurrentPosition()
         {
-            ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_MainForm_LastPosition = ((int)this.WindowState).ToString() + ";" + this.Bounds.X.ToString() + ";" + this.Bounds.Y.ToString() + ";" + this.Bounds.Width.ToString() + ";" + this.Bounds.Height.ToString();
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_MainForm_LastPosition = ((int)this.WindowState).ToString() + ";" + bounds.X.ToString() + ";" + bounds.Y.ToString() + ";" + bounds.Width.ToString() + ";" + bounds.Height.ToString();
             PrivateSettingConfigManager.SaveCfgToDrive();
         }
 
