@@ -88,6 +88,7 @@ namespace Jallazo.Framework.CommonPart
         UserControl zcfxStock = null;
         private void AccountInfoForm_Disposed(object sender, EventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
             // zcfxStock is only set when a stock account was logged in during
             // InitAuthoritsControl. Otherwise there is nothing to destroy.
             if (zcfxStock != null)
