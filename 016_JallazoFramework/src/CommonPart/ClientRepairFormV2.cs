@@ -116,6 +116,9 @@ namespace Jallazo.Framework.CommonPart
 
         private void OneClickRepair()
         {
+            Reset();
+            SetCtrlEnable(false);
+            startRepair = true;
             myRepaitStr.Clear();
             myRepaitStr.Add(reparirStr[0]);
             // A true result from GetSWBaseData is treated as a failed check and starts a download;
@@ -135,6 +138,7 @@ namespace Jallazo.Framework.CommonPart
             }
 
             ShowMyReapitrContent();
+            DownloadSelectedRepairs();
         }
 
         private void ShowMyReapitrContent()
@@ -692,6 +696,7 @@ namespace Jallazo.Framework.CommonPart
             // timer1
             // 
             this.timer1.Enabled = true;
+            this.timer1.Tick += new System.EventHandler(this.Timer1_Tick);
             // 
             // ClientRepairFormV2
             // 
@@ -739,7 +744,7 @@ namespace Jallazo.Framework.CommonPart
             {
                 Directory.CreateDirectory("Repair");
             }
-            if (ceBaseData.Checked)
+            if (ceBaseData.Checked && !myRepaitStr.Contains(reparirStr[3]))
             {
                 var request = new ManageLoginRequest(AppWorkingFlowType.基础数据修复);
                 AppProxyHandler.Instance.ManageLogin(request);
