@@ -76,6 +76,8 @@ namespace Jallazo.Framework.CommonPart
             // Stops the refresh loop, then releases the web panel and the presenter.
             isDisposedThread = true;
 
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+
             WebMarketHandler.Instance.DestroyHLXUserControl(false);
 
             presenter.Dispose();
@@ -250,10 +252,12 @@ namespace Jallazo.Framework.CommonPart
 
         void InitOrder()
         {
-            liveorderMapSrc.Clear();
+            lock (liveorderMapSrc)
+                liveorderMapSrc.Clear();
 
             List<AppCreditOrderData> orderlist = this.presenter.LoadCRTOrders();
 
+            lock (liveorderMapSrc)
             if (orderlist != null)
             {
                 for (int i = 0; i < orderlist.Count; i++)
@@ -419,7 +423,8 @@ namespace Jallazo.Framework.CommonPart
                     {
                         // ToList hands the grid its own list of the current values rather than the
                         // dictionary itself.
-                        this.appLiveToraOrderDataBindingSource.DataSource = liveorderMapSrc.Values.ToList();
+                        lock (liveorderMapSrc)
+                            this.appLiveToraOrderDataBindingSource.DataSource = liveorderMapSrc.Values.ToList();
                         appLiveToraOrderDataBindingSource.ResetBindings(false);
                     };
 
@@ -495,6 +500,7 @@ namespace Jallazo.Framework.CommonPart
             // Only cancellable orders stay in the map. An order that stops being cancellable, for
             // example because it was filled or cancelled, is removed by PrmKey and disappears from
             // the grid on the next refresh.
+            lock (liveorderMapSrc)
             if (queueType == QueueOrderType.ALL)
             {
                 if (data.Cancellable())
@@ -542,6 +548,25 @@ namespace Jallazo.Framework.CommonPart
             {
                 if (data.GetOrderFuncType() == Common.AppOrderFuncType.模型下单 ||
                    data.GetOrderFuncType() == Common.AppOrderFuncType.快速下单 || data.GetOrderFuncType() == AppOrderFuncType.程式单化)
+                {
+                    if (data.Cancellable())
+                    {
+                        this.liveorderMapSrc[data.PrmKey] = data;
+
+                        if (this.curOrder == null)
+                        {
+                            this.curOrder = data;
+                        }
+                    }
+                    else
+                    {
+                        this.liveorderMapSrc.Remove(data.PrmKey);
+                    }
+                }
+            }
+            else if (queueType == QueueOrderType.HLX)
+            {
+                if (IsHLXOrder(data))
                 {
                     if (data.Cancellable())
                     {
