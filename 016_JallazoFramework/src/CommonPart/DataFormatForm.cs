@@ -119,8 +119,8 @@ namespace Jallazo.Framework.CommonPart
                         dataFormatView = new DataFormatView(DataFormateType.DataFormte_CommonTemplte, this.assetType);
                         dataFormatView2 = new DataFormatView(DataFormateType.DataFormte_CommonMultiValueTemplate, this.assetType);
                         dataFormatView3 = new DataFormatView(DataFormateType.DataFormte_CommonWeightTemplate, this.assetType);
-                        dataFormatView4 = new DataFormatView(DataFormateType.DataFormte_OrdinaryLimitEntrustTemplate, this.assetType);
-                        dataFormatView5 = new DataFormatView(DataFormateType.DataFormte_OrdinaryMarketEntrustTemplate, this.assetType);
+                        dataFormatView4 = new DataFormatView(DataFormateType.DataFormte_OrdinaryMarketEntrustTemplate, this.assetType);
+                        dataFormatView5 = new DataFormatView(DataFormateType.DataFormte_OrdinaryLimitEntrustTemplate, this.assetType);
                         dataFormatView6 = new DataFormatView(DataFormateType.DataFormte_OrdinaryMarketWeigthTemplate, this.assetType);
                         dataFormatView7 = new DataFormatView(DataFormateType.DataFormte_OrdinaryLimitWeigthTemplate, this.assetType);
                         dataFormatView8 = new DataFormatView(DataFormateType.DataFormte_TwapLimitTemplate, this.assetType);
