@@ -242,7 +242,7 @@ namespace Jallazo.Common.Utility.Network
             string str = string.Empty;
             // Text that is null, empty or fails both patterns becomes "0.00". Otherwise it is
             // rounded to two places, for example "3.14159" gives "3.14".
-            if ((!string.IsNullOrEmpty(aaa)) && (Regex.IsMatch(aaa, @"^[1-9]\d*|0$") || Regex.IsMatch(aaa, @"^[1-9]\d*\.\d*|0\.\d*[1-9]\d*$")))
+            if ((!string.IsNullOrEmpty(aaa)) && (Regex.IsMatch(aaa, @"^([1-9]\d*|0)$") || Regex.IsMatch(aaa, @"^([1-9]\d*\.\d*|0\.\d*[1-9]\d*)$")))
             {
                 str = Convert.ToDecimal(aaa).ToString("F2");
             }
@@ -396,12 +396,14 @@ namespace Jallazo.Common.Utility.Network
 
         public static bool DownloadFile(string URL, string filename)
         {
-            Stream so;
+            Stream so = null;
+            Stream st = null;
+            HttpWebResponse myrep = null;
             try
             {
                 HttpWebRequest myreq = (HttpWebRequest)HttpWebRequest.Create(URL);
-                HttpWebResponse myrep = (HttpWebResponse)myreq.GetResponse();
-                Stream st = myrep.GetResponseStream();
+                myrep = (HttpWebResponse)myreq.GetResponse();
+                st = myrep.GetResponseStream();
                 // FileMode.Create overwrites any existing file at this path.
                 so = new FileStream(filename, FileMode.Create);
                 byte[] by = new byte[1024];
@@ -423,6 +425,12 @@ namespace Jallazo.Common.Utility.Network
             {
                 // Any failure, whether network, HTTP status or file, is reported only as false.
                 return false;
+            }
+            finally
+            {
+                if (so != null) so.Close();
+                if (st != null) st.Close();
+                if (myrep != null) myrep.Close();
             }
         }
     }
