@@ -111,7 +111,12 @@ namespace Jallazo.Stock.conditional
             ck_ALL.CheckedChanged -= Ck_ALL_CheckedChanged;
             ck_NALL.CheckedChanged -= Ck_NALL_CheckedChanged;
             int iCount = gridViewBasket.RowCount;
-            if (iCount <= 0) return;
+            if (iCount <= 0)
+            {
+                ck_ALL.CheckedChanged += Ck_ALL_CheckedChanged;
+                ck_NALL.CheckedChanged += Ck_NALL_CheckedChanged;
+                return;
+            }
             int allexCount = 0;
             int selectexCount = 0;
             int noselectexCount = 0;

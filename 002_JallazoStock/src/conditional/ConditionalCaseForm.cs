@@ -304,6 +304,7 @@ namespace Jallazo.Stock.conditional
         /// </summary>
         private void ConditionalCaseForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
             conditionalInputCtrl?.Dispose();
             conditionalInputCtrl = null;
 

@@ -204,8 +204,8 @@ namespace Jallazo.Stock.conditional
                                 i += 1;
                             }
 
-                            // getSPMPriceType always returns true. An unknown text leaves the
-                            // price type at Normal, so the error branch below never fires.
+                            // getSPMPriceType returns false for an unknown text; a blank text
+                            // keeps the Normal default.
                             string szPriceType = strs.Length > i ? strs[i++].Trim() : string.Empty; //价格类型
                             SKPosMan_PriceType priceType;
                             if (!getSPMPriceType(szPriceType, out priceType))
@@ -735,11 +735,11 @@ namespace Jallazo.Stock.conditional
                 if (item.GetEnumFieldDescription() == lnPriceType)
                 {
                     priceType = item;
-                    break;
+                    return true;
                 }
             }
 
-            return true;
+            return String.IsNullOrEmpty(lnPriceType);
         }
 
         private bool getSPMSmallType(string lnSmallType, out SKPosMan_SmallOrderHandleType smallType)

@@ -697,7 +697,12 @@ public partial class YMDVw : UserControl, IYMDView<YmdPresenter> {
                 if (cur_security != null) {
                     var qq_result = PresenterHelper.FindCacheMarket(cur_security.SecurityId, cur_security.ExchangeId, true);
                     // The overload only queues work on the UI thread, so the lock is held briefly.
-                    DoRefreshMarket(qq_result);
+                    try {
+                        DoRefreshMarket(qq_result);
+                    } catch (InvalidOperationException) when (is_this_disposed || IsDisposed || !IsHandleCreated) {
+                        // No handle to queue on: the panel is closing, and the loop ends once
+                        // is_this_disposed is set, or its handle is being made again.
+                    }
                 }
             }
             Thread.Sleep(1000);
