@@ -560,10 +560,9 @@ namespace Jallazo.Credit
                     // The last entry of mergin.data is shown. indexValue is parsed as a double,
                     // truncated to a whole number, and the last eight digits are dropped so the
                     // figure reads in units of 亿. For example, "1234567890123" becomes "12345" and
-                    // shows as "12345亿". If the value has fewer than eight digits, Substring
-                    // throws inside this UI callback.
+                    // shows as "12345亿"; fewer than nine digits show as "0亿".
                     var tmpstr = ((long)double.Parse(mergin.data[mergin.data.Count - 1].indexValue)).ToString();
-                    string valStr = tmpstr.Substring(0, tmpstr.Length - 8);
+                    string valStr = (long.Parse(tmpstr) / 100000000).ToString();
                     this.lblTradingDay.Text = mergin.data[mergin.data.Count - 1].tradeDate + "   "+ valStr + "亿";
                     this.magginData = mergin;
                 }));

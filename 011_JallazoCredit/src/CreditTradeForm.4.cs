@@ -582,7 +582,7 @@ namespace Jallazo.Credit
                     // Dropping the last 8 digits divides by 10^8 and truncates, so the label is in
                     // 亿 (hundred millions). For example, indexValue "1523456789012.7" becomes
                     // 1523456789012, then "15234", shown as "15234亿".
-                    string shiji = _shiji.Substring(0, _shiji.Length - 8);
+                    string shiji = (long.Parse(_shiji) / 100000000).ToString();
                     lblTradingDay.Text = mergin.data[mergin.data.Count - 1].tradeDate + "   " + shiji + "亿";
                     this.magginData = mergin;
                 }));

@@ -374,7 +374,7 @@ namespace Jallazo.Credit
                 {
                     if (this.GetUsingCombination(this.creditOrderInputVw.InputPriceType).needProtection)
                     {
-                        if (curOrderInputDirection == TTORATstpDirectionType.Buy || curOrderInputDirection == TTORATstpDirectionType.SmartBuy)
+                        if (curOrderInputDirection == TTORATstpDirectionType.Buy || curOrderInputDirection == TTORATstpDirectionType.CreditBuy || curOrderInputDirection == TTORATstpDirectionType.SmartBuy)
                             price = pMarket.UpperLmtPrice;
                         else
                             price = pMarket.LowerLmtPrice;

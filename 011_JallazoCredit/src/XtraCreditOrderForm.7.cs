@@ -125,7 +125,7 @@ public partial class XtraCreditOrderForm : XtraForm, ICreditOrderView<CreditOrde
                 // sellers the lower limit.
                 if (usingCombination != null && usingCombination.needProtection)
                 {
-                    if (curOrderInputDirection == TTORATstpDirectionType.ToraTstpD_Credit_Buy || curOrderInputDirection == TTORATstpDirectionType.ToraTstpD_Credit_Buy_Sze)
+                    if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Buy || curOrderInputDirection == TTORATstpDirectionType.ToraTstpD_Credit_Buy || curOrderInputDirection == TTORATstpDirectionType.ToraTstpD_Credit_Buy_Sze)
                     {
                         priceToUse = pMarket.UpperLmtPrice;
                     }
