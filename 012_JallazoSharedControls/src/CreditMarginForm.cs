@@ -43,7 +43,7 @@ namespace Jallazo.SharedControls
                 for (int i = data.data.Count - 1; i >= 0; i--)
                 {
                     string value = ((long)double.Parse(data.data[i].indexValue)).ToString();
-                    table.Rows.Add(data.data[i].tradeDate, value.Substring(0, value.Length - 8));
+                    table.Rows.Add(data.data[i].tradeDate, (long.Parse(value) / 100000000).ToString());
                 }
             }
             this.gridControl.DataSource = table;

@@ -23,8 +23,8 @@ namespace Jallazo.SharedControls
 	public partial class CreditTradeDataDisplayControl : UserControl
 	{
 		/// <summary>
-		/// Either button of the trade action column lands here. The row sent is the first selected
-		/// row, which is not necessarily the row whose button was pressed. With no selection, data
+		/// Either button of the trade action column lands here. The row sent is the focused row,
+		/// whose button was pressed. With no selection, data
 		/// is null. Tag is 0 for 追单 and 1 for 反向单, as set in InitTradeGrid.
 		/// </summary>
 		protected virtual void TradeActionEditor_ButtonClick(object sender , DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -35,7 +35,7 @@ namespace Jallazo.SharedControls
 				int[] selectedRowHandends = gridViewTrade.GetSelectedRows();
 				if(selectedRowHandends?.Length > 0)
 				{
-					int rowHandend = selectedRowHandends[0];
+					int rowHandend = gridViewTrade.FocusedRowHandle;
 					tradeData = (AppCreditTradeData) gridViewTrade.GetRow( rowHandend );
 				}
 				var args = new StockTradeActionEventArgs()

@@ -267,10 +267,10 @@ namespace Jallazo.SharedControls
                 int[] selectedRows = gridViewTrade.GetSelectedRows();
                 if (selectedRows != null && selectedRows.Length != 0)
                 {
-                    // The action always works on the first selected row. If nothing is selected,
+                    // The action works on the focused row, whose button was pressed. If nothing is selected,
                     // the event is still raised with null data, so subscribers must handle a null
                     // trade.
-                    int rowHandle = selectedRows[0];
+                    int rowHandle = gridViewTrade.FocusedRowHandle;
                     trade = (AppCreditTradeData)gridViewTrade.GetRow(rowHandle);
                 }
                 // Tag 0 means chase and 1 means reverse, as set on the buttons above. The cast

@@ -275,16 +275,15 @@ namespace Jallazo.SharedControls
                 ceCheckAll.Properties.Appearance.ForeColor = Color.Gray;
                 liveOrder_SelectedType = "part";
             }
-            // These checks are not exclusive. With no rows, both counts equal totalcount (0), so
-            // this branch and the next both run and the result ends as "none", unchecked.
-            if (selectedCnt == totalcount)
+            // With no rows neither branch runs, so the mode chosen before is kept.
+            if (totalcount > 0 && selectedCnt == totalcount)
             {
                 ceCheckAll.Checked = true;
                 ceUnCheckAll.Checked = false;
                 ceCheckAll.Properties.Appearance.ForeColor = Color.Gold;
                 liveOrder_SelectedType = "all";
             }
-            if (notSelected == totalcount)
+            if (totalcount > 0 && notSelected == totalcount)
             {
                 ceCheckAll.Checked = false;
                 ceCheckAll.Properties.Appearance.ForeColor = Color.Gold;
@@ -748,6 +747,14 @@ namespace Jallazo.SharedControls
         {
             if (para != null)
             {
+                // The bound list is rebuilt on the UI thread, so the grid never reads it mid-rebuild.
+                if (this.InvokeRequired)
+                {
+                    var para_cp = new List<AppToraOrderData>((List<AppToraOrderData>)para);
+                    this.BeginInvoke(new MethodInvoker(() => this.UpdateDataSource(para_cp)));
+                    return;
+                }
+
                 // Same lock as the timer refresh, so the grid never reads the list while it is
                 // cleared and refilled.
                 lock (this.bsLivingOrder)

@@ -147,6 +147,9 @@ namespace Jallazo.SharedControls
                     GridView detailView = gridView1.GetVisibleDetailView(gridView1.FocusedRowHandle) as GridView;
 
                     int topRowIndex = 0;
+                    bool isDetailFocused = focusGridView?.Name == "gridView2";
+                    int focusedDetailRowHandle = isDetailFocused ? focusGridView.FocusedRowHandle : 0;
+                    int focusedDetailTopRowIndex = isDetailFocused ? focusGridView.TopRowIndex : 0;
                     if (detailView != null)
                         topRowIndex = detailView.TopRowIndex;
 
@@ -174,12 +177,12 @@ namespace Jallazo.SharedControls
                         // When focus was in a detail level built from gridView2, focus moves to
                         // the detail view now shown, with its focused row, selection and scroll
                         // copied from the old one.
-                        if (focusGridView?.Name == "gridView2")
+                        if (isDetailFocused)
                         {
                             gridControl1.FocusedView = detailView2;
-                            detailView2.FocusedRowHandle = focusGridView.FocusedRowHandle;
-                            detailView2.TopRowIndex = focusGridView.TopRowIndex;
-                            detailView2.SelectRow(focusGridView.FocusedRowHandle);
+                            detailView2.FocusedRowHandle = focusedDetailRowHandle;
+                            detailView2.TopRowIndex = focusedDetailTopRowIndex;
+                            detailView2.SelectRow(focusedDetailRowHandle);
                         }
                         else
                         {

@@ -393,7 +393,8 @@ namespace Jallazo.SharedControls
         }
 
         /// <summary>
-        /// The row acted on is the first selected row. The button's Tag, set to 0 for 平仓, is
+        /// The row acted on is the focused row, whose button was pressed. The button's Tag, set to
+        /// 0 for 平仓, is
         /// unboxed to an int and passed on so the handler can tell which button was pressed.
         /// </summary>
         private void PositionActionEditor_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -407,7 +408,7 @@ namespace Jallazo.SharedControls
                     return;
                 }
 
-                int selectionRow = selectionRowList[0];
+                int selectionRow = gridViewPosition.FocusedRowHandle;
                 var dataRow = (gridViewPosition.GetRow(selectionRow) as AppOptionPositionData);
 
                 OptionTradeDataActionClickEventArgs para = new OptionTradeDataActionClickEventArgs()
@@ -787,14 +788,15 @@ namespace Jallazo.SharedControls
         }
 
         /// <summary>
-        /// The new cost is sent for the first selected row, together with its DspPrmKey. A value
+        /// The new cost is sent for the focused row being edited, together with its DspPrmKey. A
+        /// value
         /// that does not parse as a double is ignored.
         /// </summary>
         private void ConstTypeSpinEdit_EditValueChanged(object sender, EventArgs e)
         {          
             DevExpress.XtraEditors.SpinEdit spinEdit = (DevExpress.XtraEditors.SpinEdit)sender;
             double val = 0;
-            bool b= double.TryParse(spinEdit.EditValue.ToString(), out val);
+            bool b= double.TryParse(spinEdit.EditValue?.ToString(), out val);
             if (b == false)
             {
                 return;
@@ -809,7 +811,7 @@ namespace Jallazo.SharedControls
                     return;
                 }
 
-                var selectionRow = selectionRowList[0];
+                var selectionRow = gridViewPosition.FocusedRowHandle;
 
                 var dataRow = (gridViewPosition.GetRow(selectionRow) as AppOptionPositionData);
                 if (dataRow != null)

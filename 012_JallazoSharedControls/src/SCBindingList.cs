@@ -23,23 +23,35 @@ namespace Jallazo.SharedControls
         public void DeleteData( T item )
         {
             mutex.WaitOne( );
-            int findMatchIndex = FindMatch( item );
-            ListChangedEventArgs effEvt = null;
-            if ( findMatchIndex >= 0 )
+            try
             {
-                RemoveAt( findMatchIndex );
-                allKeys.RemoveAt( findMatchIndex );
-                effEvt = new ListChangedEventArgs( ListChangedType.ItemDeleted, findMatchIndex );
-                OnListChanged( effEvt );
+                int findMatchIndex = FindMatch( item );
+                ListChangedEventArgs effEvt = null;
+                if ( findMatchIndex >= 0 )
+                {
+                    RemoveAt( findMatchIndex );
+                    allKeys.RemoveAt( findMatchIndex );
+                    effEvt = new ListChangedEventArgs( ListChangedType.ItemDeleted, findMatchIndex );
+                    OnListChanged( effEvt );
+                }
             }
-            mutex.ReleaseMutex( );
+            finally
+            {
+                mutex.ReleaseMutex( );
+            }
         }
 
         public void ClearAll( )
         {
             mutex.WaitOne( );
-            DoClearAll( );
-            mutex.ReleaseMutex( );
+            try
+            {
+                DoClearAll( );
+            }
+            finally
+            {
+                mutex.ReleaseMutex( );
+            }
         }
 
         private void DoClearAll( )
@@ -47,10 +59,10 @@ namespace Jallazo.SharedControls
             var num = this.Count;
             this.Clear( );
             allKeys.Clear( );
-            for ( int i = 0; i < num; i++ )
+            for ( int i = num - 1; i >= 0; i-- )
             {
-                // Raises one ItemDeleted per former row. For example, 3 rows give indices 0, 1 and
-                // 2, all sent after both lists are empty.
+                // Raises one ItemDeleted per former row, last first. For example, 3 rows give
+                // indices 2, 1 and 0, all sent after both lists are empty.
                 ListChangedEventArgs effEvt = new ListChangedEventArgs( ListChangedType.ItemDeleted, i );
                 OnListChanged( effEvt );
             }
@@ -59,8 +71,14 @@ namespace Jallazo.SharedControls
         public void PushData( T item )
         {
             mutex.WaitOne( );
-            DoPushData( item );
-            mutex.ReleaseMutex( );
+            try
+            {
+                DoPushData( item );
+            }
+            finally
+            {
+                mutex.ReleaseMutex( );
+            }
         }
 
         /// <summary>
@@ -69,11 +87,17 @@ namespace Jallazo.SharedControls
         public void PushData( T[] itemAry )
         {
             mutex.WaitOne( );
-            for ( int i = 0; i < itemAry.Length; i++ )
+            try
             {
-                DoPushData( itemAry[i] );
+                for ( int i = 0; i < itemAry.Length; i++ )
+                {
+                    DoPushData( itemAry[i] );
+                }
             }
-            mutex.ReleaseMutex( );
+            finally
+            {
+                mutex.ReleaseMutex( );
+            }
         }
 
         private void DoPushData( T item )

@@ -1414,8 +1414,8 @@ namespace Jallazo.SharedControls
                 case ToraExchangeType.ToraExchange_SH:
                 case ToraExchangeType.ToraExchange_BSE:
                     // With protection on SH or BSE, buys default to the upper limit and sells to
-                    // the lower limit. Only Buy and CreditBuy count as buys here.
-                    if (((TTORATstpDirectionType.Buy == this.directionType)||(TTORATstpDirectionType.CreditBuy == this.directionType)))
+                    // the lower limit. Buy, CreditBuy and smart buy count as buys here.
+                    if (((TTORATstpDirectionType.Buy == this.directionType)||(TTORATstpDirectionType.CreditBuy == this.directionType)||(TTORATstpDirectionType.CreditSmartEnable == this.directionType)))
                     {
                         tePrice.Value = (decimal)upperLimitPrice;
                     }

@@ -38,9 +38,9 @@ namespace Jallazo.SharedControls
 
                 if(selected != null && selected.Length > 0)
                 {
-                    // Only the first selected row is passed on, even with several selected. With
-                    // nothing selected, subscribers receive null data.
-                    int firstSelectedRow = selected[0];
+                    // The focused row, whose button was pressed, is passed on, even with several
+                    // selected. With nothing selected, subscribers receive null data.
+                    int firstSelectedRow = gridViewTrade.FocusedRowHandle;
                     tradeData = gridViewTrade.GetRow(firstSelectedRow) as AppCommonFillData;
                 }
 
@@ -641,12 +641,12 @@ namespace Jallazo.SharedControls
             {
                 AppCommonPositionData positionData = null;
                 var selected = gridViewPosition.GetSelectedRows();
-                // As in the trade list, only the first selected row is sent, and data is null when
+                // As in the trade list, only the focused row is sent, and data is null when
                 // nothing is selected. Unlike the double-click path, this raises the event with
                 // this control as sender.
                 if (selected != null && selected.Length > 0)
                 {
-                    int firstSelectedRow = selected[0];
+                    int firstSelectedRow = gridViewPosition.FocusedRowHandle;
                     positionData = gridViewPosition.GetRow(firstSelectedRow) as AppCommonPositionData;
                 }
 
