@@ -887,9 +887,9 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                // Shenzhen Hong Kong connect securities are kept out even though they carry
-                // Shenzhen's exchange code.
-                return (IsSSE() || IsSZSE) && !IsSZHK;
+                // Hong Kong connect securities of either exchange are kept out even though they
+                // carry that exchange's code.
+                return (IsSSE() || IsSZSE) && !IsSZHK && !IsSHHK;
             }
         }
 

@@ -211,8 +211,8 @@ namespace Jallazo.Common.MetaData
         /// <returns></returns>
         public AppLiShiCreditTradeDataItem CoptyData(AppLiShiCreditTradeDataItem itm)
         {
-            // Copies the listed fields only. Fee, OrderFuncType, HighestPrice, LowestPrice,
-            // LastPrice, SysCode and MarketTx keep their defaults, and calcSysCode is not run. itm
+            // Copies the listed fields only. Fee, OrderFuncType, HighestPrice, LowestPrice and
+            // LastPrice keep their defaults, and calcSysCode is not run. itm
             // must not be null, and the instance this is called on is not read.
             AppLiShiCreditTradeDataItem hisitm = new AppLiShiCreditTradeDataItem();
             hisitm.TradeCount = itm.TradeCount;
@@ -241,6 +241,8 @@ namespace Jallazo.Common.MetaData
             hisitm.HstyOrderSysID = itm.HstyOrderSysID;
             hisitm.ExchangeStr = itm.ExchangeStr;
             hisitm.ExchangeChn = itm.ExchangeChn;
+            hisitm.SysCode = itm.SysCode;
+            hisitm.MarketTx = itm.MarketTx;
             hisitm.HstyDirection = itm.HstyDirection;
             return hisitm;
         }

@@ -76,7 +76,7 @@ namespace Jallazo.Common.MetaData
 
         /// <summary>
         /// Copies only the fields flagged as changed on the source, writing the backing fields so
-        /// this object's own flags stay as they were; Hedge is never copied.
+        /// this object's own flags stay as they were.
         /// </summary>
         public void UpdateFrom(BTRCTPStrategySetting setting)
         {
@@ -85,6 +85,7 @@ namespace Jallazo.Common.MetaData
             if (setting._VolumeChanged) _Volume = setting.Volume;
             if (setting._PriceTypeEnumChanged) _PriceTypeEnum = setting.PriceTypeEnum;
             if (setting._DirectionChanged) _Direction = setting.Direction;
+            if (setting._HedgeChanged) _Hedge = setting.Hedge;
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         public BasketCreditTradeRecordData()
         {
-            basketRecordID = int.Parse(TimeToIDUtility.GetCurrentTimeID().ToString().Substring(0, 6));
+            basketRecordID = (int)DateTime.Now.TimeOfDay.TotalMilliseconds;
             BasketRecordID = "BTR." + basketRecordID.ToString();
             ServerId = MtpNodeManger.Dft.CurCRTNode.nodeId;
         }
@@ -69,7 +69,7 @@ namespace Jallazo.Common.MetaData
             RemindSplitComberOrder = 1;
             if (NeedInitID)
             {
-                basketRecordID = int.Parse(TimeToIDUtility.GetCurrentTimeID().ToString().Substring(0, 6));
+                basketRecordID = (int)DateTime.Now.TimeOfDay.TotalMilliseconds;
                 BasketRecordID = "BTR." + basketRecordID.ToString();
                 ServerId = MtpNodeManger.Dft.CurCRTNode.nodeId;
             }

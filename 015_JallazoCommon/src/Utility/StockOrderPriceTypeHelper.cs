@@ -293,9 +293,8 @@ namespace Jallazo.Common.Utility
 
         /// <summary>
         /// Replaces every list with a reduced set that is mostly limit-price entries. HK lists keep
-        /// all three lot entries, and SZ CY also gets the after-hours entry. UsingCombination and
-        /// usingCombID are not touched. The old entries stay offered until UpdateSecurity maps to a
-        /// different id.
+        /// all three lot entries, and SZ CY also gets the after-hours entry. usingCombID is reset,
+        /// so the next UpdateSecurity refills UsingCombination from the new lists.
         /// </summary>
         public void GenOPTWithPriceCombinations()
         {
@@ -312,6 +311,7 @@ namespace Jallazo.Common.Utility
             optCombBELimit.Clear();
 
             optCombSHHK.Clear();
+            usingCombID = -1;
 
             #region 上交所
             var cLim = new StockOrderPriceTypeCombination("限价",
