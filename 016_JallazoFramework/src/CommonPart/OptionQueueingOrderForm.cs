@@ -192,9 +192,11 @@ namespace Jallazo.Framework.CommonPart
         /// </summary>
         private void InitOrder()
         {
-            liveorderMapSrc.Clear();
+            lock (liveorderMapSrc)
+                liveorderMapSrc.Clear();
 
             var orders = presenter.LoadOPTOrders();
+            lock (liveorderMapSrc)
             if (orders != null)
             {
                 for (int i = 0; i < orders.Count; i++)
@@ -231,7 +233,8 @@ namespace Jallazo.Framework.CommonPart
                     {
                         // Binds a new list copied from the map's values, so the grid does not hold
                         // the dictionary itself.
-                        bsLivingOrder.DataSource = liveorderMapSrc.Values.ToList();
+                        lock (liveorderMapSrc)
+                            bsLivingOrder.DataSource = liveorderMapSrc.Values.ToList();
                         bsLivingOrder.ResetBindings(false);
                     };
                     XtraGridHelper.UpdateGuiByInvoker(this, method);
@@ -282,6 +285,7 @@ namespace Jallazo.Framework.CommonPart
         /// </summary>
         public void UpdateOrder(AppOptionOrderData data)
         {
+            lock (liveorderMapSrc)
             if (data.Cancellable())
             {
                 liveorderMapSrc[data.PrimaryKey] = data;

@@ -134,6 +134,7 @@ namespace Jallazo.Framework.CommonPart
         private void QueueingOrderForm_Disposed(object sender, EventArgs e)
         {
             this.isDisposedThread = true;                       //退出 排队 线程
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
             WebMarketHandler.Instance.DestroyHLXUserControl(true);  //关闭沪联信线程
             presenter.Dispose();                                //释放 线程
         }
@@ -336,9 +337,11 @@ namespace Jallazo.Framework.CommonPart
         private void LoadOrder()                                            //请求数据
         {
             this.curOrder = null;
-            this.liveorderMapSrc.Clear();
+            lock (this.liveorderMapSrc)
+                this.liveorderMapSrc.Clear();
             List<AppToraOrderData> liveOrderList = this.presenter.LoadOrders();
 
+            lock (this.liveorderMapSrc)
             if (liveOrderList != null)
             {
                 for (int j = 0; j < liveOrderList.Count; j++)
@@ -476,9 +479,11 @@ namespace Jallazo.Framework.CommonPart
         private void InitOrder()                                            //请求数据
         {
             this.curOrder = null;
-            this.liveorderMapSrc.Clear();
+            lock (this.liveorderMapSrc)
+                this.liveorderMapSrc.Clear();
             List<AppToraOrderData> liveOrderList = this.presenter.LoadOrders();
 
+            lock (this.liveorderMapSrc)
             if (liveOrderList != null)
             {
                 for (int j = 0; j < liveOrderList.Count; j++)
@@ -587,6 +592,7 @@ namespace Jallazo.Framework.CommonPart
             }
 
             // 新需求：改单要立刻反映到界面
+            lock (this.liveorderMapSrc)
             if (this.queueType == QueueOrderType.HlxOrder)
             {
                 if (this.IsHLXOrder(data))
@@ -689,7 +695,8 @@ namespace Jallazo.Framework.CommonPart
                         // ToList binds a snapshot of the values at this moment, not the live
                         // dictionary. ResetBindings(false) refreshes items without re-reading the
                         // schema.
-                        this.appLiveToraOrderDataBindingSource.DataSource = this.liveorderMapSrc.Values.ToList();
+                        lock (this.liveorderMapSrc)
+                            this.appLiveToraOrderDataBindingSource.DataSource = this.liveorderMapSrc.Values.ToList();
                         this.appLiveToraOrderDataBindingSource.ResetBindings(false);
                     };
                     XtraGridHelper.UpdateGuiByInvoker(this, method);

@@ -18,7 +18,7 @@ namespace Jallazo.WorkingFlow
 
         private readonly ConcurrentQueue<SendRequestData> ProxyRequestsQueue = null;
         private System.Threading.Thread ProxyRequestDeQueueThd = null;
-        private bool RunDeQueueThd = true;
+        private volatile bool RunDeQueueThd = true;
 
         /// <summary>
         /// The constructor is private, so Instance is the only object. It creates the queue before
@@ -298,6 +298,7 @@ namespace Jallazo.WorkingFlow
         {
             FreeSelf();
             RunDeQueueThd = false;
+            ProxyRequestDeQueueThd.Join();
             proxyAdapter.Dispose();
         }
 
