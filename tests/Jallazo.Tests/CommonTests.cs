@@ -107,6 +107,12 @@ namespace Jallazo.Tests
             Assert.Equal(new[] { "限价", "本方最优", "对手方最优", "最优五档即时成交剩余撤销", "最优五档成交转限价", "盘后定价交易" },
                 helper.UsingCombination.Select(x => x.SOPT_Name));
             Assert.False(helper.UpdateSecurity(StockLine('1', "600004", TTORATstpSecurityTypeType.TORA_TSTP_STP_SHAShares, 0)));
+            // the limit-only set takes effect for the next security, of the same board as well
+            var limitOnly = new StockOrderPriceTypeHelper();
+            Assert.True(limitOnly.UpdateSecurity(StockLine('1', "600000", TTORATstpSecurityTypeType.TORA_TSTP_STP_SHAShares, 0)));
+            limitOnly.GenOPTWithPriceCombinations();
+            Assert.True(limitOnly.UpdateSecurity(StockLine('1', "600004", TTORATstpSecurityTypeType.TORA_TSTP_STP_SHAShares, 0)));
+            Assert.Equal(new[] { "限价" }, limitOnly.UsingCombination.Select(x => x.SOPT_Name));
 
             Assert.True(helper.UpdateSecurity(StockLine('2', "300001", TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEM, 0)));
             Assert.Equal(7, helper.UsingCombination.Count);
@@ -136,6 +142,13 @@ namespace Jallazo.Tests
             double spent = (a.TargetQty - 0) * a.CalcPrice + (b.TargetQty - 1000) * b.CalcPrice;
             Assert.True(spent <= allocator.InitialCash, spent.ToString());
             Assert.All(allocator.Stocks, s => Assert.Equal(0, s.TargetQty % s.Unit));
+
+            // C's planned buy already meets its target: the cash left goes to D, still below its own
+            var c = new Stock { PrmKey = "C", Weight = 1, Unit = 100, CalcPrice = 10, CurrentQty = 0 };
+            var d = new Stock { PrmKey = "D", Weight = 1, Unit = 100, CalcPrice = 30, CurrentQty = 100 };
+            allocator = new Allocator { InitialCash = 9000, TotalAsset = 10000, Stocks = { c, d } };
+            allocator.Calculate();
+            Assert.Equal(new[] { 500, 200 }, new[] { c.TargetQty, d.TargetQty });
         }
 
         /// <summary> One stock line of the base data, fields at the positions the parser reads. </summary>

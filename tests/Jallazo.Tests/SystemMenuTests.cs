@@ -1044,6 +1044,8 @@ static class ExitDriver
                 Assert.Equal(new[] { "000123 测试节点 已登录 A000123", "000123 测试节点 已登录 0000123" },
                     stockRows().Select(r => r.UserId + " " + r.LoginNode + " " + r.Status + " " + r.ShareHolderId));
                 panel.Close();
+                // Closed, the panel is no longer called on a log-out.
+                Assert.DoesNotContain(panel, Field<Delegate>(AppAccountLogouedHandler.Default, "OnAccountLogouted").GetInvocationList().Select(d => d.Target));
             }
             finally
             {
@@ -1115,6 +1117,7 @@ static class ExitDriver
                     var listed = Field<BindingSource>(form, "appLiveToraOrderDataBindingSource");
                     Assert.True(Until(() => listed.List.Cast<AppToraOrderData>().Any(o => o.OrderRef == "611" && o.SecurityID == "600000"), 5), "the order is not listed");
                     form.Close();
+                    Assert.DoesNotContain(form, Field<Delegate>(AppAccountLogouedHandler.Default, "OnAccountLogouted").GetInvocationList().Select(d => d.Target));
                 }
             }
             finally
