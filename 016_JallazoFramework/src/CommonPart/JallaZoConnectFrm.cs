@@ -339,16 +339,16 @@ namespace Jallazo.Framework.CommonPart
                                     break;
                                 }
                                 //关闭登录相关的界面
-                                foreach (Form form in Application.OpenForms)
+                                this.BeginInvoke((MethodInvoker)delegate ()
                                 {
-                                    if (form.Name == "LoginV2Form" || form.Name == "AccountLoginForm" || form.Name == "MobileLoginForm" || form.Name == "AccountInfoForm" || form.Name == "SecurityNodeSelectForm")
+                                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                                     {
-                                        this.BeginInvoke((MethodInvoker)delegate ()
+                                        if (form.Name == "LoginV2Form" || form.Name == "AccountLoginForm" || form.Name == "MobileLoginForm" || form.Name == "AccountInfoForm" || form.Name == "SecurityNodeSelectForm")
                                         {
                                             form.Close();
-                                        });
+                                        }
                                     }
-                                }
+                                });
                                 Global.StockIsReLoggingIn = true;        //更改登录状态为重登陆
                                 // Checked again after the wait, because the link may have come
                                 // back during the delay. In that case no login is sent.
