@@ -586,7 +586,7 @@ namespace Jallazo.Framework.CommonPart
                     break;
                 case 1: /// UpperLimitPrice 				
                     teMonitorPrice.Enabled = false;
-                    teMonitorPrice.Text = !isCredit ? security?.UpperLimitPriceEx.ToString() : creditSecurity?.UpperLimitPrice.ToString();
+                    teMonitorPrice.Text = !isCredit ? security?.UpperLimitPriceEx.ToString() : creditSecurity?.UpperLimitPriceEx.ToString();
                     break;
                 case 2: /// LowerLimitPrice
                     teMonitorPrice.Enabled = false;
