@@ -41,6 +41,7 @@ namespace Jallazo.Framework.CommonPart
             cbeCrossCondType.Properties.Items.Clear();
             cbeCrossCondType.Properties.Items.Add(CondBasePriceType.InputPrice.GetEnumFieldDescription());
             cbeCrossCondType.Properties.Items.Add(CondBasePriceType.UpDownPercent.GetEnumFieldDescription());
+            cbeCrossCondType.Properties.EndUpdate();
             cbeCrossCondType.SelectedIndex = 0;
             // The handler is called directly, so the price field and its unit are set whether or
             // not the index assignment raises the event. Items are added in order, so index 0 is
@@ -54,6 +55,7 @@ namespace Jallazo.Framework.CommonPart
             cbeReboundCondType.Properties.Items.Clear();
             cbeReboundCondType.Properties.Items.Add(CondBasePriceType.InputPrice.GetEnumFieldDescription());
             cbeReboundCondType.Properties.Items.Add(CondBasePriceType.UpDownPercent.GetEnumFieldDescription());
+            cbeReboundCondType.Properties.EndUpdate();
             cbeReboundCondType.SelectedIndex = 0;
             // The handler is called directly, so the price field and its unit are set whether or
             // not the index assignment raises the event.
