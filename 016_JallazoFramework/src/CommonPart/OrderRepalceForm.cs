@@ -19,6 +19,7 @@ namespace Jallazo.Framework.CommonPart
     using DevExpress.XtraEditors.Controls;
     using Jallazo.Common.structs;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Threading;
     using Jallazo.Common4;
 
@@ -1015,13 +1016,13 @@ namespace Jallazo.Framework.CommonPart
                     {
                         if (this.creditInstrumentData != null)
                         {
-                            // In the credit fallback, direction '1' sells and every other
-                            // direction buys. For non-limit instruments, a last price of 8.00
+                            // In the credit fallback, directions '0' and 'i' buy and every
+                            // other direction sells. For non-limit instruments, a last price of 8.00
                             // gives 8.80 on a buy and 7.20 on a sell.
                             if (creditInstrumentData.IsLimitPrice())
-                                exePrice = (mCreditEditingOrder.Direction == '1') ? market.LowerLmtPrice : market.UpperLmtPrice;
+                                exePrice = (mCreditEditingOrder.Direction == '0' || mCreditEditingOrder.Direction == 'i') ? market.UpperLmtPrice : market.LowerLmtPrice;
                             else
-                                exePrice = (mCreditEditingOrder.Direction == '1') ? market.LastPrice * 0.90 : market.LastPrice * 1.10;
+                                exePrice = (mCreditEditingOrder.Direction == '0' || mCreditEditingOrder.Direction == 'i') ? market.LastPrice * 1.10 : market.LastPrice * 0.90;
                         }
                     }
                     break;
@@ -1065,7 +1066,7 @@ namespace Jallazo.Framework.CommonPart
         private void ReStockOrder()
         {
             int volume = 0;
-            int.TryParse(speVolume.Text, out volume);
+            int.TryParse(speVolume.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out volume);
             double price = GetToraOrderPrice();
 
             double tradeAmount = 0.00;
@@ -1216,7 +1217,7 @@ namespace Jallazo.Framework.CommonPart
         private void ReCreditOrder()
         {
             int volume = 0;
-            int.TryParse(speVolume.Text, out volume);
+            int.TryParse(speVolume.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out volume);
             double price = GetCreditOrderPrice();
 
             double tradeAmount = 0.00;
@@ -1363,7 +1364,7 @@ namespace Jallazo.Framework.CommonPart
         private void StockOrder()
         {
             int volume = 0;
-            int.TryParse(speVolume.Text, out volume);
+            int.TryParse(speVolume.Text, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out volume);
 
             // A non-numeric volume parses to 0 and is rejected here, before any type-specific path
             // runs.
