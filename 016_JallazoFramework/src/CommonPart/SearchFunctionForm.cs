@@ -93,10 +93,13 @@ namespace Jallazo.Framework.CommonPart
         {
             // The event can arrive off the UI thread, so the login check and any resulting Close
             // run on the form's thread.
-            this.BeginInvoke(new Action(() =>
-                {
-                    LoadUI();
-                }));
+            if (this.IsHandleCreated)
+            {
+                this.BeginInvoke(new Action(() =>
+                    {
+                        LoadUI();
+                    }));
+            }
         }
 
         void SearchFunctionForm_Activated(object sender, EventArgs e)
