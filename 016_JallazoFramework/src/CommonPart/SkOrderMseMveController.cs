@@ -24,9 +24,10 @@ namespace Jallazo.Framework.CommonPart
 
 		public void AddToolbarMonitor(Control control)
 		{
+			this.Controls.Add(control);
 			control.MouseDown += delegate(object obj, MouseEventArgs args)
 			{
-				if (args.Button == MouseButtons.Left)
+				if (args.Button == MouseButtons.Left && this.Controls.Contains(control))
 				{
 					Point mousePosition = Control.MousePosition;
 					if (this.dictMouseDowmPoint.ContainsKey(obj))
@@ -65,6 +66,10 @@ namespace Jallazo.Framework.CommonPart
 			};
 			control.MouseMove += delegate(object obj, MouseEventArgs args)
 			{
+				if (!this.Controls.Contains(control))
+				{
+					return;
+				}
 				if (this.mseMveLeftDown)
 				{
 					Point mousePosition = Control.MousePosition;
@@ -95,9 +100,10 @@ namespace Jallazo.Framework.CommonPart
 
 		public void AddBodyMonitor(Control control)
 		{
+			this.Controls.Add(control);
 			control.MouseDown += delegate(object obj, MouseEventArgs args)
 			{
-				if (args.Button == MouseButtons.Left)
+				if (args.Button == MouseButtons.Left && this.Controls.Contains(control))
 				{
 					Point mousePosition = Control.MousePosition;
 					if (this.dictMouseDowmPoint.ContainsKey(obj))
@@ -138,6 +144,10 @@ namespace Jallazo.Framework.CommonPart
 			};
 			control.MouseMove += delegate(object obj, MouseEventArgs args)
 			{
+				if (!this.Controls.Contains(control))
+				{
+					return;
+				}
 				if (this.bdyMseRszLeftDown)
 				{
 					if (this.bdyMseMveDirection == MouseMoveDirection.Left)
@@ -187,9 +197,10 @@ namespace Jallazo.Framework.CommonPart
 
 		public void AddMoveMonitor(Control control)
 		{
+			this.Controls.Add(control);
 			control.MouseDown += delegate(object obj, MouseEventArgs args)
 			{
-				if (args.Button == MouseButtons.Left)
+				if (args.Button == MouseButtons.Left && this.Controls.Contains(control))
 				{
 					Point mousePosition = Control.MousePosition;
 					if (this.dictMouseDowmPoint.ContainsKey(obj))
@@ -213,6 +224,10 @@ namespace Jallazo.Framework.CommonPart
 			};
 			control.MouseMove += delegate(object obj, MouseEventArgs args)
 			{
+				if (!this.Controls.Contains(control))
+				{
+					return;
+				}
 				if (this.lblMseMveLeftDown)
 				{
 					Point mousePosition = Control.MousePosition;
