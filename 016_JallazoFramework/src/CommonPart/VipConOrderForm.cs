@@ -557,6 +557,11 @@ namespace Jallazo.Framework.CommonPart
                 Append("当前文本只是第 " + state.Page + " 页，共 " + state.TotalLines + " 行。上传会覆盖整个文件，已取消。");
                 return;
             }
+            if (string.Equals(_loadedPath, filePath, StringComparison.OrdinalIgnoreCase) && _loadedReturn > 0 && _loadedTotal > _loadedReturn)
+            {
+                Append("当前文本只有末尾 " + _loadedReturn + "/" + _loadedTotal + " 行。上传会覆盖整个文件，已取消。");
+                return;
+            }
             Append("开始上传 " + filePath + "，共 " + CountLines(text) + " 行。");
             // With append = false, the server file is replaced by the memo text.
             string msg = JsonHelper.SerializeAppData(new VipUploadRequest { filePath = filePath, fileContent = text, append = false });
@@ -601,6 +606,7 @@ namespace Jallazo.Framework.CommonPart
                 state.TotalLines = 0;
                 state.PageLines = 0;
                 state.Page = 1;
+                SetMemo(kind, "");
                 UpdatePager(kind);
             }
             else if (state.Paged)
