@@ -228,47 +228,56 @@ namespace Jallazo.Framework.CommonPart
         private static void OnConnected()
         {
             TraceHelper.Default.Info("VipConOrder OnConnected");
-            var h = _listener; if (h != null) h.OnConnected();
+            try { var h = _listener; if (h != null) h.OnConnected(); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnConnected 异常: " + ex.Message); }
         }
         private static void OnDisconnected()
         {
             TraceHelper.Default.Info("VipConOrder OnDisconnected");
-            var h = _listener; if (h != null) h.OnDisconnected();
+            try { var h = _listener; if (h != null) h.OnDisconnected(); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnDisconnected 异常: " + ex.Message); }
         }
         private static void OnStart(bool success, int sequenceId, IntPtr body)
         {
-            var h = _listener; if (h != null) h.OnStart(success, sequenceId, Ansi(body));
+            try { var h = _listener; if (h != null) h.OnStart(success, sequenceId, Ansi(body)); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnStart 异常: " + ex.Message); }
         }
         private static void OnStop(bool success, int sequenceId, IntPtr body)
         {
-            var h = _listener; if (h != null) h.OnStop(success, sequenceId, Ansi(body));
+            try { var h = _listener; if (h != null) h.OnStop(success, sequenceId, Ansi(body)); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnStop 异常: " + ex.Message); }
         }
         private static void OnRestart(bool success, int sequenceId, IntPtr body)
         {
-            var h = _listener; if (h != null) h.OnRestart(success, sequenceId, Ansi(body));
+            try { var h = _listener; if (h != null) h.OnRestart(success, sequenceId, Ansi(body)); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnRestart 异常: " + ex.Message); }
         }
         private static void OnProcessStatus(bool success, int sequenceId, IntPtr body)
         {
             string b = Ansi(body);
             TraceHelper.Default.Info(string.Format("VipConOrder OnProcessStatus success={0}, seq={1}, body={2}", success, sequenceId, b));
-            var h = _listener; if (h != null) h.OnProcessStatus(success, sequenceId, b);
+            try { var h = _listener; if (h != null) h.OnProcessStatus(success, sequenceId, b); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnProcessStatus 异常: " + ex.Message); }
         }
         private static void OnUpload(bool success, int sequenceId, IntPtr body)
         {
             string b = Ansi(body);
             TraceHelper.Default.Info(string.Format("VipConOrder OnUpload success={0}, seq={1}, body={2}", success, sequenceId, b));
-            var h = _listener; if (h != null) h.OnUpload(success, sequenceId, b);
+            try { var h = _listener; if (h != null) h.OnUpload(success, sequenceId, b); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnUpload 异常: " + ex.Message); }
         }
         private static void OnDownload(IntPtr body, bool success, int sequenceId, IntPtr errmsg, int last)
         {
             string b = Ansi(body);
             // Logs only the body length, not its content.
             TraceHelper.Default.Info(string.Format("VipConOrder OnDownload success={0}, seq={1}, last={2}, len={3}, errmsg={4}", success, sequenceId, last, b.Length, Ansi(errmsg)));
-            var h = _listener; if (h != null) h.OnDownload(b, success, sequenceId, Ansi(errmsg), last);
+            try { var h = _listener; if (h != null) h.OnDownload(b, success, sequenceId, Ansi(errmsg), last); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnDownload 异常: " + ex.Message); }
         }
         private static void OnList(IntPtr body, bool success, int sequenceId, IntPtr errmsg, int last)
         {
-            var h = _listener; if (h != null) h.OnList(Ansi(body), success, sequenceId, Ansi(errmsg), last);
+            try { var h = _listener; if (h != null) h.OnList(Ansi(body), success, sequenceId, Ansi(errmsg), last); }
+            catch (Exception ex) { TraceHelper.Default.Error("VipConOrder OnList 异常: " + ex.Message); }
         }
     }
 
