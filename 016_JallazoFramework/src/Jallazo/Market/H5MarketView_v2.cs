@@ -554,13 +554,13 @@ namespace Jallazo.Market
             {
                 case eSysType.eCTP:
                     AppCtpOrderData ctpOrder = PresenterHelper.FindTargetOrderByKey(key, AppAssetType.K_ASSET_QH) as AppCtpOrderData;
-                    PresenterHelper.CtpOrderCancel(ctpOrder);
+                    if (ctpOrder != null) PresenterHelper.FutureOrderReplace(ctpOrder, null);
 
                     break;
                 case eSysType.eTora:
                     AppToraOrderData stkOrder = PresenterHelper.FindTargetOrderByKey(key, AppAssetType.K_ASSET_GP) as AppToraOrderData;
                     // Orders for which IsSKOrderFuncType is true return without any message.
-                    if (stkOrder.IsSKOrderFuncType())
+                    if (stkOrder == null || stkOrder.IsSKOrderFuncType())
                     {
                         return;
                     }
@@ -574,7 +574,7 @@ namespace Jallazo.Market
                     break;
                 case eSysType.eCredit:
                     AppCreditOrderData crdOrder = PresenterHelper.FindTargetOrderByKey(key, AppAssetType.K_ASSET_XY) as AppCreditOrderData;
-                    if (crdOrder.IsSKOrderFuncType())
+                    if (crdOrder == null || crdOrder.IsSKOrderFuncType())
                     {
                         return;
                     }
@@ -583,6 +583,7 @@ namespace Jallazo.Market
                     break;
                 case eSysType.eOption:
                     AppOptionOrderData opOrder = PresenterHelper.FindTargetOrderByKey(key, AppAssetType.K_ASSET_QQ) as AppOptionOrderData;
+                    if (opOrder == null) break;
                     OptionOrderManager oMgr = new OptionOrderManager();
                     oMgr.InputOrderAfterCancle(opOrder, "市价 FOK", opOrder.LimitPrice, opOrder.VolumeUnfilled);
                     break;
