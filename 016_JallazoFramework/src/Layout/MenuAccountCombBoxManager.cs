@@ -106,7 +106,7 @@ namespace Jallazo.Framework.Layout
                     if (Global.LoginApexSys)
                     {
                         this.stockEditItem.Caption = "普通";
-                        this.stockEditItem.EditValue = MtpNodeManger.Dft?.CurSTKNode.tradeAccount ?? "";
+                        this.stockEditItem.EditValue = MtpNodeManger.Dft?.CurSTKNode?.tradeAccount ?? "";
                     }
                 }
 
@@ -371,7 +371,7 @@ namespace Jallazo.Framework.Layout
                     if (Global.LoginApexSys)
                     {
                         this.stockEditItem.Caption = "普通";
-                        this.stockEditItem.EditValue = stkNodes[0].tradeAccount ?? "";
+                        this.stockEditItem.EditValue = stkNodes.Count > 0 ? (stkNodes[0].tradeAccount ?? "") : "";
                     }
                 }
 
