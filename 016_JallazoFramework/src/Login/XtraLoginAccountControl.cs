@@ -112,8 +112,11 @@ namespace Jallazo.Framework.Login
         private void XtraLoginAccountControl_Load(object sender, EventArgs e)
         {
             // The log label and progress bar stay hidden until ShowLoginProcess is called.
-            lciLoginLog.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lciPrcsLogin.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            if (sender != null)
+            {
+                lciLoginLog.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                lciPrcsLogin.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            }
             // The official environment hides the save-password option. It fills both sides from
             // the NSight account when there is one and falls back to the saved list otherwise.
             if (Presenter.GetLoginEnvironment() == AppLoginEnvironment.kOfficialEnv)
@@ -146,6 +149,8 @@ namespace Jallazo.Framework.Login
             var array = Presenter.GetApiAccounts();
             if (array != null)
             {
+                teStockId.Properties.Items.Clear();
+                teFutureId.Properties.Items.Clear();
                 foreach (var element in array)
                 {
                     // Records are keyed by GetChnKey, so a later record with the same key replaces
