@@ -211,8 +211,9 @@ namespace Jallazo.Framework.LoginV2
                 }
                 else
                 {
-                    // Non-MOM entries are looked up in the list loaded by UpdateAccounts. After a
-                    // mobile login the presenter is also told to delete the account.
+                    // Non-MOM entries are looked up in the list last loaded by UpdateAccounts or
+                    // UpdateBoundAccount. After a mobile login the presenter is also told to delete
+                    // the account.
                     var cardItem = accounts.FirstOrDefault(x => x.GetChnKey().Equals(e.DataItem.ToString()));
                     if (cardItem != null)
                     {
@@ -255,7 +256,7 @@ namespace Jallazo.Framework.LoginV2
         {
             // mApiAccountSrc is only added to or overwritten here, never cleared. The first entry
             // is selected only when nothing was selected before.
-            List<JallazoApiAccountData> accounts = LoginV2Presenter.Instance.LoadAccounts(mCurApiLoginType);
+            this.accounts = LoginV2Presenter.Instance.LoadAccounts(mCurApiLoginType);
             var curSelect = cbeAccountId.SelectedIndex;
             this.cbeAccountId.Properties.BeginUpdate();
             this.cbeAccountId.Properties.Items.Clear();
