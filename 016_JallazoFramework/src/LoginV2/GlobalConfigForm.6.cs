@@ -93,9 +93,10 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                // int.Parse throws on non-numeric text or a value outside the int range; only
-                // empty text and values of zero or less are turned into the message.
-                int stand = int.Parse(txt_StandVolume_Buy.Text);
+                // TryParse leaves 0 on non-numeric text or a value outside the int range, so such
+                // text, like empty text and values of zero or less, is turned into the message.
+                int stand = 0;
+                int.TryParse(txt_StandVolume_Buy.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
@@ -110,7 +111,8 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                int stand = int.Parse(txt_StandVolume_Buy_Credit.Text);
+                int stand = 0;
+                int.TryParse(txt_StandVolume_Buy_Credit.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
@@ -125,7 +127,8 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                int stand = int.Parse(txt_StandVolume_Buy_option.Text);
+                int stand = 0;
+                int.TryParse(txt_StandVolume_Buy_option.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
@@ -143,7 +146,8 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                int stand = int.Parse(te_JZSL_Buy_CTP.Text);
+                int stand = 0;
+                int.TryParse(te_JZSL_Buy_CTP.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
@@ -209,7 +213,8 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                int stand = int.Parse(txt_StandVolume_Sell.Text);
+                int stand = 0;
+                int.TryParse(txt_StandVolume_Sell.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
@@ -224,7 +229,8 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                int stand = int.Parse(txt_StandVolume_Sell_Credit.Text);
+                int stand = 0;
+                int.TryParse(txt_StandVolume_Sell_Credit.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
@@ -239,7 +245,8 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                int stand = int.Parse(txt_StandVolume_Sell_option.Text);
+                int stand = 0;
+                int.TryParse(txt_StandVolume_Sell_option.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
@@ -256,7 +263,8 @@ namespace Jallazo.Framework.LoginV2
                     MessageBox.Show("请输入正确的基准量");
                     return;
                 }
-                int stand = int.Parse(te_JZSL_Sell_CTP.Text);
+                int stand = 0;
+                int.TryParse(te_JZSL_Sell_CTP.Text, out stand);
                 if (stand <= 0)
                 {
                     MessageBox.Show("请输入正确的基准量");
