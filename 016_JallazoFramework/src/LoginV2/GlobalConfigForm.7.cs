@@ -246,11 +246,11 @@ namespace Jallazo.Framework.LoginV2
                 PrivateSettingConfigManager.PrivateSetting.ShowOrderStrategy = bOrderconfim_Option;
                 if (!bOrderconfim_Option)
                 {
-                    // int.Parse throws FormatException if txtOrderCount holds empty or non-numeric
-                    // text. If that happens, the method stops here, and none of the zero-position,
-                    // deep-check, input-mode, price-check or colour settings below are copied.
-                    int orderCount = int.Parse(txtOrderCount.Text);
-                    PrivateSettingConfigManager.PrivateSetting.ShowOrderCount = orderCount;
+                    // If txtOrderCount holds empty or non-numeric text, the stored count is left as
+                    // it was and the settings below are still copied.
+                    int orderCount;
+                    if (int.TryParse(txtOrderCount.Text, out orderCount))
+                        PrivateSettingConfigManager.PrivateSetting.ShowOrderCount = orderCount;
                 }
                 bDirty = true;
             }
@@ -261,8 +261,9 @@ namespace Jallazo.Framework.LoginV2
                 // ShowOrderCount.
                 if (!bOrderconfim_Option)
                 {
-                    int orderCount = int.Parse(txtOrderCount.Text);
-                    PrivateSettingConfigManager.PrivateSetting.ShowOrderCount = orderCount;
+                    int orderCount;
+                    if (int.TryParse(txtOrderCount.Text, out orderCount))
+                        PrivateSettingConfigManager.PrivateSetting.ShowOrderCount = orderCount;
                 }
                 bDirty = true;
             }
