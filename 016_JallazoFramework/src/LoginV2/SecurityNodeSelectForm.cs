@@ -402,6 +402,8 @@ namespace Jallazo.Framework.LoginV2
                 }
             }
 
+            if (this.SelectedNodeItems.Count == 0)
+                return;
             // Only the first selected node is remembered for the next login.
             dumpRmbLoginNode(this.SelectedNodeItems[0]);
             // "-1" means carrier detection failed. It falls back to carrier code "2".
@@ -480,6 +482,12 @@ namespace Jallazo.Framework.LoginV2
                     {
                         tokenAndNodes = GenStandardAuthRspByServerConfig();
                     }
+                    else if (tokenAndNodes?.data?.markets == null)
+                    {
+                        tokenAndNodes = new StandardAuthResponse();
+                        tokenAndNodes.data = new StandardAuthResponse_Markets();
+                        tokenAndNodes.data.markets = new List<StandardAuthResponse_MarketItem>();
+                    }
                 }
             }
             else // 闭环生产环境,测试环境
@@ -515,7 +523,7 @@ namespace Jallazo.Framework.LoginV2
                     string tradeFrontAddr = nodeItem.tradeFront[0];
                     if (isProductionEnvir)
                     {
-                        var matchNode = nodeInfoList.FindAll(x => x.nodeId == nodeItem.nodeId && nodeItem.tradeFront.Any(y => y.Contains(x.ip + ":" + x.port)));
+                        var matchNode = nodeInfoList?.FindAll(x => x.nodeId == nodeItem.nodeId && nodeItem.tradeFront.Any(y => y.Contains(x.ip + ":" + x.port))) ?? new List<QueryNodeInfoResponseItemData>();
                         if (!isAutoSelectLink)
                         {
                             if (nodeInfoList != null)
