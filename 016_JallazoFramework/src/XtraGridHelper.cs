@@ -42,10 +42,10 @@ namespace Jallazo.Framework
                 return null;
             }
             // Both casts throw InvalidCastException unless the grid is bound through a
-            // BindingSource that wraps a List<T>. The row handle is used directly as the list
-            // position, so the view's rows are expected to follow list order.
+            // BindingSource that wraps a List<T>. The row handle is mapped to its list position,
+            // so sorting or filtering the view does not change which record is returned.
             List<T> list = (List<T>)((BindingSource)grid.DataSource).DataSource;
-            T t = list[index];
+            T t = list[grid.GetDataSourceRowIndex(index)];
             return t;
         }
 
