@@ -227,7 +227,7 @@ namespace Jallazo.S02Etf
 
         private void XtraS02EtfView_Disposed(object sender, EventArgs e)
         {
-            this.presenter.Dispose();
+            if (this.presenter != null) this.presenter.Dispose();
         }
 
         private void XtraS02EtfView_Load(object sender, EventArgs e)
