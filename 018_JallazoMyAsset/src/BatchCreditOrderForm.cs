@@ -625,7 +625,7 @@ namespace Jallazo.MyAsset
         /// <summary>
         /// Does nothing without a market or when price is 0 or below. A locked price replaces the
         /// given price. A price type with protection replaces it with the upper limit for buy and
-        /// smart buy and with the lower limit for any other direction. Otherwise the given price is
+        /// smart buy and credit buy and with the lower limit for any other direction. Otherwise the given price is
         /// used.
         /// </summary>
         private void UpdatePriceInput(AppMarketData pMarket, double price=0)
@@ -640,9 +640,10 @@ namespace Jallazo.MyAsset
                 else
                 {
                     var combination = GetUsingCombination(creditOrderInputVw.InputPriceType);
-                    if (combination .needProtection)
+                    if (combination != null && combination .needProtection)
                     {
-                        if (curOrderInputDirection== TTORATstpDirectionType.TORA_TSTP_D_Buy|| curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_SmartBuy)
+                        if (curOrderInputDirection== TTORATstpDirectionType.TORA_TSTP_D_Buy|| curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_SmartBuy
+                            || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy)
                         {
                             price = pMarket.UpperLmtPrice;
                         }
@@ -1651,13 +1652,14 @@ namespace Jallazo.MyAsset
                         var combination = GetUsingCombination(creditOrderInputVw.InputPriceType);
                         if (combination != null)
                         {
-                            // When the price type needs protection, buy and smart buy start at the
-                            // upper limit price and every other direction starts at the lower
+                            // When the price type needs protection, buy, smart buy and credit buy start
+                            // at the upper limit price and every other direction starts at the lower
                             // limit price. Otherwise the start price is the last price.
                             if (combination.needProtection)
                             {
                                 if (curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_Buy 
-                                    || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_SmartBuy)
+                                    || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_SmartBuy
+                                    || curOrderInputDirection == TTORATstpDirectionType.TORA_TSTP_D_CreditBuy)
                                 {
                                     initPrice = pMarket.UpperLmtPrice;
                                 }
@@ -1864,8 +1866,8 @@ namespace Jallazo.MyAsset
         internal void SetSellPosition(AppCreditPositionData pPosition)
         {
             if (pPosition == null) return;
-            mInterestedPosition = pPosition;
             this.doSwitchDirection(TTORATstpDirectionType.TORA_TSTP_D_Sell);
+            mInterestedPosition = pPosition;
 
             //查找SecurityID
             var s = mCreditSecuritySrc.Find(x => x.SecurityID == pPosition.SecurityID && x.ExchangeID == pPosition.ExchangeID);
@@ -2068,6 +2070,7 @@ namespace Jallazo.MyAsset
                 }
                 else
                 {
+                    mInterestedPosition = null;
                     creditOrderInputVw.UpdateMaxVolume(0, TTORATstpDirectionType.TORA_TSTP_D_Sell);
                 }
             }
