@@ -349,6 +349,7 @@ namespace Jallazo.MyAsset
                                         AppLiShiStockTradeDataItem tradeData = new AppLiShiStockTradeDataItem(orderData.fillData);
                                         // Fills are keyed by PmKey, so a repeated fill replaces
                                         // the earlier row instead of adding a new one.
+                                        bool isNewFill = !this.toraTradeSrc.Keys.Contains(orderData.fillData.PmKey);
                                         this.toraTradeSrc[orderData.fillData.PmKey] = tradeData;
 
                                         // The owning order is looked up by ServerId and OrderSysId
@@ -360,10 +361,12 @@ namespace Jallazo.MyAsset
                                         this.toraOrderSrc.TryGetValue(key, out orderInfo);
                                         if (orderInfo != null)
                                         {
-                                            // Order turnover is added to on every fill, so the
-                                            // same fill delivered twice is counted twice here,
-                                            // even though toraTradeSrc keeps only one row for it.
-                                            orderInfo.Turnover += (decimal)orderData.fillData.TradeMoney;
+                                            // Order turnover is added to only for a fill not yet
+                                            // held in toraTradeSrc, so a repeated fill counts once.
+                                            if (isNewFill)
+                                            {
+                                                orderInfo.Turnover += (decimal)orderData.fillData.TradeMoney;
+                                            }
                                             isStockOrderUpdated = true;
                                             isStockTradeUpdated = true;
                                         }
