@@ -397,6 +397,8 @@ namespace Jallazo.MyAsset
             // Setting isStop tells the worker loops to finish. The option view and the presenter
             // are then released.
             this.isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             this.optionVw.ParentDisposed();
             this.presenter?.Dispose();
         }
@@ -609,6 +611,7 @@ namespace Jallazo.MyAsset
                     this.creditRepaymentSrc.Clear();
                     this.creditTradePoolSrc.Clear();
                     this.creditTradePoolTempSrc.Clear();
+                    this.creditProfitSrc.Clear();
                     // 隐藏融资融券页面
                     this.creditPage.PageVisible = false;
 
