@@ -337,6 +337,8 @@ namespace Jallazo.MyAsset
         {
             // The stop flag is raised before the option view and presenter are torn down.
             isStop = true;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             this.optionVw.ParentDisposed();
             this.presenter?.Dispose();
         }
@@ -522,6 +524,7 @@ namespace Jallazo.MyAsset
                         this.creditRepaymentSrc.Clear();
                         this.creditTradePoolSrc.Clear();
                         this.creditTradePoolTempSrc.Clear();
+                        this.creditProfitSrc.Clear();
                         this.creditPage.PageVisible = false;
                         if (Global.LoginedStockUserId == null && Global.LoginedFutureUserId == null)
                             this.LytManager.ClosePage("资产", "当日信息查询");
