@@ -191,12 +191,15 @@ namespace Jallazo.MyAsset
                     // rather than replaced. This needs DataSource to already hold a
                     // List<AppToraOrderActionData>. After DisposeGuiDataSource it is null, and the
                     // cast fails into the catch below.
-                    List<AppToraOrderActionData> l = (List < AppToraOrderActionData > )this.bsStockCancleOrder.DataSource;
-                    l.Clear();
-                    l.AddRange(ToraOrderActionDataList);
-                    toraOrderActionLst.Clear();
-                    toraOrderActionLst.AddRange(ToraOrderActionDataList);           
-                    this.gridViewStockCancleOrder.RefreshData();
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        List<AppToraOrderActionData> l = (List < AppToraOrderActionData > )this.bsStockCancleOrder.DataSource;
+                        l.Clear();
+                        l.AddRange(ToraOrderActionDataList);
+                        toraOrderActionLst.Clear();
+                        toraOrderActionLst.AddRange(ToraOrderActionDataList);           
+                        this.gridViewStockCancleOrder.RefreshData();
+                    }));
                 }
                 catch (Exception ex)
                 {
@@ -225,12 +228,15 @@ namespace Jallazo.MyAsset
                         }
                     }
 
-                    List<AppToraOrderActionData> l = (List<AppToraOrderActionData>)this.bsCreditCancleOrder.DataSource;
-                    l.Clear();
-                    l.AddRange(ToraOrderActionDataList);
-                    creditOrderActionLst.Clear();
-                    creditOrderActionLst.AddRange(ToraOrderActionDataList);
-                    this.gridViewCreditCancleOrder.RefreshData();
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        List<AppToraOrderActionData> l = (List<AppToraOrderActionData>)this.bsCreditCancleOrder.DataSource;
+                        l.Clear();
+                        l.AddRange(ToraOrderActionDataList);
+                        creditOrderActionLst.Clear();
+                        creditOrderActionLst.AddRange(ToraOrderActionDataList);
+                        this.gridViewCreditCancleOrder.RefreshData();
+                    }));
                 }
                 catch (Exception ex)
                 {
