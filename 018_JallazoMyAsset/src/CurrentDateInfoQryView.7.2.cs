@@ -327,6 +327,7 @@ namespace Jallazo.MyAsset
             {
                 #region 股票持仓
                 AppCommonPositionData[] toraTodayPositionData = presenter.LoadPositions(false).ToArray();
+                toraPositionSrc.Clear();
                 for (int i = 0; i < toraTodayPositionData.Length; i++)
                 {
                     // The row is kept when Position0Displayed is off, or when Position > 0.
