@@ -23,6 +23,7 @@ namespace Jallazo.MyAsset
         private Jallazo.MyAsset.historyQry.HistoryCreditDataView hstyCreditView = null;
         private Jallazo.MyAsset.historyQry.HistoryOptionDataView hstyOptionView = null;
         private Jallazo.Framework.CommonPart.HistoryQueryProgressForm progressForm;
+        private int _progressViewKind = -1;
 
         /// <summary>
         /// 最近一次进度回调累计的已加载条数
@@ -350,6 +351,7 @@ namespace Jallazo.MyAsset
             // loaded count starts again from zero.
             CloseProgressForm();
             _lastLoadedCount = 0;
+            _progressViewKind = tpMarket.SelectedPage == pgStock ? 0 : tpMarket.SelectedPage == pgCredit ? 1 : tpMarket.SelectedPage == pgOption ? 2 : -1;
 
             progressForm = new Jallazo.Framework.CommonPart.HistoryQueryProgressForm();
             progressForm.SetQueryTitle(title);
@@ -364,12 +366,12 @@ namespace Jallazo.MyAsset
 
         private void ProgressForm_CancelRequested(object sender, EventArgs e)
         {
-            // Cancel goes to the view of the tab that is selected now.
-            if (tpMarket.SelectedPage == pgStock)
+            // Cancel goes to the view whose query opened the progress window.
+            if (_progressViewKind == 0)
                 hstyStockView.CancelQuery();
-            else if (tpMarket.SelectedPage == pgCredit)
+            else if (_progressViewKind == 1)
                 hstyCreditView.CancelQuery();
-            else if (tpMarket.SelectedPage == pgOption)
+            else if (_progressViewKind == 2)
                 hstyOptionView.CancelQuery();
         }
 
@@ -388,9 +390,10 @@ namespace Jallazo.MyAsset
                 return;
             }
 
-            // The progress window closes on success, error and cancel alike, before any message
-            // box, so the two windows never stay up together.
-            CloseProgressForm();
+            // The progress window of this query closes on success, error and cancel alike, before
+            // any message box.
+            if (viewKind == _progressViewKind)
+                CloseProgressForm();
 
             bool showingThisResult = IsShowingQueriedPage(viewKind);
 
@@ -656,6 +659,7 @@ namespace Jallazo.MyAsset
             timer?.Stop();
             timer?.Dispose();
             timer = null;
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
 
             // 视图销毁时，关闭进度窗口并请求取消当前页的后台查询
             CloseProgressForm();
