@@ -136,7 +136,7 @@ namespace Jallazo.MyAsset
                     // Frozen stock funds add up three parts per record: cash, undelivered frozen
                     // cash and frozen commission.
                     totalDjzj = data.Sum(x => x.FrozenCash + x.UnDeliveredFrozenCash + x.FrozenCommion);
-                    totalKyzj = data.Sum(x => x.AssetAvailable) + jdAvailbel;
+                    totalKyzj = data.Sum(x => x.AssetAvailable) + (data.Find(x => x.AssetJDAvailable > 0)?.AssetJDAvailable ?? 0);
                     totalKqzj = data.Sum(x => x.AssetWithdrawable);
                 }
                 if (!creditGoes)
@@ -450,11 +450,11 @@ namespace Jallazo.MyAsset
                 //记录当前首行可视节点
                 int topVisibleNodeIndex = TreeAsset.TopVisibleNodeIndex;
                 // -1 means no node had focus, so focus is not restored afterwards.
-                int focusNodeID = -1;
+                object focusNodeID = null;
                 //记录当前焦点
                 if (TreeAsset.FocusedNode != null)
                 {
-                    focusNodeID = TreeAsset.FocusedNode.Id;
+                    focusNodeID = TreeAsset.FocusedNode.GetValue("Id");
                 }
 
                 //更新到TreeList的数据源
@@ -472,9 +472,9 @@ namespace Jallazo.MyAsset
                     // Scroll position is restored after expansion so that the same top row index
                     // is shown again.
                     TreeAsset.TopVisibleNodeIndex = topVisibleNodeIndex;
-                    if (focusNodeID != -1)
+                    if (focusNodeID != null)
                     {
-                        TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focusNodeID);
+                        TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focusNodeID);
                     }
                 }
             }));
