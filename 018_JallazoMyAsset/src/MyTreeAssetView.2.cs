@@ -135,9 +135,9 @@ namespace Jallazo.MyAsset
                     // Frozen stock cash is the sum of frozen cash, undelivered frozen cash and
                     // frozen commission.
                     currentFrozenCash = data.Sum(x => x.FrozenCash + x.UnDeliveredFrozenCash + x.FrozenCommion);
-                    // jdAvailbel here holds whatever the last non-empty branch above assigned, not
-                    // necessarily the stock value.
-                    currentEnableManageValue = data.Sum(x => x.AssetAvailable) + jdAvailbel;
+                    // The stock extra amount is taken again here, because jdAvailbel may have been
+                    // overwritten by the credit or option branch above.
+                    currentEnableManageValue = data.Sum(x => x.AssetAvailable) + (data.Find(x => x.AssetJDAvailable > 0)?.AssetJDAvailable ?? 0);
                     currentEnableDepositValue = data.Sum(x => x.AssetWithdrawable);
                 }
                 if (!creditGoes)
@@ -212,8 +212,8 @@ namespace Jallazo.MyAsset
                     assetDataList.Add(node4);
                 }
 
-                // This total adds stock, credit and futures only.
-                double currentProfitTotal = currentProfit + currentProfitCredit + currentProfitFuture;
+                // This total adds stock, credit, futures and options.
+                double currentProfitTotal = currentProfit + currentProfitCredit + currentProfitFuture + currentProfitOption;
                 string assetProfitPrice = PadRightWhileDouble("当日盈亏:", 5, '\0') + currentProfitTotal.ToString("#,##0.00");
                 TreeAssetNode profitNode = new TreeAssetNode(assetProfitPrice, "2", "", "");//总当日盈亏
                 assetDataList.Add(profitNode);
@@ -411,11 +411,10 @@ namespace Jallazo.MyAsset
                 // row sits at each visible index.
                 int topVisibleNodeIndex = TreeAsset.TopVisibleNodeIndex;
                 //选中的节点
-                int focusID = -1;
+                object focusID = null;
                 if (TreeAsset.FocusedNode != null)
                 {
-                    // This is the tree node's own Id, not the row's "Id" field.
-                    focusID = TreeAsset.FocusedNode.Id;
+                    focusID = TreeAsset.FocusedNode.GetValue("Id");
                 }
                 #endregion
                 // The same list instance is reassigned on each refresh, and RefreshDataSource
@@ -430,9 +429,9 @@ namespace Jallazo.MyAsset
                 });
                 TreeAsset.TopVisibleNodeIndex = topVisibleNodeIndex;
                 //重绑保持选中的节点
-                if (focusID != -1)
+                if (focusID != null)
                 {
-                    TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focusID);
+                    TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focusID);
                 }
             }));
         }
