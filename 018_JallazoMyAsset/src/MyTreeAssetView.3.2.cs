@@ -64,9 +64,9 @@ namespace Jallazo.MyAsset
                         TreeAssetNode leftNode1 = new TreeAssetNode("快速柜台", "0", "", "");
                         assetDataList.Add(leftNode1);
 
-                        // This repeats the value of totalAsset1 but feeds node "1", which the
-                        // per-server rows and the classify layout use as their parent.
-                        double totalAsset = data.Sum(x => x.TotalAsset) + availableCash;
+                        // Node "1" holds the fast-counter assets without the regular-counter cash
+                        // of totalAsset1; the per-server rows and the classify layout use it as their parent.
+                        double totalAsset = data.Sum(x => x.TotalAsset);
                         string totalAssetString = PadRightWhileDouble("总资产:", 20) + totalAsset.ToString("#,##0.00");
                         TreeAssetNode totalAssetNode = new TreeAssetNode(totalAssetString, "1", level, "");
                         assetDataList.Add(totalAssetNode);
@@ -457,10 +457,10 @@ namespace Jallazo.MyAsset
                         });
                         int firstVisibleNodeIndex = TreeAsset.TopVisibleNodeIndex;
                         
-                        int selectidsIndex = -1;
+                        object selectidsIndex = null;
                         if(TreeAsset.FocusedNode != null)
                         {
-                            selectidsIndex = TreeAsset.FocusedNode.Id;
+                            selectidsIndex = TreeAsset.FocusedNode.GetValue("Id");
                         }
                         // The tree is bound to the same list instance that was refilled above.
                         // RefreshDataSource makes it reload the new contents.
@@ -475,10 +475,10 @@ namespace Jallazo.MyAsset
                         // The scroll position is set back after re-expanding, so the restored
                         // index refers to the same set of visible rows.
                         TreeAsset.TopVisibleNodeIndex = firstVisibleNodeIndex;
-                        // -1 marks "nothing was focused". In that case the focus is not touched.
-                        if (selectidsIndex != -1)
+                        // null marks "nothing was focused". In that case the focus is not touched.
+                        if (selectidsIndex != null)
                         {
-                            TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", selectidsIndex);
+                            TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(selectidsIndex);
                         }
                         // On the first unclassified load, any state restored above is replaced:
                         // the tree shows only the top level. The flag is then cleared, so later
