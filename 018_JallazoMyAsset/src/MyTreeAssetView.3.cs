@@ -52,15 +52,15 @@ namespace Jallazo.MyAsset
 						double val = data.Sum((AppCreditRealTimeCreditInfoData x) => x.TotalAsset) + num;
 						string text2 = PadRightWhileDouble("总资产:", 20);
 						string text3 = text2 + val.ToString("#,##0.00");
-						// "1001" is a top-level row outside both counter groups. It carries the
-						// same value as node "1".
+						// "1001" is a top-level row outside both counter groups. It carries node
+						// "1" plus the regular-counter cash.
 						TreeAssetNode item = new TreeAssetNode(text3, "1001", "", "刷新");
 						assetDataList.Add(item);
 						// Node id "0" is the fast-counter group. Rows given parent "0" appear
 						// under it.
 						TreeAssetNode item2 = new TreeAssetNode("快速柜台", "0");
 						assetDataList.Add(item2);
-						double val2 = data.Sum((AppCreditRealTimeCreditInfoData x) => x.TotalAsset) + num;
+						double val2 = data.Sum((AppCreditRealTimeCreditInfoData x) => x.TotalAsset);
 						string text4 = PadRightWhileDouble("总资产:", 20);
 						string text5 = text4 + val2.ToString("#,##0.00");
 						TreeAssetNode item3 = new TreeAssetNode(text5, "1", text);
@@ -420,11 +420,11 @@ namespace Jallazo.MyAsset
 							assetDataList.Add(item54);
 						}
 						// The regular-counter group "18" has a single cash row. Its value comes
-						// from the same server entry that was added to the fast-counter totals.
+						// from the same server entry that was added to the top-level total.
 						TreeAssetNode item55 = new TreeAssetNode("普通柜台", "18");
 						assetDataList.Add(item55);
 						// num has not changed since it was first read, so this row shows the same
-						// AssetJDAvailable value that was included in rows "1001" and "1".
+						// AssetJDAvailable value that was included in row "1001".
 						if (appCreditRealTimeCreditInfoData != null)
 						{
 							num = appCreditRealTimeCreditInfoData.AssetJDAvailable;
@@ -449,11 +449,11 @@ namespace Jallazo.MyAsset
 							ids.Add(n.GetValue("Id"));
 						});
 						int topVisibleNodeIndex = TreeAsset.TopVisibleNodeIndex;
-						// -1 marks that no node was focused.
-						int num3 = -1;
+						// null marks that no node was focused.
+						object num3 = null;
 						if (TreeAsset.FocusedNode != null)
 						{
-							num3 = TreeAsset.FocusedNode.Id;
+							num3 = TreeAsset.FocusedNode.GetValue("Id");
 						}
 						TreeAsset.DataSource = assetDataList;
 						TreeAsset.RefreshDataSource();
@@ -465,9 +465,9 @@ namespace Jallazo.MyAsset
 							TreeAsset.FindNodeByKeyID(id)?.Expand(refreshBestHeight: false);
 						});
 						TreeAsset.TopVisibleNodeIndex = topVisibleNodeIndex;
-						if (num3 != -1)
+						if (num3 != null)
 						{
-							TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", num3);
+							TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(num3);
 						}
 						// The first load in each mode ignores the restored expansion and collapses
 						// to the top level. The flag is cleared, so this happens only once.
