@@ -487,10 +487,9 @@ namespace Jallazo.MyAsset
                             // has a ServerId, and PositionProfit is used otherwise.
                             if (!string.IsNullOrEmpty(item.ServerId))
                             {
-                                // The per-node formula subtracts UnDeliveredMoney and has no
-                                // PreUnDeliveredMoney term. Because of that, node rows need not
-                                // add up to the group's daily-profit row.
-                                double optionYk = item.AssetTotal - item.PreDeposit - item.LastMarketValue - item.Deposit + item.Withdraw - item.UnDeliveredMoney;
+                                // The per-node formula subtracts PreUnDeliveredMoney, as the
+                                // group's daily-profit row does, so node rows add up to it.
+                                double optionYk = item.AssetTotal - item.PreDeposit - item.LastMarketValue - item.Deposit + item.Withdraw - item.PreUnDeliveredMoney;
                                 name = PadRightWhileDouble(GetNodeDescription(item.ServerId, ApiLoginType.Option) + ":", 20);
                                 string optionYkStr = name + optionYk.ToString("#,##0.00");
 
@@ -754,12 +753,12 @@ namespace Jallazo.MyAsset
                     }
                     //记录第一个可见节点的索引
                     int index = TreeAsset.TopVisibleNodeIndex;
-                    // -1 means nothing is focused, and focus is then left as the rebinding sets
+                    // null means nothing is focused, and focus is then left as the rebinding sets
                     // it.
-                    int focusedId = -1;
+                    object focusedId = null;
                     if (TreeAsset.FocusedNode != null)
                     {//如果有节点被选中
-                        focusedId = TreeAsset.FocusedNode.Id;
+                        focusedId = TreeAsset.FocusedNode.GetValue("Id");
                     }
 
                     // Setting DataSource and calling RefreshDataSource makes the tree read the
@@ -770,9 +769,9 @@ namespace Jallazo.MyAsset
                     circle.ForEach(id => TreeAsset.FindNodeByKeyID(id)?.Expand());
                     TreeAsset.TopVisibleNodeIndex = index;
 
-                    if (focusedId != -1)
+                    if (focusedId != null)
                     {
-                        TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focusedId);
+                        TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focusedId);
                     }
 
                     // On the first load of the plain layout, the tree is collapsed down to the
