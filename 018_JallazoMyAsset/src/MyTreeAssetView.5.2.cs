@@ -301,10 +301,9 @@ namespace Jallazo.MyAsset
                     // branches on the first record only.
                     if (!string.IsNullOrEmpty(j.ServerId))
                     {
-                        // Per server, undelivered money is subtracted, whereas the group total
-                        // subtracts PreUnDeliveredMoney instead. The child rows can therefore
-                        // differ from their parent by that difference.
-                        double mkValueSh5 = j.AssetTotal - j.PreDeposit - j.LastMarketValue - j.Deposit + j.Withdraw - j.UnDeliveredMoney;
+                        // Per server, PreUnDeliveredMoney is subtracted, as in the group total,
+                        // so the child rows add up to their parent.
+                        double mkValueSh5 = j.AssetTotal - j.PreDeposit - j.LastMarketValue - j.Deposit + j.Withdraw - j.PreUnDeliveredMoney;
                         string p25 = PadRightWhileDouble(GetNodeDescription(j.ServerId, ApiLoginType.Stk) + ":", 20, '\0');
                         string t25 = p25 + mkValueSh5.ToString("#,##0.00");
                         TreeAssetNode secondNode5 = new TreeAssetNode(t25, secondId5, "505", "");
@@ -512,12 +511,10 @@ namespace Jallazo.MyAsset
                 // The scroll position is restored by index. If rows were added or removed, the
                 // view may land on different rows.
                 int topIndex = TreeAsset.TopVisibleNodeIndex;
-                int focuid = -1;
+                object focuid = null;
                 if (TreeAsset.FocusedNode != null)
                 {
-                    // Focus is stored as the tree node's own Id and later searched for as a value
-                    // of the "ID" field.
-                    focuid = TreeAsset.FocusedNode.Id;
+                    focuid = TreeAsset.FocusedNode.GetValue("Id");
                 }
                 TreeAsset.DataSource = assetDataList;
                 TreeAsset.RefreshDataSource();
@@ -525,9 +522,9 @@ namespace Jallazo.MyAsset
                 // null.
                 ids.ForEach(id => { TreeAsset.FindNodeByKeyID(id)?.Expand(); });
                 TreeAsset.TopVisibleNodeIndex = topIndex;
-                if (focuid != -1)
+                if (focuid != null)
                 {
-                    TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focuid);
+                    TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focuid);
                 }
                 // The first fill in non-classify mode collapses everything to the top level,
                 // overriding whatever expansion was just restored. The flag makes this happen only
