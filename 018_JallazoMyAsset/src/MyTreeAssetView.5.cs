@@ -314,9 +314,9 @@ namespace Jallazo.MyAsset
 
 
                     var topVisibleNodeIndex = TreeAsset.TopVisibleNodeIndex;
-                    var focusedNodeId = -1;
+                    object focusedNodeId = null;
                     if (TreeAsset.FocusedNode != null)
-                        focusedNodeId = TreeAsset.FocusedNode.Id;
+                        focusedNodeId = TreeAsset.FocusedNode.GetValue("Id");
 
                     TreeAsset.DataSource = assetDataList;
                     TreeAsset.RefreshDataSource();
@@ -326,9 +326,9 @@ namespace Jallazo.MyAsset
                         TreeAsset.FindNodeByKeyID(id)?.Expand(false);
                     });
                     TreeAsset.TopVisibleNodeIndex = topVisibleNodeIndex;
-                    if (focusedNodeId != -1)
+                    if (focusedNodeId != null)
                     {
-                        TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focusedNodeId);
+                        TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focusedNodeId);
                     }
                     // Runs once per mode. The first refresh collapses to the top level, and
                     // classified mode also opens "500". Clearing the flag leaves later layouts to
