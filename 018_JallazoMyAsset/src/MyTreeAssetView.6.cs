@@ -378,8 +378,8 @@ namespace Jallazo.MyAsset
                 // The scroll position and focused node are captured now, before rebinding, and set
                 // again after the refresh.
                 int topidx = TreeAsset.TopVisibleNodeIndex;
-                int exNodeIndex = -1;
-                if (TreeAsset.FocusedNode != null) exNodeIndex = TreeAsset.FocusedNode.Id;
+                object exNodeId = null;
+                if (TreeAsset.FocusedNode != null) exNodeId = TreeAsset.FocusedNode.GetValue("Id");
                 TreeAsset.DataSource = assetDataList;
                 TreeAsset.RefreshDataSource();
 
@@ -390,8 +390,8 @@ namespace Jallazo.MyAsset
                     node?.Expand();
                 });
                 TreeAsset.TopVisibleNodeIndex = topidx;
-                if (exNodeIndex != -1)
-                    TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", exNodeIndex);
+                if (exNodeId != null)
+                    TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(exNodeId);
 
                 // This runs after the restore, so the first load in each mode starts collapsed
                 // (classify mode with "1", "2" and "3" opened). Clearing the flag lets later
