@@ -137,11 +137,11 @@ namespace Jallazo.MyAsset
                 List<object> expandedIds = new List<object>();
                 TreeAsset.GetNodeList().FindAll(n => n.Expanded).ForEach(n => expandedIds.Add(n.GetValue("Id")));
                 int topVisibleIndex = TreeAsset.TopVisibleNodeIndex;
-                int focusedId = -1;
-                // Focus is remembered by the tree's internal node id but restored by looking up
-                // the "ID" field value, so the two must agree for focus to land on the same row.
+                object focusedId = null;
+                // Focus is remembered and restored by the "Id" key field value, so it lands on
+                // the same row after the rebind.
                 if (TreeAsset.FocusedNode != null)
-                    focusedId = TreeAsset.FocusedNode.Id;
+                    focusedId = TreeAsset.FocusedNode.GetValue("Id");
 
                 TreeAsset.DataSource = assetDataList;
                 TreeAsset.RefreshDataSource();
@@ -150,8 +150,8 @@ namespace Jallazo.MyAsset
                 // null-conditional call.
                 expandedIds.ForEach(id => TreeAsset.FindNodeByKeyID(id)?.Expand());
                 TreeAsset.TopVisibleNodeIndex = topVisibleIndex;
-                if (focusedId != -1)
-                    TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focusedId);
+                if (focusedId != null)
+                    TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focusedId);
 
                 // The first load in each mode collapses the tree once; later refreshes keep the
                 // user's restored expansion. In classified mode the first three top-level figures
