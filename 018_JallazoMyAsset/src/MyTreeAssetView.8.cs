@@ -97,8 +97,8 @@ namespace Jallazo.MyAsset
             OnChangeDisplayClick?.Invoke(sender, e);
         }
         /// <summary>
-        /// This can run more than once. Columns are cleared first, but the event handlers are added
-        /// again each time, so repeated calls make each handler fire several times.
+        /// This can run more than once. Columns are cleared first, and the event handlers are
+        /// detached before being added, so each handler stays attached only once.
         /// </summary>
         public void InitColumnData(AppAssetType type)
         {
@@ -180,6 +180,11 @@ namespace Jallazo.MyAsset
             // Multi-select is enabled, but the focused-row and focused-cell appearance is turned
             // off in InitGui, so selection is not shown visibly.
             this.TreeAsset.OptionsSelection.MultiSelect = true;
+            TreeAsset.AfterExpand -= new NodeEventHandler(TreeAsset_AfterExpand);
+            this.TreeAsset.AfterCollapse -= new NodeEventHandler(TreeAsset_AfterCollapse);
+            TreeAsset.MouseClick -= new MouseEventHandler(TreeAssetList_Click);
+            this.TreeAsset.CustomDrawNodeCell -= TreeList_CustomDrawNodeCell;
+            this.TreeAsset.MouseMove -= TreeAsset_MouseMove;
             TreeAsset.AfterExpand += new NodeEventHandler(TreeAsset_AfterExpand);
             this.TreeAsset.AfterCollapse += new NodeEventHandler(TreeAsset_AfterCollapse);
             TreeAsset.MouseClick += new MouseEventHandler(TreeAssetList_Click);
@@ -189,6 +194,7 @@ namespace Jallazo.MyAsset
             // reflects the initial column width.
             columeLength = TreeAsset.Columns[0].VisibleWidth;
 
+            this.myTip.GetActiveObjectInfo -= MyTip_GetActiveObjectInfo;
             this.myTip.GetActiveObjectInfo += MyTip_GetActiveObjectInfo;
             if (type == AppAssetType.AllAssetType)
             {
