@@ -181,6 +181,11 @@ namespace Jallazo.MyAsset
             TreeAsset.KeyFieldName = keyFieldName;
             TreeAsset.ParentFieldName = parentFieldName;
             TreeAsset.OptionsSelection.MultiSelect = true;
+            TreeAsset.AfterExpand -= TreeAsset_AfterExpand;
+            TreeAsset.AfterCollapse -= TreeAsset_AfterCollapse;
+            TreeAsset.MouseClick -= TreeAssetList_Click;
+            TreeAsset.CustomDrawNodeCell -= TreeList_CustomDrawNodeCell;
+            TreeAsset.MouseMove -= TreeAsset_MouseMove;
             TreeAsset.AfterExpand += new NodeEventHandler(TreeAsset_AfterExpand);
             TreeAsset.AfterCollapse += TreeAsset_AfterCollapse;
             TreeAsset.MouseClick += new MouseEventHandler(TreeAssetList_Click);
@@ -188,6 +193,7 @@ namespace Jallazo.MyAsset
             TreeAsset.MouseMove += TreeAsset_MouseMove;
             // Records the first column's width right after the columns are added.
             columeLength = TreeAsset.Columns[0].VisibleWidth;
+            myTip.GetActiveObjectInfo -= MyTip_GetActiveObjectInfo;
             myTip.GetActiveObjectInfo += MyTip_GetActiveObjectInfo;
 
             if (type == AppAssetType.ALL)
