@@ -698,10 +698,10 @@ namespace Jallazo.MyAsset
 
             MethodInvoker action = delegate
             {
-                // After this line the grid and curFundSerials share one list object rather than a
-                // copy. Any later Clear or AddRange on the cache changes what the grid shows at
-                // its next refresh.
-                this.bsFundSerials.DataSource = this.curFundSerials;
+                // After this line the grid holds its own copy of curFundSerials, so a later Clear
+                // or AddRange on the cache does not change what the grid shows until it is
+                // refilled.
+                this.bsFundSerials.DataSource = this.curFundSerials.ToList();
                 this.gvOptFundSerials.RefreshData();
                 this.vw_parent.EnableToolButtons();
             };
