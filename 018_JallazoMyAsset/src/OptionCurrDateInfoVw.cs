@@ -690,7 +690,7 @@ namespace Jallazo.MyAsset
         {
         }
         /// <summary>
-        /// Replaces the cached transfers and binds the cache list itself to the grid. The posted
+        /// Replaces the cached transfers and binds a copy of the cache list to the grid. The posted
         /// delegate also re-enables the parent's tool buttons.
         /// </summary>
         public void UpdateOptionFundSerials(List<AppOptionDepositeData> data)
@@ -699,7 +699,7 @@ namespace Jallazo.MyAsset
             curFundSerials.AddRange(data);
             MethodInvoker m = delegate ()
             {
-                bsFundSerials.DataSource = curFundSerials;
+                bsFundSerials.DataSource = curFundSerials.ToList();
                 gvOptFundSerials.RefreshData();
                 vw_parent.EnableToolButtons();
             };
@@ -993,8 +993,8 @@ namespace Jallazo.MyAsset
             }
             total.BuyAmount = Math.Round(total.BuyAmount, 2);
             total.SellAmount = Math.Round(total.SellAmount, 2);
-            // TotalTurnover holds the rounded buy amount minus the rounded sell amount.
-            total.TotalTurnover = Math.Round(total.BuyAmount - total.SellAmount, 2);
+            // TotalTurnover holds the rounded buy amount plus the rounded sell amount.
+            total.TotalTurnover = Math.Round(total.BuyAmount + total.SellAmount, 2);
             total.TradeProfit = Math.Round(total.TradeProfit, 2);
             curTradeSmyPkg.Total = total;
 
@@ -1266,8 +1266,8 @@ namespace Jallazo.MyAsset
         }
 
         /// <summary>
-        /// Runs on the caller's thread and fills the caches before any GUI work. Each grid update
-        /// is posted afterwards with BeginInvoke, which needs a created handle.
+        /// Runs on the caller's thread. Trades and positions are cached on the GUI thread, where the
+        /// summary is also rebuilt. Each grid update is posted with BeginInvoke, which needs a created handle.
         /// </summary>
         private void loadTradeData()
         {
@@ -1305,13 +1305,13 @@ namespace Jallazo.MyAsset
             this.BeginInvoke(deleControl);
 
             var trades = presenter.GetOptionTrades();
-            curTrades.Clear();
-            foreach (var trade in trades)
-            {
-                curTrades[trade.PrimaryKey] = trade;
-            }
             deleControl = delegate ()
             {
+                curTrades.Clear();
+                foreach (var trade in trades)
+                {
+                    curTrades[trade.PrimaryKey] = trade;
+                }
                 var boundList = (List<AppOptionTradeData>)bsTrades.DataSource;
                 boundList.Clear();
                 boundList.AddRange(curTrades.Values);
@@ -1335,10 +1335,10 @@ namespace Jallazo.MyAsset
             this.BeginInvoke(deleControl);
 
             var positions = presenter.GetOptionPositions();
-            curPositions.Clear();
-            curPositions.AddRange(positions);
             deleControl = delegate ()
             {
+                curPositions.Clear();
+                curPositions.AddRange(positions);
                 var boundList = (List<AppOptionPositionData>)bsPositions.DataSource;
                 boundList.Clear();
                 boundList.AddRange(curPositions);
@@ -1350,11 +1350,11 @@ namespace Jallazo.MyAsset
             // UpdateOptionFundSerials.
             presenter.OptionCQCReqQryFundSerial();
 
-            // The summary is rebuilt here, off the GUI thread, after trades and positions are in
-            // place. Only the binding is posted.
-            RebuildTradeSmy();
+            // The summary is rebuilt on the GUI thread, after trades and positions are in
+            // place, and then bound.
             deleControl = delegate ()
             {
+                RebuildTradeSmy();
                 bindTradeSmyData();
             };
             this.BeginInvoke(deleControl);
