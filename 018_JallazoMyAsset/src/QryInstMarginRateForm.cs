@@ -166,6 +166,8 @@ namespace Jallazo.MyAsset
                 // BeginInvoke; the rate is stored before that, on the calling thread.
                 this.BeginInvoke(new Action(() =>
                 {
+                    if (LKFutureSecurity == null || LKFutureSecurity.SecurityId != ctpInstMarginRate.InstrumentID)
+                        return;
                     AppMarketData market = PresenterHelper.FindFutureCacheMarket(ctpInstMarginRate.InstrumentID);
                     // The rate is shown as a percentage, e.g. 0.12 shows as "12%".
                     lcMarginRate.Text = (ctpInstMarginRate.LongMarginRatioByMoney * 100).ToString() + "%";
@@ -191,6 +193,9 @@ namespace Jallazo.MyAsset
             {
                 this.BeginInvoke(new Action(() =>
                 {
+                    if (instMarginRate == null || LKFutureSecurity == null
+                        || LKFutureSecurity.SecurityId != data.SecurityId)
+                        return;
                     int i = 0;
                     int.TryParse(teVolume.Text, out i);
                     if (i < 0)
