@@ -87,8 +87,8 @@ namespace Jallazo.MyAsset
             this.teDepositeMny.EditValue = "";
             this.teDepositeMny.Location = new System.Drawing.Point(22, 199);
             this.teDepositeMny.Name = "teDepositeMny";
-            this.teDepositeMny.Properties.NullText = "请输入密码";
-            this.teDepositeMny.Properties.UseSystemPasswordChar = true;
+            this.teDepositeMny.Properties.NullText = "请输入金额";
+            this.teDepositeMny.Properties.UseSystemPasswordChar = false;
             this.teDepositeMny.Size = new System.Drawing.Size(1206, 20);
             this.teDepositeMny.StyleController = this.layoutControl1;
             this.teDepositeMny.TabIndex = 4;
@@ -100,8 +100,8 @@ namespace Jallazo.MyAsset
             this.teWithdrawable.Location = new System.Drawing.Point(22, 160);
             this.teWithdrawable.Name = "teWithdrawable";
             this.teWithdrawable.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.teWithdrawable.Properties.NullText = "请输入密码";
-            this.teWithdrawable.Properties.UseSystemPasswordChar = true;
+            this.teWithdrawable.Properties.NullText = "";
+            this.teWithdrawable.Properties.UseSystemPasswordChar = false;
             this.teWithdrawable.Size = new System.Drawing.Size(1206, 18);
             this.teWithdrawable.StyleController = this.layoutControl1;
             this.teWithdrawable.TabIndex = 4;
