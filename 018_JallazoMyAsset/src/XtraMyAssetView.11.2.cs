@@ -482,7 +482,7 @@ namespace Jallazo.MyAsset
                                     {
                                         buy_spare_time = ">100";
                                     }
-                                    else if (side.ToString() == EnumSecurityOpenDirection.Buy.GetHashCode().ToString())
+                                    else if (side == (char)EnumSecurityOpenDirection.Buy)
                                     {
                                         buy_spare_time = buy_spare_days.ToString();
                                     }
@@ -494,7 +494,7 @@ namespace Jallazo.MyAsset
                                     // security, while the side comes from the first.
                                     char loopmode = tmpList.LastOrDefault().LoopMode;
 
-                                    if (side.ToString() == EnumSecurityOpenDirection.Sell.GetHashCode().ToString() || isReverseReturn)
+                                    if (side == (char)EnumSecurityOpenDirection.Sell || isReverseReturn)
                                     {
                                         if (isReverseReturn == false)
                                         {
@@ -569,7 +569,7 @@ namespace Jallazo.MyAsset
                                 }
 
 
-                                if (side.ToString() == EnumSecurityOpenDirection.Sell.GetHashCode().ToString() || isReverseReturn)
+                                if (side == (char)EnumSecurityOpenDirection.Sell || isReverseReturn)
                                 {
 
                                     if (isReverseReturn == false)
