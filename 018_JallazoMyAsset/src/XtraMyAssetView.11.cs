@@ -209,7 +209,7 @@ namespace Jallazo.MyAsset
                 reloadRepurchaseBond = false;
                 if (bond != null)
                 {
-                    List<AppCommonFillData> orderTrades = this.presenter.LoadTrades( false).FindAll(t => (t.OrderSysId == x.OrderSysID));
+                    List<AppCommonFillData> orderTrades = this.presenter.LoadTrades( false)?.FindAll(t => (t.OrderSysId == x.OrderSysID));
                     double totalProfit = 0;
                     double totalFillAmount = 0;
                     double _turnover = 0;
