@@ -88,11 +88,12 @@ namespace Jallazo.MyAsset
                 {
                     var avgPrice = stkCombOrderSrc[data.PrmKey].TradeAvgPrice;
                     data.TradeAvgPrice = avgPrice;
+                    data.IsSecected = stkCombOrderSrc[data.PrmKey].IsSecected;
                 }
 
                 // Checkbox filtering applies only to orders seen for the first time. An existing
-                // order keeps whatever selection state the user has since given it, because the
-                // incoming record replaces it with its own flag untouched.
+                // order keeps whatever selection state the user has since given it, because its
+                // stored flag is copied onto the incoming record above.
                 if (!stkCombOrderSrc.ContainsKey(data.PrmKey))
                 {
                     // Direction and exchange are checked independently, and either failing check
@@ -171,6 +172,7 @@ namespace Jallazo.MyAsset
                 {
                     var avgPrice = crtCombOrderSrc[data.PrmKey].TradeAvgPrice;
                     data.TradeAvgPrice = avgPrice;
+                    data.IsSecected = crtCombOrderSrc[data.PrmKey].IsSecected;
                 }
 
 
