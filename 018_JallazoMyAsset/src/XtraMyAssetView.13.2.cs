@@ -39,10 +39,12 @@ namespace Jallazo.MyAsset
             {
                 case (int)TTORATstpContingentConditionType.CTOMOwnerOrder:
                     // An owner-order update does not get its own row. The code looks for the
-                    // child-type order that links to it and refreshes that order's embedded copy
-                    // and its condition text.
-                    var pOrder = stkCondOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null &&
-                                                                            itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
+                    // child-type order that links to it, by its embedded copy or by its
+                    // childszCondOrderID, and refreshes that order's embedded copy and its
+                    // condition text.
+                    var pOrder = stkCondOrderSrc.Values.ToList().Find(itm => (itm.childCondintialOrderData != null &&
+                                                                            itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID)
+                                                                            || (itm.ContingentConditionType == (int)TTORATstpContingentConditionType.CTOMChildOrder && itm.childszCondOrderID == orderData.szCondOrderID));
                     if (pOrder != null)
                     {
                         pOrder.childCondintialOrderData = orderData;
@@ -96,7 +98,7 @@ namespace Jallazo.MyAsset
             // 叶子单的话创建触发单
             if ((orderData.ContingentConditionType != (int)TTORATstpContingentConditionType.CTOMOwnerOrder) && !(orderData.TriggerOrders.Count > 0))
             {
-                if ("波段捞金".Equals(orderData.CondCase))
+                if ("波段捞金".Equals(orderData.CondCase) && orderData.condOrderdata != null)
                 {
                     // 波段捞金的话这个条件单有两个，一个是触发单一个是原始单
                     var orderInfo = presenter.LoadStockOrders()?.Find(t => t.OrderSysID == orderData.condOrderdata.RelativeParam && t.ServerId == orderData.ServerId);
