@@ -45,10 +45,11 @@ namespace Jallazo.MyAsset
             {
                 case 2:
                     // A type 2 order can only be reached through the parent whose
-                    // childCondintialOrderData has the same szCondOrderID. Swapping in the
+                    // childszCondOrderID matches its szCondOrderID. Swapping in the
                     // incoming object stops the parent from showing an old copy, and
                     // handleCondType rebuilds the parent's text from it.
-                    var parentOrder = stkCondOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
+                    var parentOrder = stkCondOrderSrc.Values.ToList().Find(itm => (itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID)
+                                                                                  || (itm.ContingentConditionType == 1 && itm.childszCondOrderID == orderData.szCondOrderID));
                     if (parentOrder != null)
                     {
                         parentOrder.childCondintialOrderData = orderData;
@@ -108,7 +109,7 @@ namespace Jallazo.MyAsset
             if (orderData.ContingentConditionType != 2
                 && !(orderData.TriggerOrders.Count > 0))
             {
-                if ("波段捞金".Equals(orderData.CondCase))
+                if ("波段捞金".Equals(orderData.CondCase) && orderData.condOrderdata != null)
                 {
                     var to1 = this.presenter.LoadStockOrders()?.Find(t => t.OrderSysID == orderData.condOrderdata.RelativeParam && t.ServerId == orderData.ServerId);
                     if (to1 != null)
@@ -247,7 +248,7 @@ namespace Jallazo.MyAsset
                                 }
                                 return false;
                             });
-                            ltos.ForEach(t => x.TriggerOrders.Add(new AppCondTriggerOrder(t, x)));
+                            ltos?.ForEach(t => x.TriggerOrders.Add(new AppCondTriggerOrder(t, x)));
                         }
                         else
                         {
