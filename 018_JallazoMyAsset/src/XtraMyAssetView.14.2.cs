@@ -52,9 +52,10 @@ namespace Jallazo.MyAsset
             {
                 case NewCondType.NewCondTypeTrig:
                     // A trigger order is the child of some related order. The parent is found by
-                    // its stored child's szCondOrderID and has its copy replaced with this newer
-                    // one.
-                    var subChild = crtCondOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
+                    // its stored child's szCondOrderID, or by its child id when no child is stored
+                    // yet, and has its copy replaced with this newer one.
+                    var subChild = crtCondOrderSrc.Values.ToList().Find(itm => (itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID)
+                        || (itm.ContingentConditionType == NewCondType.NewCondTypeRelated && itm.childszCondOrderID == orderData.szCondOrderID));
                     if (subChild != null)
                     {
                         subChild.childCondintialOrderData = orderData;
