@@ -301,10 +301,11 @@ namespace Jallazo.MyAsset
                 x.exchangeIdStr = inst?.CtpExchangeChn;
                 condOrderSrc.Add(x);
             });
+            // Newest creation time comes first.
+            var sortedCondOrders = condOrderSrc.OrderByDescending(x => x.orderCreateTime).ToList();
             BeginInvoke(new Action(() =>
             {
-                // Newest creation time comes first.
-                bsFutCondOrder.DataSource = condOrderSrc.OrderByDescending(x => x.orderCreateTime).ToList();
+                bsFutCondOrder.DataSource = sortedCondOrders;
                 bsFutCondOrder.ResetBindings(false);
             }));
         }
@@ -456,25 +457,26 @@ namespace Jallazo.MyAsset
                     if ("1".Equals(x.combOffsetFlag))
                     {
                         // The lookup key is the left leg's instrument ID and exchange ID joined by
-                        // a dot. The result is dereferenced on the next line without a null check.
+                        // a dot. When no future is found, the profit stays "--".
                         AppInstrumentData gridInstru = PresenterHelper.FindFutureSecurity(spreadInstrument.leftLegInstrumentId + "." + spreadInstrument.leftLegExchangeId);
                         // Profit on a closing trade is (actual spread − position spread) × the
                         // left leg's volume multiplier, with the sign set by direction: "1" gives
                         // +1, anything else −1. For example, actual 12.5, cost 10.0, multiplier
                         // 10, direction "1" gives "25.00"; any other direction gives "-25.00". The
                         // multiplier is taken from the left leg only.
-                        x.totalProfit = (("1".Equals(x.direction) ? 1 : -1) * ((x.actualLimitPrice - x.positionCost) * gridInstru.VolumeMultiple)).ToString("f2");
+                        if (gridInstru != null) x.totalProfit = (("1".Equals(x.direction) ? 1 : -1) * ((x.actualLimitPrice - x.positionCost) * gridInstru.VolumeMultiple)).ToString("f2");
                     }
                 }
                 spreadTradeSrc.Add(x);
             });
+            var sortedSpreadTrades = spreadTradeSrc.OrderByDescending(x => x.createTime).ToList();
             BeginInvoke(new Action(() =>
             {
                 // The spread trade list is the ordered source when rows exist. An empty list is
                 // replaced by null on the next line, so the grid binds to nothing rather than to
                 // an empty sequence.
-                bsSpreadTrade.DataSource = spreadTradeSrc.OrderByDescending(x => x.createTime);
-                if (spreadTradeSrc.Count <= 0) bsSpreadTrade.DataSource = null;
+                bsSpreadTrade.DataSource = sortedSpreadTrades;
+                if (sortedSpreadTrades.Count <= 0) bsSpreadTrade.DataSource = null;
                 bsSpreadTrade.ResetBindings(false);
             }));
         }
