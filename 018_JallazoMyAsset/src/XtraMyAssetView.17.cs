@@ -334,7 +334,7 @@ namespace Jallazo.MyAsset
                 return;
             }
             System.Collections.Generic.List<Common.MetaData.AppCommonPositionData> pSelectedData=new System.Collections.Generic.List<Common.MetaData.AppCommonPositionData>();
-            int rowCount = this.gridViewStkPosition.RowCount;
+            int rowCount = this.gridViewStkPosition.DataRowCount;
             // Only rows the view currently lists are scanned, so selected holdings hidden by a
             // filter are not closed.
             for (int i = 0; i < rowCount; i++)
@@ -617,7 +617,7 @@ namespace Jallazo.MyAsset
                 return;
             }
             System.Collections.Generic.List<Common.MetaData.AppCreditPositionData> pSelectedData = new System.Collections.Generic.List<Common.MetaData.AppCreditPositionData>();
-            int rowCount = this.gridViewCreditPosition.RowCount;
+            int rowCount = this.gridViewCreditPosition.DataRowCount;
             for (int i = 0; i < rowCount; i++)
             {
                 var proTab = (Common.MetaData.AppCreditPositionData)(this.gridViewCreditPosition.GetRow(i));

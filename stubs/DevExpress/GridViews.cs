@@ -240,6 +240,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void LayoutChanged() { }
         public virtual object GetRow(int rowHandle) => null;
         public virtual int RowCount => 0;
+        public int DataRowCount => RowCount;
         public virtual int TopRowIndex { get; set; }
         public void SaveLayoutToXml(string path) { }
         public void SaveLayoutToXml(Stream stream) { }
