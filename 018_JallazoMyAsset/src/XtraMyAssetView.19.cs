@@ -266,7 +266,7 @@ namespace Jallazo.MyAsset
             List<AppCommonPositionData> currPosList = this.appToraPositionDataBindingSource.DataSource as List<AppCommonPositionData>;
             
             // Counts every position in the data source, not only the rows the grid reports.
-            AppCommonPositionData[] currPositions = currPosList.ToArray();
+            AppCommonPositionData[] currPositions = currPosList != null ? currPosList.ToArray() : new AppCommonPositionData[0];
 
             int iTotalCount = 0;
             int iTotalSelected = 0;
