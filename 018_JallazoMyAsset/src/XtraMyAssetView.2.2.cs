@@ -456,10 +456,21 @@ namespace Jallazo.MyAsset
 
             // The deposit form is closed on every logout, whatever the account type, and the
             // reference is dropped so a new form is created next time.
-            if (DepositeFrm != null)
+            MethodInvoker closeDepositeFrm = () =>
             {
-                ((Form)DepositeFrm).Close();
-                DepositeFrm = null;
+                if (DepositeFrm != null)
+                {
+                    ((Form)DepositeFrm).Close();
+                    DepositeFrm = null;
+                }
+            };
+            if (this.InvokeRequired)
+            {
+                Invoke(closeDepositeFrm);
+            }
+            else
+            {
+                closeDepositeFrm();
             }
         }
 
