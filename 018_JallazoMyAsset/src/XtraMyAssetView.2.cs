@@ -151,7 +151,7 @@ namespace Jallazo.MyAsset
         /// Both batch-sell forms are created together with the view, each with a fixed asset type.
         /// </summary>
         private BatchPositionSellForm batchPositionSellFormStock = new BatchPositionSellForm(AppAssetType.GP);
-        private BatchPositionSellForm batchPositionSellFormCredit = new BatchPositionSellForm(AppAssetType.QH);
+        private BatchPositionSellForm batchPositionSellFormCredit = new BatchPositionSellForm(AppAssetType.XY);
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
