@@ -275,24 +275,21 @@ namespace Jallazo.MyAsset
             }
 
             //是否包含买入(Include Buy or not)            
-            this.gridViewStkOrder.Columns["colDirectionStr"].FilterInfo =
-                new ColumnFilterInfo(buyChecked ? "[DirectionStr] = '买'" : "[DirectionStr] <> '买'", "买入");
+            var directionFilter = buyChecked ? "[DirectionStr] = '买'" : "";
 
             //是否包含卖出(Include Sell or not)
             this.gridViewStkOrder.Columns["colDirectionStr"].FilterInfo =
-                new ColumnFilterInfo(sellChecked ? "[DirectionStr] = '卖'" : "[DirectionStr] <> '卖'", "卖出");
+                new ColumnFilterInfo(JoinOr(directionFilter, sellChecked ? "[DirectionStr] = '卖'" : ""), "买卖");
 
             //是否包含上交所(Include Shanghai Exchange or not)
-            this.gridViewStkOrder.Columns["colExchange"].FilterInfo =
-                new ColumnFilterInfo(shChecked ? "[Exchange] = '上交'" : "[Exchange] <> '上交'", "上交所");
+            var exchangeFilter = shChecked ? "[Exchange] = '上交'" : "";
 
             //是否包含深交所(Include Shenzhen Excging or not)
-            this.gridViewStkOrder.Columns["colExchange"].FilterInfo =
-                new ColumnFilterInfo(szChecked ? "[Exchange] = '深交'" : "[Exchange] <> '深交'", "深交所");
+            exchangeFilter = JoinOr(exchangeFilter, szChecked ? "[Exchange] = '深交'" : "");
 
             //是否包含北交所 (Include Beijing Exchange or not)
             this.gridViewStkOrder.Columns["colExchange"].FilterInfo =
-                new ColumnFilterInfo(bjChecked ? "[Exchange] = '北交'" : "[Exchange] <> '北交'", "北交所");
+                new ColumnFilterInfo(JoinOr(exchangeFilter, bjChecked ? "[Exchange] = '北交'" : ""), "交易所");
         }
         /// <summary>
         /// Applies the credit trade check boxes to the credit trade grid. Unlike the other
@@ -401,38 +398,28 @@ namespace Jallazo.MyAsset
                 new GridColumnSortInfo(this.colExchange_credit1, DevExpress.Data.ColumnSortOrder.Descending)});
             }
             //是否包含买入(Include Buy or not)
-            gridViewCreditOrder.Columns["colDirectionStr4"].FilterInfo =
-                new ColumnFilterInfo(buyChecked ? "[DirectionStr4] = '证买入'" : "[DirectionStr4] <> '证买入'",
-                ColumnFilterType.Or);
+            var directionFilter = buyChecked ? "[DirectionStr4] = '证买入'" : "";
 
             //是否包含卖出(Include Sell or not)
-            gridViewCreditOrder.Columns["colDirectionStr4"].FilterInfo =
-                new ColumnFilterInfo(sellChecked ? "[DirectionStr4] = '证卖出'" : "[DirectionStr4] <> '证卖出'",
-                ColumnFilterType.Or);
+            directionFilter = JoinOr(directionFilter, sellChecked ? "[DirectionStr4] = '证卖出'" : "");
 
             //是否包含融资买入(Include Margin Credit Buy or not)
-            gridViewCreditOrder.Columns["colDirectionStr4"].FilterInfo =
-                new ColumnFilterInfo(creditBuyChecked ? "[DirectionStr4] = '信买入'" : "[DirectionStr4] <> '信买入'",
-                ColumnFilterType.Or);
+            directionFilter = JoinOr(directionFilter, creditBuyChecked ? "[DirectionStr4] = '信买入'" : "");
 
             //是否包含融券卖出(Include Margin Credit Sell or not)
             gridViewCreditOrder.Columns["colDirectionStr4"].FilterInfo =
-                new ColumnFilterInfo(creditSellChecked ? "[DirectionStr4] = '信卖出'" : "[DirectionStr4] <> '信卖出'",
+                new ColumnFilterInfo(JoinOr(directionFilter, creditSellChecked ? "[DirectionStr4] = '信卖出'" : ""),
                 ColumnFilterType.Or);
 
             //是否包含上交所(Include Shanghai Exchange or not)
-            gridViewCreditOrder.Columns["colExchange_credit1"].FilterInfo =
-                new ColumnFilterInfo(shChecked ? "[Exchange_credit] = '上交'" : "[Exchange_credit] <> '上交'",
-                ColumnFilterType.Or);
+            var exchangeFilter = shChecked ? "[Exchange_credit] = '上交'" : "";
 
             //是否包含深交所(Include Shenzhen Excging or not)
-            gridViewCreditOrder.Columns["colExchange_credit1"].FilterInfo =
-                new ColumnFilterInfo(szChecked ? "[Exchange_credit] = '深交'" : "[Exchange_credit] <> '深交'",
-                ColumnFilterType.Or);
+            exchangeFilter = JoinOr(exchangeFilter, szChecked ? "[Exchange_credit] = '深交'" : "");
 
             //是否包含北交所 (Include Beijing Exchange or not)
             gridViewCreditOrder.Columns["colExchange_credit1"].FilterInfo =
-                new ColumnFilterInfo(bjChecked ? "[Exchange_credit] = '北交'" : "[Exchange_credit] <> '北交'",
+                new ColumnFilterInfo(JoinOr(exchangeFilter, bjChecked ? "[Exchange_credit] = '北交'" : ""),
                 ColumnFilterType.Or);
         }
         #endregion
@@ -480,24 +467,21 @@ namespace Jallazo.MyAsset
             }
 
             //是否包含买入(Include Buy or not)            
-            this.gridViewStkCombOrder.Columns["gridColumn66"].FilterInfo =
-                new ColumnFilterInfo(buyChecked ? "[CombOffsetFlagStr] = '买入'" : "[CombOffsetFlagStr] <> '买入'", "买入");
+            var directionFilter = buyChecked ? "[CombOffsetFlagStr] = '买入'" : "";
 
             //是否包含卖出(Include Sell or not)
             this.gridViewStkCombOrder.Columns["gridColumn66"].FilterInfo =
-                new ColumnFilterInfo(sellChecked ? "[CombOffsetFlagStr] = '卖出'" : "[CombOffsetFlagStr] <> '卖出'", "卖出");
+                new ColumnFilterInfo(JoinOr(directionFilter, sellChecked ? "[CombOffsetFlagStr] = '卖出'" : ""), "买卖");
 
             //是否包含上交所(Include Shanghai Exchange or not)
-            this.gridViewStkCombOrder.Columns["gridColumn65"].FilterInfo =
-                new ColumnFilterInfo(shChecked ? "[ExchangeStr] = '上交'" : "[ExchangeStr] <> '上交'", "上交所");
+            var exchangeFilter = shChecked ? "[ExchangeStr] = '上交'" : "";
 
             //是否包含深交所(Include Shenzhen Excging or not)
-            this.gridViewStkCombOrder.Columns["gridColumn65"].FilterInfo =
-                new ColumnFilterInfo(szChecked ? "[ExchangeStr] = '深交'" : "[ExchangeStr] <> '深交'", "深交所");
+            exchangeFilter = JoinOr(exchangeFilter, szChecked ? "[ExchangeStr] = '深交'" : "");
 
             //是否包含北交所 (Include Beijing Exchange or not)
             this.gridViewStkCombOrder.Columns["gridColumn65"].FilterInfo =
-                new ColumnFilterInfo(bjChecked ? "[ExchangeStr] = '北交'" : "[ExchangeStr] <> '北交'", "北交所");
+                new ColumnFilterInfo(JoinOr(exchangeFilter, bjChecked ? "[ExchangeStr] = '北交'" : ""), "交易所");
 
         }
 
@@ -552,29 +536,30 @@ namespace Jallazo.MyAsset
                 new GridColumnSortInfo(this.gridColumn83, DevExpress.Data.ColumnSortOrder.Descending)});
             }
 
-            // An empty filter string is passed when the exchange boxes agree. A filter string is
-            // set only when they differ.
+            // Rows of the checked exchanges are shown. An empty filter string is passed when no
+            // exchange is checked.
             gridViewCrtCombOrder.Columns["gridColumn83"].FilterInfo =
-                new ColumnFilterInfo(bjChecked != szChecked || bjChecked != shChecked ? "IsNullOrEmpty([ExchangeStr])" : "",
+                new ColumnFilterInfo(JoinOr(JoinOr(shChecked ? "[ExchangeStr] = '上交'" : "", szChecked ? "[ExchangeStr] = '深交'" : ""), bjChecked ? "[ExchangeStr] = '北交'" : ""),
                 ColumnFilterType.Or);
             //是否包含买入(Include Buy or not)            
-            gridViewCrtCombOrder.Columns["gridColumn83"].FilterInfo =
-                new ColumnFilterInfo(buyChecked != sellChecked ? "[CombOffsetFlagStr1] = '证买入'" : "",
-                ColumnFilterType.Or);
+            var directionFilter = buyChecked ? "[CombOffsetFlagStr1] = '证买入'" : "";
 
-            gridViewCrtCombOrder.Columns["gridColumn83"].FilterInfo =
-                new ColumnFilterInfo(creditBuyChecked != creditSellChecked ? "[CombOffsetFlagStr1] = '信买入'" : "",
-                ColumnFilterType.Or);
+            directionFilter = JoinOr(directionFilter, creditBuyChecked ? "[CombOffsetFlagStr1] = '信买入'" : "");
 
-            // This filter is set on its own column, while the neighbouring filters in this handler
-            // go on the exchange column.
+            // The direction conditions are joined into one filter on the direction column, apart
+            // from the exchange column.
+            directionFilter = JoinOr(directionFilter, sellChecked ? "[CombOffsetFlagStr1] = '证卖出'" : "");
+
             gridViewCrtCombOrder.Columns["colCombOffsetFlagStr1"].FilterInfo =
-                new ColumnFilterInfo(buyChecked != creditBuyChecked ? "[CombOffsetFlagStr1] = '证买入'" : "",
+                new ColumnFilterInfo(JoinOr(directionFilter, creditSellChecked ? "[CombOffsetFlagStr1] = '信卖出'" : ""),
                 ColumnFilterType.Or);
+        }
 
-            gridViewCrtCombOrder.Columns["gridColumn83"].FilterInfo =
-                new ColumnFilterInfo(sellChecked != creditSellChecked ? "[CombOffsetFlagStr1] = '证卖出'" : "",
-                ColumnFilterType.Or);
+        private static string JoinOr(string left, string right)
+        {
+            if (left.Length == 0) return right;
+            if (right.Length == 0) return left;
+            return left + " OR " + right;
         }
 
         DevExpress.XtraLayout.LayoutControl layoutControl1;
