@@ -491,13 +491,18 @@ namespace Jallazo.MyAsset
                 var counter = presenter.LoadStcokCounteAsset();
                 var ctp = presenter.LoadAsset(true);
                 var option = presenter.GetOptionAssets();
-                // kyzj and qtzc are parsed as strings with double.Parse, so an empty or
-                // non-numeric value throws inside this UI-thread delegate.
-                var jy = counter.Sum(x => double.Parse(x.kyzj));
+                // kyzj and qtzc are parsed as strings; an empty or non-numeric value counts as 0.
+                var jy = counter.Sum(x => ParseCounterAmount(x.kyzj));
                 var bp = counter.Sum(x => x.ofss_JZ2);
-                var fz = counter.Sum(x => double.Parse(x.qtzc));
+                var fz = counter.Sum(x => ParseCounterAmount(x.qtzc));
                 myToalAssetTree.UpdateAssset(toraAllAsset, jy, bp, fz, cqcCreditRealAsset, ctp, option);
             }));
+        }
+
+        private static double ParseCounterAmount(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : 0;
         }
 
         /// <summary>
