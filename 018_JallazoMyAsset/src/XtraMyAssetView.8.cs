@@ -530,11 +530,10 @@ namespace Jallazo.MyAsset
                 var _futureAsset = presenter.LoadAsset(true);
                 var optAsset = presenter.GetOptionAssets();
 
-                // double.Parse throws on empty or non-numeric kyzj or qtzc text. Because this runs
-                // inside BeginInvoke, that exception is raised on the UI thread.
-                var _toralStkavailableFund = counterAssets.Sum((x) => double.Parse(x.kyzj));
+                // An empty or non-numeric kyzj or qtzc text counts as 0.
+                var _toralStkavailableFund = counterAssets.Sum((x) => ParseOrZero(x.kyzj));
                 var _toralStkwithrawal = counterAssets.Sum((x) => x.ofss_JZ2);
-                var _toralStkmoney = counterAssets.Sum((x) => double.Parse(x.qtzc));
+                var _toralStkmoney = counterAssets.Sum((x) => ParseOrZero(x.qtzc));
                 myToalAssetTree.UpdateAssset(totStkAsset, _toralStkavailableFund, _toralStkwithrawal, _toralStkmoney,
                                                   toralCreditRealTimeData,_futureAsset,optAsset);
             }));
@@ -666,7 +665,6 @@ namespace Jallazo.MyAsset
                 // logged and waits for the next change rather than retrying every cycle.
                 isCreditAssetChanged = false;
 
-                var totalProfit = creditRealtimeAssetSrc.Sum((x) => x.AssetProfit);
                 Thread.Sleep(sleepSecond * 1000);
             }
            
