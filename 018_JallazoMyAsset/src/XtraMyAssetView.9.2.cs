@@ -93,7 +93,7 @@ namespace Jallazo.MyAsset
                     StkFltProfit = assestDataSrc.Values.ToList().Sum(x => x.AssetProfit);
 
                     StkValue = assestDataSrc.Values.ToList().Sum(x => x.AssetMargin); ;
-                    AllStkAvailable = assestDataSrc.Values.ToList().Sum(x => x.AssetAvailable) + HedgePosJjzb;
+                    AllStkAvailable = assestDataSrc.Values.ToList().Sum(x => x.AssetAvailable) + assestDataSrc.Values.ToList().Sum(x => x.AssetJDAvailable);
                     StkAvailable = assestDataSrc.Values.ToList().Sum(x => x.AssetAvailable);
                     GTAvailable = assestDataSrc.Values.ToList().Sum(x => x.AssetJDAvailable);
                     StkWithdrawable = assestDataSrc.Values.ToList().Sum(x => x.AssetWithdrawable);
@@ -151,10 +151,10 @@ namespace Jallazo.MyAsset
             if (ctpPositions.Count <= 0) return;
             // An empty or null list returns early, so the last non-empty futures positions stay on
             // screen.
-            if (futurePositionSrc.Count > 0) futurePositionSrc.Clear();
-            futurePositionSrc.AddRange(ctpPositions);
             this.BeginInvoke((EventHandler)delegate(object c, EventArgs e)
             {
+                if (futurePositionSrc.Count > 0) futurePositionSrc.Clear();
+                futurePositionSrc.AddRange(ctpPositions);
                 // Rows with a zero position are hidden unless the Position0Displayed setting is
                 // on. The pie below counts only positive positions either way.
                 appCtpPositionDataBindingSource.DataSource = futurePositionSrc.Where(x=>((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Future.Position0Displayed||x.Position>0).ToList();
@@ -365,8 +365,8 @@ namespace Jallazo.MyAsset
                         }
                     }
                     if (_tmp_futPositionChartPieRecord.Count == 0) _tmp_futPositionChartPieRecord.Add(new ChartPieRecordData("无持仓", 0));
-                    // Unlike the stock and credit cases, this case does not call RefreshData.
                     chartPieFut.DataSource = _tmp_futPositionChartPieRecord;
+                    chartPieFut.RefreshData();
                     break;
                 case AppAssetType.Stock:
                     ChartPieRecordList _tmp_stkPositionChartPieRecord = mChartPieRecordSrc[pAssetType];
