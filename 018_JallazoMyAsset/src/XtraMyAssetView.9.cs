@@ -38,14 +38,13 @@ namespace Jallazo.MyAsset
 
                 if (StockCounterDataList != null)
                 {
-                    // Every counter field must parse as a number. double.Parse throws on null or
-                    // non-numeric text, and that throw stops the whole pass. With no counter list
-                    // these totals stay 0.
-                    ledger2 = StockCounterDataList.Sum(x => double.Parse(x.zzc));
-                    gtAssetoma = StockCounterDataList.Sum(x => double.Parse(x.kyzj));
-                    tWithdrawable = StockCounterDataList.Sum(x => double.Parse(x.kyzj2));
-                    gtWithdrwable = StockCounterDataList.Sum(x => double.Parse(x.kqzj));
-                    crtlibor = StockCounterDataList.Sum(x => double.Parse(x.qtzc));
+                    // A counter field that is null or non-numeric counts as 0. With no counter
+                    // list these totals stay 0.
+                    ledger2 = StockCounterDataList.Sum(x => ParseOrZero(x.zzc));
+                    gtAssetoma = StockCounterDataList.Sum(x => ParseOrZero(x.kyzj));
+                    tWithdrawable = StockCounterDataList.Sum(x => ParseOrZero(x.kyzj2));
+                    gtWithdrwable = StockCounterDataList.Sum(x => ParseOrZero(x.kqzj));
+                    crtlibor = StockCounterDataList.Sum(x => ParseOrZero(x.qtzc));
                     // The tree view is refreshed only when counter data exists. optionsA is passed
                     // as 0 because nothing in this method assigns it.
                     myTreeAssetView.UpdateAsset(dataTmpSrcs, gtAssetoma, optionsA, crtlibor);
@@ -85,7 +84,7 @@ namespace Jallazo.MyAsset
                     StkTdProfit = dataTmpSrcs.ToList().Sum(x => x.PositionProfit);
                     StkFltProfit = dataTmpSrcs.ToList().Sum(x => x.AssetProfit);
                     StkValue = dataTmpSrcs.ToList().Sum(x => x.AssetMargin);
-                    AllStkAvailable = dataTmpSrcs.ToList().Sum(x => x.AssetAvailable) + gtAssetoma;
+                    AllStkAvailable = dataTmpSrcs.ToList().Sum(x => (x.AssetAvailable + x.AssetJDAvailable));
                     StkAvailable = dataTmpSrcs.ToList().Sum(x => x.AssetAvailable);
                     GTAvailable = dataTmpSrcs.ToList().Sum(x => x.AssetJDAvailable);
                     StkWithdrawable = dataTmpSrcs.ToList().Sum(x => x.AssetWithdrawable);
@@ -96,6 +95,12 @@ namespace Jallazo.MyAsset
                 }
                 UpdateTotAssetPie();
             }));
+        }
+
+        private static double ParseOrZero(string s)
+        {
+            double v;
+            return double.TryParse(s, out v) ? v : 0;
         }
 
         public void UpdateToraCounterAsset(List<AppCounterData> counterData)
@@ -136,12 +141,12 @@ namespace Jallazo.MyAsset
             // A null or empty batch returns early, so the previous futures positions stay on
             // screen.
             if (ctpPositions.Count <= 0) return;
-            if (futurePositionSrc.Count > 0)
-                futurePositionSrc.Clear();
-
-            futurePositionSrc.AddRange(ctpPositions);
             BeginInvoke(new EventHandler(delegate
             {
+                if (futurePositionSrc.Count > 0)
+                    futurePositionSrc.Clear();
+
+                futurePositionSrc.AddRange(ctpPositions);
                 // Zero positions are listed only when the Position0Displayed setting is on. The
                 // pie below counts Position > 0 regardless.
                 this.appCtpPositionDataBindingSource.DataSource = futurePositionSrc.Where(x => ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Future.Position0Displayed || x.Position > 0).ToList();
@@ -189,7 +194,10 @@ namespace Jallazo.MyAsset
         {
             // 会有则更新，没有则增加
 
-            this.stockPositionSrc[toraPosition.PrmCQCKey] =toraPosition;
+            lock (stockPositionSrc)
+            {
+                this.stockPositionSrc[toraPosition.PrmCQCKey] =toraPosition;
+            }
             this.isToraPostionUpdated = true;
         }
 
@@ -253,13 +261,16 @@ namespace Jallazo.MyAsset
 
         public void UpdateCreditDebts(List<AppCreditCreditDebtData> creditDebts)
         {
-            // When there are no debts, only the count is reset. Rows already in m_CreditDebtSrc
-            // are not removed here.
+            // When there are no debts, m_CreditDebtSrc is emptied, the grid is rebound and the
+            // count is reset.
             if (creditDebts == null || creditDebts.Count <= 0)
             {
                 // 所有债务都已还清
+                m_CreditDebtSrc.Clear();
                 this.BeginInvoke(new EventHandler(delegate
                 {
+                    appCreditCreditDebtDataBindingSource.DataSource = m_CreditDebtSrc.Values.ToList();
+                    appCreditCreditDebtDataBindingSource.ResetBindings(false);
                     doRefreshCreditDetbCount(null);
                 }));
 
@@ -277,7 +288,7 @@ namespace Jallazo.MyAsset
                     debit.SecurityName = sec.SecurityName;
                 else
                     debit.SecurityName = debit.SecurityID;
-                // This upserts by PrmKey, so debts accumulate across calls and are never removed.
+                // This upserts by PrmKey, so debts accumulate across calls until an empty list arrives.
                 m_CreditDebtSrc[debit.PrmKey] = debit;
             }
 
@@ -345,6 +356,7 @@ namespace Jallazo.MyAsset
                         if (tmplist.Count == 0)
                             tmplist.Add(new ChartPieRecordData("无持仓", 0));
                         chartPieFut.DataSource = tmplist;
+                        chartPieFut.RefreshData();
                     }
                     break;
                 case AppAssetType.Stock:
@@ -353,11 +365,14 @@ namespace Jallazo.MyAsset
                         tmplist.Clear();
                         // ToArray takes a snapshot, because the position thread may write
                         // stockPositionSrc meanwhile.
-                        foreach (var posi in stockPositionSrc.Values.ToArray())
+                        lock (stockPositionSrc)
                         {
-                            if (posi.Position > 0)
+                            foreach (var posi in stockPositionSrc.Values.ToArray())
                             {
-                                tmplist.Add(new ChartPieRecordData(posi.SecurityName, posi.MarketValue));
+                                if (posi.Position > 0)
+                                {
+                                    tmplist.Add(new ChartPieRecordData(posi.SecurityName, posi.MarketValue));
+                                }
                             }
                         }
                         if (tmplist.Count == 0)
