@@ -39,8 +39,8 @@ namespace Jallazo.MyAsset
             this.optionZCFX.Dock = DockStyle.Fill;
 
             VisibleChanged += ZCFXMainView_VisibleChanged;
-            // This subscribes to a shared handler and nothing here unsubscribes. The handler keeps
-            // a reference to this control for as long as it lives.
+            // This subscribes to a shared handler and Dispose unsubscribes. Until then the handler
+            // keeps a reference to this control.
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
         }
 
@@ -159,6 +159,10 @@ namespace Jallazo.MyAsset
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
