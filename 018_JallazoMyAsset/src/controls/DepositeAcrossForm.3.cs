@@ -1001,11 +1001,12 @@ namespace Jallazo.MyAsset.controls
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // Any exception from the checks, the lookups or the request ends here without a
-                // message. The only effect is that the button is enabled again.
+                // Any exception from the checks, the lookups or the request ends here. A message
+                // is shown and the button is enabled again.
                 btnReqDeposite.Enabled = true;
+                MessageBox.Show("划转失败：" + ex.Message);
             }
 
         }
