@@ -30,7 +30,7 @@ namespace Jallazo.MyAsset.controls
                     Jallazo.Common.MetaData.BankAccount srcBankAccount = GetBankAccount(cbeInBankId.Text);
 
                     Jallazo.Common.MetaData.BankAccount bankAccount = stockAsset.BankAccountList
-                   .Where(s => s.BankAccountId == srcBankAccount.BankAccountId).FirstOrDefault();
+                   .Where(s => srcBankAccount != null && s.BankAccountId == srcBankAccount.BankAccountId).FirstOrDefault();
 
                     if (bankAccount != null)
                     {
@@ -588,7 +588,7 @@ namespace Jallazo.MyAsset.controls
                         {
                             DespiteProcess = "2";
                             presenter.CtpReqFromBankToFutureByFuture(destBankAccount, teFromPass.Text, "", toAppZjData.BrokerId,
-                               creditAsset.AccountID, crossData.CtpDepData.TransferAmount);
+                               toAppZjData.AccountId, crossData.CtpDepData.TransferAmount);
                         }
                     }
                 }
