@@ -501,7 +501,7 @@ namespace Jallazo.MyAsset.controls
                         {
                             this.DespiteProcess = "2";
                             presenter.CtpReqFromBankToFutureByFuture(futurebankAccount, this.teFromPass.Text, "", mvpctpAcct.BrokerId,
-                                 creditAsset.AccountID, data.CtpDepData.TransferAmount);
+                                 mvpctpAcct.AccountId, data.CtpDepData.TransferAmount);
                         }
                     }
                 }else if (data.DepositeType == DepositeAcrossEnum.OptionToCtp || data.DepositeType == DepositeAcrossEnum.OptionToTora || data.DepositeType == DepositeAcrossEnum.OptionToCredit)
