@@ -744,8 +744,8 @@ namespace Jallazo.MyAsset.controls
             protocol.OutNode = cbeOutNode.Text;
             protocol.OutNode = cbeOutNode.Text;
             // Branching is on the displayed text, so these literals must match the resource
-            // strings loaded into the combo. Unmatched text reports "无效端" but still falls through
-            // and sends.
+            // strings loaded into the combo. Unmatched source text reports "无效端" and stops;
+            // unmatched target text still falls through and sends.
             switch (cbeFromAcctType.Text)
             {
                 case "证券账户":
@@ -790,7 +790,9 @@ namespace Jallazo.MyAsset.controls
                     break;
                 default:
                     XtraMsgBox.Show("无效端");
-                    break;
+                    layoutControl1.Enabled = true;
+                    marqueeProgressBarControl1.Visible = false;
+                    return;
             }
 
             // AssetType is set here and then overwritten before sending.
