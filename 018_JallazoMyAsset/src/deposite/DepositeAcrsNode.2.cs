@@ -71,7 +71,9 @@ namespace Jallazo.MyAsset.deposite {
         private void DepositeAcrsNodeForm_FormClosing(object sender, FormClosingEventArgs e) {
             // This runs only on closing. presenter is null if the form closes before it is ever
             // shown. The logout and node-change subscriptions on AppAccountLogouedHandler.Default
-            // are not removed here.
+            // are removed here.
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             presenter.Dispose();
             presenter = null;
         }
@@ -208,8 +210,7 @@ namespace Jallazo.MyAsset.deposite {
                 return;
             }
             // A transfer to the node the form is already on is refused. Normally the list already
-            // excludes the current node, so this only catches the case where the substring filter
-            // above failed.
+            // excludes the current node, so this is only a safeguard.
             if (curNodeID == outNode) {
                 MessageBox.Show("节点错误.");
                 return;
@@ -317,10 +318,8 @@ namespace Jallazo.MyAsset.deposite {
             for (int i = 0; i < nodeSt.Count; i++) {
                 string curVal = nodeSt.ElementAt(i);
 
-                // Skips every node whose id appears anywhere in the current-node label, so this is
-                // a substring match and not an equality test. If the current label is "12号节点沪市", a
-                // node "1" or "2" is dropped from the list as well as "12".
-                if (!lcCurNode.Text.Contains(curVal)) {
+                // Skips only the node whose id equals the current node id.
+                if (curVal != curNodeID) {
                     int ext = 0;
                
                     char curExch= presenter.ExchangeOfNode_stk(curVal);
