@@ -69,6 +69,8 @@ namespace Jallazo.MyAsset.deposite
         {
             // The presenter is released on closing. Shown fires only once per form, so a new one
             // comes only with a new form instance.
+            AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
             presenter.Dispose();
             presenter = null;
         }
