@@ -667,14 +667,19 @@ namespace Jallazo.MyAsset.historyQry
         public void UpdateCrtHstyOrder(List<AppLiShiCreditOrderDataItem> data, int pageLct, bool isTotalEnd)
         {
             PageLocate = pageLct;
-            if (data != null && data.Count > 0)
+            // The list is bound to the grid, so it is only changed on the UI thread.
+            MethodInvoker miAdd = delegate
             {
-                lsOrderSrc.AddRange(data);
-                // This runs over the whole accumulated list, not only the new page. Rows named on
-                // earlier pages are skipped by the empty check. GetCreditSecurityName returns at
-                // least the code, so a row is normally looked up once.
-                lsOrderSrc.ForEach(x => { if (string.IsNullOrEmpty(x.securityName)) x.securityName = GetCreditSecurityName(x.securityId, x.ExchangeStr); });
-            }
+                if (data != null && data.Count > 0)
+                {
+                    lsOrderSrc.AddRange(data);
+                    // This runs over the whole accumulated list, not only the new page. Rows named on
+                    // earlier pages are skipped by the empty check. GetCreditSecurityName returns at
+                    // least the code, so a row is normally looked up once.
+                    lsOrderSrc.ForEach(x => { if (string.IsNullOrEmpty(x.securityName)) x.securityName = GetCreditSecurityName(x.securityId, x.ExchangeStr); });
+                }
+            };
+            updateByInvoke(miAdd);
 
             if (isTotalEnd)
             {
@@ -719,7 +724,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsTradeSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsTradeSrc.AddRange(data)));
                 lsTradeSrc.ForEach(x => { if (string.IsNullOrEmpty(x.securityName)) x.securityName = GetCreditSecurityName(x.securityId, x.ExchangeStr); });
             }
 
@@ -747,7 +752,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsCaptialSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsCaptialSrc.AddRange(data)));
             }
 
             // Capital, settlement slip and debt rows get no name lookup here; they are shown as
@@ -777,7 +782,7 @@ namespace Jallazo.MyAsset.historyQry
 
             if (data != null && data.Count > 0)
             {
-                lsFundSrlSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsFundSrlSrc.AddRange(data)));
                 // Unlike the other update methods, only the newly arrived page is named here, and
                 // every row is looked up again rather than only rows with an empty name. SH, SZ,
                 // BJ and HK map to SSE, SZSE, BSE and HK. An unlisted market leaves the suffix
@@ -836,7 +841,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsJsdSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsJsdSrc.AddRange(data)));
             }
 
             if (isTotalEnd)
@@ -863,7 +868,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsPostSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsPostSrc.AddRange(data)));
                 // Positions keep their name in instrumentName and use ExchangeIDStr, unlike orders
                 // and trades.
                 lsPostSrc.ForEach(x => { if (string.IsNullOrEmpty(x.instrumentName)) x.instrumentName = GetCreditSecurityName(x.securityId, x.ExchangeIDStr); });
@@ -897,7 +902,7 @@ namespace Jallazo.MyAsset.historyQry
         {
             if (data != null && data.Count > 0)
             {
-                lsPrftSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsPrftSrc.AddRange(data)));
                 lsPrftSrc.ForEach(x => { if (string.IsNullOrEmpty(x.instrumentName)) x.instrumentName = GetCreditSecurityName(x.securityId, x.ExchangeIDStr); });
             }
 
@@ -915,7 +920,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsDebtSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsDebtSrc.AddRange(data)));
             }
 
             if (isTotalEnd)
