@@ -26,6 +26,7 @@ namespace Jallazo.MyAsset.historyQry
         /// </summary>
         private volatile bool _cancelRequested;
         private string _lastQueryError;
+        private int _nextPageLct;
 
         public HistoryDataQryPresenter presenter { get; set; }
 
@@ -379,6 +380,7 @@ namespace Jallazo.MyAsset.historyQry
             WasCancelled = false;
             _lastQueryError = null;
             this.PageLocate = 1;
+            _nextPageLct = 1;
             var selTabPageIdx = tpData.SelectedPageIndex;
             // The date range is stored as yyyyMMdd so that every later page request asks for
             // exactly the same range as page 1.
@@ -569,7 +571,7 @@ namespace Jallazo.MyAsset.historyQry
             // Only a positive page number leads to a request for the next page. A page number of
             // zero or less that is not marked as the end finishes the query instead of asking for
             // page 1 again.
-            if (pageLct > 0) { requestNextPage(pageLct + 1); return true; }
+            if (pageLct > 0) { _nextPageLct = pageLct + 1; requestNextPage(pageLct + 1); return true; }
             DoCurQryFinished();
             return false;
         }
@@ -587,9 +589,16 @@ namespace Jallazo.MyAsset.historyQry
         public void UpdateHstyOrder(List<AppCQCOptionHistoryOrderData> data,
             int pageLct, bool isTotalEnd, int pageTotal = 0)
         {
-            // Pages that arrive after CancelQuery are dropped whole. Their rows are not added, the
-            // grid is not refreshed, and no further page is requested.
-            if (_cancelRequested) return;
+            if (this.InvokeRequired)
+            {
+                var page = data?.ToList();
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyOrder(page, pageLct, isTotalEnd, pageTotal)));
+                return;
+            }
+            // Pages that arrive after CancelQuery, or that are not the page asked for last (a page of
+            // an earlier query), are dropped whole. Their rows are not added, the grid is not
+            // refreshed, and no further page is requested.
+            if (_cancelRequested || (pageLct > 0 && pageLct != _nextPageLct)) return;
             this.PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -629,7 +638,13 @@ namespace Jallazo.MyAsset.historyQry
         public void UpdateHstyDelivery(List<AppCQCOptionHistoryDeliveryData> data,
             int pageLct, bool isTotalEnd, int pageTotal = 0)
         {
-            if (_cancelRequested) return;
+            if (this.InvokeRequired)
+            {
+                var page = data?.ToList();
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyDelivery(page, pageLct, isTotalEnd, pageTotal)));
+                return;
+            }
+            if (_cancelRequested || (pageLct > 0 && pageLct != _nextPageLct)) return;
             this.PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -650,7 +665,13 @@ namespace Jallazo.MyAsset.historyQry
         public void UpdateHstyPosition(List<AppCQCOptionHistoryPositionData> data,
             int pageLct, bool isTotalEnd, int pageTotal = 0)
         {
-            if (_cancelRequested) return;
+            if (this.InvokeRequired)
+            {
+                var page = data?.ToList();
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyPosition(page, pageLct, isTotalEnd, pageTotal)));
+                return;
+            }
+            if (_cancelRequested || (pageLct > 0 && pageLct != _nextPageLct)) return;
             this.PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -675,7 +696,13 @@ namespace Jallazo.MyAsset.historyQry
         public void UpdateHstyMoneyDetail(List<AppCQCOptionHistoryMoneyDetailData> data,
             int pageLct, bool isTotalEnd, int pageTotal = 0)
         {
-            if (_cancelRequested) return;
+            if (this.InvokeRequired)
+            {
+                var page = data?.ToList();
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyMoneyDetail(page, pageLct, isTotalEnd, pageTotal)));
+                return;
+            }
+            if (_cancelRequested || (pageLct > 0 && pageLct != _nextPageLct)) return;
             this.PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -696,7 +723,13 @@ namespace Jallazo.MyAsset.historyQry
         public void UpdateHstyDepositAply(List<AppCQCOptionHistoryDepositeAplyData> data,
             int pageLct, bool isTotalEnd, int pageTotal = 0)
         {
-            if (_cancelRequested) return;
+            if (this.InvokeRequired)
+            {
+                var page = data?.ToList();
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyDepositAply(page, pageLct, isTotalEnd, pageTotal)));
+                return;
+            }
+            if (_cancelRequested || (pageLct > 0 && pageLct != _nextPageLct)) return;
             this.PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -720,6 +753,11 @@ namespace Jallazo.MyAsset.historyQry
         /// </summary>
         public void UpdateErrMsg(string errMsg)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => UpdateErrMsg(errMsg)));
+                return;
+            }
             _lastQueryError = errMsg;
             DoCurQryFinished();
         }
