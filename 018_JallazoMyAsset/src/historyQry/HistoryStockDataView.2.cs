@@ -646,7 +646,7 @@ namespace Jallazo.MyAsset.historyQry
             this.PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                lsOrderSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsOrderSrc.AddRange(data)));
                 // This walks the whole accumulated list, not just the new page. Rows named on
                 // earlier pages are skipped because their name is no longer empty, unless the
                 // fallback code itself was empty.
@@ -702,7 +702,7 @@ namespace Jallazo.MyAsset.historyQry
             this.PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                lsTradeSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsTradeSrc.AddRange(data)));
                 lsTradeSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.securityName))
@@ -740,7 +740,7 @@ namespace Jallazo.MyAsset.historyQry
             {
                 // Fund and settlement statement rows carry no security name, so they are appended
                 // unchanged.
-                lsCaptialSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsCaptialSrc.AddRange(data)));
             }
 
             if (isTotalEnd)
@@ -769,7 +769,7 @@ namespace Jallazo.MyAsset.historyQry
             this.PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsFundSrlSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsFundSrlSrc.AddRange(data)));
                 // Unlike the other tabs, only the rows of the incoming page are looked up. They
                 // are the same objects just added to lsFundSrlSrc, so the name shows up in the
                 // accumulated list.
@@ -833,7 +833,7 @@ namespace Jallazo.MyAsset.historyQry
             this.PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                lsJsdSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsJsdSrc.AddRange(data)));
             }
 
             if (isTotalEnd)
@@ -861,7 +861,7 @@ namespace Jallazo.MyAsset.historyQry
             this.PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsPostSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsPostSrc.AddRange(data)));
                 this.lsPostSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.instrumentName))
@@ -898,7 +898,7 @@ namespace Jallazo.MyAsset.historyQry
         {
             if (null != data && data.Count > 0)
             {
-                lsPrftSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsPrftSrc.AddRange(data)));
                 lsPrftSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.instrumentName))
