@@ -813,14 +813,18 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsOrderSrc.AddRange(data);
-                // This walks the whole accumulated list, not just the new page. Rows from earlier
-                // pages whose name is still empty are looked up again each time a page arrives.
-                this.lsOrderSrc.ForEach(x =>
+                MethodInvoker delgAdd = delegate ()
                 {
-                    if (string.IsNullOrEmpty(x.securityName))
-                        x.securityName = GetStockSecurityName(x.securityId, x.ExchangeStr);
-                });
+                    this.lsOrderSrc.AddRange(data);
+                    // This walks the whole accumulated list, not just the new page. Rows from earlier
+                    // pages whose name is still empty are looked up again each time a page arrives.
+                    this.lsOrderSrc.ForEach(x =>
+                    {
+                        if (string.IsNullOrEmpty(x.securityName))
+                            x.securityName = GetStockSecurityName(x.securityId, x.ExchangeStr);
+                    });
+                };
+                updateByInvoke(delgAdd);
 
                 // Used when the caller passes no total. The total then comes from the pageTotal
                 // field of the last row in this page. An empty page leaves it at zero, and
@@ -863,7 +867,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsTradeSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsTradeSrc.AddRange(data)));
                 this.lsTradeSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.securityName))
@@ -894,7 +898,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsCaptialSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsCaptialSrc.AddRange(data)));
                 // Capital and statement rows carry no security name, so no name lookup is done
                 // here.
                 if (pageTotal <= 0)
@@ -921,7 +925,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsFundSrlSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsFundSrlSrc.AddRange(data)));
                 // Unlike the other Update methods, this loop touches only the rows of the new
                 // page.
                 for (int i = 0; i < data.Count; ++i)
@@ -969,7 +973,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsJsdSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsJsdSrc.AddRange(data)));
                 if (pageTotal <= 0)
                     pageTotal = data.LastOrDefault()?.pageTotal ?? 0;
             }
@@ -994,7 +998,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (null != data && data.Count > 0)
             {
-                this.lsPostSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsPostSrc.AddRange(data)));
                 this.lsPostSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.instrumentName))
@@ -1028,7 +1032,7 @@ namespace Jallazo.MyAsset.historyQry
             if (_cancelRequested) return;
             if (null != data && data.Count > 0)
             {
-                this.lsPrftSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => this.lsPrftSrc.AddRange(data)));
                 this.lsPrftSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.instrumentName))
