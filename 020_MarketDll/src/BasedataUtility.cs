@@ -512,6 +512,8 @@ namespace MarketDll
             else
             {
                 bool found = false;
+                lock (m_lock)
+                {
                 foreach(BaseData_instrument inst in m_instrument)
                 {
                     // Here the match is on instrumentId, while the fallback below matches sysCode
@@ -534,6 +536,7 @@ namespace MarketDll
                             break;
                         }
                     }
+                }
                 }
                 return all;
             }
