@@ -779,6 +779,7 @@ namespace Jallazo.GBasket
                                     if (basket_dic.Remove(tlBaskets.Nodes[i].Tag.ToString())) //从维护的字典中删除
                                     {
                                         bs_basketMembers.DataSource = new List<GBasketItemData>(10);
+                                        cur_editing_basket = null;
                                         gvBasketMembers.RefreshData();
                                     }
                                     tlBaskets.DeleteNode(tlBaskets.Nodes[i]);//从界面上删除
