@@ -156,7 +156,10 @@ namespace Jallazo.Market
         /// </summary>
         private void MarketBaseView_Disposed(object sender, EventArgs e)
         {
-            presenter.Dispose();
+            if (presenter != null)
+            {
+                presenter.Dispose();
+            }
         }
 
         private void MarketBaseView_Load(object sender, EventArgs e)
