@@ -311,7 +311,7 @@ namespace Jallazo.Market
                 int index = this.gridViewSecurityMarket.GetDataSourceRowIndex(iRow + topRow);
                 // Past the last row, GetDataSourceRowIndex yields an out-of-range index, which is
                 // skipped.
-                if (index >= 0 && index < this.gridViewSecurityMarket.RowCount)
+                if (index >= 0 && index < this.appMarketDataBindingSource.Count)
                 {
                     AppMarketData mktData = this.appMarketDataBindingSource[index] as AppMarketData;
                     // A row with a positive LastPrice already has a quote; only rows with a price
