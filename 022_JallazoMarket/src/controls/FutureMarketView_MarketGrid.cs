@@ -311,8 +311,8 @@ namespace Jallazo.Market.controls
                 // We get Datasource Line number because gridview always begin from 0 no matter whay layout.
                 int dataSourceRowIndex = this.gridViewFutureMarket.GetDataSourceRowIndex(rowHandle);
 
-                // 确保获取的行编号在Grid显示数量之内
-                if (dataSourceRowIndex < 0 || dataSourceRowIndex >= this.gridViewFutureMarket.RowCount)
+                // 确保获取的行编号在数据源数量之内
+                if (dataSourceRowIndex < 0 || dataSourceRowIndex >= this.appMarketDataBindingSource.Count)
                     continue;
                 AppMarketData pMarket = this.appMarketDataBindingSource[dataSourceRowIndex] as AppMarketData;
                 
@@ -366,7 +366,8 @@ namespace Jallazo.Market.controls
         {
             if (e.KeyCode == Keys.Return)
             {
-                AppMarketData data = this.GetDbSelectedMarketOnGrid();
+                int focusedIndex = this.gridViewFutureMarket.GetDataSourceRowIndex(this.gridViewFutureMarket.FocusedRowHandle);
+                AppMarketData data = focusedIndex >= 0 ? this.appMarketDataBindingSource[focusedIndex] as AppMarketData : null;
                 if (data != null)
                 {
                     mParentView.OnReqKChart(data);
@@ -378,8 +379,7 @@ namespace Jallazo.Market.controls
         private AppMarketData GetDbSelectedMarketOnGrid()
         {
             // The row is found from the current pointer position, not from the focused row. So
-            // Enter picks the row under the mouse, and nothing is opened when the pointer is
-            // outside the rows.
+            // nothing is opened when the pointer is outside the rows.
             Point p = this.gridViewFutureMarket.GridControl.PointToClient(Control.MousePosition);
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo gridHitInfo = this.gridViewFutureMarket.CalcHitInfo(p);
 
@@ -409,9 +409,9 @@ namespace Jallazo.Market.controls
             Point p;
             int iWidth = 0;
             int iHeight = 0;
-            // Bounds.Location is in parent coordinates but is converted with the grid's own
-            // PointToScreen. The resulting origin is what the mouse position is compared with.
-            p = this.gridFutureMarket.PointToScreen(this.gridFutureMarket.Bounds.Location);
+            // The grid's own origin is converted with its PointToScreen. The resulting origin is
+            // what the mouse position is compared with.
+            p = this.gridFutureMarket.PointToScreen(Point.Empty);
             iWidth = this.gridFutureMarket.Bounds.Width;
             iHeight = this.gridFutureMarket.Bounds.Height;   //控件区域的长、宽
             Point mousePosition = Control.MousePosition;
