@@ -235,6 +235,8 @@ namespace Jallazo.Market.utility
             this.Clear();
             // Reset together with the list so the next new security again maps to index 0.
             this.mCurIndex = -1;
+            // List events are off, so the bound grid is told of the reset here.
+            this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
         public void Stop()
