@@ -320,11 +320,11 @@ namespace Jallazo.S01Arbitrage.S01Views
         /// <param name="e"></param>
         private void Btn_impFromGBasket_MouseClick(object sender, MouseEventArgs e)
         {
-            Guid guid = new Guid();
+            Guid guid = Guid.NewGuid();
             HandleCrossDllMessage rspSltBasket = null;
             // The variable is declared first so that the lambda can refer to itself and
-            // unsubscribe. The handler removes itself on the first import notification, whether or
-            // not its guid matches.
+            // unsubscribe. The handler removes itself on the import notification whose guid
+            // matches.
             rspSltBasket = (rstMsg) =>
                 {
                     if (rstMsg.mMessageType == CrossDllMessageType.NTFY_S01_BASKET_IMPORT)
@@ -337,8 +337,8 @@ namespace Jallazo.S01Arbitrage.S01Views
                             GBasketData gbData = squMsg.ImportedGBasket;
                             S01SpotBasketData basketData = gbData.ToSpotBasketData();
                             this.presenter.OprtSpotBasket(basketData, SKOperationType.ADD, false);
+                            CrossDllMessageHandler.Instance.evtHandleCrsDllMessage -= rspSltBasket;
                         }
-                        CrossDllMessageHandler.Instance.evtHandleCrsDllMessage -= rspSltBasket;
                     }
                 };
             // The handler is subscribed before the request is sent, so a reply that comes back at
@@ -421,7 +421,7 @@ namespace Jallazo.S01Arbitrage.S01Views
                 // then the file's items are added. An empty basket only gets the add.
                 if (gBsk.BasketItems.Count > 0)
                 {
-                    this.presenter.OprtSpotBasket(sk01SpotBasket, SKOperationType.DEL, false);
+                    this.presenter.OprtSpotBasket(gBsk, SKOperationType.DEL, false);
                     // The delete is sent before the add, with a short pause between the two
                     // requests.
                     System.Threading.Thread.Sleep(10);
@@ -520,10 +520,11 @@ namespace Jallazo.S01Arbitrage.S01Views
             var lstToDel = new List<S01SpotBasketItemData>();
             for (int i = 0; i < indics.Length; i++)
             {
-                // Selected grid rows are used as positions in the bound item list.
-                var rowObj = this.s01SpotBasketItemDataBindingSource.List[indics[i]];
+                // Selected grid row handles are resolved to their bound items; group rows have none.
+                var rowObj = this.gridViewBasketItems.GetRow(indics[i]);
                 S01SpotBasketItemData bskItem = rowObj as S01SpotBasketItemData;
-                lstToDel.Add(bskItem);
+                if (bskItem != null)
+                    lstToDel.Add(bskItem);
             }
             // Only the selected items are sent, under the current basket's name, as a delete
             // request.
