@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -55,7 +56,7 @@ namespace Jallazo.S01Arbitrage.S01Views
         public string S01FutureId => teFutureId.Text;
 
         /// <summary>
-        /// Returns -1 when the spin editor text is not a plain integer, so callers must treat
+        /// Returns -1 when the spin editor text is not an integer (group separators allowed), so callers must treat
         /// non-positive values as invalid.
         /// </summary>
         public int S01BasketVol
@@ -63,7 +64,8 @@ namespace Jallazo.S01Arbitrage.S01Views
             get
             {
                 var vol = int.MinValue;
-                if (int.TryParse(speS01InstSpotVol.Text, out vol))
+                if (int.TryParse(speS01InstSpotVol.Text, NumberStyles.Integer | NumberStyles.AllowThousands,
+                        CultureInfo.CurrentCulture, out vol))
                 {
                     return vol;
                 }
@@ -80,7 +82,8 @@ namespace Jallazo.S01Arbitrage.S01Views
             get
             {
                 var vol = int.MinValue;
-                if (int.TryParse(speS01FutureWgtVol.Text, out vol))
+                if (int.TryParse(speS01FutureWgtVol.Text, NumberStyles.Integer | NumberStyles.AllowThousands,
+                        CultureInfo.CurrentCulture, out vol))
                 {
                     return vol;
                 }
