@@ -293,7 +293,8 @@ namespace Jallazo.S03CalendarSpread
 
         private void XtraS03SpreadView_Disposed(object sender, System.EventArgs e)
         {
-            presenter.Dispose();
+            if (presenter != null)
+                presenter.Dispose();
         }
 
         private void XtraS03SpreadView_Load(object sender, System.EventArgs e)
