@@ -451,14 +451,14 @@ namespace Jallazo.S04SpotBasket
 
 		private void XtraS04SpotBasketView_Disposed(object sender, EventArgs e)
         {
-			presenter.Dispose();
+			AppGuiLayoutHandler.gShouldSaveLayoutGridList.Remove(new DlgShouldSaveGridLayout(this.DumpGridLayout));
+			if (presenter != null)
+				presenter.Dispose();
 		}
 
 		private void XtraS04SpotBasketView_Load(object sender, EventArgs e)
         {
-			// The presenter is created on Load, not in the constructor. The Disposed handler calls
-			// presenter.Dispose, so disposing the control before Load runs would find presenter
-			// null.
+			// The presenter is created on Load, not in the constructor.
 			presenter = new XtraS04BasketPresenter(this);
 
 			//一次性从数据库中，读出来的数据
