@@ -457,8 +457,8 @@ namespace Jallazo.S06
                 }
 
                 // The imported rows replace the basket's contents. If the basket already has
-                // items, a delete request is sent first and then an add request for the same
-                // items.
+                // items, a delete request for its current items is sent first and then an add
+                // request for the imported items.
                 S01SpotBasketData basketData = new S01SpotBasketData();
                 basketData.BasketName = this.CurrentSltBasketName;
                 basketData.AddItems(bktItems);
@@ -468,7 +468,7 @@ namespace Jallazo.S06
                 {
                     if (sltBasket.BasketItems.Count > 0)
                     {
-                        this.presenter.OprtSpotBasket(basketData, SKOperationType.BasketItemDelete, false);
+                        this.presenter.OprtSpotBasket(sltBasket, SKOperationType.BasketItemDelete, false);
                         // A short pause between the delete and the add requests.
                         System.Threading.Thread.Sleep(10);
                     }
@@ -577,13 +577,16 @@ namespace Jallazo.S06
                 return;
             }
 
-            // Each selected grid row index is used as a position in the binding source list.
+            // Each selected grid row handle is resolved to its data row; group rows have none.
             var indexRows = this.gridViewBasketItems.GetSelectedRows();
             var bktItems = new List<S01SpotBasketItemData>();
             for (int i = 0; i < indexRows.Length; i++)
             {
-                S01SpotBasketItemData item = this.s01SpotBasketItemDataBindingSource.List[indexRows[i]] as S01SpotBasketItemData;
-                bktItems.Add(item);
+                S01SpotBasketItemData item = this.gridViewBasketItems.GetRow(indexRows[i]) as S01SpotBasketItemData;
+                if (item != null)
+                {
+                    bktItems.Add(item);
+                }
             }
 
             S01SpotBasketData sbskt = new S01SpotBasketData();
