@@ -231,6 +231,8 @@ namespace Jallazo.Spread
                             if (isOpenOrClose)
                             {
                                 BaseData_spread_instrument spreadInstrument = spreadInstrumentSrc.Find(x => x.sysCode == spreadTradeSrcTemp[0].spreadInstrumentId);
+                                if (spreadInstrument != null)
+                                {
                                 var leftMarketData = presenter.GetMarketDataByInst(spreadInstrument.leftLegInstrumentId);
                                 var rightMarketData = presenter.GetMarketDataByInst(spreadInstrument.rightLegInstrumentId);
                                 if (leftMarketData != null && rightMarketData != null)
@@ -239,6 +241,7 @@ namespace Jallazo.Spread
                                     // price, e.g. right 3520.0 and left 3480.0 give 40.0. If
                                     // either leg has no market data the previous cost stays.
                                     spreadTradeSrcTemp[0].positionCost = rightMarketData.LastPrice - leftMarketData.LastPrice;
+                                }
                                 }
                             }
                             for (int i = 0; i < spreadTradeSrcTemp.Count; ++i)
