@@ -167,6 +167,7 @@ namespace Jallazo.API
             TraceHelper.Default.Assert(!installValue, "," + install);
 
             var response = new ManageLoginResponse(AppWorkingFlowType._122_MD_OnFrontConnected);
+            response.apiLoginType = ApiLoginType.FutureMd;
             if (installValue)
             {
                 var nullableValue = APIMarshalHelper.DePackageApiStruct<CThostFtdcRspUserLoginField>(pRspUserLogin);
@@ -406,6 +407,7 @@ namespace Jallazo.API
                 // The session id is kept as a string in Global so other code can compare it with
                 // the session on order replies.
                 Global.GFuture_SessionId = nullableValue.Value.SessionID.ToString();
+                response.ResponseStatus = AppResponseStatus.Success;
                 response.ResponseMessage = "CTP-期货账户登录成功";
 
                 var qryFld = APIMarshalHelper.PackageAPIStruct(settlementInfoConfirmFld);
