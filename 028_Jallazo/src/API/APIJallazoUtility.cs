@@ -63,6 +63,11 @@ namespace Jallazo.API
             string result = ApiHttpRequest.HttpRequest(reqparams);
             errMsg = string.Empty;
             var value = DeSerializeJsonData<JallazoApiRspInfo>(result);
+            if (value == null)
+            {
+                errMsg = "登陆验证失败";
+                return string.Empty;
+            }
             if (value.status == 0)
             {
                 errMsg = "登陆验证失败，" + value.GetErrMsg();
@@ -190,6 +195,11 @@ namespace Jallazo.API
 
             string result = ApiHttpRequest.HttpRequest(reqparams);
             var value = DeSerializeJsonData<JallazoAcctRsp>(result);
+            if (value == null)
+            {
+                errMsg = "请求失败";
+                return null;
+            }
             if (value.status == 0)
             {
                 errMsg = "请求失败，" + value.GetErrMsg();
@@ -221,7 +231,7 @@ namespace Jallazo.API
             var rsp = DeSerializeJsonData<JallazoApiUdSecurityRsp>(result);
             // Both checks are needed: the list is returned only when data is present and status is
             // not 0. Otherwise null is returned, never an empty list.
-            if (rsp.data != null && rsp.status != 0)
+            if (rsp != null && rsp.data != null && rsp.status != 0)
                 return rsp.data;
 
             return null;
