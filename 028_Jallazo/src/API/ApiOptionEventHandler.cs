@@ -730,18 +730,20 @@ namespace Jallazo.API
                 loginSuccess.apiLoginType = ApiLoginType.StockOption_TD;
 
                 loginSuccess.ResponseStatus = AppResponseStatus.Success;
-                this.doSendEvent(AppWorkingFlowEventType.ApiConnectionNotice, loginSuccess);
+                if (!isErr)
+                    this.doSendEvent(AppWorkingFlowEventType.ApiConnectionNotice, loginSuccess);
 
                 //下面触发登录流程的package
                 ManageLoginResponse mlp = new ManageLoginResponse(AppWorkingFlowType.SM_LOGIN_SUCCESS);
 
                 mlp.apiLoginType = ApiLoginType.StockOption_TD;
                 mlp.ResponseStatus = AppResponseStatus.Success;
-                this.doSendEvent(AppWorkingFlowEventType.ApiConnectionNotice, mlp);
+                if (!isErr)
+                    this.doSendEvent(AppWorkingFlowEventType.ApiConnectionNotice, mlp);
             }
 
-            // If the last row also carries an error, the failure notice follows the two success
-            // events already sent for it.
+            // If the last row also carries an error, only the failure notice is sent for it; the
+            // two success events are skipped.
             if (isErr)
             {
                 ManageLoginResponse mlp = new ManageLoginResponse(AppWorkingFlowType.LoginToSystemSucces);
