@@ -105,6 +105,9 @@ namespace Jallazo.API
 		/// </summary>
 		private void CreateTraderInstance()
 		{
+			Dispose();
+			if (mCreditTrader != IntPtr.Zero)
+				ApiCreditUtility.CreditTrader_ReleaseInstance(mCreditTrader);
 			mCreditTrader = ApiCreditUtility.CreditTrader_CreateInstance();
             
 			orderInputController = new InputOrderController(mCreditTrader, AppAssetType.Credit);
