@@ -111,6 +111,17 @@ namespace Jallazo.API
         /// </summary>
         private void CreateCtpTraderInstance()
         {
+            // 释放上一个交易实例
+            Dispose();
+            if (ctpTrader != IntPtr.Zero)
+            {
+                APIFutureUtility.FutureTrader_ReleaseInstance(ctpTrader);
+                ctpTrader = IntPtr.Zero;
+                if (mApiSkAdapter != null)
+                {
+                    mApiSkAdapter.DcUpdateFuture(ctpTrader, true);
+                }
+            }
             // 创建交易接口
             ctpTrader = APIFutureUtility.FutureTrader_CreateInstance();
 
