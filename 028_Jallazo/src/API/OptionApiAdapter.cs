@@ -6,6 +6,7 @@ namespace Jallazo.API
     using Jallazo.Common.Utility;
     using Jallazo.WorkingFlow;
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Wraps the stock-option gateway. InitOptionHandler must run first, then OptionLogin.
@@ -316,13 +317,14 @@ namespace Jallazo.API
         public void OrderInsert(CTORATstpSPInputOrderField field)
         {
             // Copies the managed struct into unmanaged memory for the native call. The pointer
-            // returned is not freed in this method.
+            // returned is freed once the native call returns.
             IntPtr ap = APIMarshalHelper.PackageAPIStruct(field);
 
             // LatestOptionRequestID is passed by ref, so the gateway call can change the shared
             // counter in place. Option order and cancel requests both use this one counter, so
             // each request gets its own ID.
             var iRet = ApiDcOptionUtility.OptionTrader_ReqOrderInsert(optionTrader, ap, ref SequenceManager.Instance.LatestOptionRequestID);
+            Marshal.FreeHGlobal(ap);
             // A nonzero return means the request was not sent. It is only logged, so the caller is
             // not told the order failed.
             if (iRet != 0)
@@ -343,6 +345,7 @@ namespace Jallazo.API
             IntPtr ap = APIMarshalHelper.PackageAPIStruct(field);
 
             var iRet = ApiDcOptionUtility.OptionTrader_ReqOrderAction(optionTrader, ap, ref SequenceManager.Instance.LatestOptionRequestID);
+            Marshal.FreeHGlobal(ap);
             // A nonzero return means the cancel was not sent. It is only logged, and the caller
             // cannot see the failure.
             if (iRet != 0)
@@ -354,7 +357,7 @@ namespace Jallazo.API
         }
 
         /// <summary>
-        /// Releases nothing: the trader handle, the marshalled order memory and the registered
+        /// Releases nothing: the trader handle and the registered
         /// callbacks are all left as they are.
         /// </summary>
         public void Dispose()
