@@ -183,8 +183,14 @@ namespace Jallazo.API
         /// </summary>
         private void CreateToraTraderInstance()
         {
-            // Each call creates a new native instance and overwrites toraTrader. The controllers
-            // below are rebuilt so they never point at an earlier handle.
+            // Each call releases any earlier native instance and controllers, then creates a new
+            // instance. The controllers below are rebuilt so they never point at an earlier handle.
+            Dispose();
+            if (toraTrader != IntPtr.Zero)
+            {
+                ApiDcStockUtility.StockTrader_ReleaseInstance(toraTrader);
+                toraTrader = IntPtr.Zero;
+            }
             toraTrader = ApiDcStockUtility.StockTrader_CreateInstance();
 
             //录单控制器绑定Tora股票账户实例
