@@ -61,6 +61,10 @@ namespace Jallazo.WorkingFlow
         /// </summary>
         int[] m_CurOnWayQryNum = new int[4];
         /// <summary>
+        /// Set by HandleFutureQuery when the native futures call accepted the request.
+        /// </summary>
+        bool m_FutureQrySent = false;
+        /// <summary>
         /// There is one lock per asset type, so the dequeue plus increment in a loop cannot
         /// interleave with the decrement in QueryDone for that type.
         /// </summary>
@@ -308,10 +312,12 @@ namespace Jallazo.WorkingFlow
                             AppWorkingFlowType pType;
                             if (m_QryEventQueue[AppAssetType.FutDc].TryDequeue(out pType))
                             {
+                                m_FutureQrySent = false;
                                 this.HandleFutureQuery(pType);
-                                // The slot is taken even if the handler returned early or logged
-                                // an exception.
-                                m_CurOnWayQryNum[0]++;
+                                // The slot is taken only when the native call accepted the
+                                // request.
+                                if (m_FutureQrySent)
+                                    m_CurOnWayQryNum[0]++;
                             }
                         }
                     }
@@ -1047,8 +1053,8 @@ namespace Jallazo.WorkingFlow
         [SecurityCritical]
         private void HandleFutureQuery(AppWorkingFlowType pQryWorkingFlow)
         {
-            // No futures handle is bound, so nothing is sent. The futures loop still counts the
-            // entry, and the single futures slot stays taken until QueryDone is called.
+            // No futures handle is bound, so nothing is sent and the futures loop does not count
+            // the entry.
             if (m_ApiTraderInstance[(int)AppAssetType.FutDc] == IntPtr.Zero)
                 return;
             try
@@ -1060,22 +1066,22 @@ namespace Jallazo.WorkingFlow
                         // their filter comes from there and not from a para.
                         IntPtr pStructType1 = APIMarshalHelper.PackageAPIStruct(
                             StructBuilder.CtpQryPositionFld);
-                        APIFutureUtility.FutureTrader_ReqQryInvestorPosition(
+                        m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQryInvestorPosition(
                             m_ApiTraderInstance[(int)AppAssetType.FutDc], pStructType1,
-                            ref SequenceManager.Instance.LatestCTPRequestId);
+                            ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         break;
                     case AppWorkingFlowType.FutQtyQryAsset:
                         IntPtr pStructType2 = APIMarshalHelper.PackageAPIStruct(
                             StructBuilder.CtpQryTradingAccountFld);
-                        APIFutureUtility.FutureTrader_ReqQryTradingAccount(
+                        m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQryTradingAccount(
                             m_ApiTraderInstance[(int)AppAssetType.FutDc], pStructType2,
-                            ref SequenceManager.Instance.LatestCTPRequestId);
+                            ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         break;
                     case AppWorkingFlowType.FutQryInstrument:
                         IntPtr pStructType = APIMarshalHelper.PackageAPIStruct(
                             new CThostFtdcQryInstrumentField());
-                        APIFutureUtility.FutureTrader_ReqQryInstrument(m_ApiTraderInstance[(int)AppAssetType.FutDc],
-                            pStructType, ref SequenceManager.Instance.LatestCTPRequestId);
+                        m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQryInstrument(m_ApiTraderInstance[(int)AppAssetType.FutDc],
+                            pStructType, ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         break;
                     case AppWorkingFlowType.FutQtySettlement:
                         // The para for FutQtySettlement must be a string. A missing or wrongly
@@ -1097,9 +1103,9 @@ namespace Jallazo.WorkingFlow
                         pSettlementInfo.TradingDay = (ds);
                         IntPtr pStructType3 = APIMarshalHelper.PackageAPIStruct(
                             pSettlementInfo);
-                        APIFutureUtility.FutureTrader_ReqQrySettlementInfo(
+                        m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQrySettlementInfo(
                             m_ApiTraderInstance[(int)AppAssetType.FutDc], pStructType3,
-                            ref SequenceManager.Instance.LatestCTPRequestId);
+                            ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         break;
                     // StkAcctTransfer is handled by the futures handler and goes out on the
                     // futures handle. It must be queued under FutDc.
@@ -1114,9 +1120,9 @@ namespace Jallazo.WorkingFlow
                             }
                             // A missing para sends the null nullable value to PackageAPIStruct.
                             IntPtr pStructType6 = APIMarshalHelper.PackageAPIStruct(tstruct);
-                            APIFutureUtility.FutureTrader_ReqQryTransferSerial(
+                            m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQryTransferSerial(
                                 m_ApiTraderInstance[(int)AppAssetType.FutDc],
-                                pStructType6, ref SequenceManager.Instance.LatestCTPRequestId);
+                                pStructType6, ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         }
                         catch (Exception ex)
                         {
@@ -1133,9 +1139,9 @@ namespace Jallazo.WorkingFlow
                                 tstruct7 = (CThostFtdcQryAccountregisterField)para;
                             }
                             IntPtr pStructType7 = APIMarshalHelper.PackageAPIStruct(tstruct7);
-                            APIFutureUtility.FutureTrader_ReqQryAccountregister(
+                            m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQryAccountregister(
                                 m_ApiTraderInstance[(int)AppAssetType.FutDc],
-                                pStructType7, ref SequenceManager.Instance.LatestCTPRequestId);
+                                pStructType7, ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         }
                         catch (Exception ex)
                         {
@@ -1152,9 +1158,9 @@ namespace Jallazo.WorkingFlow
                                 tsstruct = (CThostFtdcReqQueryAccountField)para;
                             }
                             IntPtr pStructType8 = APIMarshalHelper.PackageAPIStruct(tsstruct);
-                            APIFutureUtility.FutureTrader_ReqQueryBankAccountMoneyByFuture(
+                            m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQueryBankAccountMoneyByFuture(
                                 m_ApiTraderInstance[(int)AppAssetType.FutDc],
-                                pStructType8, ref SequenceManager.Instance.LatestCTPRequestId);
+                                pStructType8, ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         }
                         catch (Exception ex)
                         {
@@ -1165,9 +1171,9 @@ namespace Jallazo.WorkingFlow
                     case AppWorkingFlowType.FutCodeQry:
                         IntPtr pStructType9 = APIMarshalHelper.PackageAPIStruct(
                             new CThostFtdcQryTradingCodeField());
-                        APIFutureUtility.FutureTrader_ReqQryTradingCode(
+                        m_FutureQrySent = APIFutureUtility.FutureTrader_ReqQryTradingCode(
                             m_ApiTraderInstance[(int)AppAssetType.FutDc], pStructType9,
-                            ref SequenceManager.Instance.LatestCTPRequestId);
+                            ref SequenceManager.Instance.LatestCTPRequestId) == 0;
                         break;
                 }
             }
