@@ -57,7 +57,14 @@ namespace Jallazo.WorkingFlow
                             // Requests are handled one at a time on this single worker, in the
                             // order they were enqueued. A slow or blocking adapter call holds up
                             // every request behind it, whatever its kind.
-                            HandleRequest(reqData);
+                            try
+                            {
+                                HandleRequest(reqData);
+                            }
+                            catch (Exception ex)
+                            {
+                                System.Diagnostics.Trace.TraceError(ex.ToString());
+                            }
                         }
                         else
                         {
