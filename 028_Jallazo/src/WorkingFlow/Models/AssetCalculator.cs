@@ -197,11 +197,12 @@ namespace Jallazo.WorkingFlow.Models
                                 totalSkyMarketValue += itm1.Position * mkt.LastPrice;
                             }
 
-                            double floatingPrice = itm1.Position * (mkt.LastPrice - itm1.PositionCostPrice);
+                            double valuePrice = mkt.LastPrice <= 0 ? itm1.PositionCostPrice : mkt.LastPrice;
+                            double floatingPrice = itm1.Position * (valuePrice - itm1.PositionCostPrice);
                             totalSkyFloatingProfit += floatingPrice;
                             itm1.CurPrice = mkt.LastPrice;
                             itm1.FloatingProfit = floatingPrice;
-                            itm1.MarketValue = itm1.Position * mkt.LastPrice;
+                            itm1.MarketValue = itm1.Position * valuePrice;
                         }
                         positionModel.UpdateToGui(1);
                     }
