@@ -61,9 +61,11 @@ namespace Jallazo.WorkingFlow.Models
             SwDownloadUrlRsp rsp = SwBaseDataHelper.GetDownloadInfo(swBaseDataCfg.SwBaseDataUrl); 
             if (rsp == null) return false;
 
-            // The new version is stored in the config before the download, so a failed download
-            // leaves the config pointing at a version that is not on disk; it is only saved on
-            // success.
+            // The new version is stored in the config before the download; a failed download
+            // restores the previous values, and the config is only saved on success.
+            var oldZipVersion = swBaseDataCfg.LastZipVersion;
+            var oldZipUrl = swBaseDataCfg.LastZipUrl;
+            var oldZipPath = swBaseDataCfg.LastZipPath;
             swBaseDataCfg.LastZipVersion = rsp.data.version;
             swBaseDataCfg.LastZipUrl = rsp.data.url;
             swBaseDataCfg.LastZipPath = string.Format("nativ/jallazo_basedata/{0}", swBaseDataCfg.LastZipVersion);
@@ -71,6 +73,13 @@ namespace Jallazo.WorkingFlow.Models
             if (DownloadZip())
             {
                 LoadBaseData();
+            }
+            else
+            {
+                swBaseDataCfg.LastZipVersion = oldZipVersion;
+                swBaseDataCfg.LastZipUrl = oldZipUrl;
+                swBaseDataCfg.LastZipPath = oldZipPath;
+                return false;
             }
 
             // Success means the data loaded, not only that the zip was downloaded.
