@@ -361,11 +361,10 @@ namespace Jallazo.MyAsset
                     string mrykNodekey = string.Format("505{0}", i);
                     if (!string.IsNullOrEmpty(singleassetdata.ServerId))
                     {
-                        // Here the undelivered term is UnDeliveredMoney, while the summary row
-                        // uses PreUnDeliveredMoney. The per-account rows therefore do not always
-                        // add up to the "505" total. Accounts with an empty ServerId fall back to
-                        // PositionProfit.
-                        double dryk = singleassetdata.AssetTotal - singleassetdata.PreDeposit - singleassetdata.LastMarketValue - singleassetdata.Deposit + singleassetdata.Withdraw - singleassetdata.UnDeliveredMoney;
+                        // The undelivered term is PreUnDeliveredMoney, as in the summary row, so
+                        // the per-account rows add up to the "505" total. Accounts with an empty
+                        // ServerId fall back to PositionProfit.
+                        double dryk = singleassetdata.AssetTotal - singleassetdata.PreDeposit - singleassetdata.LastMarketValue - singleassetdata.Deposit + singleassetdata.Withdraw - singleassetdata.PreUnDeliveredMoney;
                         string drykLab = GetNodeDescription(singleassetdata.ServerId, ApiLoginType.AT_StockCounter) + ":";
                         var drykOne = PadRightWhileDouble(drykLab, 20, '\0');
                         var drykTwo = drykOne + dryk.ToString("#,##0.00");
@@ -622,11 +621,11 @@ namespace Jallazo.MyAsset
                 }
 
                 int topindex = TreeAsset.TopVisibleNodeIndex;
-                int focusindex = -1;
+                object focusindex = null;
 
                 if (TreeAsset.FocusedNode != null)
                 {
-                    focusindex = TreeAsset.FocusedNode.Id;
+                    focusindex = TreeAsset.FocusedNode.GetValue("Id");
                 }
                 this.TreeAsset.DataSource = assetDataList;
 
@@ -644,11 +643,10 @@ namespace Jallazo.MyAsset
                 // visible rows and only matches the old scroll position once the same branches are
                 // open again.
                 TreeAsset.TopVisibleNodeIndex = topindex;
-                if (focusindex != -1)
+                if (focusindex != null)
                 {
-                    // Focus is restored by matching the saved id against the "ID" field of the new
-                    // rows.
-                    TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focusindex);
+                    // Focus is restored by matching the saved "Id" key against the new rows.
+                    TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focusindex);
 
                 }
 

@@ -266,10 +266,10 @@ namespace Jallazo.MyAsset
 
                     int top = TreeAsset.TopVisibleNodeIndex;
 
-                    int focusId = -1;
+                    object focusId = null;
                     if (TreeAsset.FocusedNode != null)
                     {
-                        focusId = TreeAsset.FocusedNode.Id;
+                        focusId = TreeAsset.FocusedNode.GetValue("Id");
                     }
 
                     TreeAsset.DataSource = assetDataList;
@@ -279,9 +279,9 @@ namespace Jallazo.MyAsset
                     ids.ForEach(id => { TreeAsset.FindNodeByKeyID(id)?.Expand(); });
 
                     TreeAsset.TopVisibleNodeIndex = top;
-                    if (focusId != -1)
+                    if (focusId != null)
                     {
-                        TreeAsset.FocusedNode = TreeAsset.FindNodeByFieldValue("ID", focusId);
+                        TreeAsset.FocusedNode = TreeAsset.FindNodeByKeyID(focusId);
                     }
 
                     // Collapsing to the top level happens only on the first load for each mode.

@@ -99,6 +99,7 @@ namespace Jallazo.MyAsset
                 {
                     double averagePrice = (double)stkCombOrderSrc[data.PrmKey].TradeAvgPrice;
                     data.TradeAvgPrice = averagePrice;
+                    data.IsSecected = stkCombOrderSrc[data.PrmKey].IsSecected;
                 }
 
                 // Direction and market filters apply only to a key not yet held, so an order
@@ -180,6 +181,7 @@ namespace Jallazo.MyAsset
                 {
                     double averagePrice = (double)crtCombOrderSrc[data.PrmKey].TradeAvgPrice;
                     data.TradeAvgPrice = averagePrice;
+                    data.IsSecected = crtCombOrderSrc[data.PrmKey].IsSecected;
                 }
 
                 // As in the stock version, filters decide the initial selection of new keys only,

@@ -39,10 +39,12 @@ namespace Jallazo.MyAsset
 			switch (orderData.ContingentConditionType)
 			{
 				case 2:
-					// A type 2 order is a child. The parent is the stored order whose child has
-					// the same szCondOrderID; it gets this newer object and its condition type is
+					// A type 2 order is a child. The parent is the stored order whose child, or
+					// whose childszCondOrderID when no child is linked yet, has the same
+					// szCondOrderID; it gets this newer object and its condition type is
 					// recomputed. This runs for deletes too.
-					var parentData = this.crtCondOrderSrc.Values.ToList().Find(itm => itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID);
+					var parentData = this.crtCondOrderSrc.Values.ToList().Find(itm => (itm.childCondintialOrderData != null && itm.childCondintialOrderData.szCondOrderID == orderData.szCondOrderID)
+						|| (itm.ContingentConditionType == 1 && itm.childszCondOrderID == orderData.szCondOrderID));
 					if (parentData != null)
 					{
 						parentData.childCondintialOrderData = orderData;
@@ -51,7 +53,8 @@ namespace Jallazo.MyAsset
 					break;
 				case 1:
 					// A type 1 order is a parent. Its child is looked up among the stored orders
-					// by childszCondOrderID; if the child is not stored yet, nothing is linked.
+					// by childszCondOrderID; if the child is not stored yet, it is linked when the
+					// child arrives (case 2).
 					string conderId = orderData.childszCondOrderID;
 					var childData = this.crtCondOrderSrc.Values.ToList().Find(x => x.szCondOrderID == conderId);
 					if (childData != null)

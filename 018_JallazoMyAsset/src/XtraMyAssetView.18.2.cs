@@ -185,8 +185,8 @@ namespace Jallazo.MyAsset
             //先选出选中的 （ 已经排除无可平仓的情况， IsSelected 就能保证能下到平仓单）
 
             List<AppCommonPositionData> curCheckedPostion = new List<AppCommonPositionData>();
-            // Rows are read by handle from 0 to RowCount - 1 of the view.
-            int rrcnt = gridViewStkPosition.RowCount;
+            // Rows are read by data row handle from 0 to DataRowCount - 1 of the view.
+            int rrcnt = gridViewStkPosition.DataRowCount;
             for (int m = 0; m < rrcnt; ++m)
             {
                 AppCommonPositionData ls = (AppCommonPositionData)gridViewStkPosition.GetRow(m);
@@ -515,7 +515,7 @@ namespace Jallazo.MyAsset
             //先选出选中的 （ 已经排除无可平仓的情况， IsSelected 就能保证能下到平仓单）
 
             List<AppCreditPositionData> curCheckedPostion = new List<AppCreditPositionData>();
-            int rrcnt = gridViewCreditPosition.RowCount;
+            int rrcnt = gridViewCreditPosition.DataRowCount;
             for (int m = 0; m < rrcnt; ++m)
             {
                 AppCreditPositionData ls = (AppCreditPositionData)gridViewCreditPosition.GetRow(m);

@@ -299,13 +299,14 @@ namespace Jallazo.MyAsset
 				condOrderSrc.Add(x);
 			});
 
+			// ToList takes a sorted copy, newest orderCreateTime first, while UpdateCondOrder runs,
+			// so the UI thread never reads condOrderSrc.
+			var sortedCondOrders = condOrderSrc.OrderByDescending(x=>x.orderCreateTime).ToList();
 			// BeginInvoke queues the rebinding on the control's UI thread and returns at once, so
 			// these update methods can be called from other threads.
 			BeginInvoke(new Action(() =>
 			{
-				// ToList takes a sorted copy, newest orderCreateTime first. condOrderSrc is read
-				// when this delegate runs on the UI thread, not when UpdateCondOrder was called.
-				bsFutCondOrder.DataSource = condOrderSrc.OrderByDescending(x=>x.orderCreateTime).ToList();
+				bsFutCondOrder.DataSource = sortedCondOrders;
 				bsFutCondOrder.ResetBindings(false);
 			}));
 		}
@@ -450,18 +451,20 @@ namespace Jallazo.MyAsset
 						// multiplier, positive for direction "1" and negative otherwise. For
 						// example, actual 12.5, cost 10.0 and multiplier 10 give "25.00" for
 						// direction "1" and "-25.00" for any other direction. The future is looked
-						// up by the key "leftLegInstrumentId.leftLegExchangeId".
-						x.totalProfit = (("1".Equals(x.direction) ? 1 : -1) * ((x.actualLimitPrice - x.positionCost) * insObj.VolumeMultiple)).ToString("f2");
+						// up by the key "leftLegInstrumentId.leftLegExchangeId"; when none is found the
+						// profit stays "--".
+						if (insObj != null) x.totalProfit = (("1".Equals(x.direction) ? 1 : -1) * ((x.actualLimitPrice - x.positionCost) * insObj.VolumeMultiple)).ToString("f2");
 					}
 				}
 				spreadTradeSrc.Add(x);
 			});
 
+			var sortedSpreadTrades = spreadTradeSrc.OrderByDescending(x=>x.createTime).ToList();
 			BeginInvoke(new Action(() =>
 			{
 				// The sorted copy of spreadTradeSrc is bound. An empty list unbinds the source as in the spread order grid.
-				bsSpreadTrade.DataSource = spreadTradeSrc.OrderByDescending(x=>x.createTime).ToList();
-				if (spreadTradeSrc.Count <= 0)
+				bsSpreadTrade.DataSource = sortedSpreadTrades;
+				if (sortedSpreadTrades.Count <= 0)
 				{
 					bsSpreadTrade.DataSource = null;
 				}

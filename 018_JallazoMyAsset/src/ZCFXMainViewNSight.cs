@@ -42,5 +42,14 @@ namespace Jallazo.MyAsset
                 layoutManager.ClosePage("资产", "资产分析(仿真)");
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -813,7 +813,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsOrderSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsOrderSrc.AddRange(data)));
                 // Runs over every row collected so far, not just the new page. Rows that already
                 // have a name are left unchanged.
                 lsOrderSrc.ForEach(x =>
@@ -858,7 +858,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsTradeSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsTradeSrc.AddRange(data)));
                 lsTradeSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.securityName))
@@ -885,7 +885,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsCaptialSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsCaptialSrc.AddRange(data)));
             }
             if (pageTotal <= 0 && data != null && data.Count > 0)
                 pageTotal = data.LastOrDefault()?.pageTotal ?? 0;
@@ -911,7 +911,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsFundSrlSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsFundSrlSrc.AddRange(data)));
                 //股票的资金流水没有股票名称
                 //通过股票代码信息补上
                 for (int i = 0; i < data.Count; i++)
@@ -963,7 +963,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsJsdSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsJsdSrc.AddRange(data)));
             }
             if (pageTotal <= 0 && data != null && data.Count > 0)
                 pageTotal = data.LastOrDefault()?.pageTotal ?? 0;
@@ -985,7 +985,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsPostSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsPostSrc.AddRange(data)));
                 lsPostSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.instrumentName))
@@ -1015,7 +1015,7 @@ namespace Jallazo.MyAsset.historyQry
             if (_cancelRequested) return;
             if (data != null && data.Count > 0)
             {
-                lsPrftSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsPrftSrc.AddRange(data)));
                 lsPrftSrc.ForEach(x =>
                 {
                     if (string.IsNullOrEmpty(x.instrumentName))
@@ -1038,7 +1038,7 @@ namespace Jallazo.MyAsset.historyQry
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
-                lsDebtSrc.AddRange(data);
+                updateByInvoke(new MethodInvoker(() => lsDebtSrc.AddRange(data)));
             }
             if (pageTotal <= 0 && data != null && data.Count > 0)
                 pageTotal = data.LastOrDefault()?.pageTotal ?? 0;

@@ -496,6 +496,11 @@ namespace Jallazo.MyAsset.historyQry
         /// </summary>
         public void UpdateHstyOrder(List<AppCQCOptionHistoryOrderData> data, int pageLct, bool isTotalEnd)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyOrder(data, pageLct, isTotalEnd)));
+                return;
+            }
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -547,6 +552,11 @@ namespace Jallazo.MyAsset.historyQry
         /// </summary>
         public void UpdateHstyDelivery(List<AppCQCOptionHistoryDeliveryData> data, int pageLct, bool isTotalEnd)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyDelivery(data, pageLct, isTotalEnd)));
+                return;
+            }
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -577,6 +587,11 @@ namespace Jallazo.MyAsset.historyQry
         /// </summary>
         public void UpdateHstyPosition(List<AppCQCOptionHistoryPositionData> data, int pageLct, bool isTotalEnd)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyPosition(data, pageLct, isTotalEnd)));
+                return;
+            }
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -610,6 +625,11 @@ namespace Jallazo.MyAsset.historyQry
         /// </summary>
         public void UpdateHstyMoneyDetail(List<AppCQCOptionHistoryMoneyDetailData> data, int pageLct, bool isTotalEnd)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyMoneyDetail(data, pageLct, isTotalEnd)));
+                return;
+            }
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
@@ -639,6 +659,11 @@ namespace Jallazo.MyAsset.historyQry
         /// </summary>
         public void UpdateHstyDepositAply(List<AppCQCOptionHistoryDepositeAplyData> data, int pageLct, bool isTotalEnd)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => UpdateHstyDepositAply(data, pageLct, isTotalEnd)));
+                return;
+            }
             PageLocate = pageLct;
             if (data != null && data.Count > 0)
             {
