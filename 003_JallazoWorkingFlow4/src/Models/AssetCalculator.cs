@@ -110,12 +110,13 @@ namespace Jallazo.WorkingFlow4.Models
                                 SubscribeStockMarket(pos.ExchangeId, pos.SecurityID);
                                 continue;
                             }
-                            stkMarketValue += pos.Position * (mkt.LastPrice <= 0 ? pos.PositionCostPrice : mkt.LastPrice);
-                            double floatingPrice = pos.Position * (mkt.LastPrice - pos.PositionCostPrice);
+                            double valuePrice = mkt.LastPrice <= 0 ? pos.PositionCostPrice : mkt.LastPrice;
+                            stkMarketValue += pos.Position * valuePrice;
+                            double floatingPrice = pos.Position * (valuePrice - pos.PositionCostPrice);
                             stkFloatingProfit += floatingPrice;
                             pos.CurPrice = mkt.LastPrice;
                             pos.FloatingProfit = floatingPrice;
-                            pos.MarketValue = pos.Position * mkt.LastPrice;
+                            pos.MarketValue = pos.Position * valuePrice;
                         }
                         positionModel.UpdateToGui(1);
 
