@@ -9,7 +9,7 @@ namespace Jallazo.Common.MetaData
         public string Title { get; set; }
 
         /// <summary>
-        /// 总成交金额: 买金额减卖金额。
+        /// 总成交金额: 买金额加卖金额。
         /// </summary>
         public double TotalTurnover { get; set; }
 
