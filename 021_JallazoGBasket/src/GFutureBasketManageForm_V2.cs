@@ -367,6 +367,7 @@ namespace Jallazo.GBasket
                         if (this.basket_dic.Remove(name))
                         {
                             bs_basketMembers.DataSource = new List<GBasketItemData>(10);
+                            this.cur_editing_basket = null;
                             this.gvBasketMembers.RefreshData();
                         }
                         tlBaskets.DeleteNode(node);

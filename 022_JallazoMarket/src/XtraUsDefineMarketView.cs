@@ -402,12 +402,9 @@ namespace Jallazo.Market
             for (int i=0; i<pageSize; ++i)
             {
                 int dataSourceRowIndex = gridViewUdList.GetDataSourceRowIndex(i + topRowIndex);
-                // Only indices that fall inside both the grid's row count and the binding source
-                // are used. If the binding source is shorter than the grid expects, the whole pass
-                // stops before CommitUpdateGui, so nothing from this pass is pushed to the grid.
-                if(dataSourceRowIndex >= 0 && dataSourceRowIndex < gridViewUdList.RowCount)
+                // Only indices that fall inside the binding source are used.
+                if(dataSourceRowIndex >= 0 && dataSourceRowIndex < appMarketDataBindingSource.Count)
                 {
-                    if (appMarketDataBindingSource.Count <= dataSourceRowIndex) return;
                     AppMarketData pMarketData = appMarketDataBindingSource[dataSourceRowIndex] as AppMarketData;
                     if (null == pMarketData) continue;
                     // A positive last price means the row already has a quote, so it is neither

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -64,7 +65,8 @@ namespace Jallazo.S06
                 // A text that does not parse gives -1. The OK check treats it like any
                 // non-positive value and rejects it.
                 int intVol = int.MinValue;
-                if (int.TryParse(speS01InstSpotVol.Text, out intVol))
+                if (int.TryParse(speS01InstSpotVol.Text, NumberStyles.Integer | NumberStyles.AllowThousands,
+                        CultureInfo.CurrentCulture, out intVol))
                 {
                     return intVol;
                 }
@@ -77,7 +79,8 @@ namespace Jallazo.S06
             get
             {
                 int intVol = int.MinValue;
-                if (int.TryParse(speS01FutureWgtVol.Text, out intVol))
+                if (int.TryParse(speS01FutureWgtVol.Text, NumberStyles.Integer | NumberStyles.AllowThousands,
+                        CultureInfo.CurrentCulture, out intVol))
                 {
                     return intVol;
                 }
