@@ -57,6 +57,24 @@ namespace Jallazo.Tests
                     ShellTests.MessagesDuring(() => import.Invoke(form, new object[] { file }));
                     Assert.Equal(2, baskets["测试篮子_1"].BasketItems.Count);
                     Assert.Same(basket, baskets["测试篮子"]);
+
+                    // The user deletes the basket being edited (checked, 删除, Yes); a security added afterwards asks for a basket.
+                    var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "tlBaskets");
+                    tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => (string)n.Tag == "测试篮子_1").Checked = true;
+                    using (var yes = new Timer { Interval = 50 })
+                    {
+                        yes.Tick += (s, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                            Button button = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                            if (button != null) { yes.Stop(); button.PerformClick(); }
+                        };
+                        yes.Start();
+                        typeof(GBasketManageForm_v2).GetMethod("doHandleBasketActions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 3 });
+                    }
+                    Assert.False(baskets.ContainsKey("测试篮子_1"));
+                    MethodInfo add = typeof(GBasketManageForm_v2).GetMethod("doTryAddSecurityToMembers", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Assert.Equal(new[] { "请先选择成分股要添加的篮子" }, ShellTests.MessagesDuring(() => add.Invoke(form, new object[] { new AppInstrumentData { SecurityId = "600004", ExchangeId = "1", SecurityName = "白云机场" } })));
                     form.Close();
                 }
             }

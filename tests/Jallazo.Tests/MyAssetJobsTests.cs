@@ -118,7 +118,7 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// 资产 › 我的资产 with the stock account logged in: the funds the counter answered (可用 100,000, 可取 90,000) are in
-        /// the asset panel at once; a position the counter answers is listed at once (not at the next 10-second
+        /// the asset panel at once, and the row focused in it stays focused when the panel is rebuilt; a position the counter answers is listed at once (not at the next 10-second
         /// revaluation); 卖出选中 with 全部 ticked, confirmed, sells each listed position's available volume at market; a live order the counter reports is listed, and 撤单 with 全选 ticked cancels it.
         /// </summary>
         [Fact]
@@ -136,6 +136,12 @@ namespace Jallazo.Tests
                 Assert.True(Until(() => row("可用资金:") != null), "the asset panel shows no funds");
                 Assert.EndsWith("100,000.00", row("可用资金:"));
                 Assert.EndsWith("90,000.00", row("可取资金:"));
+                // the row the user focused stays focused when the panel is rebuilt (切换为并列 rebuilds it)
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(Field<object>(view, "myTreeAssetView"), "TreeAsset");
+                var focused = tree.FocusedNode = tree.Nodes[0];
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(Field<object>(view, "myTreeAssetView"), "lcChangeDisplay"), new object[] { EventArgs.Empty });
+                Assert.True(Until(() => !tree.GetNodeList().Contains(focused)), "the asset panel is not rebuilt");
+                Assert.Equal(focused.GetValue("Id"), tree.FocusedNode?.GetValue("Id"));
 
                 StockCounter.Push("OnRspQryPosition", StockCounter.Struct("CTORATstpPositionField", "InvestorID", "I000123", "ShareholderID", "0000123",
                     "SecurityID", "000001", "ExchangeID", '2', "MarketID", '2', "PrePosition", 500, "CurrentPosition", 500, "AvailablePosition", 500,

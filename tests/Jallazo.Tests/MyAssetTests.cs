@@ -94,6 +94,21 @@ namespace Jallazo.Tests
                         picker.InitDataSource(new List<Jallazo.Common.MetaData.AppInstrumentData> { contract });
                         picker.SetupEditValue(contract.PrmKey);
                         button.PerformClick();
+                        if (caption == "保证金率查询")
+                        {
+                            // the rate answered, 2 lots typed, a tick for rb2501 queued, then 螺纹钢2505 (multiplier 20) picked
+                            // before the tick is shown: no margin of rb2501's price times rb2505's multiplier is shown
+                            var other = new Jallazo.Common.MetaData.AppInstrumentData { SecurityId = "rb2505", ExchangeId = "SHFE", SecurityName = "螺纹钢2505", VolumeMultiple = 20 };
+                            picker.InitDataSource(new List<Jallazo.Common.MetaData.AppInstrumentData> { contract, other });
+                            picker.SetupEditValue(contract.PrmKey);
+                            Field<Control>(form, "teVolume").Text = "2";
+                            ((Jallazo.MyAsset.QryInstMarginRateForm)form).UpdateInstMarginRate(new Jallazo.Common.MetaData.CtpInstrumentMarginRate(new FTDC_TraderApi.CThostFtdcInstrumentMarginRateField { InstrumentID = "rb2501", LongMarginRatioByMoney = 0.12 }));
+                            Application.DoEvents();
+                            ((Jallazo.MyAsset.QryInstMarginRateForm)form).UpdateMarket(new Jallazo.Common.MetaData.AppMarketData { SecurityId = "rb2501", LastPrice = 3500 });
+                            picker.SetupEditValue(other.PrmKey);
+                            Application.DoEvents();
+                            Assert.NotEqual("16800.00", Field<Control>(form, "lcMargin").Text);
+                        }
                         form.Close();
                     }
 

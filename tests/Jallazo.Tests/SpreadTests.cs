@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Jallazo.Common.MetaData;
 using Jallazo.Framework.Layout;
 using Jallazo.Spread;
 using Xunit;
@@ -34,6 +37,9 @@ namespace Jallazo.Tests
                     menu.MenuBtn.PerformClick();
                     LibraForm first = Shown<LibraForm>();
                     Assert.True(first.Visible);
+                    // The newest trade opens a spread that is not among the loaded spread instruments: the trade grid still lists it.
+                    first.UpdateSpreadTrade(new List<JallazoSpreadTradeDataItem> { new JallazoSpreadTradeDataItem { spreadInstrumentId = "NOSUCH", combOffsetFlag = "0", direction = "0", createTime = "09:30:00" } });
+                    Assert.True(Until(() => (Field<BindingSource>(first, "bsSpreadTrade").DataSource as IList)?.Count == 1, 10), "the trade grid is not refreshed");
                     menu.MenuBtn.PerformClick();
                     Assert.Same(first, Assert.Single(Application.OpenForms.OfType<LibraForm>()));
 

@@ -312,7 +312,7 @@ namespace Jallazo.Tests
             });
         }
 
-        /// <summary> 改单 in a live order's row (600000 quoted): in its window the user picks the typed-price type, types 10.6 and confirms; the order is cancelled and sent again at 10.6. </summary>
+        /// <summary> 改单 in a live order's row (600000 quoted): in its window the user picks the typed-price type, types 10.6 and 1,000 shares and confirms; the order is cancelled and sent again at 10.6 for 1000. </summary>
         [Fact]
         public void LiveOrderReplaceCancelsAndSendsTheNewPrice()
         {
@@ -329,11 +329,13 @@ namespace Jallazo.Tests
                     var types = Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbePriceType");
                     types.SelectedIndex = Field<Enum[]>(f, "priceTypes").ToList().IndexOf(Jallazo.Common.MonitorPriceType.FiveSame);
                     Field<DevExpress.XtraEditors.SpinEdit>(f, "spePrice").Value = 10.6m;
+                    Field<DevExpress.XtraEditors.SpinEdit>(f, "speVolume").Value = 1000m;
                     Field<DevExpress.XtraEditors.SimpleButton>(f, "reqReplaceOrderBtn").PerformClick();
+                    if (f.DialogResult == DialogResult.None) f.Close();
                 }));
                 Assert.True(Until(() => desk.Inserts.Count == 2), "the replace sent nothing again; cancels: " + desk.Actions.Count);
                 Assert.Equal(desk.SysIds[0], StockCounter.Field(desk.Actions.Single(), "OrderSysID"));
-                Assert.Equal(new[] { "600000", "10.6", "300" }, new[] { "SecurityID", "LimitPrice", "VolumeTotalOriginal" }.Select(f => desk.Sent(1, f)));
+                Assert.Equal(new[] { "600000", "10.6", "1000" }, new[] { "SecurityID", "LimitPrice", "VolumeTotalOriginal" }.Select(f => desk.Sent(1, f)));
             });
         }
 

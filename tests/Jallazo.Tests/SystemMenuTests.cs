@@ -366,6 +366,40 @@ namespace Jallazo.Tests
                     Assert.True(saved, "确定 did not reach the end of saving");
                     Assert.Equal('0', stock.TradeRightType_Buy);
                 }
+                {
+                    // a base volume too large for a number is refused with the message, and an empty order count (strategy
+                    // display off) keeps the stored count; the rest is still saved
+                    var setting = PrivateSettingConfigManager.PrivateSetting;
+                    int mode = setting.StockCD_Buy.CDVolume, volume = setting.StockCD_Buy.StandVolume, count = setting.ShowOrderCount;
+                    bool strategy = setting.ShowOrderStrategy;
+                    bool saved = false;
+                    Exception thrown = null;
+                    try
+                    {
+                        List<string> said = Drive(() => ShellTests.Menu(layout, "系统", "设置").MenuBtn.PerformClick(),
+                            OnForm<Jallazo.Framework.LoginV2.GlobalConfigForm>(f =>
+                            {
+                                Field<DevExpress.XtraEditors.RadioGroup>(f, "rg_Type_Buy").SelectedIndex = 1;
+                                Field<Control>(f, "txt_StandVolume_Buy").Text = "99999999999";
+                                Field<DevExpress.XtraEditors.CheckEdit>(f, "ck_ShowOrder").Checked = false;
+                                Field<Control>(f, "txtOrderCount").Text = "";
+                                try { Click(Field<Control>(f, "btn_Y")); } catch (Exception e) { thrown = e; }
+                                saved = !Field<Control>(f, "btn_Y").Enabled;
+                                f.Close();
+                            }));
+                        Assert.Null(thrown);
+                        Assert.Equal(new[] { "请输入正确的基准量" }, said);
+                        Assert.True(saved, "确定 did not reach the end of saving");
+                        Assert.Equal(volume, setting.StockCD_Buy.StandVolume);
+                        Assert.Equal(count, setting.ShowOrderCount);
+                    }
+                    finally
+                    {
+                        setting.StockCD_Buy.CDVolume = mode;
+                        setting.ShowOrderStrategy = strategy;
+                        PrivateSettingConfigManager.SaveCfgToDrive();
+                    }
+                }
             }
             finally
             {
@@ -1179,6 +1213,10 @@ static class ExitDriver
                         Drive(() => chase.Invoke(chart, new object[] { "600000.SH", MarketDll.eSysType.eTora, order.PrmKey })));
                     // the live order is cancelled first; its market order follows the cancel's answer
                     Assert.Equal("91", sent.Next<ManageOrderRequest>("ManageOrder", AppWorkingFlowType.ToraOrderCancelV2).nodeId);
+
+                    // an order no longer found once the user answers (filled meanwhile) is left alone
+                    Assert.Equal(new[] { "[600000.SH]委托将以市价单重新发送，是否继续？" },
+                        Drive(() => chase.Invoke(chart, new object[] { "600000.SH", MarketDll.eSysType.eTora, order.PrmKey + "-gone" })));
                 }
                 window.Close();
             }

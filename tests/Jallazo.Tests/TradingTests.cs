@@ -42,6 +42,27 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
+        /// A stock position quoted before its first trade of the day (last price 0) is valued at its cost by the asset
+        /// calculation: the position shows the cost as its market value and no floating loss.
+        /// </summary>
+        [Fact]
+        public void StockPositionQuotedWithoutATradeIsValuedAtCost()
+        {
+            StockCounter.LogIn();
+            StockJobsTests.Quote(0);
+            try
+            {
+                AppCommonPositionData position = Counter.Positions.GetToraPositionsByServerID("91").Find(x => x.SecurityID == "600000");
+                Assert.True(TestHelpers.Until(() => position.CurPrice == 0 && position.MarketValue == 10500.0), "600000 is not valued at its cost: " + position.MarketValue);
+                Assert.Equal(0.0, position.FloatingProfit);
+            }
+            finally
+            {
+                StockJobsTests.Quote(10.5);
+            }
+        }
+
+        /// <summary>
         /// The credit login, the same way behind its gate: refused, then logged in by the counter's answer; the view is told
         /// the refusal and then success once (one node answered twice counts once), and the credit caches hold the answers.
         /// </summary>
