@@ -1301,9 +1301,8 @@ namespace Jallazo.S05TPOV
 
 							{
 
-								var num15 = (int)spinICEPriceTick.Value;
 
-								s05CombOrderData.iPriceTick = num15;
+								s05CombOrderData.iPriceTick = (int)spinICEPriceTick.Value;
 
 								continue;
 

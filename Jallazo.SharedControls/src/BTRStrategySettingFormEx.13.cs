@@ -314,8 +314,7 @@ namespace Jallazo.SharedControls
                         {
                             if (this.cmbTwapAddRadioType.SelectedIndex == 0)
                             {
-                                double num5 = ((double) this.spTWAPAddRatio.Value) / 100.0;
-                                setting1.folat = 1.0 + num5;
+                                setting1.folat = 1.0 + ((double) this.spTWAPAddRatio.Value) / 100.0;
                                 setting1.PriceTick = 0;
                             }
                             else
@@ -399,8 +398,7 @@ namespace Jallazo.SharedControls
                         // PriceTick 0. Otherwise the value is a tick count and folat stays 1.0.
                         if (this.cmbVwapRadioType.SelectedIndex == 0)
                         {
-                            double num7 = ((double) this.spVWAPRatio.Value) / 100.0;
-                            setting1.folat = 1.0 + num7;
+                            setting1.folat = 1.0 + ((double) this.spVWAPRatio.Value) / 100.0;
                             setting1.PriceTick = 0;
                         }
                         else

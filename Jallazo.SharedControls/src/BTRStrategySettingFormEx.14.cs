@@ -54,8 +54,7 @@ namespace Jallazo.SharedControls
 				}
 				// Tick is taken only when its row is visible and the spinner is enabled. Otherwise
 				// TickChanged is false, so Tick 0 is not read as a chosen value.
-				bool flag1 = this.lcTip_Sell.Visibility == LayoutVisibility.Always && this.spTick_Sell.Enabled;
-				if (flag1)
+				if (this.lcTip_Sell.Visibility == LayoutVisibility.Always && this.spTick_Sell.Enabled)
 				{
 					bTRStrategySetting.Tick = (int)this.spTick_Sell.Value;
 					bTRStrategySetting.TickChanged = true;
@@ -130,8 +129,7 @@ namespace Jallazo.SharedControls
 				if (enabled6)
 				{
 					bTRStrategySetting.Price = (double)this.tePrice_Sell.Value;
-					bool flag4 = bTRStrategySetting.Price <= 0.0;
-					if (flag4)
+					if (bTRStrategySetting.Price <= 0.0)
 					{
 						MessageBox.Show("请输入自定义价格", "提示");
 						result = null;
@@ -171,8 +169,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				bool flag6 = num3 < 3;
-				if (flag6)
+				if (num3 < 3)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -204,8 +201,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				bool flag7 = num4 < 7;
-				if (flag7)
+				if (num4 < 7)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -219,8 +215,7 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.OrderInsertType = this.cbe_TwapIntetTimtType_Sell.SelectedIndex;
 				// Insert type 1 sends no interval, so OrderInsertFreq is 0 whatever the spinner
 				// holds.
-				bool flag8 = this.cbe_TwapIntetTimtType_Sell.SelectedIndex == 1;
-				if (flag8)
+				if (this.cbe_TwapIntetTimtType_Sell.SelectedIndex == 1)
 				{
 					bTRStrategySetting.OrderInsertFreq = 0;
 				}
@@ -247,8 +242,7 @@ namespace Jallazo.SharedControls
 
 				// Index 0 stores -1 and the spinner is ignored. The other handlers cap the spinner
 				// at 1000000.
-				bool flag9 = this.cmbTwapErroTryType_Sell.SelectedIndex == 0;
-				if (flag9)
+				if (this.cmbTwapErroTryType_Sell.SelectedIndex == 0)
 				{
 					bTRStrategySetting.iErrorNumber = -1;
 				}
@@ -257,15 +251,13 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.iErrorNumber = (int)this.spTWAPErroNum_Sell.Value;
 				}
 
-				bool flag10 = this.cmbTwapRadioType_Sell.SelectedIndex == 0;
-				if (flag10)
+				if (this.cmbTwapRadioType_Sell.SelectedIndex == 0)
 				{
 					// In ratio mode the percent becomes a multiplier and PriceTick is 0, so 0.5
 					// gives 1.005 or 0.995. In tick mode folat only carries the sign, +1.0 or
 					// -1.0, and PriceTick carries the count.
 					double num5 = (double)this.spTWAPRatio_Sell.Value / 100.0;
-					bool flag11 = this.cmbTwapPriceDirection_Sell.SelectedIndex == 0;
-					if (flag11)
+					if (this.cmbTwapPriceDirection_Sell.SelectedIndex == 0)
 					{
 						bTRStrategySetting.folat = 1.0 + num5;
 					}
@@ -278,8 +270,7 @@ namespace Jallazo.SharedControls
 				else
 				{
 					bTRStrategySetting.PriceTick = (int)this.spTWAPRatio_Sell.Value;
-					bool flag12 = this.cmbTwapPriceDirection_Sell.SelectedIndex == 0;
-					if (flag12)
+					if (this.cmbTwapPriceDirection_Sell.SelectedIndex == 0)
 					{
 						bTRStrategySetting.folat = 1.0;
 					}
@@ -320,8 +311,7 @@ namespace Jallazo.SharedControls
 				};
 				// With the "指定" volume mode the run-volume box is also required. The count check
 				// below compares against array.Length, so it grows from 8 to 9 boxes.
-				bool flag13 = this.cbeTwapAddAutoVol_Sell.SelectedItem.ToString() == "指定";
-				if (flag13)
+				if (this.cbeTwapAddAutoVol_Sell.SelectedItem.ToString() == "指定")
 				{
 					array = new CheckEdit[]
 					{
@@ -339,8 +329,7 @@ namespace Jallazo.SharedControls
 				int num6 = (from x in array
 				where x.Checked
 				select x).Count<CheckEdit>();
-				bool flag14 = num6 < array.Length;
-				if (flag14)
+				if (num6 < array.Length)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -350,8 +339,7 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.StartTime = ((DateTime)this.timeTWAPAddStart_Sell.EditValue).ToString("HHmmss");
 				bTRStrategySetting.EndTime = ((DateTime)this.timeTWAPAddEnd_Sell.EditValue).ToString("HHmmss");
 				bTRStrategySetting.OrderInsertType = this.cbe_TwapAddIniterType_Sell.SelectedIndex;
-				bool flag15 = this.cbe_TwapAddIniterType_Sell.SelectedIndex == 1;
-				if (flag15)
+				if (this.cbe_TwapAddIniterType_Sell.SelectedIndex == 1)
 				{
 					bTRStrategySetting.OrderInsertFreq = 0;
 				}
@@ -378,15 +366,12 @@ namespace Jallazo.SharedControls
 				// cbPriceType_Sell_SelectedIndexChanged hides lciTWAPRadioType_Sell for price
 				// types where RadioTypeShow is false, and then the float falls back to 1.0 with
 				// tick 0.
-				bool flag16 = this.lciTWAPAddRadioType_Sell.Visibility == LayoutVisibility.Always;
-				if (flag16)
+				if (this.lciTWAPAddRadioType_Sell.Visibility == LayoutVisibility.Always)
 				{
-					bool flag17 = this.cmbTwapAddRadioType_Sell.SelectedIndex == 0;
-					if (flag17)
+					if (this.cmbTwapAddRadioType_Sell.SelectedIndex == 0)
 					{
 						double num7 = (double)this.spTWAPAddRatio_Sell.Value / 100.0;
-						bool flag18 = this.cmbTwapAddPriceDirection_Sell.SelectedIndex == 0;
-						if (flag18)
+						if (this.cmbTwapAddPriceDirection_Sell.SelectedIndex == 0)
 						{
 							bTRStrategySetting.folat = 1.0 + num7;
 						}
@@ -399,8 +384,7 @@ namespace Jallazo.SharedControls
 					else
 					{
 						bTRStrategySetting.PriceTick = (int)this.spTWAPAddRatio_Sell.Value;
-						bool flag19 = this.cmbTwapAddPriceDirection_Sell.SelectedIndex == 0;
-						if (flag19)
+						if (this.cmbTwapAddPriceDirection_Sell.SelectedIndex == 0)
 						{
 							bTRStrategySetting.folat = 1.0;
 						}
@@ -420,8 +404,7 @@ namespace Jallazo.SharedControls
 				// This only applies when "指定" is chosen. It overrides the index stored just above
 				// with 3 and takes explicit min and max volumes. Other modes keep the combo's own
 				// index and leave the volumes unset.
-				bool flag20 = this.ck_TWAPAdd_VolumeType_Sell.Checked && this.cbeTwapAddAutoVol_Sell.SelectedItem.ToString() == "指定";
-				if (flag20)
+				if (this.ck_TWAPAdd_VolumeType_Sell.Checked && this.cbeTwapAddAutoVol_Sell.SelectedItem.ToString() == "指定")
 				{
 					bTRStrategySetting.MinVolume = (int)this.spTWAPAddMinVol_Sell.Value;
 					bTRStrategySetting.MaxVolume = (int)this.spTwapAddMaxVol_Sell.Value;
@@ -463,8 +446,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				bool flag21 = num8 < 9;
-				if (flag21)
+				if (num8 < 9)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -478,8 +460,7 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.StartTime = ((DateTime)this.timeVWAPStart_Sell.EditValue).ToString("HHmmss");
 				bTRStrategySetting.EndTime = ((DateTime)this.timeVWAPEnd_Sell.EditValue).ToString("HHmmss");
 				bTRStrategySetting.OrderInsertType = this.cbe_VwapIniterType_Sell.SelectedIndex;
-				bool flag22 = this.cbe_VwapIniterType_Sell.SelectedIndex == 1;
-				if (flag22)
+				if (this.cbe_VwapIniterType_Sell.SelectedIndex == 1)
 				{
 					bTRStrategySetting.OrderInsertFreq = 0;
 				}
@@ -502,8 +483,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.Priority = 'a';
 				}
 
-				bool flag23 = this.cmbVwapTryErroType_Sell.SelectedIndex == 0;
-				if (flag23)
+				if (this.cmbVwapTryErroType_Sell.SelectedIndex == 0)
 				{
 					bTRStrategySetting.iErrorNumber = -1;
 				}
@@ -512,12 +492,10 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.iErrorNumber = (int)this.spVWAPErroNum_Sell.Value;
 				}
 
-				bool flag24 = this.cmbVwapRadioType_Sell.SelectedIndex == 0;
-				if (flag24)
+				if (this.cmbVwapRadioType_Sell.SelectedIndex == 0)
 				{
 					double num9 = (double)this.spVWAPRatio_Sell.Value / 100.0;
-					bool flag25 = this.cmbVwapPriceDirection_Sell.SelectedIndex == 0;
-					if (flag25)
+					if (this.cmbVwapPriceDirection_Sell.SelectedIndex == 0)
 					{
 						bTRStrategySetting.folat = 1.0 + num9;
 					}
@@ -530,8 +508,7 @@ namespace Jallazo.SharedControls
 				else
 				{
 					bTRStrategySetting.PriceTick = (int)this.spVWAPRatio_Sell.Value;
-					bool flag26 = this.cmbVwapPriceDirection_Sell.SelectedIndex == 0;
-					if (flag26)
+					if (this.cmbVwapPriceDirection_Sell.SelectedIndex == 0)
 					{
 						bTRStrategySetting.folat = 1.0;
 					}
@@ -574,8 +551,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				bool flag27 = num10 < 9;
-				if (flag27)
+				if (num10 < 9)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -621,22 +597,19 @@ namespace Jallazo.SharedControls
 				// separate max.
 				int num11 = (int)this.spinICEMinVolume_Sell.Value;
 				int num12 = num11;
-				bool flag28 = this.rg_ICEVolumeType_Sell.SelectedIndex == 1;
-				if (flag28)
+				if (this.rg_ICEVolumeType_Sell.SelectedIndex == 1)
 				{
 					num12 = (int)this.spinICEMaxVolume_Sell.Value;
 				}
 				bTRStrategySetting.MinVolume = num11;
 				bTRStrategySetting.MaxVolume = num12;
-				bool flag29 = this.cmbIceRadioType_Sell.SelectedIndex == 0;
-				if (flag29)
+				if (this.cmbIceRadioType_Sell.SelectedIndex == 0)
 				{
 					// Percent mode gives a multiplier, so 2 with direction 0 gives folat 1.02 and
 					// with the other direction 0.98. Tick mode keeps folat at 1.0 and stores the
 					// raw tick count. Unlike TWAP, the sign is not put into folat here.
 					double num13 = (double)this.spinICEPriceTick_Sell.Value;
-					bool flag30 = this.cmbIcePriceDirection_Sell.SelectedIndex == 0;
-					if (flag30)
+					if (this.cmbIcePriceDirection_Sell.SelectedIndex == 0)
 					{
 						bTRStrategySetting.folat = 1.0 + num13 / 100.0;
 					}
@@ -657,8 +630,7 @@ namespace Jallazo.SharedControls
 			}
 			// This runs after every branch, so a PriceType of 'd' or 'a' always ends with folat
 			// 1.0 and PriceTick 0. Any float or tick the branch set above is dropped.
-			bool flag31 = bTRStrategySetting.PriceType == 'd' || bTRStrategySetting.PriceType == 'a';
-			if (flag31)
+			if (bTRStrategySetting.PriceType == 'd' || bTRStrategySetting.PriceType == 'a')
 			{
 				bTRStrategySetting.folat = 1.0;
 				bTRStrategySetting.PriceTick = 0;

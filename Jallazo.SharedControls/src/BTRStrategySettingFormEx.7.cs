@@ -13,8 +13,6 @@ namespace Jallazo.SharedControls
         /// </summary>
         private void SetCKAbleParm(int tag, bool isEnable)
         {
-            bool flag;
-            bool enabled;
             switch (tag)
             {
                 case 1:
@@ -57,17 +55,10 @@ namespace Jallazo.SharedControls
                         else
                         {
                             // Reached only when isEnable is true and all three options are ticked,
-                            // so the delay checkbox and both spin edits all end up enabled. The
-                            // local copies and the shared flag carry the same value to each
-                            // control.
-                            SpinEdit spinEdit = this.sp_Twap_DelayBatch;
-                            SpinEdit spinEdit1 = this.sp_Twap_Delay;
-                            CheckEdit checkEdit = this.cke_Twap_Delay;
-                            bool flag3 = isEnable;
-                            checkEdit.Enabled = flag3;
-                            flag = flag3;
-                            spinEdit1.Enabled = flag3;
-                            spinEdit.Enabled = flag;
+                            // so the delay checkbox and both spin edits all end up enabled.
+                            this.cke_Twap_Delay.Enabled = isEnable;
+                            this.sp_Twap_Delay.Enabled = isEnable;
+                            this.sp_Twap_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -91,14 +82,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit2 = this.sp_Twap_DelayBatch;
-                            SpinEdit spinEdit3 = this.sp_Twap_Delay;
-                            CheckEdit checkEdit1 = this.cke_Twap_Delay;
-                            bool flag4 = isEnable;
-                            checkEdit1.Enabled = flag4;
-                            flag = flag4;
-                            spinEdit3.Enabled = flag4;
-                            spinEdit2.Enabled = flag;
+                            this.cke_Twap_Delay.Enabled = isEnable;
+                            this.sp_Twap_Delay.Enabled = isEnable;
+                            this.sp_Twap_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -124,14 +110,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit4 = this.sp_Twap_DelayBatch;
-                            SpinEdit spinEdit5 = this.sp_Twap_Delay;
-                            CheckEdit checkEdit2 = this.cke_Twap_Delay;
-                            bool flag5 = isEnable;
-                            checkEdit2.Enabled = flag5;
-                            flag = flag5;
-                            spinEdit5.Enabled = flag5;
-                            spinEdit4.Enabled = flag;
+                            this.cke_Twap_Delay.Enabled = isEnable;
+                            this.sp_Twap_Delay.Enabled = isEnable;
+                            this.sp_Twap_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -180,14 +161,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit6 = this.sp_VwapAdd_DelayBatch;
-                            SpinEdit spinEdit7 = this.sp_VwapAdd_Delay;
-                            CheckEdit checkEdit3 = this.cke_VwapAdd_Delay;
-                            bool flag6 = isEnable;
-                            checkEdit3.Enabled = flag6;
-                            flag = flag6;
-                            spinEdit7.Enabled = flag6;
-                            spinEdit6.Enabled = flag;
+                            this.cke_VwapAdd_Delay.Enabled = isEnable;
+                            this.sp_VwapAdd_Delay.Enabled = isEnable;
+                            this.sp_VwapAdd_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -211,14 +187,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit8 = this.sp_VwapAdd_DelayBatch;
-                            SpinEdit spinEdit9 = this.sp_VwapAdd_Delay;
-                            CheckEdit checkEdit4 = this.cke_VwapAdd_Delay;
-                            bool flag7 = isEnable;
-                            checkEdit4.Enabled = flag7;
-                            flag = flag7;
-                            spinEdit9.Enabled = flag7;
-                            spinEdit8.Enabled = flag;
+                            this.cke_VwapAdd_Delay.Enabled = isEnable;
+                            this.sp_VwapAdd_Delay.Enabled = isEnable;
+                            this.sp_VwapAdd_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -244,14 +215,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit10 = this.sp_VwapAdd_DelayBatch;
-                            SpinEdit spinEdit11 = this.sp_VwapAdd_Delay;
-                            CheckEdit checkEdit5 = this.cke_VwapAdd_Delay;
-                            bool flag8 = isEnable;
-                            checkEdit5.Enabled = flag8;
-                            flag = flag8;
-                            spinEdit11.Enabled = flag8;
-                            spinEdit10.Enabled = flag;
+                            this.cke_VwapAdd_Delay.Enabled = isEnable;
+                            this.sp_VwapAdd_Delay.Enabled = isEnable;
+                            this.sp_VwapAdd_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -412,10 +378,8 @@ namespace Jallazo.SharedControls
                         {
                             this.spTick.EditValue = 0;
                         }
-                        SpinEdit spinEdit12 = this.spTick;
-                        bool flag9 = isEnable;
-                        this.txt_PriceTick.Enabled = flag9;
-                        spinEdit12.Enabled = flag9;
+                        this.txt_PriceTick.Enabled = isEnable;
+                        this.spTick.Enabled = isEnable;
                         break;
                     }
                 case 37:
@@ -519,14 +483,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit13 = this.sp_TwapAdd_DelayBatch;
-                            SpinEdit spinEdit14 = this.sp_TwapAdd_Delay;
-                            CheckEdit checkEdit6 = this.cke_TwapAdd_Delay;
-                            bool flag10 = isEnable;
-                            checkEdit6.Enabled = flag10;
-                            flag = flag10;
-                            spinEdit14.Enabled = flag10;
-                            spinEdit13.Enabled = flag;
+                            this.cke_TwapAdd_Delay.Enabled = isEnable;
+                            this.sp_TwapAdd_Delay.Enabled = isEnable;
+                            this.sp_TwapAdd_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -551,14 +510,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit15 = this.sp_TwapAdd_DelayBatch;
-                            SpinEdit spinEdit16 = this.sp_TwapAdd_Delay;
-                            CheckEdit checkEdit7 = this.cke_TwapAdd_Delay;
-                            bool flag11 = isEnable;
-                            checkEdit7.Enabled = flag11;
-                            flag = flag11;
-                            spinEdit16.Enabled = flag11;
-                            spinEdit15.Enabled = flag;
+                            this.cke_TwapAdd_Delay.Enabled = isEnable;
+                            this.sp_TwapAdd_Delay.Enabled = isEnable;
+                            this.sp_TwapAdd_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -584,14 +538,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit17 = this.sp_TwapAdd_DelayBatch;
-                            SpinEdit spinEdit18 = this.sp_TwapAdd_Delay;
-                            CheckEdit checkEdit8 = this.cke_TwapAdd_Delay;
-                            bool flag12 = isEnable;
-                            checkEdit8.Enabled = flag12;
-                            flag = flag12;
-                            spinEdit18.Enabled = flag12;
-                            spinEdit17.Enabled = flag;
+                            this.cke_TwapAdd_Delay.Enabled = isEnable;
+                            this.sp_TwapAdd_Delay.Enabled = isEnable;
+                            this.sp_TwapAdd_DelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -626,15 +575,10 @@ namespace Jallazo.SharedControls
                         // Tag 59 also sets ckTwapAddRunVol.Checked to match. It then enables or
                         // disables the auto-volume combo and both the minimum and maximum volume
                         // spins together.
-                        ComboBoxEdit comboBoxEdit = this.cbeTwapAddAutoVol;
-                        SpinEdit spinEdit19 = this.spTWAPAddMinVol;
-                        SpinEdit spinEdit20 = this.spTwapAddMaxVol;
-                        bool flag13 = isEnable;
-                        this.ckTwapAddRunVol.Checked = flag13;
-                        enabled = flag13;
-                        spinEdit20.Enabled = enabled;
-                        spinEdit19.Enabled = enabled;
-                        comboBoxEdit.Enabled = enabled;
+                        this.ckTwapAddRunVol.Checked = isEnable;
+                        this.spTwapAddMaxVol.Enabled = isEnable;
+                        this.spTWAPAddMinVol.Enabled = isEnable;
+                        this.cbeTwapAddAutoVol.Enabled = isEnable;
                         break;
                     }
                 case 60:
@@ -642,13 +586,9 @@ namespace Jallazo.SharedControls
                         // Tag 60 mirrors its state onto ck_TwapAddAutoVolType. It toggles the
                         // minimum and maximum volume spins but not the auto-volume combo, so it
                         // can re-enable those spins while tag 59's combo stays disabled.
-                        SpinEdit spinEdit21 = this.spTWAPAddMinVol;
-                        SpinEdit spinEdit22 = this.spTwapAddMaxVol;
-                        bool flag14 = isEnable;
-                        this.ck_TwapAddAutoVolType.Checked = flag14;
-                        enabled = flag14;
-                        spinEdit22.Enabled = enabled;
-                        spinEdit21.Enabled = enabled;
+                        this.ck_TwapAddAutoVolType.Checked = isEnable;
+                        this.spTwapAddMaxVol.Enabled = isEnable;
+                        this.spTWAPAddMinVol.Enabled = isEnable;
                         break;
                     }
                 case 61:
@@ -661,18 +601,14 @@ namespace Jallazo.SharedControls
                         // The minimum-volume check combo and its text box are toggled together.
                         // Tag 63 does the same for VWAP and tag 1062 for the sell-side TWAP; no
                         // tag 1063 is handled here.
-                        ComboBoxEdit comboBoxEdit1 = this.cbe_TWAP_CheckMinVol;
                         this.txt_TWAP_CheckMinVol.Enabled = isEnable;
-                        enabled = isEnable;
-                        comboBoxEdit1.Enabled = enabled;
+                        this.cbe_TWAP_CheckMinVol.Enabled = isEnable;
                         break;
                     }
                 case 63:
                     {
-                        ComboBoxEdit comboBoxEdit2 = this.cbe_VWAP_CheckMinVol;
                         this.txt_VWAP_CheckMinVol.Enabled = isEnable;
-                        enabled = isEnable;
-                        comboBoxEdit2.Enabled = enabled;
+                        this.cbe_VWAP_CheckMinVol.Enabled = isEnable;
                         break;
                     }
                 case 1001:
@@ -714,14 +650,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit23 = this.sp_Twap_SellDelayBatch;
-                            SpinEdit spinEdit24 = this.sp_Twap_SellDelay;
-                            CheckEdit checkEdit9 = this.cke_Twap_SellDelay;
-                            bool flag15 = isEnable;
-                            checkEdit9.Enabled = flag15;
-                            flag = flag15;
-                            spinEdit24.Enabled = flag15;
-                            spinEdit23.Enabled = flag;
+                            this.cke_Twap_SellDelay.Enabled = isEnable;
+                            this.sp_Twap_SellDelay.Enabled = isEnable;
+                            this.sp_Twap_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -745,14 +676,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit25 = this.sp_Twap_SellDelayBatch;
-                            SpinEdit spinEdit26 = this.sp_Twap_SellDelay;
-                            CheckEdit checkEdit10 = this.cke_Twap_SellDelay;
-                            bool flag16 = isEnable;
-                            checkEdit10.Enabled = flag16;
-                            flag = flag16;
-                            spinEdit26.Enabled = flag16;
-                            spinEdit25.Enabled = flag;
+                            this.cke_Twap_SellDelay.Enabled = isEnable;
+                            this.sp_Twap_SellDelay.Enabled = isEnable;
+                            this.sp_Twap_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -777,14 +703,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit27 = this.sp_Twap_SellDelayBatch;
-                            SpinEdit spinEdit28 = this.sp_Twap_SellDelay;
-                            CheckEdit checkEdit11 = this.cke_Twap_SellDelay;
-                            bool flag17 = isEnable;
-                            checkEdit11.Enabled = flag17;
-                            flag = flag17;
-                            spinEdit28.Enabled = flag17;
-                            spinEdit27.Enabled = flag;
+                            this.cke_Twap_SellDelay.Enabled = isEnable;
+                            this.sp_Twap_SellDelay.Enabled = isEnable;
+                            this.sp_Twap_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -831,14 +752,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit29 = this.sp_VwapAdd_SellDelayBatch;
-                            SpinEdit spinEdit30 = this.sp_VwapAdd_SellDelay;
-                            CheckEdit checkEdit12 = this.cke_VwapAdd_SellDelay;
-                            bool flag18 = isEnable;
-                            checkEdit12.Enabled = flag18;
-                            flag = flag18;
-                            spinEdit30.Enabled = flag18;
-                            spinEdit29.Enabled = flag;
+                            this.cke_VwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_VwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_VwapAdd_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -862,14 +778,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit31 = this.sp_VwapAdd_SellDelayBatch;
-                            SpinEdit spinEdit32 = this.sp_VwapAdd_SellDelay;
-                            CheckEdit checkEdit13 = this.cke_VwapAdd_SellDelay;
-                            bool flag19 = isEnable;
-                            checkEdit13.Enabled = flag19;
-                            flag = flag19;
-                            spinEdit32.Enabled = flag19;
-                            spinEdit31.Enabled = flag;
+                            this.cke_VwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_VwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_VwapAdd_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -894,14 +805,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit33 = this.sp_VwapAdd_SellDelayBatch;
-                            SpinEdit spinEdit34 = this.sp_VwapAdd_SellDelay;
-                            CheckEdit checkEdit14 = this.cke_VwapAdd_SellDelay;
-                            bool flag20 = isEnable;
-                            checkEdit14.Enabled = flag20;
-                            flag = flag20;
-                            spinEdit34.Enabled = flag20;
-                            spinEdit33.Enabled = flag;
+                            this.cke_VwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_VwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_VwapAdd_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -1130,14 +1036,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit35 = this.sp_TwapAdd_SellDelayBatch;
-                            SpinEdit spinEdit36 = this.sp_TwapAdd_SellDelay;
-                            CheckEdit checkEdit15 = this.cke_TwapAdd_SellDelay;
-                            bool flag21 = isEnable;
-                            checkEdit15.Enabled = flag21;
-                            flag = flag21;
-                            spinEdit36.Enabled = flag21;
-                            spinEdit35.Enabled = flag;
+                            this.cke_TwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_TwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_TwapAdd_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -1161,14 +1062,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit37 = this.sp_TwapAdd_SellDelayBatch;
-                            SpinEdit spinEdit38 = this.sp_TwapAdd_SellDelay;
-                            CheckEdit checkEdit16 = this.cke_TwapAdd_SellDelay;
-                            bool flag22 = isEnable;
-                            checkEdit16.Enabled = flag22;
-                            flag = flag22;
-                            spinEdit38.Enabled = flag22;
-                            spinEdit37.Enabled = flag;
+                            this.cke_TwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_TwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_TwapAdd_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -1193,14 +1089,9 @@ namespace Jallazo.SharedControls
                         }
                         else
                         {
-                            SpinEdit spinEdit39 = this.sp_TwapAdd_SellDelayBatch;
-                            SpinEdit spinEdit40 = this.sp_TwapAdd_SellDelay;
-                            CheckEdit checkEdit17 = this.cke_TwapAdd_SellDelay;
-                            bool flag23 = isEnable;
-                            checkEdit17.Enabled = flag23;
-                            flag = flag23;
-                            spinEdit40.Enabled = flag23;
-                            spinEdit39.Enabled = flag;
+                            this.cke_TwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_TwapAdd_SellDelay.Enabled = isEnable;
+                            this.sp_TwapAdd_SellDelayBatch.Enabled = isEnable;
                             break;
                         }
                     }
@@ -1232,27 +1123,18 @@ namespace Jallazo.SharedControls
                 case 1059:
                     {
                         // Sell-side version of tag 59.
-                        ComboBoxEdit comboBoxEdit3 = this.cbeTwapAddAutoVol_Sell;
-                        SpinEdit spinEdit41 = this.spTWAPAddMinVol_Sell;
-                        SpinEdit spinEdit42 = this.spTwapAddMaxVol_Sell;
-                        bool flag24 = isEnable;
-                        this.ckTwapAddRunVol_Sell.Checked = flag24;
-                        enabled = flag24;
-                        spinEdit42.Enabled = enabled;
-                        spinEdit41.Enabled = enabled;
-                        comboBoxEdit3.Enabled = enabled;
+                        this.ckTwapAddRunVol_Sell.Checked = isEnable;
+                        this.spTwapAddMaxVol_Sell.Enabled = isEnable;
+                        this.spTWAPAddMinVol_Sell.Enabled = isEnable;
+                        this.cbeTwapAddAutoVol_Sell.Enabled = isEnable;
                         break;
                     }
                 case 1060:
                     {
                         // Sell-side version of tag 60; the auto-volume combo is left untouched.
-                        SpinEdit spinEdit43 = this.spTWAPAddMinVol_Sell;
-                        SpinEdit spinEdit44 = this.spTwapAddMaxVol_Sell;
-                        bool flag25 = isEnable;
-                        this.ck_TwapAddAutoVolType_Sell.Checked = flag25;
-                        enabled = flag25;
-                        spinEdit44.Enabled = enabled;
-                        spinEdit43.Enabled = enabled;
+                        this.ck_TwapAddAutoVolType_Sell.Checked = isEnable;
+                        this.spTwapAddMaxVol_Sell.Enabled = isEnable;
+                        this.spTWAPAddMinVol_Sell.Enabled = isEnable;
                         break;
                     }
                 // Tag 1061 changes nothing, so spExcuteVol has no sell-side counterpart in this
@@ -1263,10 +1145,8 @@ namespace Jallazo.SharedControls
                     }
                 case 1062:
                     {
-                        ComboBoxEdit comboBoxEdit4 = this.cbe_TWAPSell_CheckMinVol;
                         this.txt_TWAPSell_CheckMinVol.Enabled = isEnable;
-                        enabled = isEnable;
-                        comboBoxEdit4.Enabled = enabled;
+                        this.cbe_TWAPSell_CheckMinVol.Enabled = isEnable;
                         break;
                     }
                 // These buy-side tags are accepted but change nothing.

@@ -1774,8 +1774,7 @@ namespace Jallazo.Framework.CommonPart
                 {
                 }
                 Font font = label.Appearance.Font ?? label.Font;
-                int text2 = System.Windows.Forms.TextRenderer.MeasureText(text, font).Width;
-                width = Math.Max(best, text2) + PagerPadding;
+                width = Math.Max(best, System.Windows.Forms.TextRenderer.MeasureText(text, font).Width) + PagerPadding;
             }
             if (width < 8) width = 8;
             if (label.Width != width) label.Size = new Size(width, label.Height);

@@ -523,9 +523,9 @@ namespace Jallazo.WorkingFlow4.API.stserver
             switch (oprtType)
             {
                 case SKOperationType.ADD:
-                    int num = StServerUtility.ReqSK_ACCT_AddCommand(pOrder.ToSkCommand(), seqId);
+                    int addRetCd = StServerUtility.ReqSK_ACCT_AddCommand(pOrder.ToSkCommand(), seqId);
                     // A non-zero code only trips the trace assertion; nothing is retried.
-                    TraceHelper.Default.Assert(num == 0, "星途 - 请求添加QFII指令");
+                    TraceHelper.Default.Assert(addRetCd == 0, "星途 - 请求添加QFII指令");
                     break;
                 case SKOperationType.QUERY:
                     var req = new reqSkywayCommand
@@ -533,12 +533,12 @@ namespace Jallazo.WorkingFlow4.API.stserver
                         iType = '0',
                         szAccount = Global.LoginedStockUserIdAll
                     };
-                    int num2 = StServerUtility.ReqSK_ACCT_QryCommand(req, seqId);
-                    TraceHelper.Default.Assert(num2 == 0, "星途 - 请求查询QFII指令");
+                    int queryRetCd = StServerUtility.ReqSK_ACCT_QryCommand(req, seqId);
+                    TraceHelper.Default.Assert(queryRetCd == 0, "星途 - 请求查询QFII指令");
                     break;
                 case SKOperationType.REMOVE:
-                    int num3 = StServerUtility.ReqSK_ACCT_DelCommand(pOrder.ToSkCommand(), seqId);
-                    TraceHelper.Default.Assert(num3 == 0, "星途 - 请求删除QFII指令");
+                    int removeRetCd = StServerUtility.ReqSK_ACCT_DelCommand(pOrder.ToSkCommand(), seqId);
+                    TraceHelper.Default.Assert(removeRetCd == 0, "星途 - 请求删除QFII指令");
                     break;
             }
         }
