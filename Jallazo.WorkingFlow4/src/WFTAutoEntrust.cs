@@ -3,7 +3,7 @@ using Jallazo.Common;
 namespace Jallazo.WorkingFlow4
 {
     /// <summary>
-    /// 策略服务器算法单请求的流程类型: 取值同旧版分派 (AppProxyAdapter.2) 按名判断的 AppWorkingFlowType,
+    /// 策略服务器算法单请求的流程类型: 取值同旧版分派 (AppProxyAdapter.ClassCopy) 按名判断的 AppWorkingFlowType,
     /// 请求按 int 与之比较; Deep 母单的查询与改单取深度算法界面发送的名称。
     /// </summary>
     enum WFTAutoEntrust
