@@ -415,14 +415,14 @@ namespace Jallazo.S05TPOV
 			}
 			for (int i = 0; i < fields.Count; i++)
 			{
-				int num = ChackTimeUty.CheckTimes_M(this.CtimeArr, fields[i].UpdateTime.Substring(0, 5));
-				if (num >= 0)
+				int minuteIndex = ChackTimeUty.CheckTimes_M(this.CtimeArr, fields[i].UpdateTime.Substring(0, 5));
+				if (minuteIndex >= 0)
 				{
-					S05Mchart.StockData stockData = this.CalcData[num];
+					S05Mchart.StockData stockData = this.CalcData[minuteIndex];
 					stockData.LastPrice = new double?(Math.Round(fields[i].LastPrice, this.priceDecimal));
 					stockData.Volume = new long?(fields[i].Volume);
 					stockData.MinVolume = new long?(fields[i].VolumeChange);
-					this.CalcData[num] = stockData;
+					this.CalcData[minuteIndex] = stockData;
 					this.PriceArr.Add(fields[i].LastPrice);
 					this.SetMaxMin((decimal)fields[i].LastPrice, fields[i].VolumeChange);
 				}
@@ -458,14 +458,14 @@ namespace Jallazo.S05TPOV
 			{
 				return;
 			}
-			int num = ChackTimeUty.CheckTimes_M(this.CtimeArr, b_time.Substring(0, 5));
-			if (num == -1)
+			int minuteIndex = ChackTimeUty.CheckTimes_M(this.CtimeArr, b_time.Substring(0, 5));
+			if (minuteIndex == -1)
 			{
 				return;
 			}
 			int count = this.PriceArr.Count;
 			long? prevVolume = (count >= 2) ? this.CalcData[count - 2].Volume : new long?(0L);
-			S05Mchart.StockData stockData = this.CalcData[num];
+			S05Mchart.StockData stockData = this.CalcData[minuteIndex];
 			stockData.LastPrice = new double?(Math.Round(b_price, this.priceDecimal));
 			stockData.Volume = new long?(b_volume);
 			// Volume is cumulative, so the per-minute volume is the new total minus the total
@@ -476,17 +476,17 @@ namespace Jallazo.S05TPOV
 			// PriceArr holds one price per filled minute. An earlier or current slot overwrites
 			// the last entry, the next slot appends, and a jump past empty minutes carries this
 			// price and the previous cumulative volume into the gap.
-			if (num < count)
+			if (minuteIndex < count)
 			{
 				this.PriceArr[count - 1] = Math.Round(b_price, this.priceDecimal);
 			}
-			else if (num == count)
+			else if (minuteIndex == count)
 			{
 				this.PriceArr.Add(Math.Round(b_price, this.priceDecimal));
 			}
 			else
 			{
-				for (int i = count; i < num; i++)
+				for (int i = count; i < minuteIndex; i++)
 				{
 					S05Mchart.StockData stockData2 = this.CalcData[i];
 					stockData2.LastPrice = new double?(Math.Round(b_price, this.priceDecimal));
@@ -498,7 +498,7 @@ namespace Jallazo.S05TPOV
 			}
 			long? nullable = ((b_volume - prevVolume).HasValue ? new long?(b_volume - prevVolume.GetValueOrDefault()) : null);
 			long value = nullable.Value;
-			this.CalcData[num] = stockData;
+			this.CalcData[minuteIndex] = stockData;
 			this.SetMaxMin((decimal)b_price, value);
 			this.BalanceMaxMin();
 			this.InitS05ChartRate();
@@ -564,9 +564,9 @@ namespace Jallazo.S05TPOV
 			// up to a whole percent, so the axis is symmetric around the close. Example: close
 			// 10.00, max 10.23, min 9.95 gives 2.3% rounded to 3%, so the range becomes 9.70 to
 			// 10.30.
-			decimal num = Math.Ceiling((Math.Abs(this.PriceMax - this.yestClose) > Math.Abs(this.PriceMin - this.yestClose)) ? (Math.Abs(this.PriceMax - this.yestClose) / this.yestClose * 100m) : (Math.Abs(this.PriceMin - this.yestClose) / this.yestClose * 100m)) / 100m;
-			this.PriceMax = this.yestClose * (1m + num);
-			this.PriceMin = this.yestClose * (1m - num);
+			decimal changeRatio = Math.Ceiling((Math.Abs(this.PriceMax - this.yestClose) > Math.Abs(this.PriceMin - this.yestClose)) ? (Math.Abs(this.PriceMax - this.yestClose) / this.yestClose * 100m) : (Math.Abs(this.PriceMin - this.yestClose) / this.yestClose * 100m)) / 100m;
+			this.PriceMax = this.yestClose * (1m + changeRatio);
+			this.PriceMin = this.yestClose * (1m - changeRatio);
 		}
 
 		private void MFirstShow(double para_prePrice)
@@ -630,19 +630,19 @@ namespace Jallazo.S05TPOV
 			});
 			for (int i = 0; i < size; i++)
 			{
-				int num = ChackTimeUty.CheckTimes_M(this.CtimeArr, array[i].Substring(0, 5));
-				if (num != -1)
+				int minuteIndex = ChackTimeUty.CheckTimes_M(this.CtimeArr, array[i].Substring(0, 5));
+				if (minuteIndex != -1)
 				{
-					this.g_M_TradeMarks_Time.Add(num.ToString());
-					this.g_M_TradeMarks_Price[num] = double.Parse(array2[i]);
+					this.g_M_TradeMarks_Time.Add(minuteIndex.ToString());
+					this.g_M_TradeMarks_Price[minuteIndex] = double.Parse(array2[i]);
 					// Fills in the same minute add their volumes, while the price kept for that
 					// minute is the last fill's price.
-					this.g_M_TradeMarks_Volume[num] = long.Parse(array3[i]) + this.g_M_TradeMarks_Volume[num];
+					this.g_M_TradeMarks_Volume[minuteIndex] = long.Parse(array3[i]) + this.g_M_TradeMarks_Volume[minuteIndex];
 					this.SetMaxMin(decimal.Parse(array2[i]), 0L);
-					this.SetTradeVolMax(this.g_M_TradeMarks_Volume[num]);
-					S05Mchart.StockData stockData = this.CalcData[num];
+					this.SetTradeVolMax(this.g_M_TradeMarks_Volume[minuteIndex]);
+					S05Mchart.StockData stockData = this.CalcData[minuteIndex];
 					stockData.AvgPrice = new double?(double.Parse(array2[i]));
-					this.CalcData[num] = stockData;
+					this.CalcData[minuteIndex] = stockData;
 				}
 			}
 			this.BalanceMaxMin();
@@ -664,12 +664,12 @@ namespace Jallazo.S05TPOV
 			{
 				return;
 			}
-			double num = list[list.Count - 1];
-			int num2 = Array.LastIndexOf<double>(TradeMarks_Price, num);
+			double lastPrice = list[list.Count - 1];
+			int lastPriceIndex = Array.LastIndexOf<double>(TradeMarks_Price, lastPrice);
 			// Empty minutes between fills take the previous fill price, so the fill line runs flat
 			// up to the last fill instead of dropping to zero. Slots after the last fill stay zero
 			// and are not written to AvgPrice.
-			for (int j = 1; j < num2; j++)
+			for (int j = 1; j < lastPriceIndex; j++)
 			{
 				if (TradeMarks_Price[j] == 0.0)
 				{
@@ -802,39 +802,39 @@ namespace Jallazo.S05TPOV
 			AxisBase axis = e.Item.Axis;
 			if (axis is AxisY || axis is AxisY3D || axis is RadarAxisY)
 			{
-				double num = Math.Round((double)e.Item.AxisValue, this.priceDecimal);
-				if (num == yestCloseBySecurityId)
+				double axisPrice = Math.Round((double)e.Item.AxisValue, this.priceDecimal);
+				if (axisPrice == yestCloseBySecurityId)
 				{
 					e.Item.TextColor = AppConstantString.MarketGrid_HTML_NormalColor;
 				}
-				else if (num > yestCloseBySecurityId)
+				else if (axisPrice > yestCloseBySecurityId)
 				{
 					e.Item.TextColor = AppConstantString.MarketGrid_HTML_UpColor;
 				}
-				else if (num < yestCloseBySecurityId)
+				else if (axisPrice < yestCloseBySecurityId)
 				{
 					e.Item.TextColor = AppConstantString.MarketGrid_HTML_DownColor;
 				}
-				e.Item.Text = num.ToString();
+				e.Item.Text = axisPrice.ToString();
 			}
 			if (axis is SecondaryAxisY && axis.Name == "Secondary AxisY 2")
 			{
-				double num2 = Math.Round((double)e.Item.AxisValue, this.priceDecimal);
-				if (num2 == yestCloseBySecurityId)
+				double axisPrice = Math.Round((double)e.Item.AxisValue, this.priceDecimal);
+				if (axisPrice == yestCloseBySecurityId)
 				{
 					e.Item.TextColor = AppConstantString.MarketGrid_HTML_NormalColor;
 				}
-				else if (num2 > yestCloseBySecurityId)
+				else if (axisPrice > yestCloseBySecurityId)
 				{
 					e.Item.TextColor = AppConstantString.MarketGrid_HTML_UpColor;
 				}
-				else if (num2 < yestCloseBySecurityId)
+				else if (axisPrice < yestCloseBySecurityId)
 				{
 					e.Item.TextColor = AppConstantString.MarketGrid_HTML_DownColor;
 				}
 				// The right-hand axis shows the absolute percent distance from the previous close;
 				// colour alone shows the direction.
-				e.Item.Text = this.ratioCalculate(num2, yestCloseBySecurityId) + "%";
+				e.Item.Text = this.ratioCalculate(axisPrice, yestCloseBySecurityId) + "%";
 			}
 		}
 
@@ -857,8 +857,8 @@ namespace Jallazo.S05TPOV
 					// In market-only mode a bar is coloured up when its minute price is not below
 					// the previous minute's, and the first minute compares against the previous
 					// close.
-					double num = (index <= 0) ? ((double)this.yestClose) : this.PriceArr[index - 1];
-					if (this.PriceArr[index] >= num)
+					double previousPrice = (index <= 0) ? ((double)this.yestClose) : this.PriceArr[index - 1];
+					if (this.PriceArr[index] >= previousPrice)
 					{
 						barDrawOptions.Color = AppConstantString.MarketGrid_HTML_UpColor;
 						return;
@@ -904,28 +904,28 @@ namespace Jallazo.S05TPOV
 		/// </summary>
 		private string get_totime(string start_time, string end_time)
 		{
-			string text = this.num_totime(start_time);
-			string text2 = this.num_totime(end_time);
+			string startMinute = this.num_totime(start_time);
+			string endMinute = this.num_totime(end_time);
 			// A start and end in the same minute would give an empty range, so it is widened: the
 			// opening minute becomes 09:30 to 09:39, the closing minute 14:50 to 15:00, and any
 			// other minute runs to the next listed time.
-			if (text == text2)
+			if (startMinute == endMinute)
 			{
-				int num = this.AllTime.FindIndex((string val) => val == text);
-				if (text == "09:30")
+				int minuteIndex = this.AllTime.FindIndex((string val) => val == startMinute);
+				if (startMinute == "09:30")
 				{
 					start_time = "093000";
 					end_time = "093900";
 				}
-				else if (text == "15:00")
+				else if (startMinute == "15:00")
 				{
 					start_time = "145000";
 					end_time = "150000";
 				}
 				else
 				{
-					start_time = this.StimeToNum(this.AllTime[num]);
-					end_time = this.StimeToNum(this.AllTime[num + 1]);
+					start_time = this.StimeToNum(this.AllTime[minuteIndex]);
+					end_time = this.StimeToNum(this.AllTime[minuteIndex + 1]);
 				}
 			}
 			if (int.Parse(start_time) < 93000)
@@ -939,55 +939,55 @@ namespace Jallazo.S05TPOV
 			string[] array;
 			if (int.Parse(start_time) < 113000)
 			{
-				string text3 = this.num_totime(start_time);
+				string startText = this.num_totime(start_time);
 				if (int.Parse(end_time) < 113000)
 				{
-					string text4 = this.num_totime(end_time);
+					string endText = this.num_totime(end_time);
 					array = new List<string>
 					{
-						text3,
-						text4
+						startText,
+						endText
 					}.ToArray();
 				}
 				else if (int.Parse(end_time) >= 113000 && int.Parse(end_time) <= 130000)
 				{
-					string text4 = "11:30";
+					string endText = "11:30";
 					array = new List<string>
 					{
-						text3,
-						text4
+						startText,
+						endText
 					}.ToArray();
 				}
 				else
 				{
-					string text4 = this.num_totime(end_time);
+					string endText = this.num_totime(end_time);
 					array = new List<string>
 					{
-						text3,
+						startText,
 						"11:30",
 						"13:00",
-						text4
+						endText
 					}.ToArray();
 				}
 			}
 			else if (int.Parse(start_time) >= 113000 && int.Parse(start_time) <= 130000)
 			{
-				string text3 = "13:00";
-				string text4 = this.num_totime(end_time);
+				string startText = "13:00";
+				string endText = this.num_totime(end_time);
 				array = new List<string>
 				{
-					text3,
-					text4
+					startText,
+					endText
 				}.ToArray();
 			}
 			else
 			{
-				string text3 = this.num_totime(start_time);
-				string text4 = this.num_totime(end_time);
+				string startText = this.num_totime(start_time);
+				string endText = this.num_totime(end_time);
 				array = new List<string>
 				{
-					text3,
-					text4
+					startText,
+					endText
 				}.ToArray();
 			}
 			return string.Join("$", array);
