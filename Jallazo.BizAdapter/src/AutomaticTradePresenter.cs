@@ -1,76 +1,68 @@
-using Jallazo.BizAdapter.Mvp;
-using Jallazo.Cache;
-using Jallazo.Cache.Mvp;
-using Jallazo.Cache.Proxy;
 using Jallazo.Common;
-using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
+using Jallazo.Common.CrossDllMessage;
+using Jallazo.Cache;
+using Jallazo.Cache.Mvp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Jallazo.Common.Mvp;
 
 namespace Jallazo.BizAdapter
 {
-    /// <summary>
-    ///     账户表现层接口实现
-    /// </summary>
     public class AutomaticTradePresenter
     {
-        // 资产数据更新事件  
+
+        Cache.Mvp.XtraMyAssetModel mAssetModel;
+        TradeUpdateModel mTradeModel;
+        private Jallazo.Cache.Mvp.MvpInstrumentModel securityModel = new Jallazo.Cache.Mvp.MvpInstrumentModel();
+        private Cache.Mvp.PositionModel positionModel = new Cache.Mvp.PositionModel();
+
         public event TodayXinguDataHandle xinguUpdateEvent;
-
         public event UpdateAutomaticvsIndex UpdateAutomaticvsIndexEvent;
-
         public event UpdateToraOrder UpdateToraOrderEvent;
-
         public event UpdateToraOrder UpdateRatesToraOrderEvent;
 
-        private XtraMyAssetModel mAssetModel; //资产对象
-        private TradeUpdateModel mTradeModel; //交易对象
+        /// <summary>
+        /// One slot per category: 0 new shares, 1 convertible bonds, 2 rationed funds, 3 exchange
+        /// IPO accounts, 4 conditional orders, 5 reserved. The UI reads this array directly through
+        /// GetAutoMatinIndex, so a slot's index must not move.
+        /// </summary>
+        private int[] AutomatiocVisable = new int[] { -1, -1, -1, -1, -1, -1 };//-1无数据，0无权限，1有数据，2无数据且刷新过
+        private int automaticIndex = 0;
 
-        private List<TodayXinGuData> mTmpTodayXinGuSrc = new List<TodayXinGuData>(); // 当前新股申购列表
+        //缓存用数据源
+        //新股
+        List<TodayXinGuData> mTmpTodayXinGuSrc = new List<TodayXinGuData>();
+        //可转债
+        List<AppConversionBondInfoField> mConversionBondInflSrc = new List<AppConversionBondInfoField>();
+        S15Model s15modle;
 
-        private List<AppConversionBondInfoField> mConversionBondInflSrc =
-            new List<AppConversionBondInfoField>(); // 可转债列表
+        //实销基金
+        List<AppToraRationalInfoData> mToraRationalInfoSrc = new List<AppToraRationalInfoData>();
 
-        private List<AppToraRationalInfoData> mToraRationalInfoSrc =
-            new List<AppToraRationalInfoData>(); // 可配债列表
+        //北交所账户
+        List<TodayXinGuData> mTmpTodayBSEXinguSrc= new List<TodayXinGuData>();
 
-        private List<TodayXinGuData> mTmpTodayBSEXinguSrc = new List<TodayXinGuData>(); // 当前北交所申购列表
-        private MvpInstrumentModel securityModel = new MvpInstrumentModel();
-        private PositionModel positionModel = new PositionModel();
-        private S15Model s15modle;
-
+        /// <summary>
+        /// 条件单
+        /// </summary>
         private SUserDefMsgModel suerDefModel = new SUserDefMsgModel();
-
         public AutomaticTradePresenter()
         {
-            // Subscribes to a singleton. Dispose must undo this, or the proxy keeps this presenter
-            // alive and handling responses.
             AppProxyHandler.Instance.RspManageJallazo += Instance_RspManageJallazo;
         }
-
+        /// <summary>
+        /// 新股认购内页初始数据
+        /// </summary>
         public void InitData()
         {
             GetXinguShengou();
         }
 
-        /// <summary>
-        /// One slot per opportunity: 0 new shares, 1 convertible bonds, 2 rationed bonds, 3
-        /// Beijing-exchange subscriptions, 4 conditional orders, and 5 has no loader. -1 means not
-        /// yet checked, 0 means none found and 1 means available.
-        /// </summary>
-        private int[] AutomatiocVisable = {-1, -1, -1, -1, -1, -1};
-        private int automaticIndex = 0;
-
         private void GetXinguShengou()
         {
-            // Slot 1 is not loaded here. Convertible bonds are checked only on an explicit
-            // GetXinguShengouVisable(1) or LoadConversionBonds call.
             GetXinguShengouVisable(0);
             GetXinguShengouVisable(2);
             GetXinguShengouVisable(3);
@@ -78,10 +70,9 @@ namespace Jallazo.BizAdapter
         }
 
         public int GetXinguShengouVisable(int index)
-        {
-            // The loader runs only while the slot is still -1. The value returned is whatever the
-            // slot holds afterwards, so it can still be -1 when the loader only sends a request.
-            // The index must be 0 to 5.
+        {          
+            // A load runs only while the slot is still -1. Once a loader writes 0 or 1, later
+            // calls return the stored state without querying again.
             if (AutomatiocVisable[index] == -1)
             {
                 switch (index)
@@ -89,7 +80,7 @@ namespace Jallazo.BizAdapter
                     case 0:
                         GetMyIPOOrder();
                         break;
-                    case 1:
+                    case 1://暂时与manage合并
                         LoadConversionBonds();
                         break;
                     case 2:
@@ -101,7 +92,9 @@ namespace Jallazo.BizAdapter
                     case 4:
                         InitConditionData();
                         break;
-                    case 5:
+                    case 5://暂时与manage合并
+                        break;
+                    default:
                         break;
                 }
             }
@@ -109,113 +102,108 @@ namespace Jallazo.BizAdapter
             return AutomatiocVisable[index];
         }
 
-        /// <summary>
-        /// Reads the slot without triggering any load.
-        /// </summary>
         public int GetXinguShengouVS(int index)
         {
             return AutomatiocVisable[index];
         }
 
+        //查询我的IPO订单
         public void GetMyIPOOrder()
         {
+            // Without a logged-in phone number no request is sent. A locally built response is
+            // passed straight to the handler so it follows the same path as a server reply.
             if (string.IsNullOrEmpty(Global.LoginedMobileNo))
             {
-                // With no mobile number, an empty response goes through the same handler, so this
-                // path ends the same way a server reply would.
-                var rsp = new ManageJallazoResponse();
-                rsp.wfType = AppWorkingFlowType.QryIpoAppointment_SKY;
-                Instance_RspManageJallazo(rsp);
+                var tmpRsp = new ManageJallazoResponse();
+                tmpRsp.wfType = AppWorkingFlowType.QryIPOAppointmentOrder;
+                Instance_RspManageJallazo(tmpRsp);
             }
             else
             {
-                SmartIPOPara para = new SmartIPOPara();
+                var para = new SmartIPOPara();
                 para.phone = Global.LoginedMobileNo;
-                para.token = new XtraLoginModel().JallazoToken;
+                para.token = new Cache.Mvp.XtraLoginModel().JallazoToken;
                 para.investorID = Global.LoginedStockInvestorID;
-                var req = new ManageJallazoRequest(AppWorkingFlowType.QryIpoAppointment_SKY);
+                var req = new ManageJallazoRequest(AppWorkingFlowType.QryIPOAppointmentOrder);
                 req.smartIPOPara = para;
                 AppProxyHandler.Instance.ManageJallazo(req);
             }
+
         }
 
         private void Instance_RspManageJallazo(AppResponse rsp)
         {
-            // Assumes every response on this event is a ManageJallazoResponse; any other type
-            // throws InvalidCastException.
-            ManageJallazoResponse rsp1 = (ManageJallazoResponse) rsp;
-            switch (rsp1.wfType)
+            // The cast assumes every response on this event is a ManageJallazoResponse. Any other
+            // type throws here.
+            var ss = (ManageJallazoResponse)rsp;
+            switch (ss.wfType)
             {
-                case AppWorkingFlowType.QryIpoAppointment_SKY:
-                    if (rsp1.ipoAppointment_Order != null && !rsp1.ipoAppointment_Order.deleted)
-                    {
-                    }
-                    else
-                    {
-                    }
-
+                case AppWorkingFlowType.QryIPOAppointmentOrder:
                     break;
-                case AppWorkingFlowType.IpoAppointment_sky:
+                case AppWorkingFlowType.SubscribeNewGroup:
+                    break;
+                default:
                     break;
             }
         }
 
-
-        /* 获取新股申购  今日新股申购信息 */
+        /// <summary>
+        /// 初始化新股数据
+        /// </summary>
         public void InitTodayXinGuData()
         {
-            string today = ApiHttpRequest.HttpRequestUrl(AppConfig.Instance.XinGu_Today, 5000);
-
-            // A null or empty reply marks slot 0 as none. A reply that parses to no items leaves
-            // slot 0 unchanged.
-            if (!string.IsNullOrEmpty(today))
+            string value=ApiHttpRequest.HttpRequestUrl(AppConfig.Instance.XinGu_Today, 5000);
+            if(string.IsNullOrEmpty(value))
             {
-                var xinGu = JsonHelper.DeserializeAppData<XinGuJsonData<List<TodayXinGuData>>>(today);
-
-                if (xinGu != null && xinGu.data != null && xinGu.data.Count > 0)
-                {
-                    UpdateAssetClass(xinGu.data, true, 0);
-                    // Appends rather than replaces, so each call adds the fetched items to those
-                    // already held.
-                    mTmpTodayXinGuSrc.AddRange(xinGu.data);
-                    AutomatiocVisable[0] = 1;
-                }
+                // Only an empty response marks the slot 0. A response that parses to no items
+                // leaves the slot as it was.
+                AutomatiocVisable[0] = 0;
             }
             else
-            {
-                AutomatiocVisable[0] = 0;
+            {           
+                var ss = JsonHelper.DeserializeAppData<XinGuJsonData<List<TodayXinGuData>>>(value);
+                if (ss != null &&ss.data != null && ss.data.Count>0)               
+                {
+                    UpdateAssetClass(ss.data, true, 0);
+                    // Entries are flagged as stock before caching, so the cached items already
+                    // carry AssetClassFlag 0.
+                    mTmpTodayXinGuSrc.AddRange(ss.data);
+                    AutomatiocVisable[0] = 1;
+                }
             }
 
             UpdateAutomaticvsInfo();
         }
 
-        /* 获取新股申购  今日新股申购信息 */
+        /// <summary>
+        /// 加载北交所的账户
+        /// </summary>
         public void InitBSEIPOData()
         {
-            var tmpList = new List<TodayXinGuData>();
-            if (Global.todayBSEXGList != null)
+            List<TodayXinGuData> temp = new List<TodayXinGuData>();
+            if (Global.todayBSEXGList!=null)
             {
-                List<StockShareHolderItem> shareHolderItems =
-                    LoginAccountManager.Default.GetStockShareHolderItem(AppAssetType.Stock);
-                // One entry per subscription per shareholder account on exchange '4': 2
-                // subscriptions and 3 such accounts give 6 entries. Each is a clone, so setting
-                // its investor and shareholder IDs leaves the shared Global entry untouched.
-                foreach (var item in Global.todayBSEXGList.Values)
+                List<StockShareHolderItem> tmpHdList = LoginAccountManager.Default.GetStockShareHolderItem(AppAssetType.Stock);
+                foreach (TodayXinGuData tod in Global.todayBSEXGList.Values)
                 {
-                    foreach (var StHur in shareHolderItems)
+                    foreach (StockShareHolderItem item in tmpHdList)
                     {
-                        if (StHur.ExchangeID == '4')
+                        // Only shareholder accounts with exchange '4' qualify. Each listing is
+                        // copied once per matching account, so 2 listings and 3 such accounts give
+                        // 6 entries.
+                        if (item.ExchangeID == '4')
                         {
-                            var newItm = item.Clone();
-                            newItm.InverstorId = StHur.InvestorID;
-                            newItm.ShareHolderId = StHur.ShareholderID;
-                            tmpList.Add(newItm);
+                            // The entry is cloned so that stamping the investor and shareholder
+                            // ids leaves the shared Global.todayBSEXGList entry unchanged.
+                            TodayXinGuData tmp = tod.Clone();
+                            tmp.InverstorId = item.InvestorID;
+                            tmp.ShareHolderId = item.ShareholderID;
+                            temp.Add(tmp);
                         }
                     }
                 }
             }
-
-            if (tmpList.Count > 0)
+            if (temp.Count > 0)
             {
                 AutomatiocVisable[3] = 1;
             }
@@ -223,48 +211,48 @@ namespace Jallazo.BizAdapter
             {
                 AutomatiocVisable[3] = 0;
             }
-
-            // Replaced on every call, so an empty result clears the previous list.
-            mTmpTodayBSEXinguSrc = tmpList;
-
+            // The list is replaced on every call, even when empty. The new-share list, by
+            // contrast, is appended to, so repeated loads accumulate entries there.
+            mTmpTodayBSEXinguSrc = temp;
             UpdateAutomaticvsInfo();
         }
 
         public void InitConditionData()
         {
-            // Slot 4 is only ever raised to 1 here, never set to 0, and this check does not count
-            // toward the notification in UpdateAutomaticvsInfo. The skcondition query is sent even
-            // when cached orders were found.
-            var src = suerDefModel.GetCurSkCondOrders();
-            if (src != null && src.Count > 0)
+            // A locally cached conditional order marks slot 4 as having data. The load request
+            // below is still sent either way.
+            var suerData = suerDefModel.GetCurSkCondOrders();
+            if (suerData != null && suerData.Count > 0)
             {
                 AutomatiocVisable[4] = 1;
             }
 
-            ManageSKUserDefRequest customReq = new ManageSKUserDefRequest(AppWorkingFlowType.QryS25)
-            {
-                UserMsgFld = new stUserDefineMsg {szKey = "skcondition"}
-            };
-            AppProxyHandler.Instance.ManageSkUserDefMsg(customReq);
-        }
+            var req = new ManageSKUserDefRequest(AppWorkingFlowType.SKCondOrderrLoad);
+            req.UserMsgFld = new Common.structs.stUserDefineMsg();
+            // The "skcondition" key selects which stored user-defined message is loaded.
+            req.UserMsgFld.szKey = "skcondition";
 
+            AppProxyHandler.Instance.ManageSkUserDefMsg(req);
+        }
+        
         public List<TodayXinGuData> GetBSEIPOData()
         {
             return mTmpTodayBSEXinguSrc;
         }
 
-        private void SuerDefModel_SkStockCondOrderChanged(object sender, SKUserDefMsgModelEventArgs e)
+        private void SuerDefModel_SkStockCondOrderChanged(object sender, Common.Mvp.SKUserDefMsgModelEventArgs e)
         {
-            var src = suerDefModel.GetCurSkCondOrders();
-            if (src != null)
+            var suerData = suerDefModel.GetCurSkCondOrders();
+
+            if (suerData != null)
             {
                 List<AppConditionalOrderData> rst = new List<AppConditionalOrderData>();
-                if (src != null && src.Count > 0)
+                if (suerData != null && suerData.Count > 0)
                 {
-                    src.ForEach(x =>
+                    suerData.ForEach(x =>
                     {
-                        AppConditionalOrderData data = new AppConditionalOrderData(x);
-                        rst.Add(data);
+                        AppConditionalOrderData tmp = new AppConditionalOrderData(x);                      
+                        rst.Add(tmp);
                     });
                 }
             }
@@ -272,154 +260,180 @@ namespace Jallazo.BizAdapter
 
         private void MTradeModel_evtToraOrderUpdated(AppToraOrderData data)
         {
-            // Direction '4' orders go to UpdateToraOrderEvent and 'f' orders to
-            // UpdateRatesToraOrderEvent; any other direction is dropped.
+            // Order updates are routed by direction: '4' goes to subscription listeners and 'f' to
+            // rationed-fund listeners. Any other direction is dropped.
             if (data.Direction == '4')
             {
-                this.UpdateToraOrderEvent?.Invoke(data);
+                if(UpdateToraOrderEvent!=null)
+                    UpdateToraOrderEvent(data);
             }
-
-            if (data.Direction == 'f')
+            if(data.Direction== 'f')
             {
-                this.UpdateRatesToraOrderEvent?.Invoke(data);
+                if (UpdateRatesToraOrderEvent != null)
+                    UpdateRatesToraOrderEvent(data);
             }
         }
 
-        /* 获取当前新股申购 */
         public List<TodayXinGuData> GetTodayXinGuData()
         {
             return mTmpTodayXinGuSrc;
         }
 
-
-        // 获取所有项目信息
         public List<AppIpoQuotaData> GetIpoAllQuota()
         {
-            var allQuotaDatas = mAssetModel.GetIpoAllQuota(false);
-            return allQuotaDatas;
+            var rst = mAssetModel.GetIpoAllQuota(false);
+            return rst;
         }
 
         /// <summary>
-        /// ipoType selects the list type: 0 TodayXinGuData, 1 FutureXinGuData, 2 UnListedXinGuData,
-        /// 3 ListedXinGuData; other values do nothing. A list of a different type becomes null
-        /// through as, and the loop then throws. isStock true sets the flag to 0, false sets it to
-        /// 1.
+        /// isStock =true是股票否则是基金
         /// </summary>
         private void UpdateAssetClass(object data, bool isStock, int ipoType)
         {
             switch (ipoType)
             {
                 case 0:
-                    List<TodayXinGuData> today = data as List<TodayXinGuData>;
-                    foreach (var e in today)
                     {
-                        if (isStock) e.AssetClassFlag = 0;
-                        else e.AssetClassFlag = 1;
+                        var val = data as List<TodayXinGuData>;
+                        foreach (var itm in val)
+                        {
+                            if (isStock)
+                                itm.AssetClassFlag = 0;
+                            else
+                                itm.AssetClassFlag = 1;
+                        }
                     }
-
                     break;
                 case 1:
-                    List<FutureXinGuData> future = data as List<FutureXinGuData>;
-                    foreach (var e in future)
                     {
-                        if (isStock) e.AssetClassFlag = 0;
-                        else e.AssetClassFlag = 1;
+                        var val = data as List<FutureXinGuData>;
+                        foreach (var itm in val)
+                        {
+                            if (isStock)
+                                itm.AssetClassFlag = 0;
+                            else
+                                itm.AssetClassFlag = 1;
+                        }
                     }
-
                     break;
                 case 2:
-                    List<UnListedXinGuData> unlisted = data as List<UnListedXinGuData>;
-                    foreach (var e in unlisted)
                     {
-                        if (isStock) e.AssetClassFlag = 0;
-                        else e.AssetClassFlag = 1;
+                        var val = data as List<UnListedXinGuData>;
+                        foreach (var itm in val)
+                        {
+                            if (isStock)
+                                itm.AssetClassFlag = 0;
+                            else
+                                itm.AssetClassFlag = 1;
+                        }
                     }
-
                     break;
                 case 3:
-                    List<ListedXinGuData> market = data as List<ListedXinGuData>;
-                    foreach (var e in market)
                     {
-                        if (isStock) e.AssetClassFlag = 0;
-                        else e.AssetClassFlag = 1;
+                        var val = data as List<ListedXinGuData>;
+                        foreach (var itm in val)
+                        {
+                            if (isStock)
+                                itm.AssetClassFlag = 0;
+                            else
+                                itm.AssetClassFlag = 1;
+                        }
                     }
-
+                    break;
+                default:
                     break;
             }
+
         }
 
-        /* 过滤并载入认购单 */
+        /// <summary>
+        /// 获取IPO委托（买入委托，不含北交所）
+        /// </summary>
+        /// <returns></returns>
         public List<AppToraOrderData> LoadIPOOrders()
         {
-            // Exchange '4' subscriptions are left out because they belong to the Beijing-exchange
-            // list.
-            var rst = mTradeModel.GetToraOrdersByDirection('4')
-                .FindAll(x => x.ExchangeID != '4');
-            return rst;
+            // Direction '4' covers subscription buys. Orders on exchange '4' are removed here
+            // because those accounts are listed separately.
+            var mTmpToraOrderSrc = mTradeModel.GetToraOrdersByDirection('4').FindAll(x => x.ExchangeID != '4');//买入委托
+
+            return mTmpToraOrderSrc;
         }
 
         private string IsMyOrder(string pKey)
         {
-            // Matches on the "purchaseId.exchangeId" key and returns the name, or null when
-            // nothing matches.
-            TodayXinGuData xintGuData =
-                Global.todayBSEXGList.Values.ToList()
-                    .Find(x => x.purchaseId + "." + x.exchangeId == pKey);
-            if (xintGuData != null)
-                return xintGuData.name;
+            // The lookup key is purchaseId.exchangeId. Callers must build order keys in the same
+            // "id.exchange" form.
+            var param = Global.todayBSEXGList.Values.ToList().Find(x => x.purchaseId + "." + x.exchangeId == pKey);
+            if (param != null)
+                return param.name;
             else
                 return null;
         }
 
-        // 加载可转债
+        private bool MatchMyOrder(AppToraOrderData order)
+        {
+            // A match also writes the listing's name into the order, so this call changes the
+            // order it checks.
+            string name = IsMyOrder(order.SecurityID + "." + order.ExchangeIDStr);
+            if (name == null)
+                return false;
+            order.SecurityName = name;
+            return true;
+        }
+
+        /// <summary>
+        /// 可转债
+        /// </summary>
         public void LoadConversionBonds()
         {
-            var data = securityModel.GetConversionBond();
-            // Names are filled before filtering. A name already present is kept, and a bond whose
-            // security is not found is named by its SecurityID.
-            foreach (var eee in data)
+            //开始查表
+            var rst = securityModel.GetConversionBond();
+            foreach (var itm in rst)
             {
-                var itm = securityModel.FindSecurity(eee.SecurityID + "." +
-                                                     DescriptionHelper.GetEnumFieldDescription(
-                                                         (ToraExchangeType) eee.ExchangeID));
-                if (itm != null)
+                // A bond with no matching instrument, or with no name of its own, falls back to
+                // showing its security id as the name.
+                var sec = securityModel.FindSecurity(itm.SecurityID + "." + itm.ExchangeID.GetEnumFieldDescription<Jallazo.Common4.TTORATstpExchangeIDType>());
+                if (sec != null)
                 {
-                    if (string.IsNullOrEmpty(eee.SecurityName))
+                    if (string.IsNullOrEmpty(itm.SecurityName))
                     {
-                        if (itm != null) eee.SecurityName = itm.SecurityName;
-                        else eee.SecurityName = eee.SecurityID;
+                        if (sec != null)
+                            itm.SecurityName = sec.SecurityName;
+                        else
+                            itm.SecurityName = itm.SecurityID;
                     }
                 }
-                else
-                {
-                    eee.SecurityName = eee.SecurityID;
+                else {
+                    itm.SecurityName = itm.SecurityID;
                 }
             }
 
-            if (data != null && data.Count > 0)
+            if (rst != null && rst.Count > 0)
             {
-                List<AppConversionBondInfoField> posList = new List<AppConversionBondInfoField>();
-                var primePos = GetAllPostion();
-                // Only bonds matching a held position (Position > 0) on the same security and
-                // exchange are kept, one entry per such position.
-                foreach (var itm in primePos)
+                List<AppConversionBondInfoField> rstData = new List<AppConversionBondInfoField>();
+
+                var mTmpPositionSrc = GetAllPostion();
+                foreach (var itm in mTmpPositionSrc)
                 {
-                    if (itm.Position > 0)
+                    // A bond is kept only when the user holds a positive position matched on both
+                    // security id and exchange. Each bond is added once per matching position.
+                    if (itm.Position > 0)//出持仓大于0的
                     {
-                        var item = data.Find(x => x.SecurityID == itm.SecurityID && x.ExchangeID == itm.ExchangeId);
-                        if (item != null)
+                        var tmpData = rst.Find(x => x.SecurityID == itm.SecurityID && x.ExchangeID == itm.ExchangeId);
+                        if (tmpData != null)
                         {
-                            posList.Add(item);
+                            rstData.Add(tmpData);
                         }
                     }
                 }
 
-                // When nothing matches, slot 1 becomes 0 but the previously stored list is left as
-                // it was.
-                if (posList.Count > 0)
+                if (rstData.Count > 0)
                 {
                     AutomatiocVisable[1] = 1;
-                    mConversionBondInflSrc = posList;
+                    // The cached list is replaced only when something was found. With no results
+                    // the slot becomes 0, but the previous list is still returned by
+                    // GetConversionBonds.
+                    mConversionBondInflSrc = rstData;
                 }
                 else
                 {
@@ -434,108 +448,79 @@ namespace Jallazo.BizAdapter
             UpdateAutomaticvsInfo();
         }
 
-
-        /* 获取所有可转债列表 */
         public List<AppConversionBondInfoField> GetConversionBonds()
         {
             return mConversionBondInflSrc;
         }
 
-
-        /* 获取头寸 */
-        private List<AppCommonPositionData> GetAllPostion()
+        List<AppCommonPositionData> GetAllPostion()
         {
-            List<AppCommonPositionData> tmpPosList = positionModel.GetToraPositions(true);
-            return tmpPosList;
+            return positionModel.GetToraPositions(true);
         }
 
-
-        // 加载可配债
         private void InitAvailableRats()
         {
-            List<AppToraRationalInfoData> posList = new List<AppToraRationalInfoData>();
-            AppToraRationalInfoData[] data = securityModel.GetToraRationalInfo();
-            if (data != null && data.Length != 0)
+            List<AppToraRationalInfoData> temp = new List<AppToraRationalInfoData>();
+            var tmpData = securityModel.GetToraRationalInfo();
+            if (tmpData != null && tmpData.Length > 0)
             {
-                foreach (var itm in data)
+                foreach (var item in tmpData)
                 {
-                    // Only the first matching position is used. The order volume defaults to the
-                    // whole available amount, and the bond is kept only when that amount is above
-                    // zero. Items are updated even when they are not kept.
-                    var pos = positionModel.FindPositions(itm.SecurityID, itm.ExchangeIDStr);
-                    if (pos != null && pos.Count > 0)
+                    var positions = positionModel.FindPositions(item.SecurityID, item.ExchangeIDStr);
+                    if (positions != null && positions.Count > 0)
                     {
-                        itm.InvestorAvailable = pos[0].AvailablePosition;
-                        itm.OrderVolume = itm.InvestorAvailable;
-                        itm.OrderFlag = true;
-                        if (itm.InvestorAvailable > 0)
+                        // Only the first matching position is used. Its available amount becomes
+                        // both the holding and the default order volume.
+                        item.InvestorAvailable = positions[0].AvailablePosition;//今日拥有
+                        item.OrderVolume = item.InvestorAvailable;
+                        item.OrderFlag = true;
+                        // Funds with nothing available are left out, though their fields were
+                        // already overwritten above.
+                        if (item.InvestorAvailable > 0)
                         {
-                            posList.Add(itm);
+                            temp.Add(item);
                         }
                     }
                 }
             }
 
-            // As with convertible bonds, an empty result sets slot 2 to 0 without clearing the
-            // stored list.
-            if (posList.Count > 0)
+            if (temp.Count > 0)
             {
-                mToraRationalInfoSrc = posList;
+                // As with bonds, an empty result keeps the previous list and only changes the slot
+                // state.
+                mToraRationalInfoSrc = temp;
                 AutomatiocVisable[2] = 1;
             }
             else
             {
                 AutomatiocVisable[2] = 0;
             }
-
             UpdateAutomaticvsInfo();
         }
 
-
-        /* 获取可配债列表 */
         public List<AppToraRationalInfoData> GetAvailableRats()
         {
             return mToraRationalInfoSrc;
         }
 
-        /* 获取列表 */
         public List<AppToraOrderData> GetToraRationOrderList()
         {
-            var rst = mTradeModel.GetToraOrdersByDirection('f');
-
-            return rst;
+            var mTmpToraOrderSrc = mTradeModel.GetToraOrdersByDirection('f');
+            return mTmpToraOrderSrc;
         }
 
-        // 申购新股
-        public void ShenGouXinGu(string pSecurityId, char pExchangeId, int pVolume, double pPrice, string inversorId,
-            string shareHolderId, bool isCredit = false)
+        /// <summary>
+        /// isCredit:是否是信用账户
+        /// </summary>     
+        public void ShenGouXinGu(string pSecurityId, char pExchangeId, int pVolume, double pPrice, string inversorId, string shareHolderId, bool isCredit = false)
         {
-            ManageOrderRequest creditRequest = null;
-            // Margin subscriptions go out as a credit order request through OrderInsertRequest,
-            // cash ones through RequestOrderInsert. Both carry the same fields, with Direction '4'
-            // as the subscription direction.
+            ManageOrderRequest request = null;
+            // Credit subscriptions go out as a CreditOrderInsert request. Cash subscriptions use
+            // the IPO template path. The order fields are the same on both paths.
             if (isCredit)
             {
-                creditRequest = new ManageOrderRequest(AppWorkingFlowType.RequestCreditOrderInsert_TORA)
-                {
-                    mCreditOrderToPlc = new CTORATstpInputOrderField
-                    {
-                        SecurityID = pSecurityId,
-                        ExchangeID = pExchangeId,
-                        VolumeTotalOriginal = pVolume,
-                        LimitPrice = pPrice,
-                        Direction = '4',
-                        OrderPriceType = '2',
-                        Operway = '3',
-                        VolumeCondition = '1',
-                        InvestorID = inversorId,
-                        ShareholderID = shareHolderId,
-                    }
-                };
-            }
-            else
-            {
-                var omsg = new CTORATstpInputOrderField
+                request = new ManageOrderRequest(AppWorkingFlowType.CreditOrderInsert);
+                request.mCreditOrderToPlc = new Common.structs.CTORATstpInputOrderField
                 {
                     SecurityID = pSecurityId,
                     ExchangeID = pExchangeId,
@@ -546,39 +531,68 @@ namespace Jallazo.BizAdapter
                     Operway = '3',
                     VolumeCondition = '1',
                     InvestorID = inversorId,
-                    ShareholderID = shareHolderId,
+                    ShareholderID = shareHolderId
                 };
-                OrderInsertTemplatePresenter.Default.RequestOrderInsert(omsg,
-                    AppWorkingFlowType.RequestOrderInsert_TORA);
+            }
+            else
+            {
+                Common.structs.CTORATstpInputOrderField orderIpoField = new Common.structs.CTORATstpInputOrderField
+                {
+                    SecurityID = pSecurityId,
+                    ExchangeID = pExchangeId,
+                    VolumeTotalOriginal = pVolume,
+                    LimitPrice = pPrice,
+                    Direction = '4',
+                    OrderPriceType = '2',
+                    Operway = '3',
+                    VolumeCondition = '1',
+                    InvestorID = inversorId,
+                    ShareholderID = shareHolderId
+                };
+
+                Mvp.OrderInsertTemplatePresenter.Default.RequestOrderInsert(orderIpoField, AppWorkingFlowType.IPOOrderInsert, null);
             }
 
-            if (creditRequest != null) OrderInsertTemplatePresenter.Default.OrderInsertRequest(creditRequest);
+            // The request is set only on the credit path, so the template call below never fires
+            // for cash subscriptions.
+            if (request != null)
+                Mvp.OrderInsertTemplatePresenter.Default.OrderInsertRequest(request);
+
         }
 
+        /// <summary>
+        /// 第三次更新且至少有一个有数据时通知刷新
+        /// </summary>
         private void UpdateAutomaticvsInfo()
         {
+            // The counter is never reset, so the notification can fire on the third call only. Any
+            // later refresh goes out silently. If fewer than three loaders report, or none of them
+            // finds data by the third call, nothing is sent.
             automaticIndex++;
-            // Fires only on exactly the third call, and only if some slot holds 1. The counter
-            // never resets, so later checks never notify again. InitTodayXinGuData,
-            // InitBSEIPOData, LoadConversionBonds and InitAvailableRats each count once per call,
-            // whatever they found.
             if (automaticIndex == 3 && AutomatiocVisable.Contains(1))
             {
-                var updateMsg = new CrossDllMessage(CrossDllMessageType.UpdateAutomativsInfo);
-                CrossDllMessageHandler.Instance.SendMessage(updateMsg);
+                CrossDllMessage message = new CrossDllMessage(CrossDllMessageType.AutomaticUpdate);
+                CrossDllMessageHandler.Instance.SendMessage(message);
             }
         }
 
+        /// <summary>
+        /// 获取新股认购数据状态
+        /// </summary>
+        /// <returns></returns>
         public int[] GetAutoMatinIndex()
         {
-            // Returns the live array, so writes by the caller change this presenter's state.
+            // This returns the live array, so changes made by the caller alter this presenter's
+            // state.
             return AutomatiocVisable;
         }
 
-
         public void Dispose()
         {
+            // This detaches the handler added in the constructor. Without it the singleton proxy
+            // keeps this presenter alive.
             AppProxyHandler.Instance.RspManageJallazo -= Instance_RspManageJallazo;
         }
+
     }
 }

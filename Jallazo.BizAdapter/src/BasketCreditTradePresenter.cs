@@ -1,172 +1,160 @@
-using Jallazo.BizAdapter.Mvp;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
-using Jallazo.Common.structs;
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using System.Threading.Tasks;
+using Jallazo.BizAdapter.Mvp;
+using Jallazo.Common.structs;
 
 namespace Jallazo.BizAdapter
 {
-    /// <summary>
-    /// Presenter behind the credit basket trading view. It caches credit positions, debts and sell
-    /// quotas from the position model, forwards order, trade, transfer and strategy events to the
-    /// view, submits child orders through OrderInsertTemplatePresenter or AppProxyHandler, and
-    /// saves baskets per investor as JSON under the nativ folder.
-    /// </summary>
     public class BasketCreditTradePresenter
     {
         private IBasketCreditTradeView<BasketCreditTradePresenter> basketTradeView;
         private MarketUpdateModel marketModel;
-        private XtraMyAssetModel assetModel;
-        private MvpInstrumentModel instModel;
+        
+        private XtraMyAssetModel assetModel ;
+        private MvpInstrumentModel instModel ;
         private string BasketTradeLocalPath;
-        private PositionModel positionModel = null;
-        private TradeUpdateModel tradeModel = null;
-        private GBasketModel basketModel = null;
-        private S05Model s5Model = null;
-        private PositionModel m_PositionModel = null;
-        private readonly List<AppCreditCreditDebtData> m_CreditDebtSrc = new List<AppCreditCreditDebtData>();
-        private readonly List<AppCreditPositionQuotaData> m_CreditPositionQuotaSrc = new List<AppCreditPositionQuotaData>();
-        private readonly List<AppCreditPositionData> m_CreditPositionSrc = new List<AppCreditPositionData>();
-        private readonly Dictionary<string, AppCreditPositionData> md_CreditPositionSrc = new Dictionary<string, AppCreditPositionData>();
-        /// <summary>
-        /// Keyed by basketRecordID. LoadData fills it from disk only while it is empty, and Dispose
-        /// sets it to null.
-        /// </summary>
+        PositionModel positionModel = null;
+        TradeUpdateModel tradeModel = null;
+        GBasketModel basketModel = null;
+        S05Model s5Model = null;
+        PositionModel m_PositionModel = null;
+        readonly List<AppCreditCreditDebtData> m_CreditDebtSrc = new List<AppCreditCreditDebtData>();
+        readonly List<AppCreditPositionQuotaData> m_CreditPositionQuotaSrc = new List<AppCreditPositionQuotaData>();
+        readonly List<AppCreditPositionData> m_CreditPositionSrc = new List<AppCreditPositionData>();
+        readonly Dictionary<string,AppCreditPositionData> md_CreditPositionSrc = new Dictionary<string,AppCreditPositionData>();
         public Dictionary<int, BasketCreditTradeRecordData> basketTradeRecordSrc = new Dictionary<int, BasketCreditTradeRecordData>();
-        /// <summary>
-        /// QueryCreditPositionQuota clears this flag while a quota request is outstanding. Only a
-        /// non-empty quota result sets it again.
-        /// </summary>
         public bool QueryCreditPositionQuotaDone = true;
-        private readonly List<AppCreditSecurityData> stockInstSrc = new List<AppCreditSecurityData>();
-        private bool IsDisposed = false;
-        private bool OrderDetailUpdated = false;
-        private bool GenQueryOrderDetail = true;
-        public bool Is_showCCOrdersOnly = true;
-        public bool Is_showCCTradesOnly = true;
-
-        /// <summary>
-        /// Subscribes to all model events and seeds the position cache and the credit security list
-        /// synchronously. The view is assigned first because UpdateCreditPositions may already call
-        /// UpdateStockPostion during construction.
-        /// </summary>
+        private readonly List<AppCreditSecurityData> stockInstSrc=new List<AppCreditSecurityData>();
         public BasketCreditTradePresenter(IBasketCreditTradeView<BasketCreditTradePresenter> pView)
         {
             this.basketTradeView = pView;
+
             this.positionModel = new PositionModel();
             this.tradeModel = new TradeUpdateModel();
             this.basketModel = new GBasketModel();
-            this.basketModel.evtQryBasket += new EventHandler(this.BasketModel_evtQryBasket);
+            this.basketModel.evtQryBasket += BasketModel_evtQryBasket;
             this.s5Model = new S05Model(false);
             this.marketModel = new MarketUpdateModel();
             this.assetModel = new XtraMyAssetModel();
             this.instModel = new MvpInstrumentModel();
-            this.BasketTradeLocalPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Format(@"nativ\{0}", "BasketCredit.flow"));
-            this.tradeModel.evtCreditOrderUpdated += this.TradeModel_evtCreditOrderUpdated;
-            this.tradeModel.evtCreditEroOrderUpdated += this.TradeModel_evtCreditEroOrderUpdated;
-            this.tradeModel.evtCreditTradeUpdated += this.TradeModel_evtCreditTradeUpdated;
-            tradeModel.evtCreditTransferUpdated += M_TradeModel_evtCreditTransferUpdated;
+            this.BasketTradeLocalPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nativ\\BasketCredit.flow");
+            #region 相应交易回报数据
+            this.tradeModel.evtCreditOrderUpdated += TradeModel_evtCreditOrderUpdated;
+            this.tradeModel.evtCreditEroOrderUpdated += TradeModel_evtCreditEroOrderUpdated;
+            this.tradeModel.evtCreditTradeUpdated += TradeModel_evtCreditTradeUpdated;
+            this.tradeModel.evtCreditTransferUpdated += M_TradeModel_evtCreditTransferUpdated;
             this.tradeModel.evtCreditCondOrderUpdated += TradeModel_evtCreditCondOrderUpdated;
-
-
             m_PositionModel = new PositionModel();
             m_PositionModel.OnMvpCreditDebtUpdated += M_PositionModel_OnMvpCreditDebtUpdated;
             m_PositionModel.OnMvpCreditPositionQuotaUpdated += M_PositionModel_OnMvpCreditPositionQuotaUpdated;
             m_PositionModel.OnMvpCreditPositionUpdated += M_PositionModel_OnMvpCreditPositionUpdated;
             m_PositionModel.OnMvpCreditOrderFundDetailUpdate += M_PositionModel_OnMvpCreditOrderFundDetailUpdate;
-
             this.assetModel.OnMvpCreditRealTimeInfoUpdated += MAssetModel_OnMvpCreditRealTimeInfoUpdated;
+            // Positions are pulled once at construction, so the grid is filled before the first
+            // update event.
+            var list = this.m_PositionModel.GetCreditPositions(true);
+            this.UpdateCreditPositions(list);
+            #endregion
 
-            // Seeds the position cache from what the model already holds. Later changes arrive
-            // through OnMvpCreditPositionUpdated.
-            var creditPositions = m_PositionModel.GetCreditPositions(true);
-            UpdateCreditPositions(creditPositions);
-
-            this.s5Model.evtS05CombOrderUpdated += this.S5Model_evtS05CombOrderUpdated;
+            #region S5数据
+            //s05的策略单数据状态回报
+            this.s5Model.evtS05CombOrderUpdated += S5Model_evtS05CombOrderUpdated;
             this.s5Model.OnS05CombOrderFailed += MS05Model_OnS05CombOrderFailed;
+            #endregion
 
-            // The security list is copied into stockInstSrc once here. Later additions to or
-            // removals from the model's list do not reach it.
-            var toraInstrumentData = instModel.GetCreditSecurities();
-            if (toraInstrumentData != null)
-            {
-                stockInstSrc.AddRange(toraInstrumentData);
-            }
+
+            #region 证券
+            var instList = this.instModel.GetCreditSecurities();
+            if(instList!=null)
+                this.stockInstSrc.AddRange(instList);
+            #endregion
         }
 
+        #region 融资融券接口行情信息
         private void MAssetModel_OnMvpCreditRealTimeInfoUpdated()
         {
             updateAsset();
         }
-
-        void updateAsset()
+        private void updateAsset()
         {
-           var lst= LoadCreditRealTimeCreditInfoData();
-           this.basketTradeView?.UpdateCreditTradingAccount(lst);
-        }
-
-        public List<AppCreditRealTimeCreditInfoData> LoadCreditRealTimeCreditInfoData(bool isCurNode = true)
-        {
-            var lst = new List<AppCreditRealTimeCreditInfoData>();
-            lst.AddRange(assetModel.GetCreditRealTimeInfo());
-            return lst;
-        }
-        private void Instance_evtHandleCrsDllMessage(CrossDllMessage msg)
-        {
-            if (msg.mAssetType == AppAssetType.ASSET_TYPE_CREDIT)
+            var d = this.LoadCreditRealTimeCreditInfoData(true);
+            if (d != null)
             {
-                if (msg.mMessageType == CrossDllMessageType.MAIN_BasketTradeMsg)
+                foreach (AppCreditRealTimeCreditInfoData m in d)
                 {
-                    var myMsg = msg as NtfyBasketTradeFromMsg;
-                    this.basketTradeView?.UpdateBTRStrategyOrder(myMsg.credittradeRecordData);
+                    this.basketTradeView?.UpdateCreditTradingAccount(m);
                 }
+
             }
         }
+        public List<AppCreditRealTimeCreditInfoData> LoadCreditRealTimeCreditInfoData(bool isCurNode = true)
+        {
+            List<AppCreditRealTimeCreditInfoData> rst = new List<AppCreditRealTimeCreditInfoData>();
+            rst.AddRange(this.assetModel.GetCreditRealTimeInfo(true));
+            return rst;
+        }
 
+        /// <summary>
+        /// 处理Flow讯息
+        /// </summary>
+        /// <param name="msg"></param>
+        private void Instance_evtHandleCrsDllMessage(CrossDllMessage msg)
+        {
+            if (msg.mAssetType == AppAssetType.XTP_CREDIT &&
+                msg.mMessageType == CrossDllMessageType.MVP_NTFY_BASKET_RECORD_REPLACE)
+            {
+                NtfyBasketTradeFromMsg ntfy = msg as NtfyBasketTradeFromMsg;
+                this.basketTradeView?.UpdateBTRStrategyOrder(ntfy.credittradeRecordData);
+            }
+        }
+        #endregion
+
+        #region GBasket
         private void BasketModel_evtQryBasket(object sender, EventArgs e)
         {
             this.basketTradeView?.UpdateGBaksetSrc();
         }
 
+        #endregion
+
+        #region 成交委托
         public List<AppConditionalOrderData> GetCreditCondOrders()
         {
             List<AppConditionalOrderData> rst = new List<AppConditionalOrderData>();
-            var creditCondOrders = tradeModel.GetCreditCondOrders();
-            if (creditCondOrders != null && creditCondOrders.Count > 0)
+            var orglist = this.tradeModel.GetCreditCondOrders(true);
+            if (orglist != null && orglist.Count > 0)
             {
                 MvpInstrumentModel instrmentModel = new MvpInstrumentModel();
-                creditCondOrders.ForEach(x =>
+                orglist.ForEach(x =>
                 {
-                    var tmpinst = instrmentModel.FindCreditSecurity($"{x.SecurityID}.{x.ExchangeIDStr}");
-                    if (tmpinst != null)
+                    var sec = instrmentModel.FindCreditSecurity(x.SecurityID + "." + x.ExchangeIDStr);
+                    if (sec != null)
                     {
-                        x.SecurityName = tmpinst.SecurityName;
-                        x.PriceTick= tmpinst.PriceTick;
-                        x.PreClosePrice = tmpinst.PreClosePrice;
+                        x.SecurityName = sec.SecurityName;
+                        x.PriceTick = sec.PriceTick;
+                        x.PreClosePrice = sec.PreClosePrice;
                     }
-                    AppConditionalOrderData data = new AppConditionalOrderData(x);
-                    // A contingent condition with a positive price is shown as a last-price >=
-                    // stop-price condition. The raw credit order is kept on the wrapper as
-                    // condCreditOrderdata.
-                    if (x.AppendContingentCondition != (int)EnumConditionItem.SKQC_CONDITION_NULL
-                        && x.AppendConditionPrice > 0.0)
+
+                    AppConditionalOrderData appConditionalOrderData = new AppConditionalOrderData(x);
+                    // Only orders with a non-zero append condition and a positive append price are
+                    // marked as T01-type contingent orders carrying the raw order.
+                    if (x.AppendContingentCondition != 0 && x.AppendConditionPrice > 0)
                     {
-                        data.ContingentConditionType = (char)EnumConditionItem.CHTP_CONDITION_LastPriceGreaterThanOrEqualToStopPrice;
-                        data.condCreditOrderdata = x;
-                    }
-                    rst.Add(data);
+                        appConditionalOrderData.ContingentConditionType = ContingentConditionType.T01Enum;
+                        appConditionalOrderData.condCreditOrderdata = x;
+                    };
+                    rst.Add(appConditionalOrderData);
                 });
             }
             return rst;
@@ -174,315 +162,303 @@ namespace Jallazo.BizAdapter
 
         public List<S05CombOrderData> LoadS5CombOrders()
         {
-            return this.s5Model.GetS05CombOrders();
+            return this.s5Model.GetS05CombOrders(true);
         }
 
         public AppCreditSecurityData FindSecurity(string pKey)
         {
             return this.instModel.FindCreditSecurity(pKey);
         }
+        #endregion
 
+        #region S5Model Event
         private void S5Model_evtS05CombOrderUpdated(S05CombOrderData data, SKOperationType optType)
         {
-            this.basketTradeView.UpdateBTRStrategyOrder(data);
+            basketTradeView.UpdateBTRStrategyOrder(data);
         }
-
+        #endregion
+        #region 信用交易回报
         private void TradeModel_evtCreditTradeUpdated(AppCreditTradeData data)
         {
-            this.basketTradeView.UpdateBTRStockTrade(data);
+            basketTradeView.UpdateBTRStockTrade(data);
         }
-
         private void TradeModel_evtCreditOrderUpdated(AppCreditOrderData data)
         {
-            this.basketTradeView.UpdateBTRStockOrder(data);
-
-            // Order updates only raise this flag. The GenOrderFundDeatil loop then sends one
-            // fund-detail query for however many updates arrived within a 500 ms cycle.
-            GenQueryOrderDetail = true;
+            basketTradeView.UpdateBTRStockOrder(data);
+            // Every order update requests a fresh fund-detail query, which the polling loop sends
+            // on its next tick.
+            this.GenQueryOrderDetail = true;
         }
-
         private void TradeModel_evtCreditEroOrderUpdated(AppCreditOrderData data)
         {
-            this.basketTradeView.UpdateBTRStockEroOrder(data);
+            basketTradeView.UpdateBTRStockEroOrder(data);
         }
-
         private void TradeModel_evtCreditCondOrderUpdated(AppCreditCondOrderData data)
         {
-            // When the security is not in the instrument list, the name falls back to the security
-            // ID, so the view gets at least the code as a name.
+            // Names are filled once. An unknown security falls back to its ID so the grid never
+            // shows a blank name.
             if (string.IsNullOrEmpty(data.SecurityName))
             {
-                var inst = new MvpInstrumentModel().FindCreditSecurity(string.Format("{0}.{1}", data.SecurityID, data.ExchangeID));
-                if (inst != null)
+                var sec= new MvpInstrumentModel().FindCreditSecurity($"{data.SecurityID}.{data.ExchangeID}");
+                if (sec != null)
                 {
-                    data.SecurityName = inst.SecurityName;
-                    data.PriceTick = inst.PriceTick;
-                    data.PreClosePrice = inst.PreClosePrice;
+                    data.SecurityName = sec.SecurityName;
+                    data.PriceTick = sec.PriceTick;
+                    data.PreClosePrice = sec.PreClosePrice;
                 }
                 else
                 {
                     data.SecurityName = data.SecurityID;
-                }
-            }
-            AppConditionalOrderData appdata = new AppConditionalOrderData(data);
-            basketTradeView.UpdateCondOrder(appdata, SKOperationType.SK_OPT_CondOrderInsert);
+                };
+            };
+            AppConditionalOrderData appData = new AppConditionalOrderData(data);
+            basketTradeView.UpdateCondOrder(appData, SKOperationType.UPDATE);
         }
-
-        /// <summary>
-        /// Applied when a repayment trade fills: the filled volume leaves both the unpaid and the
-        /// pending-repay figures. Example: unpaid 1000 and pending 300, then a trade of 300, leave
-        /// unpaid 700 and pending 0, so unpaid minus pending stays 700. An unknown debt ID is
-        /// ignored.
-        /// </summary>
-        public void ModityCreditDebtByCreditTrade(string CreditDebtID, int volume)
+        #endregion
+        public void ModityCreditDebtByCreditTrade(string CreditDebtID,int volume)
         {
-            var detData = m_CreditDebtSrc.Find(x => x.CreditDebtID == CreditDebtID);
-            if (detData != null)
+            // An unknown debt ID is ignored, so updates for debts not yet loaded are lost.
+            AppCreditCreditDebtData m = this.m_CreditDebtSrc.Find(x => x.CreditDebtID == CreditDebtID);
+            if ( m != null)
             {
-                detData.UnpaidVolume -= volume;
-                detData.RepayUntradeVolume -= volume;
+                // A trade against the debt lowers both the unpaid and the pending-repay volume.
+                // The difference between them is therefore unchanged by a fill of an order already
+                // counted below.
+                m.UnpaidVolume -= volume;
+                m.RepayUntradeVolume -= volume;
             }
-        }
 
+        }
         private void MS05Model_OnS05CombOrderFailed(object sender, S05CombOrderEventArgs e)
         {
-            // Failures with no operation type or no message are not shown.
-            if (e.OptType == SKOperationType.SK_OPT_None || string.IsNullOrEmpty(e.message))
+            // Failures with no operation type or no message are not shown to the user.
+            if (e.OptType == SKOperationType.NONE ||
+              string.IsNullOrEmpty(e.message))
+            {
                 return;
-            this.basketTradeView.UpdateBTRStrategyOrder(e.target, e.message);
+            }
+            basketTradeView.UpdateBTRStrategyOrder(e.target, e.message);
+
         }
 
-        /// <summary>
-        /// Applied when a repayment order is placed: its volume is reserved as pending, so
-        /// GetCreditDetIDList stops offering it. Example: unpaid 1000 and an order of 300 leave 700
-        /// available.
-        /// </summary>
         public void ModityCreditDebtByCreditOrder(string CreditDebtID, int volume)
         {
-            var detData = m_CreditDebtSrc.Find(x => x.CreditDebtID == CreditDebtID);
-            if (detData != null)
+            AppCreditCreditDebtData m = this.m_CreditDebtSrc.Find(x => x.CreditDebtID == CreditDebtID);
+            if (m != null)
             {
-                detData.RepayUntradeVolume += volume;
+                // A new repay order only reserves volume. The unpaid amount drops when the trade
+                // arrives.
+                m.RepayUntradeVolume += volume;
             }
-        }
 
+        }
         private void M_PositionModel_OnMvpCreditPositionUpdated(bool bUpdateToGui = false)
         {
-            var creditPositions = m_PositionModel.GetCreditPositions(true);
-            UpdateCreditPositions(creditPositions);
+            var pos = this.m_PositionModel.GetCreditPositions(true);
+            this.UpdateCreditPositions(pos);
         }
+
         public void UpdateCreditPositions(List<AppCreditPositionData> data)
         {
-            // A null or empty snapshot leaves the previous cache in place. Only a non-empty
-            // snapshot replaces the list and the dictionary together.
+            // A null or empty snapshot leaves the previous cache untouched, so positions that drop
+            // to nothing are only removed by a later non-empty snapshot.
             if (data == null) return;
             if (data.Count == 0) return;
-            if (m_CreditPositionSrc.Count > 0) m_CreditPositionSrc.Clear();
-            if (md_CreditPositionSrc.Count > 0) md_CreditPositionSrc.Clear();
-            foreach (var j in data)
+            if (this.m_CreditPositionSrc.Count > 0) 
+                this.m_CreditPositionSrc.Clear();
+            if (this.md_CreditPositionSrc.Count > 0)
+                this.md_CreditPositionSrc.Clear();
+            foreach(var one in data)
             {
-                // Only rows with a positive current position are cached. For a repeated PrmCQCKey
-                // the dictionary keeps the last row while the list keeps all of them.
-                if (j.CurrentPosition > 0)
+                
+                // Zero or negative positions are excluded from both caches. Duplicate PrmCQCKey
+                // values keep the last entry in the dictionary but all entries in the list.
+                if (one.CurrentPosition > 0)
                 {
-                    m_CreditPositionSrc.Add(j);
-
-                    md_CreditPositionSrc[j.PrmCQCKey] = j;
+                    this.m_CreditPositionSrc.Add(one);
+                    this.md_CreditPositionSrc[one.PrmCQCKey] = one;
                 }
             }
-            this.basketTradeView?.UpdateStockPostion();
+            basketTradeView?.UpdateStockPostion();
         }
         /// <summary>
-        /// 查询资金分拆
+        /// 发送请求
         /// </summary>
         public void QryCreditOrderFundDetail()
         {
-            var req = new ManageQueryPositionRequest(AppWorkingFlowType.MOP_QueryCreditOrderFundDetail);
+            ManageQueryPositionRequest req = new ManageQueryPositionRequest(AppWorkingFlowType.CREDIT_ORDER_FUND_DETAIL);
             req.IsQryAll = true;
             AppProxyHandler.Instance.ManageQueryPosition(req);
         }
         private void M_PositionModel_OnMvpCreditPositionQuotaUpdated(bool bUpdateToGui = false)
         {
-            var creditPositionQuotas = m_PositionModel.GetCreditPositionQuotas();
-            // As with positions, an empty result keeps the old quotas and leaves
-            // QueryCreditPositionQuotaDone unchanged.
-            if (creditPositionQuotas == null) return;
-            if (creditPositionQuotas.Count == 0) return;
-            if (m_CreditPositionQuotaSrc.Count > 0) m_CreditPositionQuotaSrc.Clear();
-            m_CreditPositionQuotaSrc.AddRange(creditPositionQuotas);
-
+            var pos = this.m_PositionModel.GetCreditPositionQuotas();
+            // An empty quota result keeps the old quotas, and in that case the done flag is not
+            // set back to true.
+            if (pos == null) return;
+            if (pos.Count == 0) return;
+            if (this.m_CreditPositionQuotaSrc.Count > 0)
+                this.m_CreditPositionQuotaSrc.Clear();
+            this.m_CreditPositionQuotaSrc.AddRange(pos);
             QueryCreditPositionQuotaDone = true;
         }
-        private void M_PositionModel_OnMvpCreditDebtUpdated(bool bUpdateToGui = false)
+
+        private void M_PositionModel_OnMvpCreditDebtUpdated(bool bUpdateToGui=false)
         {
-            var creditDebts = m_PositionModel.GetCreditDebts(true);
-
-            // An empty debt result keeps the previous list and sends no view update.
-            if (creditDebts == null) return;
-            if (creditDebts.Count == 0) return;
-
-            m_CreditDebtSrc.Clear();
-            m_CreditDebtSrc.AddRange(creditDebts.ToArray());
-
-            this.basketTradeView?.UpdateCreditDebts(m_CreditDebtSrc);
+            var pos = this.m_PositionModel.GetCreditDebts(true);
+            if (pos == null) return;
+            if (pos.Count == 0) return;
+            this.m_CreditDebtSrc.Clear();
+            this.m_CreditDebtSrc.AddRange(pos);
+            this.basketTradeView?.UpdateCreditDebts(this.m_CreditDebtSrc);
         }
+
         public List<AppCreditCreditDebtData> GetCreditDets()
         {
-            var calcData = m_PositionModel.GetCreditDebts(true);
-            return calcData;
+            // This reads straight from the position model, not from the cached list that the
+            // update handler keeps.
+            var m = m_PositionModel.GetCreditDebts(true);
+            return m;
         }
-        void M_TradeModel_evtCreditTransferUpdated(AppCreditTransferData data)
+        #region 信用划转
+        private void M_TradeModel_evtCreditTransferUpdated(AppCreditTransferData data)
         {
             this.basketTradeView?.UpdateCreditTransfer(data);
         }
+        #endregion
         private void M_PositionModel_OnMvpCreditOrderFundDetailUpdate(bool bUpdateToGui = false)
         {
-            List<AppCreditOrderFundDetailData> data = this.positionModel.GetCreditOrderFundDetail();
-            if (data != null)
+            var rstOfTrade = this.positionModel.GetCreditOrderFundDetail();
+            if (rstOfTrade != null)
             {
-                this.basketTradeView?.UpdateCreditOrderFundDetail(data);
+                this.basketTradeView?.UpdateCreditOrderFundDetail(rstOfTrade);
             }
         }
-
-        /// <summary>
-        /// 设置算法
-        /// </summary>
         public void SetBasketSuanfaSetting(S05CombOrderData data)
         {
-            ManageSkS07Request tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07093RegisterReq);
-            tmpReq.mCombOrderToOprt = data;
-
-            AppProxyHandler.Instance.ManageSkS07(tmpReq);
+            ManageSkS07Request request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_UPDATE);
+            request.mCombOrderToOprt = data;
+            AppProxyHandler.Instance.ManageSkS07(request);
         }
         public List<AppCreditTransferData> LoadCreditTransfer()
         {
-            var creditTransfers = this.tradeModel.GetIniCreditTransfer();
-            return creditTransfers;
+            var rst = tradeModel.GetIniCreditTransfer();
+            return rst;
         }
+
         public void QueryCreditDebt()
         {
-            m_PositionModel.ClearCreditDebt();
-
-            var tmpReqDebt = new ManageQueryPositionRequest(AppWorkingFlowType.MOP_QueryCreditCreditDebt);
-            AppProxyHandler.Instance.ManageQueryPosition(tmpReqDebt);
+            this.m_PositionModel.ClearCreditDebt();
+            ManageQueryPositionRequest request = new ManageQueryPositionRequest(AppWorkingFlowType.CREDIT_QUERY_CREDIT_DEBT);
+            AppProxyHandler.Instance.ManageQueryPosition(request);
         }
         public List<AppCreditOrderData> LoadOrders()
         {
-            List<AppCtpOrderData> list;
-            List<AppCreditOrderData> list2;
-            this.tradeModel.GetInitCreditOrderData(out list, out list2);
-            return list2;
+            tradeModel.GetInitCreditOrderData(out _, out List<AppCreditOrderData> credList);
+            return credList;
         }
         public List<AppCreditOrderData> LoadOrdersV2()
         {
-            // Basket-related orders are those whose SInfo starts with "BTR", whose IInfo is 1001,
-            // or which are SK orders. With the flag off, every credit order is returned.
-            if (Is_showCCOrdersOnly)
-                return LoadOrders().FindAll(x => x.SInfo.StartsWith("BTR") || x.IInfo == 1001 || x.IsSKOrder());
-            else
-            { 
-                List<AppCtpOrderData> list;
-                List<AppCreditOrderData> list2;
-                this.tradeModel.GetInitCreditOrderData(out list, out list2);
-                return list2; 
-            }    
+            // With the filter on, only basket orders ("BTR"-prefixed info), orders with IInfo 1001
+            // and SK orders are shown.
+            if(this.Is_showCCOrdersOnly)
+                return this.LoadOrders().FindAll(x => (x.SInfo.StartsWith("BTR") || x.IInfo==1001) || x.IsSKOrder());
+            {
+                tradeModel.GetInitCreditOrderData(out _, out List<AppCreditOrderData> credList);
+                return credList;
+            }
         }
         public List<AppCreditTradeData> LoadTrades()
         {
-            return this.tradeModel.GetCreditTrades();
+            var datas = tradeModel.GetCreditTrades(true);
+            return datas;
         }
 
         public List<AppCreditTradeData> LoadTradesV2()
         {
-            
-                if (Is_showCCTradesOnly)
+            if (this.Is_showCCTradesOnly)
+            {
+                List<AppCreditTradeData> trades = new List<AppCreditTradeData>();
+                // Trades are kept only when they belong to the same filtered order set, matched by
+                // OrderSysID.
+                var orglist = this.LoadOrders().FindAll(x => (x.SInfo.StartsWith("BTR") || x.IInfo == 1001) || x.IsSKOrder());
+                if (orglist.Count > 0)
                 {
-                    List<AppCreditTradeData> trades = new List<AppCreditTradeData>();
-                    // Trades are joined to the filtered orders by OrderSysID. With no matching
-                    // orders the result is an empty list, not all trades.
-                    var orders = LoadOrders().FindAll(x => x.SInfo.StartsWith("BTR") || x.IInfo == 1001 || x.IsSKOrder());
-                    if(orders.Count>0)
-                    {
-                        var allTrades = tradeModel.GetCreditTrades();
-                        orders.ForEach(x =>
-                        {
-                            var matchedTrades = allTrades.FindAll(y => y.OrderSysID == x.OrderSysID);
-                            if (matchedTrades != null)
-                                trades.AddRange(matchedTrades);
-                        });
-                    }
-                    return trades;
-                }       
-            return tradeModel.GetCreditTrades();
+                    var allTrades = this.tradeModel.GetCreditTrades(true);
+                     orglist.ForEach(x =>
+                     {
+                         var tlist = allTrades.FindAll(y => y.OrderSysID == x.OrderSysID);
+                         if(tlist!=null)
+                             trades.AddRange(tlist);
+                     });
+                }
+                return trades;
+            }
+            else
+                return tradeModel.GetCreditTrades(true);
         }
 
         public List<AppCreditPositionData> LoadCreditPositions(bool isCurNode = true)
         {
-            return positionModel.GetCreditPositions(isCurNode);
+            var datas = positionModel.GetCreditPositions(isCurNode);
+            return datas;
         }
-
-        /// <summary>
-        /// 根据持仓生产篮子
-        /// </summary>
-        /// <returns></returns>
         public GBasketData GenStockPositionBasket(bool weightVolumeFromUsefulPosition)
         {
-            GBasketData retV = null;
-
-            var posData = positionModel.GetCreditPositions(true);
-            // Returns null when there are no positions. Items whose derived volume is not positive
-            // are dropped.
-            if (posData != null && posData.Count > 0)
+            GBasketData gbasket = null;
+            var all_data = this.positionModel.GetCreditPositions(true);
+            if (all_data != null && all_data.Count > 0)
             {
-                retV = new GBasketData("我的持仓");
-                var items = new List<GBasketItemData>(posData.Count);
-                posData.ForEach(x =>
+                gbasket = new GBasketData("我的持仓");
+                List<GBasketItemData> items = new List<GBasketItemData>(all_data.Count);
+                all_data.ForEach(x =>
                 {
-                    var newItem = x.ToBasketItem(weightVolumeFromUsefulPosition);
-                    if (newItem.Volume > 0)
+                    GBasketItemData item = x.ToBasketItem(weightVolumeFromUsefulPosition);
+                    // Positions that yield a zero basket volume are dropped; V2 keeps every
+                    // position. Both return null when there are no positions.
+                    if (item.Volume > 0)
                     {
-                        items.Add(newItem);
+                        items.Add(item);
                     }
                 });
-                retV.AddItems(items);
+                gbasket.AddItems(items);
             }
-            return retV;
+            return gbasket;
         }
 
         public GBasketData GenStockPositionBasketV2()
         {
-            GBasketData retV = null;
-
-            // Unlike GenStockPositionBasket, zero-volume items are kept, and the volume always
-            // comes from the useful position.
-            var posData = positionModel.GetCreditPositions(true);
-            if (posData != null && posData.Count > 0)
+            GBasketData gbasket = null;
+            var all_data = this.positionModel.GetCreditPositions(true);
+            if (all_data != null && all_data.Count > 0)
             {
-                retV = new GBasketData("我的持仓");
-                var items = new List<GBasketItemData>(posData.Count);
-                posData.ForEach(x =>
+                gbasket = new GBasketData("我的持仓");
+                List<GBasketItemData> items = new List<GBasketItemData>(all_data.Count);
+                
+                all_data.ForEach(x =>
                 {
-                    var newItem = x.ToBasketItem(true);
-                    items.Add(newItem);
+                    GBasketItemData item = x.ToBasketItem(true);
+                    items.Add(item);
                 });
-                retV.AddItems(items);
+                gbasket.AddItems(items);
             }
-            return retV;
+            return gbasket;
         }
 
         public int CalculateAvialbeOrderVolume(double price, int orderUint = 100)
         {
-            var assetData = assetModel.GetCreditRealTimeInfo(true);
-            if (assetData != null && assetData.Count > 0)
+            var xtpInfos =  this.assetModel.GetCreditRealTimeInfo(true);
+            if (xtpInfos != null && xtpInfos.Count > 0)
             {
-                double avl = assetData[0].UsefulMoney;
-                // Sizes against 110% of the price and rounds down to whole order units. Example:
-                // 100000 of useful money at price 10 gives 100000 / 11 = 9090 shares, which
-                // becomes 9000 with units of 100. Only the first asset row is used, and no asset
-                // data gives 0.
-                return (int)(avl / (price * 1.1)) / orderUint * orderUint;
+                var max = xtpInfos[0].UsefulMoney;
+                // A 10% price buffer absorbs price moves, then the result is floored to whole
+                // lots. Example: UsefulMoney 100000 at price 10 gives 100000 / 11 = 9090, which
+                // becomes 9000 with orderUint = 100. Only the first real-time info entry is used,
+                // and the result is 0 when there is none.
+                return (int)(max / (price *1.1)) / orderUint * orderUint;
             }
             return 0;
+            
         }
 
         public List<GBasketData> GetExistingBaskets(bool isSTK = true)
@@ -492,9 +468,9 @@ namespace Jallazo.BizAdapter
 
         public List<AppToraOrderData> GetExistingStockOrders()
         {
-            return tradeModel.GetToraOrders(true);
+            return tradeModel.GetToraOrders();
         }
-
+        //注意此处获取的股票,包括其他策略生成的股票.区别在从根本上没有证据表明是由篮子下的,不能合并,只能区分显示
         public List<AppCommonFillData> GetExistingStockTrades()
         {
             return tradeModel.GetInitTradeData(true).Where(x => x.AssetClassName == "股票").ToList();
@@ -503,120 +479,1362 @@ namespace Jallazo.BizAdapter
 
         public AppMarketData GetMarketDataByInst(string pSecurityId, string pExchangeId)
         {
-            string tmpStockId = pSecurityId + "." + pExchangeId;
-            string securityName = instModel.GetToraInstrumentName(tmpStockId);
-            var mktDatas= marketModel.GetMarketByInst(tmpStockId, false, true);
-            // With no cached quote, a market subscription for the security is requested and null
-            // is returned. A later call can find the data once it has arrived.
-            if (mktDatas == null)
+            string hInst = pSecurityId + "." + pExchangeId;
+            string name = instModel.GetToraInstrumentName(hInst);
+            AppMarketData mdata = marketModel.GetMarketByInst(hInst, false, true);
+            // The first request for an unsubscribed instrument returns null and only triggers a
+            // subscription. Callers get data on a later call, after the market update arrives.
+            if (mdata == null)
             {
-                ManageApiMarketSubscriptionRequest tmpMktSubReq = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.MOP_L2MarketSubFromApi);
-                char pChar = EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", pExchangeId);
-                tmpMktSubReq.SubStockMap[pChar] = new List<string> { pSecurityId };
-                AppProxyHandler.Instance.ManageApiMarketSubscription(tmpMktSubReq);
+                ManageApiMarketSubscriptionRequest req = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.INIT_REFRESH_MARKET);
+                char exchangeId = EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", pExchangeId);
+                req.SubStockMap[exchangeId] = new List<string> { pSecurityId };
+                AppProxyHandler.Instance.ManageApiMarketSubscription(req);
             }
-
-            return mktDatas;
+            return mdata;
         }
 
         public string GetStockName(string pSecurityId, string pExchangeId)
         {
-            string tmpStockId = pSecurityId + "." + pExchangeId;
-            return instModel.GetCreditInstrumentName(tmpStockId);
+            string hInst = pSecurityId + "." + pExchangeId;
+            return this.instModel.GetCreditInstrumentName(hInst);
         }
-
+        #region 信用账户资金信息
         public AppCreditTradingAccountData LoadAssetBuyInverstorId(string inverstorId)
         {
-            // Takes the first account whose AccountID contains the given ID as a substring, not
-            // only an exact match.
+            // Matching is by substring, so the first account whose ID contains inverstorId is
+            // returned.
             return this.assetModel.GetAllCreditAsset().Find(x => x.AccountID.Contains(inverstorId));
         }
 
+        #endregion
         public List<AppInstrumentData> GetWholeInstruments()
         {
-            return instModel.GetWholeInstruments();
+            return this.instModel.GetWholeInstruments();
         }
-
         public List<AppCreditSecurityData> GetCreditInstruments()
         {
-            return instModel.GetCreditSecurities();
+            return this.instModel.GetCreditSecurities();
         }
-
         public List<AppCreditSecurityData> GetBondConversionInstruments()
         {
-            return instModel.GetCreditSecurities().FindAll(x => x.IsBondConversion());
+            return this.instModel.GetCreditSecurities().FindAll(x => x.IsBondConversion());
         }
-
-
-        /// <summary>
-        /// 有未平仓的待偿还负债；
-        /// </summary>
-        /// <param name="stockId"></param>
-        /// <returns></returns>
         private string GetDetId(string stockId)
         {
-            // Returns the first debt of type '1' for the stock, or an empty string when there is
-            // none.
-            var detData = m_CreditDebtSrc.Find(x => x.StockKey == stockId && x.CreditDebtType == '1');
-            if (detData != null)
+            AppCreditCreditDebtData debt = this.m_CreditDebtSrc.Find(x => x.StockKey == stockId && x.CreditDebtType == '1');
+            if (debt != null)
             {
-                return detData.CreditDebtID;
+                return debt.CreditDebtID;
             }
             return "";
         }
-
-        // 还券时 怎么关联负债
+        // 这里实际上获取的是列表,名称是和处理单笔还款的接口相同; 
         private List<AppCreditCreditDebtData> GetCreditDetIDList(string stockId)
         {
-            string today = DateTime.Now.ToString("yyyyMMdd");
-           // Offers only type '1' debts for the stock that were not opened on the current trading
-           // date and still have volume not reserved by a pending repayment. Example: unpaid 1000
-           // with 400 pending counts as 600 free, while 1000 with 1000 pending is left out.
-           var detData= m_CreditDebtSrc.FindAll(x => x.StockKey == stockId && x.CreditDebtType == '1'
-           && x.OpenDate != Global.TradingDate && x.UnpaidVolume - x.RepayUntradeVolume > 0 );
-            return detData;
+            string tradedy = DateTime.Now.ToString("yyyyMMdd");
+            // Debts qualify only if they are of type '1', were not opened on the current trading
+            // day, and still have volume to repay. Example: unpaid 1000 with 400 already on
+            // pending repay orders leaves 600, so the debt is included.
+            var list = this.m_CreditDebtSrc.FindAll(x => x.StockKey == stockId && x.CreditDebtType == '1' && x.OpenDate != Global.TradingDate && x.UnpaidVolume - x.RepayUntradeVolume > 0);
+            return list;
         }
-        /// <summary>
-        /// 获取可用额度
-        /// </summary>
+        #region 持仓额度
         public void QueryCreditPositionQuota()
         {
-            // Runs on a pool thread. The done flag goes false only if the account has at least one
-            // quota ID; an empty ID sends nothing.
             Task.Run(() =>
             {
-                m_PositionModel.ClearCreditPositionQuota();
-                var assetData = assetModel.GetCreditInfo(true);
-
-                if (assetData != null)
+                // The model's quota cache is cleared before the new query; this presenter's own
+                // list keeps its old contents until a non-empty reply arrives.
+                this.m_PositionModel.ClearCreditPositionQuota();
+                var invInfo = this.assetModel.GetCreditInfo();
+                if (invInfo != null)
                 {
-                    if (!string.IsNullOrEmpty(assetData.NormalPositionQuotaID))
+                    if (!string.IsNullOrEmpty(invInfo.NormalPositionQuotaID))
                     {
-                        var tmpReqQuota = new ManageQueryPositionRequest(AppWorkingFlowType.MOP_QueryCreditCreditPositionQuota);
-                        tmpReqQuota.m_CreditPositionQuotaID = assetData.NormalPositionQuotaID;
-                        AppProxyHandler.Instance.ManageQueryPosition(tmpReqQuota);
-
+                        ManageQueryPositionRequest request = new ManageQueryPositionRequest(AppWorkingFlowType.CREDIT_QUERY_CREDIT_POSITION_QUOTA);
+                        request.m_CreditPositionQuotaID = invInfo.NormalPositionQuotaID;
+                        AppProxyHandler.Instance.ManageQueryPosition(request);
+                        // The flag is cleared only after the request is sent, on a background
+                        // thread. A caller checking right after QueryCreditPositionQuota may still
+                        // see true. When both quota IDs exist, the first reply sets it back to
+                        // true.
+                        QueryCreditPositionQuotaDone = false;
+                    }
+                    if (!string.IsNullOrEmpty(invInfo.SpecialPositionQuotaID))
+                    {
+                        ManageQueryPositionRequest request = new ManageQueryPositionRequest(AppWorkingFlowType.CREDIT_QUERY_CREDIT_POSITION_QUOTA);
+                        request.m_CreditPositionQuotaID = invInfo.SpecialPositionQuotaID;
+                        AppProxyHandler.Instance.ManageQueryPosition(request);
                         QueryCreditPositionQuotaDone = false;
                     }
 
-                    if (!string.IsNullOrEmpty(assetData.SpecialPositionQuotaID))
-                    {
-                        var tmpReqQuota = new ManageQueryPositionRequest(AppWorkingFlowType.MOP_QueryCreditCreditPositionQuota);
-                        tmpReqQuota.m_CreditPositionQuotaID = assetData.SpecialPositionQuotaID;
-                        AppProxyHandler.Instance.ManageQueryPosition(tmpReqQuota);
-
-                        QueryCreditPositionQuotaDone = false;
-                    }
                 }
             });
         }
-
-        public AppCreditPositionQuotaData GetCreditPostionQuotaData(string stockId, string exchangeId, char sellType)
+        public AppCreditPositionQuotaData GetCreditPostionQuotaData(string stockId,string exchangeId,char sellType)
         {
-            var quotaData = m_CreditPositionQuotaSrc.Find(x => x.SecurityID == stockId && x.ExchangeIDStr == exchangeId && x.CreditQuotaType == sellType);
+            var quotaData = this.m_CreditPositionQuotaSrc.Find(x => x.SecurityID == stockId && x.ExchangeIDStr == exchangeId && x.CreditQuotaType==sellType);
             return quotaData;
         }
+        public int CalculateHuanQuanKeYong(string key)
+        {
+            // Cache keys are prefixed with the current node ID. Callers pass the bare
+            // "security.exchange" key and must not add the prefix themselves.
+            key = MtpNodeManger.Dft.CurCRTNodeId + "." + key;
+            var posData = this.m_CreditPositionSrc.Find(x => x!=null && x.PrmKey == key);
+            if (posData == null)
+                return 0;
+            // A missing position yields 0 repayable volume, not an error.
+            return posData.AvailablePosition;
+        }
+        public AppCreditPositionData CalculateHuanQuanKeYongPos(string key)
+        {
+            key = MtpNodeManger.Dft.CurCRTNodeId + "." + key;
+            
+            if (this.md_CreditPositionSrc.ContainsKey(key))
+            {
+                return this.md_CreditPositionSrc[key];
+            }
+            return null;
+        }
+        #endregion
+        #region S5 Send Service
+        /// <summary>
+        /// 父OrderPre=》Parent
+        /// </summary>
+        /// <param name="s05ComOrderData"></param>
+        public void HandleChildOrderForS05SingleComOrderRun(S05CombOrderData s05ComOrderData)
+        {
+            ManageSkS07Request request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_START);
+            request.mCombOrderToOprt = s05ComOrderData;
+            OrderInsertTemplatePresenter.Default.ManageSkRunRequest(request);
+        }
+        /// <summary>
+        /// 获取小单TWAP+的安全单笔最大最小量
+        /// </summary>
+        /// <param name="minVol"></param>
+        /// <param name="maxVol"></param>
+        public void CalcAutoTWAPAddMinAndMaxVol(BasketCreditChildOrderRecordData gData,out int minVol,out int maxVol)
+        {
+            minVol = 100;
+            maxVol = 200;
+            bool isCalcTyep2 = false;
+            // Index 0 uses the 1.5× slice rule with a fallback to V2, index 1 uses the 1.5× rule
+            // only, and index 2 uses V2 directly. Any other index keeps the defaults of 100 and
+            // 200.
+            switch (gData.GetTWAPAddAutoVolIndex())
+            {
+                case 0:
+                    //使用测试组公式计算单笔限价值
+                     var sec = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID+"."+gData.ExchangeID);
+                     int vol = gData.ExcuteVolume;
+                     int round = 0;
+                    // Without a security record, round stays 0. The type-1 check then yields 0 and
+                    // cannot trigger V2 for a positive vol, so the defaults of 100 and 200 are
+                    // returned.
+                    if (sec != null)
+                    {
+                        int min = PresenterHelper.CalcCreditMinOrderVolumeForMinTrade(sec);
+                        minVol = min;
+                        maxVol = 2 * min;
+                        IFormatProvider provider = new CultureInfo("zh-CN", true);
+                        // StartTime and EndTime must be H:mm:ss-style strings that become exactly
+                        // six digits once the colons are removed; anything else makes ParseExact
+                        // throw.
+                        DateTime st = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", provider);
+                        DateTime et = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", provider);
+                        round = Jallazo.BizAdapter.Mvp.PresenterHelper.CalculateLeftRounds(sec, st, et, gData.childStragetSetting.OrderInsertFreq);
+                        // The computed round count is stored on the record even when the volume
+                        // bounds are later clamped.
+                        gData.TwapAddRound = round; 
+                        if (vol > 0 && round > 0)
+                        {
+                            // Worked example: with vol = 3000, round = 10 and BuyTradingUnit =
+                            // 100, vol / round is the integer 300. 300 × 1.5 = 450, and 450 / 100
+                            // truncates to 4, giving 400. The value is floored to a whole trading
+                            // unit, then raised to the exchange minimum.
+                            int maxPxOld = (int)((vol / round * 1.5) / sec.BuyTradingUnit) * sec.BuyTradingUnit;
+                            if(maxPxOld< sec.MinLimitOrderBuyVolume)
+                            {
+                                maxPxOld = sec.MinLimitOrderBuyVolume;
+                            }
+                            maxVol = Math.Max(maxVol, maxPxOld);
+                            // The minimum is half the chosen maximum, floored to a trading unit.
+                            // With maxVol = 400 and unit 100, this gives 200.
+                            int minPxOld = (int)((maxVol * 0.5) / sec.BuyTradingUnit) * sec.BuyTradingUnit;
+                            if (minPxOld < sec.MinLimitOrderBuyVolume)
+                            {
+                                minPxOld = sec.MinLimitOrderBuyVolume;
+                            }
+                            minVol = Math.Max(minVol, minPxOld);
+                        }
+                        // Both bounds are capped at the remaining volume, so the last slices never
+                        // exceed what is left. If vol is 0 or negative, both become that value.
+                        if (minVol > vol)
+                        {
+                            minVol = vol;
+                        };
+                        if (maxVol > vol)
+                        {
+                            maxVol = vol;
+                        };
 
+
+                    }
+                    // (minVol + maxVol) / 2 is integer division. Example: round = 30, min = 200,
+                    // max = 400 gives 30 / 3.0 × 300 = 3000. If that exceeds vol (say 2000), a
+                    // third of the rounds at the average size would overshoot, so the V2 formula
+                    // replaces the result.
+                    double calcVolTyep1 = round / 3.0 * ((minVol + maxVol) / 2);
+                    if (calcVolTyep1 > vol)
+                    {
+                        isCalcTyep2 = true;
+                    };
+                    break;
+                case 2:
+                    CalcCHDTWAPAddMinAndMaxVolV2(gData, out minVol, out maxVol);
+                    break;
+                case 1:CalcCHDTWAPAddMinAndMaxVol(gData, out minVol, out maxVol); break;
+                    
+            }
+            if (isCalcTyep2)
+                CalcCHDTWAPAddMinAndMaxVolV2(gData, out minVol, out maxVol);
+        }
+
+        /// <summary>
+        /// 获取小单TWAP+的安全单笔最大最小量
+        /// 计算公式:单量为剩余单量/轮询数  ,若除不开则最大值 = max(min*2,最大值) ,最小值为min*2;可用单量=min(单量,最小值min()) 
+        /// </summary>
+
+        public void CalcCHDTWAPAddMinAndMaxVolV2(BasketCreditChildOrderRecordData gData, out int minVol, out int maxVol)
+        {
+            int min = 100;
+            minVol = min;
+            maxVol = 2 * min;
+            // Non-TWAP children get 0 and 0, meaning no slice bounds apply.
+            if (gData.ExetradeMethodType != TradeMethodType.TWAP)
+            {
+                minVol = 0;
+                maxVol = 0;
+            }
+            else
+            {
+                int vol = min;
+                //使用测试组公式计算单笔限价值
+                var sec = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID + "." + gData.ExchangeID);
+                IFormatProvider provider = new CultureInfo("zh-CN", true);
+                DateTime st = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", provider);
+                DateTime et = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", provider);
+                int round = Jallazo.BizAdapter.Mvp.PresenterHelper.CalculateLeftRounds(sec, st, et, gData.childStragetSetting.OrderInsertFreq);
+                gData.TwapAddRound = round; ;
+
+                int leftVol = gData.ExcuteVolume;
+                // A missing security returns the defaults of 100 and 200 unclamped, after the
+                // round count has already been stored on the record.
+                if (sec == null)
+                {
+                    return;
+                }
+                if (leftVol > 0 && round > 0)
+                {
+                    // Worked example: leftVol = 1050, round = 4, unit = 100. 1050 / 4 = 262
+                    // (integer) and 262 / 100 = 2, giving 200. The exact quotient 262.5 leaves a
+                    // remainder of 62.5, so one unit is added, giving 300. The per-slice size is
+                    // rounded up so that round slices cover leftVol.
+                    int minPxOld = (int)(leftVol/ round  / sec.BuyTradingUnit) * sec.BuyTradingUnit;
+                    double calcPxOld = (double)leftVol / round;
+                    double calcOld = calcPxOld% sec.BuyTradingUnit;
+                    if (calcOld > 0)
+                    {
+                        minPxOld +=  sec.BuyTradingUnit;
+                    }
+
+                    if (minPxOld < sec.MinLimitOrderBuyVolume)
+                    {
+                        minPxOld = sec.MinLimitOrderBuyVolume;
+                    }
+                    minVol = minPxOld;
+                    // With the round-up above, minVol × round normally reaches leftVol (300 × 4 =
+                    // 1200 ≥ 1050), so the usual result is max = 2 × min = 600, then capped at
+                    // leftVol. This branch applies only when the slices would fall short: the
+                    // rounded size becomes the maximum and the exchange minimum becomes the lower
+                    // bound.
+                    if(minVol*round< leftVol)
+                    {
+                        maxVol = minVol;
+                        minVol = sec.MinLimitOrderBuyVolume;
+                    }
+                    else
+                    {
+
+                        maxVol = 2 * minVol;
+                    }
+                    
+                }
+                if (minVol > leftVol)
+                {
+                    minVol = leftVol;
+                };
+                if (maxVol > leftVol)
+                {
+                    maxVol = leftVol;
+                };
+
+
+            }
+
+        }
+        /// <summary>
+        /// 计算最小单量
+        /// </summary>
+        /// <param name="gData"></param>
+        /// <param name="minVol"></param>
+        /// <param name="maxVol"></param>
+        public void CalcCHDTWAPAddMinAndMaxVol(BasketCreditChildOrderRecordData gData, out int minVol, out int maxVol)
+        {
+            int min = 100;
+            minVol = min;
+            maxVol = 2 * min;
+            // Non-TWAP children get 0 and 0. For TWAP without a security record, the defaults of
+            // 100 and 200 are kept.
+            if (gData.ExetradeMethodType != TradeMethodType.TWAP)
+            {
+                minVol = 0;
+                maxVol = 0;
+            }
+            else
+            {
+                //使用测试组公式计算单笔限价值
+                var sec = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID + "." + gData.ExchangeID);
+                if (sec != null)
+                {
+                    // The base minimum comes from the helper's minimum-trade volume, and the
+                    // default maximum is twice it. The 1.5× slice rule below can only raise these
+                    // values.
+                    min = PresenterHelper.CalcCreditMinOrderVolumeForMinTrade(sec);
+                    minVol = min;
+                    maxVol = 2 * min;
+                    IFormatProvider provider = new CultureInfo("zh-CN", true);
+                    DateTime st = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", provider);
+                    DateTime et = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", provider);
+                    int round = Jallazo.BizAdapter.Mvp.PresenterHelper.CalculateLeftRounds(sec, st, et, gData.childStragetSetting.OrderInsertFreq);
+                    gData.TwapAddRound = round;
+                    int vol = gData.ExcuteVolume;
+                    if (vol > 0 && round > 0)
+                    {
+                        int maxPxOld = (int)((vol / round * 1.5) / sec.BuyTradingUnit) * sec.BuyTradingUnit;
+                        if (maxPxOld < sec.MinLimitOrderBuyVolume)
+                        {
+                            maxPxOld = sec.MinLimitOrderBuyVolume;
+                        }
+                        maxVol = Math.Max(maxVol, maxPxOld);
+                        int minPxOld = (int)((maxVol * 0.5) / sec.BuyTradingUnit) * sec.BuyTradingUnit;
+                        if (minPxOld < sec.MinLimitOrderBuyVolume)
+                        {
+                            minPxOld = sec.MinLimitOrderBuyVolume;
+                        }
+                        minVol = Math.Max(minVol, minPxOld);
+                    }
+                    // The same clamp as in the index-0 path: neither bound may exceed the
+                    // remaining volume.
+                    if (minVol > vol)
+                    {
+                        minVol = vol;
+                    };
+                    if (maxVol > vol)
+                    {
+                        maxVol = vol;
+                    };
+
+
+                }
+
+            }
+        }
+
+        public int HandleBTRexecuteCount(BasketCreditTradeRecordData record, bool isRun)
+        {
+            if (isRun)
+            {
+                int cnt=record.ChildOrderRecords.FindAll(x => x.CanStart()&& x.ExeSelected&& x.CanBeExcute).Count;
+                return cnt;
+            }
+            else
+            {
+                int cnt =record.ChildOrderRecords.FindAll(x => x.CanStop() && x.ExeSelected && x.CanBeExcute).Count;
+                return cnt;
+            }
+        }
+        public void HandleBTRQryStatus(TradeMethodType tradeType)
+        {
+            ManageSkS07Request request = new ManageSkS07Request(AppWorkingFlowType.QUERY_S7STATE_COMM);
+            request.TradeType = tradeType;
+            request.mCombOrderToOprt = new S05CombOrderData();
+            // The query carries an otherwise empty combined order whose algorithm name is the enum
+            // description of tradeType.
+            request.mCombOrderToOprt.SuanFaMing = tradeType.GetEnumFieldDescription();
+            AppProxyHandler.Instance.ManageSkS07(request);
+
+        }
+        public void HandleBTRExcute(BasketCreditTradeRecordData record, bool isRun)
+        {
+            // Normal-basket records are never started or stopped through this path.
+            if (record.IsNormalBasketOrder())
+            {
+                return;
+            }
+            if (isRun)
+            {
+                record.ChildOrderRecords.ForEach(x =>
+                {
+                    if (x.ExeSelected && x.CanBeExcute)
+                    {
+                        if (x.CanStart())
+                        {
+                            ManageSkS07Request request = null;
+                            request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_START);
+                            request.mCombOrderToOprt = x.GetCurrentOrderData();
+                            AppProxyHandler.Instance.ManageSkS07(request);
+
+                        }
+
+
+                    }
+                });
+            }
+            else
+            {
+                record.ChildOrderRecords.ForEach(x =>
+                {
+                    if (x.ExeSelected && x.CanBeExcute)
+                    {
+                        if (x.CanBeCancelled())
+                        {
+                            ManageSkS07Request request = null;
+                            request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_CANCEL_CLOSE);
+                            request.mCombOrderToOprt = x.GetCurrentOrderData();
+                            AppProxyHandler.Instance.ManageSkS07(request);
+                        }
+
+                    }
+                });
+            }
+
+        }
+        /// <summary>
+        /// 计算24两其值限定划分速度，超过6个提示超速
+        /// </summary>
+        /// <param name="gData"></param>
+        /// <returns></returns>
+        public string CaclcRateRound(BasketCreditChildOrderRecordData gData)
+        {
+            var sec = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID + "." + gData.ExchangeID);
+            if (sec!=null)
+            {
+                IFormatProvider provider = new CultureInfo("zh-CN", true);
+                DateTime st = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", provider);
+                DateTime et = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", provider);
+                int round = Jallazo.BizAdapter.Mvp.PresenterHelper.CalculateLeftRounds(sec, st, et, gData.childStragetSetting.OrderInsertFreq);
+                if (round > 0)
+                {
+                    // Per-slice volume is the integer division of the remaining volume by rounds.
+                    // Example: 10000 / 20 = 500, and at LastPrice 10 the slice amount shown is
+                    // 5000.
+                    int rold = gData.ExcuteVolume / round;
+                    if (rold < sec.MinLimitOrderBuyVolume)
+                    {
+                        rold = sec.MinLimitOrderBuyVolume;
+                    }
+
+                    if (gData.MarketData != null)
+                    {
+                        if (gData.childStragetSetting != null)
+                        {
+                            // The configured check minimum can raise the slice size, but never
+                            // beyond the whole remaining volume.
+                            if (rold < gData.childStragetSetting.VolumeCheckMin)
+                            {
+                                rold = gData.childStragetSetting.VolumeCheckMin;
+                                if (rold > gData.ExcuteVolume)
+                                {
+                                    rold = gData.ExcuteVolume;
+                                }
+                            }
+                        }
+
+                        int rmoney = (int)(rold * gData.MarketData.LastPrice);
+                        double rfee= PresenterHelper.CalcCreidtVolumeTradeFee(sec, rold, gData.MarketData.LastPrice);
+                        // A message is produced only when the fee calculated for one slice is
+                        // positive. An empty string means nothing to warn about.
+                        if (rfee > 0)
+                        {
+                            string mm = $" {gData.SecurityID}.{gData.SecurityName}.{gData.DspSuanfa}算法单，单次下单金额{rmoney}，费用{Math.Round(rfee, 2)}元";
+                            return mm;
+                        }
+                    }
+                }
+            }
+            return "";
+        }
+        /// <summary>
+        /// 24两检验
+        /// </summary>
+        /// <param name="gData"></param>
+        /// <returns></returns>
+        public List<string> CalcRate(BasketCreditTradeRecordData gData)
+        {
+            List<string> rst = new List<string>();
+            BasketCreditChildOrderRecordData[] list = gData.ChildOrderRecords.ToArray();
+            int cnt = 0;
+            for (int i = 0; i < list.Length; i++)
+            {
+                // Only new, selected, executable POV or MSVWAP children with a positive order
+                // frequency that pass the pre-order check are fee-checked.
+                if (list[i].ExeSelected && list[i].CanBeExcute && list[i].ExeStatus.Equals("新建") && (list[i].ExetradeMethodType == TradeMethodType.POV || list[i].ExetradeMethodType == TradeMethodType.MSVWAP)
+                && list[i].childStragetSetting.OrderInsertFreq > 0 && list[i].doCheckLensceBeforeOrder())
+                {
+                    string m = CaclcRateRound(list[i]);
+                    if (!string.IsNullOrEmpty(m))
+                    {
+                        // At most six warnings are collected (cnt 0 to 5). cnt keeps counting past
+                        // that but is not returned.
+                        if(cnt<=5)
+                            rst.Add(m ?? "");
+                        cnt++;
+                    }
+                }
+            }
+            return rst;
+        }
+
+        public int HandleBTROrderCount(BasketCreditTradeRecordData record, bool isStart)
+        {
+            if (isStart)
+            {
+                int cnt = record.ChildOrderRecords.Sum(x => x.IsCreateStragegyOrderReady(true));
+                return cnt;
+            }
+            else
+            {
+                int cnt = record.ChildOrderRecords.FindAll(x => x.CanEnd()
+                && x.ExeSelected && x.CanBeExcute).Count;
+                return cnt;
+            }
+        }
+        /// <summary>
+        /// 五档
+        /// </summary>
+        /// <param name="priceType"></param>
+        /// <returns></returns>
+        public bool IsWudangPriceType(char priceType)
+        {
+            switch (priceType)
+            {
+                case '5':
+                case ':':
+                case ';': return true;
+            }
+            return false;
+        }
+        public void HandleBTROrder(BasketCreditTradeRecordData record, bool isStart)
+        {
+            if (isStart)
+            {
+                //排序:买单和卖单同时存在时,按OrderByDysing由大到小执行
+                var orderList = record.ChildOrderRecords.ToList();
+                // Priority sorting applies only when the basket mixes directions. A
+                // single-direction basket keeps its list order.
+                var buyandsell = record.ChildOrderRecords?.GroupBy(x=>x.Direction);
+
+                if (buyandsell!=null&& buyandsell.ToArray().Length>1)
+                {
+                    orderList = record.ChildOrderRecords.OrderByDescending(x=>x.OrderByDysing()).ToList();
+                }
+                int cnt = 0;
+                orderList.ForEach(x =>
+                {
+                    bool canOrder = x.doCheckLensceBeforeOrder();
+                    if (canOrder)
+                    {
+                        if (x.ExetradeMethodType == TradeMethodType.Direct)
+                        {
+
+                            if (x.CanStartNewOrder() && x.ExeSelected && x.CanBeExcute)
+                            {
+                                // For the repayment directions, the debt list is rebuilt from the
+                                // cached debts just before sending. Only debts not opened today
+                                // with outstanding volume remain eligible.
+                                if (x.Direction == 'l' || x.Direction == 'm')
+                                {
+                                    x.CreditDebiIDList = this.GetCreditDetIDList(x.SecurityID+"."+x.ExchangeID);
+                                }
+                                if (x.Direction == 'j')
+                                {
+                                    // A CreditSellType of 0 maps to quota type '0'; any other
+                                    // value maps to '1'.
+                                    char sellType = record.CreditSellType == 0 ? '0' : '1';
+                                    AppCreditPositionQuotaData quotaData = GetCreditPostionQuotaData(x.SecurityID, x.ExchangeID, sellType);
+                                    if (quotaData != null)
+                                    {
+                                        x.CreditQuotaData = quotaData;
+                                    }
+
+                                }
+                                if (x.Direction == 'm')
+                                {
+                                    x.CreditDebiIDList = this.GetCreditDetIDList(x.SecurityID + "." + x.ExchangeID);
+                                }
+                                if (x.Direction == 'j')
+                                {
+
+                                }
+                                else if (x.Direction == 'l')
+                                {
+
+                                }
+                                else if (x.Direction == 'm')
+                                {
+
+                                }
+                                else
+                                {
+                                    var xtpOrder = x.CreateOrder(true);
+                                    // A child loaded from a basket file keeps SmartType None
+                                    // (nothing sets ExcuteNormalOrder) and goes as the plain order
+                                    // it is.
+                                    if (x.SmartType == BasketSmartType.ExcuteNormalOrder || x.SmartType == BasketSmartType.None)
+                                    {
+                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(xtpOrder,
+                                            AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1);
+                                    }
+                                    else if (x.SmartType == BasketSmartType.ExcuteMarketOrder)
+                                    {
+                                        // The direction set on the created order is overridden
+                                        // here, after CreateOrder, so the earlier value is
+                                        // discarded for market orders.
+                                        xtpOrder.Direction = '0';//市价才是买入
+
+                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                             AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                                    }
+                                    else if (x.SmartType == BasketSmartType.ExcuteCreditMarketOrder)
+                                    {
+                                        xtpOrder.Direction = 'i';//融资融券买入
+
+                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                            AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                                    }
+                                }
+
+                            }
+                        }
+                        else if (x.ExetradeMethodType == TradeMethodType.ConditionalOrder)
+                        {
+                            if (x.CanStartContionalNewOrder() && x.ExeSelected &&
+                            x.CanBeExcute)
+                            {
+                                var condOrderToPlc = x.MakeupCondOrderField();
+                                ManageOrderRequest request = new ManageOrderRequest(AppWorkingFlowType.MVP_REQ_MANAGE_CONDORDER_AUTO_SUBMIT_COND);
+                                request.mCreditCondOrderToPlc = condOrderToPlc;
+                                OrderInsertTemplatePresenter.Default.OrderInsertRequest(request);
+
+                            }
+                        }
+
+                        else
+                        {
+                            // The throttle counter increments for every algorithmic child reached,
+                            // including unselected ones and those whose strategy order is null.
+                            cnt++;
+                            if (x.ExeSelected && x.CanBeExcute)
+                            {
+                                ManageSkS07Request request = null;
+                                request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_ADD_3000);
+                                request.mCombOrderToOprt = x.CreateStrategyOrder(true);
+                                if (request.mCombOrderToOprt != null)
+                                {
+                                    AppProxyHandler.Instance.ManageSkS07(request);
+                                    // Every 500 strategy-order requests the loop yields for 1 ms,
+                                    // so that a large basket does not flood the request queue in
+                                    // one burst.
+                                    if (cnt >= 500)
+                                    {
+                                        System.Threading.Thread.Sleep(1);
+                                        cnt = 0;
+                                    }
+                                }
+
+                            }
+
+
+
+
+                        }
+                    };
+
+                });
+
+
+            }
+            else
+            {
+                record.ChildOrderRecords.ForEach(x =>
+                {
+                    if (x.ExeSelected && x.CanBeExcute)
+                    {
+                        if (x.ExetradeMethodType == TradeMethodType.Direct)
+                        {
+                            if (x.CanBeCancelled())
+                            {
+                                OrderInsertTemplatePresenter.Default.RequestCreditOrderCancel(
+                                    x.LatestOrderStatus);
+                            }
+                        }
+                        else if (x.ExetradeMethodType == TradeMethodType.ConditionalOrder)
+                        {
+                            // The conditional cancel is sent without a CanBeCancelled check, so
+                            // every selected, executable conditional child gets a cancel request.
+                            CTORATstpInputCondOrderActionField condOrderAction =
+                                x.conditionOrderData.GetCreditCondOrderActionField();
+                            ManageOrderRequest request =
+                                new ManageOrderRequest(AppWorkingFlowType.MVP_REQ_MANAGE_CONDORDER_AUTO_CANCEL);
+                            request.mCreditCondOrderAction = condOrderAction;
+                            AppProxyHandler.Instance.ManageOrder(request);
+                        }
+
+                        else
+                        {
+                            if (x.CanBeCancelled())
+                            {
+                                // TWAP, POV, VWAP, Iceberg and MSVWAP are stopped with a plain
+                                // cancel; every other algorithm uses cancel-and-close.
+                                if (
+                                    x.ExetradeMethodType == TradeMethodType.TWAP ||
+                                    x.ExetradeMethodType == TradeMethodType.POV ||
+                                    x.ExetradeMethodType == TradeMethodType.VWAP ||
+                                    x.ExetradeMethodType == TradeMethodType.Iceberg ||
+                                    x.ExetradeMethodType == TradeMethodType.MSVWAP
+                                    )
+                                {
+                                    ManageSkS07Request request = null;
+                                    request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_CANCEL);
+                                    request.mCombOrderToOprt = x.GetCurrentOrderData();
+                                    AppProxyHandler.Instance.ManageSkS07(request);
+                                }
+                                else
+                                {
+                                    ManageSkS07Request request = null;
+                                    request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_CANCEL_CLOSE);
+                                    request.mCombOrderToOprt = x.GetCurrentOrderData();
+                                    AppProxyHandler.Instance.ManageSkS07(request);
+                                }
+
+
+
+                            }
+
+                        }
+
+
+                    }
+                });
+            }
+        }
+
+        public void HandleChildOrder(BasketCreditChildOrderRecordData record, bool isStart)
+        {
+            if (isStart)
+            {
+                // Per-child start: the debt and quota data is refreshed first so that the orders
+                // built below use current values, even when the send is then skipped.
+                if (record.IsNormalOrder())
+                {
+                    char direction = record.Direction;
+                    if (direction == 'l')
+                    {
+                        record.CreditDebiIDList = this.GetCreditDetIDList(record.SecurityID + "." + record.ExchangeID);
+                    }
+                    if (direction == 'j')
+                    {
+                        char sellType = record.parentBasket.CreditSellType == 0 ? '0' : '1';
+                        AppCreditPositionQuotaData quotaData = GetCreditPostionQuotaData(record.SecurityID, record.ExchangeID, sellType);
+                        if (quotaData != null)
+                        {
+                            record.CreditQuotaData = quotaData;
+                        }
+                    }
+                    if (direction == 'm')
+                    {
+                        record.CreditDebiIDList = this.GetCreditDetIDList(record.SecurityID + "." + record.ExchangeID);
+                        // Repay transfers also carry the available position for this security. The
+                        // lookup returns 0 when no cached position exists.
+                        record.PostionVolume = this.CalculateHuanQuanKeYong(record.SecurityID + "." + record.ExchangeID);
+                    }
+                    //已有未撤单的委托时不再重复下单
+                    if (record.LatestOrderStatus != null && record.LatestOrderStatus.OrderStatus != '6')
+                    {
+                        return;
+                    }
+                    if (direction == 'j')
+                    {
+                        var orderList = record.CreateOrderList();
+                        if (orderList != null)
+                        {
+                            orderList.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1));
+                        }
+                    }
+                    else if (direction == 'l')
+                    {
+                        var orderList = record.CreateOrderListForBuyRepay();
+                        if (orderList != null)
+                        {
+                            orderList.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1));
+                        }
+                    }
+                    else if (direction == 'm')
+                    {
+                        var transferList = record.CreateOrderListForRepayTransfer();
+                        if (transferList != null)
+                        {
+                            transferList.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditTransfer(x));
+                        }
+                    }
+                    else
+                    {
+                        // Plain orders with a flagged price are not sent at all.
+                        if (record.ErroneousPrice)
+                        {
+                            return;
+                        }
+                        var xtpOrder = record.CreateOrder(true);
+                        if (record.SmartType == BasketSmartType.ExcuteNormalOrder || record.SmartType == BasketSmartType.None)
+                        {
+                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(xtpOrder,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -1);
+                        }
+                        else if (record.SmartType == BasketSmartType.ExcuteMarketOrder)
+                        {
+                            xtpOrder.Direction = '0';
+                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                        }
+                        else if (record.SmartType == BasketSmartType.ExcuteCreditMarketOrder)
+                        {
+                            xtpOrder.Direction = 'i';
+                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsertV2(xtpOrder,
+                                AppWorkingFlowType.MVP_REQ_ORDERINSERT_VALIDATE_ORDER_BASKET_START, -773);
+                        }
+                    }
+                }
+                else if (record.IsConditionalOrder())
+                {
+                    if (record.CanStartContionalNewOrder())
+                    {
+                        var condOrderToPlc = record.MakeupCondOrderField();
+                        ManageOrderRequest request = new ManageOrderRequest(AppWorkingFlowType.MVP_REQ_MANAGE_CONDORDER_AUTO_SUBMIT_COND);
+                        request.mCreditCondOrderToPlc = condOrderToPlc;
+                        OrderInsertTemplatePresenter.Default.OrderInsertRequest(request);
+                    }
+                }
+                else
+                {
+                    ManageSkS07Request request = null;
+                    request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_ADD_3000);
+                    request.mCombOrderToOprt = record.CreateStrategyOrder(true);
+                    if (request.mCombOrderToOprt != null)
+                    {
+                        AppProxyHandler.Instance.ManageSkS07(request);
+                    }
+                }
+            }
+            else
+            {
+                if (record.IsNormalOrder())
+                {
+                    if (record.CanBeCancelled())
+                    {
+                        OrderInsertTemplatePresenter.Default.RequestCreditOrderCancel(record.LatestOrderStatus);
+                    }
+                }
+                else if (record.IsConditionalOrder())
+                {
+                    if (record.CanBeCancelled())
+                    {
+                        CTORATstpInputCondOrderActionField condOrderAction = record.conditionOrderData.GetCreditCondOrderActionField();
+                        ManageOrderRequest request = new ManageOrderRequest(AppWorkingFlowType.MVP_REQ_MANAGE_CONDORDER_AUTO_CANCEL);
+                        request.mCreditCondOrderAction = condOrderAction;
+                        AppProxyHandler.Instance.ManageOrder(request);
+                    }
+                }
+                else
+                {
+                    string suanFaMing = record.orgPolicyOrder.SuanFaMing;
+                    // Algorithm names are compared as exact strings. A name outside this list, or
+                    // with different case, falls through to cancel-and-close.
+                    if (suanFaMing == "TWAP" || suanFaMing == "POV" || suanFaMing == "VWAP" ||
+                        suanFaMing == "Iceberg" || suanFaMing == "TWAP+")
+                    {
+                        ManageSkS07Request request = null;
+                        request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_CANCEL);
+                        request.mCombOrderToOprt = record.GetCurrentOrderData();
+                        AppProxyHandler.Instance.ManageSkS07(request);
+                    }
+                    else
+                    {
+                        ManageSkS07Request request = null;
+                        request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_CANCEL_CLOSE);
+                        request.mCombOrderToOprt = record.GetCurrentOrderData();
+                        AppProxyHandler.Instance.ManageSkS07(request);
+                    }
+                }
+            }
+        }
+
+        public void HandleChildOrderAgain(BasketCreditChildOrderRecordData record, BTRStrategySetting setting)
+        {
+            ManageSkS07Request request = null;
+            request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_ADD_3000);
+            request.mCombOrderToOprt = record.CreateStrategyOrderAgain(setting);
+            if (request.mCombOrderToOprt != null)
+            {
+                AppProxyHandler.Instance.ManageSkS07(request);
+            }
+        }
+
+        public void HandleChdSE(BasketCreditChildOrderRecordData record, bool isStart)
+        {
+            if (record != null)
+            {
+                if (isStart)
+                {
+                    if (record.CanStart())
+                    {
+                        ManageSkS07Request request = null;
+                        request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_START);
+                        request.mCombOrderToOprt = record.GetCurrentOrderData();
+
+                        // Start requests go through the order-insert presenter, while stop
+                        // requests go straight to the proxy.
+                        OrderInsertTemplatePresenter.Default.ManageSkRunRequest(request);
+                    }
+
+                }
+                else
+                {
+
+                    // isStart is always false in this branch; the real gate is CanStop().
+                    if (!isStart && record.CanStop())
+                    {
+                        ManageSkS07Request request = null;
+                        request = new ManageSkS07Request(AppWorkingFlowType.MVP_REQ_MANAGE_SK_S07_CANCEL_CLOSE);
+                        request.mCombOrderToOprt = record.GetCurrentOrderData();
+                        AppProxyHandler.Instance.ManageSkS07(request);
+                    }
+
+                }
+            }
+
+
+        }
+        #endregion
+        #region 批量委托时,结果回报处理
+        private void Instance_RspManageSkS05(Jallazo.Common.RequestResponse.AppResponse rsp)
+        {
+            Jallazo.Common.RequestResponse.ManageSkS05Response msg = rsp as Jallazo.Common.RequestResponse.ManageSkS05Response;
+            if (msg.mWorkingFlowType == AppWorkingFlowType.MVP_REQ_MANAGE_SK_S05_UPDATE ||
+                msg.mWorkingFlowType == AppWorkingFlowType.MVP_REQ_MANAGE_SK_S05_MODIFY )
+            {
+                if (!msg.OprtSuccess)
+                {
+                    basketTradeView.ShowError(msg.OprtErrMsg);
+
+                }
+            }
+        }
+        #endregion
+        #region 缓存保存-检查保存条件
+        public void SaveData(Dictionary<int, BasketCreditTradeRecordData> basketTradeRecord)
+        {
+            this.SaveBasketData(basketTradeRecord);
+            // The regular file is written first, then the extended-day file; both come from the
+            // same dictionary.
+            this.SaveExtendDayBasketData(basketTradeRecord);
+        }
+        #endregion
+
+        #region 持久化文件相关 页面文字显示
+        public void SaveBaksetCellConfig()
+        {
+        }
+        #endregion
+
+        #region 本地搁置的Record
+        public void SaveExtendDayBasketData(Dictionary<int, BasketCreditTradeRecordData> basketTradeRecord)
+        {
+            BasketCreditTradeRecordDataForSave record = new BasketCreditTradeRecordDataForSave();
+            record.inverstroid = Global.LoginedCreditInvestorID;
+            record.bskDate = DateTime.Now.ToString("yyyyMMdd");
+            record.ExtendDataReadReady = false;
+            // The path is relative, so it resolves against the process working directory. The
+            // loaders combine the same name with AppDomain.CurrentDomain.BaseDirectory.
+            string savePath = "nativ\\CreditExtendBasket_" + record.inverstroid + ".json";
+            // A null dictionary means "clear": the extended-day file is deleted and nothing is
+            // written. LoadExtendDayBasketData relies on this to consume the file.
+            if (basketTradeRecord == null)
+            {
+                            if (File.Exists(savePath))
+                            {
+                                File.Delete(savePath);
+                            }
+
+                return;
+            }
+            var array = basketTradeRecord.Values.ToArray();
+            // An empty dictionary returns without writing, so the previous file stays on disk
+            // unchanged.
+            if (array == null || array.Length == 0)
+                return;
+            for (int i = 0; i < array.Length; i++)
+            {
+                // Only baskets flagged to carry over to the next day are written. A basket whose
+                // child list is null or empty is skipped even when flagged.
+                if (!array[i].ExtendDayFlag)
+                {
+                    continue;
+                }
+                if (array[i].ChildOrderRecords == null || array[i].ChildOrderRecords.Count == 0)
+                {
+                    continue;
+                }
+                BasketCreditTradeRecordDataSave tradeSav = new BasketCreditTradeRecordDataSave();
+                tradeSav.BasketName = array[i].BasketName;
+                tradeSav.directionType = array[i].directionType;
+                tradeSav.priceType = array[i].priceType;
+                tradeSav.tradePolicyType = array[i].tradePolicyType;
+                // Carried-over baskets are reset to NEW with the carry-over flag cleared. The next
+                // day they start fresh and are not carried again unless re-flagged.
+                tradeSav.tradeStatusType = BasketTradeRecordDataStatus.NEW;
+                tradeSav.SmartType = array[i].SmartType;
+                tradeSav.ExtendDayFlag = false;
+                array[i].ChildOrderRecords.ForEach(childData => {
+                    BasketCreditChildOrderRecordDataSave childOrderRecordDataSave = new BasketCreditChildOrderRecordDataSave();
+                    childOrderRecordDataSave.SecurityID = childData.SecurityID;
+                    childOrderRecordDataSave.SecurityName = childData.SecurityName;
+                    childOrderRecordDataSave.ExchangeID = childData.ExchangeID;
+                    childOrderRecordDataSave.ExetradeMethodType = childData.ExetradeMethodType;
+
+                    childOrderRecordDataSave.exeVolume = childData.exeVolume;
+                    childOrderRecordDataSave.ExcuteVolume = childData.ExcuteVolume;
+                    childOrderRecordDataSave.weightVolume = childData.weightVolume;
+                    childOrderRecordDataSave.exePrice = childData.exePrice;
+                    childOrderRecordDataSave.priceTypeEnum = childData.priceTypeEnum;
+                    childOrderRecordDataSave.childStragetSetting = childData.childStragetSetting;
+
+                    //正常下单信息
+                    childOrderRecordDataSave.PriceTick = childData.PriceTick;
+                    childOrderRecordDataSave.priceTypeEnum = childData.priceTypeEnum;
+                    childOrderRecordDataSave.investorID = childData.investorID;
+                    childOrderRecordDataSave.shareholderID = childData.shareholderID;
+
+                    //下单优先级序列方向
+                    childOrderRecordDataSave.Direction = childData.Direction;
+
+                    // Child records are always persisted as paused, whatever their live state, so
+                    // a restored basket never resumes sending by itself.
+                    childOrderRecordDataSave.PolicyType = BasketTradePolicyType.ENTRUSTED_PAUSED;
+                    childOrderRecordDataSave.SmartType = childData.SmartType;
+                    childOrderRecordDataSave.BasketRcdId = childData.BasketRecordId;
+                    tradeSav.ChildOrderRecords.Add(childOrderRecordDataSave);
+                });
+                record.recordDataList.Add(tradeSav);
+
+            }
+            JsonConfigHelper.WriteConfig<BasketCreditTradeRecordDataForSave>(record, savePath);
+        }
+        public void SaveBasketData(Dictionary<int, BasketCreditTradeRecordData> basketTradeRecord)
+        {
+            BasketCreditTradeRecordDataForSave record = new BasketCreditTradeRecordDataForSave();
+            record.inverstroid = Global.LoginedCreditInvestorID;
+            record.bskDate = DateTime.Now.ToString("yyyyMMdd");
+            string savePath = "nativ\\CreditBasket_" + record.inverstroid + ".json";
+            // Unlike the extended-day save, a null dictionary here throws. Callers must pass a
+            // non-null dictionary.
+            var gridData = basketTradeRecord.Values.ToArray();
+            if (gridData == null || gridData.Length == 0)
+                return;
+            for (int i = 0; i < gridData.Length; i++)
+            {
+                if (gridData[i].ChildOrderRecords == null || gridData[i].ChildOrderRecords.Count == 0)
+                {
+                    continue;
+                }
+                BasketCreditTradeRecordDataSave tradeSav = new BasketCreditTradeRecordDataSave();
+                tradeSav.BasketRecordID = gridData[i].BasketRecordID;
+                tradeSav.basketRecordID = gridData[i].basketRecordID;
+                tradeSav.ExeSelected = gridData[i].ExeSelected;
+                tradeSav.BasketName = gridData[i].BasketName;
+                tradeSav.directionType = gridData[i].directionType;
+                tradeSav.priceType = gridData[i].priceType;
+                tradeSav.tradePolicyType = gridData[i].tradePolicyType;
+                tradeSav.tradeStatusType = gridData[i].tradeStatusType;
+                tradeSav.ServerId = gridData[i].ServerId;
+                tradeSav.SmartType = gridData[i].SmartType;
+                tradeSav.ExtendDayFlag = gridData[i].ExtendDayFlag;
+                tradeSav.ShowToUser = gridData[i].ShowToUser;
+                // Records without a ServerId are stamped with the current node so LoadBasketData's
+                // node filter will accept them later.
+                if (string.IsNullOrEmpty(tradeSav.ServerId))
+                {
+                    tradeSav.ServerId = Jallazo.Common.MtpNodeManger.Dft.CurCRTNode.nodeId;
+                }
+
+                gridData[i].ChildOrderRecords.ForEach(childData => {
+                    BasketCreditChildOrderRecordDataSave childOrderRecordDataSave = new BasketCreditChildOrderRecordDataSave();
+                    childOrderRecordDataSave.SecurityID = childData.SecurityID;
+                    childOrderRecordDataSave.SecurityName = childData.SecurityName;
+                    childOrderRecordDataSave.ExchangeID = childData.ExchangeID;
+                    childOrderRecordDataSave.ExetradeMethodType = childData.ExetradeMethodType;
+
+                    childOrderRecordDataSave.exeVolume = childData.exeVolume;
+                    childOrderRecordDataSave.ExcuteVolume = childData.ExcuteVolume;
+                    childOrderRecordDataSave.weightVolume = childData.weightVolume;
+                    childOrderRecordDataSave.exePrice = childData.exePrice;
+                    childOrderRecordDataSave.priceTypeEnum = childData.priceTypeEnum;
+                    childOrderRecordDataSave.childStragetSetting = childData.childStragetSetting;
+
+                    //正常下单信息
+                    childOrderRecordDataSave.PriceTick = childData.PriceTick;
+                    childOrderRecordDataSave.priceTypeEnum = childData.priceTypeEnum;
+                    childOrderRecordDataSave.investorID = childData.investorID;
+                    childOrderRecordDataSave.shareholderID = childData.shareholderID;
+
+                    //下单优先级序列方向
+                    childOrderRecordDataSave.Direction = childData.Direction;
+
+                    // Same rule as the extended-day save: every persisted child is stored as
+                    // paused.
+                    childOrderRecordDataSave.PolicyType = BasketTradePolicyType.ENTRUSTED_PAUSED;
+                    childOrderRecordDataSave.SmartType = childData.SmartType;
+                    childOrderRecordDataSave.BasketRcdId = childData.BasketRecordId;
+                    tradeSav.ChildOrderRecords.Add(childOrderRecordDataSave);
+                });
+                record.recordDataList.Add(tradeSav);
+
+            }
+            JsonConfigHelper.WriteConfig<BasketCreditTradeRecordDataForSave>(record, savePath);
+        }
+
+        private void AppendLoadDataToLocalFile(BasketCreditTradeRecordData recordData)
+        {
+            if (recordData != null)
+            {
+                if (recordData.ChildOrderRecords != null && recordData.ChildOrderRecords.Count > 0)
+                {
+                    GBasketData data = new GBasketData(recordData.BasketName);
+                    recordData.ChildOrderRecords.ForEach(x =>
+                    {
+                        GBasketItemData itm = new GBasketItemData();
+                        itm.ExchangeID = x.ExchangeID;
+                        itm.StockID = x.SecurityID;
+                        itm.SecurityName = x.SecurityName;
+                        itm.Volume = x.ExcuteVolume;
+                        data.BasketItems.Add(itm);
+                    });
+
+                    // Every child becomes a basket item whose volume is the child's current
+                    // ExcuteVolume.
+                    this.SaveBasketsToLocal(data);
+                }
+
+
+            }
+        }
+
+
+        /// <summary>
+        /// 将条件单本地保存的文件加载：因为这个是保存的信用的账号，所有当账号登录后调用
+        /// </summary>
+        public void LoadBasketData()
+        {
+            string savePath = "nativ\\CreditBasket_" + Global.LoginedCreditInvestorID + ".json";
+            string filename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, savePath);
+
+            BasketCreditTradeRecordDataForSave record = JsonConfigHelper.ReadConfig<BasketCreditTradeRecordDataForSave>(filename);
+            if (record != null)
+            {
+                DateTime dt = DateTime.ParseExact(record.bskDate, "yyyyMMdd", CultureInfo.CurrentCulture);
+                // Both checks must hold: the file must be dated today and belong to the logged-in
+                // investor. Any other file is ignored rather than deleted, and it is overwritten
+                // on the next save.
+                if (dt == DateTime.Today && record.inverstroid == Global.LoginedCreditInvestorID)
+                {
+                    record.recordDataList.ForEach(x =>
+                    {
+                        if (x != null)
+                        {
+
+
+                            BasketCreditTradeRecordData loadData = new BasketCreditTradeRecordData(x, false);
+                            loadData.investorID = Global.LoginedCreditInvestorID;
+                            loadData.allToraInstrumentData = this.GetCreditInstruments();
+                            loadData.ExeSelected = x.ExeSelected;
+                            loadData.ExtendDayFlag = x.ExtendDayFlag;
+                            // Strategy-order links are cleared because saved child records carry
+                            // no live order state; they are re-attached from incoming S05 updates.
+                            loadData.ChildOrderRecords.ForEach(y => { y.AssignChildStrategyOrder(null, null); });
+                            // Records saved by another node are skipped, so the same investor file
+                            // can hold baskets for several nodes and each node restores only its
+                            // own.
+                            if (loadData.ServerId == MtpNodeManger.Dft.CurCRTNode.nodeId)
+                            {
+                                // Duplicate IDs keep the first record seen; later ones are
+                                // silently dropped.
+                                if (!this.basketTradeRecordSrc.ContainsKey(loadData.basketRecordID))
+                                {
+                                    this.basketTradeRecordSrc.Add(loadData.basketRecordID, loadData);
+                                }
+                            }
+                        }
+                    });
+                }
+            }
+        }
+
+        /// <summary>
+        /// 将隔天的策略记录读取
+        /// </summary>
+        public void LoadExtendDayBasketData()
+        {
+            string savePath = "nativ\\CreditExtendBasket_" + Global.LoginedCreditInvestorID + ".json";
+            string filename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, savePath);
+
+            BasketCreditTradeRecordDataForSave record = JsonConfigHelper.ReadConfig<BasketCreditTradeRecordDataForSave>(filename);
+            if (record != null)
+            {
+                // ParseExact throws if bskDate is not exactly eight digits in yyyyMMdd form, so a
+                // hand-edited or truncated file aborts the whole load.
+                DateTime dt = DateTime.ParseExact(record.bskDate, "yyyyMMdd", CultureInfo.CurrentCulture);
+                // Only a file written on an earlier day is restored. A file saved today would have
+                // its contents marked ExtendDayFlag = false on load and be duplicated by the
+                // normal basket file, so today's copy is skipped and then deleted below.
+                if (dt != DateTime.Today && record.inverstroid == Global.LoginedCreditInvestorID)
+                {
+                    record.recordDataList.ForEach(x =>
+                    {
+                            if (x != null)
+                            {
+
+
+                                BasketCreditTradeRecordData loadData = new BasketCreditTradeRecordData(x, true);
+                                loadData.investorID = Global.LoginedCreditInvestorID;
+                                loadData.ExtendDayFlag = false;
+                                loadData.allToraInstrumentData = this.GetCreditInstruments();
+                                loadData.ChildOrderRecords.ForEach(y =>
+                                {
+                                    y.AssignChildStrategyOrder(null, null);
+                                });
+                                // Each extended-day record waits 200 ms here, so restoring N
+                                // records blocks the caller for at least N × 200 ms; with 10
+                                // records that is 2 seconds.
+                                System.Threading.Thread.Sleep(200);
+                                // Restored records are re-bound to the current node so that
+                                // LoadBasketData's node filter and later saves treat them as
+                                // local.
+                                loadData.ServerId = MtpNodeManger.Dft.CurCRTNode.nodeId;
+                                // The same-day basket file is loaded first (see LoadData), so when
+                                // both files hold the same basketRecordID the same-day record wins
+                                // and this one is dropped.
+                                if (!this.basketTradeRecordSrc.ContainsKey(loadData.basketRecordID))
+                                {
+                                    this.basketTradeRecordSrc.Add(loadData.basketRecordID, loadData);
+                                }
+                            }
+                    });
+                }
+            }
+
+            //将不是今天新建 的清除出来:如果record=null,也要进行清除掉
+            this.SaveExtendDayBasketData(null);
+        }
+        #endregion
+        public Dictionary<int, BasketCreditTradeRecordData> LoadData()
+        {
+            // The cache is returned as-is once non-empty, so files are read only on the first call
+            // that finds records. If both files yield nothing, every call re-reads them.
+            if(this.basketTradeRecordSrc.Count>0)
+                return this.basketTradeRecordSrc;
+            // The order matters. Same-day records must be added before extended-day ones so that
+            // the same-day copy wins on an ID clash.
+            this.LoadBasketData();
+            this.LoadExtendDayBasketData();
+            return this.basketTradeRecordSrc;
+        }
+
+        #region 全部查询成交明细，委托明细 
+        public void QueryOrderFundDetail()
+        {
+            this.GenQueryOrderDetail = true;
+        }
+        private bool OrderDetailUpdated = false;
+        private bool GenQueryOrderDetail = true;
+        /// <summary>
+        /// This is a polling loop with a 500 ms period that exits only after Dispose sets
+        /// IsDisposed. It must run on its own thread, because it never returns otherwise.
+        /// </summary>
+        private void GenOrderFundDeatil()
+        {
+            while (true)
+            {
+                if (this.IsDisposed)
+                {
+                    break;
+                }
+                if (this.OrderDetailUpdated)
+                {
+                    var toraOrderFundDetail = this.positionModel.GetCreditOrderFundDetail();
+                    if (toraOrderFundDetail != null)
+                    {
+                        this.basketTradeRecordSrc.Values.ToList().ForEach(x =>
+                        {
+                            double totalFee = 0;
+                            x.ChildOrderRecords.ForEach(y =>
+                            {
+                                y.OrderList.Values.ToList().ForEach(z =>
+                                {
+                                    var of = toraOrderFundDetail.Find(itm => itm.OrderSysID == z.OrderSysID);
+                                    if (of != null)
+                                    {
+                                        totalFee += of.TotalFee;
+                                    }
+                                });
+                            });
+                        });
+                        basketTradeView.updateBTRStrategyTotalFree();
+
+
+                    }
+                    this.OrderDetailUpdated = false;
+                }
+                // At most one fund-detail query is sent per 500 ms tick, however many order
+                // updates set the flag in between. The order-update handler and
+                // QueryOrderFundDetail set it.
+                if (GenQueryOrderDetail)
+                {
+                    ManageQueryPositionRequest deatilReqeust = new ManageQueryPositionRequest(AppWorkingFlowType.CREDIT_ORDER_FUND_DETAIL);
+                    AppProxyHandler.Instance.ManageQueryPosition(deatilReqeust);
+                    GenQueryOrderDetail = false;
+                }
+                // This sleep sets the 500 ms polling period; removing it turns the loop into a
+                // busy spin.
+                System.Threading.Thread.Sleep(500);
+            }
+        }
+        #endregion
+
+        #region S05初始化完成的检查
         public int CalculateHuanQuanKeYong(string key, string serverId)
         {
             // The lookup key is serverId + "." + key and must match PrmKey exactly. No match gives
@@ -637,1474 +1855,6 @@ namespace Jallazo.BizAdapter
             }
             return null;
         }
-        /// <summary>
-        /// 计算自动TWAP补单时,补单数量的最小值和最大值
-        /// </summary>
-        /// <param name="gData"></param>
-        /// <param name="minVol"></param>
-        /// <param name="maxVol"></param>
-        public void CalcAutoTWAPAddMinAndMaxVol(BasketCreditChildOrderRecordData gData, out int minVol, out int maxVol)
-        {
-            // The defaults of 100 and 200 stand when the strategy index is not 0, 1 or 2.
-            minVol = 100;
-            maxVol = 200;
-            // Index 0 sizes from 1.5 times the even per-round share and falls back to the V2
-            // sizing when the bounds do not fit. Indexes 1 and 2 delegate directly.
-            switch (gData.GetTWAPAddAutoVolIndex())
-            {
-                case 0:
-                    {
-                        var instMetaData = Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID + "." + gData.ExchangeID);
-                        var orderedVol = gData.ExcuteVolume;
-                        var leftRounds = 0;
-                        if (instMetaData != null)
-                        {
-                            //设置预估
-                            int defaultQTY = Mvp.PresenterHelper.CalcCreditMinOrderVolumeForMinTrade(instMetaData);
-                            minVol = defaultQTY;
-                            maxVol = 2 * defaultQTY;
-
-                            IFormatProvider format = new CultureInfo("zh-CN", true);
-                            // Times are stored as HH:mm:ss. The colons are stripped before
-                            // parsing, and ParseExact throws FormatException for any other shape.
-                            // The parsed values carry today's date.
-                            var ST = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", format);
-                            var ET = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", format);
-                            leftRounds = Mvp.PresenterHelper.CalculateLeftRounds(instMetaData, ST, ET, gData.childStragetSetting.OrderInsertFreq);
-                            gData.TwapAddRound = leftRounds;
-                            if (orderedVol > 0 && leftRounds > 0)
-                            {
-                                // Example with units of 100: 10000 shares over 30 rounds is 10000
-                                // / 30 = 333 by integer division. Times 1.5 that is 499.5, rounded
-                                // down to 400. The result never goes below the minimum buy volume,
-                                // and Math.Max below keeps it at least the default max.
-                                var tmpMaxVol = (int)(orderedVol / leftRounds * 1.5 / instMetaData.BuyTradingUnit) * instMetaData.BuyTradingUnit;
-                                if (tmpMaxVol < instMetaData.MinLimitOrderBuyVolume)
-                                {
-                                    tmpMaxVol = instMetaData.MinLimitOrderBuyVolume;
-                                }
-                                maxVol = Math.Max(maxVol, tmpMaxVol);
-
-                                // The minimum is half the maximum, rounded down to whole units: a
-                                // max of 400 gives 200.
-                                var tmpMinVol = (int)(maxVol * 0.5 / instMetaData.BuyTradingUnit) * instMetaData.BuyTradingUnit;
-                                if (tmpMinVol < instMetaData.MinLimitOrderBuyVolume)
-                                {
-                                    tmpMinVol = instMetaData.MinLimitOrderBuyVolume;
-                                }
-                                minVol = Math.Max(minVol, tmpMinVol);
-                            }
-
-                            // Both bounds are capped at the remaining volume, so a remainder
-                            // smaller than one slice gives min = max = remainder.
-                            if (minVol > orderedVol)
-                                minVol = orderedVol;
-                            if (maxVol > orderedVol)
-                                maxVol = orderedVol;
-
-                        }
-                        // Checks that a third of the remaining rounds at the average slice size
-                        // fits in the remaining volume. (min + max) / 2 uses integer division.
-                        // Example: 30 rounds with min 200 and max 400 give 30 / 3 * 300 = 3000,
-                        // which fits in 10000, so these bounds stand; otherwise V2 recomputes
-                        // them. Without metadata leftRounds is 0, so the defaults stand.
-                        var twiceMaxVol = (double)leftRounds / 3.0 * ((minVol + maxVol) / 2);
-                        if (twiceMaxVol <= orderedVol)
-                            break;
-                        else
-                        {
-                            CalcCHDTWAPAddMinAndMaxVolV2(gData, out minVol, out maxVol);
-                        }
-                    }
-                    break;
-                case 1:
-                    CalcCHDTWAPAddMinAndMaxVol(gData, out minVol, out maxVol);
-                    break;
-                case 2:
-                    CalcCHDTWAPAddMinAndMaxVolV2(gData, out minVol, out maxVol);
-                    break;
-                default:
-                    break;
-            }
-        }
-
-        public void CalcCHDTWAPAddMinAndMaxVolV2(BasketCreditChildOrderRecordData gData, out int minVol, out int maxVol)
-        {
-            int defaultQTY = 100;
-            minVol = defaultQTY;
-            maxVol = 2 * defaultQTY;
-            // Only TWAPSmart children get bounds. Any other method gets 0 and 0.
-            if (gData.ExetradeMethodType != TradeMethodType.TWAPSmart)
-            {
-                minVol = 0;
-                maxVol = 0;
-                return;
-            }
-            int minOv = defaultQTY;
-            var instMetaData = Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID + "." + gData.ExchangeID);
-            IFormatProvider format = new CultureInfo("zh-CN", true);
-            var ST = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", format);
-            var ET = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", format);
-            var leftRounds = Mvp.PresenterHelper.CalculateLeftRounds(instMetaData, ST, ET, gData.childStragetSetting.OrderInsertFreq);
-            // TwapAddRound is written before the metadata check, so it is set even when the method
-            // then returns with the defaults.
-            gData.TwapAddRound = leftRounds;
-            var RestQty = gData.ExcuteVolume;
-            if (instMetaData == null)
-            {
-                return;
-            }
-
-            if (RestQty > 0 && leftRounds > 0)
-            {
-                // Rounds the even per-round share up to a whole unit. Example: 1050 shares over 10
-                // rounds is 105, which is one unit of 100 plus a remainder of 5, so the slice
-                // becomes 200.
-                var tmpMinVol = (int)(RestQty / leftRounds / instMetaData.BuyTradingUnit) * instMetaData.BuyTradingUnit;
-                var origValue = (double)RestQty / (double)leftRounds;
-                var mod = (double)(origValue % instMetaData.BuyTradingUnit);
-                if (mod > 0)
-                    tmpMinVol += instMetaData.BuyTradingUnit;
-                //最低1手
-                if (tmpMinVol < instMetaData.MinLimitOrderBuyVolume)
-                {
-                    tmpMinVol = instMetaData.MinLimitOrderBuyVolume;
-                }
-                minVol = tmpMinVol;
-                // The maximum is twice the minimum when the minimum alone covers the rest over the
-                // remaining rounds. Otherwise the minimum becomes the maximum and the lower bound
-                // drops to the minimum buy volume. Example: 200 over 10 rounds covers 1050, so the
-                // max is 400 before the caps below.
-                if (minVol * leftRounds < RestQty)
-                {
-                    maxVol = minVol;
-                    minVol = instMetaData.MinLimitOrderBuyVolume;
-                }
-                else
-                {
-                    maxVol = 2 * minVol;
-                }
-            }
-            // Neither bound exceeds the remaining volume, so zero remaining gives 0 and 0.
-            if (minVol > RestQty)
-                minVol = RestQty;
-            if (maxVol > RestQty)
-                maxVol = RestQty;
-        }
-
-        /// <summary>
-        /// 计算CHDTWAP增量的min max数量
-        /// </summary>
-        /// <param name="gData"></param>
-        /// <param name="minVol"></param>
-        /// <param name="maxVol"></param>
-        public void CalcCHDTWAPAddMinAndMaxVol(BasketCreditChildOrderRecordData gData, out int minVol, out int maxVol)
-        {
-            int defaultQTY = 100;
-            minVol = defaultQTY;
-            maxVol = 2 * defaultQTY;
-            // Same rule as V2: only TWAPSmart children get bounds.
-            if (gData.ExetradeMethodType != TradeMethodType.TWAPSmart)
-            {
-                minVol = 0;
-                maxVol = 0;
-                return;
-            }
-            var instMetaData = Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID + "." + gData.ExchangeID);
-            if (instMetaData != null)
-            {
-                //设置预估
-                defaultQTY = Mvp.PresenterHelper.CalcCreditMinOrderVolumeForMinTrade(instMetaData);
-                minVol = defaultQTY;
-                maxVol = 2 * defaultQTY;
-                IFormatProvider format = new CultureInfo("zh-CN", true);
-                var ST = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", format);
-                var ET = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", format);
-                var leftRounds = Mvp.PresenterHelper.CalculateLeftRounds(instMetaData, ST, ET, gData.childStragetSetting.OrderInsertFreq);
-                gData.TwapAddRound = leftRounds;
-                // Same sizing as strategy index 0, but without the fit check and fallback.
-                if (gData.ExcuteVolume > 0 && leftRounds > 0)
-                {
-                    var tmpMaxVol = (int)(gData.ExcuteVolume / leftRounds * 1.5 / instMetaData.BuyTradingUnit) * instMetaData.BuyTradingUnit;
-                    if (tmpMaxVol < instMetaData.MinLimitOrderBuyVolume)
-                    {
-                        tmpMaxVol = instMetaData.MinLimitOrderBuyVolume;
-                    }
-                    maxVol = Math.Max(maxVol, tmpMaxVol);
-
-                    var tmpMinVol = (int)(maxVol * 0.5 / instMetaData.BuyTradingUnit) * instMetaData.BuyTradingUnit;
-                    if (tmpMinVol < instMetaData.MinLimitOrderBuyVolume)
-                    {
-                        tmpMinVol = instMetaData.MinLimitOrderBuyVolume;
-                    }
-                    minVol = Math.Max(minVol, tmpMinVol);
-                }
-                if (minVol > gData.ExcuteVolume)
-                    minVol = gData.ExcuteVolume;
-                if (maxVol > gData.ExcuteVolume)
-                    maxVol = gData.ExcuteVolume;
-            }
-        }
-
-        /// <summary>
-        /// Counts children that are selected, executable and in a state that allows the requested
-        /// start or stop.
-        /// </summary>
-        public int HandleBTRexecuteCount(BasketCreditTradeRecordData record, bool isRun)
-        {
-            if (isRun)
-            {
-                int excuteCount = record.ChildOrderRecords.FindAll(x => x.CanStart() && x.ExeSelected && x.CanBeExcute).Count;
-                return excuteCount;
-            }
-            else
-            {
-                int excuteCount = record.ChildOrderRecords.FindAll(x => x.CanStop() && x.ExeSelected && x.CanBeExcute).Count;
-                return excuteCount;
-            }
-        }
-
-        public void HandleBTRQryStatus(TradeMethodType tradeType)
-        {
-            ManageSkS07Request tmpReq = null;
-            tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07091QueryReq);
-            tmpReq.TradeType = tradeType;
-            tmpReq.mCombOrderToOprt = new S05CombOrderData();
-            tmpReq.mCombOrderToOprt.SuanFaMing = DescriptionHelper.GetEnumFieldDescription(tradeType);
-
-            AppProxyHandler.Instance.ManageSkS07(tmpReq);
-        }
-
-        public void HandleBTRExcute(BasketCreditTradeRecordData record, bool isRun)
-        {
-            // Plain baskets are not driven through the strategy start and stop requests.
-            if (record.IsNormalBasketOrder())
-                return;
-            if (isRun)
-            {
-                record.ChildOrderRecords.ForEach(x =>
-                {
-                    if (x.ExeSelected && x.CanBeExcute)
-                    {
-                        if (x.CanStart())
-                        {
-                            ManageSkS07Request tmpReq = null;
-                            tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterExecCreditReq);
-                            tmpReq.mCombOrderToOprt = x.GetCurrentOrderData();
-                            AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                        }
-                    }
-                });
-            }
-            else
-            {
-                record.ChildOrderRecords.ForEach(x =>
-                {
-                    if (x.ExeSelected && x.CanBeExcute)
-                    {
-                        if (x.CanBeCancelled())
-                        {
-                            ManageSkS07Request tmpReq = null;
-                            tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterStopCreditReq);
-                            tmpReq.mCombOrderToOprt = x.GetCurrentOrderData();
-                            AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                        }
-                    }
-                });
-            }
-        }
-
-        public string CaclcRateRound(BasketCreditChildOrderRecordData gData)
-        {
-            var instMetaData = Mvp.PresenterHelper.FindCreditSecurity(gData.SecurityID + "." + gData.ExchangeID);
-
-            if (instMetaData != null)
-            {
-                IFormatProvider format = new CultureInfo("zh-CN", true);
-                var ST = DateTime.ParseExact(gData.childStragetSetting.StartTime.Replace(":", ""), "HHmmss", format);
-                var ET = DateTime.ParseExact(gData.childStragetSetting.EndTime.Replace(":", ""), "HHmmss", format);
-                var leftRounds = Mvp.PresenterHelper.CalculateLeftRounds(instMetaData, ST, ET, gData.childStragetSetting.OrderInsertFreq);
-                if (leftRounds > 0)
-                {
-                    // The per-round volume is the remaining volume divided by the rounds left,
-                    // using integer division. It is raised to the minimum buy volume and then to
-                    // the strategy's VolumeCheckMin. Only the VolumeCheckMin raise is capped at
-                    // the remaining volume. Example: 10000 over 20 rounds is 500.
-                    var tmpMidVol = gData.ExcuteVolume / leftRounds;
-                    if (tmpMidVol < instMetaData.MinLimitOrderBuyVolume)
-                    {
-                        tmpMidVol = instMetaData.MinLimitOrderBuyVolume;
-                    }
-                    if (gData.MarketData != null)
-                    {
-                        if (gData.childStragetSetting != null)
-                        {
-                            if (tmpMidVol < gData.childStragetSetting.VolumeCheckMin)
-                            {
-                                tmpMidVol = gData.childStragetSetting.VolumeCheckMin;
-                                if (tmpMidVol > gData.ExcuteVolume) tmpMidVol = gData.ExcuteVolume;
-                            }
-                        }
-                        // The amount is truncated to whole currency units: 500 shares at 12.34
-                        // give 6170.
-                        int tmpOrderAmount = (int)(tmpMidVol * gData.MarketData.LastPrice);
-                        double tmpCommssionCost = Mvp.PresenterHelper.CalcCreidtVolumeTradeFee(instMetaData, tmpMidVol, gData.MarketData.LastPrice);
-
-                        string serverProfile = "";
-                        // A message is produced only when the estimated fee is positive. No market
-                        // data, no rounds left or no metadata all give an empty string.
-                        if (tmpCommssionCost > 0)
-                        {
-                            serverProfile = string.Format(" {0}.{1}.{2}算法单，单次下单金额{3}，费用{4}元"
-                                , gData.SecurityID
-                                , gData.SecurityName
-                                , gData.DspSuanfa
-                                ,tmpOrderAmount
-                                , Math.Round(tmpCommssionCost, 2));
-                        }
-                        return serverProfile;
-                    }
-                }
-            }
-
-            return "";
-        }
-        public List<string> CalcRate(BasketCreditTradeRecordData gData)
-        {
-            List<string> l = new List<string>();
-            var allOrders = gData.ChildOrderRecords.ToArray();
-            int count = 0;
-            for (int i = 0; i < allOrders.Length; i++)
-            {
-                // Only new, selected, executable ICEBERG or TWAPAuto children with a positive
-                // insert frequency that pass the pre-order check are estimated.
-                if (allOrders[i].ExeSelected && allOrders[i].CanBeExcute && allOrders[i].ExeStatus.Equals("新建")
-                    && (allOrders[i].ExetradeMethodType == TradeMethodType.ICEBERG
-                    || allOrders[i].ExetradeMethodType == TradeMethodType.TWAPAuto)
-                    && allOrders[i].childStragetSetting.OrderInsertFreq > 0
-                    && allOrders[i].doCheckLensceBeforeOrder())
-                {
-                    string msg = CaclcRateRound(allOrders[i]);
-                    if (!string.IsNullOrEmpty(msg))
-                    {
-                        // count starts at 0 and is compared with <= 5, so at most six messages are
-                        // kept. Later ones are still computed but dropped.
-                        if (count <= 5)
-                            l.Add(msg??"");
-                        count++;
-                    }
-                }
-            }
-
-            return l;
-        }
-        public int HandleBTROrderCount(BasketCreditTradeRecordData record, bool isStart)
-        {
-            if (isStart)
-            {
-                // Uses Sum rather than Count: IsCreateStragegyOrderReady yields a number per
-                // child, so one child may add more than one.
-                int count = record.ChildOrderRecords.Sum(x => x.IsCreateStragegyOrderReady());
-                return count;
-            }
-            else
-            {
-                int count = record.ChildOrderRecords.FindAll(x => x.CanEnd() && x.ExeSelected && x.CanBeExcute).Count;
-                return count;
-            }
-        }
-        public bool IsWudangPriceType(char priceType)
-        {
-            // The three best/level price types are treated as market-type prices. Every other type
-            // counts as limit.
-            if (priceType == (char)EnumPriceItem.FIRST_BEST
-                || priceType == (char)EnumPriceItem.FIVE_LEVEL
-                || priceType == (char)EnumPriceItem.TOP_FIVE)
-            {
-                return true;// 市价
-            }
-            return false;// 限价
-        }
-        public void HandleBTROrder(BasketCreditTradeRecordData record, bool isStart)
-        {
-            if (isStart)
-            {
-                var tmp = record.ChildOrderRecords.ToList();
-                // Only a basket that mixes directions is reordered, by OrderByDysing descending. A
-                // single-direction basket keeps its list order.
-                if (record.ChildOrderRecords != null && record.ChildOrderRecords.GroupBy(x => x.Direction).ToArray().Length > 1)
-                {
-                    tmp = record.ChildOrderRecords.OrderByDescending(x => x.OrderByDysing()).ToList();
-                }
-                int cnt = 0;
-                // Inside this lambda, return only skips the current child, like continue in a
-                // loop.
-                tmp.ForEach(x =>
-                {
-                    // Children failing the pre-order check are skipped, whatever their method.
-                    bool isCanStartNewOrder = x.doCheckLensceBeforeOrder();
-                    if (isCanStartNewOrder)
-                    {
-                        if (x.ExetradeMethodType == TradeMethodType.Normal)//普通委托
-                        {
-                            if (x.CanStartNewOrder() && x.ExeSelected && x.CanBeExcute)
-                            {
-                                if (x.Direction == (int)ApiCreditDirectionType.SellRepay
-                                    || x.Direction == (int)ApiCreditDirectionType.Transfer
-                                    )
-                                {
-                                    x.CreditDebiIDList = GetCreditDetIDList(x.SecurityID + "." + x.ExchangeID);
-                                }
-
-                                // 交易需要配合SellType字段
-                                if (x.Direction == (int)ApiCreditDirectionType.SellSecurity)
-                                {
-                                    // Any CreditSellType other than 0 selects quota type '1'. A
-                                    // missing quota leaves the child's existing CreditQuotaData
-                                    // untouched.
-                                    char sellType = record.CreditSellType == 0 ? '0' : '1';
-
-                                    var creditQuotaData = GetCreditPostionQuotaData(x.SecurityID, x.ExchangeID, sellType);
-                                    if (creditQuotaData != null)
-                                    {
-                                        x.CreditQuotaData = creditQuotaData;
-                                    }
-                                }
-                                if (x.Direction == (int)ApiCreditDirectionType.Transfer)
-                                {
-                                    x.CreditDebiIDList = GetCreditDetIDList(x.SecurityID + "." + x.ExchangeID);
-                                }
-
-                                // These directions fall through with nothing sent in the batch
-                                // path.
-                                if (x.Direction == (int)ApiCreditDirectionType.BuyBorrow
-                                    || x.Direction == (int)ApiCreditDirectionType.SellLend
-                                    || x.Direction == (int)ApiCreditDirectionType.POSITIONCHAIN
-                                    || x.Direction == (int)ApiCreditDirectionType.BASECHAIN)
-                                {
-                                    //融资买入 融券卖出
-                                }
-                                else if (x.Direction == (int)ApiCreditDirectionType.Borrow)
-                                {
-                                    // Only a child with no order yet, or one still New, is
-                                    // submitted. Orders past New are not resent on a repeated
-                                    // start.
-                                    if (x.LatestOrderStatus != null && x.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                                        return;
-                                    x.ErroneousPrice = false;
-                                    if (record.SmartType == BasketSmartType.CommonCredit)
-                                    {
-                                        var creditOrderField = x.CreateOrder();
-                                        if (creditOrderField != null)
-                                        {
-                                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(creditOrderField);
-                                        }
-                                    }
-                                 
-                                    else 
-                                    {
-                                        // A non-positive price marks the child and sends nothing.
-                                        // SellRepay, Transfer and EtfStockRepay check this flag
-                                        // before sending.
-                                        if (x.exePrice <= 0)
-                                        {
-                                            x.ErroneousPrice = true;
-
-                                        }
-                                        else
-                                        {
-                                            var tmpCreditOrderField = x.CreateOrder();
-                                            // Limit prices are sent for NormalSell, CommonCredit,
-                                            // SmartBuySell and UnifiedTrade, the last two with the
-                                            // direction and mode flag rewritten. Market-type
-                                            // prices are not sent for UnifiedTrade.
-                                            if (IsWudangPriceType(tmpCreditOrderField.PriceType) == false)
-                                            {
-                                                if (record.SmartType == BasketSmartType.NormalSell
-                                                    || record.SmartType == BasketSmartType.CommonCredit)
-                                                {
-                                                    OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                }
-                                                else if (record.SmartType == BasketSmartType.SmartBuySell)
-                                                {
-                                                    tmpCreditOrderField.Direction = (char)ApiCreditDirectionType.SellSecurity;
-                                                    tmpCreditOrderField.ExtSerialID = (int)AppWorkingFlowType.MOP_RequestModeFlag_OnlyAcquireKeyValue;
-                                                    OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                }
-                                                else if (record.SmartType == BasketSmartType.UnifiedTrade)
-                                                {
-                                                    tmpCreditOrderField.Direction = (char)ApiCreditDirectionType.EtfStockRepay;
-                                                    tmpCreditOrderField.ExtSerialID = (int)AppWorkingFlowType.MOP_RequestModeFlag_OnlyAcquireKeyValue;
-                                                    OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                }
-                                            }
-                                            else
-                                            {
-                                                if (record.SmartType == BasketSmartType.CommonCredit ||
-                                                    record.SmartType == BasketSmartType.NormalSell ||
-                                                    record.SmartType == BasketSmartType.SmartBuySell
-                                                    )
-                                                {
-                                                    OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                }
-                                            }
-
-                                        }
-                                    }
-                               
-                                }
-                                else if (x.Direction == (int)ApiCreditDirectionType.SellSecurity)
-                                {
-                                    // This query is sent for every eligible SellSecurity child,
-                                    // before the status check below can skip it.
-                                    var req = new ManageQueryPositionRequest(AppWorkingFlowType.MOP_Credit_SellSplicing_Query);
-                                    AppProxyHandler.Instance.ManageQueryPosition(req);
-
-                                    if (x.LatestOrderStatus != null && x.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                                        return;
-                                    x.ErroneousPrice = false;
-                                    if (x.exePrice <= 0)
-                                    {
-                                        x.ErroneousPrice = true;
-
-                                    }
-                                    else
-                                    {
-                                        // CommonCredit sends the child's order as created; the
-                                        // price was already checked above.
-                                        if (record.SmartType == BasketSmartType.CommonCredit)
-                                        {
-                                            {
-                                                var tmporder = x.CreateOrder();
-                                                if (tmporder != null)
-                                                {
-                                                    OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmporder);
-                                                }
-                                            }
-                                        }
-                                    
-                                        else 
-                                        {
-
-                                            x.ErroneousPrice = false;
-                                            if (x.exePrice <= 0)
-                                            {
-                                                x.ErroneousPrice = true;
-
-                                            }
-                                            else
-                                            {
-                                                var tmpCreditOrderField = x.CreateOrder();
-                                                if (IsWudangPriceType(tmpCreditOrderField.PriceType) == false)
-                                                {
-
-                                                    if (record.SmartType == BasketSmartType.NormalSell
-                                                        || record.SmartType == BasketSmartType.CommonCredit)
-                                                    {
-                                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                    }
-                                                    else if (record.SmartType == BasketSmartType.SmartBuySell)
-                                                    {
-                                                        tmpCreditOrderField.Direction = (char)ApiCreditDirectionType.SellSecurity;
-                                                        tmpCreditOrderField.ExtSerialID = (int)AppWorkingFlowType.MOP_RequestModeFlag_OnlyAcquireKeyValue;
-                                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                    }
-                                                    else if (record.SmartType == BasketSmartType.UnifiedTrade)
-                                                    {
-                                                        tmpCreditOrderField.Direction = (char)ApiCreditDirectionType.EtfStockRepay;
-                                                        tmpCreditOrderField.ExtSerialID = (int)AppWorkingFlowType.MOP_RequestModeFlag_OnlyAcquireKeyValue;
-                                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    if (record.SmartType == BasketSmartType.CommonCredit ||
-                                                        record.SmartType == BasketSmartType.NormalSell ||
-                                                        record.SmartType == BasketSmartType.SmartBuySell
-                                                        )
-                                                    {
-                                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                                    }
-                                                }
-                                            }
-                                        }
-                                    }
-                                }
-                                else if (x.Direction == (int)ApiCreditDirectionType.SellRepay)
-                                {
-                                    if (x.LatestOrderStatus != null && x.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                                        return;
-
-                                    if (x.ErroneousPrice)
-                                        return;
-
-                                    var tmpCreditOrderField = x.CreateOrder(); 
-                                    if (IsWudangPriceType(tmpCreditOrderField.PriceType) == false)
-                                    {
-                                        if (record.SmartType == BasketSmartType.NormalSell
-                                            || record.SmartType == BasketSmartType.SmartBuySell
-                                            || record.SmartType == BasketSmartType.CommonCredit)
-                                        {
-                                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                        }
-                                        else if (record.SmartType == BasketSmartType.UnifiedTrade)
-                                        {
-                                            tmpCreditOrderField.Direction = (char)ApiCreditDirectionType.EtfStockRepay;
-                                            // For UnifiedTrade, the mode flag comes from the
-                                            // child's original normal order rather than the fixed
-                                            // acquire-key flag used for the other directions.
-                                            tmpCreditOrderField.ExtSerialID = x.orgNormalOrder.modeFlag;
-                                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                        }
-                                    }
-                                    else
-                                    {
-                                        // For SellRepay with market-type prices, only CommonCredit
-                                        // and UnifiedTrade send.
-                                        if (record.SmartType == BasketSmartType.CommonCredit ||
-                                            record.SmartType == BasketSmartType.UnifiedTrade
-                                            )
-                                        {
-                                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                        }
-                                    }
-                                }
-                                else if (x.Direction == (int)ApiCreditDirectionType.Transfer)
-                                {
-                                    if (x.LatestOrderStatus != null && x.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                                        return;
-                                    if (x.ErroneousPrice)
-                                        return;
-                                    var creditOrderField = x.CreateOrder();
-                                    if (creditOrderField != null)
-                                    {
-                                        OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(creditOrderField);
-                                    }
-
-                                }
-                                else if (x.Direction == (int)ApiCreditDirectionType.EtfStockRepay)
-                                {
-                                    if (x.LatestOrderStatus != null && x.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                                        return;
-
-                                    if (x.ErroneousPrice)
-                                    {
-                                        return;
-                                    }
-                                    var tmpCreditOrderField = x.CreateOrder();
-                                    if (IsWudangPriceType(tmpCreditOrderField.PriceType) == false)
-                                    {
-                                        if (record.SmartType == BasketSmartType.NormalSell
-                                            || record.SmartType == BasketSmartType.SmartBuySell
-                                            || record.SmartType == BasketSmartType.CommonCredit)
-                                        {
-                                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                        }
-                                        else if (record.SmartType == BasketSmartType.UnifiedTrade)
-                                        {
-                                            tmpCreditOrderField.Direction = (char)ApiCreditDirectionType.EtfStockRepay;
-                                            tmpCreditOrderField.ExtSerialID = (int)AppWorkingFlowType.MOP_RequestModeFlag_OnlyAcquireKeyValue;
-                                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                        }
-                                    }
-                                    else
-                                    {
-                                        if (record.SmartType == BasketSmartType.CommonCredit ||
-                                            record.SmartType == BasketSmartType.NormalSell ||
-                                            record.SmartType == BasketSmartType.SmartBuySell
-                                            )
-                                        {
-                                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField);
-                                        }
-                                    }
-                                }
-
-                            }
-                        }
-                        else if (x.ExetradeMethodType == TradeMethodType.ContinueOrder)
-                        {
-                            // Conditional children are created on the child's own node through
-                            // nodeId.
-                            if (x.CanStartContionalNewOrder() && x.ExeSelected && x.CanBeExcute)
-                            {
-                                var tmpCondOrderField = x.MakeupCondOrderField();
-                                if (tmpCondOrderField != null)
-                                {
-                                    ManageOrderRequest tmpRequest = new ManageOrderRequest(AppWorkingFlowType.MOP_CreateCreditCondOrder)
-                                    {
-                                        mCreditCondOrderToPlc = tmpCondOrderField,
-                                        nodeId = x.ServerId
-                                    };
-                                    OrderInsertTemplatePresenter.Default.OrderInsertRequest(tmpRequest);
-                                }
-                            }
-                        }
-                        else //算法类
-                        {
-                            // cnt counts every algorithmic child that reaches this branch,
-                            // selected or not. The 1 ms pause happens on the first request
-                            // actually sent once cnt has reached 500, and then resets it.
-                            cnt++;
-                            {
-                                 if (x.ExeSelected && x.CanBeExcute)
-                                 {
-                                     ManageSkS07Request tmpReq = null;
-                                     tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090ExecCreditReq);
-
-                                     tmpReq.mCombOrderToOprt = x.CreateStrategyOrder();
-                                     if (tmpReq.mCombOrderToOprt != null)
-                                     {
-                                         AppProxyHandler.Instance.ManageSkS07(tmpReq);
-
-                                         if (cnt >= 500)
-                                         {
-                                             Thread.Sleep(1);
-                                             cnt = 0;
-                                         }
-                                     }
-                                 }
-                            }
-                        }
-                    }
-                });
-            }
-            else
-            {
-                record.ChildOrderRecords.ForEach(x =>
-                {
-                    if (x.ExeSelected && x.CanBeExcute)
-                    {
-                        if (x.ExetradeMethodType == TradeMethodType.Normal)
-                        {
-                            if (x.CanBeCancelled())
-                            {
-                                OrderInsertTemplatePresenter.Default.RequestCreditOrderCancel(x.LatestOrderStatus);
-                            }
-                        }
-                        else if (x.ExetradeMethodType == TradeMethodType.ContinueOrder)
-                        {
-                            {
-                                {
-
-                                    ManageOrderRequest tmpRequest = null;
-                                    var tmpCondOrderAction = x.conditionOrderData.GetCreditCondOrderActionField();
-                                    tmpRequest = new ManageOrderRequest(AppWorkingFlowType.MOP_CancelCreditCondOrder);
-                                    tmpRequest.mCreditCondOrderAction = tmpCondOrderAction;
-                                    AppProxyHandler.Instance.ManageOrder(tmpRequest);
-
-                                }
-
-                            }
-                        }
-                        else
-                        {
-                            if (x.CanBeCancelled())
-                            {
-                                ManageSkS07Request tmpReq = null;
-                                // These time-sliced methods are stopped with a query-register
-                                // request rather than a stop request.
-                                if (x.ExetradeMethodType == TradeMethodType.ICEBERG
-                                   || x.ExetradeMethodType == TradeMethodType.TWAP
-                                   || x.ExetradeMethodType == TradeMethodType.TWAPAuto
-                                   || x.ExetradeMethodType == TradeMethodType.CHDTWAP
-                                   || x.ExetradeMethodType == TradeMethodType.TWAPSmart
-                                    )
-                                {
-                                    tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterQueryCreditReq);
-
-                                    tmpReq.mCombOrderToOprt = x.GetCurrentOrderData();
-                                    AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                                }
-                                else
-                                {
-                                    tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterStopCreditReq);
-                                    tmpReq.mCombOrderToOprt = x.GetCurrentOrderData();
-                                    AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                                }
-                            }
-                        }
-                    }
-                });
-            }
-        }
-        /// <summary>
-        /// Starts or stops one child. A normal order may expand into several order fields, all sent
-        /// on the child's node. Conditional orders go through the conditional-order flow, and the
-        /// rest go to the strategy service.
-        /// </summary>
-        public void HandleChildOrder(BasketCreditChildOrderRecordData record, bool isStart)
-        {
-            if (isStart)
-            {
-                if (record.IsNormalOrder())
-                {
-                    if (record.Direction == (int)ApiCreditDirectionType.SellRepay)//卖券还款
-                    {
-                        record.CreditDebiIDList = GetCreditDetIDList(record.SecurityID + "." + record.ExchangeID);
-                    }
-
-                    // 交易需要配合SellType字段
-                    if (record.Direction == (int)ApiCreditDirectionType.SellSecurity)
-                    {
-                        char sellType = record.parentBasket.CreditSellType == 0 ? '0' : '1';
-
-                        var creditQuotaData = GetCreditPostionQuotaData(record.SecurityID, record.ExchangeID, sellType);
-                        if (creditQuotaData != null)
-                        {
-                            record.CreditQuotaData = creditQuotaData;
-                        }
-
-                    }
-
-                    if (record.Direction == (int)ApiCreditDirectionType.Transfer)
-                    {
-                        record.CreditDebiIDList = GetCreditDetIDList(record.SecurityID + "." + record.ExchangeID);
-
-                        // For transfers, the position cache supplies the volume available on this
-                        // node for repaying with securities.
-                        record.PostionVolume = CalculateHuanQuanKeYong(record.SecurityID + "." + record.ExchangeID, record.ServerId);
-
-                    }
-
-                    if (record.Direction == (int)ApiCreditDirectionType.SellSecurity)
-                    {
-                        if (record.LatestOrderStatus != null && record.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                            return;
-                        var creditOrderFields = record.CreateOrderList();
-                        if (creditOrderFields != null)
-                        {
-                            creditOrderFields.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x, AppWorkingFlowType.MOP_PrcReplayBTR, -1, record.ServerId));
-                            
-                        }
-                    }
-                    else if (record.Direction == (int)ApiCreditDirectionType.SellRepay)
-                    {
-                        if (record.LatestOrderStatus != null && record.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                            return;
-                        var creditOrderFields = record.CreateOrderListForBuyRepay();
-                        if (creditOrderFields != null)
-                        {
-                            creditOrderFields.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(x, AppWorkingFlowType.MOP_PrcReplayBTR, -1, record.ServerId));
-                        }
-                    }
-
-                    else if (record.Direction == (int)ApiCreditDirectionType.Transfer)
-                    {
-
-                        if (record.LatestOrderStatus != null && record.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                            return;
-                        var creditTransferFields = record.CreateOrderListForRepayTransfer();
-                        if (creditTransferFields != null)
-                        {
-                            creditTransferFields.ForEach(x => OrderInsertTemplatePresenter.Default.RequestCreditTransfer(x, record.ServerId));
-                        }
-                    }
-                    else if (record.Direction == (int)ApiCreditDirectionType.EtfStockRepay)
-                    {
-                        if (record.LatestOrderStatus != null && record.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                            return;
-                        if (record.ErroneousPrice)
-                        {
-                            return;
-                        }
-                        var tmpCreditOrderField = record.CreateOrder(true);
-                        if (record.SmartType == BasketSmartType.CommonCredit ||
-                            record.SmartType == BasketSmartType.NormalSell ||
-                            record.SmartType == BasketSmartType.SmartBuySell
-                            )
-                        {
-                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_PrcReplayBTR, -1, record.ServerId);
-                        }
-                        else if (record.SmartType == BasketSmartType.UnifiedTrade)
-                        {
-
-                            // Only the extra argument differs by whether the child's node is the
-                            // configured SK server.
-                            if (record.ServerId == AppConfig.Instance.SKServerID)
-                            {
-                                OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_ReqEtfRepayBTR, -1, record.ServerId);
-                            }
-                            else
-                            {
-                                OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_ReqEtfRepayBTR, -773, record.ServerId);
-                            }
-                        }
-
-                    }
-                    else
-                    {
-                        if (record.LatestOrderStatus != null && 
-                            record.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                            return;
-                        if (record.ErroneousPrice)
-                            return;
-                        var tmpCreditOrderField = record.CreateOrder(true);
-                        // Only the Normal, NormalSell and SmartBuySell smart types send from this
-                        // branch. NormalSell and SmartBuySell overwrite the direction before
-                        // sending.
-                        if (record.SmartType == BasketSmartType.Normal)
-                        {
-                            OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_PrcReplayBTR, -1, record.ServerId);
-                        }
-                        else if (record.SmartType == BasketSmartType.NormalSell)
-                        {
-                            tmpCreditOrderField.Direction = '0';
-                            if (record.ServerId == AppConfig.Instance.SKServerID)
-                            {
-                                OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_PrcReplayBTR, -1, record.ServerId);
-                            }
-                            else
-                            {
-                                OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_PrcReplayBTR, -773, record.ServerId);
-                            }
-                        }
-                        else if (record.SmartType == BasketSmartType.SmartBuySell)
-                        {
-                            tmpCreditOrderField.Direction = 'i';
-                            if (record.ServerId == AppConfig.Instance.SKServerID)
-                            {
-                                OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_PrcReplayBTR, -1, record.ServerId);
-                            }
-                            else
-                            {
-                                OrderInsertTemplatePresenter.Default.RequestCreditOrderInsert(tmpCreditOrderField, AppWorkingFlowType.MOP_PrcReplayBTR, (int)AppWorkingFlowType.MOP_RequestModeFlag_OnlyAcquireKeyValue, record.ServerId);
-                            }
-                        }
-
-
-                    }
-                }
-                else if (record.IsConditionalOrder())
-                {
-                    {
-                        if (record.CanStartContionalNewOrder())
-                        {
-                            var tmpCondOrderField = record.MakeupCondOrderField();
-                            if (tmpCondOrderField != null)
-                            {
-                                ManageOrderRequest tmpRequest = new ManageOrderRequest(AppWorkingFlowType.MOP_CreateCreditCondOrder)
-                                {
-                                    mCreditCondOrderToPlc = tmpCondOrderField,
-                                    nodeId = record.ServerId
-                                };
-                                OrderInsertTemplatePresenter.Default.OrderInsertRequest(tmpRequest);
-                            }
-                        }
-                    }
-
-                }
-                else //algo
-                {
-                    ManageSkS07Request tmpReq = null;
-                    tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090ExecCreditReq);
-
-                    tmpReq.mCombOrderToOprt = record.CreateStrategyOrder(true);
-                    if (tmpReq.mCombOrderToOprt != null)
-                    {
-                        // The strategy order is built before the status check. Nothing is sent
-                        // unless the child has no order or is still New.
-                        if (record.LatestOrderStatus != null)
-                        {
-                            if (record.LatestOrderStatus.OrderStatus != OrderNodeStatusType.New)
-                                return;
-                        }
-                        // Every smart type other than Normal has the acquire-key mode flag set on
-                        // the strategy order before it is sent.
-                        if (record.mSmartType != BasketSmartType.Normal)
-                            tmpReq.mCombOrderToOprt.mModeFlag = (int)AppWorkingFlowType.MOP_RequestModeFlag_OnlyAcquireKeyValue;
-                        AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                    }
-                }
-            }
-            else
-            {
-                if (record.IsNormalOrder())
-                {
-                    if (record.CanBeCancelled())
-                        OrderInsertTemplatePresenter.Default.RequestCreditOrderCancel(record.LatestOrderStatus);
-                }
-                else if (record.IsConditionalOrder())
-                {
-                    if (record.CanBeCancelled())
-                    {
-
-                        ManageOrderRequest tmpRequest = null;
-                        var tmpCondOrderAction = record.conditionOrderData.GetCreditCondOrderActionField();
-                        tmpRequest = new ManageOrderRequest(AppWorkingFlowType.MOP_CancelCreditCondOrder);
-                        tmpRequest.mCreditCondOrderAction = tmpCondOrderAction;
-                        AppProxyHandler.Instance.ManageOrder(tmpRequest);
-                    }
-                }
-                else
-                {
-
-                    // These algorithm names are stopped with a query-register request; any other
-                    // name gets a direct stop. The names are compared case-sensitively.
-                    if (record.orgPolicyOrder.SuanFaMing == "TWAP" || record.orgPolicyOrder.SuanFaMing == "POV" || record.orgPolicyOrder.SuanFaMing == "VWAP" || record.orgPolicyOrder.SuanFaMing == "Iceberg"
-                         || record.orgPolicyOrder.SuanFaMing == "TWAP+"
-                        )
-                    {
-
-                        ManageSkS07Request tmpReq = null;
-
-                        tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterQueryCreditReq);
-
-                        tmpReq.mCombOrderToOprt = record.GetCurrentOrderData();
-                        AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                    }
-                    else
-                    {
-                        
-                            ManageSkS07Request tmpReq = null;
-                            tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterStopCreditReq);
-
-                            tmpReq.mCombOrderToOprt = record.GetCurrentOrderData();
-                            AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                    }
-
-                }
-
-            }
-        }
-
-        public void HandleChildOrderAgain(BasketCreditChildOrderRecordData record, BTRStrategySetting setting)
-        {
-            ManageSkS07Request tmpReq = null;
-            tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090ExecCreditReq);
-
-            // A restart uses the supplied setting. A null result from CreateStrategyOrderAgain
-            // sends nothing.
-            tmpReq.mCombOrderToOprt = record.CreateStrategyOrderAgain(setting);
-            if (tmpReq.mCombOrderToOprt != null)
-            {
-                AppProxyHandler.Instance.ManageSkS07(tmpReq);
-            }
-        }
-        public void HandleChdSE(BasketCreditChildOrderRecordData record, bool isStart)
-        {
-            if (record != null)
-            {
-                if (isStart)
-                {
-                    if (record.CanStart())
-                    {
-                        ManageSkS07Request tmpReq = null;
-                        tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterExecCreditReq);
-                        tmpReq.mCombOrderToOprt = record.GetCurrentOrderData();
-                        // Start goes through ManageSkRunRequest, while stop goes straight to
-                        // AppProxyHandler.
-                        OrderInsertTemplatePresenter.Default.ManageSkRunRequest(tmpReq);
-                    }
-                }
-                else
-                {
-                    if (record.CanStop())
-                    {
-                        ManageSkS07Request tmpReq = null;
-                        tmpReq = new ManageSkS07Request(AppWorkingFlowType.MOP_SkS07090RegisterStopCreditReq);
-                        tmpReq.mCombOrderToOprt = record.GetCurrentOrderData();
-                        AppProxyHandler.Instance.ManageSkS07(tmpReq);
-                    }
-                }
-            }
-        }
-
-
-        private void Instance_RspManageSkS05(AppResponse rsp)
-        {
-            var realRsp = rsp as ManageSkS05Response;
-            if (
-                realRsp.mWorkingFlowType == AppWorkingFlowType.MOP_SkS07090SubscribeCreditReq
-                   || realRsp.mWorkingFlowType == AppWorkingFlowType.MOP_SkS07090ResubscribeCreditReq
-                   )
-            {
-                // Only failed subscribe and resubscribe responses reach the view.
-                if (!realRsp.OprtSuccess)
-                {
-                    this.basketTradeView.ShowError(realRsp.OprtErrMsg);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Writes today's basket file and the carry-over file. Both branches make the same calls.
-        /// </summary>
-        public void SaveData(Dictionary<int, BasketCreditTradeRecordData> basketTradeRecord)
-        {
-            if (basketTradeRecord != null)
-            {
-                SaveBasketData(basketTradeRecord);
-                SaveExtendDayBasketData(basketTradeRecord);
-            }
-            else
-            {
-
-                {
-                    SaveBasketData(basketTradeRecord);
-                    SaveExtendDayBasketData(basketTradeRecord);
-                }
-
-            }
-        }
-
-        public void SaveBaksetCellConfig()
-        {
-        }
-
-        /// <summary>
-        /// Writes only baskets flagged ExtendDayFlag, reset to New status with the flag cleared, so
-        /// a carried basket does not carry again. Null deletes the file. A non-empty dictionary
-        /// with no flagged basket still writes a file with an empty list, while an empty dictionary
-        /// writes nothing. The date stamp is today, and LoadExtendDayBasketData reads only files
-        /// dated another day.
-        /// </summary>
-        public void SaveExtendDayBasketData(Dictionary<int, BasketCreditTradeRecordData> basketTradeRecord)
-        {
-            BasketCreditTradeRecordDataForSave bTradeData = new BasketCreditTradeRecordDataForSave();
-
-            bTradeData.inverstroid = Global.LoginedCreditInvestorID;
-            bTradeData.bskDate = DateTime.Now.ToString("yyyyMMdd");
-            bTradeData.ExtendDataReadReady = false;
-            var locPath = $@"nativ\CreditExtendBasket_" + Global.LoginedCreditInvestorID + ".json";
-            if (basketTradeRecord == null)
-            {
-                if (File.Exists(locPath))
-                {
-                    File.Delete(locPath);
-                }
-            }
-            else
-            {
-                {
-                    var tmpBtrs = basketTradeRecord.Values.ToArray();
-
-                    if (tmpBtrs != null && tmpBtrs.Length > 0)
-                    {
-                        for (int i = 0; i < tmpBtrs.Length; i++)
-                        {
-
-                            if (tmpBtrs[i].ExtendDayFlag == false)
-                            {
-                                continue;
-                            }
-
-                            if (tmpBtrs[i].ChildOrderRecords != null && tmpBtrs[i].ChildOrderRecords.Count > 0)
-                            {
-
-                                BasketCreditTradeRecordDataSave tradeSav = new BasketCreditTradeRecordDataSave();
-                                tradeSav.BasketName = tmpBtrs[i].BasketName;
-                                tradeSav.directionType = tmpBtrs[i].directionType;
-                                tradeSav.priceType = tmpBtrs[i].priceType;
-                                tradeSav.tradePolicyType = tmpBtrs[i].tradePolicyType;
-                                tradeSav.tradeStatusType = BasketTradeRecordDataStatus.New;
-                                tradeSav.SmartType = tmpBtrs[i].SmartType;
-                                tradeSav.ExtendDayFlag = false;
-                                #region
-                                // Child records keep volumes, price and strategy settings but no
-                                // order state.
-                                tmpBtrs[i].ChildOrderRecords.ForEach(childData =>
-                                {
-                                    BasketCreditChildOrderRecordDataSave childSave = new BasketCreditChildOrderRecordDataSave();
-                                    childSave.SecurityID = childData.SecurityID;
-                                    childSave.SecurityName = childData.SecurityName;
-                                    childSave.ExchangeID = childData.ExchangeID;
-                                    childSave.ExetradeMethodType = childData.ExetradeMethodType;
-                                    childSave.exeVolume = childData.exeVolume;
-                                    childSave.ExcuteVolume = childData.ExcuteVolume;
-                                    childSave.weightVolume = childData.weightVolume;
-                                    childSave.exePrice = childData.exePrice;
-                                    childSave.priceTypeEnum = childData.priceTypeEnum;
-                                    childSave.childStragetSetting = childData.childStragetSetting;
-                                    childSave.PriceTick = childData.PriceTick;
-                                    childSave.priceTypeEnum = childData.priceTypeEnum;
-                                    childSave.investorID = childData.investorID;
-                                    childSave.shareholderID = childData.shareholderID;
-                                    childSave.Direction = childData.Direction;
-                                    childSave.PolicyType = BasketTradePolicyType.CreditTrade;
-                                    childSave.SmartType = childData.SmartType;
-                                    childSave.BasketRcdId = childData.BasketRecordId;
-                                    tradeSav.ChildOrderRecords.Add(childSave);
-                                });
-                                #endregion
-                                bTradeData.recordDataList.Add(tradeSav);
-                            }
-                        }
-                        JsonConfigHelper.WriteConfig(bTradeData, locPath);
-                    }
-                }
-
-            }
-
-
-        }
-
-
-        /// <summary>
-        /// Rewrites today's file from all baskets that have children, keeping status, selection and
-        /// node. An empty dictionary writes nothing, leaving any existing file as it was.
-        /// </summary>
-        public void SaveBasketData(Dictionary<int, BasketCreditTradeRecordData> basketTradeRecord)
-        {
-            BasketCreditTradeRecordDataForSave bTradeData = new BasketCreditTradeRecordDataForSave();
-
-            bTradeData.inverstroid = Global.LoginedCreditInvestorID;
-            bTradeData.bskDate = DateTime.Now.ToString("yyyyMMdd");
-            var locPath = $@"nativ\CreditBasket_" + Global.LoginedCreditInvestorID + ".json";
-            if (basketTradeRecord == null)
-            {
-                if (File.Exists(locPath))
-                {
-                    File.Delete(locPath);
-                }
-                return;
-            }
-            {
-                var tmpBtrs = basketTradeRecord.Values.ToArray();
-                if (tmpBtrs != null && tmpBtrs.Length > 0)
-                {
-                    for (int i = 0; i < tmpBtrs.Length; i++)
-                    {
-                        if (tmpBtrs[i].ChildOrderRecords != null && tmpBtrs[i].ChildOrderRecords.Count > 0)
-                        {
-                            BasketCreditTradeRecordDataSave tradeSav = new BasketCreditTradeRecordDataSave();
-                            tradeSav.BasketRecordID = tmpBtrs[i].BasketRecordID;
-                            tradeSav.basketRecordID = tmpBtrs[i].basketRecordID;
-                            tradeSav.ExeSelected = tmpBtrs[i].ExeSelected;
-                            tradeSav.BasketName = tmpBtrs[i].BasketName;
-                            tradeSav.directionType = tmpBtrs[i].directionType;
-                            tradeSav.priceType = tmpBtrs[i].priceType;
-                            tradeSav.tradePolicyType = tmpBtrs[i].tradePolicyType;
-                            tradeSav.tradeStatusType = tmpBtrs[i].tradeStatusType;
-                            tradeSav.ServerId = tmpBtrs[i].ServerId;
-                            tradeSav.SmartType = tmpBtrs[i].SmartType;
-                            tradeSav.ExtendDayFlag = tmpBtrs[i].ExtendDayFlag;
-                            tradeSav.ShowToUser = tmpBtrs[i].ShowToUser;
-                            // A basket with no node is stamped with the current node, so the
-                            // single-node loader accepts it.
-                            if (string.IsNullOrEmpty(tradeSav.ServerId))
-                            {
-                                tradeSav.ServerId = MtpNodeManger.Dft.CurCRTNode.nodeId;
-                            }
-                            #region
-                            tmpBtrs[i].ChildOrderRecords.ForEach(childData =>
-                            {
-                                BasketCreditChildOrderRecordDataSave childSave = new BasketCreditChildOrderRecordDataSave();
-                                childSave.SecurityID = childData.SecurityID;
-                                childSave.SecurityName = childData.SecurityName;
-                                childSave.ExchangeID = childData.ExchangeID;
-                                childSave.ExetradeMethodType = childData.ExetradeMethodType;
-                                childSave.exeVolume = childData.exeVolume;
-                                childSave.ExcuteVolume = childData.ExcuteVolume;
-                                childSave.weightVolume = childData.weightVolume;
-                                childSave.exePrice = childData.exePrice;
-                                childSave.priceTypeEnum = childData.priceTypeEnum;
-                                childSave.childStragetSetting = childData.childStragetSetting;
-                                childSave.PriceTick = childData.PriceTick;
-                                childSave.priceTypeEnum = childData.priceTypeEnum;
-                                childSave.investorID = childData.investorID;
-                                childSave.shareholderID = childData.shareholderID;
-                                childSave.Direction = childData.Direction;
-                                childSave.PolicyType = BasketTradePolicyType.CreditTrade;
-                                childSave.SmartType = childData.SmartType;
-                                childSave.BasketRcdId = childData.BasketRecordId;
-                                tradeSav.ChildOrderRecords.Add(childSave);
-                            });
-                            #endregion
-                            bTradeData.recordDataList.Add(tradeSav);
-                        }
-                    }
-                    JsonConfigHelper.WriteConfig(bTradeData, locPath);
-                }
-            }
-
-        }
-
-
-        /// <summary>
-        /// Converts the basket's children into a plain basket of security and volume and saves it
-        /// through the basket model.
-        /// </summary>
-        private void AppendLoadDataToLocalFile(BasketCreditTradeRecordData recordData)
-        {
-            if (recordData != null && recordData.ChildOrderRecords != null && recordData.ChildOrderRecords.Count > 0)
-            {
-                var data = new GBasketData(recordData.BasketName);
-                recordData.ChildOrderRecords.ForEach(x =>
-                {
-                    var tmpItem = new GBasketItemData();
-                    tmpItem.ExchangeID = x.ExchangeID;
-                    tmpItem.StockID = x.SecurityID;
-                    tmpItem.SecurityName = x.SecurityName;
-                    tmpItem.Volume = x.ExcuteVolume;
-
-                    data.BasketItems.Add(tmpItem);
-                });
-                SaveBasketsToLocal(data);
-            }
-        }
-        public void LoadBasketData()
-        {
-            var locPath = $@"nativ\CreditBasket_" + Global.LoginedCreditInvestorID + ".json";
-            var fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, locPath);
-            var jsonBtrData = JsonConfigHelper.ReadConfig<BasketCreditTradeRecordDataForSave>(fileName);
-
-            if (jsonBtrData != null)
-            {
-                // The date must be yyyyMMdd or ParseExact throws. Only a file written today by the
-                // logged-in investor is used.
-                DateTime dt = DateTime.ParseExact(jsonBtrData.bskDate, "yyyyMMdd", (IFormatProvider)CultureInfo.CurrentCulture);
-                if (dt == DateTime.Today && jsonBtrData.inverstroid == Global.LoginedCreditInvestorID)
-                {
-                    jsonBtrData.recordDataList.ForEach(x =>
-                    {
-                        if (x != null)
-                        {
-                            var rData = new BasketCreditTradeRecordData(x);
-                            rData.investorID = Global.LoginedCreditInvestorID;
-                            rData.allToraInstrumentData = GetCreditInstruments();
-                            rData.ExeSelected = x.ExeSelected;
-                            rData.ExtendDayFlag = x.ExtendDayFlag;
-                            rData.ChildOrderRecords.ForEach(c => c.AssignChildStrategyOrder(null, null)); // 从本地文件加载的,报单和成交丢失
-                            // In multi-node mode every basket is loaded, whatever its node.
-                            // Otherwise only the current node's baskets are loaded, keeping the
-                            // first record for a repeated ID.
-                            if (Global.IsCRTMultiNode)
-                            {
-                                basketTradeRecordSrc.Add(rData.basketRecordID, rData);
-                            }
-                            else if (rData.ServerId == MtpNodeManger.Dft.CurCRTNode.nodeId)
-                            {
-                                if (!basketTradeRecordSrc.ContainsKey(rData.basketRecordID))
-                                {
-                                    basketTradeRecordSrc.Add(rData.basketRecordID, rData);
-                                }
-                            }
-                        }
-                    });
-                }
-            }
-        }
-
-        public void LoadExtendDayBasketData()
-        {
-            var locPath = $@"nativ\CreditExtendBasket_" + Global.LoginedCreditInvestorID + ".json";
-            var fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, locPath);
-            var jsonBtrData = JsonConfigHelper.ReadConfig<BasketCreditTradeRecordDataForSave>(fileName);
-
-            if (jsonBtrData != null)
-            {
-                DateTime dt = DateTime.ParseExact(jsonBtrData.bskDate, "yyyyMMdd", (IFormatProvider)CultureInfo.CurrentCulture);
-                // Only a carry-over file from an earlier day is loaded, so baskets saved for
-                // carry-over today wait for a later session.
-                if (dt != DateTime.Today && jsonBtrData.inverstroid == Global.LoginedCreditInvestorID)
-                {
-                    jsonBtrData.recordDataList.ForEach(x =>
-                    {
-                        if (x != null)
-                        {
-                            var rData = new BasketCreditTradeRecordData(x, true);
-                            rData.investorID = Global.LoginedCreditInvestorID;
-                            // Carried baskets lose the carry-over flag and are rebound to the
-                            // current node. They go back into the carry-over file only if the flag
-                            // is set again.
-                            rData.ExtendDayFlag = false;
-                            rData.allToraInstrumentData = GetCreditInstruments();
-                            rData.ChildOrderRecords.ForEach(c => c.AssignChildStrategyOrder(null, null));
-                            Thread.Sleep(200);
-                            rData.ServerId = MtpNodeManger.Dft.CurCRTNode.nodeId;
-
-                            // A carried basket whose ID already came from today's file is dropped.
-                            if (!basketTradeRecordSrc.ContainsKey(rData.basketRecordID))
-                            {
-                                basketTradeRecordSrc.Add(rData.basketRecordID, rData);
-                            }
-                        }
-                    });
-                }
-            }
-            #region resave locFile;
-            // The carry-over file is deleted after every load attempt, whether or not anything was
-            // loaded, so each carry-over is used once.
-            SaveExtendDayBasketData(null);
-            #endregion
-
-        }
-
-        /// <summary>
-        /// Loads from disk only while the cache is empty. Today's baskets load first, so their IDs
-        /// win over carried ones.
-        /// </summary>
-        public Dictionary<int, BasketCreditTradeRecordData> LoadData()
-        {
-          
-
-            if (basketTradeRecordSrc.Count > 0)
-            {
-                return basketTradeRecordSrc;
-            }
-            else
-            {
-                LoadBasketData();
-                LoadExtendDayBasketData();
-
-                return basketTradeRecordSrc;
-            }
-        }
-
-        public void QueryOrderFundDetail()
-        {
-            GenQueryOrderDetail = true;
-        }
-
-        /// <summary>
-        /// Polling loop: every 500 ms it handles pending fund-detail updates and sends at most one
-        /// query. It ends only when Dispose sets IsDisposed.
-        /// </summary>
-        void GenOrderFundDeatil()
-        {
-            while (true)
-            {
-                if (IsDisposed)
-                    return;
-
-                if (OrderDetailUpdated)
-                {
-                    List<AppCreditOrderFundDetailData> toraOrderFundDetail = this.positionModel.GetCreditOrderFundDetail();
-                    if (toraOrderFundDetail != null)
-                    {
-                        var tmpLstBtrs = this.basketTradeRecordSrc.Values.ToList();
-                        tmpLstBtrs.ForEach(x =>
-                        {
-                            double totalFee = 0.0;
-                            x.ChildOrderRecords.ForEach(y =>
-                            {
-                                var itms = y.OrderList.Values.ToList();
-                                itms.ForEach(z =>
-                                {
-                                    var tmpDetail = toraOrderFundDetail.Find(itm => itm.OrderSysID == z.OrderSysID);
-                                    if (tmpDetail != null)
-                                    {
-                                        totalFee += tmpDetail.TotalFee;
-                                    }
-                                });
-                            });
-                        });
-                        this.basketTradeView.updateBTRStrategyTotalFree();
-                    }
-                    OrderDetailUpdated = false;
-                }
-                // Many order updates between two cycles collapse into one query here.
-                if (GenQueryOrderDetail)
-                {
-                    var tmpReq = new ManageQueryPositionRequest(AppWorkingFlowType.MOP_QueryCreditOrderFundDetail);
-                    AppProxyHandler.Instance.ManageQueryPosition(tmpReq);
-
-                    GenQueryOrderDetail = false;
-                }
-
-                Thread.Sleep(500);
-            }
-        }
 
         public bool IsSKCreditInit(string serverId)
         {
@@ -2123,39 +1873,6 @@ namespace Jallazo.BizAdapter
             }
             else
                 return MtpNodeManger.Dft.CurCRTNode.isSKInit;
-        }
-
-        public void SaveBasketsToLocal(GBasketData data)
-        {
-            this.basketModel.DumpLocalBaskets(data);
-        }
-
-        /// <summary>
-        /// Setting IsDisposed ends the polling loop on its next cycle. basketTradeRecordSrc is null
-        /// afterwards, so LoadData must not be called after Dispose.
-        /// </summary>
-        public void Dispose()
-        {
-            this.IsDisposed = true;
-
-            this.basketModel.evtQryBasket -= new EventHandler(this.BasketModel_evtQryBasket);
-            this.tradeModel.evtCreditOrderUpdated -= this.TradeModel_evtCreditOrderUpdated;
-            this.tradeModel.evtCreditTradeUpdated -= new DlgCreditTradeUpdated(this.TradeModel_evtCreditTradeUpdated);
-            this.tradeModel.evtCreditCondOrderUpdated -= TradeModel_evtCreditCondOrderUpdated;
-
-            this.s5Model.evtS05CombOrderUpdated -= this.S5Model_evtS05CombOrderUpdated;
-            this.s5Model.OnS05CombOrderFailed -= MS05Model_OnS05CombOrderFailed;
-
-            m_PositionModel.OnMvpCreditPositionUpdated -= M_PositionModel_OnMvpCreditPositionUpdated;
-            m_PositionModel.OnMvpCreditOrderFundDetailUpdate -= M_PositionModel_OnMvpCreditOrderFundDetailUpdate;
-            this.assetModel.OnMvpCreditRealTimeInfoUpdated -= MAssetModel_OnMvpCreditRealTimeInfoUpdated;
-
-
-
-            basketTradeRecordSrc = null;
-
-            this.tradeModel.Dispose();
-            this.instModel.Dispose();
         }
 
         /// <summary>
@@ -2183,5 +1900,55 @@ namespace Jallazo.BizAdapter
         {
             return instModel.GetCreditBrokerSecurity(key);
         }
+
+        public bool IsSKCreditInit()
+        {
+            return MtpNodeManger.Dft.CurCRTNode.isSKInit;
+        }
+        #endregion
+        #region 保存
+        public void SaveBasketsToLocal(GBasketData data)
+        {
+            this.basketModel.DumpLocalBaskets(data);
+        }
+        #endregion
+        #region 销毁
+        private bool IsDisposed = false;
+        public void Dispose()
+        {
+            // Setting this flag is what stops the GenOrderFundDeatil loop; it ends on its next
+            // check, within about 500 ms.
+            this.IsDisposed = true;
+            this.basketModel.evtQryBasket -= BasketModel_evtQryBasket;
+            #region 相应交易回报数据
+            this.tradeModel.evtCreditOrderUpdated -= TradeModel_evtCreditOrderUpdated;
+           
+            this.tradeModel.evtCreditTradeUpdated -= TradeModel_evtCreditTradeUpdated;
+            this.tradeModel.evtCreditCondOrderUpdated -= TradeModel_evtCreditCondOrderUpdated;
+            #endregion
+            //S05 相应委托数据
+            this.s5Model.evtS05CombOrderUpdated -= S5Model_evtS05CombOrderUpdated;
+            this.s5Model.OnS05CombOrderFailed -= MS05Model_OnS05CombOrderFailed;
+
+            //持仓
+            this.m_PositionModel.OnMvpCreditPositionUpdated -= M_PositionModel_OnMvpCreditPositionUpdated;
+
+            m_PositionModel.OnMvpCreditOrderFundDetailUpdate -= M_PositionModel_OnMvpCreditOrderFundDetailUpdate;
+
+
+
+
+            this.assetModel.OnMvpCreditRealTimeInfoUpdated -= MAssetModel_OnMvpCreditRealTimeInfoUpdated;
+            // After this, LoadData and the save paths that read basketTradeRecordSrc cannot be
+            // used on this instance.
+            basketTradeRecordSrc = null;
+            this.tradeModel.Dispose();
+            this.instModel.Dispose();
+        }
+        #endregion
+
+        public bool Is_showCCOrdersOnly = true;
+        public bool Is_showCCTradesOnly = true;
+
     }
 }

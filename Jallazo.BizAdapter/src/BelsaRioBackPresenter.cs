@@ -1,27 +1,32 @@
-using System.Collections.Generic;
-using Jallazo.Cache;
+using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.WorkingFlow;
-using static Jallazo.Common.Global;
 using Jallazo.Cache.Mvp;
+using System.Collections.Generic;
 
 namespace Jallazo.BizAdapter
 {
+    /// <summary>
+    /// Static helpers that hand the full instrument lists to the screens.
+    /// </summary>
     public class BelsaRioBackPresenter
     {
         /// <summary>
-        /// Each call builds a new MvpInstrumentModel and returns its tradable instrument list.
+        /// 获取全市场行情
         /// </summary>
+        /// <returns></returns>
         public static List<AppInstrumentData> GetAllMarketData()
         {
-            MvpInstrumentModel dit = new MvpInstrumentModel();
-            return dit.GetToraInstrumentsDone();
+            // Each call creates a new MvpInstrumentModel and returns its full Tora instrument
+            // list.
+            return new MvpInstrumentModel().GetToraInstrumentsDone();
         }
 
-        public static List<AppCreditSecurityData> GetAllCreditMarketData() //调用这个方法，需要账号已登录。
+        public static List<AppCreditSecurityData> GetAllCreditMarketData()
         {
-            MvpInstrumentModel dit = new MvpInstrumentModel();
-            return dit.GetCreditSecurities();
+            // Returns the margin-security list from a new model.
+            return new MvpInstrumentModel().GetCreditSecurities();
         }
+
+
     }
 }

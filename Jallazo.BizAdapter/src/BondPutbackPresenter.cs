@@ -1,52 +1,53 @@
-using Jallazo.Cache.Mvp;
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
-using Jallazo.Common.Mvp;
-using Jallazo.Common.RequestResponse;
-using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;
+using Jallazo.Cache.Mvp;
+using Jallazo.Common;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Utility;
+using Jallazo.Common.RequestResponse;
 
 namespace Jallazo.BizAdapter
 {
     /// <summary>
-    /// 多头回售Presenter
+    /// Presenter for the cash-account putback screen. It owns its three models and must be disposed
+    /// to release them and its event subscriptions.
     /// </summary>
     public class StockBondPutbackPresenter : IDisposable
     {
-        private Jallazo.Cache.Mvp.MvpInstrumentModel instModel;
+        private MvpInstrumentModel instModel;
         private TradeUpdateModel tradeModel;
         private PositionModel positionModel;
 
         private IStockBondPutbackView<StockBondPutbackPresenter> bondPutbackView;
-
         public StockBondPutbackPresenter(IStockBondPutbackView<StockBondPutbackPresenter> pView)
         {
-            bondPutbackView = pView;
-
+            this.bondPutbackView = pView;
             instModel = new MvpInstrumentModel();
             positionModel = new PositionModel();
             positionModel.OnMvpToraPositionUpdated += PositionModel_OnMvpToraPositionUpdated;
             tradeModel = new TradeUpdateModel();
             tradeModel.evtToraOrderUpdated += TradeModel_evtToraOrderUpdated;
-            // The singleton holds this handler, and so this presenter, until Dispose removes it.
+
+            // AppProxyHandler.Instance outlives this presenter, so Dispose must remove this
+            // handler or the singleton keeps the presenter and its view alive.
             AppProxyHandler.Instance.RtnManageTrade += Instance_RtnManageTrade;
         }
+
         private void TradeModel_evtToraOrderUpdated(AppToraOrderData data)
         {
-            // Only orders with direction 'u' or 'x' reach the view. All others are dropped.
-            if (data.Direction == 'u' ||
-                data.Direction == 'x')
+            // Only order updates whose direction is 'u' or 'x' reach the view; all others are
+            // dropped.
+            if(data.Direction == 'u' || data.Direction == 'x')
             {
-                this.bondPutbackView?.UpdateOrder(data);
+                bondPutbackView?.UpdateOrder(data);
             }
         }
-        /// <summary>
-        /// The flag is ignored, and the view always refreshes.
-        /// </summary>
+
         private void PositionModel_OnMvpToraPositionUpdated(bool bUpdateToGui = false)
         {
-            this.bondPutbackView?.UpdatePostion();
+            // The update flag is ignored; every position change asks the view to refresh.
+            bondPutbackView?.UpdatePostion();
         }
 
         public List<AppCommonPositionData> GetAllPostion()
@@ -56,7 +57,7 @@ namespace Jallazo.BizAdapter
 
         public List<AppToraOrderData> LoadOrders()
         {
-            return tradeModel.GetToraOrders(true);
+            return tradeModel.GetToraOrders();
         }
 
         public List<AppInstrumentData> LoadSecurity()
@@ -66,54 +67,56 @@ namespace Jallazo.BizAdapter
 
         public List<AppBondPutbackInfo> GetToraBondPutbackInfoList()
         {
-            // The offers in the returned list are updated in place before it is returned.
-            List<AppBondPutbackInfo> list = instModel.GetToraBondPutbackInfoList();
-            foreach (var d in list)
+            List<AppBondPutbackInfo> infos = instModel.GetToraBondPutbackInfoList();
+            // Names are filled in on the items of the returned list itself, and an empty list is
+            // returned unchanged.
+            foreach (AppBondPutbackInfo info in infos)
             {
-                // The lookup key is the security ID, a dot, and the description of the exchange
-                // enum taken from ExchangeID.
-                AppInstrumentData inst = instModel.FindSecurity(d.SecurityID + 
-                    "." + 
-                    DescriptionHelper.GetEnumFieldDescription((ToraExchangeType)d.ExchangeID));
-                // A name already on the offer is kept. The SecurityID is used when no security is
-                // found or the security has no name, so the name is never left null.
-                if (inst != null)
+                // The lookup key is the security ID and the exchange's description joined by a
+                // dot, so it depends on that description matching the key format of the instrument
+                // cache.
+                var secInfo = instModel.FindSecurity(string.Format("{0}.{1}", info.SecurityID, info.ExchangeID.GetEnumFieldDescription<Jallazo.Common4.TTORATstpExchangeIDType>()));
+                if (secInfo != null)
                 {
-                    if (string.IsNullOrEmpty(d.SecurityName))
-                        d.SecurityName = inst?.SecurityName ?? d.SecurityID;
+                    if (string.IsNullOrEmpty(info.SecurityName))
+                    {
+                        // secInfo is already known to be non-null here, so this always takes the
+                        // cached security name.
+                        info.SecurityName = (secInfo != null) ? secInfo.SecurityName : info.SecurityID;
+                    }
                 }
                 else
-                    d.SecurityName = d.SecurityID;
+                {
+                    // With no matching security the ID replaces any name already present, so a
+                    // name supplied in the putback list is overwritten.
+                    info.SecurityName = info.SecurityID;
+                }
             }
-            return list;
+            return infos;
         }
-
 
         private void Instance_RtnManageTrade(AppResponse rsp)
         {
-            // Every response on the shared singleton reaches this handler. Only TORATradeExecute
-            // produces a toast and all other flow types are ignored, so the credit presenter's
-            // responses never show here.
-            ManageTradeResponse rspCG = rsp as ManageTradeResponse;
-            switch (rspCG.WorkingFlowType)
+            var rep = rsp as ManageTradeResponse;
+            // rep is null when the response is not a ManageTradeResponse, so this line would
+            // throw; only the putback request type is shown, every other flow type is ignored.
+            switch (rep.WorkingFlowType)
             {
-                case AppWorkingFlowType.TORATradeExecute:
-                    this.bondPutbackView?.ShowToast(rsp.ResponseMessage);
-                    break;
-
-                default:
+                case AppWorkingFlowType.AppToraBondPutbackReq:
+                    bondPutbackView?.ShowToast(rep.ResponseMessage);
                     break;
             }
         }
 
         public void Dispose()
         {
-            // All handlers are removed before the models are disposed, so no update reaches the
-            // view while the models are torn down.
+            // Handlers are removed before the models are disposed, so no update reaches the view
+            // from a model that is being torn down.
             AppProxyHandler.Instance.RtnManageTrade -= Instance_RtnManageTrade;
+
             positionModel.OnMvpToraPositionUpdated -= PositionModel_OnMvpToraPositionUpdated;
             tradeModel.evtToraOrderUpdated -= TradeModel_evtToraOrderUpdated;
-
+            
             positionModel.Dispose();
             tradeModel.Dispose();
             instModel.Dispose();
@@ -121,7 +124,8 @@ namespace Jallazo.BizAdapter
     }
 
     /// <summary>
-    /// 信用回售Presenter
+    /// Presenter for the margin-account putback screen, with the same ownership and disposal rules
+    /// as the cash presenter.
     /// </summary>
     public class CreditBondPutbackPresenter : IDisposable
     {
@@ -130,30 +134,31 @@ namespace Jallazo.BizAdapter
         private PositionModel positionModel;
 
         private ICreditBondPutbackView<CreditBondPutbackPresenter> bondPutbackView;
-
         public CreditBondPutbackPresenter(ICreditBondPutbackView<CreditBondPutbackPresenter> pView)
         {
-            bondPutbackView = pView;
+            this.bondPutbackView = pView;
             instModel = new MvpInstrumentModel();
             positionModel = new PositionModel();
             positionModel.OnMvpCreditPositionUpdated += MPositionModel_OnMvpCreditPositionUpdated;
             tradeModel = new TradeUpdateModel();
             tradeModel.evtCreditOrderUpdated += MTradeModel_evtCreditOrderUpdated;
+
             AppProxyHandler.Instance.RtnManageTrade += Instance_RtnManageTrade;
         }
 
         private void MTradeModel_evtCreditOrderUpdated(AppCreditOrderData data)
         {
-            // Only direction 'u' reaches the view here. Unlike the cash screen, 'x' is not
-            // forwarded.
-            if (data.Direction == 'u')
+            // The credit screen passes on only direction 'u', unlike the cash screen, which also
+            // takes 'x'.
+            if(data.Direction == 'u')
             {
-                this.bondPutbackView?.UpdateOrder(data);
+                bondPutbackView?.UpdateOrder(data);
             }
         }
+
         private void MPositionModel_OnMvpCreditPositionUpdated(bool bUpdateToGui = false)
         {
-            this.bondPutbackView?.UpdatePostion();
+            bondPutbackView?.UpdatePostion();
         }
 
         public List<AppCreditPositionData> GetCreditPostions()
@@ -170,47 +175,48 @@ namespace Jallazo.BizAdapter
         {
             return instModel.GetCreditSecurities();
         }
+        
+
         public List<AppBondPutbackInfo> GetCreditBondPutbackInfoList()
         {
-            List<AppBondPutbackInfo> list = instModel.GetCreditBondPutbackInfoList();
-            foreach (var d in list)
+            List<AppBondPutbackInfo> infos = instModel.GetCreditBondPutbackInfoList();
+            foreach (AppBondPutbackInfo info in infos)
             {
-                // The key is built the same way as on the cash screen, but it is looked up among
-                // credit securities.
-                AppCreditSecurityData inst = instModel.FindCreditSecurity(d.SecurityID + "." + DescriptionHelper.GetEnumFieldDescription((ToraExchangeType)d.ExchangeID));
-                if (inst != null)
+                // The key is built from the credit security list, using the same dot-joined format
+                // as the cash lookup.
+                var secInfo = instModel.FindCreditSecurity(string.Format("{0}.{1}", info.SecurityID, info.ExchangeID.GetEnumFieldDescription<Jallazo.Common4.TTORATstpExchangeIDType>()));
+                if (secInfo != null)
                 {
-                    if (string.IsNullOrEmpty(d.SecurityName))
-                        d.SecurityName = inst?.SecurityName ?? d.SecurityID;
+                    if (string.IsNullOrEmpty(info.SecurityName))
+                    {
+                        info.SecurityName = (secInfo != null) ? secInfo.SecurityName : info.SecurityID;
+                    }
                 }
                 else
-                    d.SecurityName = d.SecurityID;
+                {
+                    info.SecurityName = info.SecurityID;
+                }
             }
-            return list;
+            return infos;
         }
 
         private void Instance_RtnManageTrade(AppResponse rsp)
         {
-            // Every response on the shared singleton reaches this handler. Only CreditTradeExecute
-            // produces a toast, so cash-account execution messages never show on the credit
-            // screen.
-            ManageTradeResponse rspCG = rsp as ManageTradeResponse;
-            switch (rspCG.WorkingFlowType)
+            // A response of another type leaves rep null and throws here.
+            var rep = rsp as ManageTradeResponse;
+            switch(rep.WorkingFlowType)
             {
-                case AppWorkingFlowType.CreditTradeExecute:
-                    this.bondPutbackView?.ShowToast(rsp.ResponseMessage);
-                    break;
-
-                default:
+                case AppWorkingFlowType.AppCreditBondPutbackReq:
+                    bondPutbackView?.ShowToast(rep.ResponseMessage);
                     break;
             }
+            
         }
 
         public void Dispose()
         {
-            // All handlers are removed before the models are disposed, so no update reaches the
-            // view while the models are torn down.
             AppProxyHandler.Instance.RtnManageTrade -= Instance_RtnManageTrade;
+
             positionModel.OnMvpCreditPositionUpdated -= MPositionModel_OnMvpCreditPositionUpdated;
             tradeModel.evtCreditOrderUpdated -= MTradeModel_evtCreditOrderUpdated;
 

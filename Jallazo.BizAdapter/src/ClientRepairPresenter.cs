@@ -1,65 +1,70 @@
-using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
+using Jallazo.Cache.Mvp;
 using System;
-using System.Net.NetworkInformation;
 
 namespace Jallazo.BizAdapter
 {
-    /// <summary>
-    /// 客户端自愈Presenter
-    /// </summary>
     public class ClientRepairPresenter : IDisposable
     {
-        Jallazo.Common.Mvp.IXtraClientRepairView<ClientRepairPresenter> clientRepairView;
+        IXtraClientRepairView<ClientRepairPresenter> clientRepairView;
+
         string configZipDownloadPath;
         string updateZipDownloadPath;
 
-       private string DownloadPath
+        string DownloadPath
         {
             get
             {
-                return AppConfig.Instance.DownloadDll_ServerPath + @"Repair";
+                return AppConfig.Instance.DownloadDll_ServerPath + "Repair";
             }
         }
 
         public ClientRepairPresenter(IXtraClientRepairView<ClientRepairPresenter> pView)
         {
             clientRepairView = pView;
-            configZipDownloadPath = "专业版".Equals(Global.ClientName) ? DownloadPath + "/config.zip" :
-            DownloadPath + "/configNormal.zip";//获取创建zip包保存路径
-            updateZipDownloadPath = DownloadPath + "/update.zip";//获取创建zip包保存路径
+            configZipDownloadPath = "专业版".Equals(Global.ClientName) ? DownloadPath + "/config.zip" : DownloadPath + "/configNormal.zip";
 
-            var updatePath = AppConfig.Instance.Update_ServerPath;
-            if (!string.IsNullOrEmpty(updatePath))
+            updateZipDownloadPath = DownloadPath + "/update.zip";
+            var downPath = AppConfig.Instance.Update_ServerPath;
+            if (!string.IsNullOrEmpty(downPath))
             {
-                if (updatePath.ToLower().Contains("updatetest2")) updateZipDownloadPath = DownloadPath + "/updateTest2.zip";
-                else if (updatePath.ToLower().Contains("updatetest")) updateZipDownloadPath = DownloadPath + "/updateTest.zip";
+                if (downPath.ToLower().Contains("updatetest2"))
+                    updateZipDownloadPath = DownloadPath + "/updateTest2.zip";
+                else if (downPath.ToLower().Contains("updatetest"))
+                    updateZipDownloadPath = DownloadPath + "/updateTest.zip";
             }
-            ((AppProxy)AppProxyHandler.Instance).RspManageLog += new DlgHandleResponse(Instance_RspManageLog);
+            AppProxyHandler.Instance.RspManageLog += new DlgHandleResponse(Instance_RspManageLog);
         }
 
-        private void Instance_RspManageLog(AppResponse rsp)
+        void Instance_RspManageLog(AppResponse rsp)
         {
-            ManageLogResponse mgrsp = rsp as ManageLogResponse;
-            if (mgrsp.workingFlowType != AppWorkingFlowType.DownFlagDllNew2021) return;
-            clientRepairView?.UpdateDownloadBaseData();
+            ManageLogResponse rManageLog = rsp as ManageLogResponse;
+            switch (rManageLog.workingFlowType)
+            {
+                case AppWorkingFlowType.GetBaseData:
+                    {
+                        clientRepairView?.UpdateDownloadBaseData();
+                    }
+                    break;
+            }
         }
 
         /// <summary>
-        /// 下载配置包
+        /// 下载差异配置文档
         /// </summary>
         public void DownloadConfigZip()
         {
-            bool isDownLoadSuccessed = ApiHttpRequest.HttpDownloadZip(configZipDownloadPath, @"Repair/config.zip");
-            if (isDownLoadSuccessed)
+            bool isSuccess = ApiHttpRequest.HttpDownloadZip(configZipDownloadPath, "Repair/config.zip");
+            if (isSuccess)
             {
-                ApiHttpRequest.UnZip(@"Repair/config.zip", "nativ");
+                ApiHttpRequest.UnZip("Repair/config.zip" , "nativ");
             }
-            clientRepairView.UpdateDownloadConfigZip(isDownLoadSuccessed);
+
+            clientRepairView.UpdateDownloadConfigZip(isSuccess);
         }
 
         /// <summary>
@@ -67,31 +72,32 @@ namespace Jallazo.BizAdapter
         /// </summary>
         public void DownloadUpgradeZip()
         {
-            bool isDownLoadSuccessed = ApiHttpRequest.HttpDownloadZip(updateZipDownloadPath, @"Repair/update.zip");
-            if (isDownLoadSuccessed)
+            bool isSuccess = ApiHttpRequest.HttpDownloadZip(updateZipDownloadPath, "Repair/update.zip");
+            if (isSuccess)
             {
-                ApiHttpRequest.UnZip(@"Repair/update.zip", "UP");
+                ApiHttpRequest.UnZip("Repair/update.zip", "UP");
             }
-            clientRepairView.UpdateDownloadUpgradeZip(isDownLoadSuccessed);
+            clientRepairView.UpdateDownloadUpgradeZip(isSuccess);
         }
 
         /// <summary>
-        /// 获取swBase数据
+        /// 校验是否拉取基础数据；
         /// </summary>
+        /// <returns></returns>
         public bool GetSWBaseData()
-        {   
-            SwBaseModel model = new SwBaseModel();
-            var data = model.GetSwBaseData();
-            if (data?.t_instrument!=null && data.t_instrument.Count > 0)
+        {
+            SwBaseModel bRefModel = new SwBaseModel();
+            BaseData bData = bRefModel.GetSwBaseData();
+            if (bData != null && bData.t_instrument != null && bData.t_instrument.Count > 0)
             {
                 return true;
             }
-            else return false;
+            return false;
         }
 
         public void Dispose()
         {
-            ((AppProxy)AppProxyHandler.Instance).RspManageLog -= Instance_RspManageLog;
+            AppProxyHandler.Instance.RspManageLog -= new DlgHandleResponse(Instance_RspManageLog);
         }
     }
 }

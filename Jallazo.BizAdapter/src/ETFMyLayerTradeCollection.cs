@@ -1,8 +1,7 @@
-using Jallazo.Cache.Mvp;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
-using Jallazo.Common.MetaData.App;
 using Jallazo.Common.Mvp;
+using Jallazo.Cache.Mvp;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -12,96 +11,115 @@ using System.Threading;
 namespace Jallazo.BizAdapter
 {
     /// <summary>
-    /// ETF 套利 ， 我的交割单
+    /// 成交数据集合类
     /// </summary>
     public class ETFMyLayerTradeCollection : IDisposable
     {
-
-        #region 声明事件
+        /// <summary>
+        /// 本地订单更新
+        /// </summary>
         public event EventHandler OnMtLayerTradesUpdated;
-        #endregion
-        #region 成员变量
-        ConcurrentDictionary<string, ETFMtLayerTradeData> ml_data = new ConcurrentDictionary<string, ETFMtLayerTradeData>();
-        Thread hndOrders = null;
-        bool isTradeChanged = false;
-        bool shouldStart = true;
-        #endregion
 
+        /// <summary>
+        /// Trade cache keyed like the order cache. Nothing in this class ever adds to it.
+        /// </summary>
+        private ConcurrentDictionary<string, ETFMtLayerTradeData> ml_data =
+    new ConcurrentDictionary<string, ETFMtLayerTradeData>();
 
+        /// <summary>
+        /// 订单线程
+        /// </summary>
+        private System.Threading.Thread hndOrders = null;
 
-        #region 成员方法
+        /// <summary>
+        /// 订单更新标志
+        /// </summary>
+        private bool isTradeChanged = false;
+
+        /// <summary>
+        /// One-shot guard for start, the same as in the order collection.
+        /// </summary>
+        private bool shouldStart = true;
+
+        /// <summary>
+        /// 交易数据
+        /// </summary>
+        private TradeUpdateModel mdl_trade = null;
+
+        /// <summary>
+        /// 合约数据
+        /// </summary>
+        private MvpInstrumentModel mdl_inst = null;
+
+        /// <summary>
+        /// Singleton through Dft. The empty handler keeps OnMtLayerTradesUpdated non-null for run.
+        /// </summary>
         private ETFMyLayerTradeCollection()
         {
-            //仅仅保证只有一个线程监控订单变化。
-            this.OnMtLayerTradesUpdated += ETFMyLayerTradeCollection_OnMtLayerTradesUpdated;
+            OnMtLayerTradesUpdated += ETFMyLayerTradeCollection_OnMtLayerTradesUpdated;
         }
 
         private void ETFMyLayerTradeCollection_OnMtLayerTradesUpdated(object sender, EventArgs e)
         {
-
         }
 
-        TradeUpdateModel mdl_trade = null;
-        MvpInstrumentModel mdl_inst = null;
         /// <summary>
-        /// Any fill update marks the cache for a rebuild on the next poll.
+        /// Only sets the flag. start never subscribes this handler, so only outside callers trigger
+        /// it.
         /// </summary>
         public void Mdl_trade_evtTradeOrderUpdated(AppCommonFillData data)
         {
             isTradeChanged = true;
         }
-        /// <summary>
-        /// Runs once: creates the models, then starts one background polling thread. Later calls do
-        /// nothing.
-        /// </summary>
+
         public void start()
         {
             if (shouldStart)
             {
                 mdl_trade = new TradeUpdateModel();
                 mdl_inst = new MvpInstrumentModel();
-                hndOrders = new Thread(run);
+
+                hndOrders = new System.Threading.Thread(run);
                 hndOrders.IsBackground = true;
                 hndOrders.Start();
+
                 shouldStart = false;
             }
         }
+
         /// <summary>
-        /// Polls once a second. An empty cache while orders exist forces a rebuild, and the update
-        /// event fires after every rebuild.
+        /// isTradeChanged is never reset here. Once set, the loop reruns and raises the event every
+        /// second.
         /// </summary>
         private void run()
         {
             while (true)
             {
-                if (this.ml_data.Count == 0)
+                // ml_data stays empty, so this check runs on every loop.
+                if (ml_data.Count == 0)
                 {
-                    var orders = mdl_trade.GetToraOrders(true).ToArray();
-                    if (orders.Length > 0)
+                    var orders = mdl_trade.GetToraOrders().ToArray();
+                    if (orders.Length != 0)
                     {
                         isTradeChanged = true;
                     }
+
                 }
+
                 if (isTradeChanged)
                 {
-                    // Each rebuild starts from an empty cache, so nothing from an earlier pass is
-                    // kept.
                     ml_data.Clear();
-                    var odrs = mdl_trade.GetToraOrders(true).ToArray();
-                    var ocnt = odrs.Length;
-                    for (int i = 0; i < ocnt; ++i)
+                    var orders = mdl_trade.GetToraOrders().ToArray();
+                    for (int i = 0, iend = orders.Length; i < iend; i++)
                     {
-                        var r = odrs[i];
-                        if (r.SInfo != null && r.SInfo.StartsWith("etfarb"))
+                        AppToraOrderData item = orders[i];
+                        if (item.SInfo != null && item.SInfo.StartsWith("etfarb"))
                         {
                         }
                     }
-
-                    // The constructor's own handler keeps the event non-null, so this raise does
-                    // not throw without outside subscribers.
-                    this.OnMtLayerTradesUpdated(this, EventArgs.Empty);
-                    isTradeChanged = false;
+                    OnMtLayerTradesUpdated(this, EventArgs.Empty);
                 }
+
                 Thread.Sleep(1000);
             }
         }
@@ -110,49 +128,49 @@ namespace Jallazo.BizAdapter
         {
         }
 
-        /// <summary>
-        /// Same key parsing as the order collection, but the fund is always matched on
-        /// "id.exchange" or the bare id, with no LoginApexSys case. "093015" becomes "09:30:15".
-        /// </summary>
         private Tuple<string, string, string, string> hndETFKey(string key)
         {
-            string etfCode = "";
-            string etfName = "";
-            string tradeTime = "";
-            string actionTx = "";
-            var marr = key.Split(new char[] { '#' });
-            if (marr.Length == 4)
+            string code = "";
+            string name = "";
+            string time = "";
+            string ac = "";
+
+            string[] akeys = key.Split('#');
+            if (akeys.Length == 4)
             {
-                etfCode = marr[1];
-                var x = mdl_inst.GetEtfInstruments().Find(it => (it.ETFSecurityID + "." + it.ExchangeStr) == etfCode || it.ETFSecurityID == etfCode);
-                if (x != null)
+                code = akeys[1];
+                var inst = mdl_inst.GetEtfInstruments().Find(x => (x.ETFSecurityID + "." + x.ExchangeStr) == code || x.ETFSecurityID == code);
+                if (inst != null)
                 {
-                    etfCode = x.ETFSecurityID;
-                    etfName = x.ETFSecurityName;
+                    code = inst.ETFSecurityID;
+                    name = inst.ETFSecurityName;
                 }
                 else
                 {
-                    etfName = etfCode;
+                    name = code;
                 }
-                tradeTime = marr[2];
-                if (tradeTime.Length == 6)
+
+                time = akeys[2];
+                if (time.Length == 6)
                 {
-                    tradeTime = tradeTime.Insert(2, ":").Insert(5, ":");
+                    time = time.Insert(2, ":").Insert(5, ":");
                 }
-                if (marr[3] == "a")
+
+                if (akeys[3] == "a")
                 {
-                    actionTx = "补单";
+                    ac = "补单";
                 }
-                else if (marr[3] == "b")
+                else if (akeys[3] == "b")
                 {
-                    actionTx = "买入";
+                    ac = "买入";
                 }
-                else if (marr[3] == "s")
+                else if (akeys[3] == "s")
                 {
-                    actionTx = "卖出";
+                    ac = "卖出";
                 }
             }
-            return Tuple.Create(etfCode, etfName, tradeTime, actionTx);
+
+            return Tuple.Create(code, name, time, ac);
         }
 
         public void Clear()
@@ -160,27 +178,26 @@ namespace Jallazo.BizAdapter
             ml_data.Clear();
         }
 
-        /// <summary>
-        /// The rebuild happens on the next poll, within about a second.
-        /// </summary>
         public void ReLoad()
         {
             isTradeChanged = true;
         }
 
-        readonly public static ETFMyLayerTradeCollection Dft = new ETFMyLayerTradeCollection();
-
+        /// <summary>
+        /// Always returns null, so callers must check for null.
+        /// </summary>
         public List<ETFMtLayerOrderData> GetMtLayerOrders(AppEtfInstrumentData inst = null)
         {
             return null;
         }
 
+        public static readonly ETFMyLayerTradeCollection Dft = new ETFMyLayerTradeCollection();
+
         public void Dispose()
         {
-            // mdl_trade stays null until start runs, hence the null-conditional call.
-            mdl_trade?.Dispose();
-            hndOrders?.Abort();
+            // hndOrders is null if start was never called.
+            if (hndOrders != null)
+                hndOrders.Abort();
         }
-        #endregion
     }
 }

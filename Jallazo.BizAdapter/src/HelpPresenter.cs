@@ -1,8 +1,7 @@
-
 namespace Jallazo.BizAdapter
 {
     /// <summary>
-    /// Has no members, so nothing in this file runs or holds state.
+    /// Presenter for help content; it has no members.
     /// </summary>
     public class HelpPresenter
     {

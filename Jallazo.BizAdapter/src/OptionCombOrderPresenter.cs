@@ -3,52 +3,64 @@ using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
+using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Jallazo.BizAdapter
 {
     /// <summary>
-    /// Shows open option positions paired into combination strategies, and keeps the view's
-    /// combination orders and combination position details current.
+    /// Presenter for the option combination screen: derives candidate two-leg combinations from
+    /// open option positions, and shows combination orders and combination position details.
     /// </summary>
-    public class OptionCombOrderPresenter : System.IDisposable
+    public class OptionCombOrderPresenter : IDisposable
     {
         private IOptionCombOrderView<OptionCombOrderPresenter> combOrderView;
-        private PositionModel positionMdl = null;
-        private TradeUpdateModel tradeMdl = null;
+        PositionModel positionMdl = null;
+        TradeUpdateModel tradeMdl = null;
+
+        /// <summary>
+        /// Strategy filter; 'a' means all strategies, otherwise it is compared with the strategy
+        /// enum value cast to char.
+        /// </summary>
+        char strgFlt = 'a';
+        /// <summary>
+        /// Underlying filter; the literal "全部" disables underlying filtering and must match what
+        /// the view passes in.
+        /// </summary>
+        string undCodeFlt = "全部";
 
         public OptionCombOrderPresenter(IOptionCombOrderView<OptionCombOrderPresenter> view)
         {
-            this.combOrderView = view;
+            combOrderView = view;
 
             positionMdl = new PositionModel();
             positionMdl.OnOptionPositionUpdated += PositionMdl_OnOptionPositionUpdated;
             positionMdl.OnOptionCombPositionDetailUpdated += PositionMdl_OnOptionCombPositionDetailUpdated;
+
             tradeMdl = new TradeUpdateModel();
             tradeMdl.OnOptionCombOrderUpdated += TradeMdl_OnOptionCombOrderUpdated;
         }
 
-        /// <summary>
-        /// A combination order change refreshes the order inputs and also requests combination
-        /// positions again.
-        /// </summary>
+        // 收到组合报单回报
         private void TradeMdl_OnOptionCombOrderUpdated(object sender, TradeUpdateEventArgs e)
         {
+            // Each combination order report refreshes the order list and then asks again for
+            // combination positions, since the order may have changed them.
             updateCombOrderInputs();
             qryCombPositions();
         }
 
+        // 收到组合持仓回报
         private void PositionMdl_OnOptionCombPositionDetailUpdated(bool bUpdateToGui = false)
         {
             updateCombPositions();
         }
 
+        // 收到期权持仓回报
         private void PositionMdl_OnOptionPositionUpdated(bool bUpdateToGui = false)
         {
             calcCombinations();
         }
-
 
         public void LoadIni()
         {
@@ -58,11 +70,9 @@ namespace Jallazo.BizAdapter
         }
 
         /// <summary>
-        /// 'a' means every strategy and "全部" means every underlying. The strategy filter is
-        /// compared with the char value of TTORATstpSPCombinationStrategyType.
+        /// Changing either filter rebuilds the whole candidate list from the cached positions; no
+        /// new query is sent.
         /// </summary>
-        private char strgFlt = 'a';
-        private string undCodeFlt = "全部";
         public void UpdateFilter(char strg, string undCode)
         {
             strgFlt = strg;
@@ -71,183 +81,193 @@ namespace Jallazo.BizAdapter
         }
 
         /// <summary>
-        /// Only positions that pass IsSpecPosition with Position &gt; 0 are paired. With none, the
-        /// method returns before UpdatePositions, so the view keeps its previous list.
+        /// Pairs open option legs into candidate combinations in the fixed strategy order; a pair
+        /// used by an earlier strategy is removed and never reused.
         /// </summary>
         private void calcCombinations()
         {
-            var posts = new List<AppOptionPositionData>();
+            List<AppOptionPositionData> positionDatas = new List<AppOptionPositionData>();
 
-            var strgCombs = new TTORATstpSPCombinationStrategyType[]
-            {
-                TTORATstpSPCombinationStrategyType.LongCallSpreads,
-                TTORATstpSPCombinationStrategyType.ShortPutSpreads,
-                TTORATstpSPCombinationStrategyType.LongPutSpreads,
-                TTORATstpSPCombinationStrategyType.ShortCallSpreads,
-                TTORATstpSPCombinationStrategyType.StraddleStrategy,
-                TTORATstpSPCombinationStrategyType.StrangleStrategy,
+            TTORATstpSPCombinationStrategyType[] strategyTypes = {
+                TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_CallBullSpread,
+                TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_PutBearSpread,
+                TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_PutBullSpread,
+                TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_CallBearSpread,
+                TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_BuyStraddle,
+                TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_BuyStrangle,
             };
 
-            var lAllOptPosts = positionMdl.GetOptionPositions().FindAll(x => x.IsSpecPosition() && x.Position > 0);
-            if (lAllOptPosts.Count <= 0)
-                return;
-
-            // Every ordered pair of distinct positions is listed, so n positions give n*(n-1)
-            // pairs (4 give 12). Order matters because validateComb gives leg1 and leg2 different
-            // roles.
-            var legPerms = new List<System.Tuple<AppOptionPositionData, AppOptionPositionData>>();
-            lAllOptPosts.ForEach(x =>
+            // 所有专属期权合约（非套利合约）持有仓位大于0必然是已开仓合约
+            List<AppOptionPositionData> optPosts = positionMdl.GetOptionPositions().FindAll(x => x.IsSpecPosition() && x.Position > 0);
+            // With no open legs the view is given an empty list.
+            if (optPosts.Count == 0)
             {
-                lAllOptPosts.ForEach(y =>
+                combOrderView.UpdatePositions(positionDatas);
+                return;
+            }
+
+            // 先形成开仓的无序期权腿序列
+            List<Tuple<AppOptionPositionData, AppOptionPositionData>> perms = new List<Tuple<AppOptionPositionData, AppOptionPositionData>>();
+            // Builds every ordered pair of distinct legs, so n legs give n*(n-1) pairs (3 legs
+            // give 6); both orders are kept because validateComb checks leg1 and leg2 in different
+            // roles.
+            optPosts.ForEach(x =>
+            {
+                optPosts.ForEach(y =>
                 {
-                    if (y.PrimaryKey != x.PrimaryKey)
-                        legPerms.Add(System.Tuple.Create(x, y));
+                    if (y.PrimaryKey != x.PrimaryKey) perms.Add(Tuple.Create(x, y));
                 });
             });
 
-            // One counter runs across all strategies and the long-call rows, so the two rows of a
-            // pair share an id and no id repeats within one run.
-            var combID = 0;
-            for (var ci = 0; ci < strgCombs.Length; ci++)
+            // 如果可以组成组合腿持仓信息，那么输出组合腿和原始开仓单腿的持仓信息（已开仓）
+            int combID = 0;
+            for (int i = 0; i < strategyTypes.Length; i++)
             {
-                // Strategies are tried in the array's order, and a matched pair is removed, so an
-                // earlier strategy claims the pair first.
-                if (strgFlt != 'a' && strgFlt != (char)strgCombs[ci])
-                    continue;
+                TTORATstpSPCombinationStrategyType strategyType = strategyTypes[i];
 
-                // Walks backwards so that RemoveAt(pi) only shifts pairs already visited. Only the
-                // matched ordered pair is removed, so the same position can still appear in other
-                // pairs.
-                for (var pi = legPerms.Count - 1; pi >= 0; pi--)
+                if (strgFlt != 'a' && strgFlt != (char)strategyType) continue;
+
+                // Walks backwards so RemoveAt(x) does not shift the pairs still to be visited.
+                for (int x = perms.Count - 1; x >= 0; x--)
                 {
-                    System.Tuple<AppOptionPositionData, AppOptionPositionData> leg2Combs = legPerms[pi];
-                    if( this.validateComb(leg2Combs.Item1, leg2Combs.Item2, strgCombs[ci]))
+                    var perm = perms[x];
+                    if (validateComb(perm.Item1, perm.Item2, strategyType))
                     {
-                        // The underlying filter runs after validation. A pair skipped here stays
-                        // in legPerms for later strategies.
-                        if (undCodeFlt != "全部" && undCodeFlt != leg2Combs.Item1.undSecurity.UnderlyingSecurityID)
-                            continue;
+                        // The underlying filter is applied after validation, so a filtered-out
+                        // match stays in perms and can still match a later strategy.
+                        if (undCodeFlt != "全部" && undCodeFlt != perm.Item1.undSecurity.UnderlyingSecurityID) continue;
 
-                        combID++;
-                        posts.Add(leg2Combs.Item1.ToCombPosition(combID, strgCombs[ci]));
-                        posts.Add(leg2Combs.Item2.ToCombPosition(combID, strgCombs[ci]));
+                        // Both legs of one match share the same combID so the view can group them.
+                        ++combID;
+                        positionDatas.Add(perm.Item1.ToCombPosition(combID, strategyType));
+                        positionDatas.Add(perm.Item2.ToCombPosition(combID, strategyType));
 
-                        legPerms.RemoveAt(pi);
+                        // Only the pair is removed; the same leg can still appear in other pairs
+                        // and be reported in more than one combination.
+                        perms.RemoveAt(x);
                     }
                 }
-
             }
 
-            //Long Calls(单边持有看涨期权)
-            if (strgFlt == 'a' || strgFlt == (char)TTORATstpSPCombinationStrategyType.LongCalls)
-                lAllOptPosts.FindAll(x => x.IsCallPosition() && !x.IsLongPosition()).ForEach(x =>
-                {
-                    // Each single position gets its own id. The pre-increment keeps it after the
-                    // last pair id.
-                    if (undCodeFlt == "全部" || undCodeFlt == x.undSecurity.UnderlyingSecurityID)
-                        posts.Add(x.ToCombPosition(++combID, TTORATstpSPCombinationStrategyType.LongCalls));
-                });
+            // 计算卖出看涨无保护持有仓位
+            if (strgFlt == 'a' || strgFlt == '7')
+            optPosts.FindAll(x => x.IsCallPosition() && !x.IsLongPosition()).ForEach(x => {
 
-            combOrderView.UpdatePositions(posts);
+                // return here only skips this position inside the ForEach lambda.
+                if (undCodeFlt != "全部" && undCodeFlt != x.undSecurity.UnderlyingSecurityID) return;
+
+                // Every short call is also listed on its own with strategy Unknown, even if it
+                // already appears in a combination above.
+                positionDatas.Add(x.ToCombPosition(++combID, TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_Unknown));
+            });
+
+            combOrderView.UpdatePositions(positionDatas);
         }
 
         /// <summary>
-        /// Both legs need the same underlying and expiry date. In the four spreads leg1 is long and
-        /// leg2 short. In straddle and strangle both legs are short, leg1 a call and leg2 a put.
-        /// Straddle needs equal strikes; strangle needs the call strike above the put strike. Any
-        /// other strategy returns false.
+        /// Returns true only when leg1 and leg2, in that order, fit the given strategy; both must
+        /// share underlying and expiry.
         /// </summary>
         private bool validateComb(AppOptionPositionData leg1, AppOptionPositionData leg2, TTORATstpSPCombinationStrategyType strategyType)
         {
-            if (leg1.undSecurity.UnderlyingSecurityID != leg2.undSecurity.UnderlyingSecurityID || leg1.undSecurity.ExpireDate != leg2.undSecurity.ExpireDate)
+            // 同期权标的的同一个月份合约
+            if (leg1.undSecurity.UnderlyingSecurityID != leg2.undSecurity.UnderlyingSecurityID || leg1.undSecurity.ExpireDate != leg2.undSecurity.ExpireDate) 
                 return false;
 
+            // Spreads need leg1 long and leg2 short; straddle and strangle need both legs short
+            // with leg1 the call and leg2 the put.
             switch (strategyType)
             {
-                case TTORATstpSPCombinationStrategyType.LongCallSpreads://看涨时间差期权-牛市价差期权策略:向上倾斜看涨时间差期权
-                    if (leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && leg2.IsCallPosition() && leg1.undSecurity.StrikePrice < leg2.undSecurity.StrikePrice)
-                    {
+                case TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_CallBullSpread:
+                    // 买入看涨期权牛市跨式期权组合
+                    if (leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && leg2.IsCallPosition() && leg1.undSecurity.StrikePrice < leg2.undSecurity.StrikePrice) {
                         return true;
                     }
                     break;
-                case TTORATstpSPCombinationStrategyType.ShortPutSpreads://做空看跌时间差期权-牛市价差期权策略:向上倾斜看跌时间差期权
-                    if (leg1.IsLongPosition() && !leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice > leg2.undSecurity.StrikePrice)
-                    {
+
+                case TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_PutBearSpread:
+                    // 买入看跌期权熊市跨式期权组合
+                    if (leg1.IsLongPosition() && !leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice > leg2.undSecurity.StrikePrice) {
                         return true;
                     }
                     break;
-                case TTORATstpSPCombinationStrategyType.LongPutSpreads://持有看跌时间差期权-熊市价差期权策略:向下倾斜看跌时间差期权
-                    if (leg1.IsLongPosition() && !leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice < leg2.undSecurity.StrikePrice)
-                    {
+
+                case TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_PutBullSpread:
+                    //     买入看跌期权牛市跨式期权组合
+                    if (leg1.IsLongPosition() && !leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice < leg2.undSecurity.StrikePrice) {
                         return true;
                     }
                     break;
-                case TTORATstpSPCombinationStrategyType.ShortCallSpreads://做空看涨时间差期权-熊市价差期权策略:向下倾斜看涨时间差期权
-                    if (leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && leg2.IsCallPosition() && leg1.undSecurity.StrikePrice > leg2.undSecurity.StrikePrice)
-                    {
+
+                case TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_CallBearSpread:
+                    //     买入看涨期权熊市跨式期权组合
+                    if (leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && leg2.IsCallPosition() && leg1.undSecurity.StrikePrice > leg2.undSecurity.StrikePrice) {
                         return true;
                     }
                     break;
-                case TTORATstpSPCombinationStrategyType.StraddleStrategy://跨式期权策略
-                    if (!leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice == leg2.undSecurity.StrikePrice)
-                    {
+
+                case TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_BuyStraddle:
+                    //     买入跨式组合
+                    if (!leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice == leg2.undSecurity.StrikePrice) {
                         return true;
                     }
                     break;
-                case TTORATstpSPCombinationStrategyType.StrangleStrategy:// 勒式期权策略
-                    if (!leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice > leg2.undSecurity.StrikePrice)
-                    {
+
+                case TTORATstpSPCombinationStrategyType.TORA_TSTP_SPC_BuyStrangle:
+                    //     买入宽跨式组合
+                    if (!leg1.IsLongPosition() && leg1.IsCallPosition() && !leg2.IsLongPosition() && !leg2.IsCallPosition() && leg1.undSecurity.StrikePrice > leg2.undSecurity.StrikePrice) {
                         return true;
                     }
-                    break;
-                default:
                     break;
             }
+
             return false;
         }
 
-
+        // 发出查询持仓请求（包含组合持仓）
         private void qryCombPositions()
         {
-            var lRequest = new ManageQueryPositionRequest(AppWorkingFlowType.FLOW_MANAGE_QUERY_POSITION_OPT_COMBINATION);
-            AppProxyHandler.Instance.ManageQueryPosition(lRequest);
+            // 发出查询组合持仓
+            ManageQueryPositionRequest req_cmb = new ManageQueryPositionRequest(AppWorkingFlowType.WF_QRY_OPTIONSTRATEGY_POSITION);
+            // The result arrives through the position model event and is drawn by
+            // updateCombPositions.
+            AppProxyHandler.Instance.ManageQueryPosition(req_cmb);
         }
 
-        /// <summary>
-        /// A null or empty list leaves the view's combination details unchanged.
-        /// </summary>
+        // 刷新组合持仓信息UI
         private void updateCombPositions()
         {
-            var data = this.positionMdl.GetOptionCombPositionDetails();
-            if (data != null && data.Count > 0)
+            List<AppOptionCombPositionDetailData> details = positionMdl.GetOptionCombPositionDetails();
+            // A null detail list leaves the view showing the previous details.
+            if (details != null)
             {
-                this.combOrderView.UpdateCombPositionDetails(data);
+                combOrderView.UpdateCombPositionDetails(details);
             }
         }
 
-        /// <summary>
-        /// A null or empty list leaves the view's order inputs unchanged.
-        /// </summary>
+        // 刷新组合报单信息UI
+        // 发报单组合指令给BizService，经过报单调度[StrategyOrderHandler]成交回报后，委托，成交回报被[TradeUpdateModel]接收，并缓存，并触发组合报单状态回报事件，组合界面更新。
         private void updateCombOrderInputs()
         {
-            var data = this.tradeMdl.GetOptionCombOrders();
-            if (data != null && data.Count > 0)
+            List<AppOptionCombOrderData> orders = tradeMdl.GetOptionCombOrders();
+            // A null or empty order list leaves the view showing the previous orders.
+            if (orders != null && orders.Count > 0)
             {
-                this.combOrderView.UpdateCombOrderInputs(data);
+                combOrderView.UpdateCombOrderInputs(orders);
             }
         }
 
         /// <summary>
-        /// Handlers are detached before each model is disposed, so no event reaches this presenter
-        /// afterwards.
+        /// Unsubscribes before disposing each model so no handler runs on a disposed model.
         /// </summary>
         public void Dispose()
         {
-            this.positionMdl.OnOptionPositionUpdated -= PositionMdl_OnOptionPositionUpdated;
-            this.positionMdl.OnOptionCombPositionDetailUpdated -= PositionMdl_OnOptionCombPositionDetailUpdated;
-            this.positionMdl.Dispose();
-            this.tradeMdl.OnOptionCombOrderUpdated -= TradeMdl_OnOptionCombOrderUpdated;
-            this.tradeMdl.Dispose();
+            positionMdl.OnOptionPositionUpdated -= PositionMdl_OnOptionPositionUpdated;
+            positionMdl.OnOptionCombPositionDetailUpdated -= PositionMdl_OnOptionCombPositionDetailUpdated;
+            positionMdl.Dispose();
+
+            tradeMdl.OnOptionCombOrderUpdated -= TradeMdl_OnOptionCombOrderUpdated;
+            tradeMdl.Dispose();
         }
     }
 }

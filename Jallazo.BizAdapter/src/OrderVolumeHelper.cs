@@ -2,28 +2,28 @@ using System.Collections.Generic;
 
 namespace Jallazo.BizAdapter
 {
+    /// <summary>
+    /// 拆大单 规则;
+    /// </summary>
     public class OrderVolumeHelper
     {
-        /// <summary>
-        /// 填报手数拆分
-        /// </summary>
-        /// <param name="OrderVolume"></param>
-        /// <param name="maxOrderVolume"></param>
-        /// <returns></returns>
         public static List<int> GetCDVolume(int OrderVolume, int maxOrderVolume)
         {
-            List<int> mList = new List<int>();
-            int yScount = OrderVolume / maxOrderVolume;
-            int ymod = OrderVolume % maxOrderVolume;
-            for (int i = 0; i < yScount; i++)
+            List<int> OrlerVolumeList = new List<int>();
+            int maxV = OrderVolume / maxOrderVolume;
+            int v = OrderVolume % maxOrderVolume;
+
+            for (int i = 0; i < maxV; i++)
             {
-                mList.Add(maxOrderVolume);
+                OrlerVolumeList.Add(maxOrderVolume);
             }
-            if (ymod > 0)
+            if (v > 0)
             {
-                mList.Add(ymod);
+                OrlerVolumeList.Add(v);
             }
-            return mList;
+            return OrlerVolumeList;
         }
     }
+
+
 }

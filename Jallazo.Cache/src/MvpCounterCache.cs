@@ -1,12 +1,12 @@
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
+using Jallazo.Common.MetaData;
+using Jallazo.Common;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// Holds the latest counter snapshot for each account type. A logout clears only the snapshot
-    /// of the type that logged out.
+    /// Holds the latest counter snapshot per account type; a write replaces the previous snapshot
+    /// rather than merging into it.
     /// </summary>
     public class MvpCounterCache : IWriteCounter
     {
@@ -19,27 +19,35 @@ namespace Jallazo.Cache
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
         }
 
+        /// <summary>
+        /// Only the logged-out account's counter is dropped, so a stock logout leaves the margin
+        /// counter in place and vice versa.
+        /// </summary>
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
-            if (e.LogoutedAccountType == AppAssetType.Stock)
+            if (e.LogoutedAccountType == AppAssetType.StockAsset)
+            {
                 StockCounter = null;
-            else if (e.LogoutedAccountType == AppAssetType.CD)
+            } else if (e.LogoutedAccountType == AppAssetType.CreditAsset)
+            {
                 CreditCounter = null;
+            }
         }
 
         /// <summary>
-        /// Replaces the stored snapshot for Stock or CD. Any other asset type is ignored.
+        /// Types other than stock or margin fall through the switch and are ignored without error.
         /// </summary>
         public void WrietCounterData(AppCounterData data, AppAssetType type)
         {
             switch (type)
             {
-                case AppAssetType.Stock:
+                case AppAssetType.StockAsset:
                     StockCounter = data;
-                    return;
-                case AppAssetType.CD:
+                    break;
+
+                case AppAssetType.CreditAsset:
                     CreditCounter = data;
-                    return;
+                    break;
             }
         }
     }

@@ -1,16 +1,16 @@
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using System;
 using System.Collections.Concurrent;
+using Jallazo.Common.MetaData;
 using System.Collections.Generic;
+using Jallazo.Common;
 using System.Linq;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// Append-only in-memory store of trade-right and error logs. A log written on its own is
-    /// stored first and then passed to subscribers.
+    /// Logs are kept in bags, so reads return them in no guaranteed order and nothing is removed by
+    /// ClearCache.
     /// </summary>
     public class MvpTradeLogCache : IWriteTradeLogModel, IMvpTradeLogModel, ICacheClearer
     {
@@ -30,8 +30,13 @@ namespace Jallazo.Cache
 
         public void ClearCache()
         {
+
         }
 
+
+        /// <summary>
+        /// Returns a snapshot copy; later writes do not appear in a list already handed out.
+        /// </summary>
         public List<TradeRightLog> GetTradeRightLogs()
         {
             return tradeRightLogs.ToList();
@@ -40,13 +45,15 @@ namespace Jallazo.Cache
         public void WriteTradeRightLog(TradeRightLog log)
         {
             tradeRightLogs.Add(log);
-            // Raised after Add, so a handler that calls GetTradeRightLogs already sees this log.
             OnTradeRightLogUpdated?.Invoke(log);
         }
 
+        /// <summary>
+        /// Bulk load raises no update event, unlike the single-item write; views must pull the list
+        /// themselves.
+        /// </summary>
         public void WriteTradeRightLogs(List<TradeRightLog> logs)
         {
-            // Bulk load adds each log without raising OnTradeRightLogUpdated.
             logs.ForEach(x => tradeRightLogs.Add(x));
         }
 
@@ -56,16 +63,21 @@ namespace Jallazo.Cache
             OnErrorTradeLogUpdated?.Invoke(log);
         }
 
+        /// <summary>
+        /// Only error logs whose ErrorDate equals today's local date as yyyyMMdd are returned, e.g.
+        /// "20240105"; older entries stay stored but hidden.
+        /// </summary>
         public List<ErrorTradeLog> GetErrorTradeLogs()
         {
-            // Only errors whose ErrorDate equals today's local date in yyyyMMdd form are returned.
-            // Older entries stay in the bag.
             return errorTradeLogs.Where(x => x.ErrorDate == DateTime.Now.ToString("yyyyMMdd")).ToList();
         }
 
+        /// <summary>
+        /// Swaps in a new bag instead of clearing; a writer holding the old reference may add to
+        /// the discarded bag.
+        /// </summary>
         public void ClearErrorTradeLogs()
         {
-            // Swaps in a new bag instead of clearing the old one.
             errorTradeLogs = new ConcurrentBag<ErrorTradeLog>();
         }
     }

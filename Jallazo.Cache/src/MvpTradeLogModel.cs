@@ -1,14 +1,14 @@
-using Jallazo.Cache.Mvp;
-using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using System;
+using Jallazo.Cache.Mvp;
 using System.Collections.Generic;
+using Jallazo.Common.MetaData;
+using System;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// View-side wrapper that re-raises events from the shared MvpTradeLogCache. Call Dispose,
-    /// because until then the cache's events keep this instance alive.
+    /// Thin view-facing wrapper that relays the shared cache's events; call Dispose or the cache
+    /// keeps this model alive through its handlers.
     /// </summary>
     public class MvpTradeLogModel : IMvpTradeLogModel, IDisposable
     {
@@ -20,8 +20,7 @@ namespace Jallazo.Cache
 
         public MvpTradeLogModel()
         {
-            // The as cast yields null if the factory returns another type, and the next line then
-            // throws NullReferenceException.
+            // Throws at the next line if the factory entry is missing or not an MvpTradeLogCache.
             cache = AppCacheFactory.GetCacheInstance("MvpTradeLogCache") as MvpTradeLogCache;
             cache.OnTradeRightLogUpdated += Cache_OnTradeRightLogUpdated;
             cache.OnErrorTradeLogUpdated += Cache_OnErrorTradeLogUpdated;
@@ -52,6 +51,10 @@ namespace Jallazo.Cache
             cache.ClearErrorTradeLogs();
         }
 
+        /// <summary>
+        /// Unsubscribes the same handler instances added in the constructor, which is what lets the
+        /// cache release this model.
+        /// </summary>
         public void Dispose()
         {
             cache.OnTradeRightLogUpdated -= Cache_OnTradeRightLogUpdated;

@@ -1,21 +1,20 @@
-using Jallazo.Cache.Mvp;
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
-using Jallazo.Common.Mvp;
 using System;
 using System.Collections.Concurrent;
+using Jallazo.Common;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.MetaData;
 using System.Collections.Generic;
+using Jallazo.Cache.Mvp;
 using System.Linq;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// Stock conditional orders keyed by PrmKey, plus pending operations keyed by request seqId
+    /// Stock conditional orders; pending operations are held in tmpSkCondOrders by sequence id
     /// until their response arrives.
     /// </summary>
     public class S09Cache : IS09Model, IWriteS09Model
     {
-
         public event EventHandler<S09ModelEventArgs> SkStockCondOrderChanged;
 
         public event EventHandler<S09ModelEventArgs> SkStockCondOrderOprtFailed;
@@ -28,107 +27,125 @@ namespace Jallazo.Cache
 
         public S09Cache()
         {
-            securityModel = new MvpInstrumentModel();
+            this.securityModel = new MvpInstrumentModel();
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
         }
 
+        /// <summary>
+        /// Clears both stored orders and pending operations, so responses arriving after logout
+        /// find nothing and raise no event.
+        /// </summary>
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
-            if (e.LogoutedAccountType == AppAssetType.Stock)
-                DoClearCache();
+            if (e.LogoutedAccountType == AppAssetType.StockAsset)
+                this.DoClearCache();
         }
 
         private void DoClearCache()
         {
-            tmpSkCondOrders.Clear();
-            stockSkCondOrders.Clear();
+            this.tmpSkCondOrders.Clear();
+            this.stockSkCondOrders.Clear();
         }
 
         public void WriteS09CondOrder(S09CondOrderData data, bool isLast)
         {
-            if (data == null) return;
+            if (data is null) { return; }
             AssignSecurityName(data);
-            stockSkCondOrders[data.PrmKey] = data;
-            var args = new S09ModelEventArgs { condOrderData = data, operationType = SKOperationType.eChangeSKUserDef };
-            // The order is always cached. In single-node mode, only orders from the current stock
-            // node raise the event.
-            if (Global.IsSTKMultiNode || data.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId)
-                SkStockCondOrderChanged?.Invoke(null, args);
+            this.stockSkCondOrders[data.PrmKey] = data;
+            var eventArgs = new S09ModelEventArgs
+            {
+                condOrderData = data,
+                operationType = SKOperationType.Set
+            };
+            // All orders are stored, but events fire only for orders of the currently selected
+            // stock node.
+            if(data.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId)
+                SkStockCondOrderChanged?.Invoke(null, eventArgs);
         }
 
         private void AssignSecurityName(S09CondOrderData data)
         {
-            var instrumentData = securityModel.FindSecurity(data.szSecurityID + "." + data.sEngExchangeID);
-            if (instrumentData != null)
+            var security = securityModel.FindSecurity($"{data.szSecurityID}.{data.sEngExchangeID}");
+            if (!(security is null))
             {
-                data.szSecurityName = instrumentData.SecurityName;
-                data.PriceTick = (double)instrumentData.PriceTick;
-                data.PreClosePrice = instrumentData.PreClosePrice;
+                data.szSecurityName = security.SecurityName;
+                data.PriceTick = (double)security.PriceTick;
+                data.PreClosePrice = security.PreClosePrice;
             }
             else
             {
                 data.szSecurityName = data.szSecurityID;
             }
-		}
-
-		/// <summary>
-		/// Records which order a request concerns, so the response, which carries only seqId, can
-		/// be matched. optType is not stored, because the response brings its own.
-		/// </summary>
-		public void WriteS09CondOrderOprtSeqId( S09CondOrderData data, SKOperationType optType, int seqId)
-        {
-            tmpSkCondOrders[seqId] = data;
         }
 
         /// <summary>
-        /// The pending entry is removed on every response, success or failure. An unknown seqId
-        /// raises nothing.
+        /// Must be called before the request is sent, otherwise its response cannot be matched to
+        /// the order.
+        /// </summary>
+        public void WriteS09CondOrderOprtSeqId(S09CondOrderData data, SKOperationType optType, int seqId)
+        {
+            this.tmpSkCondOrders[seqId] = data;
+        }
+
+        /// <summary>
+        /// The pending entry is removed on both outcomes; a response with an unknown seqId does
+        /// nothing.
         /// </summary>
         public void WriteS09CondOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            if (success) {
-                handleCondOrderOprtRsp(seqId, optType);
+            if (success)
+            {
+                this.handleCondOrderOprtRsp(seqId, optType);
             }
             else
             {
-                if (tmpSkCondOrders.TryGetValue(seqId, out S09CondOrderData data))
+                if (this.tmpSkCondOrders.TryGetValue(seqId, out var data))
                 {
-                    var args = new S09ModelEventArgs { condOrderData = data, errMsg = errMsg };
-                    if (Global.IsSTKMultiNode || data.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId)
-                        SkStockCondOrderOprtFailed?.Invoke(this, args);
+                    var s09EventArgs = new S09ModelEventArgs
+                    {
+                        condOrderData = data,
+                        errMsg = errMsg
+                    };
+                    if(data.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId)
+                        this.SkStockCondOrderOprtFailed?.Invoke(this, s09EventArgs);
                 }
             }
-            tmpSkCondOrders.TryRemove(seqId, out S09CondOrderData tmp);
+            this.tmpSkCondOrders.TryRemove(seqId, out S09CondOrderData _);
         }
 
+        /// <summary>
+        /// Only deletes change the cache here; other successful operations wait for the order push
+        /// to update the entry.
+        /// </summary>
         private void handleCondOrderOprtRsp(int seqID, SKOperationType operationType)
         {
-            if (tmpSkCondOrders.TryGetValue(seqID, out S09CondOrderData data))
+            if (this.tmpSkCondOrders.TryGetValue(seqID, out var data))
             {
-                // On success only a cancel changes the cache. Other operations leave it as is.
-                if (operationType == SKOperationType.eCancelSKOrder)
+                if (operationType == SKOperationType.Del)
                 {
-                    // The event fires only if the order was still cached.
-                    if (stockSkCondOrders.TryRemove(data.PrmKey, out S09CondOrderData tmp))
+                    // The event fires only if the order was actually present, so a duplicate
+                    // delete response raises nothing.
+                    if (this.stockSkCondOrders.TryRemove(data.PrmKey, out var _))
                     {
-                        S09ModelEventArgs args = new S09ModelEventArgs { condOrderData = data, operationType = SKOperationType.eCancelSKOrder };
-                        if (Global.IsSTKMultiNode || data.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId)
-                            SkStockCondOrderChanged?.Invoke(null, args);
+                        var s09EventArgs = new S09ModelEventArgs
+                        {
+                            condOrderData = data,
+                            operationType = SKOperationType.Del
+                        };
+                        if (data.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId)
+                            this.SkStockCondOrderChanged?.Invoke(null, s09EventArgs);
                     }
                 }
             }
         }
 
+        /// <summary>
+        /// Filtered by current stock node and logged-in stock user.
+        /// </summary>
         public List<S09CondOrderData> GetCurSkCondOrders()
         {
-            // In multi-node mode, returns the user's orders from every node. Otherwise returns
-            // only those from the current stock node.
-            if (Global.IsSTKMultiNode)
-            {
-                return stockSkCondOrders.Values.Where(x => x.szUserID == Global.LoginedStockUserIdAll).ToList();
-            }
-            else
-            return stockSkCondOrders.Values.Where(x => x.ServerId == MtpNodeManger.Dft.CurSTKNode.nodeId&&x.szUserID== Global.LoginedStockUserIdAll).ToList();
+            var condOrders = this.stockSkCondOrders.Values.Where(x => x.ServerId== MtpNodeManger.Dft.CurSTKNode.nodeId && x.szUserID == Global.LoginedStockUserIdAll).ToList();
+            return condOrders;
         }
     }
 }

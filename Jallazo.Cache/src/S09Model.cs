@@ -7,8 +7,8 @@ using System.Collections.Generic;
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// Per-view wrapper over the shared S09Cache that re-raises its events with the cache's sender.
-    /// Call Dispose to detach from the cache.
+    /// View-facing wrapper that relays the shared S09Cache events; call Dispose to detach from the
+    /// cache.
     /// </summary>
     public class S09Model : IS09Model
     {
@@ -20,8 +20,8 @@ namespace Jallazo.Cache
 
         public S09Model()
         {
-            // The as cast yields null if the factory returns another type, and the next line then
-            // throws NullReferenceException.
+            // A missing or wrongly typed factory entry yields null and fails on the following
+            // line.
             cache = AppCacheFactory.GetCacheInstance("S09Cache") as S09Cache;
             cache.SkStockCondOrderChanged += Cache_SkStockCondOrderChanged;
             cache.SkStockCondOrderOprtFailed += Cache_SkStockCondOrderOprtFailed;
@@ -42,10 +42,14 @@ namespace Jallazo.Cache
             return cache.GetCurSkCondOrders();
         }
 
+        /// <summary>
+        /// Removes the handlers added in the constructor so the shared cache no longer references
+        /// this model.
+        /// </summary>
         public void Dispose()
         {
-            cache.SkStockCondOrderChanged-= Cache_SkStockCondOrderChanged;
-            cache.SkStockCondOrderOprtFailed-= Cache_SkStockCondOrderOprtFailed;
+            cache.SkStockCondOrderChanged -= Cache_SkStockCondOrderChanged;
+            cache.SkStockCondOrderOprtFailed -= Cache_SkStockCondOrderOprtFailed;
         }
-	}
+    }
 }

@@ -1,20 +1,20 @@
-using Jallazo.Cache.Mvp;
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
-using Jallazo.Common.Mvp;
 using System;
 using System.Collections.Concurrent;
+using Jallazo.Common;
+using Jallazo.Common.Mvp;
+using Jallazo.Common.MetaData;
 using System.Collections.Generic;
+using Jallazo.Cache.Mvp;
 using System.Linq;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// Credit counterpart of S09Cache. Cleared only on CD logout.
+    /// Margin conditional orders, kept the same way as the stock cache but cleared on margin
+    /// logout.
     /// </summary>
     public class S10Cache : IS10Model, IWriteS10Model
     {
-
         public event EventHandler<S10ModelEventArgs> SkCreditCondOrderChanged;
 
         public event EventHandler<S10ModelEventArgs> SkCreditCondOrderOprtFailed;
@@ -27,106 +27,117 @@ namespace Jallazo.Cache
 
         public S10Cache()
         {
-            securityModel = new MvpInstrumentModel();
+            this.securityModel = new MvpInstrumentModel();
             AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
-		}
+        }
 
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
-            if (e.LogoutedAccountType == AppAssetType.CD)
-                DoClearCache();
-		}
+            if (e.LogoutedAccountType == AppAssetType.CreditAsset)
+                this.DoClearCache();
+        }
 
         private void DoClearCache()
         {
-            tmpSkCondOrders.Clear();
-            creditSkCondOrders.Clear();
+            this.tmpSkCondOrders.Clear();
+            this.creditSkCondOrders.Clear();
         }
 
         public void WriteS10CondOrder(S10CondOrderData data, bool isLast)
         {
-            if (data == null) return;
+            if (data is null) { return; }
             AssignSecurityName(data);
-            creditSkCondOrders[data.PrmKey] = data;
-            var args = new S10ModelEventArgs { condOrderData = data, operationType = SKOperationType.eChangeSKUserDef };
-            // The order is always cached. In single-node mode, only orders from the current credit
-            // node raise the event.
-            if (Global.IsCRTMultiNode||data.ServerId== MtpNodeManger.Dft.CurCRTNodeId)
-                SkCreditCondOrderChanged?.Invoke(null, args);
+            this.creditSkCondOrders[data.PrmKey] = data;
+            var eventArgs = new S10ModelEventArgs
+            {
+                condOrderData = data,
+                operationType = SKOperationType.Set
+            };
+            // The change event is compared with CurCRTNodeId, while delete and list filtering use
+            // CurCRTNode.nodeId.
+            if(data.ServerId == MtpNodeManger.Dft.CurCRTNodeId)
+            SkCreditCondOrderChanged?.Invoke(null, eventArgs);
         }
 
         private void AssignSecurityName(S10CondOrderData data)
         {
-            // Looked up among credit securities. With no match, the ID stands in for the name, and
-            // PriceTick and PreClosePrice keep their prior values.
-            var instrumentData = securityModel.FindCreditSecurity(data.szSecurityID + "." + data.sExchangeID);
-            if (instrumentData != null)
+            var security = securityModel.FindCreditSecurity($"{data.szSecurityID}.{data.sExchangeID}");
+            if (!(security is null))
             {
-                data.szSecurityName = instrumentData.SecurityName;
-                data.PriceTick = instrumentData.PriceTick;
-                data.PreClosePrice = instrumentData.PreClosePrice;
+                data.szSecurityName = security.SecurityName;
+                data.PriceTick = security.PriceTick;
+                data.PreClosePrice = security.PreClosePrice;
             }
             else
             {
                 data.szSecurityName = data.szSecurityID;
             }
-		}
-
-		/// <summary>
-		/// Pairs a request seqId with its order so the response can be matched. optType is not
-		/// stored.
-		/// </summary>
-		public void WriteS10CondOrderOprtSeqId(S10CondOrderData data, SKOperationType optType, int seqId)
-        {
-            tmpSkCondOrders[seqId] = data;
         }
 
         /// <summary>
-        /// The pending entry is removed on every response. Unlike the stock cache, failures are
-        /// raised without a node check.
+        /// Must be recorded before sending, so the response can find the order by seqId.
+        /// </summary>
+        public void WriteS10CondOrderOprtSeqId(S10CondOrderData data, SKOperationType optType, int seqId)
+        {
+            this.tmpSkCondOrders[seqId] = data;
+        }
+
+        /// <summary>
+        /// The pending entry is removed on both success and failure; the failure event here is
+        /// raised regardless of node.
         /// </summary>
         public void WriteS10CondOrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
             if (success)
             {
-                handleCondOrderOprtRsp(seqId, optType);
+                this.handleCondOrderOprtRsp(seqId, optType);
             }
             else
             {
-                if (tmpSkCondOrders.TryGetValue(seqId, out S10CondOrderData data))
+                if (this.tmpSkCondOrders.TryGetValue(seqId, out var data))
                 {
-                    var args = new S10ModelEventArgs { condOrderData = data, errMsg = errMsg };
-                    SkCreditCondOrderOprtFailed?.Invoke(this, args);
+                    var s10EventArgs = new S10ModelEventArgs
+                    {
+                        condOrderData = data,
+                        errMsg = errMsg
+                    };
+                    this.SkCreditCondOrderOprtFailed?.Invoke(this, s10EventArgs);
                 }
             }
-            tmpSkCondOrders.TryRemove(seqId, out S10CondOrderData tmp);
+            this.tmpSkCondOrders.TryRemove(seqId, out S10CondOrderData _);
         }
 
+        /// <summary>
+        /// Only a successful delete removes the stored order, and only an actual removal raises the
+        /// event.
+        /// </summary>
         private void handleCondOrderOprtRsp(int seqID, SKOperationType operationType)
         {
-            if (tmpSkCondOrders.TryGetValue(seqID, out S10CondOrderData data))
+            if (this.tmpSkCondOrders.TryGetValue(seqID, out var data))
             {
-                // On success only a cancel changes the cache.
-                if (operationType == SKOperationType.eCancelSKOrder)
+                if (operationType == SKOperationType.Del)
                 {
-                    // The event fires only if the order was still cached.
-                    if (creditSkCondOrders.TryRemove(data.PrmKey, out S10CondOrderData tmp))
+                    if (this.creditSkCondOrders.TryRemove(data.PrmKey, out var _))
                     {
-                        S10ModelEventArgs args = new S10ModelEventArgs { condOrderData = data, operationType = SKOperationType.eCancelSKOrder };
-                        if (Global.IsCRTMultiNode || data.ServerId == MtpNodeManger.Dft.CurCRTNode.nodeId)
-                            SkCreditCondOrderChanged?.Invoke(null, args);
+                        var s10EventArgs = new S10ModelEventArgs
+                        {
+                            condOrderData = data,
+                            operationType = SKOperationType.Del
+                        };
+                        if(data.ServerId == MtpNodeManger.Dft.CurCRTNode.nodeId)
+                        SkCreditCondOrderChanged?.Invoke(null, s10EventArgs);
                     }
                 }
             }
         }
 
+        /// <summary>
+        /// Filtered by current margin node and logged-in margin user.
+        /// </summary>
         public List<S10CondOrderData> GetCurSkCondOrders()
         {
-            // In multi-node mode, returns the credit user's orders from every node. Otherwise
-            // returns only those from the current credit node.
-            if (Global.IsCRTMultiNode) return creditSkCondOrders.Values.Where(x=>x.szUserID== Global.LoginedCreditUserIdAll).ToList();
-            else
-                return creditSkCondOrders.Values.Where(x => x.ServerId == MtpNodeManger.Dft.CurCRTNode.nodeId && x.szUserID == Global.LoginedCreditUserIdAll).ToList();
+            var condOrders = this.creditSkCondOrders.Values.Where(x => x.ServerId == MtpNodeManger.Dft.CurCRTNode.nodeId && x.szUserID == Global.LoginedCreditUserIdAll).ToList();
+            return condOrders;
         }
     }
 }

@@ -1,14 +1,16 @@
-using Jallazo.Cache.Mvp;
+using System;
+using System.Collections.Generic;
+
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
-using System;
-using System.Collections.Generic;
+using Jallazo.Cache.Mvp;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// S10的用户自定义数据提供者
+    /// Screen-facing wrapper over the shared S10Cache, re-raising credit conditional order changes
+    /// and failures.
     /// </summary>
     public class S10Model : IS10Model, IDisposable
     {
@@ -19,8 +21,7 @@ namespace Jallazo.Cache
 
         public S10Model()
         {
-            // The factory must return an S10Cache; otherwise cache is null and the next line
-            // throws.
+            // A failed cast leaves cache null and makes the subscriptions throw.
             cache = AppCacheFactory.GetCacheInstance("S10Cache") as S10Cache;
             cache.SkCreditCondOrderChanged += Cache_SkCreditCondOrderChanged;
             cache.SkCreditCondOrderOprtFailed += Cache_SkCreditCondOrderOprtFailed;
@@ -42,7 +43,7 @@ namespace Jallazo.Cache
         }
 
         /// <summary>
-        /// Unhooks from the cache so that it stops holding and calling this model.
+        /// Unsubscribes so the shared cache stops holding this instance.
         /// </summary>
         public void Dispose()
         {

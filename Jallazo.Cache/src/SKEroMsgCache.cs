@@ -1,84 +1,85 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using Jallazo.Common.MetaData;
 using Jallazo.Common;
+using System.Collections.Concurrent;
 using Jallazo.Common.Mvp;
+using Jallazo.Common.MetaData;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// Strategy error messages keyed by StrategyId. A newer message for the same strategy replaces
-    /// the older one.
+    /// Strategy error messages keyed by strategy ID; a later message for the same strategy replaces
+    /// the earlier one.
     /// </summary>
-    public class SKEroMsgCache : IWriteSKErroMsgModel, ISKErroMsgModel
+    public class SKEroMsgCache :IWriteSKErroMsgModel, ISKErroMsgModel
     {
-        #region --- events ---
-        public event EventHandler<SKErroMsgUpdateModelEventArgs> SKErroMsgDataChanged;
-
-        #endregion
-
-        private readonly ConcurrentDictionary<string, SKErroMsgData> SKErroMsgSrc = new ConcurrentDictionary<string, SKErroMsgData>();
-
-        #region --- ctor ---
+        private readonly ConcurrentDictionary<string, SKErroMsgData> SKErroMsgSrc
+            = new ConcurrentDictionary<string, SKErroMsgData>();
 
         public SKEroMsgCache()
         {
-            AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnAccountLogouted += new EventHandler<AccountLogoutedEventArgs>(Default_OnAccountLogouted);
         }
 
-        private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
+        void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
-            // Every logout reaches here, and each account type clears only its own function types.
             DoClearCache(e.LogoutedAccountType);
         }
 
+        /// <summary>
+        /// Removes only the messages of the account type that logged out: S21 and S22 for stock,
+        /// S23 for credit. Any other type leaves the list empty and removes nothing.
+        /// </summary>
         private void DoClearCache(AppAssetType type)
         {
-            var matched = new List<SKErroMsgData>();
+            List<SKErroMsgData> lstData= new List<SKErroMsgData>();
 
-            if (type == AppAssetType.NtfStand)
+            if (type==AppAssetType.STK)
             {
-                // A cash logout removes HsSmOrder and HsSmZqOrder messages. A credit logout
-                // removes HsSmCredit messages. Any other type removes nothing.
-                matched = SKErroMsgSrc.Values.ToList().FindAll(x => x.FunType == AppOrderFuncType.HsSmOrder || x.FunType == AppOrderFuncType.HsSmZqOrder);
+                // The values are copied into a list first, so the dictionary is not changed while
+                // it is being read.
+                lstData = SKErroMsgSrc.Values.ToList().FindAll(x => x.FunType == AppOrderFuncType.S21||x.FunType==AppOrderFuncType.S22);
             }
-            else if (type == AppAssetType.NtfCredit)
+            else if(type == AppAssetType.CRDT)
             {
-                matched = SKErroMsgSrc.Values.ToList().FindAll(x => x.FunType == AppOrderFuncType.HsSmCredit);
+                lstData = SKErroMsgSrc.Values.ToList().FindAll(x => x.FunType == AppOrderFuncType.S23);
             }
-            int count = matched.Count;
-            for (int i = count - 1; i >= 0; i--)
+
+            int count = lstData.Count;
+            for (int i = count - 1; i >= 0; i--) 
             {
-                SKErroMsgData data;
-                // Removal is by StrategyId, so messages of other function types stay.
-                SKErroMsgSrc.TryRemove(matched[i].StrategyId, out data);
+                SKErroMsgData tmpData;
+                SKErroMsgSrc.TryRemove(lstData[i].StrategyId, out tmpData);
             }
         }
-        /// <summary>
-        /// 获取服务错误数据
-        /// </summary>
-        /// <returns></returns>
+
         public List<SKErroMsgData> GetSKErroMsgList()
         {
             return SKErroMsgSrc.Values.ToList();
         }
-        #endregion
 
+        /// <summary>
+        /// Records with a null or empty strategy ID are dropped without any event, because the
+        /// strategy ID is the key.
+        /// </summary>
         public void WriteSKErroMsg(SKErroMsgData data)
         {
-            // A null message or one without a StrategyId is dropped without an event.
             if (data != null && !string.IsNullOrEmpty(data.StrategyId))
             {
                 SKErroMsgSrc[data.StrategyId] = data;
-                SKErroMsgUpdateModelEventArgs message = new SKErroMsgUpdateModelEventArgs()
+
+                SKErroMsgUpdateModelEventArgs em = new SKErroMsgUpdateModelEventArgs
                 {
                     SKErroMsgData = data
                 };
-                SKErroMsgDataChanged?.Invoke(null, message);
+                SKErroMsgDataChanged?.Invoke(null, em);
             }
         }
-    }
 
+        #region ISKErroMsgModel
+
+        public event EventHandler<SKErroMsgUpdateModelEventArgs> SKErroMsgDataChanged;
+        #endregion
+    }
 }

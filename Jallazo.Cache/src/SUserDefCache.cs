@@ -1,18 +1,18 @@
-using Jallazo.Cache.Mvp;
-using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using Jallazo.Common;
 using System.Linq;
 using System.Threading.Tasks;
+using Jallazo.Cache.Mvp;
 
 namespace Jallazo.Cache
 {
     /// <summary>
-    /// Caches stock single and combined conditional orders and credit combined conditional orders,
-    /// each keyed by PrmKey. Also turns operation responses into change or failure events.
+    /// Stores conditional and combined conditional orders keyed by PrmKey; a write with an existing
+    /// key replaces the entry.
     /// </summary>
     public class SUserDefCache : IWriteSUserDefMsgModel, IUserDefMsgModel
     {
@@ -26,6 +26,8 @@ namespace Jallazo.Cache
 
         private MvpInstrumentModel securityModel = null;
 
+        private Task qryMsgTask = null;
+
         private readonly ConcurrentDictionary<string, S09CondOrderData> stockSkCondOrders = new ConcurrentDictionary<string, S09CondOrderData>();
 
         private readonly ConcurrentDictionary<string, AppCombCondOrderData> stockCombCondOrders = new ConcurrentDictionary<string, AppCombCondOrderData>();
@@ -34,8 +36,6 @@ namespace Jallazo.Cache
 
         private readonly ConcurrentDictionary<string, bool> qryMsgStatus = new ConcurrentDictionary<string, bool>();
 
-        private Task qryMsgTask;
-
         public SUserDefCache()
         {
             securityModel = new MvpInstrumentModel();
@@ -43,118 +43,139 @@ namespace Jallazo.Cache
         }
 
         /// <summary>
-        /// A stock logout clears both stock dictionaries. A CD logout clears only the credit
-        /// combined orders.
+        /// A stock logout clears stock conditional and stock combined orders; a margin logout
+        /// clears only the margin combined orders.
         /// </summary>
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
-            if (e.LogoutedAccountType == AppAssetType.Stock)
+            if (e.LogoutedAccountType == AppAssetType.StockAsset)
             {
                 DoClearCache();
-            }
-            else if (e.LogoutedAccountType == AppAssetType.CD)
-            {
+            } else if (e.LogoutedAccountType == AppAssetType.CreditAsset) {
                 creditCombCondOrders.Clear();
             }
         }
 
+        /// <summary>
+        /// The seqId is looked up in the global map to recover which order family the response
+        /// belongs to; unmapped ids default to "skcondition", which has no success branch below.
+        /// </summary>
         public void WriteSkUserDefMsgOprtRsp(string id, int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            // Used when seqId has no recorded entry. It matches neither case below, so a
-            // successful response under it changes nothing.
-            var key = "skcondition";
+            string key = "skcondition";
             if (Global.StUserDefineMsgMap.ContainsKey(seqId))
             {
                 key = Global.StUserDefineMsgMap[seqId];
-                // Each seqId mapping is used once, so a repeated response for the same seqId falls
-                // back to the default key.
-                Global.StUserDefineMsgMap.TryRemove(seqId, out string tmp);
+                // The mapping is removed once used, so a repeated response with the same seqId
+                // falls back to the default key.
+                Global.StUserDefineMsgMap.TryRemove(seqId, out string _);
             }
 
-            // Failures are reported for every key, including the default, and leave the cache
-            // unchanged.
+            // Failures raise the same failed event whatever the key, carrying the key so listeners
+            // can tell families apart.
             if (!success)
             {
-                var args = new SKUserDefMsgModelEventArgs { key = key, errMsg = errMsg, operationType = optType };
+                var args = new SKUserDefMsgModelEventArgs()
+                {
+                    key = key,
+                    errMsg = errMsg,
+                    operationType = optType
+                };
                 SkStockCondOrderOprtFailed?.Invoke(this, args);
-                return;
-            }
-            switch (key)
+            } else
             {
-                case "stkcomb":
-                    if (optType == SKOperationType.eCancelSKOrder)
-                    {
-                        // If the order was not cached, orderData is null and the event still fires
-                        // carrying null.
-                        stockCombCondOrders.TryRemove(id, out AppCombCondOrderData orderData);
-                        var args = new SKUserDefMsgModelEventArgs { combCondOrderData = orderData, operationType = SKOperationType.eCancelSKOrder };
-                        SkStockCombCondOrderChanged?.Invoke(null, args);
-                    }
-                    else
-                    {
-                        // Other successful operations are not patched into the cache here. A
-                        // re-query of stock combined orders is queued instead.
-                        Global.AddQryExternalSystemParam(new AppQryExternalSystemParam
+                switch (key)
+                {
+                    case "stkcomb":
+                        if (optType == SKOperationType.Del)
                         {
-                            AssetType = AppAssetType.Stock,
-                            Func = QryExternalSystemFunc.QrySKCombCondOrders,
-                            isNeedQry = true
-                        });
-                    }
-                    break;
-                case "crtcomb":
-                    if (optType == SKOperationType.eCancelSKOrder)
-                    {
-                        // Same as the stock branch, for credit combined orders.
-                        creditCombCondOrders.TryRemove(id, out var orderData);
-                        var args = new SKUserDefMsgModelEventArgs { combCondOrderData = orderData, operationType = SKOperationType.eCancelSKOrder };
-                        SkCreditCombCondOrderChanged?.Invoke(null, args);
-                    }
-                    else
-                    {
-                        Global.AddQryExternalSystemParam(new AppQryExternalSystemParam
+                            // A delete that finds no entry still raises the event, with null order
+                            // data.
+                            stockCombCondOrders.TryRemove(id, out AppCombCondOrderData data);
+                            var args = new SKUserDefMsgModelEventArgs()
+                            {
+                                combCondOrderData = data,
+                                operationType = SKOperationType.Del
+                            };
+                            SkStockCombCondOrderChanged?.Invoke(null, args);
+                        } else
                         {
-                            AssetType = AppAssetType.CD,
-                            Func = QryExternalSystemFunc.QryCrtCombCondOrders,
-                            isNeedQry = true
-                        });
-                    }
-                    break;
+                            // Adds and edits are not applied locally; a fresh query of the
+                            // external system is requested and its results arrive through the
+                            // write methods.
+                            Global.AddQryExternalSystemParam(new AppQryExternalSystemParam
+                            {
+                                AssetType = AppAssetType.StockAsset,
+                                Func = QryExternalSystemFunc.QryStkComb,
+                                isNeedQry = true
+                            });
+                        }
+                        break;
+                    case "crtcomb":
+                        if (optType == SKOperationType.Del)
+                        {
+                            creditCombCondOrders.TryRemove(id, out AppCombCondOrderData data);
+                            var args = new SKUserDefMsgModelEventArgs()
+                            {
+                                combCondOrderData = data,
+                                operationType = SKOperationType.Del
+                            };
+                            SkCreditCombCondOrderChanged?.Invoke(null, args);
+                        } else
+                        {
+                            Global.AddQryExternalSystemParam(new AppQryExternalSystemParam
+                            {
+                                AssetType = AppAssetType.CreditAsset,
+                                Func = QryExternalSystemFunc.QryCrtComb,
+                                isNeedQry = true
+                            });
+                        }
+                        break;
+                }
             }
         }
 
         private void DoClearCache()
         {
-            stockSkCondOrders.Clear();
-            stockCombCondOrders.Clear();
+            this.stockSkCondOrders.Clear();
+            this.stockCombCondOrders.Clear();
         }
 
-        public void WriteS09CondOrder(S09CondOrderData data,string key, bool isLast)
+        /// <summary>
+        /// The key argument is not used; the entry is stored under data.PrmKey.
+        /// </summary>
+        public void WriteS09CondOrder(S09CondOrderData data, string key, bool isLast)
         {
-            if (data == null) return;
+            if (data is null) { return; }
+            // Names are filled before storing so the stored entry and the event carry the same
+            // data.
             AssignSecurityName(data);
-            // A later write with the same PrmKey replaces the earlier one.
-            stockSkCondOrders[data.PrmKey] = data;
-            var args = new SKUserDefMsgModelEventArgs { condOrderData = data, operationType = SKOperationType.eChangeSKUserDef };
-            // A batch of N writes raises one event, and that event carries only the last item.
+            this.stockSkCondOrders[data.PrmKey] = data;
+            SKUserDefMsgModelEventArgs eventArgs = new SKUserDefMsgModelEventArgs
+            {
+                condOrderData = data,
+                operationType = SKOperationType.Set
+            };
+            // Every row is stored, but the change event fires only for the last row of a batch,
+            // carrying just that row.
             if (isLast)
             {
-                SkStockCondOrderChanged?.Invoke(null, args);
+                SkStockCondOrderChanged?.Invoke(null, eventArgs);
             }
         }
 
         /// <summary>
-        /// The lookup key is the security ID and exchange joined by a dot. With no match, the ID
-        /// stands in for the name, and PriceTick and PreClosePrice keep their prior values.
+        /// Falls back to the security ID as the name when the instrument is unknown; tick and
+        /// previous close are then left unchanged.
         /// </summary>
         private void AssignSecurityName(S09CondOrderData data)
         {
-            var instrumentData = securityModel.FindSecurity(data.szSecurityID + "." + data.sEngExchangeID);
-            if (instrumentData != null)
+            AppInstrumentData security = securityModel.FindSecurity($"{data.szSecurityID}.{data.sEngExchangeID}");
+            if (!(security is null))
             {
-                data.szSecurityName = instrumentData.SecurityName;
-                data.PriceTick = (double)instrumentData.PriceTick;
-                data.PreClosePrice = instrumentData.PreClosePrice;
+                data.szSecurityName = security.SecurityName;
+                data.PriceTick = (double)security.PriceTick;
+                data.PreClosePrice = security.PreClosePrice;
             }
             else
             {
@@ -164,39 +185,44 @@ namespace Jallazo.Cache
 
         public List<S09CondOrderData> GetCurSkCondOrders()
         {
-            return stockSkCondOrders.Values.ToList();
+            List<S09CondOrderData> list = this.stockSkCondOrders.Values.ToList();
+            return list;
         }
 
         public void WriteStkCombCondOrder(AppCombCondOrderData data, bool isLast)
         {
-            if (data == null) return;
+            if (data is null) { return; }
             AssignSecurityName(data);
-            // An incoming running status does not overwrite a stored order already flagged
-            // ShouldRemove.
+            // If the stored order is already marked for removal and the incoming copy reports
+            // running, the stored status is kept so a stale update cannot revive it.
             if (stockCombCondOrders.ContainsKey(data.PrmKey) && stockCombCondOrders[data.PrmKey].ShouldRemove() && data.IsRunning())
             {
                 data.Status = stockCombCondOrders[data.PrmKey].Status;
             }
-            // Must run before the overwrite below, which makes the stored instance passed to
-            // UpdateCondValue unreachable.
+            // Condition values are merged from the previous entry before it is overwritten; this
+            // must precede the assignment below.
             if (stockCombCondOrders.ContainsKey(data.PrmKey))
             {
                 data.UpdateCondValue(stockCombCondOrders[data.PrmKey]);
             }
             stockCombCondOrders[data.PrmKey] = data;
-            var args = new SKUserDefMsgModelEventArgs { combCondOrderData = data, operationType = SKOperationType.eChangeSKUserDef };
+            SKUserDefMsgModelEventArgs eventArgs = new SKUserDefMsgModelEventArgs
+            {
+                combCondOrderData = data,
+                operationType = SKOperationType.Set
+            };
             if (isLast)
             {
-                SkStockCombCondOrderChanged?.Invoke(null, args);
+                SkStockCombCondOrderChanged?.Invoke(null, eventArgs);
             }
         }
 
         private void AssignSecurityName(AppCombCondOrderData data)
         {
-            var instrumentData = securityModel.FindSecurity(data.SecurityID + "." + data.ExchangeIDStr);
-            if (instrumentData != null)
+            AppInstrumentData security = securityModel.FindSecurity($"{data.SecurityID}.{data.ExchangeIDStr}");
+            if (!(security is null))
             {
-                data.SecurityName = instrumentData.SecurityName;
+                data.SecurityName = security.SecurityName;
             }
             else
             {
@@ -204,20 +230,23 @@ namespace Jallazo.Cache
             }
         }
 
+        /// <summary>
+        /// Uses the global trading date, or today's local date when that is null or empty, and
+        /// keeps only the logged-in stock user's orders.
+        /// </summary>
         public List<AppCombCondOrderData> GetCurStkCombCondOrders()
         {
-            // Falls back to today's local date when no trading date is set. Returns only orders
-            // inserted on that date by the logged-in stock user. Orders from other dates stay
-            // cached.
-            var tradingDate = string.IsNullOrEmpty(Global.TradingDate) ? DateTime.Now.ToString("yyyyMMdd") : Global.TradingDate;
-            return stockCombCondOrders.Values.ToList().FindAll(x => x.InsertDate == tradingDate && x.UserId == Global.LoginedStockUserIdAll);
+            string tradingDate = string.IsNullOrEmpty(Global.TradingDate) ? DateTime.Now.ToString("yyyyMMdd") : Global.TradingDate;
+            var list = stockCombCondOrders.Values.ToList<AppCombCondOrderData>().FindAll(x => x.InsertDate == tradingDate && x.UserId == Global.LoginedStockUserIdAll);
+            return list;
         }
 
         public void WriteCrtCombCondOrder(AppCombCondOrderData data, bool isLast)
         {
-            if (data == null) return;
+            if (data is null) { return; }
+            // Margin orders are named from the credit security list, not the stock instrument
+            // list.
             AssignCreditSecurityName(data);
-            // Same status and condition carry-over as for stock combined orders.
             if (creditCombCondOrders.ContainsKey(data.PrmKey) && creditCombCondOrders[data.PrmKey].ShouldRemove() && data.IsRunning())
             {
                 data.Status = creditCombCondOrders[data.PrmKey].Status;
@@ -227,20 +256,23 @@ namespace Jallazo.Cache
                 data.UpdateCondValue(creditCombCondOrders[data.PrmKey]);
             }
             creditCombCondOrders[data.PrmKey] = data;
-            var args = new SKUserDefMsgModelEventArgs { combCondOrderData = data, operationType = SKOperationType.eChangeSKUserDef };
+            SKUserDefMsgModelEventArgs eventArgs = new SKUserDefMsgModelEventArgs
+            {
+                combCondOrderData = data,
+                operationType = SKOperationType.Set
+            };
             if (isLast)
             {
-                SkCreditCombCondOrderChanged?.Invoke(null, args);
+                SkCreditCombCondOrderChanged?.Invoke(null, eventArgs);
             }
         }
 
         private void AssignCreditSecurityName(AppCombCondOrderData data)
         {
-            // Looked up among credit securities, not ordinary ones.
-            var instrumentData = securityModel.FindCreditSecurity(data.SecurityID + "." + data.ExchangeIDStr);
-            if (instrumentData != null)
+            AppCreditSecurityData security = securityModel.FindCreditSecurity($"{data.SecurityID}.{data.ExchangeIDStr}");
+            if (!(security is null))
             {
-                data.SecurityName = instrumentData.SecurityName;
+                data.SecurityName = security.SecurityName;
             }
             else
             {
@@ -248,11 +280,14 @@ namespace Jallazo.Cache
             }
         }
 
+        /// <summary>
+        /// Same date and user filter as the stock list, but against the logged-in margin user.
+        /// </summary>
         public List<AppCombCondOrderData> GetCurCrtCombCondOrders()
         {
-            var tradingDate = string.IsNullOrEmpty(Global.TradingDate) ? DateTime.Now.ToString("yyyyMMdd") : Global.TradingDate;
-            // Same date rule as the stock list, filtered by the logged-in credit user.
-            return creditCombCondOrders.Values.ToList().FindAll(x => x.InsertDate == tradingDate && x.UserId == Global.LoginedCreditUserIdAll);
+            string tradingDate = string.IsNullOrEmpty(Global.TradingDate) ? DateTime.Now.ToString("yyyyMMdd") : Global.TradingDate;
+            var list = creditCombCondOrders.Values.ToList<AppCombCondOrderData>().FindAll(x => x.InsertDate == tradingDate && x.UserId == Global.LoginedCreditUserIdAll);
+            return list;
         }
     }
 }

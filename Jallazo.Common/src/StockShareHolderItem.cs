@@ -1,39 +1,45 @@
 namespace Jallazo.Common
 {
+    /// <summary>
+    /// 股票账户持有人/股东帐号信息
+    /// </summary>
     public class StockShareHolderItem
     {
         /// <summary>
-        /// 节点Id
+        /// 交易节点ID
         /// </summary>
         public string NodeID;
         /// <summary>
-        /// 投资者Id
+        /// 投资者账户
         /// </summary>
         public string InvestorID;
         /// <summary>
-        /// 交易所市场
+        /// 交易市场：沪市 = 'G',深市 = 'H'
         /// </summary>
         public char ExchangeID;
         /// <summary>
-        /// 股东号
+        /// 股东账户
         /// </summary>
         public string ShareholderID;
-        public AppAssetType AssetType;
+
         /// <summary>
-        /// Key is node, investor and exchange only. Records differing just in ShareholderID or
-        /// AssetType share one key.
+        /// 资产单元
+        /// </summary>
+        public AppAssetType AssetType;
+
+        /// <summary>
+        /// 索引
         /// </summary>
         public string PrmKey
         {
             get
             {
+                // The key omits ShareholderID and AssetType, so items differing only in those
+                // share a key, e.g. "N1.I1.G".
                 return $"{NodeID}.{InvestorID}.{ExchangeID}";
             }
         }
 
-        /// <summary>
-        /// Dot-joined, so fields containing dots make the text ambiguous.
-        /// </summary>
         public override string ToString()
         {
             return $"{AssetType}.{NodeID}.{InvestorID}.{ExchangeID}.{ShareholderID}";

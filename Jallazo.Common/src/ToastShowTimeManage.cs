@@ -3,25 +3,28 @@ using System.Timers;
 
 namespace Jallazo.Common
 {
-    public class ToastShowTimeManage
-    {
+	/// <summary>
+	/// Keeps order-response pop-ups off until ten seconds after an order. Callers clear ResposeShow
+	/// before calling.
+	/// </summary>
+	public class ToastShowTimeManage
+	{
+		public static bool ResposeShow;
 
-        public static bool ResposeShow;
-        /// <summary>
-        ///  设置弹出提示器
-        /// </summary>
-        public static void SetResponseShow()
-        {
-            // Each call starts a one-shot 10-second timer that only ever sets the flag to true.
-            System.Timers.Timer t = new Timer();
-            t.Elapsed += (a, b) =>
-            {
-                ResposeShow = true;
-            };
-            t.AutoReset = false;//不循环执行
-            TimeSpan span = System.TimeSpan.FromSeconds(10);
-            t.Interval = (int)span.TotalMilliseconds;
-            t.Start();
-        }
-    }
+		public static void SetResponseShow()
+		{
+			// The timer is never disposed. Each order starts its own timer, so the first timer to
+			// fire turns pop-ups back on.
+			Timer timer = new Timer();
+			timer.Elapsed += (a, b) =>
+			{
+				//下单后10s，开放弹窗提示
+				ResposeShow = true;
+			};
+			// Fires once.
+			timer.AutoReset = false;
+			timer.Interval = TimeSpan.FromSeconds(10).TotalMilliseconds;
+			timer.Start();
+		}
+	}
 }

@@ -1,67 +1,74 @@
 using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;
+
 using System.IO;
+
 
 namespace Jallazo.Common
 {
-
-    // 用户自己自定义的配置；
+    //帐户页面设置：持仓资产详情显示/隐藏
+    //保存相关的读取，存储全局静态对象
     public sealed class UserCustomConifgHelper
     {
+        private List<UserCustomConifg> allUserCustomConfig = new List<UserCustomConifg>();
         public event EventHandler<UserCustomUpdatedEventArgs> OnUserCustomConfigUpdated;
-        List<UserCustomConifg> allUserCustomConfig = new List<UserCustomConifg>();
 
         UserCustomConifgHelper()
         {
             LoadUserCustomConifg();
         }
-
         public void LoadUserCustomConifg()
         {
-            if (File.Exists("nativ\\userCustomConfig.json"))
+            if (!File.Exists(Path.GetFullPath(@"nativ\userCustomConfig.json")))
             {
-                var lst = JsonConfigHelper.ReadConfig<List<UserCustomConifg>>("nativ\\userCustomConfig.json");
-                if (lst!=null)
-                {
-                    allUserCustomConfig = lst;
-                }
+                return;
+            }
+            var list = JsonConfigHelper.ReadConfig<List<UserCustomConifg>>(@"nativ\userCustomConfig.json");
+            if (list != null)
+            {
+                this.allUserCustomConfig = list;
             }
         }
-       
-        public UserCustomConifg GetUserCustomConifg(AppAssetType assetType,string userId)
+
+        public UserCustomConifg GetUserCustomConifg(AppAssetType assetType, string userId)
         {
-            var cfg = allUserCustomConfig.Find(x => x.AssetType == assetType && x.UserId == userId);
-            if(cfg == null)
+
+            UserCustomConifg config = allUserCustomConfig.Find(x => x.AssetType == assetType && x.UserId == userId);
+            if (config == null)
             {
-                cfg = new UserCustomConifg();
-                cfg.AssetType = assetType;
-                cfg.UserId = userId;
-                allUserCustomConfig.Add(cfg);
+                config = new UserCustomConifg();
+                config.AssetType = assetType;
+                config.UserId = userId;
+                allUserCustomConfig.Add(config);
             }
-            return cfg;
+            return config;
         }
         public void SaveUserCustomConifg(UserCustomConifg pUserConfig)
         {
             if (pUserConfig.UserId != null)
             {
-                JsonConfigHelper.WriteConfig<List<UserCustomConifg>>(allUserCustomConfig, "nativ\\userCustomConfig.json");
+                JsonConfigHelper.WriteConfig(allUserCustomConfig, @"nativ\userCustomConfig.json");
             }
-            OnUserCustomConfigUpdated?.Invoke(null, new UserCustomUpdatedEventArgs { assetType = pUserConfig.AssetType, userConfig = pUserConfig });
+            if (OnUserCustomConfigUpdated != null)
+            {
+                OnUserCustomConfigUpdated(null, new UserCustomUpdatedEventArgs() { assetType = pUserConfig.AssetType, userConfig = pUserConfig });
+            }
         }
-
         public static readonly UserCustomConifgHelper Instance = new UserCustomConifgHelper();
+
     }
 
-    // 账户资产类别，用户自定义配置；
     public class UserCustomConifg
     {
         public string UserId { get; set; }
         public AppAssetType AssetType { get; set; }
+        /// <summary>
+        /// 是否显示持仓资产详情
+        /// </summary>
         public bool IsShowAssetDetail { get; set; } = true;
     }
-
-    public class UserCustomUpdatedEventArgs:EventArgs
+    public class UserCustomUpdatedEventArgs : EventArgs
     {
         public AppAssetType assetType;
         public UserCustomConifg userConfig;

@@ -13,6 +13,8 @@ namespace Jallazo.Credit
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -332,8 +334,6 @@ namespace Jallazo.Credit
             this.gridColumn2.FieldName = "ServerId";
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Width = 66;
-            this.gridColumn2.Visible = true;
-            this.gridColumn2.VisibleIndex = 8;
             // 
             // Root
             // 
@@ -657,6 +657,7 @@ namespace Jallazo.Credit
             // 
             this.xinguMyPage.Caption = "我的申购";
             this.xinguMyPage.Controls.Add(this.myIPOTabPanel);
+            this.xinguMyPage.Controls.Add(this.lblMyIPOQuota);
             this.xinguMyPage.Name = "xinguMyPage";
             this.xinguMyPage.Size = new System.Drawing.Size(556, 417);
             // 
@@ -728,7 +729,7 @@ namespace Jallazo.Credit
             this.colSecurityName1.FieldName = "SecurityName";
             this.colSecurityName1.Name = "colSecurityName1";
             this.colSecurityName1.Visible = true;
-            this.colSecurityName1.VisibleIndex = 0;
+            this.colSecurityName1.VisibleIndex = 1;
             // 
             // colSecurityID2
             // 
@@ -736,7 +737,7 @@ namespace Jallazo.Credit
             this.colSecurityID2.FieldName = "SecurityID";
             this.colSecurityID2.Name = "colSecurityID2";
             this.colSecurityID2.Visible = true;
-            this.colSecurityID2.VisibleIndex = 1;
+            this.colSecurityID2.VisibleIndex = 2;
             // 
             // colDay
             // 
@@ -744,7 +745,7 @@ namespace Jallazo.Credit
             this.colDay.FieldName = "Day";
             this.colDay.Name = "colDay";
             this.colDay.Visible = true;
-            this.colDay.VisibleIndex = 2;
+            this.colDay.VisibleIndex = 3;
             // 
             // colVolume
             // 
@@ -752,7 +753,7 @@ namespace Jallazo.Credit
             this.colVolume.FieldName = "Volume";
             this.colVolume.Name = "colVolume";
             this.colVolume.Visible = true;
-            this.colVolume.VisibleIndex = 3;
+            this.colVolume.VisibleIndex = 4;
             // 
             // colBeginNumberID
             // 
@@ -760,7 +761,7 @@ namespace Jallazo.Credit
             this.colBeginNumberID.FieldName = "BeginNumberID";
             this.colBeginNumberID.Name = "colBeginNumberID";
             this.colBeginNumberID.Visible = true;
-            this.colBeginNumberID.VisibleIndex = 4;
+            this.colBeginNumberID.VisibleIndex = 5;
             // 
             // gridColumn3
             // 
@@ -768,7 +769,7 @@ namespace Jallazo.Credit
             this.gridColumn3.FieldName = "ServerId";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
-            this.gridColumn3.VisibleIndex = 5;
+            this.gridColumn3.VisibleIndex = 0;
             this.gridColumn3.Width = 66;
             // 
             // ipoMatchNumberResultPage
@@ -820,7 +821,7 @@ namespace Jallazo.Credit
             this.colSecurityName3.FieldName = "SecurityName";
             this.colSecurityName3.Name = "colSecurityName3";
             this.colSecurityName3.Visible = true;
-            this.colSecurityName3.VisibleIndex = 0;
+            this.colSecurityName3.VisibleIndex = 1;
             // 
             // colSecurityID4
             // 
@@ -828,7 +829,7 @@ namespace Jallazo.Credit
             this.colSecurityID4.FieldName = "SecurityID";
             this.colSecurityID4.Name = "colSecurityID4";
             this.colSecurityID4.Visible = true;
-            this.colSecurityID4.VisibleIndex = 1;
+            this.colSecurityID4.VisibleIndex = 2;
             // 
             // colDay1
             // 
@@ -836,7 +837,7 @@ namespace Jallazo.Credit
             this.colDay1.FieldName = "Day";
             this.colDay1.Name = "colDay1";
             this.colDay1.Visible = true;
-            this.colDay1.VisibleIndex = 2;
+            this.colDay1.VisibleIndex = 3;
             // 
             // colPrice3
             // 
@@ -844,7 +845,7 @@ namespace Jallazo.Credit
             this.colPrice3.FieldName = "Price";
             this.colPrice3.Name = "colPrice3";
             this.colPrice3.Visible = true;
-            this.colPrice3.VisibleIndex = 3;
+            this.colPrice3.VisibleIndex = 4;
             // 
             // colVolume1
             // 
@@ -852,7 +853,7 @@ namespace Jallazo.Credit
             this.colVolume1.FieldName = "Volume";
             this.colVolume1.Name = "colVolume1";
             this.colVolume1.Visible = true;
-            this.colVolume1.VisibleIndex = 4;
+            this.colVolume1.VisibleIndex = 5;
             // 
             // colAmout
             // 
@@ -860,7 +861,7 @@ namespace Jallazo.Credit
             this.colAmout.FieldName = "Amout";
             this.colAmout.Name = "colAmout";
             this.colAmout.Visible = true;
-            this.colAmout.VisibleIndex = 5;
+            this.colAmout.VisibleIndex = 6;
             // 
             // gridColumn4
             // 
@@ -868,7 +869,7 @@ namespace Jallazo.Credit
             this.gridColumn4.FieldName = "ServerId";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
-            this.gridColumn4.VisibleIndex = 6;
+            this.gridColumn4.VisibleIndex = 0;
             this.gridColumn4.Width = 66;
             // 
             // ipoOrderPage
@@ -922,7 +923,7 @@ namespace Jallazo.Credit
             this.colSecurityName2.FieldName = "SecurityName";
             this.colSecurityName2.Name = "colSecurityName2";
             this.colSecurityName2.Visible = true;
-            this.colSecurityName2.VisibleIndex = 0;
+            this.colSecurityName2.VisibleIndex = 1;
             // 
             // colSecurityID3
             // 
@@ -930,7 +931,7 @@ namespace Jallazo.Credit
             this.colSecurityID3.FieldName = "SecurityID";
             this.colSecurityID3.Name = "colSecurityID3";
             this.colSecurityID3.Visible = true;
-            this.colSecurityID3.VisibleIndex = 1;
+            this.colSecurityID3.VisibleIndex = 2;
             // 
             // colLimitPrice
             // 
@@ -938,7 +939,7 @@ namespace Jallazo.Credit
             this.colLimitPrice.FieldName = "PirceStr";
             this.colLimitPrice.Name = "colLimitPrice";
             this.colLimitPrice.Visible = true;
-            this.colLimitPrice.VisibleIndex = 2;
+            this.colLimitPrice.VisibleIndex = 3;
             // 
             // colVolumeTotalOriginal
             // 
@@ -946,7 +947,7 @@ namespace Jallazo.Credit
             this.colVolumeTotalOriginal.FieldName = "VolumeTotalOriginal";
             this.colVolumeTotalOriginal.Name = "colVolumeTotalOriginal";
             this.colVolumeTotalOriginal.Visible = true;
-            this.colVolumeTotalOriginal.VisibleIndex = 3;
+            this.colVolumeTotalOriginal.VisibleIndex = 4;
             // 
             // colVolumeTraded
             // 
@@ -954,7 +955,7 @@ namespace Jallazo.Credit
             this.colVolumeTraded.FieldName = "VolumeTraded";
             this.colVolumeTraded.Name = "colVolumeTraded";
             this.colVolumeTraded.Visible = true;
-            this.colVolumeTraded.VisibleIndex = 4;
+            this.colVolumeTraded.VisibleIndex = 5;
             // 
             // colInsertTime
             // 
@@ -962,7 +963,7 @@ namespace Jallazo.Credit
             this.colInsertTime.FieldName = "InsertTime";
             this.colInsertTime.Name = "colInsertTime";
             this.colInsertTime.Visible = true;
-            this.colInsertTime.VisibleIndex = 5;
+            this.colInsertTime.VisibleIndex = 6;
             // 
             // colOrderStatusStr
             // 
@@ -970,16 +971,7 @@ namespace Jallazo.Credit
             this.colOrderStatusStr.FieldName = "OrderStatusStr";
             this.colOrderStatusStr.Name = "colOrderStatusStr";
             this.colOrderStatusStr.Visible = true;
-            this.colOrderStatusStr.VisibleIndex = 6;
-            // 
-            // gridColumn6
-            // 
-            this.gridColumn6.Caption = "信息";
-            this.gridColumn6.FieldName = "StatusMsg";
-            this.gridColumn6.Name = "gridColumn6";
-            this.gridColumn6.Visible = true;
-            this.gridColumn6.VisibleIndex = 7;
-            this.gridColumn6.Width = 60;
+            this.colOrderStatusStr.VisibleIndex = 7;
             // 
             // gridColumn5
             // 
@@ -987,7 +979,7 @@ namespace Jallazo.Credit
             this.gridColumn5.FieldName = "ServerId";
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
-            this.gridColumn5.VisibleIndex = 8;
+            this.gridColumn5.VisibleIndex = 0;
             this.gridColumn5.Width = 66;
             // 
             // lblMyIPOQuota
@@ -995,7 +987,7 @@ namespace Jallazo.Credit
             this.lblMyIPOQuota.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
             this.lblMyIPOQuota.Appearance.Options.UseFont = true;
             this.lblMyIPOQuota.Appearance.Options.UseTextOptions = true;
-            this.lblMyIPOQuota.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.lblMyIPOQuota.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.lblMyIPOQuota.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblMyIPOQuota.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMyIPOQuota.Location = new System.Drawing.Point(0, 390);
@@ -1007,6 +999,15 @@ namespace Jallazo.Credit
             // appIPOQuotoBindingSource
             // 
             this.appIPOQuotoBindingSource.DataSource = typeof(Jallazo.Common.MetaData.AppIpoQuotaData);
+            // 
+            // gridColumn6
+            // 
+            this.gridColumn6.Caption = "信息";
+            this.gridColumn6.FieldName = "StatusMsg";
+            this.gridColumn6.Name = "gridColumn6";
+            this.gridColumn6.Visible = true;
+            this.gridColumn6.VisibleIndex = 8;
+            this.gridColumn6.Width = 60;
             // 
             // CreditXinGuShenGouForm
             // 
@@ -1060,6 +1061,8 @@ namespace Jallazo.Credit
             ((System.ComponentModel.ISupportInitialize)(this.appIPOQuotoBindingSource)).EndInit();
             this.ResumeLayout(false);
         }
+
+        #endregion
 
         private DevExpress.XtraBars.Navigation.TabPane XinGuTabPanel;
         private DevExpress.XtraBars.Navigation.TabNavigationPage xinguTodayPage;

@@ -1,129 +1,127 @@
+using Jallazo.Common.Mvp;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading;
-using Jallazo.Common.Mvp;
 
 namespace Jallazo.SharedControls
 {
+    /// <summary>
+    /// Keeps allKeys parallel to the list: allKeys[i] is the PrimaryKey of this[i], so a key's
+    /// index is the record's index. Every change to one must be mirrored in the other under the
+    /// mutex.
+    /// </summary>
     public class SCBindingList<T> : BindingList<T> where T : AbsMetaData
     {
-        /// <summary>
-        /// Runs parallel to the list: entry i holds the key of item i, so both must change
-        /// together.
-        /// </summary>
-        private List<string> allKeys = new List<string>( );
-        private Mutex mutex = new Mutex( );
-        public SCBindingList( ) 
+        private readonly List<string> allKeys = new List<string>();
+        private readonly Mutex mutex = new Mutex();
+
+        public SCBindingList() : base()
         {
-            // Keeps the base class from raising its own events on Add, RemoveAt, Clear and the
-            // indexer, so the grid is told only through the explicit OnListChanged calls below.
+            // Built-in events are off so each change reports exactly one event, raised by hand
+            // after both lists agree.
             this.RaiseListChangedEvents = false;
         }
-
-        public void DeleteData( T item )
+        public void DeleteData(T item)
         {
-            mutex.WaitOne( );
+            this.mutex.WaitOne();
             try
             {
-                int findMatchIndex = FindMatch( item );
-                ListChangedEventArgs effEvt = null;
-                if ( findMatchIndex >= 0 )
+                int index = FindMatch(item);
+                ListChangedEventArgs e = null;
+                if (index >= 0)
                 {
-                    RemoveAt( findMatchIndex );
-                    allKeys.RemoveAt( findMatchIndex );
-                    effEvt = new ListChangedEventArgs( ListChangedType.ItemDeleted, findMatchIndex );
-                    OnListChanged( effEvt );
+                    RemoveAt(index);
+                    allKeys.RemoveAt(index);
+                    e = new ListChangedEventArgs(ListChangedType.ItemDeleted, index);
+                    OnListChanged(e);
                 }
             }
             finally
             {
-                mutex.ReleaseMutex( );
+                this.mutex.ReleaseMutex();
             }
         }
 
-        public void ClearAll( )
+        public void ClearAll()
         {
-            mutex.WaitOne( );
+            this.mutex.WaitOne();
             try
             {
-                DoClearAll( );
+                DoClearAll();
             }
             finally
             {
-                mutex.ReleaseMutex( );
+                this.mutex.ReleaseMutex();
             }
         }
-
-        private void DoClearAll( )
+        private void DoClearAll()
         {
-            var num = this.Count;
-            this.Clear( );
-            allKeys.Clear( );
-            for ( int i = num - 1; i >= 0; i-- )
+            int count = this.Count;
+            // Count is read before clearing because one ItemDeleted event is raised per former
+            // record, from count-1 down to 0.
+            this.Clear();
+            allKeys.Clear();
+            for (int i = count - 1;i >= 0;i--)
             {
-                // Raises one ItemDeleted per former row, last first. For example, 3 rows give
-                // indices 2, 1 and 0, all sent after both lists are empty.
-                ListChangedEventArgs effEvt = new ListChangedEventArgs( ListChangedType.ItemDeleted, i );
-                OnListChanged( effEvt );
+                ListChangedEventArgs e = new ListChangedEventArgs(ListChangedType.ItemDeleted, i);
+                OnListChanged(e);
+
             }
         }
 
-        public void PushData( T item )
+        public void PushData(T item)
         {
-            mutex.WaitOne( );
+            this.mutex.WaitOne();
             try
             {
-                DoPushData( item );
+                DoPushData(item);
             }
             finally
             {
-                mutex.ReleaseMutex( );
+                this.mutex.ReleaseMutex();
             }
         }
 
-        /// <summary>
-        /// The whole array is merged under one lock.
-        /// </summary>
-        public void PushData( T[] itemAry )
+        public void PushData(T[] itemAry)
         {
-            mutex.WaitOne( );
+            this.mutex.WaitOne();
             try
             {
-                for ( int i = 0; i < itemAry.Length; i++ )
+                for (int i = 0; i < itemAry.Length; i++)
                 {
-                    DoPushData( itemAry[i] );
+                    DoPushData(itemAry[i]);
                 }
             }
             finally
             {
-                mutex.ReleaseMutex( );
+                this.mutex.ReleaseMutex();
             }
         }
 
-        private void DoPushData( T item )
+        private void DoPushData(T item)
         {
-            int findMatchIndex = FindMatch( item );
-            ListChangedEventArgs effEvt = null;
-            if ( findMatchIndex >= 0 )
+            int index = FindMatch(item);
+            ListChangedEventArgs e = null;
+            if (index >= 0)
             {
-                // The key is unchanged, so allKeys needs no update.
-                this[findMatchIndex] = item;
-                effEvt = new ListChangedEventArgs( ListChangedType.ItemChanged, findMatchIndex );
+                // A replaced record keeps its key, so allKeys needs no update here.
+                this[index] = item;
+                e = new ListChangedEventArgs(ListChangedType.ItemChanged, index);
             }
             else
             {
-                Add( item );
-                allKeys.Add( item.PrimaryKey );
-                findMatchIndex = this.Count - 1;
-                effEvt = new ListChangedEventArgs( ListChangedType.ItemAdded, findMatchIndex );
+                this.Add(item);
+                allKeys.Add(item.PrimaryKey);
+                index = this.Count - 1;
+                e = new ListChangedEventArgs(ListChangedType.ItemAdded, index);
             }
-
-            OnListChanged( effEvt );
+            OnListChanged(e);
         }
 
-        private int FindMatch( T item )
-        {
-            return allKeys.FindIndex( x => x == item.PrimaryKey );
-        }
+        /// <summary>
+        /// Matches keys with string ==, so comparison is by value and case-sensitive; returns -1
+        /// when absent.
+        /// </summary>
+        private int FindMatch(T item) => allKeys.FindIndex(x => x == item.PrimaryKey);
     }
 }

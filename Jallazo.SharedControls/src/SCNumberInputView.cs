@@ -1,129 +1,159 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using Jallazo.Common;
+ 
 namespace Jallazo.SharedControls
 {
     /// <summary>
-    /// 带+ -的编辑控件
+    /// 数字输入控件 
     /// </summary>
-    public partial class SCNumberInputView : System.Windows.Forms.UserControl
+    public class SCNumberInputView : UserControl
     {
-        private Button btn_minus;
-        private Button btn_plus;
-        private TextBox tb_input;
-
-        //控件背景色
-        public Color DftBackColor = Color.White;
-        //控件前景色
-        public Color DftForeColor = Color.Black;
-        //格式化数据
-        public string DisplayFormat = "";
-        //是否允许输入小数
-        public bool AllowFloat = true;
-        //最小值
-        public decimal MinValue = 0;
-        //最大值
-        public decimal MaxValue;
-        //加减幅度
-        public decimal Increment = 0;
-
         /// <summary>
-        /// Held only as text. Empty or unparseable text reads as decimal.MaxValue.
+        /// (decimal.MaxValue)返回非法。
         /// </summary>
         public decimal Value
         {
-            get
+            get 
             {
-                decimal result;
-                if (!string.IsNullOrEmpty(tb_input.Text) && decimal.TryParse(tb_input.Text, out result))
+                if (!String.IsNullOrEmpty(tb_input.Text))
                 {
-                    return result;
+                    decimal out_value;
+                    // Parsing follows the current culture's number format.
+                    if (decimal.TryParse(tb_input.Text, out out_value))
+                        return out_value;
                 }
+                // Empty or unparsable text reads as decimal.MaxValue, so callers treat that value
+                // as "no valid number".
                 return decimal.MaxValue;
             }
-            set
+            set 
             {
-                // A DisplayFormat that TryParse cannot read back makes the getter return
-                // decimal.MaxValue.
+                // Text is written with DisplayFormat and the getter parses it back, so the format
+                // must yield text TryParse accepts.
                 tb_input.Text = value.ToString(DisplayFormat);
             }
         }
+
+        #region UI变量
+        Button btn_minus = null;
+        Button btn_plus = null;
+        TextBox tb_input = null;
+        #endregion
+
+        #region 成员变量
+        /// <summary>
+        /// The colours are read only once, while the constructor builds the children; changing them
+        /// afterwards does not recolour.
+        /// </summary>
+        public Color DftBackColor = Color.White;
+        public Color DftForeColor = Color.Black;
+        public string DisplayFormat = "";
+        public decimal MinValue = 0;
+        public decimal MaxValue = 0;
+        public decimal Increment = 0;
+        public bool AllowFloat = true;
+        #endregion
+        
+        private System.ComponentModel.IContainer components = null;
 
         public SCNumberInputView()
         {
             InitializeComponent();
             InitControl();
-            // Attached after InitControl because the buttons exist only once it has run.
-            btn_minus.MouseClick += Btn_minus_MouseClick;
-            btn_plus.MouseClick += Btn_plus_MouseClick;
+            // MouseClick is raised by mouse clicks only, so activating a button from the keyboard
+            // does not step.
+            btn_minus.MouseClick += new MouseEventHandler(Btn_minus_MouseClick);
+            btn_plus.MouseClick += new MouseEventHandler(Btn_plus_MouseClick);
         }
 
-        /// <summary>
-        /// +=
-        /// </summary>
         private void Btn_plus_MouseClick(object sender, MouseEventArgs e)
         {
-            // Steps only while the result stays within MaxValue. For example, 1000 plus 100
-            // against a MaxValue of 1050 leaves 1000.
-            if (Increment <= (MaxValue - Value))
+            decimal cur_value = Value;
+            // A step is taken only if the result stays within MaxValue, with no clamping. E.g.
+            // value 9, Increment 2, MaxValue 10: 11 is over, so it stays 9.
+            if (Increment <= MaxValue - cur_value)
             {
                 Value += Increment;
             }
         }
 
-        /// <summary>
-        /// -=
-        /// </summary>
         private void Btn_minus_MouseClick(object sender, MouseEventArgs e)
         {
-            // Steps only while the result stays at or above MinValue. For example, 50 minus 100
-            // against a MinValue of 0 leaves 50.
-            if ((Value - Increment) >= MinValue)
+            decimal cur_value = Value;
+            // Same rule at the lower end, against MinValue.
+            if (cur_value - Increment >= MinValue)
             {
                 Value -= Increment;
             }
         }
 
-        //初始化控件
         private void InitControl()
         {
-            SuspendLayout();
+            this.SuspendLayout();
+
             btn_minus = new Button();
             btn_plus = new Button();
             tb_input = new TextBox();
-            Controls.AddRange(new Control[] { btn_minus, tb_input, btn_plus });
 
-            Size = new Size(102, 24);
-            // The colours are read once here, so assigning DftBackColor or DftForeColor later does
-            // not recolour the control.
-            BackColor = DftBackColor;
+            this.Controls.AddRange(new Control[]{btn_minus,tb_input,btn_plus});
+            this.Size = new Size(102, 24);
+            this.BackColor = DftBackColor;
 
-            //+- 按钮
+            //
+            // btn_minus
+            //
             btn_minus.Anchor = AnchorStyles.Left;
-            btn_minus.Size = new Size(20, 21);
-            btn_minus.Text = @"-";
+            btn_minus.Size = new Size(20,21);
+            btn_minus.Text = "-";
             btn_minus.Location = new Point(1, 2);
             btn_minus.ForeColor = DftForeColor;
             btn_minus.FlatStyle = FlatStyle.Flat;
             btn_minus.Cursor = Cursors.Hand;
 
+            //
+            // tb_input
+            //
             tb_input.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             tb_input.Size = new Size(60, 20);
             tb_input.Location = new Point(20, 2);
+            // Shown until the owner sets Value.
             tb_input.Text = "1000";
             tb_input.TextAlign = HorizontalAlignment.Center;
             tb_input.BackColor = DftBackColor;
             tb_input.ForeColor = DftForeColor;
 
+            //
+            // btn_plus
+            //
             btn_plus.Anchor = AnchorStyles.Right;
             btn_plus.Size = new Size(20, 21);
-            btn_plus.Text = @"+";
+            btn_plus.Text = "+";
             btn_plus.Location = new Point(79, 2);
             btn_plus.ForeColor = DftForeColor;
             btn_plus.FlatStyle = FlatStyle.Flat;
             btn_plus.Cursor = Cursors.Hand;
 
-            ResumeLayout();
+            this.ResumeLayout();
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+
+        #endregion
     }
 }

@@ -2,8 +2,15 @@ namespace Jallazo.Arbitrage.suanfa
 {
     partial class VWAPPgVw
     {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -13,8 +20,12 @@ namespace Jallazo.Arbitrage.suanfa
             base.Dispose(disposing);
         }
 
-        #region Component Designer generated code
+        #region 组件设计器生成的代码
 
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
         private void InitializeComponent()
         {
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
@@ -773,6 +784,7 @@ namespace Jallazo.Arbitrage.suanfa
 
         #endregion
 
+        private DevExpress.XtraEditors.CheckEdit[] ck_ctrls;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraEditors.CheckEdit ck_VWAP_PriceFloatTick;
         private DevExpress.XtraEditors.ComboBoxEdit cmbVwapTryErroType;

@@ -1,94 +1,87 @@
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
+using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.structs;
+using Jallazo.Common.Utility;
 using System;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Jallazo.Common;
-using Jallazo.Common.structs;
-using Jallazo.Common.MetaData;
-using Jallazo.Arbitrage.srv;
-using Jallazo.Arbitrage.Core.Algorithm;
-using Jallazo.Common.Mvp;
-using Jallazo.Common.Utility;
-using Jallazo.Arbitrage.StrategyControls.TWAPControls;
-using Jallazo.Arbitrage.StrategyControls;
-using Jallazo.Arbitrage.StrategyControls.VWAPControls;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraLayout.Helpers;
 
 namespace Jallazo.Arbitrage.suanfa
 {
-    public partial class VWAPPgVw : DevExpress.XtraEditors.XtraUserControl, IArbMethodView
+    public partial class VWAPPgVw : DevExpress.XtraEditors.XtraUserControl, Common.Mvp.IArbMethodView
     {
-        CheckEdit[] ck_ctrls;
-        private BTRStrategySetting rejectedSetting;
+        public TradeMethodType TradeMethod { get; set; }
+        public BTRStrategySetting DftSetting { get; set; }
+        private BTRStrategySetting heldSetting;
+        /// <summary>
+        /// The position of each value here is the combo index. The list is rebuilt from this array,
+        /// and both loading and saving map index to value through it, so reordering it changes what
+        /// saved settings mean. Index 11 is the last-price default used below.
+        /// </summary>
+        private Enum[] suanfaPriceType = new Enum[]{
+                                    S05OrderPriceType.sopt_BuyPrice1,
+                                    S05OrderPriceType.sopt_BuyPrice2,
+                                    S05OrderPriceType.sopt_BuyPrice3,
+                                    S05OrderPriceType.sopt_BuyPrice4,
+                                    S05OrderPriceType.sopt_BuyPrice5,
+                                    S05OrderPriceType.sopt_BuyPrice5ToEffectiveCancel,
+                                    S05OrderPriceType.sopt_SellPrice1,
+                                    S05OrderPriceType.sopt_SellPrice2,
+                                    S05OrderPriceType.sopt_SellPrice3,
+                                    S05OrderPriceType.sopt_SellPrice4,
+                                    S05OrderPriceType.sopt_SellPrice5,
+                                    S05OrderPriceType.sopt_LastPrice,
+                                    S05OrderPriceType.sopt_OppnMktBestPrice,
+                                    S05OrderPriceType.sopt_MyMktBestPrice,
+                                    S05OrderPriceType.sopt_SamePartyBestPrice
+                                };
 
         public VWAPPgVw()
         {
-            this.InitializeComponent();
+            InitializeComponent();
         }
-        public TradeMethodType TradeMethod { get; set; }
-        public BTRStrategySetting DftSetting { get; set; }
+
         /// <summary>
-        /// Order here is the combo index: initGuiBySetting fills the list from this array, so index
-        /// i maps to suanfaPriceType[i]. Index 11 is SELF_NEWNEST, the fallback used below.
-        /// Reordering or inserting entries shifts what saved settings and the hard-coded 11 resolve
-        /// to.
+        /// 加载界面，初始化数据
         /// </summary>
-        private Enum[] suanfaPriceType = new Enum[]{
-S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L5,                          //对手价五
-            S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L4,                          //对手价四
-            S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L3,                          //对手价三
-            S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L2,                          //对手价二
-            S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L1,                          //对手价一
-            S05OrderPriceType.EXTERN_ORDERPRICE_BESTOFFICE_BY_CANCEL_L5,//最优五档转撤销
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_L5,                     //本方价五
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_L4,                     //本方价四
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_L3,                     //本方价三
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_L2,                     //本方价二
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_L1,                     //本方价一
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_NEWNEST,                //最新价
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_CURRCONNVWAPSELF,       //本方最优
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_CURRCONNVWAPOPPO,       //对手方最优
-            S05OrderPriceType.EXTERN_ORDERPRICE_SELF_CURRCONNVWAPMID,
-        };
+        /// <param name="setting"></param>
         public void InitGui(BTRStrategySetting setting)
         {
             this.BackColor = AppConstantString.AppGridBackColor;
-            foreach (var i in this.layoutControl1.Controls)
-            {
-                // Exact type match, so subclasses of these editors are skipped.
-                if (i.GetType() == typeof(CheckEdit))
+            foreach (var s in this.layoutControl1.Controls)
+            { 
+                // The exact type is compared, so subclasses of these editors are skipped. The
+                // boxes are ticked before Ck_CheckedChanged is attached, so this does not run that
+                // handler.
+                if(s.GetType()==typeof(DevExpress.XtraEditors.CheckEdit))
                 {
-                    ((CheckEdit)i).Checked = true;
+                    ((DevExpress.XtraEditors.CheckEdit)s).Checked = true;
                 }
-                else if (i.GetType() == typeof(ComboBoxEdit))
+                else if (s.GetType() == typeof(DevExpress.XtraEditors.ComboBoxEdit))
                 {
-                    ((ComboBoxEdit)i).BackColor = AppConstantString.AppGridBackColor;
-                    ((ComboBoxEdit)i).Properties.AppearanceDropDown.BackColor = AppConstantString.AppGridBackColor;
-                    ((ComboBoxEdit)i).Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                    ((DevExpress.XtraEditors.ComboBoxEdit)s).BackColor = AppConstantString.AppGridBackColor;
+                    ((DevExpress.XtraEditors.ComboBoxEdit)s).Properties.AppearanceDropDown.BackColor = AppConstantString.AppGridBackColor;
+                    ((DevExpress.XtraEditors.ComboBoxEdit)s).Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 }
-                else if (i.GetType() == typeof(SpinEdit))
+                else if (s.GetType() == typeof(DevExpress.XtraEditors.SpinEdit))
                 {
-                    ((SpinEdit)i).BackColor = AppConstantString.AppGridBackColor;
+                    ((DevExpress.XtraEditors.SpinEdit)s).BackColor = AppConstantString.AppGridBackColor;
                 }
-                else if (i.GetType() == typeof(TimeEdit))
+                else if (s.GetType() == typeof(DevExpress.XtraEditors.TimeEdit))
                 {
-                    ((TimeEdit)i).BackColor = AppConstantString.AppGridBackColor;
+                    ((DevExpress.XtraEditors.TimeEdit)s).BackColor = AppConstantString.AppGridBackColor;
                 }
-                else if (i.GetType() == typeof(RadioGroup))
+                else if (s.GetType() == typeof(DevExpress.XtraEditors.RadioGroup))
                 {
-                    ((RadioGroup)i).BackColor = AppConstantString.AppGridBackColor;
+                    ((DevExpress.XtraEditors.RadioGroup)s).BackColor = AppConstantString.AppGridBackColor;
                 }
-                else if (i.GetType() == typeof(DateEdit))
+                else if (s.GetType() == typeof(DevExpress.XtraEditors.DateEdit))
                 {
-                    ((DateEdit)i).BackColor = AppConstantString.AppGridBackColor;
+                    ((DevExpress.XtraEditors.DateEdit)s).BackColor = AppConstantString.AppGridBackColor;
                 }
             }
-            // Either way, the view's own TradeMethod overrides the one in the setting, so it must
-            // be set before InitGui.
+
             if (setting == null)
             {
                 this.DftSetting = new BTRStrategySetting();
@@ -96,251 +89,276 @@ S05OrderPriceType.EXTERN_ORDERPRICE_ABSOLUTE_L5,                          //对�
             }
             else
             {
+                // Works on a new instance built from the given setting, and stamps it with this
+                // view's TradeMethod.
                 this.DftSetting = new BTRStrategySetting(setting);
-                DftSetting.TradeMethod = this.TradeMethod;
+                this.DftSetting.TradeMethod = this.TradeMethod;
             }
-            this.ck_ctrls = new CheckEdit[]{//控制界面上所有控件是否为可用的状态
-                ck_VWAP_BeginDate,
-                ck_VWAP_EndDate,
-                ck_VWAP_BeginTime,
-                ck_VWAP_EndTime,
-                ck_VWAP_Inter,
-                ck_VWAP_PriceType,
-                ck_VWAP_PriceFloatTick,
-                ck_VWAP_VolumeType,
-                ck_VWAP_ErrNum,
-            };
-            for (int x = 0; x < ck_ctrls.Length; x++)
+
+            // Every box in this array counts toward the all-checked rule in CalcSetting.
+            ck_ctrls = new DevExpress.XtraEditors.CheckEdit[] { ck_VWAP_BeginDate,ck_VWAP_EndDate, 
+                                                          ck_VWAP_BeginTime,ck_VWAP_EndTime,
+                                                          ck_VWAP_Inter,
+                                                          ck_VWAP_PriceType,ck_VWAP_PriceFloatTick,
+                                                          ck_VWAP_VolumeType,ck_VWAP_ErrNum };
+            for (int i = 0; i < ck_ctrls.Length; i++)
             {
-                // Handlers are attached after the loop above ticks every CheckEdit, so that pass
-                // toggles no editors.
-                this.ck_ctrls[x].CheckedChanged += new EventHandler(Ck_CheckedChanged);
+                ck_ctrls[i].CheckedChanged += Ck_CheckedChanged;
             }
-            //价格类型选择
-            this.cbVWAPPriceType.SelectedIndexChanged += new EventHandler(this.CbVWAPPriceType_SelectedIndexChanged);
-            this.cmbVwapRadioType.SelectedIndexChanged += (o, e) =>
-            {
-                // Index 0 is percent, so fractional values are allowed. Index 1 is ticks, whole
-                // numbers only.
-                if (this.cmbVwapRadioType.SelectedIndex == 0)
-                {
-                    this.lciVwapRadioTip.Text = "%";
-                    this.spVWAPRatio.Properties.IsFloatValue = true;
-                }
-                else
-                {
-                    this.lciVwapRadioTip.Text = "Tick";
-                    this.spVWAPRatio.Properties.IsFloatValue = false;
-                }
-            };
-            this.cmbVwapTryErroType.SelectedIndexChanged += (o, e) =>
-            {
-                // The retry-count spinner is hidden only while "总是重试" (index 0) is chosen and its
-                // checkbox is ticked. This runs only when the combo changes, not when the checkbox
-                // changes.
-                this.LcVwapTryErroTypeTip.Visibility = this.cmbVwapTryErroType.SelectedIndex == 0 && ck_VWAP_ErrNum.Checked ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-            };
-            
-            // Runs after the handlers above are attached, so setting combo indexes here also
-            // updates labels and visibility.
-            this.initGuiBySetting();
+            // These handlers are attached before initGuiBySetting, so the indexes it sets also
+            // update label text, float mode and visibility.
+            cbVWAPPriceType.SelectedIndexChanged += CbVWAPPriceType_SelectedIndexChanged;
+            cmbVwapRadioType.SelectedIndexChanged += CmbVwapRadioType_SelectedIndexChanged;
+            cmbVwapTryErroType.SelectedIndexChanged += CmbVwapTryErroType_SelectedIndexChanged;
+
+            initGuiBySetting();
+
         }
+
+        private void CmbVwapTryErroType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The retry count field shows in the counted mode, and also whenever its check box is
+            // unchecked.
+            LcVwapTryErroTypeTip.Visibility = cmbVwapTryErroType.SelectedIndex != 0 || !ck_VWAP_ErrNum.Checked ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+        }
+
+        private void CmbVwapRadioType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Index 0 is the percentage mode, which allows decimals. Tick mode takes whole numbers
+            // only.
+            if (cmbVwapRadioType.SelectedIndex == 0)
+            {
+                lciVwapRadioTip.Text = "%";
+                spVWAPRatio.Properties.IsFloatValue = true;
+            }
+            else
+            {
+                lciVwapRadioTip.Text = "Tick";
+                spVWAPRatio.Properties.IsFloatValue = false;
+            }
+        }
+
         private void CbVWAPPriceType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            S05OrderPriceType priceType = (S05OrderPriceType)this.suanfaPriceType[this.cbVWAPPriceType.SelectedIndex];
-            var layoutVisble = RadioTypeShow(priceType) ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            this.LciVWAPDFloat.Visibility = layoutVisble;
-            this.lciVWAPRadioType.Visibility = layoutVisble;
-            this.LciVWAPRadioTypePencet.Visibility = layoutVisble;
-            this.lciVWAPRadioTypeCheckedit.Visibility = layoutVisble;
+            var priceType = (S05OrderPriceType)suanfaPriceType[this.cbVWAPPriceType.SelectedIndex];
+            // Offsets apply only to level-based prices. For the last price and the best-price
+            // types, the offset row is hidden.
+            var show = RadioTypeShow(priceType) ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            LciVWAPDFloat.Visibility = show;
+            lciVWAPRadioType.Visibility = show;
+            LciVWAPRadioTypePencet.Visibility = show;
+            lciVWAPRadioTypeCheckedit.Visibility = show;
         }
+
         private void initGuiBySetting()
         {
-
             this.cbVWAPPriceType.Properties.BeginUpdate();
             this.cbVWAPPriceType.Properties.Items.Clear();
-            for (int i = 0; i < this.suanfaPriceType.Length; i++)
+            for (int i = 0; i < suanfaPriceType.Length; i++)
             {
-                this.cbVWAPPriceType.Properties.Items.Add(String.Format("{0}-{1}", i, suanfaPriceType[i].GetEnumFieldDescription()));
+                // Items read "index-description", so the text alone cannot be mapped back. The
+                // index is what is used.
+                this.cbVWAPPriceType.Properties.Items.Add(string.Format("{0}-{1}", i, DescriptionHelper.GetEnumFieldDescription(suanfaPriceType[i])));
             }
             this.cbVWAPPriceType.Properties.EndUpdate();
-            // Handlers are already attached, so this applies the offset-row visibility for the
-            // fallback type before the saved type is looked up.
-            this.cbVWAPPriceType.SelectedIndex = 11;
+            // Selecting here runs the visibility handler before the saved price type is applied.
+            this.cbVWAPPriceType.SelectedIndex = 11;  //default set 最新价
             this.spinVWAPFreq.Value = DftSetting.OrderInsertFreq;
-            // Separators are stripped first, "2020/05/22" to "20200522", then parsed exactly. Any
-            // other shape throws. An empty value becomes today's date or the current time.
+            // Stored dates may contain "/" separators, which are removed before parsing as
+            // yyyyMMdd. For example, "2020/05/22" becomes "20200522". An empty value falls back to
+            // today.
             this.dateVWAPStart.DateTime = DateTime.ParseExact(this.GetStandTimeStr(this.DftSetting.StartDate, "/", false), "yyyyMMdd", CultureInfo.CurrentCulture);
             this.dateVWAPEnd.DateTime = DateTime.ParseExact(this.GetStandTimeStr(this.DftSetting.EndDate, "/", false), "yyyyMMdd", CultureInfo.CurrentCulture);
-            this.timeVWAPStart.EditValue = DateTime.ParseExact(this.GetStandTimeStr(this.DftSetting.StartTime, ":", true), "HHmmss", CultureInfo.CurrentCulture);
-            this.timeVWAPEnd.EditValue = DateTime.ParseExact(this.GetStandTimeStr(this.DftSetting.EndTime, ":", true), "HHmmss", CultureInfo.CurrentCulture);
-            //价格类型初始化
-            var priceTypeIndex = this.suanfaPriceType.FindIndex((S05OrderPriceType)DftSetting.PriceType);
-            // A saved price type that is not in the list falls back to index 11.
-            if (priceTypeIndex < 0)
-            {
-                priceTypeIndex = 11;
-            }
-            this.cbVWAPPriceType.SelectedIndex = priceTypeIndex;
-            // Any other Priority leaves the combo at its designer default, "全部成交".
+            // Times drop ":" and parse as HHmmss. For example, "09:30:00" becomes "093000".
+            this.timeVWAPStart.EditValue = DateTime.ParseExact(this.GetStandTimeStr(this.DftSetting.StartTime, ":",true), "HHmmss", CultureInfo.CurrentCulture);
+            this.timeVWAPEnd.EditValue = DateTime.ParseExact(this.GetStandTimeStr(this.DftSetting.EndTime, ":",true), "HHmmss", CultureInfo.CurrentCulture);
+            // A saved price type not in the array falls back to the last-price entry.
+            var currentPriceType = DescriptionHelper.FindIndex<Enum>((Enum[])suanfaPriceType, (Enum)(S05OrderPriceType)DftSetting.PriceType);
+            if (currentPriceType < 0)
+                currentPriceType = 11;
+            this.cbVWAPPriceType.SelectedIndex = currentPriceType;
+            // 'a' selects full fill and 'b' selects time proportion. Any other value leaves the
+            // combo unchanged.
             switch (DftSetting.Priority)
             {
                 case 'a':
-                    cbVWAPVolumeType.SelectedIndex = 0;//全部成交
+                    this.cbVWAPVolumeType.SelectedIndex = 0;
                     break;
                 case 'b':
-                    cbVWAPVolumeType.SelectedIndex = 1;//时间比例
+                    this.cbVWAPVolumeType.SelectedIndex = 1;
                     break;
+                default: break;
             }
-            //浮动类型
-            if (DftSetting.folat != 1)
+
+            // A folat of exactly 1 means a tick offset, held in PriceTick. Any other value is a
+            // ratio: folat 1.025 is shown as 2.5 (%). When folat is 1 and PriceTick is 0, the
+            // offset combo and spin keep their designer values.
+            if (DftSetting.folat == 1)
             {
-                this.cmbVwapRadioType.SelectedIndex = 0;
-                this.spVWAPRatio.Value = (decimal)Math.Round((DftSetting.folat - 1) * 100, 2);
+                if (DftSetting.PriceTick != 0)
+                {
+                    cmbVwapRadioType.SelectedIndex = 1;
+                    spVWAPRatio.Value = DftSetting.PriceTick;
+                }
             }
-            else if (DftSetting.PriceTick != 0)
+            else
             {
-                cmbVwapRadioType.SelectedIndex = 1;
-                this.spVWAPRatio.Value = DftSetting.PriceTick;
+                cmbVwapRadioType.SelectedIndex = 0;
+                spVWAPRatio.Value = (decimal)Math.Round((DftSetting.folat-1) * 100, 2);
             }
-            //错误重试
+            
+            // -1 means retry without limit. Any other value is the retry count shown in the spin.
             if (DftSetting.iErrorNumber == -1)
             {
-                this.cmbVwapTryErroType.SelectedIndex = 0;
+                cmbVwapTryErroType.SelectedIndex = 0;
             }
             else
             {
-                this.cmbVwapTryErroType.SelectedIndex = 1;
-                this.spVWAPErroNum.Value = DftSetting.iErrorNumber;
+                cmbVwapTryErroType.SelectedIndex = 1;
+                spVWAPErroNum.Value = (decimal)DftSetting.iErrorNumber;
             }
         }
 
-        private void Ck_CheckedChanged(object sender, EventArgs e)
+        private void Ck_CheckedChanged(object sender, System.EventArgs e)
         {
-            CheckEdit ck = sender as CheckEdit;
-            bool allow = ck.CheckState == CheckState.Checked;
-            // Tag must parse as an integer or this throws. The designer tags are 9–13, 22, 23, 34
-            // and 42. Any other number changes nothing.
-            switch (int.Parse(ck.Tag.ToString()))
+            var ckSrc = (DevExpress.XtraEditors.CheckEdit)sender;
+            bool eb = (ckSrc.CheckState == CheckState.Checked);
+            // Tag must hold an integer. The cases match the Tag values set on each check box in
+            // the designer.
+            int i = int.Parse(ckSrc.Tag.ToString());
+            switch (i)
             {
                 case 9:
-                    dateVWAPStart.Enabled = allow;
+                    this.dateVWAPStart.Enabled = eb;
                     break;
                 case 10:
-                    dateVWAPEnd.Enabled = allow;
+                    this.dateVWAPEnd.Enabled = eb;
                     break;
                 case 11:
-                    timeVWAPStart.Enabled = allow;
+                    this.timeVWAPStart.Enabled = eb;
                     break;
                 case 12:
-                    timeVWAPEnd.Enabled = allow;
+                    this.timeVWAPEnd.Enabled = eb;
                     break;
                 case 13:
-                    spinVWAPFreq.Enabled = allow;
+                    this.spinVWAPFreq.Enabled = eb;
                     break;
                 case 22:
-                    cbVWAPPriceType.Enabled = allow;
+                    this.cbVWAPPriceType.Enabled = eb;
                     break;
                 case 23:
-                    cbVWAPVolumeType.Enabled = allow;
+                    this.cbVWAPVolumeType.Enabled = eb;
                     break;
                 case 34:
-                    this.cmbVwapTryErroType.Enabled = allow;
-                    this.spVWAPErroNum.Enabled = allow;
+                    this.cmbVwapTryErroType.Enabled = eb;
+                    this.spVWAPErroNum.Enabled = eb;
                     break;
                 case 42:
-                    this.cmbVwapRadioType.Enabled = allow;
-                    this.spVWAPRatio.Enabled = allow;
+                    this.cmbVwapRadioType.Enabled = eb;
+                    this.spVWAPRatio.Enabled = eb;
                     break;
+                default: break;
             }
         }
+
+        /// <summary>
+        /// 根据界面设置，计算出Setting
+        /// </summary>
         public void CalcSetting()
         {
-            this.DftSetting = this.DftSetting ?? this.rejectedSetting;
-            this.DftSetting.OrderType = (char)S02MdOrderInternalStatus.EXTERN_ORDER_STATUS_FOR_SEND_INIT;
-            this.DftSetting.VipType = (char)S14OrderVirtualType.EXTERN_ORDERVIRTUAL_AUTONOMYORDER;
-            // All nine checkboxes must be ticked. On rejection DftSetting is left null and none of
-            // the values below are written. OrderType and VipType above are set either way.
-            int checkCount = ck_ctrls.Count(x => x.Checked);
-            if (checkCount < ck_ctrls.Length)
-            {//要求勾选所有的参数项目
+            if (DftSetting == null)
+                DftSetting = heldSetting;
+            // These two fields are always written with fixed values, whether or not validation
+            // passes.
+            DftSetting.OrderType = 'b';
+            DftSetting.VipType = 'S';
+            // Every tick box must be checked. Otherwise DftSetting is set to null, and callers
+            // must treat null as "not saved".
+            int i = ck_ctrls.Count(x => x.Checked);
+            if (i < ck_ctrls.Length)
+            {
                 MessageBox.Show("请勾选全部设置参数。");
-                this.rejectedSetting = this.DftSetting;
-                this.DftSetting = null;
-                return;
-            }
-            //开始日期
-            this.DftSetting.StartDate = this.dateVWAPStart.DateTime.ToString("yyyyMMdd");
-            //结束日期
-            this.DftSetting.EndDate = this.dateVWAPEnd.DateTime.ToString("yyyyMMdd");
-            //开始时间
-            this.DftSetting.StartTime = ((DateTime)this.timeVWAPStart.EditValue).ToString("HHmmss");
-            //结束时间
-            this.DftSetting.EndTime = ((DateTime)this.timeVWAPEnd.EditValue).ToString("HHmmss");
-            //挂单间隔(秒)
-            this.DftSetting.OrderInsertFreq = (int)this.spinVWAPFreq.Value;
-            //价格类型s
-            this.DftSetting.PriceType = (char)(S05OrderPriceType)suanfaPriceType[this.cbVWAPPriceType.SelectedIndex];
-            // Any other index leaves Priority as it was.
-            switch (cbVWAPVolumeType.SelectedIndex)
-            {
-                case 0://全部成交
-                    DftSetting.Priority = 'a';
-                    break;
-                case 1://时间比例
-                    DftSetting.Priority = 'b';
-                    break;
-            }
-            //  错误重试次数
-            if (this.cmbVwapTryErroType.SelectedIndex == 0)
-            {
-                this.DftSetting.iErrorNumber = -1;
+                heldSetting = DftSetting;
+                DftSetting = null;
             }
             else
             {
-                this.DftSetting.iErrorNumber = (int)this.spVWAPErroNum.Value;
-            }
+                DftSetting.StartDate = this.dateVWAPStart.DateTime.ToString("yyyyMMdd");
+                DftSetting.EndDate = this.dateVWAPEnd.DateTime.ToString("yyyyMMdd");
+                DftSetting.StartTime = ((DateTime)timeVWAPStart.EditValue).ToString("HHmmss");
+                DftSetting.EndTime = ((DateTime)timeVWAPEnd.EditValue).ToString("HHmmss");
+                DftSetting.OrderInsertFreq = (int)spinVWAPFreq.Value;
+                // PriceType is saved as the enum cast to char, and loading casts it back the same
+                // way.
+                DftSetting.PriceType = (char)(S05OrderPriceType)suanfaPriceType[cbVWAPPriceType.SelectedIndex];
 
-            //浮动类型
-            if (this.cmbVwapRadioType.SelectedIndex == 0)
-            {
-                // Percent mode: 1.5 in the spinner gives 0.015, so folat is 1.015 and PriceTick is
-                // 0. Tick mode writes folat 1, so initGuiBySetting reads it back into the tick
-                // branch.
-                double flo = (double)this.spVWAPRatio.Value / 100;
-                this.DftSetting.folat = 1 + flo;
-                this.DftSetting.PriceTick = 0;
-            }
-            else
-            {
-                // The cast truncates any fraction.
-                this.DftSetting.PriceTick = (int)this.spVWAPRatio.Value;
-                this.DftSetting.folat = 1;
+                switch (cbVWAPVolumeType.SelectedIndex)
+                {
+                    case 0:
+                        DftSetting.Priority = 'a';
+                        break;
+                    case 1:
+                        DftSetting.Priority = 'b';
+                        break;
+                    default: break;
+                }
+                #region 订单错误处理
+                // Index 0 of the retry combo is the unlimited mode, written back as -1.
+                if (cmbVwapTryErroType.SelectedIndex == 0)
+                {
+                    DftSetting.iErrorNumber = -1;
+                }
+                else
+                {
+                    DftSetting.iErrorNumber = (int)spVWAPErroNum.Value;
+                }
+                #endregion
+                if(cmbVwapRadioType.SelectedIndex==0)
+                {
+                    // Ratio mode stores 1 plus the percentage, so 2.5 becomes folat 1.025.
+                    // PriceTick is cleared so loading picks ratio mode again.
+                    var p = (double)spVWAPRatio.Value / 100;
+                    DftSetting.folat = 1 + p;
+                    DftSetting.PriceTick = 0;
+                }
+                else
+                {
+                    // Tick mode truncates the spin value to an int and pins folat to 1, the marker
+                    // that loading reads as tick mode.
+                    DftSetting.PriceTick = (int)this.spVWAPRatio.Value;
+                    DftSetting.folat = 1;
+                }
             }
         }
-        private string GetStandTimeStr(string time, string split = ":", bool isForTime = true)
+
+        #region private function for date time
+        /// <summary>
+        /// An empty input is replaced by the current time or date in the compact format, so the
+        /// ParseExact calls always get a value.
+        /// </summary>
+        private string GetStandTimeStr(string time, string split = ":",bool isForTime = true)
         {
             if (string.IsNullOrEmpty(time))
             {
-                time = isForTime ? DateTime.Now.ToString("HHmmss") : DateTime.Now.ToString("yyyyMMdd");
+                time = isForTime? DateTime.Now.ToString("HHmmss"): DateTime.Now.ToString("yyyyMMdd");
             }
             return time.Replace(split, "");
         }
 
-        /// <summary>
-        /// Latest price and the three CURRCONNVWAP types hide the offset rows. Every other type
-        /// shows them.
-        /// </summary>
         private bool RadioTypeShow(S05OrderPriceType priceType)
-        {
-            if (priceType == S05OrderPriceType.EXTERN_ORDERPRICE_SELF_NEWNEST
-                || priceType == S05OrderPriceType.EXTERN_ORDERPRICE_SELF_CURRCONNVWAPSELF
-                || priceType == S05OrderPriceType.EXTERN_ORDERPRICE_SELF_CURRCONNVWAPOPPO
-                || priceType == S05OrderPriceType.EXTERN_ORDERPRICE_SELF_CURRCONNVWAPMID)
+        { 
+            switch (priceType)
             {
-                return false;
+                case S05OrderPriceType.sopt_LastPrice:
+                case S05OrderPriceType.sopt_MyMktBestPrice:
+                case S05OrderPriceType.sopt_OppnMktBestPrice:
+                case S05OrderPriceType.sopt_SamePartyBestPrice:
+                    return false;
+                default:
+                    return true;
             }
-            return true;
         }
+
+        #endregion
     }
 }

@@ -1,54 +1,52 @@
-using Jallazo.Cache.Mvp;
+using System;
 using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.RequestResponse;
-using System;
+using Jallazo.Cache;
+using Jallazo.Common.MetaData;
+using Jallazo.Cache.Mvp;
+using System.Threading;
 using System.Linq;
 
 namespace Jallazo.BizAdapter.Mvp
 {
-    /// <summary>
-    /// Presenter for one arbitrage pair page. Model change handlers only raise flags. A background
-    /// thread re-submits this pair's open stock orders at prices taken from the page.
-    /// </summary>
-    public class ArbDkPagePresenter : IDisposable
+    public class ArbDkPagePresenter:IDisposable
     {
-        private MetaData.ArbCoupleData ThisCouple;
-        private IArbDkPageView<ArbDkPagePresenter> vw_page = null;
-        private TradeUpdateModel mdl_trade = null;
-        private PositionModel mdl_post = null;
-        private XtraMyAssetModel mdl_asset = null;
+        #region "Members"
+        private ArbCoupleData ThisCouple;
+
+        IArbDkPageView<ArbDkPagePresenter> vw_page = null;
+        TradeUpdateModel mdl_trade = null;
+        PositionModel mdl_post = null;
+        XtraMyAssetModel mdl_asset = null;
 
         /// <summary>
-        /// These flags are only ever set to true in this class. The _fut flags come from Ctp events
-        /// and the _stk flags from Tora events.
+        /// These flags are only ever set to true here, by the model events. Clearing them is left
+        /// to whoever reads them.
         /// </summary>
         public bool orderUpdated_fut = false;
         public bool tradeUpdated_fut = false;
         public bool positionUpdated_fut = false;
-
         public bool orderUpdated_stk = false;
         public bool tradeUpdated_stk = false;
         public bool positionUpdated_stk = false;
 
-        /// <summary>
-        /// The worker thread reads these settings on every pass. AutoCancel_Cnt counts passes, not
-        /// orders. With MaxNum 20 and MonitorMs 2000 there are at most 20 passes, at least 2000 ms
-        /// apart, so the budget lasts about 40 seconds or more.
-        /// </summary>
         public bool AutoCancel_On = false;
         public int AutoCancel_MonitorMs = 2000;
         public int AutoCancel_MaxNum = 20;
         public int AutoCancel_Cnt = 0;
 
-        public ArbDkPagePresenter(IArbDkPageView<ArbDkPagePresenter> view, MetaData.ArbCoupleData coupleData)
+        private bool isThisDisposed = false;
+        Thread thd_auto_cancel = null;
+        #endregion
+        #region "Constructor"
+        public ArbDkPagePresenter(IArbDkPageView<ArbDkPagePresenter> view ,ArbCoupleData coupleData)
         {
             vw_page = view;
             ThisCouple = coupleData;
-
             mdl_trade = new TradeUpdateModel();
-            mdl_trade.evtToraOrderUpdated += this.Mdl_trade_evtToraOrderUpdated;
-            mdl_trade.evtToraTradeUpdated += this.Mdl_trade_evtToraTradeUpdated;
+            mdl_trade.evtToraOrderUpdated += Mdl_trade_evtToraOrderUpdated;
+            mdl_trade.evtToraTradeUpdated += Mdl_trade_evtToraTradeUpdated;
             mdl_trade.evtCtpOrderUpdated += Mdl_trade_evtCtpOrderUpdated;
             mdl_trade.evtCtpTradeUpdated += Mdl_trade_evtCtpTradeUpdated;
 
@@ -58,14 +56,13 @@ namespace Jallazo.BizAdapter.Mvp
 
             mdl_asset = new XtraMyAssetModel();
 
-            // Started from the constructor, so the loop runs for the presenter's whole life. As a
-            // background thread it does not keep the process alive.
-            thd_auto_cancel = new System.Threading.Thread(doAutoCancel);
+            // The worker starts as soon as the presenter is built but does nothing until
+            // AutoCancel_On is set. As a background thread, it does not keep the process alive.
+            thd_auto_cancel = new Thread(doAutoCancel);
             thd_auto_cancel.IsBackground = true;
-            thd_auto_cancel.Start();
-        }
+            thd_auto_cancel.Start(); //Monitoring the order asset, and do modify price
 
-        #region 数据源变动监听
+        }
 
         private void Mdl_post_OnMvpCtpPositionUpdated(bool bUpdateToGui = false)
         {
@@ -77,152 +74,159 @@ namespace Jallazo.BizAdapter.Mvp
             positionUpdated_stk = true;
         }
 
-        private void Mdl_trade_evtCtpTradeUpdated(MetaData.AppCommonFillData data)
+        private void Mdl_trade_evtCtpTradeUpdated(AppCommonFillData data)
         {
             tradeUpdated_fut = true;
         }
 
-        private void Mdl_trade_evtToraTradeUpdated(MetaData.AppCommonFillData data)
+        private void Mdl_trade_evtToraTradeUpdated(AppCommonFillData data)
         {
             tradeUpdated_stk = true;
         }
 
-        private void Mdl_trade_evtCtpOrderUpdated(MetaData.AppCtpOrderData data)
+        private void Mdl_trade_evtCtpOrderUpdated(AppCtpOrderData data)
         {
             orderUpdated_fut = true;
         }
 
-        private void Mdl_trade_evtToraOrderUpdated(MetaData.AppToraOrderData data)
+        private void Mdl_trade_evtToraOrderUpdated(AppToraOrderData data)
         {
             orderUpdated_stk = true;
         }
-        #endregion
 
-        #region 监听登录状态
         private void Instance_RspManageLogin(AppResponse rsp)
         {
+            
+            // This is a direct cast, so a response of another type throws. Only successful CTP or
+            // HCF login flows refresh the login status.
             ManageLoginResponse response = (ManageLoginResponse)rsp;
-            if (response.ResponseStatus != EnumApiResponseStatus.SUCCESS)
+            if (response.ResponseStatus != AppResponseStatus.Ok)
                 return;
-
-            // Only the stock login flows and LOGIN_BOTH refresh the page's login status. Other
-            // successful flows are ignored.
-            if (response.workingFlowType == EnumAppWorkingFlowType.LOGIN_STOCK_TORA_WEB ||
-                response.workingFlowType == EnumAppWorkingFlowType.LOGIN_STOCK_TORA_SSE ||
-                response.workingFlowType == EnumAppWorkingFlowType.LOGIN_BOTH
-                )
+            //CTP Login
+            if (response.workingFlowType == AppWorkingFlowType.ManageLoginCtp
+               || response.workingFlowType == AppWorkingFlowType.ManageLogin2Ctp
+               || response.workingFlowType ==  AppWorkingFlowType.ManageLogin2Hcf)
             {
-                vw_page.UpdateLoginStatus();
+               vw_page.UpdateLoginStatus();
             }
+
         }
 
         /// <summary>
-        /// The constructor does not make this subscription, so the view must call this to get login
-        /// updates. Dispose removes it.
+        /// This is an explicit opt-in. Dispose unsubscribes either way, and removing a handler that
+        /// was never added has no effect.
         /// </summary>
         public void RegisterLoginStatus()
         {
             AppProxyHandler.Instance.RspManageLogin += Instance_RspManageLogin;
         }
         #endregion
-        #region 自动撤单
-        System.Threading.Thread thd_auto_cancel = null;
-        bool isThisDisposed = false;
+        #region "AutoCancellation"
+        
         /// <summary>
-        /// Exits only after Dispose sets isThisDisposed. The flag is checked once per iteration, so
-        /// exit can lag by one sleep plus any re-submits in progress.
+        /// Worker loop for the auto-chase. It runs until Dispose sets isThisDisposed, sleeping 100
+        /// ms while AutoCancel_On is false and AutoCancel_MonitorMs between rounds while it is
+        /// true.
         /// </summary>
         private void doAutoCancel()
         {
             while (true)
             {
                 if (isThisDisposed)
-                    return;
+                    break;
+
                 if (AutoCancel_On)
                 {
-                    // A pass is counted even when no order was re-submitted. While enabled, the
-                    // remaining count drops by one every interval.
+                    // A round counts only while the count is below AutoCancel_MaxNum. Once the cap
+                    // is reached, the loop keeps sleeping without re-inserting until
+                    // AutoCancel_Cnt is lowered or AutoCancel_MaxNum is raised.
                     if (AutoCancel_MaxNum > AutoCancel_Cnt)
                     {
-                        var orders_stk = this.GetLivingArbOrders_stk();
-                        if (orders_stk != null)
+                        //Get all uncompleted order
+                        var livingOrders  =  GetLivingArbOrders_stk();
+                        if (livingOrders != null)
                         {
-                            for (int i = orders_stk.Length - 1; i >= 0; i--)
+                            foreach (var item in livingOrders)
                             {
-                                var o = orders_stk[i];
-                                // Rechecked because an order can change state between the query
-                                // and this point.
-                                if (o.Cancellable())
-                                {
-                                    // The lookup key is "SecurityID.ExchangeIDStr". Orders whose
-                                    // security is not found are skipped.
-                                    var inst = PresenterHelper.FindSecurity(o.SecurityID + "." + o.ExchangeIDStr);
-                                    if (inst != null)
-                                    {
-                                        // The price comes from the page's chosen price type for
-                                        // the order's side. The re-insert keeps the order's time
-                                        // condition, volume condition and VolumeTotal.
-                                        double price = vw_page.GetPriceByPriceTypeInGui(inst, (ApiToraDirectionType)o.Direction);
-                                        OrderInsertTemplatePresenter.Default.RequestOrderReInsert(o
-                                            , inst
-                                            , (ApiToraDirectionType)o.Direction
-                                            , MonitorPriceType.PP
-                                            , (ApiStockTimeConditionType)o.TimeCondition
-                                            , (ApiStockVolumeConditionType)o.VolumeCondition
-                                            , o.VolumeTotal
-                                            , price
-                                            );
+                            //Check the order status: monitor arbitrage order 
 
-                                        // A short pause spaces out consecutive re-insert requests.
-                                        System.Threading.Thread.Sleep(10);
+                            if(item.Cancellable() == true )
+                            {
+                                // The security is looked up by "SecurityID.ExchangeIDStr". Orders
+                                // whose instrument is not found are skipped for this round.
+                                var pInst = PresenterHelper.FindSecurity(item.SecurityID + "." + item.ExchangeIDStr);
+                                if (pInst != null)
+                                    {
+                                        // The chase price comes from the view, keyed by the
+                                        // instrument and the order's own direction, so each side
+                                        // re-inserts at the price the screen currently shows for
+                                        // that direction.
+                                        double ChasePrice = vw_page.GetPriceByPriceTypeInGui(pInst, (ApiToraDirectionType)(int)item.Direction);
+                                        OrderInsertTemplatePresenter.Default.RequestOrderReInsert(
+                                            item, pInst, (ApiToraDirectionType)item.Direction,
+                                            MonitorPriceType.MonPrcFar_3, (ApiStockTimeConditionType)item.TimeCondition, (ApiStockVolumeConditionType)item.VolumeCondition,
+                                            item.VolumeTotal, ChasePrice);
+
+                                        // This short pause spaces out consecutive re-insert
+                                        // requests within one round.
+                                        Thread.Sleep(10);
                                     }
                                 }
+
                             }
+
                         }
 
-                        AutoCancel_Cnt++;
-                        // Called on the worker thread, not the UI thread.
-                        vw_page.UpdateAutoCancelLeftCount(AutoCancel_MaxNum - AutoCancel_Cnt);
+                        // Each round counts even when no living order was found. With MaxNum 20
+                        // and Cnt 19, this round brings the count to 20 and the view shows 0 left.
+                        AutoCancel_Cnt += 1;
+
+                        vw_page.UpdateAutoCancelLeftCount(
+                            AutoCancel_MaxNum - AutoCancel_Cnt
+                            );
                     }
 
-                    System.Threading.Thread.Sleep(AutoCancel_MonitorMs);
+
+                    Thread.Sleep(AutoCancel_MonitorMs);
+
                 }
                 else
-                {
-                    // While disabled, the loop polls every 100 ms so switching on takes effect
-                    // quickly.
-                    System.Threading.Thread.Sleep(100);
-                }
+                    Thread.Sleep(100);
             }
+
         }
-        #endregion
-        #region 功能函数
-        private MetaData.AppToraOrderData[] GetLivingArbOrders_stk()
+
+        /// <summary>
+        /// Only stock orders tagged with this couple's CoupleID that can still be cancelled are
+        /// returned. Futures orders are never chased here.
+        /// </summary>
+        private AppToraOrderData[] GetLivingArbOrders_stk()
         {
-            // Keeps only the Tora orders tagged with this pair's CoupleID in IInfo that are still
-            // cancellable.
-            return mdl_trade.GetToraOrders(true).Where(x => x.IInfo == ThisCouple.CoupleID && x.Cancellable()).ToArray();
+            return mdl_trade.GetToraOrders().Where(x => x.IInfo == ThisCouple.CoupleID && x.Cancellable()).ToArray();
         }
         #endregion
 
+        #region "Dispose"
         public void Dispose()
         {
             AppProxyHandler.Instance.RspManageLogin -= Instance_RspManageLogin;
-
-            mdl_trade.evtToraOrderUpdated -= this.Mdl_trade_evtToraOrderUpdated;
-            mdl_trade.evtToraTradeUpdated -= this.Mdl_trade_evtToraTradeUpdated;
+            mdl_trade.evtToraOrderUpdated -= Mdl_trade_evtToraOrderUpdated;
+            mdl_trade.evtToraTradeUpdated -= Mdl_trade_evtToraTradeUpdated;
             mdl_trade.evtCtpOrderUpdated -= Mdl_trade_evtCtpOrderUpdated;
             mdl_trade.evtCtpTradeUpdated -= Mdl_trade_evtCtpTradeUpdated;
+
             mdl_trade.Dispose();
-            
+
             mdl_post.OnMvpToraPositionUpdated -= Mdl_post_OnMvpToraPositionUpdated;
             mdl_post.OnMvpCtpPositionUpdated -= Mdl_post_OnMvpCtpPositionUpdated;
             mdl_post.Dispose();
 
             mdl_asset.Dispose();
 
-            // Set last. The worker thread stops at its next check.
+            // The flag is set last, so the worker may still run one more pass against models that
+            // were already disposed above.
             isThisDisposed = true;
         }
+        #endregion
     }
 }

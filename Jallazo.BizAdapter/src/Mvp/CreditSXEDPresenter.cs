@@ -1,28 +1,24 @@
+using System;
+using System.Text;
 using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
 using Jallazo.Common.Utility;
-using System;
-using System.Collections.Generic;
-using System.Text;
 using System.Threading.Tasks;
 
 namespace Jallazo.BizAdapter.Mvp
 {
-    /// <summary>授信额度</summary>
     public class CreditSXEDPresenter : IDisposable
     {
-        private ICreditSXEDView<CreditSXEDPresenter> sxedView;
+        private readonly ICreditSXEDView<CreditSXEDPresenter> sxedView;
+        private readonly XtraMyAssetModel m_AssetModel = null;
 
-        private XtraMyAssetModel m_AssetModel = null;
 
         public CreditSXEDPresenter(ICreditSXEDView<CreditSXEDPresenter> pView)
         {
-            this.sxedView = pView;
+            sxedView = pView;
             m_AssetModel = new XtraMyAssetModel();
-            // Each real-time update from the model recomputes net assets. Dispose removes this
-            // handler before disposing the model.
             m_AssetModel.OnMvpCreditRealTimeInfoUpdated += M_AssetModel_OnMvpCreditRealTimeInfoUpdated;
         }
 
@@ -31,167 +27,185 @@ namespace Jallazo.BizAdapter.Mvp
             GetCrtRTInfo();
         }
 
-         /// <summary>获取开信客用户是公司/个人账户： 0表示公司账户，1表示个人账户。-1表示获取失败</summary>
+        /// <summary>
+        /// 获取对象账户是否为个人客户
+        /// </summary>
+        /// <returns></returns>
         public int GetUserIsPersonal()
         {
             var url = AppConfig.Instance.CreditGetUserData_Url + Global.LoginedCreditUserIdAll;
-            var result = ApiHttpRequest.HttpGetResult(url);
-            UserInfoRoot root = null;
-            if (string.IsNullOrEmpty(result) == false)
+            var resJson = ApiHttpRequest.HttpGetResult(url);
+            UserInfoRoot appData = null;
+            if (!string.IsNullOrEmpty(resJson))
             {
-                root = JsonHelper.DeserializeAppData<UserInfoRoot>(result);
-                if (root != null && root.code == "200" && root.data != null)
+                appData = JsonHelper.DeserializeAppData<UserInfoRoot>(resJson);
+                if (appData != null && appData.code == "200" && appData.data != null)
                 {
-                    // Only "1" maps to 1. Any other value, including null, maps to 0.
-                    return root.data.khlb == "1" ? 1 : 0;
+                    return appData.data.khlb != "1" ? 0 : 1;
                 }
             }
-            // -1 covers an empty response, a failed parse, a code other than "200", and missing
-            // data.
+
             return -1;
         }
 
-        /// <summary>获取授信额度</summary>
         public async void GetSXED()
         {
-            // Callers cannot await this method. Results reach the view only through its methods,
-            // which are called from a thread-pool thread.
             await Task.Run(() =>
             {
-                //先获取客户自己的授信额度
-                var url = AppConfig.Instance.SXED_Url + "?ywzh=" + Global.LoginedCreditInvestorID;
-                var result = ApiHttpRequest.HttpRequestUrl(url, 5000);
-                // An empty response is dropped with no toast and no view update.
-                if (string.IsNullOrEmpty(result) == false)
+                string url = AppConfig.Instance.SXED_Url + "?ywzh=" + Global.LoginedCreditInvestorID;
+                // A 5000 ms timeout is passed. An empty reply sends nothing to the view.
+                string resJson = ApiHttpRequest.HttpRequestUrl(url, 5000);
+                if (!string.IsNullOrEmpty(resJson))
                 {
-                    var obj = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(result);
-                    if (obj != null && obj.message == "SUCCESS")
+                    XinGuJsonData<SXEDGetItem> item = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDGetItem>>(resJson);
+                    if (item == null)
                     {
-                        sxedView?.UpdateSXED(obj.data);
+                        return;
                     }
-                    else if (obj != null)
+                    // Only the exact message "SUCCESS" counts as success; any other message is
+                    // shown to the user as is.
+                    if (item.message == "SUCCESS")
                     {
-                        sxedView?.ShowToast(obj.message);
+                        sxedView?.UpdateSXED(item.data);
                     }
+                    else
+                    {
+                        sxedView?.ShowToast(item.message);
+                      
+                    }
+
                 }
             });
         }
 
-        /// <summary>获取实时信用账户信息，汇总净资产</summary>
+        /// <summary>
+        /// 获取实时信息
+        /// </summary>
+        /// <returns></returns>
         public async void GetCrtRTInfo()
         {
             await Task.Run(() =>
             {
-                var items = m_AssetModel.GetCreditRealTimeInfo(true); 
-                var result = new AppCreditRealTimeCreditInfoData();
-                // With no items the view still gets a result, with NetAsset left at its default.
-                // Items with 100 and 250.5 give 350.5.
-                if (items != null && items.Count > 0)
+                var lstCreditRealTimeInfo = m_AssetModel.GetCreditRealTimeInfo(true);
+                AppCreditRealTimeCreditInfoData item = null;
+                // The view gets only the first record, or null when there are none.
+                if (lstCreditRealTimeInfo != null && lstCreditRealTimeInfo.Count > 0)
                 {
-                    foreach (var item in items)
-                    {
-                        result.NetAsset += item.NetAsset;
-                    }
+                    item = lstCreditRealTimeInfo[0];
                 }
-                sxedView?.UpdateCrtRTInfo(result);
+                sxedView?.UpdateCrtRTInfo(item);
             });
-
         }
 
-        /// <summary>获取授信额用户信息</summary>
         public async void GetSXEDCustomer()
         {
             await Task.Run(() =>
             {
-                //获取客户授信额度
-                var url = AppConfig.Instance.SXED_Customer_Url + "?ywzh=" + Global.LoginedCreditInvestorID;
-                var result = ApiHttpRequest.HttpRequestUrl(url, 5000);
-                if (string.IsNullOrEmpty(result) == false)
+                string url = AppConfig.Instance.SXED_Customer_Url + "?ywzh=" + Global.LoginedCreditInvestorID;
+                string resJson = ApiHttpRequest.HttpRequestUrl(url, 5000);
+                if (!string.IsNullOrEmpty(resJson))
                 {
-                    var obj = JsonHelper.DeserializeAppData<XinGuJsonData<KHXXItem>>(result);
-                    if (obj?.message == "SUCCESS")
+                    XinGuJsonData<KHXXItem> item = JsonHelper.DeserializeAppData<XinGuJsonData<KHXXItem>>(resJson);
+                    // On failure this is only logged; the view gets nothing.
+                    if (item?.message == "SUCCESS")
                     {
-                        sxedView?.UpdateCustomer(obj.data);
+                        sxedView?.UpdateCustomer(item.data);
                     }
                     else
                     {
-                            // A failure here is only logged. Unlike the other requests, the user
-                            // sees no toast.
-                            TraceHelper.Default.Error("授信额度,请求客户信息出错");
+                        TraceHelper.Default.Error("授信额度,请求客户信息出错");
                     }
+
                 }
             });
         }
 
-        /// <summary>调整用户申请额度</summary>
-        public async void ReqModifySXED(double iptAmount,double curNetAsset, string rzsxed, string rqsxed)
+        /// <summary>
+        /// Posts a form-encoded change. rqsxsqed is always 0, and the same net asset value is sent
+        /// for khjrzc, khzzc and cnzrdbw. For example, iptAmount 100000 and curNetAsset 500000 give
+        /// "rzsxsqed=100000&amp;rqsxsqed=0&amp;khjrzc=500000&amp;khzzc=500000&amp;cnzrdbw=500000&amp;...".
+        /// </summary>
+        public async void ReqModifySXED(double iptAmount, double curNetAsset, string rzsxed, string rqsxed)
         {
             await Task.Run(() =>
             {
-                var data = new StringBuilder();
-                data.Append("ywzh=" + Global.LoginedCreditInvestorID + "&");
-                // The request amount goes only into rzsxsqed, and rqsxsqed is always sent as 0.
-                data.Append($"rzsxsqed={iptAmount}&rqsxsqed=0&");
-                // The same current net asset value fills all three fields.
-                data.Append($"khjrzc={curNetAsset}&khzzc={curNetAsset}&cnzrdbw={curNetAsset}&");
-                data.Append("rzsxed=" + rzsxed + "&rqsxed=" + rqsxed);
+                StringBuilder sb = new StringBuilder();
+                // The values are joined into the body without URL encoding.
+                sb.Append("ywzh=" + Global.LoginedCreditInvestorID + "&");
+                sb.Append($"rzsxsqed={iptAmount}&rqsxsqed=0&");
+                sb.Append($"khjrzc={curNetAsset}&khzzc={curNetAsset}&cnzrdbw={curNetAsset}&");
+                sb.Append($"rzsxed={rzsxed}&rqsxed={rqsxed}");
+                string body = sb.ToString();
 
-                var result = ApiHttpRequest.HttpPostUrl(AppConfig.Instance.SXED_Url, data.ToString(), "application/x-www-form-urlencoded");
-                if (string.IsNullOrEmpty(result) == false)
+                string url = AppConfig.Instance.SXED_Url;
+                string resJson = ApiHttpRequest.HttpPostUrl(url, body, "application/x-www-form-urlencoded");
+                if (!string.IsNullOrEmpty(resJson))
                 {
-                    // The note is shown only when the body contains "errcode".
-                    if (result.Contains("errcode"))
+                    // A note is shown only when the reply text contains "errcode" and it parses
+                    // with a non-empty note.
+                    if (resJson.Contains("errcode"))
                     {
-                        //授信额度申请记录
-                        var obj = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDPostItem>>(result);
-                        if (obj != null && obj.data != null && string.IsNullOrEmpty(obj.data.note) == false)
+                        XinGuJsonData<SXEDPostItem> item = JsonHelper.DeserializeAppData<XinGuJsonData<SXEDPostItem>>(resJson);
+                        if (item != null && item.data != null && !string.IsNullOrEmpty(item.data.note))
                         {
-                            sxedView?.ShowToast(obj.data.note);
+                            sxedView?.ShowToast(item.data.note);
                         }
                     }
-                    // The history is refreshed after any non-empty response, whether or not a note
-                    // was shown. It runs as a separate background task that is not awaited.
+
+                    // The serial list is refreshed after any non-empty reply, whether the change
+                    // failed or succeeded.
                     GetSXEDSerial();
                 }
             });
         }
 
-        /// <summary>获取授信额度申请流水</summary>
         public async void GetSXEDSerial()
         {
             await Task.Run(() =>
             {
-                var url = AppConfig.Instance.SXED_Serial_Url + "?ywzh=" + Global.LoginedCreditInvestorID;
-                var result = ApiHttpRequest.HttpRequestUrl(url, 5000);
-                if (string.IsNullOrEmpty(result) == false)
+                string url = AppConfig.Instance.SXED_Serial_Url + "?ywzh=" + Global.LoginedCreditInvestorID;
+                string resJson = ApiHttpRequest.HttpRequestUrl(url, 5000);
+                if (!string.IsNullOrEmpty(resJson))
                 {
-                    var obj = JsonHelper.DeserializeAppData<XinGuJsonData<List<SXEDSerialItem>>>(result);
-                    if (obj != null && obj.message == "SUCCESS")
+                    XinGuJsonData<System.Collections.Generic.List<SXEDSerialItem>> item = JsonHelper.DeserializeAppData<XinGuJsonData<System.Collections.Generic.List<SXEDSerialItem>>>(resJson);
+                    if (item == null)
                     {
-                        var gridItems = new List<SXEDSerialInGrid>();
-                        // Null or empty data still sends the view an empty list.
-                        if (obj.data != null && obj.data.Count > 0)
+                        return;
+                    }
+                    if (item.message == "SUCCESS")
+                    {
+
+                        System.Collections.Generic.List<SXEDSerialInGrid> list = new System.Collections.Generic.List<SXEDSerialInGrid>();
+                        // With success but no data, the view gets an empty list, which clears the
+                        // grid.
+                        if (item.data != null && item.data.Count > 0)
                         {
-                            foreach (var item in obj.data)
+
+                            foreach (var jj in item.data)
                             {
-                                gridItems.Add(item.ToSerialInGrid());
+                                list.Add(jj.ToSerialInGrid());
                             }
                         }
-                        sxedView?.UpdateSXEDSerial(gridItems);
+                        sxedView?.UpdateSXEDSerial(list);
                     }
-                    else if (obj != null)
+                    else
                     {
-                        sxedView?.ShowToast(obj.message);
+                        sxedView?.ShowToast(item.message);
                     }
+
                 }
             });
         }
 
-
+        /// <summary>
+        /// Detaches the real-time handler before disposing the asset model.
+        /// </summary>
         public void Dispose()
         {
+         
             m_AssetModel.OnMvpCreditRealTimeInfoUpdated -= M_AssetModel_OnMvpCreditRealTimeInfoUpdated;
             m_AssetModel.Dispose();
+
         }
     }
 }

@@ -1,33 +1,28 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
-using Jallazo.Cache.Mvp;
 using Jallazo.Common;
-using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
+using Jallazo.Common.MetaData;
+using Jallazo.Cache.Mvp;
+using System.Collections.Generic;
 using Jallazo.Common.RequestResponse;
+using System.Linq;
 using Jallazo.Common.Utility;
+using System;
+using System.Threading.Tasks;
 
 namespace Jallazo.BizAdapter.Mvp
 {
-    /// <summary>
-    /// Presenter for the ETF hedging panel. It reads instrument, market and trade models and pushes
-    /// their data and live updates to two registered views.
-    /// </summary>
-    public class DockFundHedgePresenter: IDisposable
+    public class DockFundHedgePresenter : IDisposable
     {
         private IDockFundHedgeView<DockFundHedgePresenter> mainVw = null;
         private IFundHedgeDockContainerView<DockFundHedgePresenter> fundHedgeDockView = null;
-        private MvpInstrumentModel securityModel = null;
-        private MarketUpdateModel marketModel = null;
-        private TradeUpdateModel tradeModel = new TradeUpdateModel();
 
+        MvpInstrumentModel securityModel = null;
+        MarketUpdateModel marketModel = null;
+        TradeUpdateModel tradeModel = new TradeUpdateModel();
         public DockFundHedgePresenter()
         {
             securityModel = new MvpInstrumentModel();
             marketModel = new MarketUpdateModel();
-            // Handlers are hooked for the presenter's whole lifetime and are removed in Dispose.
             tradeModel.evtToraOrderUpdated += TradeModel_evtToraOrderUpdated;
             tradeModel.evtToraTradeUpdated += TradeModel_evtToraTradeUpdated;
             marketModel.OnCQCETFCalcUpdated += MarketModel_OnCQCETFCalcUpdated;
@@ -35,9 +30,10 @@ namespace Jallazo.BizAdapter.Mvp
 
         private void MarketModel_OnCQCETFCalcUpdated(object sender, EventArgs e)
         {
-            if (this.mainVw != null)
+            // Ignores the update until a dock view has been registered.
+            if (mainVw != null)
             {
-                this.mainVw.NtfyCQCETFCalcUpdated();
+                mainVw.NtfyCQCETFCalcUpdated();
             }
         }
 
@@ -58,17 +54,18 @@ namespace Jallazo.BizAdapter.Mvp
 
         public AppMarketData FindCacheMarket(string pSecurityID, string pExchangeID)
         {
-            // The cache key is "SecurityID.ExchangeID". On a miss this returns null after asking
-            // for a subscription, so the data shows up only on a later call.
-            var _marketData = marketModel.GetMarketByInst(pSecurityID + "." + pExchangeID, false, true);
-            if (_marketData == null)
+            // Returns null on a cache miss and then asks for a quote subscription, so a later call
+            // may find the data once the feed arrives. The key has the form
+            // "SecurityID.ExchangeID", e.g. "510050" and "SSE" give "510050.SSE".
+            var md = marketModel.GetMarketByInst(pSecurityID + "." + pExchangeID, false, true);
+            if (md == null)
             {
-                ManageApiMarketSubscriptionRequest subMkt_req = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.RT_MARKET);
-                var enumMkt = (char)EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", pExchangeID);
-                subMkt_req.SubStockMap[enumMkt] = new List<string>() { pSecurityID };
-                AppProxyHandler.Instance.ManageApiMarketSubscription(subMkt_req);
+                ManageApiMarketSubscriptionRequest req = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.MonitorMarketSubscription);
+                char eid = EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", pExchangeID);
+                req.SubStockMap[eid] = new List<string>() { pSecurityID};
+                AppProxyHandler.Instance.ManageApiMarketSubscription(req);
             }
-            return _marketData;
+            return md;
         }
 
         public List<AppETFBasketDiffData> GetETFBasketDiffDatas()
@@ -83,58 +80,56 @@ namespace Jallazo.BizAdapter.Mvp
 
         public async void LoadFundHedgeOrdersAndTrades()
         {
-            // This runs on a thread-pool thread, so the view's Update methods are called off the
-            // caller's thread.
+            // Runs on a worker thread, so the view's Update methods are called off the thread that
+            // started the load.
             await Task.Run(() =>
             {
-                // The APEX login decides how panel orders are recognised: by
-                // ETFBasketApexPresenter.IsETFAPEXOrder, or otherwise by "etfarb" in SInfo.
                 if (Global.LoginApexSys)
                 {
-                    var filterOrders = this.tradeModel.GetToraOrders(true);
-                    var fhOrders = filterOrders.Where(x => !string.IsNullOrEmpty(x.SInfo) && !string.IsNullOrEmpty(ETFBasketApexPresenter.IsETFAPEXOrder(x.SInfo))).ToList();
-                    // Trades are fetched only when at least one matching order exists. The order
-                    // list is pushed even when it is empty.
+                    var orders = tradeModel.GetToraOrders();
+                    // When logged in to the Apex system, an order counts as a hedge order when
+                    // IsETFAPEXOrder returns a non-empty value for its SInfo. Otherwise the SInfo
+                    // text is checked for "etfarb".
+                    var fhOrders = orders.Where(x => !string.IsNullOrEmpty(x.SInfo) && !string.IsNullOrEmpty(ETFBasketApexPresenter.IsETFAPEXOrder(x.SInfo))).ToList();
                     if (fhOrders != null && fhOrders.Count > 0)
                     {
-                        var initTrades = this.tradeModel.GetInitTradeData(true);
-                        // A trade belongs to the panel when its OrderSysId equals a kept order's
-                        // OrderSysID.
-                        var fhTrades = initTrades.Where(x => fhOrders.FindIndex(y => y.OrderSysID == x.OrderSysId) >= 0).ToList();
-                        this.fundHedgeDockView.UpdateStockTrades(fhTrades);
+                        // Fills are loaded only when a hedge order exists, and each fill is kept
+                        // only if its OrderSysId matches one of those orders.
+                        var trades = tradeModel.GetInitTradeData(true);
+                        var fhTrades = trades.Where(x => fhOrders.FindIndex(y => y.OrderSysID == x.OrderSysId) >= 0).ToList();
+                        fundHedgeDockView.UpdateStockTrades(fhTrades);
                     }
-                    this.fundHedgeDockView.UpdateStockOrders(fhOrders);
+                    // The order list is pushed even when it is empty, so the panel is still
+                    // refreshed.
+                    fundHedgeDockView.UpdateStockOrders(fhOrders);
                 }
                 else
                 {
-                    var filterOrders = this.tradeModel.GetToraOrders(true);
-                    // The initial load accepts "etfarb" anywhere in SInfo, while live updates
-                    // accept it only as a prefix.
-                    var fhOrders = filterOrders.Where(x => !string.IsNullOrEmpty(x.SInfo) && x.SInfo.Contains("etfarb")).ToList();
+                    var orders = tradeModel.GetToraOrders();
+                    var fhOrders = orders.Where(x => !string.IsNullOrEmpty(x.SInfo) && x.SInfo.Contains("etfarb")).ToList();
                     if (fhOrders != null && fhOrders.Count > 0)
                     {
-                        var initTrades = this.tradeModel.GetInitTradeData(true);
-                        var fhTrades = initTrades.Where(x => fhOrders.FindIndex(y => y.OrderSysID == x.OrderSysId) >= 0).ToList();
-                        this.fundHedgeDockView.UpdateStockTrades(fhTrades);
+                        var trades = tradeModel.GetInitTradeData(true);
+                        var fhTrades = trades.Where(x => fhOrders.FindIndex(y => y.OrderSysID == x.OrderSysId) >= 0).ToList();
+                        fundHedgeDockView.UpdateStockTrades(fhTrades);
                     }
-                    this.fundHedgeDockView.UpdateStockOrders(fhOrders);
+                    fundHedgeDockView.UpdateStockOrders(fhOrders);
                 }
             });
         }
 
         private void TradeModel_evtToraTradeUpdated(AppCommonFillData data)
         {
-            if (this.fundHedgeDockView == null)
+            // Every fill is forwarded without the arbitrage filter applied to orders.
+            if (fundHedgeDockView != null)
             {
-                return;
+                fundHedgeDockView.UpdateStockTrade(data);
             }
-            // Every fill is forwarded without the order filter that is applied to order updates.
-            this.fundHedgeDockView.UpdateStockTrade(data);
         }
 
         private void TradeModel_evtToraOrderUpdated(AppToraOrderData data)
         {
-            if (this.fundHedgeDockView == null)
+            if (fundHedgeDockView == null)
             {
                 return;
             }
@@ -142,44 +137,49 @@ namespace Jallazo.BizAdapter.Mvp
             {
                 if (!string.IsNullOrEmpty(data.SInfo) && !string.IsNullOrEmpty(ETFBasketApexPresenter.IsETFAPEXOrder(data.SInfo)))
                 {
-                    this.fundHedgeDockView.UpdateStockOrder(data);
+                    fundHedgeDockView.UpdateStockOrder(data);
                 }
             }
             else
             {
+                // Live updates must start with "etfarb" to be shown, while the initial load only
+                // requires the text to be present.
                 if (!string.IsNullOrEmpty(data.SInfo) && data.SInfo.StartsWith("etfarb"))
                 {
-                    this.fundHedgeDockView.UpdateStockOrder(data);
+                    fundHedgeDockView.UpdateStockOrder(data);
                 }
             }
         }
 
         public void UnSubMarketDatas(List<string> subMarketDatas)
         {
+            // A null or empty list sends no request.
             if (subMarketDatas != null && subMarketDatas.Count > 0)
             {
-                // Codes still listed in Global.StockSubMarketDatas stay subscribed, and only the
-                // rest are dropped. Each entry must hold a dot, because the part after it picks
-                // the exchange.
-                var unSubMarkets = subMarketDatas.FindAll(x => !Global.StockSubMarketDatas.Contains(x));
-                // One unsubscribe request is sent per exchange. For example, "A.X" and "B.X"
-                // become a single request for X with codes [A, B].
-                var unSubsMktGroup = unSubMarkets.GroupBy(x => x.Split('.')[1]);
-                foreach (var gpItem in unSubsMktGroup)
+                // Codes still listed in Global.StockSubMarketDatas stay subscribed, so only codes
+                // that no other list holds are dropped.
+                var unsubMDs = subMarketDatas.FindAll(x => !Global.StockSubMarketDatas.Contains(x));
+                // Each entry must have the form "code.exchange". The part after the first dot
+                // picks the exchange group, so "510050.SSE" and "510300.SSE" go out in one
+                // request.
+                var exgs = unsubMDs.GroupBy(x => x.Split(new char[] { '.' })[1]);
+                foreach (var exg in exgs)
                 {
-                    var unSub_req = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.RT_UnSUBSMARKET_FUNDHEDGE);
-                    var enumMkt = (char) EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", gpItem.Key);
-                    unSub_req.UnSubStockMap[enumMkt] = gpItem.Select(x => x.Split('.')[0]).ToList();
-                    AppProxyHandler.Instance.ManageApiMarketSubscription(unSub_req);
+                    ManageApiMarketSubscriptionRequest req = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.MonitorMarketUnsubscription);
+                    char eid = EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", exg.Key);
+                    // Only the code before the dot is sent, keyed by the exchange enum char for
+                    // that group.
+                    req.UnSubStockMap[eid] = exg.Select(x => x.Split(new char[] { '.' })[0]).ToList();
+                    AppProxyHandler.Instance.ManageApiMarketSubscription(req);
                 }
             }
         }
 
         public void SubETFCalcFromCQC(List<AppEtfInstrumentData> files)
         {
-            var request = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.RT_FUND_HEDGE_SUBETFCALC);
+            ManageApiMarketSubscriptionRequest request = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.SubServerFinance);
             request.subCQCETFCalc = new Dictionary<char, List<string>>();
-            // ETF codes are grouped by their exchange char. A code that appears twice is added
+            // Groups ETF codes by exchange into a single request. A code listed twice is added
             // twice.
             files.ForEach(x =>
             {
@@ -194,7 +194,9 @@ namespace Jallazo.BizAdapter.Mvp
 
         public void UnsubETFCalcFromCQC(List<AppEtfInstrumentData> files)
         {
-            var request = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.RT_FUND_HEDGE_UNSUBETFCALC);
+            // Builds the same exchange map as the subscribe call, with the unsubscribe flow type
+            // instead.
+            ManageApiMarketSubscriptionRequest request = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.UnSubServerFinance);
             request.subCQCETFCalc = new Dictionary<char, List<string>>();
             files.ForEach(x =>
             {
@@ -209,19 +211,21 @@ namespace Jallazo.BizAdapter.Mvp
 
         public Dictionary<string, JxETFCalculationData> GetCQCETFCalcData()
         {
-            return this.marketModel.CQCETFCalcData();
+            return marketModel.CQCETFCalcData();
         }
 
+        /// <summary>
+        /// Unhooks the handlers before disposing each model, so no event reaches this presenter
+        /// after disposal.
+        /// </summary>
         public void Dispose()
         {
-            // Handlers are detached before the models are disposed, so no event reaches a view
-            // during teardown.
-            this.marketModel.OnCQCETFCalcUpdated -= MarketModel_OnCQCETFCalcUpdated;
-            this.marketModel.Dispose();
-            this.securityModel.Dispose();
-            this.tradeModel.evtToraOrderUpdated -= TradeModel_evtToraOrderUpdated;
-            this.tradeModel.evtToraTradeUpdated -= TradeModel_evtToraTradeUpdated;
-            this.tradeModel.Dispose();
+            marketModel.OnCQCETFCalcUpdated -= MarketModel_OnCQCETFCalcUpdated;
+            marketModel.Dispose();
+            securityModel.Dispose();
+            tradeModel.evtToraOrderUpdated -= TradeModel_evtToraOrderUpdated;
+            tradeModel.evtToraTradeUpdated -= TradeModel_evtToraTradeUpdated;
+            tradeModel.Dispose();
         }
     }
 }

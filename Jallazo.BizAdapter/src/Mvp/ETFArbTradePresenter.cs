@@ -1,36 +1,38 @@
+using Jallazo.Cache.Mvp;
+using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Jallazo.Cache.Mvp;
-using Jallazo.Common.Mvp;
-using Jallazo.Common.MetaData;
 
 namespace Jallazo.BizAdapter.Mvp
 {
     /// <summary>
-    /// Supplies the arbitrage screen with the full ETF instrument list. It owns only an instrument
-    /// model.
+    /// Presenter that lists every ETF for the arbitrage screen; it subscribes to no events.
     /// </summary>
     public class ETFArbTradePresenter : IDisposable
     {
-        private IETFArbTradeView<ETFArbTradePresenter> etfArbTradeView;
-        private MvpInstrumentModel securityModel = null;
 
+        private IETFArbTradeView<ETFArbTradePresenter> etfArbTradeView;
+
+        private MvpInstrumentModel securityModel = null;
         public ETFArbTradePresenter(IETFArbTradeView<ETFArbTradePresenter> view)
         {
-            etfArbTradeView = view;
+            this.etfArbTradeView = view;
             securityModel = new MvpInstrumentModel();
         }
 
         public async void InitEtfArbAllEtfList()
         {
-            // The query runs on a thread-pool thread, so UpdateAllETFFiles is called off the UI
-            // thread.
-            await Task.Run(() =>
+            // A null list from the model would throw on the pool thread, where an async void
+            // method cannot surface it to the caller.
+            await Task.Run(() =>           
             {
-                List<AppEtfInstrumentData> stocks = securityModel.GetEtfInstruments();
-                etfArbTradeView?.UpdateAllETFFiles(stocks.ToArray());
+                List<AppEtfInstrumentData> etfs= securityModel.GetEtfInstruments();
+                etfArbTradeView?.UpdateAllETFFiles(etfs.ToArray());
+                
             });
         }
 

@@ -1,37 +1,41 @@
-using System;
-using System.Collections.Generic;
-using Jallazo.Common;
-using Jallazo.Common.RequestResponse;
-using Jallazo.Cache;
 using Jallazo.Cache.Mvp;
+using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
+using System;
+using System.Collections.Generic;
 
 namespace Jallazo.BizAdapter.Mvp
 {
     /// <summary>
-    /// Presenter for the two-leg spread screen. It feeds the main view and the optional
-    /// add-instrument and add-order dialogs, and routes every ManageSkS03 server response back to
-    /// whichever of them is set.
+    /// Presenter for the calendar-spread (S03) screens. It joins the spread, trade, market, log and
+    /// asset models to one main view and two optional child views, and relays backend S03 responses
+    /// to them.
     /// </summary>
-    public class XtraS03SpreadPresenter : IDisposable
+    public class XtraS03SpreadPresenter: IDisposable
     {
-        XtraS03SpreadModel spreadModel = null;
-        TradeUpdateModel tradeModel = null;
-        MarketUpdateModel marketModel = null;
-        MvpInstrumentModel instModel = null;
-        MvpLogModel logModel = null;
-        XtraMyAssetModel assetModel = null;
-        IXtraS03SpreadView<XtraS03SpreadPresenter> View = null;
-        IXtraS03AddInstView<XtraS03SpreadPresenter> addInstView = null;
-        IXtraS03AddOrderView<XtraS03SpreadPresenter> addOrderView = null;
-        S03InstrumentData subS3InstToAddOrder = null; // 从添加组合订单窗口（如果存在），订阅市场
+        XtraS03SpreadModel spreadModel;
+        TradeUpdateModel tradeModel;
+        MarketUpdateModel marketModel;
+        MvpInstrumentModel instModel;
+        MvpLogModel logModel;
+        XtraMyAssetModel assetModel;
 
+        IXtraS03SpreadView<XtraS03SpreadPresenter> View;
+        IXtraS03AddInstView<XtraS03SpreadPresenter> addInstView;
+        IXtraS03AddOrderView<XtraS03SpreadPresenter> addOrderView;
+
+        /// <summary>
+        /// Handlers are attached here and detached in Dispose. Each new instance adds its own
+        /// subscriptions, so a presenter that is never disposed keeps receiving events.
+        /// </summary>
         public XtraS03SpreadPresenter(IXtraS03SpreadView<XtraS03SpreadPresenter> pView)
         {
             View = pView;
             AppGuiDataSourceDisposer.AddView(View);
+
             spreadModel = new XtraS03SpreadModel();
             spreadModel.OnSkS03InstUpdated += new DlgSkS03InstrumentUpdated(SpreadModel_OnSkS03InstUpdated);
             spreadModel.OnSkS03OrderUpdated += new DlgSkS03OrderUpdated(SpreadModel_OnSkS03OrderUpdated);
@@ -40,231 +44,245 @@ namespace Jallazo.BizAdapter.Mvp
             tradeModel.evtCtpOrderUpdated += new DlgCtpOrderUpdated(TradeModel_evtCtpOrderUpdated);
             tradeModel.evtCtpTradeUpdated += new DlgCtpTradeUpdated(TradeModel_evtCtpTradeUpdated);
 
-            // No market handler is attached here. Ticks are subscribed only while an add-order
-            // view is attached in InitAddOrderView.
             marketModel = new MarketUpdateModel();
 
             instModel = new MvpInstrumentModel();
+
             logModel = new MvpLogModel();
             logModel.OnLogUpdated += new DlgOnLogUpdated(LogModel_OnLogUpdated);
 
             assetModel = new XtraMyAssetModel();
 
-            // AppProxyHandler is a singleton, so this subscription keeps the presenter reachable
-            // and receiving responses until Dispose removes it.
-            AppProxyHandler.Instance.RspManageSkS03 += new DlgHandleResponse(Instance_RspManageSkS03);
+            // AppProxyHandler.Instance is a single shared object. This subscription keeps the
+            // presenter reachable from it until Dispose removes it.
+            AppProxyHandler.Instance.RspManageSkS03 += Instance_RspManageSkS03;
         }
 
+        /// <summary>
+        /// 资产获取
+        /// </summary>
+        /// <returns></returns>
         public AppAssetData GetAsset()
         {
             return assetModel.GetCtpAsset();
         }
-
+        
+        /// <summary>
+        /// 跨期操作日志
+        /// </summary>
         public List<AppLogData> GetS3Logs()
         {
-            return logModel.GetLogsOn(AppLogCategory.S03LegSpread);
+            return logModel.GetLogsOn(AppLogCategory.S3Oprt);
         }
 
-        void LogModel_OnLogUpdated(AppLogData data)
+        private void LogModel_OnLogUpdated(AppLogData data)
         {
-            if (data.LogCategory == AppLogCategory.S03LegSpread)
+            if (data.LogCategory == AppLogCategory.S3Oprt)
                 View.UpdateS3Log(data);
         }
 
         /// <summary>
-        /// rsp must be a ManageSkS03Response, or the cast yields null and the first member access
-        /// throws. Flow types with no branch here, such as S03InstQuery and S03InstUpdateShare, are
-        /// ignored.
+        /// Dispatches on WorkingFlowType. A response whose flow type matches none of the branches
+        /// is ignored.
         /// </summary>
-        void Instance_RspManageSkS03(AppResponse rsp)
+        private void Instance_RspManageSkS03(AppResponse rsp)
         {
-            ManageSkS03Response response = rsp as ManageSkS03Response;
-            // 增加合约操作响应
-            if (response.WorkingFlowType == AppWorkingFlowType.S03InstCreate)
+            ManageSkS03Response rspInfo = rsp as ManageSkS03Response;
+
+            // 跨月价差籃子新增响应
+            if (rspInfo.WorkingFlowType == AppWorkingFlowType.NewtSpInst)
             {
-                // 异常显示
-                if (!response.OprtSuccess)
+                // addInstView is set only by InitAddInstView. Until then, add results are not
+                // shown anywhere, but the write-back below still runs.
+                if (!rspInfo.OprtSuccess)
+                    addInstView?.ShowErrMsg(rspInfo.OprtErrMsg);
+                else
+                    addInstView?.AddInstSuccess();
+
+                //// 写回操作响应
+                S03InstrumentData sgnlData = spreadModel.WriteS3InstOprtRsp(rspInfo.OprtSequenceId,
+                    rspInfo.OprtSuccess, rspInfo.OprtErrMsg, SKOperationType.NEWT_NO_NOTICE);
+
+                // A non-null result from the write-back triggers a follow-up OprtSgnlSpInst
+                // request for that instrument. A null result sends nothing further.
+                if (sgnlData != null)
                 {
-                    // The add-instrument dialog may not be set. In that case a failed create shows
-                    // nothing, but the result is still written to the model below.
-                    if (addInstView != null) addInstView.ShowErrMsg(response.OprtErrMsg);
-                }
-                else // 新增成功或修改成功一致处理
-                {
-                    if (addInstView != null) addInstView.AddInstSuccess();
-                }
-                // 服务端成功或失败响应入库
-                S03InstrumentData success = spreadModel.WriteS3InstOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Create);
-                // 服务端成功响应时立即查询一次最新的持仓份额
-                if (success != null)
-                {
-                    // A successful create is followed by S03InstQuery for that instrument. A
-                    // successful update below sends S03InstUpdateShare instead.
-                    ManageSkS03Request request = new ManageSkS03Request(AppWorkingFlowType.S03InstQuery);
-                    request.S3InstToOprt = success;
-                    AppProxyHandler.Instance.ManageSkS03(request);
+                    ManageSkS03Request sgnlRequest = new ManageSkS03Request(AppWorkingFlowType.OprtSgnlSpInst);
+                    sgnlRequest.S3InstToOprt = sgnlData;
+                    AppProxyHandler.Instance.ManageSkS03(sgnlRequest);
                 }
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S03InstUpdate)
+
+            // 跨月价差籃子删除响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.DeleteSpInst)
             {
-                // 异常显示
-                if (!response.OprtSuccess)
+                // Delete failures go to the main view. A successful delete shows no message.
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                
+                //// 写回操作响应
+                S03InstrumentData sgnlData = spreadModel.WriteS3InstOprtRsp(rspInfo.OprtSequenceId,
+                    rspInfo.OprtSuccess, rspInfo.OprtErrMsg, SKOperationType.DELETE);
+
+                if (sgnlData != null)
                 {
-                    // Update errors always go to the main view, whether or not a dialog is set.
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                // 服务端成功或失败响应入库
-                S03InstrumentData success = spreadModel.WriteS3InstOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Update);
-                // 服务端成功响应时立即查询一次最新的持仓份额
-                if (success != null)
-                {
-                    ManageSkS03Request request = new ManageSkS03Request(AppWorkingFlowType.S03InstUpdateShare);
-                    request.S3InstToOprt = success;
-                    AppProxyHandler.Instance.ManageSkS03(request);
+                    // Deletion follows up with OprtSgnlSpInst2, not the OprtSgnlSpInst used after
+                    // creation.
+                    ManageSkS03Request sgnlRequest = new ManageSkS03Request(AppWorkingFlowType.OprtSgnlSpInst2);
+                    sgnlRequest.S3InstToOprt = sgnlData;
+                    AppProxyHandler.Instance.ManageSkS03(sgnlRequest);
                 }
             }
-            // 增加组合订单响应
-            else if (response.WorkingFlowType == AppWorkingFlowType.S03OrderCreate)
+
+            // 跨月组合创建响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.NewtS3Order)
             {
-                // 异常显示
-                if (!response.OprtSuccess)
-                {
-                    if (addOrderView != null) addOrderView.ShowErrMsg(response.OprtErrMsg);
-                }
-                else // 新增成功或修改成功一致处理
-                {
-                    if (addOrderView != null) addOrderView.AddOrderSuccess();
-                }
-                // 服务端成功或失败响应入库
-                spreadModel.WriteS3OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Create);
+                // The order write-back runs whether or not the operation succeeded. The success
+                // flag and error text are passed on to the model.
+                if (!rspInfo.OprtSuccess)
+                    addOrderView?.ShowErrMsg(rspInfo.OprtErrMsg);
+                else
+                    addOrderView?.AddOrderSuccess();
+
+                //// 写回操作响应
+                spreadModel.WriteS3OrderOprtRsp(rspInfo.OprtSequenceId,
+                    rspInfo.OprtSuccess, rspInfo.OprtErrMsg, SKOperationType.NEWT_NO_NOTICE);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S03OrderFire)
+
+            // 跨月组合删除响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.DeleteS3Order)
             {
-                // 异常显示
-                if (!response.OprtSuccess)
-                {
-                    // Fire, cancel, lock and update all report errors on the main view. On success
-                    // nothing is shown; only the model write follows.
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                // 服务端成功或失败响应入库
-                spreadModel.WriteS3OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Fire);
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                
+                //// 写回操作响应
+                spreadModel.WriteS3OrderOprtRsp(rspInfo.OprtSequenceId,
+                    rspInfo.OprtSuccess, rspInfo.OprtErrMsg, SKOperationType.DELETE);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S03OrderCalcel)
+
+            // 跨月组合手动开仓响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.ApplyOpenS3Order)
             {
-                // 异常显示
-                if (!response.OprtSuccess)
-                {
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                // 服务端成功或失败响应入库
-                spreadModel.WriteS3OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Cancel);
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                
+                //// 写回操作响应
+                spreadModel.WriteS3OrderOprtRsp(rspInfo.OprtSequenceId,
+                    rspInfo.OprtSuccess, rspInfo.OprtErrMsg, SKOperationType.START);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S03OrderLock)
+
+            // 跨月组合手动平仓响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.ApplyCloseS3Order)
             {
-                // 异常显示
-                if (!response.OprtSuccess)
-                {
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                // 服务端成功或失败响应入库
-                spreadModel.WriteS3OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Lock);
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                
+                //// 写回操作响应
+                spreadModel.WriteS3OrderOprtRsp(rspInfo.OprtSequenceId,
+                    rspInfo.OprtSuccess, rspInfo.OprtErrMsg, SKOperationType.STOP);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S03OrderUpdate)
+
+            // 跨月组合手动暂停响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.ApplyPauseS3Order)
             {
-                // 异常显示
-                if (!response.OprtSuccess)
-                {
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                // 服务端成功或失败响应入库
-                spreadModel.WriteS3OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Update);
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                
+                //// 写回操作响应
+                spreadModel.WriteS3OrderOprtRsp(rspInfo.OprtSequenceId,
+                    rspInfo.OprtSuccess, rspInfo.OprtErrMsg, SKOperationType.PAUSE);
             }
         }
 
         /// <summary>
-        /// Only Create and Update are sent. Any other type shows an error on the main view and
-        /// sends nothing.
+        /// 操作跨期动量篮
         /// </summary>
         public void OperateS3Inst(S03InstrumentData data, SKOperationType optType)
         {
+            // Only NEWT_NO_NOTICE and DELETE are accepted. Any other type shows an error and sends
+            // no request.
             ManageSkS03Request request = null;
-            if (optType == SKOperationType.Create)
+            if (optType == SKOperationType.NEWT_NO_NOTICE)
             {
-                request = new ManageSkS03Request(AppWorkingFlowType.S03InstCreate);
-                // Create overwrites any ID the caller set, so after the call the caller's object
-                // carries the new ID used in the request.
+                request = new ManageSkS03Request(AppWorkingFlowType.NewtSpInst);
+                // A new instrument gets its ID on the client before it is sent. The caller's
+                // object is modified in place.
                 data.szInstrumentID = IdentificationHelper.NextId();
             }
-            else if (optType == SKOperationType.Update)
+            else if (optType == SKOperationType.DELETE)
             {
-                request = new ManageSkS03Request(AppWorkingFlowType.S03InstUpdate);
+                request = new ManageSkS03Request(AppWorkingFlowType.DeleteSpInst);
             }
             if (request == null)
             {
                 View.ShowErrMsg("操作异常，未识别的操作指令.");
                 return;
             }
+
             request.S3InstToOprt = data;
-            AppProxyHandler.Instance.ManageSkS03(request);
+            AppProxyHandler.Instance.ManageSkS03(request);            
         }
 
         /// <summary>
-        /// Accepts Create, Update, Fire, Cancel and Lock. Delete or any other type shows an error
-        /// and sends nothing. Orders keep the ID the caller supplied.
+        /// 操作跨期动量组合
         /// </summary>
         public void OperateS3Order(S03CombOrderData data, SKOperationType optType)
         {
+            // Maps the five order operations to flow types. START opens, STOP closes and PAUSE
+            // pauses. Any other type shows an error and sends nothing.
             ManageSkS03Request request = null;
-            if (optType == SKOperationType.Create)
+            if (optType == SKOperationType.NEWT_NO_NOTICE)
             {
-                request = new ManageSkS03Request(AppWorkingFlowType.S03OrderCreate);
+                request = new ManageSkS03Request(AppWorkingFlowType.NewtS3Order);
             }
-            else if (optType == SKOperationType.Update)
+            else if (optType == SKOperationType.DELETE)
             {
-                request = new ManageSkS03Request(AppWorkingFlowType.S03OrderUpdate);
+                request = new ManageSkS03Request(AppWorkingFlowType.DeleteS3Order);
             }
-            else if (optType == SKOperationType.Fire)
+            else if (optType == SKOperationType.START)
             {
-                request = new ManageSkS03Request(AppWorkingFlowType.S03OrderFire);
+                request = new ManageSkS03Request(AppWorkingFlowType.ApplyOpenS3Order);
             }
-            else if (optType == SKOperationType.Cancel)
+            else if (optType == SKOperationType.STOP)
             {
-                request = new ManageSkS03Request(AppWorkingFlowType.S03OrderCalcel);
+                request = new ManageSkS03Request(AppWorkingFlowType.ApplyCloseS3Order);
             }
-            else if (optType == SKOperationType.Lock)
+            else if (optType == SKOperationType.PAUSE)
             {
-                request = new ManageSkS03Request(AppWorkingFlowType.S03OrderLock);
+                request = new ManageSkS03Request(AppWorkingFlowType.ApplyPauseS3Order);
             }
             if (request == null)
             {
                 View.ShowErrMsg("操作异常，未识别的操作指令.");
                 return;
             }
+
             request.S3OrderToOprt = data;
-            AppProxyHandler.Instance.ManageSkS03(request);
+            AppProxyHandler.Instance.ManageSkS03(request);            
         }
 
+        /// <summary>
+        /// CTP成交
+        /// </summary>
         public void InitTradeView(IS03DispTradeView<XtraS03SpreadPresenter> view)
         {
         }
 
         public List<AppCommonFillData> LoadS3Trades()
         {
-            return tradeModel.GetToraTradesByPolicy(SKStrategyType.S03Legged);
+            // Strategy type '3' selects this screen's fills. The same code filters pushed fills
+            // and orders below, so change them together.
+            return tradeModel.GetToraTradesByPolicy(new char[] { '3' });
         }
 
-        void TradeModel_evtCtpTradeUpdated(AppCommonFillData data)
+        private void TradeModel_evtCtpTradeUpdated(AppCommonFillData data)
         {
-            if (data.SkStrategyType == SKStrategyType.S03Legged)
-            {
-                if (View != null) View.UpdateFutureTrade(data);
-            }
+            if (data.SkStrategyType == '3')
+                View?.UpdateFutureTrade(data);
         }
 
         /// <summary>
-        /// Replaces any previous add-instrument view, so create responses reach only the latest
-        /// one.
+        /// 初始化操作品种视图
         /// </summary>
         public void InitAddInstView(IXtraS03AddInstView<XtraS03SpreadPresenter> pView)
         {
@@ -283,132 +301,159 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
-        /// Pass null when the dialog closes. A non-null view adds the market handler and null
-        /// removes it, so two non-null calls in a row forward each tick twice.
+        /// 初始化操作组合视图
         /// </summary>
         public void InitAddOrderView(IXtraS03AddOrderView<XtraS03SpreadPresenter> pView)
         {
             addOrderView = pView;
             AppGuiDataSourceDisposer.AddView(addOrderView);
+            // Passing null detaches the quote handler. Registering a view twice without a null in
+            // between attaches the handler twice, and each quote is then forwarded twice.
             if (addOrderView != null)
             {
                 marketModel.OnCtpMarketUpdated += new OnMarketDataUpdated(MarketModel_OnCtpMarketUpdated);
             }
             else
             {
-                // Removing through a new delegate works because delegates compare equal by target
-                // and method.
                 marketModel.OnCtpMarketUpdated -= new OnMarketDataUpdated(MarketModel_OnCtpMarketUpdated);
             }
         }
 
+        /// <summary>
+        /// CTP委托
+        /// </summary>
         public List<AppCtpOrderData> GetCtpOrders()
         {
-            return tradeModel.GetCtpOrdersByPolicy(SKStrategyType.S03Legged);
+            return tradeModel.GetCtpOrdersByPolicy(new char[] { '3' });
         }
 
         /// <summary>
-        /// Every call sends one S03InstQuery per cached instrument, so each reload of the list also
-        /// costs that many server requests. Returns null when the model has none.
+        /// 跨期动量篮子
         /// </summary>
         public List<S03InstrumentData> GetSkS3Instruments()
         {
-            List<S03InstrumentData> instList = spreadModel.GetS3Instruments();
-            if (instList == null) return null;
-            foreach (S03InstrumentData inst in instList)
+            // Every call sends one OprtSgnlSpInst request per instrument, so this getter also
+            // refreshes position state on the backend.
+            List<S03InstrumentData> sgnlData = spreadModel.GetS3Instruments();
+            if (sgnlData == null)
+                return null;
+            
+            foreach (S03InstrumentData sgnl in sgnlData)
             {
-                ManageSkS03Request req = new ManageSkS03Request(AppWorkingFlowType.S03InstQuery);
-                req.S3InstToOprt = inst;
-                AppProxyHandler.Instance.ManageSkS03(req);
+                // 初始化下各仓位的状态
+                ManageSkS03Request sgnlRequest = new ManageSkS03Request(AppWorkingFlowType.OprtSgnlSpInst);
+                sgnlRequest.S3InstToOprt = sgnl;
+                AppProxyHandler.Instance.ManageSkS03(sgnlRequest);
             }
-            return instList;
+            
+            return sgnlData;
         }
 
+        /// <summary>
+        /// 跨月组合
+        /// </summary>
         public List<S03CombOrderData> GetSkS3Orders()
         {
             return spreadModel.GetS3Orders();
         }
 
         /// <summary>
-        /// 从添加组合订单窗口订阅行情
+        /// 订阅跨月价差，将跟踪订阅的行情
         /// </summary>
         public void SubscribeS3Market(S03InstrumentData pInst)
         {
-            // Only one instrument is tracked, and a new call replaces the old one. Ticks arrive
-            // only while an add-order view is attached.
+            // Only one spread is tracked at a time. A new call replaces the previous one, and null
+            // stops quote forwarding.
             subS3InstToAddOrder = pInst;
         }
 
+        S03InstrumentData subS3InstToAddOrder = null;
         /// <summary>
-        /// Forwards ticks whose SecurityId equals the near or far leg of the tracked instrument.
-        /// All other ticks are dropped, and so is every tick while nothing is tracked.
+        /// Forwards a quote only when its SecurityId equals the near or far leg of the tracked
+        /// spread. The two-argument String.Compare is case-sensitive.
         /// </summary>
-        void MarketModel_OnCtpMarketUpdated(AppMarketData data)
+        private void MarketModel_OnCtpMarketUpdated(AppMarketData data)
         {
+            // 跨月篮子操作页面
             if (subS3InstToAddOrder != null)
             {
-                if (string.Compare(subS3InstToAddOrder.szNearFutureID, data.SecurityId) == 0
-                || string.Compare(subS3InstToAddOrder.szFarFutureID, data.SecurityId) == 0)
+                if (String.Compare(subS3InstToAddOrder.szNearFutureID, data.SecurityId) == 0
+                    || String.Compare(subS3InstToAddOrder.szFarFutureID, data.SecurityId) == 0)
                 {
-                    if (addOrderView != null) addOrderView.OnS3LegInstMarketUpdated(data);
+                    addOrderView?.OnS3LegInstMarketUpdated(data);
                 }
             }
         }
 
-        void TradeModel_evtCtpOrderUpdated(AppCtpOrderData data)
+        #region 消息推送处理
+
+        private void TradeModel_evtCtpOrderUpdated(AppCtpOrderData data)
         {
-            // 数据合规判定
-            if (data.SkStrategyType == SKStrategyType.S03Legged)
-            {
+            if (data.SkStrategyType == '3')
                 View.UpdateS3Order(data);
-            }
         }
 
         /// <summary>
-        /// Any order change pushes the full order list, not just the changed order.
+        /// Pushes the whole order list each time, not just the changed entry. A null list leaves
+        /// the view unchanged.
         /// </summary>
-        void SpreadModel_OnSkS03OrderUpdated()
+        private void SpreadModel_OnSkS03OrderUpdated()
         {
-            List<S03CombOrderData> ors = spreadModel.GetS3Orders();
-            if (ors == null) return;
-            View.UpdateS3Order(ors);
+            List<S03CombOrderData> sgnlOrderDatas = spreadModel.GetS3Orders();
+            if (sgnlOrderDatas == null)
+                return;
+            View.UpdateS3Order(sgnlOrderDatas);
         }
 
-        void SpreadModel_OnSkS03InstUpdated()
+        /// <summary>
+        /// Pushes the whole instrument list to the main view. While the add-order view is open, it
+        /// also refreshes the tracked spread there and re-sends position-state requests for every
+        /// instrument.
+        /// </summary>
+        private void SpreadModel_OnSkS03InstUpdated()
         {
-            // 所有合约均实时查询持仓份额
-            List<S03InstrumentData> instList = spreadModel.GetS3Instruments();
-            if (instList == null) return;
-            View.UpdateS3Inst(instList);
-            // Without an add-order view the update stops here, so the per-instrument queries below
-            // are sent only while that dialog is attached.
-            if (addOrderView == null) return;
-            foreach (S03InstrumentData item in instList)
+            List<S03InstrumentData> sgnlInstDatas = spreadModel.GetS3Instruments();
+            if (sgnlInstDatas == null)
+                return;
+            View.UpdateS3Inst(sgnlInstDatas);
+
+            // 跨月价差篮子操作页面，初始化多腿深度行情
+            if (addOrderView != null)
             {
-                // Only the tracked instrument is refreshed in the dialog, but every instrument is
-                // still queried.
-                if (subS3InstToAddOrder != null && string.Compare(subS3InstToAddOrder.szInstrumentID, item.szInstrumentID) == 0)
+                foreach (S03InstrumentData sgnl in sgnlInstDatas)
                 {
-                    addOrderView.OnS3InstMarketUpdated(item);
+                    if (subS3InstToAddOrder != null && String.Compare(subS3InstToAddOrder.szInstrumentID, sgnl.szInstrumentID) == 0)
+                    {
+                        addOrderView?.OnS3InstMarketUpdated(sgnl);
+                    }
+
+                    // 初始化下各仓位的状态
+                    ManageSkS03Request sgnlRequest = new ManageSkS03Request(AppWorkingFlowType.OprtSgnlSpInst);
+                    sgnlRequest.S3InstToOprt = sgnl;
+                    AppProxyHandler.Instance.ManageSkS03(sgnlRequest);
                 }
-                ManageSkS03Request request = new ManageSkS03Request(AppWorkingFlowType.S03InstQuery);
-                request.S3InstToOprt = item;
-                AppProxyHandler.Instance.ManageSkS03(request);
             }
         }
 
+        #endregion
+
+        /// <summary>
+        /// Handlers are removed before each model is disposed. The proxy subscription must be
+        /// removed here, or the shared handler keeps calling into this presenter.
+        /// </summary>
         public void Dispose()
         {
             spreadModel.OnSkS03InstUpdated -= new DlgSkS03InstrumentUpdated(SpreadModel_OnSkS03InstUpdated);
             spreadModel.OnSkS03OrderUpdated -= new DlgSkS03OrderUpdated(SpreadModel_OnSkS03OrderUpdated);
             spreadModel.Dispose();
+
             tradeModel.evtCtpOrderUpdated -= new DlgCtpOrderUpdated(TradeModel_evtCtpOrderUpdated);
             tradeModel.evtCtpTradeUpdated -= new DlgCtpTradeUpdated(TradeModel_evtCtpTradeUpdated);
             tradeModel.Dispose();
+
             marketModel.Dispose();
-            // Dropping the singleton subscription stops AppProxyHandler from routing responses to
-            // a disposed presenter.
-            AppProxyHandler.Instance.RspManageSkS03 -= new DlgHandleResponse(Instance_RspManageSkS03);
+            
+            AppProxyHandler.Instance.RspManageSkS03 -= Instance_RspManageSkS03;
         }
     }
 }

@@ -1,189 +1,216 @@
-using System;
-using System.Collections.Generic;
-using Jallazo.Common;
-using Jallazo.Common.RequestResponse;
-using Jallazo.Common.Utility;
-using Jallazo.Cache;
 using Jallazo.Cache.Mvp;
+using Jallazo.Common;
 using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.RequestResponse;
+using Jallazo.Common.Utility;
+using System;
+using System.Collections.Generic;
 
 namespace Jallazo.BizAdapter.Mvp
 {
     /// <summary>
-    /// Presenter for the stock basket screen. It feeds the main view and the optional
-    /// basket-management and create-order dialogs, and routes ManageSkS04 responses to them.
+    /// Presenter for the spot basket (S04) screens. It links the S04, trade, instrument and log
+    /// models to a main view, a basket management view and a create-order view.
     /// </summary>
     public class XtraS04BasketPresenter : IDisposable
     {
-        MvpS04Model Model = null;
-        TradeUpdateModel tradeModel = null;
-        MvpInstrumentModel instModel = null;
-        MvpLogModel logModel = null;
-        IXtraS04BasketView<XtraS04BasketPresenter> View = null;
-        IXtraS04MgntBasketView<XtraS04BasketPresenter> basketView = null;
-        IXtraS04CreateCmbOrderView<XtraS04BasketPresenter> cmbOrderView = null;
+        MvpS04Model Model;
+        TradeUpdateModel tradeModel;
+        MvpInstrumentModel instModel;
+        MvpLogModel logModel;
 
+        IXtraS04BasketView<XtraS04BasketPresenter> View;
+        IXtraS04MgntBasketView<XtraS04BasketPresenter> basketView;
+        IXtraS04CreateCmbOrderView<XtraS04BasketPresenter> cmbOrderView;
+        
         public XtraS04BasketPresenter(IXtraS04BasketView<XtraS04BasketPresenter> pView)
         {
             View = pView;
             AppGuiDataSourceDisposer.AddView(View);
+
             Model = new MvpS04Model();
             Model.OnBasketUpdated += new DlgOnS04BasketUpdated(Model_OnBasketUpdated);
             Model.OnOrderUpdated += new DlgOnS04OrderUpdated(Model_OnOrderUpdated);
+
             tradeModel = new TradeUpdateModel();
             tradeModel.evtToraOrderUpdated += new DlgToraOrderUpdated(TradeModel_evtToraOrderUpdated);
             tradeModel.evtToraTradeUpdated += new DlgToraTradeUpdated(TradeModel_evtToraTradeUpdated);
+
             instModel = new MvpInstrumentModel();
+
             logModel = new MvpLogModel();
             logModel.OnLogUpdated += new DlgOnLogUpdated(LogModel_OnLogUpdated);
 
-            AppProxyHandler.Instance.RspManageSkS04 += new DlgHandleResponse(Instance_RspManageSkS04);
+            // Subscription on the shared proxy singleton. Dispose removes it.
+            AppProxyHandler.Instance.RspManageSkS04 += Instance_RspManageSkS04;
         }
 
-        void LogModel_OnLogUpdated(AppLogData data)
+        /// <summary>
+        /// 操作日志
+        /// </summary>
+        private void LogModel_OnLogUpdated(AppLogData data)
         {
-            if (data.LogCategory == AppLogCategory.S04Basket)
+            if (data.LogCategory == AppLogCategory.S4Oprt)
                 View.UpdateLog(data);
         }
 
         /// <summary>
-        /// rsp must be a ManageSkS04Response, or the cast yields null and the first member access
-        /// throws.
+        /// IS04服务响应
         /// </summary>
-        void Instance_RspManageSkS04(AppResponse rsp)
+        private void Instance_RspManageSkS04(AppResponse rsp)
         {
-            ManageSkS04Response response = rsp as ManageSkS04Response;
-            if (response.WorkingFlowType == AppWorkingFlowType.S04BasketCreate)
+            // Dispatches on WorkingFlowType. A response whose flow type matches none of the
+            // branches is ignored.
+            ManageSkS04Response rspInfo = rsp as ManageSkS04Response;
+
+            // 策略4篮子新增响应
+            if (rspInfo.WorkingFlowType == AppWorkingFlowType.NewtSpotBasket)
             {
-                // Basket create writes to the model before notifying the dialog. Basket update
-                // below notifies first and writes afterwards.
-                Model.WriteS4BasketOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Create);
-                if (!response.OprtSuccess)
+                // In this branch the model is updated before the basket view is told. In the
+                // delete branch the view is told first.
+                Model.WriteS4BasketOprtRsp(rspInfo.OprtSequenceId, rspInfo.OprtSuccess,
+                    rspInfo.OprtErrMsg, SKOperationType.NEWT_NO_NOTICE);
+                if (!rspInfo.OprtSuccess)
+                    basketView?.ShowErrMsg(rspInfo.OprtErrMsg);
+                else
                 {
-                    if (basketView != null) basketView.ShowErrMsg(response.OprtErrMsg);
+                    basketView?.OnOprtBasketDone();
+                }
+            }
+
+            // 策略4篮子删除响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.DeleteSpotBasket)
+            {
+                // Delete errors go to the basket view when it is open, otherwise to the main view,
+                // so a failure is always shown.
+                if (!rspInfo.OprtSuccess)
+                {
+                    if (basketView != null)
+                        basketView.ShowErrMsg(rspInfo.OprtErrMsg);
+                    else
+                        View.ShowErrMsg(rspInfo.OprtErrMsg);
                 }
                 else
                 {
-                    if (basketView != null) basketView.OnOprtBasketDone();
+                    if (basketView != null)
+                        basketView.OnOprtBasketDone();
                 }
+                Model.WriteS4BasketOprtRsp(rspInfo.OprtSequenceId, rspInfo.OprtSuccess,
+                    rspInfo.OprtErrMsg, SKOperationType.DELETE);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S04BasketUpdate)
+            
+            // 策略4组合单新增响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.NewtS4BasketOrder)
             {
-                if (!response.OprtSuccess)
-                {
-                    // Falls back to the main view when the management dialog is not set, so basket
-                    // update errors are always displayed somewhere.
-                    if (basketView != null) basketView.ShowErrMsg(response.OprtErrMsg);
-                    else View.ShowErrMsg(response.OprtErrMsg);
-                }
-                else
-                {
-                    if (basketView != null) basketView.OnOprtBasketDone();
-                }
-                Model.WriteS4BasketOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Update);
+                // Create errors are shown only on the create-order view. If none is registered,
+                // the failure is recorded in the model but not shown.
+                if (!rspInfo.OprtSuccess)
+                    cmbOrderView?.ShowErrMsg(rspInfo.OprtErrMsg);
+                Model.WriteS4OrderOprtRsp(rspInfo.OprtSequenceId, rspInfo.OprtSuccess,
+                    rspInfo.OprtErrMsg, SKOperationType.NEWT_NO_NOTICE);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S04OrderCreate)
+
+            // 策略4组合单删除响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.DeleteS4BasketOrder)
             {
-                if (!response.OprtSuccess)
-                {
-                    // Order create reports only errors, and only while the create-order dialog is
-                    // set. A successful create has no dialog callback.
-                    if (cmbOrderView != null) cmbOrderView.ShowErrMsg(response.OprtErrMsg);
-                }
-                Model.WriteS4OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Create);
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                Model.WriteS4OrderOprtRsp(rspInfo.OprtSequenceId, rspInfo.OprtSuccess,
+                    rspInfo.OprtErrMsg, SKOperationType.DELETE);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S04OrderUpdate)
+
+            // 策略4组合单启动响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.ApplyOpenS4BasketOrder)
             {
-                if (!response.OprtSuccess)
-                {
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                Model.WriteS4OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Update);
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                Model.WriteS4OrderOprtRsp(rspInfo.OprtSequenceId, rspInfo.OprtSuccess,
+                    rspInfo.OprtErrMsg, SKOperationType.START);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S04OrderFire)
+
+            // 策略4组合单停止响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.ApplyCloseS4BasketOrder)
             {
-                if (!response.OprtSuccess)
-                {
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                Model.WriteS4OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Fire);
+                if (!rspInfo.OprtSuccess)
+                    View.ShowErrMsg(rspInfo.OprtErrMsg);
+                Model.WriteS4OrderOprtRsp(rspInfo.OprtSequenceId, rspInfo.OprtSuccess,
+                    rspInfo.OprtErrMsg, SKOperationType.STOP);
             }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S04OrderCancel)
+
+            // 策略4组合单重置响应
+            else if (rspInfo.WorkingFlowType == AppWorkingFlowType.ApplyResetS4BasketOrder)
             {
-                if (!response.OprtSuccess)
-                {
-                    View.ShowErrMsg(response.OprtErrMsg);
-                }
-                Model.WriteS4OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Cancel);
-            }
-            else if (response.WorkingFlowType == AppWorkingFlowType.S04OrderDelete)
-            {
-                if (!response.OprtSuccess)
-                {
-                    // Delete errors also go to the create-order dialog rather than the main view,
-                    // and show nothing when that dialog is not set.
-                    if (cmbOrderView != null) cmbOrderView.ShowErrMsg(response.OprtErrMsg);
-                }
-                Model.WriteS4OrderOprtRsp(response.OprtSequenceId, response.OprtSuccess, response.OprtErrMsg, SKOperationType.Delete);
+                // Reset errors also go only to the create-order view, while start, stop and delete
+                // errors go to the main view.
+                if (!rspInfo.OprtSuccess)
+                    cmbOrderView?.ShowErrMsg(rspInfo.OprtErrMsg);
+                Model.WriteS4OrderOprtRsp(rspInfo.OprtSequenceId, rspInfo.OprtSuccess,
+                    rspInfo.OprtErrMsg, SKOperationType.RESET);
+
             }
         }
 
         /// <summary>
-        /// Only Create and Update are sent. Any other type returns silently, without a message.
+        /// 操作篮子
         /// </summary>
         public void OprtSpotBasket(S01SpotBasketData data, SKOperationType optType)
         {
+            // 判定操作指令类型
             ManageSkS04Request request = null;
-            if (optType == SKOperationType.Create)
+            if (optType == SKOperationType.NEWT_NO_NOTICE)
             {
-                request = new ManageSkS04Request(AppWorkingFlowType.S04BasketCreate);
+                request = new ManageSkS04Request(AppWorkingFlowType.NewtSpotBasket);
             }
-            else if (optType == SKOperationType.Update)
+            else if (optType == SKOperationType.DELETE)
             {
-                request = new ManageSkS04Request(AppWorkingFlowType.S04BasketUpdate);
+                request = new ManageSkS04Request(AppWorkingFlowType.DeleteSpotBasket);
             }
-            if (request == null) return;
+            if (request == null)
+                return;
+
             request.BasketToOprt = data;
             AppProxyHandler.Instance.ManageSkS04(request);
         }
 
         /// <summary>
-        /// Accepts Create, Update, Fire, Cancel and Delete. Lock and any other type return
-        /// silently.
+        /// 操作组合单
         /// </summary>
         public void OprtCmbOrder(S04CombOrderData data, SKOperationType optType)
         {
+            // 判定操作指令类型
             ManageSkS04Request request = null;
-            if (optType == SKOperationType.Create)
+            if (optType == SKOperationType.NEWT_NO_NOTICE)
             {
-                request = new ManageSkS04Request(AppWorkingFlowType.S04OrderCreate);
+                request = new ManageSkS04Request(AppWorkingFlowType.NewtS4BasketOrder);
             }
-            else if (optType == SKOperationType.Update)
+            else if (optType == SKOperationType.DELETE)
             {
-                request = new ManageSkS04Request(AppWorkingFlowType.S04OrderUpdate);
+                request = new ManageSkS04Request(AppWorkingFlowType.DeleteS4BasketOrder);
             }
-            else if (optType == SKOperationType.Fire)
+            else if (optType == SKOperationType.START)
             {
-                request = new ManageSkS04Request(AppWorkingFlowType.S04OrderFire);
+                request = new ManageSkS04Request(AppWorkingFlowType.ApplyOpenS4BasketOrder);
             }
-            else if (optType == SKOperationType.Cancel)
+            else if (optType == SKOperationType.STOP)
             {
-                request = new ManageSkS04Request(AppWorkingFlowType.S04OrderCancel);
+                request = new ManageSkS04Request(AppWorkingFlowType.ApplyCloseS4BasketOrder);
             }
-            else if (optType == SKOperationType.Delete)
+            else if (optType == SKOperationType.RESET)
             {
-                request = new ManageSkS04Request(AppWorkingFlowType.S04OrderDelete);
+                request = new ManageSkS04Request(AppWorkingFlowType.ApplyResetS4BasketOrder);
             }
-            if (request == null) return;
+            if (request == null)
+                return;
+
             request.CmbOrderToOprt = data;
             AppProxyHandler.Instance.ManageSkS04(request);
         }
 
         /// <summary>
-        /// Replaces any previous create-order view, so order create and delete errors reach only
-        /// the latest one.
+        /// 初始化创建组合单视图
         /// </summary>
+        /// <param name="pView"></param>
         public void InitCreateOrderView(IXtraS04CreateCmbOrderView<XtraS04BasketPresenter> pView)
         {
             cmbOrderView = pView;
@@ -191,85 +218,111 @@ namespace Jallazo.BizAdapter.Mvp
         }
 
         /// <summary>
-        /// Replaces any previous management view, so basket responses reach only the latest one.
+        /// 初始化组合单管理视图
         /// </summary>
+        /// <param name="pView"></param>
         public void InitMgntBasketView(IXtraS04MgntBasketView<XtraS04BasketPresenter> pView)
         {
-            this.basketView = pView;
+            basketView = pView;
             AppGuiDataSourceDisposer.AddView(basketView);
         }
 
+        /// <summary>
+        /// 初始化组合单成交视图
+        /// </summary>
+        /// <param name="pView"></param>
         public void InitCmbTradeView(IXtraDispTradeView<XtraS04BasketPresenter> pView)
         {
         }
 
+
+        /// <summary>
+        /// 独立交易成交
+        /// </summary>
         public List<AppCommonFillData> LoadS4Trades()
         {
-            return tradeModel.GetToraTradesByPolicy(SKStrategyType.S04SpotBasket);
+            // Strategy type '4' selects this screen's fills. The same code filters pushed fills
+            // and orders, so change them together.
+            return tradeModel.GetToraTradesByPolicy(new char[] { '4' });
         }
 
-        void TradeModel_evtToraTradeUpdated(AppCommonFillData data) {
-            if (data.SkStrategyType == SKStrategyType.S04SpotBasket)
+        /// <summary>
+        /// TORA成交回报消息
+        /// </summary>
+        private void TradeModel_evtToraTradeUpdated(AppCommonFillData data)
+        {
+            if (data.SkStrategyType == '4')
                 View?.UpdateTrade(data);
         }
 
         /// <summary>
-        /// errMsg and spotCol are returned exactly as ExcelHelper.ImportBasketItems sets them.
-        /// Nothing is checked here.
+        /// Passes the call straight to ExcelHelper. errMsg and spotCol are whatever
+        /// ImportBasketItems sets.
         /// </summary>
         public void GetSpotsFromExcel(string excelPath, out string errMsg, out List<S01SpotBasketItemData> spotCol)
         {
             ExcelHelper.ImportBasketItems(excelPath, out errMsg, out spotCol);
         }
 
+        /// <summary>
+        /// 操作日志
+        /// </summary>
         public List<AppLogData> LoadS4Logs()
         {
-            return logModel.GetLogsOn(AppLogCategory.S04Basket);
+            return logModel.GetLogsOn(AppLogCategory.S4Oprt);
         }
 
+        /// <summary>
+        /// 资讯
+        /// </summary>
         public List<AppInstrumentData> LoadToraInstruments()
         {
             return instModel.GetToraInstruments();
         }
 
+        /// <summary>
+        /// 组合单篮子列表
+        /// </summary>
         public List<S01SpotBasketData> LoadBaskets()
         {
             return Model.GetS4Baskets();
         }
-
+        
+        /// <summary>
+        /// 组合单列表
+        /// </summary>
         public List<S04CombOrderData> LoadCmbOrders()
         {
             return Model.GetS4Orders();
         }
 
+        /// <summary>
+        /// TORA委托
+        /// </summary>
         public List<AppToraOrderData> LoadOrders()
         {
-            return tradeModel.GetToraOrdersByPolicy(SKStrategyType.S04SpotBasket);
+            return tradeModel.GetToraOrdersByPolicy(new char[] { '4' });
         }
 
-        void TradeModel_evtToraOrderUpdated(AppToraOrderData data)
+        private void TradeModel_evtToraOrderUpdated(AppToraOrderData data)
         {
-            if (data.SkStrategyType == SKStrategyType.S04SpotBasket)
+            if (data.SkStrategyType == '4')
                 View.UpdateToraOrder(data);
         }
 
-        /// <summary>
-        /// Passes the single changed order with its operation type, so the view receives a delta
-        /// rather than the full list.
-        /// </summary>
-        void Model_OnOrderUpdated(S04CombOrderData data, SKOperationType optType)
+        private void Model_OnOrderUpdated(S04CombOrderData data, SKOperationType optType)
         {
             View.UpdateCombOrder(data, optType);
         }
 
-        void Model_OnBasketUpdated(S01SpotBasketData data, SKOperationType optType)
+        private void Model_OnBasketUpdated(S01SpotBasketData data, SKOperationType optType)
         {
             View.UpdateSpotBasket(data, optType);
         }
 
         /// <summary>
-        /// Only detaches handlers. Removing the AppProxyHandler subscription stops the singleton
-        /// from routing responses here after disposal.
+        /// Removes every handler attached in the constructor, including the shared proxy
+        /// subscription.
         /// </summary>
         public void Dispose()
         {
@@ -278,7 +331,8 @@ namespace Jallazo.BizAdapter.Mvp
             tradeModel.evtToraOrderUpdated -= new DlgToraOrderUpdated(TradeModel_evtToraOrderUpdated);
             tradeModel.evtToraTradeUpdated -= new DlgToraTradeUpdated(TradeModel_evtToraTradeUpdated);
             logModel.OnLogUpdated -= new DlgOnLogUpdated(LogModel_OnLogUpdated);
-            AppProxyHandler.Instance.RspManageSkS04 -= new DlgHandleResponse(Instance_RspManageSkS04);
+
+            AppProxyHandler.Instance.RspManageSkS04 -= Instance_RspManageSkS04;
         }
     }
 }

@@ -1,38 +1,46 @@
+using Jallazo.Common;
+using Jallazo.Common.Utility;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
-using Jallazo.Common.Mvp;
-using Jallazo.Common.Utility;
 
 namespace Jallazo.Cache.Mvp
 {
+    using Jallazo.Common.MetaData;
+    using Jallazo.Common.Mvp;
+    using System.Collections.Generic;
+
     /// <summary>
-    /// Holds user stock baskets, user futures baskets and standard fund baskets in separate maps,
-    /// each keyed by basket name, so a name can appear once per map.
+    /// Holds three basket maps: trader baskets keyed by name (local and server-side mixed, told
+    /// apart by BasketType), local futures baskets, and standard ETF baskets built from
+    /// instrument-cache data. Only "local" entries of the first two are ever written to XML.
     /// </summary>
-    public class GBasketCache : ICacheClearer, IWriteGBasketModel, IGBasketModel
+    public class GBasketCache : Common.Mvp.ICacheClearer, IWriteGBasketModel, IGBasketModel
     {
+        #region virtual
+        public event DlgSkGBasketUpdated evtSkGBasketUpdated;
+        #endregion
+
+        /// <summary>
+        /// Keyed by BasketName, so two baskets with the same name cannot coexist; a later write
+        /// under that name replaces the earlier one.
+        /// </summary>
         private readonly ConcurrentDictionary<string, GBasketData> m_GBasketMap = new ConcurrentDictionary<string, GBasketData>();
         private readonly ConcurrentDictionary<string, GBasketData> m_Fut_GBasketMap = new ConcurrentDictionary<string, GBasketData>();
-
         private readonly ConcurrentDictionary<string, GBasketData> m_GBasketMap_Stand = new ConcurrentDictionary<string, GBasketData>();
         /// <summary>
-        /// Pending basket operations by sequence id. This is a plain Dictionary, unlike the
-        /// concurrent maps above.
+        /// Pending add/delete operations keyed by request sequence ID. A plain Dictionary, so
+        /// concurrent writes and responses must not reach it from several threads at once.
         /// </summary>
         private readonly Dictionary<int, GBasketData> t_GBasketToOprt = new Dictionary<int, GBasketData>();
         private readonly Dictionary<string, List<UserGMarketData>> u_GBasketMap = new Dictionary<string, List<UserGMarketData>>();
 
-
-        public event DlgSkGBasketUpdated evtSkGBasketUpdated;
         public event EventHandler qryBasketEvt;
 
         /// <summary>
-        /// Local files are read before the instrument subscription is made, so the name fill-in in
-        /// GenerateStandardBaskets also covers baskets loaded from disk.
+        /// Order matters only in that the standard baskets are filled later, when the instrument
+        /// cache raises its ETF-basket event; until then GetStdBaskets returns an empty list.
         /// </summary>
         public GBasketCache()
         {
@@ -41,203 +49,207 @@ namespace Jallazo.Cache.Mvp
             GenerateStandardBaskets();
         }
         /// <summary>
-        /// Replaces the whole stock map with the given list; a later entry with the same name
-        /// overwrites an earlier one. Only baskets typed "local" are written to the file, but all
-        /// of them stay in memory.
+        /// Replaces the whole basket map with the given list, not just the local entries, then
+        /// rewrites the XML with the local ones. Duplicate names in the list keep the last entry.
         /// </summary>
         public void DumpLocalBaskets(List<GBasketData> data)
         {
             m_GBasketMap.Clear();
-            data.ForEach(x =>
-            {
-                m_GBasketMap[x.BasketName] = x;
-            });
-            var handler = new XmlBasketUtility();
-            var localbaskets = m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
-            handler.WriteLocalBaskets(localbaskets, "nativ\\baskets.xml");
+            data.ForEach(x => m_GBasketMap[x.BasketName] = x);
+            XmlBasketUtility util = new XmlBasketUtility();
+            List<GBasketData> temp = m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
+
+            util.WriteLocalBaskets(temp, "nativ\\baskets.xml");
         }
         /// <summary>
-        /// Adds one basket only if its name is new. An existing name leaves both memory and the
-        /// file unchanged.
+        /// Adds a single basket and saves. If the name already exists, nothing changes and nothing
+        /// is written, so this cannot be used to update a basket.
         /// </summary>
         public void DumpLocalBaskets(GBasketData data)
         {
             if (m_GBasketMap.ContainsKey(data.BasketName))
+            {
                 return;
+            }
             m_GBasketMap.TryAdd(data.BasketName, data);
-            var handler = new XmlBasketUtility();
-            var localbaskets = m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
-            handler.WriteLocalBaskets(localbaskets, "nativ\\baskets.xml");
+            XmlBasketUtility util = new XmlBasketUtility();
+            List<GBasketData> temp = m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
+            util.WriteLocalBaskets(temp, "nativ\\baskets.xml");
         }
+
         public List<GBasketData> GetLocalBaskets()
         {
-            var localbaskets = m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
-            return localbaskets;
+            return m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
         }
+
         public List<GBasketData> GetStdBaskets()
         {
-            var localDbaskets = m_GBasketMap_Stand.Values.ToList();
-            return localDbaskets;
+            return m_GBasketMap_Stand.Values.ToList();
         }
-        //期货
+
+        /// <summary>
+        /// Same replace-then-save rule as DumpLocalBaskets, but for futures baskets and their own
+        /// file.
+        /// </summary>
         public void DumpLocalFutBaskets(List<GBasketData> data)
         {
             m_Fut_GBasketMap.Clear();
-            data.ForEach(x =>
-            {
-                m_Fut_GBasketMap[x.BasketName] = x;
-            });
-            var handler = new XmlBasketUtility();
-            var localFutbaskets = m_Fut_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
-            handler.WriteLocalBaskets(localFutbaskets, "nativ\\fut_baskets.xml");
+            data.ForEach(x => m_Fut_GBasketMap[x.BasketName] = x);
+            XmlBasketUtility util = new XmlBasketUtility();
+            List<GBasketData> temp = m_Fut_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
+            util.WriteLocalBaskets(temp, "nativ\\fut_baskets.xml");
         }
         public List<GBasketData> GetLocalFutBaskets()
         {
-            var localFutbaskets = m_Fut_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
-            return localFutbaskets;
+            return m_Fut_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
         }
 
+
         /// <summary>
-        /// Clearing writes the local baskets of both maps to their files and leaves memory as it
-        /// is.
+        /// Clearing the cache persists the local baskets rather than emptying memory, so local
+        /// edits survive a restart.
         /// </summary>
         public void ClearCache()
         {
-            var handler = new XmlBasketUtility();
-            var localbaskets = m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
-            handler.WriteLocalBaskets(localbaskets, "nativ\\baskets.xml");
+            XmlBasketUtility util = new XmlBasketUtility();
+            List<GBasketData> temp = m_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
+            util.WriteLocalBaskets(temp, "nativ\\baskets.xml");
 
-            var localFutbaskets = m_Fut_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
-            handler.WriteLocalBaskets(localFutbaskets, "nativ\\fut_baskets.xml");
+            //带走文件的本地期货篮子
+            List<GBasketData> list = m_Fut_GBasketMap.Values.Where(x => x.BasketType == "local").ToList();
+            util.WriteLocalBaskets(list, "nativ\\fut_baskets.xml");
         }
 
-        /// <summary>
-        /// A missing or empty result leaves the map untouched, and a repeated name keeps the last
-        /// one read.
-        /// </summary>
         private void LoadLocalBaskets()
         {
-            var handler = new XmlBasketUtility();
-            var localBaskets = handler.ReadLocalBaskets("nativ\\baskets.xml");
-            if (localBaskets != null && localBaskets.Count > 0)
+            XmlBasketUtility util = new XmlBasketUtility();
+            List<GBasketData> basket_list = util.ReadLocalBaskets("nativ\\baskets.xml");
+            // A missing or empty file leaves the map empty; a duplicate name in the file keeps the
+            // last entry read.
+            if (basket_list != null && basket_list.Count > 0)
             {
-                foreach (var b in localBaskets)
+                foreach (GBasketData data in basket_list)
                 {
-                    m_GBasketMap[b.BasketName] = b;
+                    m_GBasketMap[data.BasketName] = data;
                 }
             }
         }
         private void LoadLocalFutBaskets()
         {
-            var handler = new XmlBasketUtility();
-            var localFutBaskets = handler.ReadLocalBaskets("nativ\\fut_baskets.xml");
-            if (localFutBaskets != null && localFutBaskets.Count > 0)
+            XmlBasketUtility util = new XmlBasketUtility();
+            List<GBasketData> basket_list = util.ReadLocalBaskets("nativ\\fut_baskets.xml");
+            if (basket_list != null && basket_list.Count > 0)
             {
-                foreach (var b in localFutBaskets)
+                foreach (GBasketData data in basket_list)
                 {
-                    m_Fut_GBasketMap[b.BasketName] = b;
+                    m_Fut_GBasketMap[data.BasketName] = data;
                 }
             }
         }
 
-
         /// <summary>
-        /// Runs once. The handler removes itself at the end, so later instrument updates neither
-        /// rebuild the standard baskets nor rename items again.
+        /// Subscribes a one-shot handler: it unsubscribes itself after the first ETF-basket update,
+        /// so later downloads do not rebuild the standard baskets. The handler is assigned to a
+        /// variable declared first so the lambda can refer to itself when removing.
         /// </summary>
         private void GenerateStandardBaskets()
         {
-            // Declared before it is assigned so the lambda can refer to itself when unsubscribing.
             EventHandler etfBasketsUpdatedHandler = null;
             etfBasketsUpdatedHandler = (sender, e) =>
             {
-                var stkInstCache = (MvpInstrumentCache)sender;
-                foreach (var basket in m_GBasketMap.Values)
+                // The sender is assumed to be the instrument cache; the cast throws if another
+                // sender raises the event.
+                MvpInstrumentCache cache = (MvpInstrumentCache)sender;
+
+                foreach (GBasketData data in m_GBasketMap.Values)
                 {
-                    foreach (var gitem in basket.BasketItems)
+                    foreach (GBasketItemData item in data.BasketItems)
                     {
-                        // The lookup key is StockID + "." + ExchangeID. When no name is found, the
-                        // item shows its StockID instead.
-                        var temp = stkInstCache.FindSecurity(gitem.StockID + "." + gitem.ExchangeID);
-                        if (temp != null && !string.IsNullOrWhiteSpace(temp.SecurityName))
-                            gitem.SecurityName = temp.SecurityName;
+                        // Security lookup uses "StockID.ExchangeID"; when no name is found the
+                        // stock ID is shown instead, so SecurityName is never left blank.
+                        AppInstrumentData SE_data = cache.FindSecurity(item.StockID + "." + item.ExchangeID);
+                        if (SE_data != null && !string.IsNullOrWhiteSpace(SE_data.SecurityName))
+                            item.SecurityName = SE_data.SecurityName;
                         else
-                            gitem.SecurityName = gitem.StockID;
+                            item.SecurityName = item.StockID;
                     }
                 }
-
-                var etfBaskets = stkInstCache.GetWholeEtfBaskets();
-                if (etfBaskets != null && etfBaskets.Count > 0)
+                //ETF数据
+                List<S01SpotBasketData> etf_lists = cache.GetWholeEtfBaskets();
+                if (etf_lists != null && etf_lists.Count > 0)
                 {
-                    foreach (var basket in etfBaskets)
+                    foreach (S01SpotBasketData data in etf_lists)
                     {
-                        foreach (var bitem in basket.BasketItems)
+                        foreach (var item in data.BasketItems)
                         {
-                            // Standard basket items that already have a name keep it. Only blank
-                            // names are looked up, falling back to SecurityId.
-                            if (string.IsNullOrEmpty(bitem.Value.SecurityName))
+                            // Only blank names are filled, so names already supplied with the ETF
+                            // data are kept.
+                            if (string.IsNullOrEmpty(item.Value.SecurityName))
                             {
-                                var temp = stkInstCache.FindSecurity(bitem.Value.SecurityId + "." + bitem.Value.ExchangeId);
-                                if (temp != null && !string.IsNullOrWhiteSpace(temp.SecurityName))
-                                    bitem.Value.SecurityName = temp.SecurityName;
+                                //有可能客户端的标的数据没有这条etf数据中的成份
+                                //此时通过securityId和ExchangeId从缓存中查找数据，不能转换为int类型的key
+                                AppInstrumentData SE_data = cache.FindSecurity(item.Value.SecurityId + "." + item.Value.ExchangeId);
+                                if (SE_data != null && !string.IsNullOrWhiteSpace(SE_data.SecurityName))
+                                    item.Value.SecurityName = SE_data.SecurityName;
                                 else
-                                    bitem.Value.SecurityName = bitem.Value.SecurityId;
+                                    item.Value.SecurityName = item.Value.SecurityId;
                             }
                         }
-                        var gitem = basket.ToGBasket();
-                        gitem.BasketType = "standard";
-                        m_GBasketMap_Stand[basket.BasketName] = gitem;
+                        GBasketData temp = data.ToGBasket();
+                        // Tagged "standard" so these never match the "local" filter and are never
+                        // saved to XML.
+                        temp.BasketType = "standard";
+                        m_GBasketMap_Stand[data.BasketName] = temp;
                     }
                 }
-
-                stkInstCache.onStockETFBasketsUpdated -= etfBasketsUpdatedHandler;
+                cache.onStockETFBasketsUpdated -= etfBasketsUpdatedHandler;
             };
-
-            var instrumentCache = AppCacheFactory.GetCacheInstance("MvpInstrumentCache") as MvpInstrumentCache;
+            //监听ETF基金构造下载
+            MvpInstrumentCache instrumentCache = AppCacheFactory.GetCacheInstance(nameof(MvpInstrumentCache)) as MvpInstrumentCache;
             instrumentCache.onStockETFBasketsUpdated += etfBasketsUpdatedHandler;
         }
 
         /// <summary>
-        /// With DelAll, every non-local basket is dropped first, and new baskets are typed
-        /// "private"; otherwise they are typed "local". Each name in data replaces any basket of
-        /// that name rather than merging into it.
+        /// With DelAll, every non-local basket is dropped first and the incoming baskets are tagged
+        /// "private"; without it they are tagged "local" and will be saved on the next dump.
         /// </summary>
         public void WriteGBaskets(Dictionary<string, List<GBasketItemData>> data, bool DelAll)
         {
             if (DelAll)
             {
-                //删除内存中非本地篮子
-                List<string> de = new List<string>();
-                foreach (GBasketData b in this.m_GBasketMap.Values)
+                List<string> temp_list = new List<string>();
+                foreach (GBasketData item in m_GBasketMap.Values)
                 {
-                    if (!b.BasketType.Equals("local"))
+                    if (!item.BasketType.Equals("local"))
                     {
-                        de.Add(b.BasketName);
+                        temp_list.Add(item.BasketName);
                     }
                 }
-                for (int i = de.Count - 1; i >= 0; i--)
+
+                for (int i = temp_list.Count - 1; i >= 0; i--)
                 {
-                    GBasketData del = null;
-                    m_GBasketMap.TryRemove(de[i], out del);
+                    GBasketData mm;
+                    m_GBasketMap.TryRemove(temp_list[i], out mm);
                 }
             }
 
-            // An empty dictionary clears the whole stock map, local baskets included.
+            // An empty input clears everything, local baskets included, not only the server-side
+            // ones.
             if (data.Count == 0)
             {
                 m_GBasketMap.Clear();
             }
 
-            foreach (var d in data)
-            {
-                string name = d.Key;
-                List<GBasketItemData> items = d.Value;
 
-                // Caches names by PrmKey so repeated items cost one lookup. Items whose key is not
-                // found keep their current SecurityName.
-                Dictionary<string, string> t_security_names = new Dictionary<string, string>(1000);
-                MvpInstrumentModel t_model = new MvpInstrumentModel();
-                items.ForEach(x =>
+            foreach (KeyValuePair<string, List<GBasketItemData>> kv in data)
+            {
+                string basketName = kv.Key;
+                List<GBasketItemData> basketItems = kv.Value;
+
+                // cache得到标的名称
+                var t_security_names = new Dictionary<string, string>(1000);
+                var t_model = new MvpInstrumentModel();
+                basketItems.ForEach(new Action<GBasketItemData>(x =>
                 {
                     if (t_security_names.ContainsKey(x.PrmKey))
                     {
@@ -245,194 +257,188 @@ namespace Jallazo.Cache.Mvp
                     }
                     else
                     {
-                        AppInstrumentData instData = t_model.FindSecurity(x.PrmKey);
-                        if (instData != null)
+                        AppInstrumentData t_data = t_model.FindSecurity(x.PrmKey);
+                        if (t_data != null)
                         {
-                            x.SecurityName = instData.SecurityName;
-                            t_security_names[x.PrmKey] = instData.SecurityName;
+                            x.SecurityName = t_data.SecurityName;
+                            t_security_names[x.PrmKey] = t_data.SecurityName;
                         }
+
                     }
-                });
+                }));
                 t_security_names.Clear();
                 t_security_names = null;
                 t_model.Dispose();
                 t_model = null;
 
-
-                GBasketData delData = null;
-                // Removed before the item count check, so an entry with no items deletes that
-                // basket.
-                m_GBasketMap.TryRemove(name, out delData);
-
-                if (items.Count <= 0)
+                GBasketData removeTempDate;
+                // 先删除旧的篮子
+                m_GBasketMap.TryRemove(basketName, out removeTempDate);
+                // The old basket was already removed above, so an empty item list deletes the
+                // basket by name.
+                if (basketItems.Count <= 0)
                 {
+                    //篮子没有数据时，不添加到集合中
                     continue;
                 }
-
-                GBasketData bd;
-                if (!m_GBasketMap.TryGetValue(name, out bd))
+                // After the removal above this lookup always misses, so a fresh basket is created
+                // each time.
+                GBasketData targetBasket;
+                if (!m_GBasketMap.TryGetValue(basketName, out targetBasket))
                 {
-                    bd = new GBasketData(name);
+                    targetBasket = new GBasketData(basketName);
+                    // 区分本地自选一篮子和私有合约自选一篮子的类型
                     if (DelAll)
-                        bd.BasketType = "private";
+                        targetBasket.BasketType = "private";
                     else
-                        bd.BasketType = "local";
+                        targetBasket.BasketType = "local";
                 }
-                bd.AddItems(items);
-                m_GBasketMap[name] = bd;
+                targetBasket.AddItems(basketItems);
+                m_GBasketMap[basketName] = targetBasket;
             }
-            // Raised once after all entries are applied, with null sender and args.
-            if (null != qryBasketEvt)
+
+            // Raised once after all baskets are written, with null sender and args.
+            if (qryBasketEvt != null)
                 qryBasketEvt(null, null);
         }
+
+
         /// <summary>
-        /// Overwrites the list for each given key. Keys not present in data are kept.
+        /// Upserts each user basket by key; keys absent from the input are kept.
         /// </summary>
         public void WriteGBaskets(Dictionary<string, List<UserGMarketData>> data)
         {
             foreach (var key in data.Keys)
             {
-                var temp = key;
+                var tmp_key = key;
                 if (!u_GBasketMap.ContainsKey(key))
                 {
-                    u_GBasketMap.Add(temp, data[temp]);
+                    u_GBasketMap.Add(tmp_key, data[tmp_key]);
                 }
                 else
                 {
-                    u_GBasketMap[temp] = data[temp];
+                    u_GBasketMap[tmp_key] = data[tmp_key];
                 }
             }
         }
-
         public void WriteGBasketOprtSeqID(GBasketData data, SKOperationType optType, int seqID)
         {
             t_GBasketToOprt[seqID] = data;
         }
-
         /// <summary>
-        /// A successful response drops the pending entry. A failed one leaves it in the map.
+        /// Only a successful response clears the pending entry; failed ones stay in the map.
         /// </summary>
         public void WriteGBasketOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            if (!success)
-                return;
-
-            HandleGBasketOprtRsp(seqId, optType);
-            t_GBasketToOprt.Remove(seqId);
+            if (success)
+            {
+                HandleGBasketOprtRsp(seqId, optType);
+                t_GBasketToOprt.Remove(seqId);
+            }
         }
 
         /// <summary>
-        /// Delete removes the sent items and drops the basket once it is empty. New stores the
-        /// basket or merges its items into an existing one. The update event fires only for a known
-        /// sequence id.
+        /// Applies a pending operation to the cache: a delete removes the listed items and drops
+        /// the basket once it is empty; an add creates the basket or appends to it. The update
+        /// event fires only when the sequence ID was pending.
         /// </summary>
         private void HandleGBasketOprtRsp(int seqId, SKOperationType optType)
         {
-            GBasketData gd;
-            if (t_GBasketToOprt.TryGetValue(seqId, out gd))
+            GBasketData tempGBak;
+            if (t_GBasketToOprt.TryGetValue(seqId, out tempGBak))
             {
-                if (optType == SKOperationType.Delete)
+                if (optType == SKOperationType.DelGBasket)
                 {
-                    GBasketData DBasket;
-                    if (m_GBasketMap.TryGetValue(gd.BasketName, out DBasket))
+                    GBasketData cacheGBak;
+                    if (m_GBasketMap.TryGetValue(tempGBak.BasketName, out cacheGBak))
                     {
-                        DBasket.DelItems(gd.BasketItems);
-                        if (DBasket.BasketItems.Count <= 0)
+                        cacheGBak.DelItems(tempGBak.BasketItems);
+                        if (cacheGBak.BasketItems.Count <= 0)
                         {
-                            GBasketData delBasket = null;
-                            m_GBasketMap.TryRemove(gd.BasketName, out delBasket);
+                            GBasketData removeTempDate;
+                            m_GBasketMap.TryRemove(tempGBak.BasketName, out removeTempDate);
                         }
                     }
                 }
-                else if (optType == SKOperationType.New)
+                else if (optType == SKOperationType.AddGBasketSub)
                 {
-                    GBasketData newBasket;
-                    if (!m_GBasketMap.TryGetValue(gd.BasketName, out newBasket))
+                    GBasketData basketData;
+                    if (!m_GBasketMap.TryGetValue(tempGBak.BasketName, out basketData))
                     {
-                        m_GBasketMap[gd.BasketName] = gd;
+                        m_GBasketMap[tempGBak.BasketName] = tempGBak;
                     }
                     else
                     {
-                        newBasket.AddItems(gd.BasketItems);
+                        basketData.AddItems(tempGBak.BasketItems);
                     }
                 }
 
-                if (null != evtSkGBasketUpdated)
-                    evtSkGBasketUpdated();
+                if (evtSkGBasketUpdated != null) evtSkGBasketUpdated();
             }
         }
 
         /// <summary>
-        /// User baskets come first, sorted by name, then standard baskets sorted on their own, so
-        /// the two groups never mix. A sort setting of 1 reverses each group. isSTK only selects
-        /// which settings apply; both read the same maps.
+        /// Trader baskets come first, unordered; standard ETF baskets are appended only when the
+        /// config allows, sorted by name with CompareTo and reversed when the sort setting is 1.
         /// </summary>
         public List<GBasketData> GetGBasketData(bool isSTK = true)
         {
-            List<GBasketData> dataList = new List<GBasketData>();
+            List<GBasketData> result = new List<GBasketData>();
             if (isSTK)
             {
-                var bsList = m_GBasketMap.Values.ToList();
-                bsList = bsList.OrderBy(m => m.BasketName).ToList();
-                if (BasketShowConfig.Cfg.ShowSTKSort == 1)
-                {
-                    bsList.Reverse();
-                }
-                dataList.AddRange(bsList);
+                List<GBasketData> list_stk = m_GBasketMap.Values.ToList();
+                result.AddRange(list_stk);
+
                 if (BasketShowConfig.Cfg.ShowSTKETF)
                 {
-                    var etfList = m_GBasketMap_Stand.Values.ToList();
-                    etfList.Sort((x, y) => x.BasketName.CompareTo(y.BasketName));
+                    List<GBasketData> list = m_GBasketMap_Stand.Values.ToList();
+                    //sort修改为字典序排列
+                    list.Sort((x, y) => x.BasketName.CompareTo(y.BasketName));
                     if (BasketShowConfig.Cfg.ShowSTKSort == 1)
                     {
-                        etfList.Reverse();
+                        list.Reverse();
                     }
-                    dataList.AddRange(etfList);
+                    result.AddRange(list);
                 }
             }
             else
             {
-                var bsList = m_GBasketMap.Values.ToList();
-                bsList = bsList.OrderBy(m => m.BasketName).ToList();
-                if (BasketShowConfig.Cfg.ShowCRTSort == 1)
-                {
-                    bsList.Reverse();
-                }
-                dataList.AddRange(bsList);
+                List<GBasketData> list_crt = m_GBasketMap.Values.ToList();
+                result.AddRange(list_crt);
+
                 if (BasketShowConfig.Cfg.ShowCRTETF)
                 {
-                    var etfList = m_GBasketMap_Stand.Values.ToList();
-                    etfList.Sort((x, y) => x.BasketName.CompareTo(y.BasketName));
+                    List<GBasketData> list = m_GBasketMap_Stand.Values.ToList();
+                    //sort修改为字典序排列
+                    list.Sort((x, y) => x.BasketName.CompareTo(y.BasketName));
                     if (BasketShowConfig.Cfg.ShowCRTSort == 1)
                     {
-                        etfList.Reverse();
+                        list.Reverse();
                     }
-                    dataList.AddRange(etfList);
+                    result.AddRange(list);
                 }
             }
-            return dataList;
+
+            return result;
+        }
+        public List<GBasketData> GetStandBasketData(bool isSTK = true)
+        {
+            List<GBasketData> result = new List<GBasketData>();
+            if (isSTK)
+            {
+                List<GBasketData> list_stk = m_GBasketMap_Stand.Values.ToList();
+                result.AddRange(list_stk);
+            }
+            else
+            {
+                List<GBasketData> list_crt = m_GBasketMap_Stand.Values.ToList();
+                result.AddRange(list_crt);
+            }
+            return result;
         }
 
         /// <summary>
-        /// Both branches return every standard basket; isSTK makes no difference.
-        /// </summary>
-        public List<GBasketData> GetStandBasketData(bool isSTK = true)
-        {
-            List<GBasketData> dataList = new List<GBasketData>();
-            if (isSTK)
-            {
-                var qtngList = m_GBasketMap_Stand.Values.ToList();
-                dataList.AddRange(qtngList);
-            }
-            else
-            {
-                var qtngList = m_GBasketMap_Stand.Values.ToList();
-                dataList.AddRange(qtngList);
-            }
-            return dataList;
-        }
-        /// <summary>
-        /// Returns null for an unknown name, not an empty list.
+        /// Returns null, not an empty list, for an unknown name.
         /// </summary>
         public List<UserGMarketData> GetUGBasketData(string name)
         {

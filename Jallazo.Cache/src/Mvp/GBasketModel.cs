@@ -1,71 +1,74 @@
 using System;
 using System.Collections.Generic;
-using Jallazo.Common;
-using Jallazo.Common.Mvp;
-using Jallazo.Common.MetaData;
 
 namespace Jallazo.Cache.Mvp
 {
+    using Jallazo.Common;
+    using Jallazo.Common.MetaData;
+    using Jallazo.Common.Mvp;
+
     /// <summary>
-    /// Per-screen view over the shared GBasketCache. Cache events are passed on with null sender
-    /// and args.
+    /// Screen-side view of the shared GBasketCache that re-raises its events to its own
+    /// subscribers.
     /// </summary>
-    public class GBasketModel : IGBasketModel,IDisposable
+    public class GBasketModel : IGBasketModel, IDisposable
     {
+        #region
         private GBasketCache cache;
+
         public event DlgSkGBasketUpdated evtSkGBasketUpdated;
         public event EventHandler evtQryBasket;
 
-        /// <summary>
-        /// The cache's events hold a reference to this model until Dispose unsubscribes, so an
-        /// undisposed model stays alive and keeps receiving events.
-        /// </summary>
         public GBasketModel()
         {
-            cache = AppCacheFactory.GetCacheInstance("GBasketCache") as GBasketCache;
+            // The cache instance comes from the factory, so every model shares one set of baskets.
+            cache = AppCacheFactory.GetCacheInstance(nameof(GBasketCache)) as GBasketCache;
             cache.evtSkGBasketUpdated += Cache_evtSkGBasketUpdated;
             cache.qryBasketEvt += Cache_qryBasketEvt;
         }
 
         private void Cache_qryBasketEvt(object sender, EventArgs e)
         {
-            if (null != evtQryBasket)
+            if (evtQryBasket != null)
                 evtQryBasket(null, null);
         }
-
-        private void Cache_evtSkGBasketUpdated()
+        void Cache_evtSkGBasketUpdated()
         {
-            if (null != evtSkGBasketUpdated)
+            if (evtSkGBasketUpdated != null)
                 evtSkGBasketUpdated();
         }
+        #endregion
 
         public void WriteGBasketOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
             cache.WriteGBasketOprtRsp(seqId, success, errMsg, optType);
         }
-
         public List<GBasketData> GetGBasketData(bool isSTK = true)
         {
-            return cache.GetGBasketData(isSTK);
+            List<GBasketData> GBakList = cache.GetGBasketData(isSTK);
+            return GBakList;
         }
+
         public List<UserGMarketData> GetUGBasketData(string name)
         {
             return cache.GetUGBasketData(name);
         }
+
         public List<string> GetUGBaksetKey()
         {
             return cache.GetUGBasketKey();
         }
 
-
         public void DumpLocalBaskets(List<GBasketData> data)
         {
             cache.DumpLocalBaskets(data);
         }
+
         public List<GBasketData> GetLocalBaskets()
         {
             return cache.GetLocalBaskets();
         }
+
         public List<GBasketData> GetStdBaskets()
         {
             return cache.GetStdBaskets();
@@ -75,6 +78,7 @@ namespace Jallazo.Cache.Mvp
         {
             cache.DumpLocalFutBaskets(data);
         }
+
         public List<GBasketData> GetLocalFutBaskets()
         {
             return cache.GetLocalFutBaskets();
@@ -85,6 +89,9 @@ namespace Jallazo.Cache.Mvp
             cache.DumpLocalBaskets(data);
         }
 
+        /// <summary>
+        /// Both handlers are removed, so the cache no longer keeps a reference to this model.
+        /// </summary>
         public void Dispose()
         {
             cache.evtSkGBasketUpdated -= Cache_evtSkGBasketUpdated;

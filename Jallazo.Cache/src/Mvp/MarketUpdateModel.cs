@@ -1,112 +1,123 @@
+using Jallazo.Common.MetaData;
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
-using Jallazo.Common.Mvp;
 
 namespace Jallazo.Cache.Mvp
 {
+    using Jallazo.Common.Mvp;
+
     /// <summary>
-    /// Per-screen view over the shared MvpMarketCache. Market events pass through FilterData, IOPV
-    /// events pass through MonitoringETFKey, and calculation events are forwarded unfiltered.
+    /// Relays market, IOPV and ETF calculation events from the shared market cache, passing on only
+    /// the instruments in its filter list.
     /// </summary>
-    public class MarketUpdateModel : IDisposable, IMarketUpdater, IModel
+    public class MarketUpdateModel : IDisposable, Common.Mvp.IMarketUpdater, IModel
     {
+        #region internal object
         private MvpMarketCache cache;
+
         public event OnMarketDataUpdated OnCtpMarketUpdated;
+
         public event OnMarketDataUpdated OnToraMarketUpdated;
+
         public event OnMarketDataUpdated OnOptionMarketUpdated;
+
         public event EventHandler<ETFIOPVEventArgs> OnRealTimeIOPVUpdated;
+
         public event EventHandler OnCQCETFCalcUpdated;
+
         public event EventHandler OnCQCMinETFCalcUpdated;
 
         private readonly List<string> mMarketFilters = new List<string>();
 
+        /// <summary>
+        /// ETF界面IOPV要监控的ETF代码
+        /// </summary>
         public string MonitoringETFKey = null;
 
-
-        /// <summary>
-        /// The cache holds this instance through these handlers until Dispose removes them.
-        /// </summary>
         public MarketUpdateModel()
         {
-            cache = AppCacheFactory.GetCacheInstance("MvpMarketCache") as MvpMarketCache;
-
-            cache.OnCtpMarketUpdated += Cache_OnCtpMarketUpdated;
-            cache.OnToraMarketUpdated += Cache_OnToraMarketUpdated;
-            cache.OnOptionMarketUpdated += Cache_OnOptionMarketUpdated;
-            cache.OnRealTimeIOPVUpdated += Cache_OnRealTimeIOPVUpdated;
-            cache.OnCQCETFCalcUpdated += Cache_OnCQCETFCalcUpdated;
-            cache.OnCQCMinETFCalcUpdated += Cache_OnCQCMinETFCalcUpdate;
+            cache = AppCacheFactory.GetCacheInstance(nameof(MvpMarketCache)) as MvpMarketCache;
+            cache.OnCtpMarketUpdated += new OnMarketDataUpdated(Cache_OnCtpMarketUpdated);
+            cache.OnToraMarketUpdated += new OnMarketDataUpdated(Cache_OnToraMarketUpdated);
+            cache.OnOptionMarketUpdated += new OnMarketDataUpdated(Cache_OnOptionMarketUpdated);
+            cache.OnRealTimeIOPVUpdated += new EventHandler<ETFIOPVEventArgs>(Cache_OnRealTimeIOPVUpdated);
+            cache.OnCQCETFCalcUpdated += new EventHandler(Cache_OnCQCETFCalcUpdated);
+            cache.OnCQCMinETFCalcUpdated += new EventHandler(Cache_OnCQCMinETFCalcUpdate);
         }
 
         private void Cache_OnCQCMinETFCalcUpdate(object sender, EventArgs e)
         {
-            if (null != OnCQCMinETFCalcUpdated)
+            if (OnCQCMinETFCalcUpdated != null)
             {
-                OnCQCMinETFCalcUpdated(sender, e);
+                OnCQCMinETFCalcUpdated.Invoke(sender, e);
             }
         }
 
         private void Cache_OnCQCETFCalcUpdated(object sender, EventArgs e)
         {
-            if (null != OnCQCETFCalcUpdated)
+            if (OnCQCETFCalcUpdated != null)
             {
-                OnCQCETFCalcUpdated(sender, e);
+                OnCQCETFCalcUpdated.Invoke(sender, e);
             }
         }
 
+        #region Event Handler
+
+        /// <summary>
+        /// Forwards only the monitored ETF, or every ETF when the key is an empty string. While the
+        /// key is still null, only updates whose PrimaryKey is null pass.
+        /// </summary>
         private void Cache_OnRealTimeIOPVUpdated(object sender, ETFIOPVEventArgs e)
         {
-            // An empty key lets every IOPV update through; any other key passes only the matching
-            // PrimaryKey. The forwarded sender is this model, not the cache.
-            if (e.data.PrimaryKey == MonitoringETFKey || MonitoringETFKey == "")
-                if (null != OnRealTimeIOPVUpdated)
-                    OnRealTimeIOPVUpdated(this, e);
+            if (e.data.PrimaryKey == MonitoringETFKey || MonitoringETFKey == "") OnRealTimeIOPVUpdated?.Invoke(this, e);
         }
         private void Cache_OnOptionMarketUpdated(AppMarketData data)
         {
-            if(FilterData(data))
-                if (null != OnOptionMarketUpdated)
-                    OnOptionMarketUpdated(data);
+            if (FilterData(data))
+                OnOptionMarketUpdated?.Invoke(data);
         }
+
         private void Cache_OnToraMarketUpdated(AppMarketData data)
         {
-            if(FilterData(data))
-                if (null != OnToraMarketUpdated)
-                    OnToraMarketUpdated(data);
+            if (FilterData(data))
+                OnToraMarketUpdated?.Invoke(data);
         }
 
         private void Cache_OnCtpMarketUpdated(AppMarketData data)
         {
-            if(FilterData(data))
-                if (null != OnCtpMarketUpdated)
-                    OnCtpMarketUpdated(data);
+            if (FilterData(data))
+                OnCtpMarketUpdated?.Invoke(data);
         }
 
+        #endregion
+
+        /// <summary>
+        /// 行情源处理
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
         public bool NeedSubscribeMarket(AppInstrumentData data)
         {
             return cache.NeedSubscribeMarket(data);
         }
-
         /// <summary>
-        /// Leaves MonitoringETFKey empty, which passes every IOPV update if the instance is used
-        /// again.
+        /// Unsubscribing with new delegates works because delegate equality compares target and
+        /// method. Afterwards the key is set to "", so any late IOPV update would pass unfiltered.
         /// </summary>
         public void Dispose()
         {
-            cache.OnCtpMarketUpdated -= Cache_OnCtpMarketUpdated;
-            cache.OnToraMarketUpdated -= Cache_OnToraMarketUpdated;
-            cache.OnOptionMarketUpdated -= Cache_OnOptionMarketUpdated;
-            cache.OnRealTimeIOPVUpdated -= Cache_OnRealTimeIOPVUpdated;
-            cache.OnCQCETFCalcUpdated -= Cache_OnCQCETFCalcUpdated;
-            cache.OnCQCMinETFCalcUpdated -= Cache_OnCQCMinETFCalcUpdate;
+            cache.OnCtpMarketUpdated -= new OnMarketDataUpdated(Cache_OnCtpMarketUpdated);
+            cache.OnToraMarketUpdated -= new OnMarketDataUpdated(Cache_OnToraMarketUpdated);
+            cache.OnOptionMarketUpdated -= new OnMarketDataUpdated(Cache_OnOptionMarketUpdated);
+            cache.OnRealTimeIOPVUpdated -= new EventHandler<ETFIOPVEventArgs>(Cache_OnRealTimeIOPVUpdated);
+            cache.OnCQCETFCalcUpdated -= new EventHandler(Cache_OnCQCETFCalcUpdated);
+            cache.OnCQCMinETFCalcUpdated -= new EventHandler(Cache_OnCQCMinETFCalcUpdate);
             mMarketFilters.Clear();
             MonitoringETFKey = "";
-        }
 
+        }
+        #endregion
 
         public AppMarketData GetMarketByInst(string securityId, bool isCtp, bool isLongtermMd = true)
         {
@@ -134,27 +145,28 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// Filters only accumulate until Dispose. A value that is not a string is stored as null.
+        /// 添加过滤器
         /// </summary>
+        /// <typeparam name="T"></typeparam>
+        /// <param name="pFilter"></param>
         public void AddDataFilter<T>(T pFilter)
         {
             mMarketFilters.Add(pFilter as string);
         }
 
         /// <summary>
-        /// With no filters every update passes. Otherwise only an AppMarketData whose PrmKey is in
-        /// the list passes.
+        /// 过滤器
         /// </summary>
+        /// <typeparam name="T"></typeparam>
+        /// <param name="pData"></param>
+        /// <returns></returns>
         public bool FilterData<T>(T pData)
         {
             if (mMarketFilters.Count <= 0)
                 return true;
-
-            var data = pData as AppMarketData;
-            if (mMarketFilters.Contains(data.PrmKey))
-            {
+            var tmpData = pData as AppMarketData;
+            if (mMarketFilters.Contains(tmpData.PrmKey))
                 return true;
-            }
             return false;
         }
     }

@@ -1,50 +1,52 @@
 using System;
 using System.Collections.Generic;
+using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 
 namespace Jallazo.Cache.Mvp
 {
     /// <summary>
-    /// Relays the S21 cache's auto-debt trade events and reads its trades. A failed cast to
-    /// S21Cache leaves cache null and the constructor throws.
+    /// Thin wrapper over the shared S21Cache instance; Dispose must be called to unhook the two
+    /// forwarded events.
     /// </summary>
-    public class S21Model : IS21Model, IDisposable
+    public class S21Model : IS21Model,IDisposable
     {
         private IS21Model cache;
-        public S21Model()
-        {
-            this.cache = AppCacheFactory.GetCacheInstance("S21Cache") as S21Cache;
-            this.cache.SkAutoDebtTradeChanged += Cache_SkAutoDebtTradeChanged;
-            this.cache.SkAutoDebtTradeOprtFailed += Cache_SkAutoDebtTradeOprtFailed;
-
-        }
-
+       
         public event EventHandler<SkAutoDebtTradeModelEventArgs> SkAutoDebtTradeChanged;
         public event EventHandler<SkAutoDebtTradeModelEventArgs> SkAutoDebtTradeOprtFailed;
+        public S21Model()
+        {
+            cache = AppCacheFactory.GetCacheInstance("S21Cache") as S21Cache;
+            cache.SkAutoDebtTradeChanged += Cache_SkAutoDebtTradeChanged;
+            cache.SkAutoDebtTradeOprtFailed += Cache_SkAutoDebtTradeOprtFailed;
+        }
+
         private void Cache_SkAutoDebtTradeOprtFailed(object sender, SkAutoDebtTradeModelEventArgs e)
         {
-            this.SkAutoDebtTradeOprtFailed?.Invoke(sender, e);
+            if (SkAutoDebtTradeOprtFailed != null)
+                SkAutoDebtTradeOprtFailed(sender, e);
         }
 
-        private void Cache_SkAutoDebtTradeChanged(object sender, SkAutoDebtTradeModelEventArgs e)
+        void Cache_SkAutoDebtTradeChanged(object sender, SkAutoDebtTradeModelEventArgs e)
         {
-            this.SkAutoDebtTradeChanged?.Invoke(sender,e);
+            if (SkAutoDebtTradeChanged != null)
+                SkAutoDebtTradeChanged(sender, e);
         }
-        
+
         public List<AutoDebtData> GetCurAutoDebtTrades()
         {
-
             return cache.GetCurAutoDebtTrades();
         }
 
         /// <summary>
-        /// Detaches from the cache so it no longer holds this model.
+        /// Removes both subscriptions so the shared cache no longer references this model.
         /// </summary>
         public void Dispose()
         {
-            this.cache.SkAutoDebtTradeChanged -= Cache_SkAutoDebtTradeChanged;
-            this.cache.SkAutoDebtTradeOprtFailed -= Cache_SkAutoDebtTradeOprtFailed;
+            cache.SkAutoDebtTradeChanged -= Cache_SkAutoDebtTradeChanged;
+            cache.SkAutoDebtTradeOprtFailed -= Cache_SkAutoDebtTradeOprtFailed;
         }
     }
 }

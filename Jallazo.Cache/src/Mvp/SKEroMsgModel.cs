@@ -1,30 +1,35 @@
 using System;
 using System.Collections.Generic;
+using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Mvp;
 
 namespace Jallazo.Cache.Mvp
 {
     /// <summary>
-    /// Relays error-message changes from the SKErroMsgCache instance and reads its list.
+    /// Forwards error message updates from the shared SKErroMsgCache instance and reads its current
+    /// list.
     /// </summary>
-    public class SKEroMsgModel : ISKErroMsgModel, IDisposable
+    public class SKEroMsgModel : ISKErroMsgModel,IDisposable
     {
         private ISKErroMsgModel cache;
 
+        public event EventHandler< SKErroMsgUpdateModelEventArgs> SKErroMsgDataChanged;
         public SKEroMsgModel()
         {
-
             cache = AppCacheFactory.GetCacheInstance("SKErroMsgCache") as SKEroMsgCache;
             cache.SKErroMsgDataChanged += Cache_SKErroMsgDataChanged;
+
         }
-        public event EventHandler<SKErroMsgUpdateModelEventArgs> SKErroMsgDataChanged;
-        private void Cache_SKErroMsgDataChanged(object sender, SKErroMsgUpdateModelEventArgs e)
+
+        void Cache_SKErroMsgDataChanged(object sender, SKErroMsgUpdateModelEventArgs e)
         {
-            SKErroMsgDataChanged?.Invoke(sender,e);
+            if (SKErroMsgDataChanged != null)
+                SKErroMsgDataChanged(sender, e);
         }
+
         /// <summary>
-        /// Must be called to detach this model from the cache's event.
+        /// Unhooks from the shared cache so this model can be collected.
         /// </summary>
         public void Dispose()
         {

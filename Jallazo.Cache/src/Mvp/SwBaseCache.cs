@@ -1,36 +1,30 @@
-using Jallazo.Common;
+using System.Security.Cryptography;
 using Jallazo.Common.MetaData;
+using Jallazo.Common;
 using Jallazo.Common.Mvp;
+using Jallazo.Common.Utility.Extension;
 
 namespace Jallazo.Cache.Mvp
 {
-    /// <summary>
-    /// 基础数据的缓存实现
-    /// </summary>
     public class SwBaseCache : ISwBaseModel, IWriteSwBaseDataModel, ICacheClearer
     {
-        /*
-         * 基础数据 && 其他业务参数
-         * */
-        private SwBaseDataCfg swBaseDataCfg;              // 基础数据查询
+        #region  ISwBaseModel实现
+        public event Jallazo.Common.Mvp.DlgOnNtfyBasedataUpdated evtNtfyBasedataUpdated;
 
-        /*
-         * SW基础数据
-         * */ 
-        private BaseData swBaseData;
-
-        public event DlgOnNtfyBasedataUpdated evtNtfyBasedataUpdated;
+        private SwBaseDataCfg swBaseDataCfg = null;
+        private BaseData swBaseData = null;
 
         public SwBaseCache()
         {
         }
 
         /// <summary>
-        /// True once any WriteSwBaseData call has supplied a config.
+        /// Ready means a config has been written at least once. It says nothing about the base data
+        /// itself.
         /// </summary>
         public bool IsSwBaseCfgReady()
         {
-            return (swBaseDataCfg != null);
+            return swBaseDataCfg != null;
         }
 
         public void ClearCache()
@@ -38,7 +32,8 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// Without a config the outputs stay empty and -1.
+        /// Gives an empty ip and port -1 until a config is written, so callers can tell that no
+        /// address is known yet.
         /// </summary>
         public void GetSwMarketIp(out string ip, out int port)
         {
@@ -46,7 +41,7 @@ namespace Jallazo.Cache.Mvp
             port = -1;
             if (swBaseDataCfg != null)
             {
-                ip = swBaseDataCfg.SwMarketIp;
+                ip = this.swBaseDataCfg.SwMarketIp;
                 port = swBaseDataCfg.SwMarketPort;
             }
         }
@@ -57,81 +52,91 @@ namespace Jallazo.Cache.Mvp
             port = -1;
             if (swBaseDataCfg != null)
             {
-                ip = swBaseDataCfg.SwMarketIp_NSight;
+                ip = this.swBaseDataCfg.SwMarketIp_NSight;
                 port = swBaseDataCfg.SwMarketPort_NSight;
             }
         }
 
         public BaseData GetSwBaseData()
         {
-            return swBaseData;
+            return this.swBaseData;
         }
 
         /// <summary>
-        /// Base data must already be written, or this throws. Returns null for an unknown sysCode.
+        /// Builds a market entry from base data with no prices. Returns null if the sys code is
+        /// unknown, and throws if base data has not been written yet. AssetType is 1 for future, 2
+        /// for option, 0 otherwise. HKEX instruments are shown under SZSE.
         /// </summary>
         public AppMarketData GetEmptyMarketBySysCode(string sysCode)
         {
-            var inst = swBaseData.t_instrument.Find(x=>x.sysCode == sysCode);
-            if (inst != null)
+            var bInst = this.swBaseData.t_instrument.Find(x => x.sysCode == sysCode);
+            if (bInst != null)
             {
-                AppMarketData md = AppMarketData.Empty;
-                md.SecurityId = inst.instrumentId;
-                md.SecurityName = inst.instrumentName;
-                // HKEX instruments are reported with exchange SZSE.
-                if (inst.exchangeId == "HKEX")
-                    md.ExchangeId = "SZSE";
+                AppMarketData ret = AppMarketData.Empty;
+                ret.SecurityId = bInst.instrumentId;
+                ret.SecurityName = bInst.instrumentName;
+                if (bInst.exchangeId == "HKEX")
+                    ret.ExchangeId = "SZSE";
                 else
-                    md.ExchangeId = inst.exchangeId;
-                // Future is checked before option: 1 future, 2 option, 0 anything else.
-                if (inst.IsForFuture())
-                {
-                    md.AssetType = 1;
-                }
-                else if (inst.IsForOption())
-                {
-                    md.AssetType = 2;
-                }
-                else
-                    md.AssetType = 0;
-                md.ExchangeChar = inst.GetExchangeCh(md.AssetType);
+                    ret.ExchangeId = bInst.exchangeId;
 
-                return md;
+                if (bInst.IsForFuture())
+                {
+                    ret.AssetType = 1;
+                }
+                else if (bInst.IsForOption())
+                {
+                    ret.AssetType = 2;
+                }
+                else
+                {
+                    ret.AssetType = 0;
+                }
+
+                ret.ExchangeChar = bInst.GetExchangeCh(ret.AssetType);
+                return ret;
             }
             else
                 return null;
         }
 
         /// <summary>
-        /// Falls back to instrumentId when the instrument or the base data is absent.
+        /// Falls back to the instrument id when base data is missing or no instrument matches both
+        /// id and exchange.
         /// </summary>
         public string GetInstrumentName(string instrumentId, string exchangeId)
         {
-            var bd = swBaseData?.t_instrument.Find(x=>x.instrumentId == instrumentId && x.exchangeId == exchangeId);
-            if (bd != null)
+            var bInst = this.swBaseData?.t_instrument.Find(x => (x.instrumentId == instrumentId) && (x.exchangeId == exchangeId));
+            if (bInst != null)
             {
-                return bd.instrumentName;
+                return bInst.instrumentName;
             }
-            else
-                return instrumentId;
+            return instrumentId;
         }
+        #endregion
 
+        #region IWriteSwBaseData接口实现
         /// <summary>
-        /// A null argument keeps the previous value, so config and data can arrive separately; the
-        /// event is raised even when both are null.
+        /// A null argument keeps the previous value, so config and data can be written separately.
+        /// The update event fires on every call, even when both arguments are null.
         /// </summary>
         public void WriteSwBaseData(SwBaseDataCfg cfg, BaseData swBasedata)
         {
-            if (cfg != null) swBaseDataCfg = cfg;
-            if (swBasedata != null) swBaseData = swBasedata;
-
-            evtNtfyBasedataUpdated?.Invoke();
+            if (cfg != null)
+                this.swBaseDataCfg = cfg;
+            if (swBasedata != null)
+                this.swBaseData = swBasedata;
+            this.evtNtfyBasedataUpdated?.Invoke();
         }
 
+        /// <summary>
+        /// Reads the first trading day row. This throws if base data is not loaded or the table is
+        /// empty.
+        /// </summary>
         public string GetPreTradingDay()
         {
-            // Requires base data holding at least one trading day row; only the first is read.
-            return swBaseData.t_tradingday[0].preTradingday;
+            return this.swBaseData.t_tradingday[0].preTradingday;
         }
+        #endregion
     }
 }

@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Jallazo.Common;
-using Jallazo.Common.Mvp;
 using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
+using Jallazo.Common;
 using Jallazo.Common.structs;
 
 namespace Jallazo.Cache.Mvp
 {
     /// <summary>
-    /// Strategy instrument model for S01. Reads and operation responses go to the cache, and the
-    /// cache's instrument, order, spot basket and fee notifications are re-raised for the screens.
+    /// Screen-facing wrapper over the shared S01 cache: relays its instrument, order, spot-basket
+    /// and fee events and forwards reads and operation responses.
     /// </summary>
     public class XtraS01ArbitrageModel : IMvpSkS01Model, IWriteSkS01Model, IDisposable
     {
@@ -18,15 +18,16 @@ namespace Jallazo.Cache.Mvp
         public event DlgSkS01DataUpdated OnSkS01SpotBasketUpdated;
         public event DlgSkS01OrderUpdated OnSkS01OrderUpdated;
         public event DlgSkS01DataUpdated OnSkS01FeeUpdated;
+
         public XtraS01ArbitrageModel()
         {
-            // If the factory returns anything other than an MvpS01Cache, cache is null and the
-            // following subscription throws NullReferenceException.
-            this.cache = AppCacheFactory.GetCacheInstance("MvpS01Cache") as MvpS01Cache;
-            this.cache.OnSkS01InstUpdated += new DlgSkS01InstUpdated(Cache_OnSkS01InstUpdated);
-            this.cache.OnSkS01OrderUpdated += new DlgSkS01OrderUpdated(Cache_OnSkS01OrderUpdated);
-            this.cache.OnSkS01SpotBasketUpdated += new DlgSkS01DataUpdated(Cache_OnSkS01SpotBasketUpdated);
-            this.cache.OnSkS01FeeUpdated += new DlgSkS01DataUpdated(Cache_OnSkS01FeeUpdated);
+            // Same shared-cache lookup as the asset model; a null from the cast makes the
+            // subscriptions throw.
+            cache = AppCacheFactory.GetCacheInstance("MvpS01Cache") as MvpS01Cache;
+            cache.OnSkS01InstUpdated += new DlgSkS01InstUpdated(Cache_OnSkS01InstUpdated);
+            cache.OnSkS01OrderUpdated += new DlgSkS01OrderUpdated(Cache_OnSkS01OrderUpdated);
+            cache.OnSkS01SpotBasketUpdated += new DlgSkS01DataUpdated(Cache_OnSkS01SpotBasketUpdated);
+            cache.OnSkS01FeeUpdated += new DlgSkS01DataUpdated(Cache_OnSkS01FeeUpdated);
         }
 
         private void Cache_OnSkS01FeeUpdated()
@@ -40,8 +41,8 @@ namespace Jallazo.Cache.Mvp
         }
 
         /// <summary>
-        /// The order and the operation type are forwarded unchanged, so subscribers can tell
-        /// insert, update and delete apart.
+        /// Order and instrument events pass the changed item and its operation type straight
+        /// through to subscribers.
         /// </summary>
         private void Cache_OnSkS01OrderUpdated(S01OrderData data, SKOperationType optType)
         {
@@ -55,69 +56,71 @@ namespace Jallazo.Cache.Mvp
 
         public List<S01InstrumentData> GetS1Instruments()
         {
-            return (List<S01InstrumentData>)this.cache.GetS1Instruments();
+            return cache.GetS1Instruments();
         }
 
         public List<S01SpotBasketData> GetS1SpotBaskets()
         {
-            return (List<S01SpotBasketData>)this.cache.GetS1SpotBaskets();
+            return cache.GetS1SpotBaskets();
         }
 
         public List<S01OrderData> GetS1Orders()
         {
-            return (List<S01OrderData>)this.cache.GetS1Orders();
+            return cache.GetS1Orders();
         }
 
         /// <summary>
-        /// The seqId identifies which pending request this response answers. The instrument the
-        /// cache returns for it is handed back to the caller as is.
+        /// Records the result of an instrument operation identified by seqId and returns the
+        /// cache's matching instrument, which may be null if the cache finds none.
         /// </summary>
-        public S01InstrumentData WriteS1InstOprtRsp(int seqId, bool success, string errMsg, Jallazo.Common.SKOperationType optType)
+        public S01InstrumentData WriteS1InstOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            return (S01InstrumentData)this.cache.WriteS1InstOprtRsp(seqId, success, errMsg, optType);
+            return cache.WriteS1InstOprtRsp(seqId, success, errMsg, optType);
         }
 
-        public void WriteS1SpotBasketOprtRsp(int seqId, bool success, string errMsg, Jallazo.Common.SKOperationType optType)
+        public void WriteS1SpotBasketOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            this.cache.WriteS1SpotBasketOprtRsp(seqId, success, errMsg, optType);
+            cache.WriteS1SpotBasketOprtRsp(seqId, success, errMsg, optType);
         }
 
-        public void WriteS1OrderOprtRsp(int seqId, bool success, string errMsg, Jallazo.Common.SKOperationType optType)
+        public void WriteS1OrderOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            this.cache.WriteS1OrderOprtRsp(seqId, success, errMsg, optType);
+            cache.WriteS1OrderOprtRsp(seqId, success, errMsg, optType);
         }
 
-        public void WriteS1FeeOprtRsp(int seqId, bool success, string errMsg, Jallazo.Common.SKOperationType optType)
+        public void WriteS1FeeOprtRsp(int seqId, bool success, string errMsg, SKOperationType optType)
         {
-            this.cache.WriteS1FeeOprtRsp(seqId, success, errMsg, optType);
+            cache.WriteS1FeeOprtRsp(seqId, success, errMsg, optType);
         }
 
         public S01FeeParamData GetS1FeeData()
         {
-            return (S01FeeParamData)this.cache.GetS1FeeData();
+           return cache.GetS1FeeData();
         }
 
         /// <summary>
-        /// The list reference is passed to the cache as given, with no copy made here.
+        /// The only write method here that reaches the cache; the remaining write methods of the
+        /// interface have empty bodies and store nothing.
         /// </summary>
         public void WriteEtfSpotBasket(List<S01SpotBasketData> data)
         {
-            this.cache.WriteEtfSpotBasket(data);
+            cache.WriteEtfSpotBasket(data);
         }
 
         public void WriteS1SpotBasket(List<Tuple<string, S01SpotBasketItemData>> data)
         {
+         
         }
 
-        public void WriteS1InstOprtSequenceId(S01InstrumentData data, Jallazo.Common.SKOperationType optType, int seqId)
+        public void WriteS1InstOprtSequenceId(S01InstrumentData data, SKOperationType optType, int seqId)
         {
         }
 
-        public void WriteS1SpotBasketOprtSequenceId(S01SpotBasketData data, Jallazo.Common.SKOperationType optType, int seqId)
+        public void WriteS1SpotBasketOprtSequenceId(S01SpotBasketData data, SKOperationType optType, int seqId)
         {
         }
 
-        public void WriteS1OrderOprtSequenceId(S01OrderData data, Jallazo.Common.SKOperationType optType, int seqId)
+        public void WriteS1OrderOprtSequenceId(S01OrderData data, SKOperationType optType, int seqId)
         {
         }
 
@@ -137,23 +140,25 @@ namespace Jallazo.Cache.Mvp
         {
         }
 
-        public void WriteS1FeeOprtSequenceId(S01FeeParamData data, Jallazo.Common.SKOperationType optType, int seqId)
+        public void WriteS1FeeOprtSequenceId(S01FeeParamData data, SKOperationType optType, int seqId)
         {
         }
 
         /// <summary>
-        /// This must run before the model is dropped, because the cache holds delegates to this
-        /// instance's handlers until they are removed.
+        /// Must detach exactly the four handlers attached in the constructor.
         /// </summary>
         public void Dispose()
         {
-            this.cache.OnSkS01InstUpdated -= new DlgSkS01InstUpdated(Cache_OnSkS01InstUpdated);
-            this.cache.OnSkS01OrderUpdated -= new DlgSkS01OrderUpdated(Cache_OnSkS01OrderUpdated);
-            this.cache.OnSkS01SpotBasketUpdated -= new DlgSkS01DataUpdated(Cache_OnSkS01SpotBasketUpdated);
-            this.cache.OnSkS01FeeUpdated -= new DlgSkS01DataUpdated(Cache_OnSkS01FeeUpdated);
+            cache.OnSkS01InstUpdated -= new DlgSkS01InstUpdated(Cache_OnSkS01InstUpdated);
+            cache.OnSkS01OrderUpdated -= new DlgSkS01OrderUpdated(Cache_OnSkS01OrderUpdated);
+            cache.OnSkS01SpotBasketUpdated -= new DlgSkS01DataUpdated(Cache_OnSkS01SpotBasketUpdated);
+            cache.OnSkS01FeeUpdated -= new DlgSkS01DataUpdated(Cache_OnSkS01FeeUpdated);
         }
+
+
         public void WriteS1Profit(S01OrderData data)
         {
+            
         }
     }
 }

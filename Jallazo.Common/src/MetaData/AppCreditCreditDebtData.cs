@@ -1,46 +1,54 @@
 using System;
-using System.Globalization;
-using TSTP_CreditTraderApi;
-using PELBELIX;
-using Jallazo.Common.Mvp;
-using Jallazo.Common.Utility;
 using Jallazo.Common4;
+using TSTP_CreditTraderApi;
+using System.Globalization;
+using Jallazo.Common.Utility;
+using Jallazo.Common.Mvp;
+
 
 namespace Jallazo.Common.MetaData
 {
+    /// <summary>
+    /// 负债合约
+    /// </summary>
     public class AppCreditCreditDebtData : AbsMetaData
     {
         /// <summary>
-        /// 负债编号
+        /// 负债合约ID
         /// </summary>
         public string CreditDebtID { get; set; }
         /// <summary>
-        /// 负债类型
+        /// 类型
         /// </summary>
         public char CreditDebtType;
+
         /// <summary>
-        /// Unknown type codes give an empty string rather than an error.
+        /// '0' is financing and '1' is securities lending. Any other code gives an empty string,
+        /// never null.
         /// </summary>
         public string CreditDebtTypeStr
         {
-            get
-            {
+            get {
                 switch (CreditDebtType)
                 {
                     case '0':
                         return "融资";
                     case '1':
                         return "融券";
+                    default:
+                        break;
                 }
-                return "";
-            }
+                return "";  }
         }
+
         /// <summary>
-        /// 负债状态
+        /// 负债合约状态
         /// </summary>
         public char CreditDebtStatus;
-        public string CreditDebtStatusStr
-        {
+        /// <summary>
+        /// '0' is open and '1' is closed. SetDebtExtendable only considers '0'.
+        /// </summary>
+        public string CreditDebtStatusStr {
             get
             {
                 switch (CreditDebtStatus)
@@ -49,17 +57,18 @@ namespace Jallazo.Common.MetaData
                         return "未了结";
                     case '1':
                         return "已了结";
+                    default:
+                        break;
                 }
                 return "";
             }
         }
 
-        /// <summary>
-        /// 权益类型
-        /// </summary>
         public char CreditQuotaType;
-        public string CreditQuotaTypeStr
-        {
+        /// <summary>
+        /// '0' is a normal quota and '1' a special one. Other codes display as empty.
+        /// </summary>
+        public string CreditQuotaTypeStr {
             get
             {
                 switch (CreditQuotaType)
@@ -68,31 +77,35 @@ namespace Jallazo.Common.MetaData
                         return "普通";
                     case '1':
                         return "专项";
+                    default:
+                        break;
                 }
                 return "";
             }
         }
 
         /// <summary>
-        /// 机构编码
+        /// 营业部代码 
         /// </summary>
         public string DepartmentID { get; set; }
+
         /// <summary>
         /// 投资者代码
         /// </summary>
         public string InvestorID { get; set; }
+
         /// <summary>
         /// 交易单元代码
         /// </summary>
         public string BusinessUnitID { get; set; }
-        /// <summary>
-        /// 市场代码，默认0
-        /// </summary>
-        public char MarketID;
+
         /// <summary>
         /// 股东代码
         /// </summary>
         public string ShareholderID { get; set; }
+
+        public char MarketID;
+
         /// <summary>
         /// 交易所代码
         /// </summary>
@@ -101,63 +114,71 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                // The raw char is cast straight to the exchange enum. Its text therefore depends
-                // on the char matching an enum value.
-                return DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)ExchangeID);
+                // Any char casts to the enum, including values the enum does not list.
+                return DescriptionHelper.GetEnumFieldDescription((Jallazo.Common4.TTORATstpExchangeIDType)this.ExchangeID);
             }
         }
-
         public string ExchangeIDChn
         {
             get
             {
-                return DescriptionHelper.GetEnumFieldChineseDescription((TTORATstpExchangeIDType)ExchangeID);
+                return DescriptionHelper.GetEnumFieldChineseDescription((Jallazo.Common4.TTORATstpExchangeIDType)this.ExchangeID);
             }
         }
         /// <summary>
         /// 证券代码
         /// </summary>
         public string SecurityID { get; set; }
+
+        /// <summary>
+        /// This uses the HTML description while StockKey uses the plain one, so the two suffixes
+        /// may differ. Don't use one in place of the other.
+        /// </summary>
         public string SecurityIDTx
         {
             get
             {
-                return SecurityID + "." + DescriptionHelper.GetEnumFieldHTMLDescription((TTORATstpExchangeIDType)ExchangeID);
+                return this.SecurityID + "." + DescriptionHelper.GetEnumFieldHTMLDescription((Jallazo.Common4.TTORATstpExchangeIDType)this.ExchangeID);
             }
+           
         }
 
         /// <summary>
-        /// 开仓日期
+        /// 负债开仓日期
         /// </summary>
         public string OpenDate { get; set; }
+
         /// <summary>
-        /// 开仓(申请)时间
+        /// 负债开仓时间
         /// </summary>
         public string OpenTime { get; set; }
+
         /// <summary>
-        /// 到期日期
+        /// 合约到期日
         /// </summary>
         public string ExpireDate { get; set; }
+
         /// <summary>
-        /// 成交数量
+        /// 负债数量
         /// </summary>
         public int Volume { get; set; }
+
         /// <summary>
-        /// 成交金额
+        /// 负债金额
         /// </summary>
         public double Amount { get; set; }
-
         public string AmountStr
         {
             get
             {
-                // N2 uses the current culture, with group separators and two decimals. For
-                // example, 1234567.891 shows as "1,234,567.89".
+                // N2 follows the current culture: two decimals with group separators, for example
+                // 12345.678 becomes "12,345.68".
                 return Amount.ToString("N2");
             }
         }
+
         /// <summary>
-        /// 未偿还数量
+        /// 未归还数量
         /// </summary>
         public int UnpaidVolume { get; set; }
 
@@ -165,27 +186,29 @@ namespace Jallazo.Common.MetaData
         /// 未归还金额
         /// </summary>
         public double UnpaidAmount { get; set; }
-
         public string UnpaidAmountStr
         {
             get
             {
                 return UnpaidAmount.ToString("N2");
             }
-        } /// <summary>
-          /// 未偿付品种费用
-          /// </summary>
-        public double UnpaidTradingFee { get; set; }
+        }
 
+        /// <summary>
+        /// 未支付的交易费
+        /// </summary>
+        public double UnpaidTradingFee { get; set; }
         public string UnpaidTradingFeeStr
         {
             get
             {
                 return UnpaidTradingFee.ToString("N2");
             }
-        }/// <summary>
-         /// 未归还利息
-         /// </summary>
+        }
+
+        /// <summary>
+        /// 未支付的利息
+        /// </summary>
         public double UnpaidInterestFee { get; set; }
         public string UnpaidInterestFeeStr
         {
@@ -196,13 +219,12 @@ namespace Jallazo.Common.MetaData
         }
 
         /// <summary>
-        /// 负债有效归还数量 = UnpaidVolume - RepayUntradeVolume
-        /// 普通平仓，已报单剩余数量
-        /// 如果负债Volume因拆分有消息更新
+        /// 待还（卖券）冻结 
         /// </summary>
         public int RepayUntradeVolume { get; set; }
+
         /// <summary>
-        /// 第2,3,4个字段是否显示在前端处理。对与券源窗口已经转负债的合约相关合约不显示展期按钮
+        /// 展期次数
         /// </summary>
         public int ExtendNum { get; set; }
 
@@ -212,60 +234,55 @@ namespace Jallazo.Common.MetaData
         public string SecurityName { get; set; }
 
         /// <summary>
-        /// 前端业务处理合约唯一标识
+        /// 主键
         /// </summary>
         public string PrmKey
         {
             get
             {
-                // The key joins ServerId and CreditDebtID, for example "2_D001". Two debts that
-                // share an ID but come from different server nodes therefore get different keys
-                // here.
-                return ServerId + "_" + CreditDebtID;
+                // Joining ServerId keeps the same contract ID from two ports distinct.
+                // GetPrimaryKey returns CreditDebtID alone.
+                return this.ServerId + "_" + this.CreditDebtID;
             }
         }
 
-        /// <summary>
-        /// SecurityID.EXCHAGNGECODE
-        /// </summary>
         public string StockKey
         {
             get
             {
-                return SecurityID + "." + ExchangeIDStr;
+                return this.SecurityID + "." + this.ExchangeIDStr;
             }
         }
 
         /// <summary>
-        /// 服务进程号
+        /// 信用端口标识
         /// </summary>
         public string ServerId { get; set; }
 
+
         /// <summary>
-        /// 剩余未归还金额与利息和 = UnpaidAmount + UnpaidTradingFee + UnpaidInterestFee;
+        /// 未归还金额总计
         /// </summary>
         public double UnpaidAmountTotal
         {
             get
             {
-                // Financing debts ('0') count unpaid principal plus interest and fees.
-                // Short-selling debts ('1') count only interest and fees, because UnpaidAmount is
-                // left out. For example, 10000 + 3.2 + 50 = 10053.2 for financing, but 3.2 + 50 =
-                // 53.2 for short selling. Any other type gives 0.
-                if (CreditDebtType == '0')
-                    return UnpaidAmount + UnpaidInterestFee + UnpaidTradingFee;
-                else if (CreditDebtType == '1')
-                    return UnpaidInterestFee + UnpaidTradingFee;
+                // Financing owes principal plus interest and fees. Securities lending counts only
+                // interest and fees here, and any other type gives 0. Example: 10000 + 35.5 + 4.5
+                // = 10040.00 for financing, 40.00 for lending.
+                if (this.CreditDebtType == '0')//融资
+                    return this.UnpaidAmount + this.UnpaidInterestFee + this.UnpaidTradingFee;
+                else if (this.CreditDebtType == '1')//融券
+                    return this.UnpaidInterestFee + this.UnpaidTradingFee;
                 else
                     return 0;
             }
         }
-
         public string UnpaidAmountTotalStr
         {
             get
             {
-                return UnpaidAmountTotal.ToString("N2");
+                return this.UnpaidAmountTotal.ToString("N2");
             }
         }
 
@@ -273,119 +290,171 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                return CreditDebtID + " " + SecurityName + " " + UnpaidAmountTotal.ToString("N2") + "元";
+                return this.CreditDebtID + " " + this.SecurityName + " " + this.UnpaidAmountTotal.ToString("N2") + "元";
             }
         }
+
         public string RepayVolumeDisplayStr
         {
             get
             {
-                // The volume shown is what can still be repaid: unpaid volume minus volume already
-                // in working repay orders. For example, 1000 - 300 gives "700股". The result is not
-                // clamped, so a larger untraded volume shows a negative number.
-                return string.Format("{0} {1}  {2}股", CreditDebtID, SecurityName, UnpaidVolume - RepayUntradeVolume);
+                // Shows the shares still repayable after the frozen pending-repay volume, for
+                // example 1000 - 300 gives "700股".
+                return string.Format("{0} {1}  {2}股",this.CreditDebtID,this.SecurityName,this.UnpaidVolume-this.RepayUntradeVolume);
             }
         }
+
+        /// <summary>
+        /// 是否被选中
+        /// </summary>
+        public bool IsSelected { get; set; }
 
         public string StockDisplayTx
         {
-            get
-            {
-                return SecurityID + "-" + SecurityName;
-            }
+            get { return this.SecurityID + "-" + this.SecurityName; }
         }
 
-        /// <summary>
-        /// 表示界面上的数据是否选中，在处理需要用户选中的批量处理时，辅助作用
-        /// </summary>
-        public bool IsSelected { get; set; } = true;
         protected override string GetPrimaryKey()
         {
-            // The base primary key is CreditDebtID alone, without ServerId. Equal IDs from
-            // different nodes share this key even though their PrmKey differs.
-            return CreditDebtID;
+            return this.CreditDebtID;
         }
 
-        public AppCreditCreditDebtData() { }
+        public double avgPrice
+        {
+            // Zero volume returns 0 instead of dividing. Example: Amount 10500 over Volume 1000 is
+            // 10.5, shown by avgPriceStr as "10.500".
+            get { if (this.Volume == 0) { { return 0; } }else return this.Amount / this.Volume; }
+        }
+        public string avgPriceStr
+        {
+            get { return this.avgPrice.ToString("f3"); }
+
+        }
 
         /// <summary>
-        /// 构造函数
+        /// True only for financing ('0'). IsASellOrder is true only for lending ('1'), so other
+        /// codes are neither.
         /// </summary>
-        /// <param name="pField"></param>
+        public bool IsABuyOrder()
+        {
+            switch (this.CreditDebtType)
+            {
+                case '0':
+                    return true;
+                default:
+                    break;
+            }
+            return false;
+        }
+        public bool IsASellOrder()
+        {
+            switch (this.CreditDebtType)
+            {
+                case '1':
+                    return true;
+                default:
+                    break;
+            }
+            return false;
+        }
+        /// <summary>
+        /// IsSelected starts true. The CTORATstp constructor overwrites it through
+        /// SetDebtExtendable, while the QCVD constructor keeps it.
+        /// </summary>
+        public AppCreditCreditDebtData()
+        {
+            this.IsSelected = true;
+        }
+
         public AppCreditCreditDebtData(CTORATstpCreditDebtField pField)
+            : this()
         {
-            CreditDebtID = pField.CreditDebtID;
-            CreditDebtType = pField.CreditDebtType;
-            CreditDebtStatus = pField.CreditDebtStatus;
-            CreditQuotaType = pField.CreditQuotaType;
-            DepartmentID = pField.DepartmentID;
-            InvestorID = pField.InvestorID;
-            BusinessUnitID = pField.BusinessUnitID;
-            MarketID = pField.MarketID;
-            ShareholderID = pField.ShareholderID;
-            ExchangeID = pField.ExchangeID;
-            SecurityID = pField.SecurityID;
-            OpenDate = pField.OpenDate;
-            OpenTime = pField.OpenTime;
-            ExpireDate = pField.ExpireDate;
-            Volume = pField.Volume;
-            Amount = pField.Amount;
-            UnpaidVolume = pField.UnpaidVolume;
-            UnpaidAmount = pField.UnpaidAmount;
-            UnpaidTradingFee = pField.UnpaidTradingFee;
-            UnpaidInterestFee = pField.UnpaidInterestFee;
-            RepayUntradeVolume = pField.RepayUntradeVolume;
-            ExtendNum = pField.ExtendNum;
-            // Records from the trading API take the node this client is logged in to. Records from
-            // the value-added API carry their own ServerID instead.
-            ServerId = Global.CreditLoginedNodeID;
-            // This must run after ExpireDate and CreditDebtStatus are set, because it reads both.
-            // It overwrites the default IsSelected = true.
-            SetDebtExtendable();
+            this.CreditDebtID = pField.CreditDebtID;
+
+            this.CreditDebtType = pField.CreditDebtType;
+            this.CreditDebtStatus = pField.CreditDebtStatus;
+            this.CreditQuotaType = pField.CreditQuotaType;
+
+            this.DepartmentID = pField.DepartmentID;
+            this.InvestorID = pField.InvestorID;
+            this.BusinessUnitID = pField.BusinessUnitID;
+            this.MarketID = pField.MarketID;
+            this.ShareholderID = pField.ShareholderID;
+            this.ExchangeID = pField.ExchangeID;
+            this.SecurityID = pField.SecurityID;
+
+            this.OpenDate = pField.OpenDate;
+            this.OpenTime = pField.OpenTime;
+            this.ExpireDate = pField.ExpireDate;
+
+            this.Volume = pField.Volume;
+            this.Amount = pField.Amount;
+
+            this.UnpaidVolume = pField.UnpaidVolume;
+            this.UnpaidAmount = pField.UnpaidAmount;
+            this.UnpaidTradingFee = pField.UnpaidTradingFee;
+            this.UnpaidInterestFee = pField.UnpaidInterestFee;
+            this.RepayUntradeVolume = pField.RepayUntradeVolume;
+
+            this.ExtendNum = pField.ExtendNum;
+
+            //默认端口
+            this.ServerId = Global.CreditLoginedNodeID;
+
+            //是否可以展期
+            this.SetDebtExtendable();
         }
 
-        public AppCreditCreditDebtData(CQCVDCreditCreditDebtField pField)
+
+        public AppCreditCreditDebtData(PELBELIX.CQCVDCreditCreditDebtField pField)
+            : this()
         {
-            CreditDebtID = pField.CreditDebtID;
-            CreditDebtType = pField.CreditDebtType;
-            CreditDebtStatus = pField.CreditDebtStatus;
-            CreditQuotaType = pField.CreditQuotaType;
-            DepartmentID = pField.DepartmentID;
-            InvestorID = pField.InvestorID;
-            BusinessUnitID = pField.BusinessUnitID;
-            MarketID = pField.MarketID;
-            ShareholderID = pField.ShareholderID;
-            ExchangeID = pField.ExchangeID;
-            SecurityID = pField.SecurityID;
-            OpenDate = pField.OpenDate;
-            OpenTime = pField.OpenTime;
-            ExpireDate = pField.ExpireDate;
-            Volume = pField.Volume;
-            Amount = pField.Amount;
-            UnpaidVolume = pField.UnpaidVolume;
-            UnpaidAmount = pField.UnpaidAmount;
-            UnpaidTradingFee = pField.UnpaidTradingFee;
-            UnpaidInterestFee = pField.UnpaidInterestFee;
-            RepayUntradeVolume = pField.RepayUntradeVolume;
-            ExtendNum = pField.ExtendNum;
-            // This constructor does not call SetDebtExtendable, so IsSelected keeps its default of
-            // true.
-            ServerId = pField.ServerID;
+            this.CreditDebtID = pField.CreditDebtID;
+
+            this.CreditDebtType = pField.CreditDebtType;
+            this.CreditDebtStatus = pField.CreditDebtStatus;
+            this.CreditQuotaType = pField.CreditQuotaType;
+
+            this.DepartmentID = pField.DepartmentID;
+            this.InvestorID = pField.InvestorID;
+            this.BusinessUnitID = pField.BusinessUnitID;
+            this.MarketID = pField.MarketID;
+            this.ShareholderID = pField.ShareholderID;
+            this.ExchangeID = pField.ExchangeID;
+            this.SecurityID = pField.SecurityID;
+
+            this.OpenDate = pField.OpenDate;
+            this.OpenTime = pField.OpenTime;
+            this.ExpireDate = pField.ExpireDate;
+
+            this.Volume = pField.Volume;
+            this.Amount = pField.Amount;
+
+            this.UnpaidVolume = pField.UnpaidVolume;
+            this.UnpaidAmount = pField.UnpaidAmount;
+            this.UnpaidTradingFee = pField.UnpaidTradingFee;
+            this.UnpaidInterestFee = pField.UnpaidInterestFee;
+            this.RepayUntradeVolume = pField.RepayUntradeVolume;
+
+            this.ExtendNum = pField.ExtendNum;
+
+            //默认端口
+            this.ServerId = pField.ServerID;
         }
 
+
+        /// <summary>
+        /// Selects the contract only if ExpireDate parses as yyyyMMdd, the debt is open ('0'), and
+        /// today is strictly after expiry minus 15 days. For expiry day D, selection starts on D-14
+        /// and continues past D. An empty or unparsable date deselects it.
+        /// </summary>
         public void SetDebtExtendable()
         {
-            DateTime dtExpireDate;
-            // Only an exact yyyyMMdd string parses. An empty or otherwise formatted ExpireDate
-            // leaves the debt unselected.
-            bool parseOK = DateTime.TryParseExact(ExpireDate, "yyyyMMdd",CultureInfo.InvariantCulture, DateTimeStyles.None, out dtExpireDate);
-            if (parseOK)
+            DateTime expireDate;
+            if (DateTime.TryParseExact(ExpireDate, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out expireDate))
             {
-                DateTime dt15daysbefore = dtExpireDate.AddDays(-15);
-                // A debt is preselected only while it is open ('0') and today is later than expiry
-                // minus 15 days. For an expiry on day D, that means from D-14 onward, including
-                // after D.
-                if (DateTime.Today > dt15daysbefore && CreditDebtStatus == '0')
+                DateTime checkDate = expireDate.AddDays(-15);
+                if (DateTime.Today > checkDate && CreditDebtStatus == '0')
                 {
                     IsSelected = true;
                     return;
@@ -393,57 +462,10 @@ namespace Jallazo.Common.MetaData
             }
             IsSelected = false;
         }
-        /// <summary>
-        /// 当前合约是否允许展期
-        /// </summary>
-        /// <returns></returns>
+
         public bool DebtExtendable()
         {
             return true;
-        }
-
-        public double avgPrice
-        {
-            get
-            {
-                // A zero volume returns 0 instead of dividing by zero. Otherwise the average is
-                // Amount / Volume, for example 10000 / 1000 = 10, shown as "10.000".
-                if (Volume == 0) { return 0; }
-                return Amount / Volume;
-            }
-        }
-
-        public string avgPriceStr
-        {
-            get
-            {
-                return avgPrice.ToString("f3");
-            }
-        }
-
-        public bool IsABuyOrder()
-        {
-            switch (CreditDebtType)
-            {
-                // A financing debt ('0') counts as the buy side. Every other code, including short
-                // selling, returns false.
-                case '0':
-                    return true;
-                default:
-                    return false;
-            }
-        }
-
-        public bool IsASellOrder()
-        {
-            switch (CreditDebtType)
-            {
-                // Only a short-selling debt ('1') counts as the sell side.
-                case '1':
-                    return true;
-                default:
-                    return false;
-            }
         }
     }
 }

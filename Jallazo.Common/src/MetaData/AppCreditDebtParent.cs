@@ -1,22 +1,33 @@
 using System.Collections.Generic;
+using Jallazo.Common.Utility;
+using TSTP_CreditTraderApi;
 
 namespace Jallazo.Common.MetaData
 {
     /// <summary>
-    /// This groups the split debt records of one debt under a parent. RelativePosition here is the
-    /// security's total available holding.
+    /// 负债合约及关联持仓信息
     /// </summary>
-    public class AppCreditDebtParent : AppCreditCreditDebtData
+    public class AppCreditDebtParent:AppCreditCreditDebtData
     {
         /// <summary>
-        /// 证券的总可用持仓
+        /// 持仓数量
         /// </summary>
         public int RelativePosition { get; set; }
         /// <summary>
-        /// 属于当前负债的分拆记录
+        /// 关联负债合约
         /// </summary>
         public List<AppCreditDebtAndPositionData> Debts { get; set; } = new List<AppCreditDebtAndPositionData>();
 
-        public AppCreditDebtParent() { }
+ 
+        /// <summary>
+        /// Debts starts as an empty list, so callers can add without a null check. This
+        /// RelativePosition is separate from each child's.
+        /// </summary>
+        public AppCreditDebtParent()
+        {
+        }
+
+
+     
     }
 }

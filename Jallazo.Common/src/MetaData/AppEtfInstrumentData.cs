@@ -1,62 +1,104 @@
-using ITPDKWrapper;
 using Jallazo.Common.Mvp;
-using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
-using Jallazo.Common4;
+using Jallazo.Common.Utility;
 using System;
+using Jallazo.Common4;
 
 namespace Jallazo.Common.MetaData
 {
     /// <summary>
-    ///     应用层实际使用的ETF证券对象
+    /// 可交易ETF合约
     /// </summary>
-    public class AppEtfInstrumentData : AbsMetaData
+    public class AppEtfInstrumentData: AbsMetaData
     {
-        /// <summary> 具体交易日，只在分仓文件中有用 </summary>
-        public string TradingDay { get; set; }
-
-        /// <summary> 市场（期货和分仓文件中常用）</summary>
+        ///交易所代码
         public char ExchangeID;
 
-        /// <summary>市场解释(0)</summary>
+
+        ///数据日期
+        public string TradingDay { get; set; }
+
+
+
+
+        /// <summary>
+        /// Appends a market suffix by exchange code: '1' gives .SH, '2' gives .SZ, '3' gives .HK
+        /// and '4' gives .BJ, e.g. "510300" with '1' becomes "510300.SH". Unknown codes return the
+        /// bare ID.
+        /// </summary>
+        public string SysCode
+        {
+            get
+            {
+                if (ExchangeID == '1')
+                    return ETFSecurityID + ".SH";
+                else if (ExchangeID == '2')
+                    return ETFSecurityID + ".SZ";
+                else if (ExchangeID == '3')
+                    return ETFSecurityID + ".HK";
+                else if (ExchangeID == '4')
+                    return ETFSecurityID + ".BJ";
+                else
+                    return ETFSecurityID;
+            }
+
+        }
+
+        /// <summary>
+        /// 交易所 文字说明
+        /// </summary>
         public string ExchangeStr
         {
             get
             {
-                return ((TTORATstpExchangeIDType) ExchangeID).GetEnumFieldDescription();
+                // Throws nothing for unknown codes only if the description helper tolerates values
+                // outside the enum; ExchangeID is cast unchecked.
+                return DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)ExchangeID);
             }
         }
 
+        /// <summary>
+        /// 交易所枚举数字编码
+        /// </summary>
         public string ExchangeInt
         {
             get
             {
-                // Returns the same digit as text for '1' to '4'. Every other exchange character
-                // collapses to "0".
-                if (ExchangeID == '1') return "1";
-                if (ExchangeID == '2') return "2";
-                if (ExchangeID == '3') return "3";
-                if (ExchangeID == '4') return "4";
-                return "0";
+                // Turns the char code back into its digit string; any code other than '1' to '4'
+                // becomes "0".
+                if (ExchangeID == '1')
+                    return "1";
+                else if (ExchangeID == '2')
+                    return "2";
+                else if (ExchangeID == '3')
+                    return "3";
+                else if (ExchangeID == '4')
+                    return "4";
+                else
+                    return "0";
             }
         }
 
-        /// <summary>市场解释汉字缩写</summary>
+        /// <summary>
+        /// 交易所 枚举汉字说明
+        /// </summary>
         public string ExchangeIDChn
         {
             get
             {
-                return ((TTORATstpExchangeIDType) ExchangeID).GetEnumFieldChineseDescription();
+                return DescriptionHelper.GetEnumFieldChineseDescription((TTORATstpExchangeIDType)ExchangeID);
             }
         }
 
-        /// <summary>市场解释，用于界面展示</summary>
+        /// <summary>
+        /// 交易市场
+        /// </summary>
         public string MarketTx
         {
             get
             {
-                // Any exchange outside the three listed falls back to the enum's Chinese
-                // description.
+                // Three exchanges get short market names here; every other exchange, including
+                // Hong Kong, falls back to the enum's Chinese description.
                 switch ((TTORATstpExchangeIDType)ExchangeID)
                 {
                     case TTORATstpExchangeIDType.TORA_TSTP_EXD_SSE:
@@ -71,167 +113,180 @@ namespace Jallazo.Common.MetaData
             }
         }
 
-        /// <summary>获取交易标的编码</summary>
-        public string SysCode
-        {
-            get
-            {
-                // The suffix depends only on the exchange character. An unmapped exchange returns
-                // the bare security ID with no suffix.
-                if (ExchangeID == '1') return ETFSecurityID + ".SH";
-                if (ExchangeID == '2') return ETFSecurityID + ".SZ";
-                if (ExchangeID == '3') return ETFSecurityID + ".HK";
-                if (ExchangeID == '4') return ETFSecurityID + ".BJ";
-                return ETFSecurityID;
-            }
-        }
 
-        /// <summary> ETF证券代码.</summary>
-        /// <remarks> ETF的二级市场证券代码。</remarks>
+        ///ETF证券代码
         public string ETFSecurityID { get; set; }
 
-        /// <summary> ETF申赎证券代码</summary>
-        /// <remarks> ETF申赎使用的证券代码。</remarks>
+
+        ///ETF申赎证券代码
         public string ETFCreRedSecurityID { get; set; }
 
-        public char ETFCreRedType;
 
-        /// <summary> 最小申赎单位的基金份额</summary>
-        /// <remarks> 当ETF组件股数发生变动时，最小申赎单位中的基金份额不变，而组件股票数会发生变动，并且组件股股票数是取整计算的。 </remarks>
+        ///ETF申赎单位
         public int CreationRedemptionUnit { get; set; }
 
-        /// <summary> 现金替代比例上限</summary>
+        ///最大现金替代比例
         public double Maxcashratio { get; set; }
 
-        /// <summary> 现金替代比例上限（显示形式） </summary>
-        public string DMaxcashratio => Maxcashratio.ToString("P2");
+        /// <summary>
+        /// 最大现金替代比例
+        /// </summary>
+        public string DMaxcashratio { get => Maxcashratio.ToString("P2"); }
 
-        /// <summary> 申购状态。</summary>
+        ///ETF申購狀態
         public int CreationStatus { get; set; }
 
-        /// <summary> 赎回状态</summary>
+
+        ///ETF贖回狀態
         public int RedemptionStatus { get; set; }
 
-        /// <summary> 预估现金差额。</summary>
+
+        ///預估現金差額
         public double EstimateCashComponent { get; set; }
 
-        /// <summary> 预估现金差额（显示形式）</summary>
-        public string DEstimateCashComponent => EstimateCashComponent.ToString("f3");
+        /// <summary>
+        /// 预估现金差额
+        /// </summary>
+        public string DEstimateCashComponent { get => EstimateCashComponent.ToString("f3"); }
 
-        /// <summary> 现金差额 </summary>
+
+        ///现金差额
         public double CashComponent { get; set; }
 
-        /// <summary> 现金差额（显示形式） </summary>
-        public string DCashComponent => CashComponent.ToString("f3");
+        /// <summary>
+        /// 现金差额
+        /// </summary>
+        public string DCashComponent { get => CashComponent.ToString("f3"); }
 
-        /// <summary> 基金单位净值（每份净额）。</summary>
+
+        ///T-1日最小申购、赎回单位资产净值
         public double NAV { get; set; }
 
-        /// <summary> 基金单位净值（显示形式） </summary>
-        public string DNAV => NAV.ToString("f4");
+        /// <summary>
+        /// T-1日最小申购、赎回单位资产净值
+        /// </summary>
+        public string DNAV { get => NAV.ToString("f4"); }
 
-        /// <summary>申赎基准单位净值。</summary>
+
+        ///T-1日申赎基准单位份额净值
         public double NAVperCU { get; set; }
 
-        /// <summary> 基金单位净值（显示形式） </summary>
-        public string DNAVperCU => NAVperCU.ToString("f4");
+        /// <summary>
+        /// T-1日申赎基准单位份额净值
+        /// </summary>
+        public string DNAVperCU { get => NAVperCU.ToString("f4"); }
 
-        /// <summary> 单位份额累计分红金额。</summary>
+
+        ///T-1日申赎基准单位所代表的ETF份额对应的ETF每份分红金额
         public double DividendPerCU { get; set; }
 
-        /// <summary> 累计分红金额（显示形式） </summary>
-        public string DDividendPerCU => DividendPerCU.ToString("f3");
+        /// <summary>
+        /// T-1日申赎基准单位所代表的ETF份额对应的ETF每份分红金额
+        /// </summary>
+        public string DDividendPerCU { get => DividendPerCU.ToString("f3"); }
 
-        /// <summary> ETF申赎标的证券简称</summary>
+
+        ///ETF申赎类型
+        public char ETFCreRedType;
+
+
+        ///ETF证券名称
         public string ETFSecurityName { get; set; }
 
-        public string PmKey
-        {
-            get
-            {
-                // Built the same way as GetPrimaryKey, so the two keys must be changed together.
-                return ETFSecurityID + "." + ExchangeStr;
-            }
-        }
+        /// <summary>
+        /// 代表唯一的键值 内部 ETFSecurityID+ExchangeStr
+        /// </summary>
+        public string PmKey { get => ETFSecurityID + "." + ExchangeStr; }
+
+        /// <summary>
+        /// 显示文本 代码（中文名）
+        /// </summary>
+        public string ETFDispName { get => ETFSecurityID + "(" + ETFSecurityName + ")"; }
+
+        /// <summary>
+        /// 篮子标的显示 代码（中文名）
+        /// </summary>
+        public string ETFCreRedName { get => ETFCreRedSecurityID + "(" + ETFSecurityName + ")"; }
+
+        /// <summary>
+        /// 篮子标的显示 \n代码（中文名）
+        /// </summary>
+        public string LkDisplayMemberN { get => "\n" + ETFCreRedSecurityID + "(" + ETFSecurityName + ")"; }
 
 
-        /// <summary> ETF证券名称</summary>
-        public string ETFDispName => ETFSecurityID + "(" + ETFSecurityName + ")";
-
-        public string ETFCreRedName
-        {
-            get
-            {
-                return ETFCreRedSecurityID + "(" + ETFSecurityName + ")";
-            }
-        }
-
-        /// <summary>下拉框标签（显示2行时，前插入换行。）</summary>
-        public string LkDisplayMemberN => "\n" + ETFCreRedSecurityID + "(" + ETFSecurityName + ")";
-
-        /// <summary> 下拉框标签（带汉字全拼）</summary>
+        /// <summary>
+        /// 韶均显示简称
+        /// </summary>
         public string LkDisplayMemberWithAbbr { get; set; }
 
-        #region 产品利润
-
-        /// <summary> 折价套利 </summary>
+        /// <summary>
+        /// 折价利润
+        /// </summary>
         public double ZheJiaLiRun { get; set; }
 
-        /// <summary> 溢价套利 </summary>
+        /// <summary>
+        /// 溢价利润
+        /// </summary>
         public double YiJiaLiRun { get; set; }
 
         /// <summary>
-        /// double.MinValue marks a failed profit calculation and is shown as "--". Producers must
-        /// store exactly MinValue for this to apply.
+        /// 折价利润
         /// </summary>
-        public string ZheJiaLiRunTx
-        {
-            get
-            {
-                //计算折价套利异常
-                if (ZheJiaLiRun == double.MinValue)
-                    return "--";
-                else
-                    return ZheJiaLiRun.ToString("N2");
-            }
-        }
+        public string ZheJiaLiRunTx { get => ZheJiaLiRun == double.MinValue ? "--" : ZheJiaLiRun.ToString("N2"); }
 
-        public string YiJiaLiRunTx
-        {
-            get
-            {
-                //计算溢价套利异常
-                if (YiJiaLiRun == double.MinValue)
-                    return "--";
-                else
-                    return YiJiaLiRun.ToString("N2");
-            }
-        }
+        /// <summary>
+        /// 溢价利润
+        /// </summary>
+        public string YiJiaLiRunTx { get => YiJiaLiRun == double.MinValue ? "--" : YiJiaLiRun.ToString("N2"); }
 
-        #endregion
-
-        /// <summary> IOPV联想（是否选中）</summary>
+        /// <summary>
+        /// 是否被选定查询申赎
+        /// </summary>
         public bool IsSelected { get; set; }
 
-        /// <summary> ITPDK接入后用IOPV替代掉预估净值</summary>
-        public double IOPV { get; set; }
-
-        /// <summary> ITPDK接入后用IOPV替代掉预估净值（显示形式）</summary>
-        public string IOPVTx => IOPV.ToString("f3");
-
-        public double LastPrice { get; set; }
-
-        public double Turnover { get; set; }
-
-        public double PriceUpDownPercent { get; set; }
-
+        /// <summary>
+        /// 计算实时利润
+        /// </summary>
         public bool CalcEstHedgeProfit = true;
 
+        /// <summary>
+        /// Indicative value updated from market data; IOPVTx shows it with three decimals.
+        /// </summary>
+        public double IOPV { get; set; }
+
+        /// <summary>
+        /// IOVP
+        /// </summary>
+        public string IOPVTx { get => IOPV.ToString("f3"); }
+
+        /// <summary>
+        /// 最新价
+        /// </summary>
+        public double LastPrice { get; set; }
+
+        /// <summary>
+        /// Set from market data only; no constructor here fills it.
+        /// </summary>
+        public double Turnover { get; set; }
+
+        /// <summary>
+        /// 实时涨跌幅
+        /// </summary>
+        public double PriceUpDownPercent { get; set; }
+
+        /// <summary>
+        /// All numeric fields stay zero, and the profit fields stay zero rather than
+        /// double.MinValue, so the text properties show "0.00" and not "--".
+        /// </summary>
         public AppEtfInstrumentData()
         {
+
         }
 
-        /// <summary>用交易柜台接口回调数据构造</summary>
+        /// <summary>
+        /// Copies the trading file record. CreationStatus and RedemptionStatus are not read here
+        /// and stay zero.
+        /// </summary>
         public AppEtfInstrumentData(TSTP_TraderAPI.CTORATstpETFFileField data)
         {
             TradingDay = data.TradingDay;
@@ -249,18 +304,17 @@ namespace Jallazo.Common.MetaData
             ETFSecurityName = data.ETFSecurityName;
         }
 
-        /// <summary>用交易柜台接口回调数据构造</summary>
-        public AppEtfInstrumentData(ITPDK_ETFXX data)
+        /// <summary>
+        /// Market text is mapped to an enum by description, and the enum's integer value becomes
+        /// the exchange char. NAV and NAVperCU both take NAVperCU because the source has no
+        /// separate NAV, and DividendPerCU stays zero.
+        /// </summary>
+        public AppEtfInstrumentData(ITPDKWrapper.ITPDK_ETFXX data)
         {
-            // NAV and NAVperCU are both taken from the same source value. DividendPerCU,
-            // ETFCreRedType and the statuses are not filled and keep their defaults.
             TradingDay = data.TradingDate.ToString();
-            // The market text is looked up by enum description and the resulting enum value
-            // becomes the exchange character.
-            ExchangeID = (char)data.Market.GetEnumByDescription<APEXTradeMarketType>();
+            ExchangeID = (char)(int)DescriptionHelper.GetEnumByDescription<APEXTradeMarketType>(data.Market); ;
             ETFSecurityID = data.FundCode;
             ETFCreRedSecurityID = data.SubsAndRedeCode;
-            // The unit arrives as a wider numeric type and is narrowed to int here.
             CreationRedemptionUnit = (int)data.SubsAndRedeUnit;
             Maxcashratio = data.MaxCashRatio;
             EstimateCashComponent = data.CashDiff;
@@ -270,32 +324,30 @@ namespace Jallazo.Common.MetaData
             ETFSecurityName = data.FundName;
         }
 
-        /// <summary>从分仓文件的行中构造</summary>
+
+        /// <summary>
+        /// Parses one ":#:"-separated line. Element 0 is skipped, and elements 1 to 13 map to
+        /// fields in the order handled by HandleLineField. Extra elements are ignored, and missing
+        /// ones leave their fields at defaults.
+        /// </summary>
         public AppEtfInstrumentData(string line)
         {
-            // A null or empty line leaves every field at its default. So does a line without any
-            // ":#:" separator.
-            if (string.IsNullOrEmpty(line))
-                return;
-            var fs = line.Split(new[] {":#:"}, StringSplitOptions.None);
-            if (fs.Length <= 1) return;
-            // Index 0 is skipped, and fields 1 to 13 map by position in HandleLineField. A line
-            // "k:#:A:#:B" sets TradingDay to "A" and assigns "B" through the exchange branch.
-            // Extra trailing fields are ignored.
-            for (var i = 1; i < fs.Length; i++)
+            if (string.IsNullOrEmpty(line)) return;
+            string[] datatempvalues = line.Split(new string[] { ":#:" }, StringSplitOptions.None);
+            // A line with no separator yields a single element, so nothing is set.
+            if (datatempvalues.Length <= 1) return;
+            for (int hi = 1; hi < datatempvalues.Length; hi++)
             {
-                HandleLineField(i, fs[i].Trim());
+                HandleLineField(hi, datatempvalues[hi].Trim());
             }
         }
 
         /// <summary>
-        /// Sets one property from one trimmed field chosen by its position. Ids outside 1 to 13
-        /// change nothing.
+        /// A field that fails to parse becomes 0 through TryParse instead of throwing. The catch
+        /// only logs failures from other causes, and the remaining fields still load.
         /// </summary>
         private void HandleLineField(int id, string pValue)
         {
-            // Exceptions are logged and only this field is skipped. The caller's loop continues
-            // with the remaining fields.
             try
             {
                 switch (id)
@@ -304,12 +356,11 @@ namespace Jallazo.Common.MetaData
                         TradingDay = pValue;
                         break;
                     case 2:
-                        int iExchangeID;
-                        // TryParse writes 0 on failure, so a malformed or empty numeric field
-                        // stores 0 rather than keeping the earlier value. The same holds for every
-                        // numeric case below.
-                        int.TryParse(pValue, out iExchangeID);
-                        ExchangeID = (char) iExchangeID;
+                        // The exchange is stored as a number and cast to char, so the line must
+                        // hold the character code, e.g. 49 for '1', and not the digit itself.
+                        int vi;
+                        int.TryParse(pValue, out vi);
+                        ExchangeID = (char)vi;
                         break;
                     case 3:
                         ETFSecurityID = pValue;
@@ -318,68 +369,67 @@ namespace Jallazo.Common.MetaData
                         ETFCreRedSecurityID = pValue;
                         break;
                     case 5:
-                        int iCreationRedemptionUnit;
-                        int.TryParse(pValue, out iCreationRedemptionUnit);
-                        CreationRedemptionUnit = iCreationRedemptionUnit;
+                        int vv;
+                        int.TryParse(pValue, out vv);
+                        CreationRedemptionUnit = vv;
                         break;
                     case 6:
-                        double dMaxcashratio;
-                        double.TryParse(pValue, out dMaxcashratio);
-                        Maxcashratio = dMaxcashratio;
+                        double vv6;
+                        double.TryParse(pValue, out vv6);
+                        Maxcashratio = vv6;
                         break;
                     case 7:
-                        double dEstimateCashComponent;
-                        double.TryParse(pValue, out dEstimateCashComponent);
-                        EstimateCashComponent = dEstimateCashComponent;
+                        double vv9;
+                        double.TryParse(pValue, out vv9);
+                        EstimateCashComponent = vv9;
                         break;
                     case 8:
-                        double dCashComponent;
-                        double.TryParse(pValue, out dCashComponent);
-                        CashComponent = dCashComponent;
+                        double vv10;
+                        double.TryParse(pValue, out vv10);
+                        CashComponent = vv10;
                         break;
                     case 9:
-                        double dNAV;
-                        double.TryParse(pValue, out dNAV);
-                        NAV = dNAV;
+                        double vv11;
+                        double.TryParse(pValue, out vv11);
+                        NAV = vv11;
                         break;
                     case 10:
-                        double dNAVperCU;
-                        double.TryParse(pValue, out dNAVperCU);
-                        NAVperCU = dNAVperCU;
+                        double vv12;
+                        double.TryParse(pValue, out vv12);
+                        NAVperCU = vv12;
                         break;
                     case 11:
-                        double dDividendPerCU;
-                        double.TryParse(pValue, out dDividendPerCU);
-                        DividendPerCU = dDividendPerCU;
+                        double vv13;
+                        double.TryParse(pValue, out vv13);
+                        DividendPerCU = vv13;
                         break;
+                    // Same encoding as the exchange field: a numeric character code cast to char.
                     case 12:
-                        int iETFCreRedType;
-                        int.TryParse(pValue, out iETFCreRedType);
-                        ETFCreRedType = (char) iETFCreRedType;
+                        int vv14;
+                        int.TryParse(pValue, out vv14);
+                        ETFCreRedType = (char)vv14;
                         break;
                     case 13:
                         ETFSecurityName = pValue;
                         break;
+                    default:
+                        break;
                 }
             }
-            catch (Exception exp)
+            catch (Exception ee)
             {
-                TraceHelper.Default.Error(exp.Message);
+                TraceHelper.Default.Error(ee.Message);
             }
-        }
-        protected override string GetPrimaryKey()
-        {
-            return ETFSecurityID + "." + ExchangeStr;
+
         }
 
         /// <summary>
-        /// CreationStatus and RedemptionStatus are set by no constructor, so they carry only what
-        /// callers assigned. IOPV, prices and profit figures are not part of the struct and are
-        /// dropped.
+        /// Round-trips back to the API struct; display-only and market-data fields are not
+        /// included.
         /// </summary>
         public CTORATstpETFFileField ToEtfStruct()
         {
-            return new CTORATstpETFFileField
+            return new CTORATstpETFFileField()
             {
                 TradingDay = TradingDay,
                 ExchangeID = ExchangeID,
@@ -395,8 +445,17 @@ namespace Jallazo.Common.MetaData
                 NAVperCU = NAVperCU,
                 DividendPerCU = DividendPerCU,
                 ETFCreRedType = ETFCreRedType,
-                ETFSecurityName = ETFSecurityName
+                ETFSecurityName = ETFSecurityName,
             };
+        }
+
+        /// <summary>
+        /// Must match PmKey. It uses the exchange description text, so changing enum descriptions
+        /// changes every key.
+        /// </summary>
+        protected override string GetPrimaryKey()
+        {
+            return ETFSecurityID + "." + ExchangeStr;
         }
     }
 }

@@ -1,9 +1,15 @@
+using TSTP_TraderAPI;
+using Jallazo.Common;
 using Jallazo.Common.Utility;
+using Jallazo.Common.structs;
+using Jallazo.Common4;
+using TSTP_CreditTraderApi;
 
 namespace Jallazo.Common.MetaData
 {
     /// <summary>
-    /// IPO number assignment result from either the normal or the credit trading API.
+    /// One IPO allocation-number result; the same record can come from the ordinary or the credit
+    /// trading API.
     /// </summary>
     public class AppIPONumberResult
     {
@@ -11,24 +17,27 @@ namespace Jallazo.Common.MetaData
         public string Day { get; set; }
         public string SecurityName { get; set; }
         public string ShareholderID { get; set; }
-        public string BeginNumberID { get; set; }
-        public int Volume { get; set; }
-        public string ServerId { get; set; }
-
         private char mExchangeID;
         private string ExchangeID;
         private char mSecurityType;
         public char MarketID;
-
+        public string BeginNumberID { get; set; }
+        public int Volume { get; set; }
+        public string ServerId { get; set; }
         public string InvestorID;
-
         /// <summary>
-        /// ServerId and MarketID are not set here. Callers assign ServerId before using PrmKey.
+        /// ServerId is included in the key so results from different servers with the same code and
+        /// exchange stay apart.
         /// </summary>
+        public string PrmKey
+        {
+            get { return ServerId + "." + SecurityID + "." + ExchangeID; }
+        }
+
         public AppIPONumberResult(TSTP_TraderAPI.CTORATstpIPONumberResultField pNumberResult)
         {
             mExchangeID = pNumberResult.ExchangeID;
-            ExchangeID = DescriptionHelper.GetEnumFieldDescription((Jallazo.Common4.TTORATstpExchangeIDType) mExchangeID);
+            ExchangeID = DescriptionHelper.GetEnumFieldDescription((Jallazo.Common4.TTORATstpExchangeIDType)mExchangeID);
             SecurityID = pNumberResult.SecurityID;
             Day = pNumberResult.Day;
             SecurityName = pNumberResult.SecurityName;
@@ -36,15 +45,14 @@ namespace Jallazo.Common.MetaData
             mSecurityType = pNumberResult.SecurityType;
             BeginNumberID = pNumberResult.BeginNumberID;
             Volume = pNumberResult.Volume;
-
             InvestorID = pNumberResult.InvestorID;
         }
 
         public AppIPONumberResult(TSTP_CreditTraderApi.CTORATstpIPONumberResultField pNumberResult)
         {
             mExchangeID = pNumberResult.ExchangeID;
-            // Exchange text comes from a lookup table here and from enum descriptions in the other
-            // constructor. Keys from the two sources match only when both give the same text.
+            // The credit API's exchange text comes from the translation table, not from the enum
+            // description, so the key text may differ between the two sources.
             ExchangeID = EnumTranslateHelper.Instance.GetValueByEnum("ToraExchangeId", mExchangeID);
             SecurityID = pNumberResult.SecurityID;
             Day = pNumberResult.Day;
@@ -53,14 +61,7 @@ namespace Jallazo.Common.MetaData
             mSecurityType = pNumberResult.SecurityType;
             BeginNumberID = pNumberResult.BeginNumberID;
             Volume = pNumberResult.Volume;
-
             InvestorID = pNumberResult.InvestorID;
-        }
-
-        public string PrmKey
-        {
-            // A null part concatenates as empty. If ServerId is unset, the key starts with ".".
-            get { return ServerId + "." + SecurityID + "." + ExchangeID; }
         }
     }
 }

@@ -1,250 +1,287 @@
-using FTDC_TraderApi;
-using Jallazo.Common;
-using Jallazo.Common.Utility;
 using System;
 using System.Linq;
-using Jallazo.Common4;
-using System.Windows.Forms;
+using FTDC_TraderApi;
+using Jallazo.Common.Utility;
 using Jallazo.Common.structs;
+using Jallazo.Common4;
+using Jallazo.Common;
+
+using System.Runtime.InteropServices;
 
 namespace Jallazo.Common.MetaData
 {
     /// <summary>
-    /// Reference data for one listed security or futures contract. The char exchangeId drives the
-    /// exchange and board checks. ExchangeId holds display text for stocks and the raw exchange
-    /// code for futures.
+    /// One tradable instrument, either a futures contract from CTP or a stock-market security from
+    /// TORA; IsStock tells the two apart, and many members read exchangeId or ProductId with a
+    /// different meaning for each side.
     /// </summary>
     public class AppInstrumentData
     {
-        public string TradingDay
-        {
-            get; set;
-        }
-        public string SecurityId
-        {
-            get; set;
-        }
         public string Leg1SecurityID;
         public string Leg2SecurityID;
-        /**< 两腿合约代码#多合约代码 针对多腿 匹配parentcontracts字段得出的对应子合约 */
         public string Leg1ProductID;
-        /**< 品种代码#多品种代码 */
         public string Leg2ProductID;
-
-        private string securityName;
+        public string TradingDay { get; set; }
+        public string SecurityId { get; set; }
+        string securityName;
         public string SecurityName
         {
-            get
-            {
-                return securityName;
-            }
-
-            set
-            {
-                securityName = value;
-            }
+            get { return securityName; }
+            set { securityName = value; }
         }
-
         public string ShortSecurityName { get; set; }
         public string OpenDate { get; set; }
-
         public string ExchangeId { get; set; }
-        /// <summary>
-        /// Only the stock constructors and stock lines set this. Futures leave it '\0', so IsSSE,
-        /// IsSZSE, IsBSE, IsHK and the board checks are false for them, and SysCode has no suffix.
-        /// </summary>
         public char exchangeId;
-
         public string ExchangeIdStr
+        {
+            get { return DescriptionHelper.GetEnumFieldChineseDescription((TTORATstpExchangeIDType)exchangeId); }
+        }
+        public char ProductId;
+
+        public string ToraMarketId { get; set; }
+        public int VolumeMultiple { get; set; }
+        public decimal PriceTick { get; set; }
+        /// <summary>
+        /// Decimal places taken from the text of PriceTick; e.g. 0.01 gives 2 and 0.005 gives 3. A
+        /// whole-number tick has no '.', so the default of 2 is kept.
+        /// </summary>
+        public int Digits
         {
             get
             {
-                return DescriptionHelper.GetEnumFieldChineseDescription((TTORATstpExchangeIDType)exchangeId);
+                var digits = 2;
+                // Splitting on '.' assumes the current culture writes a dot as decimal separator;
+                // under a comma culture the default of 2 is used.
+                var priceTicks = PriceTick.ToString().Split(new char[] { '.' });
+                if (priceTicks.Length == 2)
+                {
+                    digits = priceTicks[1].Length;
+                }
+                return digits;
             }
         }
-        public string ToraMarketId
-        {
-            get; set;
-        }
-        public char ProductId;
-        public int VolumeMultiple
-        {
-            get; set;
-        }
-        public decimal PriceTick
-        {
-            get; set;
-        }
+        public bool IsStock { get; set; }
 
         public int OrderUnit;
-
         public char StkOrderUnit;
-        /**< 最小买入申报单位*/
         public int OrderBuyUnit;
-        /**< 最小卖出申报单位*/
         public int OrderSellUnit;
-        /**< 市价买最小下单数量 */
         public int MarketOrderBuyUnit;
-        /**< 市价卖最小下单数量 */
         public int MarketOrderSellUnit;
-        /**< 定价买最小下单数量 */
         public int FixOrderBuyUnit;
-        /**< 定价卖最小下单数量 */
         public int FixOrderSellUnit;
-        /**< 市价申报买数量下限 */
+
         public int MinMarketOrderBuyVolume;
-        /**< 市价申报买数量上限 */
         public int MaxMarketOrderBuyVolume;
-        /**< 限价申报买数量上限 */
         public int MaxLimitOrderBuyVolume;
-        /**< 限价申报买数量下限 */
         public int MinLimitOrderBuyVolume;
-        /**< 市价申报卖数量下限 */
+
         public int MinMarketOrderSellVolume;
-        /**< 市价申报卖数量上限 */
         public int MaxMarketOrderSellVolume;
-        /**< 限价申报卖数量上限 */
         public int MaxLimitOrderSellVolume;
-        /**< 限价申报卖数量下限 */
         public int MinLimitOrderSellVolume;
-        /**< 定价置换买申报数量上限*/
+
         public int MaxFixOrderBuyVolume;
-        /**< 定价置换买申报数量下限*/
         public int MinFixOrderBuyVolume;
-        /**< 定价置换卖申报数量上限*/
         public int MaxFixOrderSellVolume;
-        /**< 定价置换卖申报数量下限*/
         public int MinFixOrderSellVolume;
 
-        private double preClosePrice;
-
+        double preClosePrice;
         /// <summary>
-        /// Reads 0 or below as unknown and falls back to the midpoint of the limits, rounded to
-        /// Digits. The result is written back, so it is computed once unless it is still 0 or
-        /// below. Example: limits 11.00 and 9.00 with tick 0.01 give 10.00.
+        /// When no previous close was loaded (zero or negative), falls back to the midpoint of the
+        /// two limits and caches it; e.g. limits 11.00 and 9.00 with 2 digits give 10.00.
         /// </summary>
         public double PreClosePrice
         {
             get
             {
-                if (preClosePrice <= 0) {
+                // The cached fallback is kept, so a limit price set later does not change a value
+                // already computed.
+                if (preClosePrice <= 0)
+                {
                     preClosePrice = Math.Round((UpperLimitPrice + LowerLimitPrice) / 2, Digits);
                 }
                 return preClosePrice;
             }
         }
-
-        /** 涨停价*/
         public double UpperLimitPrice;
-
         /// <summary>
-        /// Without a price limit flag, this is PreClosePrice plus 10%. Example: 10.00 gives 11.00.
+        /// Without an exchange price limit, derives a 10% band from the previous close; e.g. close
+        /// 10.00 gives 11.00.
         /// </summary>
         public double UpperLimitPriceEx
         {
             get
             {
-                if (bPriceLimit) return UpperLimitPrice;
-                return Math.Round(PreClosePrice*1.1, Digits);
+                if (bPriceLimit)
+                    return UpperLimitPrice;
+                return Math.Round(PreClosePrice * 1.1, Digits);
             }
         }
-
-        /** 跌停价*/
         public double LowerLimitPrice;
-
         /// <summary>
-        /// Without a price limit flag, this is PreClosePrice minus 10%. Example: 10.00 gives 9.00.
+        /// Without an exchange price limit, derives the lower band as 90% of the previous close;
+        /// e.g. close 10.00 gives 9.00.
         /// </summary>
         public double LowerLimitPriceEx
         {
             get
             {
-                if (bPriceLimit) return LowerLimitPrice;
+                if (bPriceLimit)
+                    return LowerLimitPrice;
                 return Math.Round(PreClosePrice * 0.9, Digits);
             }
         }
 
-
-        /** 合成策略产品代码*/
         public string FutProductID;
-        /** 是否有涨跌幅*/
         public bool bPriceLimit;
-
-
-        public bool IsStock
-        {
-            get; set;
-        }
 
         public TTORATstpSecurityTypeType ToraSecurityType;
 
+        public string ExpireDate;
+
         public string SecurityTypeTx
+        {
+            get { return DescriptionHelper.GetEnumFieldDescription(ToraSecurityType); }
+        }
+        /// <summary>
+        /// Key made of code and exchange text, since the same code can appear on more than one
+        /// exchange.
+        /// </summary>
+        public string PrmKey
+        {
+            get { return SecurityId + "." + ExchangeId; }
+        }
+        public string LkDisplayMember
         {
             get
             {
-                return DescriptionHelper.GetEnumFieldDescription(ToraSecurityType);
+                return SecurityId + "-" + SecurityName;
             }
         }
 
-        /** 证券状态 see TTORATstpSecurityStatusFlagType */
-        public Int64 Status;
-
-        public AppInstrumentData()
+        public string LkDisplayMemberN
         {
+            get
+            {
+                return $"\n{SecurityId}-{SecurityName}";
+            }
         }
 
         /// <summary>
-        /// Futures record. It has one max and one min volume per order kind, so each value is
-        /// copied to both buy and sell. Order units are fixed at 1. exchangeId stays unset and
-        /// ExchangeId keeps the raw exchange code.
+        /// Code with a market suffix, chosen from the TORA exchange character; any other exchange
+        /// gives the bare code.
+        /// </summary>
+        public string SysCode
+        {
+            get
+            {
+                if (exchangeId == '1')
+                    return SecurityId + ".SH";
+                if (exchangeId == '2')
+                    return SecurityId + ".SZ";
+                if (exchangeId == '3')
+                    return SecurityId + ".HK";
+                if (exchangeId == '4')
+                    return SecurityId + ".BJ";
+                return SecurityId;
+            }
+        }
+
+        public string LkDisplayMemberWithAbbr { get; set; }
+
+        /// <summary>
+        /// Result always equals bPriceLimit; the ProductId check only leads to the same false.
+        /// </summary>
+        public bool IsLimitPrice()
+        {
+            if (!bPriceLimit)
+            {
+                if (ProductId == '4')
+                {
+                    return false;
+                }
+            }
+            return bPriceLimit;
+        }
+
+        public string CtpExchangeChn
+        {
+            get
+            {
+                if (Global.CtpExchangeIdDic.Keys.Contains(ExchangeId))
+                {
+                    return Global.CtpExchangeIdDic[ExchangeId];
+                }
+                return ExchangeId;
+            }
+        }
+
+        public double ParValue { get; set; } //票面值
+        public double LastPrice { get; set; } //最新价
+        public long Status; // 状态
+        public double Turnover { get; set; } //成交额
+        public double PriceUpDownPercent { get; set; } //涨跌幅
+        public double yearlyROE;
+        public string yearlyROETx { get; set; }
+        public double incomePerMillion { get; set; }
+        public bool UpdateFutureName { get; set; } = false;
+
+        public AppInstrumentData() { }
+
+        /// <summary>
+        /// CTP gives one volume limit per order type, so buy and sell limits get the same value;
+        /// trading units are fixed at 1 because futures trade in whole contracts.
         /// </summary>
         public AppInstrumentData(CThostFtdcInstrumentField data)
         {
             SecurityId = data.InstrumentID;
             securityName = data.InstrumentName.TrimEnd();
+
             ExchangeId = data.ExchangeID;
             VolumeMultiple = data.VolumeMultiple;
             PriceTick = (decimal)data.PriceTick;
             ProductId = data.ProductClass;
             FutProductID = data.ProductID;
+
             MaxMarketOrderBuyVolume = data.MaxMarketOrderVolume;
             MinMarketOrderBuyVolume = data.MinMarketOrderVolume;
             MaxMarketOrderSellVolume = data.MaxMarketOrderVolume;
             MinMarketOrderSellVolume = data.MinMarketOrderVolume;
+
             MaxLimitOrderBuyVolume = data.MaxLimitOrderVolume;
             MinLimitOrderBuyVolume = data.MinLimitOrderVolume;
             MaxLimitOrderSellVolume = data.MaxLimitOrderVolume;
             MinLimitOrderSellVolume = data.MinLimitOrderVolume;
-            ExpireDate = data.ExpireDate;
 
+            ExpireDate = data.ExpireDate;
             OrderUnit = 1;
             OrderBuyUnit = 1;
             OrderSellUnit = 1;
-
             IsStock = false;
         }
 
-        /// <summary>
-        /// Stock record without a price limit flag. bPriceLimit stays false, so the Ex limit prices
-        /// use the ±10% rule. OrderUnit takes the limit buy unit.
-        /// </summary>
         public AppInstrumentData(CTORATstpSecurityField data)
         {
             SecurityId = data.SecurityID;
             securityName = data.SecurityName.TrimEnd();
+
             exchangeId = data.ExchangeID;
             ExchangeId = DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)exchangeId);
             VolumeMultiple = data.VolumeMultiple;
             PriceTick = (decimal)data.PriceTick;
-
             OrderUnit = data.LimitBuyTradingUnit;
             OrderBuyUnit = data.LimitBuyTradingUnit;
             OrderSellUnit = data.LimitSellTradingUnit;
+
             ToraMarketId = DescriptionHelper.GetEnumFieldDescription((TTORATstpMarketIDType)data.MarketID);
+
             MaxMarketOrderBuyVolume = data.MaxMarketOrderBuyVolume;
             MaxLimitOrderBuyVolume = data.MaxLimitOrderBuyVolume;
             MinMarketOrderBuyVolume = data.MinMarketOrderBuyVolume;
             MinLimitOrderBuyVolume = data.MinLimitOrderBuyVolume;
+
             MaxMarketOrderSellVolume = data.MaxMarketOrderSellVolume;
             MaxLimitOrderSellVolume = data.MaxLimitOrderSellVolume;
             MinMarketOrderSellVolume = data.MinMarketOrderSellVolume;
@@ -252,6 +289,7 @@ namespace Jallazo.Common.MetaData
 
             UpperLimitPrice = data.UpperLimitPrice;
             LowerLimitPrice = data.LowerLimitPrice;
+
             ToraSecurityType = (TTORATstpSecurityTypeType)data.SecurityType;
             IsStock = true;
             ProductId = data.ProductID;
@@ -259,76 +297,78 @@ namespace Jallazo.Common.MetaData
         }
 
         /// <summary>
-        /// The name is trimmed, but ShortSecurityName keeps the record's padding.
+        /// Unlike the other TORA constructor, this one also fills trading day, price-limit flag and
+        /// par value, and takes the name from the short name.
         /// </summary>
         public AppInstrumentData(TSTP_TraderAPI.CTORATstpSecurityField pField)
         {
             SecurityId = pField.SecurityID;
             securityName = pField.ShortSecurityName.TrimEnd();
             ShortSecurityName = pField.ShortSecurityName;
+
             exchangeId = pField.ExchangeID;
             ExchangeId = DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)exchangeId);
             VolumeMultiple = pField.VolumeMultiple;
             PriceTick = (decimal)pField.PriceTick;
-
             OrderUnit = pField.OrderUnit;
             OrderBuyUnit = pField.LimitBuyTradingUnit;
             OrderSellUnit = pField.LimitSellTradingUnit;
+
             ToraMarketId = DescriptionHelper.GetEnumFieldDescription((TTORATstpMarketIDType)pField.MarketID);
+
             MaxMarketOrderBuyVolume = pField.MaxMarketOrderBuyVolume;
             MaxLimitOrderBuyVolume = pField.MaxLimitOrderBuyVolume;
             MinMarketOrderBuyVolume = pField.MinMarketOrderBuyVolume;
             MinLimitOrderBuyVolume = pField.MinLimitOrderBuyVolume;
+
             MaxMarketOrderSellVolume = pField.MaxMarketOrderSellVolume;
             MaxLimitOrderSellVolume = pField.MaxLimitOrderSellVolume;
             MinMarketOrderSellVolume = pField.MinMarketOrderSellVolume;
             MinLimitOrderSellVolume = pField.MinLimitOrderSellVolume;
+
             ToraSecurityType = (TTORATstpSecurityTypeType)pField.SecurityType;
             IsStock = true;
             ProductId = pField.ProductID;
             Status = pField.SecurityStatus;
+
             UpperLimitPrice = pField.UpperLimitPrice;
             LowerLimitPrice = pField.LowerLimitPrice;
             TradingDay = pField.TradingDay;
-            bPriceLimit = (pField.bPriceLimit == 1);
+            // Only 1 counts as having a price limit; any other value falls back to the derived 10%
+            // bands.
+            bPriceLimit = pField.bPriceLimit == 1 ? true : false;
             ParValue = pField.ParValue;
         }
 
         /// <summary>
-        /// Lines are split on ":#:". An empty line, or a line without that separator, leaves every
-        /// field at its default. Field positions differ between the stock and futures layouts.
+        /// Fills the record from one saved line whose fields are split by ":#:". Field 0 is never
+        /// read, and a null, empty or undivided line leaves the record at its defaults.
         /// </summary>
         public AppInstrumentData(string line, AppAssetType pAssetType)
         {
-            if (string.IsNullOrEmpty(line))
-            {
-                return;
-            }
-
-            string[] fieldsInRow = line.Split(new string[] { ":#:" }, StringSplitOptions.None);
-            if (fieldsInRow.Length <= 1)
-            {
-                return;
-            }
-
+            if (string.IsNullOrEmpty(line)) return;
+            string[] list = line.Split(new string[] { ":#:" }, StringSplitOptions.None);
+            if (list.Length <= 1) return;
             if (pAssetType == AppAssetType.AssetType_Stock)
             {
                 IsStock = true;
-                for (int j = 0; j < fieldsInRow.Length; j++)
+                for (int i = 0; i < list.Length; i++)
                 {
-                    string value = fieldsInRow[j].Trim();
-                    HandleStockLineField(j, value);
+                    // Field numbers in the handlers are positions in this split, so the column
+                    // order of the saved line must not change.
+                    var pValue = list[i].Trim();
+                    HandleStockLineField(i, pValue);
                 }
             }
             else
             {
                 IsStock = false;
-                for (int j = 0; j < fieldsInRow.Length; j++)
+                for (int i = 0; i < list.Length; i++)
                 {
-                    string value = fieldsInRow[j].Trim();
-                    HandleFutureLineField(j, value);
+                    var pValue = list[i].Trim();
+                    HandleFutureLineField(i, pValue);
                 }
-                // Set after the loop because no futures field position carries order units.
+                // Set after parsing so futures records always get unit 1, whatever the line held.
                 OrderBuyUnit = 1;
                 OrderSellUnit = 1;
                 OrderUnit = 1;
@@ -336,72 +376,76 @@ namespace Jallazo.Common.MetaData
         }
 
         /// <summary>
-        /// Field 0 and unlisted positions are ignored. A value that fails to parse becomes 0.
+        /// A field that does not parse is stored as 0, because TryParse gives 0 on failure; a bad
+        /// field therefore never stops parsing the rest.
         /// </summary>
-        private void HandleFutureLineField(int id, string pValue)
+        void HandleFutureLineField(int id, string pValue)
         {
             try
             {
                 switch (id)
                 {
-                    case 1:
+                    case 1://合约代码
                         SecurityId = pValue;
                         break;
-                    case 2:
+                    case 2://交易所代码
                         ExchangeId = pValue;
                         break;
-                    case 3:
+                    case 3://合约名称
                         securityName = pValue;
                         break;
-                    case 5:
+                    case 5://产品代码
                         FutProductID = pValue;
                         break;
-                    case 6:
-                        // The field holds the numeric character code, not the character. Example:
-                        // "50" gives '2'.
-                        int protuctClassTypeValue = 0;
-                        int.TryParse(pValue, out protuctClassTypeValue);
-                        ProductId = (char)protuctClassTypeValue;
+                    case 6://产品类型ProductClass
+                        // The line holds the character code as a number, so it is cast back to the
+                        // character that IsFutureOption and the other checks compare with.
+                        int val;
+                        int.TryParse(pValue, out val);
+                        ProductId = (char)(val);
                         break;
-                    case 9:
-                        int maxMarketOrderVol = 0;
-                        int.TryParse(pValue, out maxMarketOrderVol);
-                        MaxMarketOrderBuyVolume = maxMarketOrderVol;
-                        MaxMarketOrderSellVolume = maxMarketOrderVol;
+                    case 9://MaxMarketOrderVolume市价单最大下单量
+                        int MaxMarketOrderVolume;
+                        int.TryParse(pValue, out MaxMarketOrderVolume);
+                        MaxMarketOrderBuyVolume = MaxMarketOrderVolume;
+                        MaxMarketOrderSellVolume = MaxMarketOrderVolume;
                         break;
-                    case 10:
-                        int minMarketOrderVol = 0;
-                        int.TryParse(pValue, out minMarketOrderVol);
-                        MinMarketOrderBuyVolume = minMarketOrderVol;
-                        MinMarketOrderSellVolume = minMarketOrderVol;
+                    case 10://MinMarketOrderVolume市价单最小下单量
+                        int MinMarketOrderVolume;
+                        int.TryParse(pValue, out MinMarketOrderVolume);
+                        MinMarketOrderBuyVolume = MinMarketOrderVolume;
+                        MinMarketOrderSellVolume = MinMarketOrderVolume;
                         break;
-                    case 11:
-                        int maxLimitOrderVol = 0;
-                        int.TryParse(pValue, out maxLimitOrderVol);
-                        MaxLimitOrderBuyVolume = maxLimitOrderVol;
-                        MaxLimitOrderSellVolume = maxLimitOrderVol;
+                    case 11://MaxLimitOrderVolume限价单最大下单量
+                        int MaxLimitOrderVolume;
+                        int.TryParse(pValue, out MaxLimitOrderVolume);
+                        MaxLimitOrderBuyVolume = MaxLimitOrderVolume;
+                        MaxLimitOrderSellVolume = MaxLimitOrderVolume;
                         break;
-                    case 12:
-                        int minLimitOrderVol = 0;
-                        int.TryParse(pValue, out minLimitOrderVol);
-                        MinLimitOrderBuyVolume = minLimitOrderVol;
-                        MinLimitOrderSellVolume = minLimitOrderVol;
+                    case 12://MinLimitOrderVolume限价单最小下单量
+                        int MinLimitOrderVolume;
+                        int.TryParse(pValue, out MinLimitOrderVolume);
+                        MinLimitOrderBuyVolume = MinLimitOrderVolume;
+                        MinLimitOrderSellVolume = MinLimitOrderVolume;
                         break;
-                    case 13:
-                        int volMultiple = 0;
-                        int.TryParse(pValue, out volMultiple);
-                        VolumeMultiple = volMultiple;
+                    case 13://VolumeMultiple
+                        int VolumeMultiple;
+                        int.TryParse(pValue, out VolumeMultiple);
+                        this.VolumeMultiple = VolumeMultiple;
                         break;
-                    case 14:
-                        double tick;
-                        double.TryParse(pValue, out tick);
-                        PriceTick = (decimal)tick;
+                    case 14://PriceTick最小价格变动
+
+                        double PriceTick;
+                        double.TryParse(pValue, out PriceTick);
+                        this.PriceTick = (decimal)PriceTick;
+
                         break;
-                    case 17:
+                    case 17://ExpireDate合约到期日
                         ExpireDate = pValue;
                         break;
                     default:
                         break;
+
                 }
             }
             catch (Exception ex)
@@ -411,192 +455,212 @@ namespace Jallazo.Common.MetaData
         }
 
         /// <summary>
-        /// Field 0 and unlisted positions are ignored. A value that fails to parse becomes 0.
-        /// Numeric codes are cast to char, so the exchange field must hold the character code.
-        /// Example: "49" gives '1'.
+        /// Numeric fields for enums and characters are character codes and are cast to char before
+        /// use. Fields that do not parse become 0, and positions with no case are ignored.
         /// </summary>
-        private void HandleStockLineField(int id, string pValue)
+        void HandleStockLineField(int id, string pValue)
         {
             try
             {
                 switch (id)
                 {
-                    case 1:
+                    case 1://交易日
                         TradingDay = pValue;
                         break;
-                    case 2:
-                        int exchangeIdValue = 0;
-                        int.TryParse(pValue, out exchangeIdValue);
-                        exchangeId = (char)exchangeIdValue;
+                    case 2://交易所代码
+                        int val;
+                        int.TryParse(pValue, out val);
+                        exchangeId = (char)val;
                         ExchangeId = DescriptionHelper.GetEnumFieldDescription((TTORATstpExchangeIDType)exchangeId);
                         break;
-                    case 3:
+                    case 3://股票代码
                         SecurityId = pValue;
                         break;
-                    case 5:
+                    case 5://合约名称
                         ShortSecurityName = pValue;
                         securityName = pValue;
                         break;
-                    case 7:
-                        int marketTypeValue = 0;
-                        int.TryParse(pValue, out marketTypeValue);
-                        char marketIdInt = (char)marketTypeValue;
-                        ToraMarketId = DescriptionHelper.GetEnumFieldDescription((TTORATstpMarketIDType)marketIdInt);
+                    case 7://市场代码MarketID
+                        int val_marketid;
+                        int.TryParse(pValue, out val_marketid);
+                        var mid = (char)val_marketid;
+                        ToraMarketId = DescriptionHelper.GetEnumFieldDescription((TTORATstpMarketIDType)mid);
                         break;
-                    case 8:
-                        int protuctClassTypeValue = 0;
-                        int.TryParse(pValue, out protuctClassTypeValue);
-                        ProductId = (char)protuctClassTypeValue;
+                    case 8://产品代码ProductID
+                        int val_product;
+                        int.TryParse(pValue, out val_product);
+                        ProductId = (char)val_product;
                         break;
-                    case 9:
-                        int securityType = 0;
-                        int.TryParse(pValue, out securityType);
-                        char securityTypeInt = (char)securityType;
-                        ToraSecurityType = (TTORATstpSecurityTypeType)securityTypeInt;
+                    case 9://SecurityType证券类型
+                        int val_security;
+                        int.TryParse(pValue, out val_security);
+                        var security_type = (char)val_security;
+                        ToraSecurityType = (TTORATstpSecurityTypeType)security_type;
                         break;
-                    case 10:
-                        int stkorderUnit = 0;
-                        int.TryParse(pValue, out stkorderUnit);
-                        StkOrderUnit = (char)stkorderUnit;
+                    case 10://LimitStkOrderUnit限价申报股票数量单位
+
+                        int LimitStkOrderUnit;
+                        int.TryParse(pValue, out LimitStkOrderUnit);
+                        StkOrderUnit = (char)(LimitStkOrderUnit);
                         break;
-                    case 11:
-                        int orderBuyUnit = 0;
-                        int.TryParse(pValue, out orderBuyUnit);
-                        OrderBuyUnit = orderBuyUnit;
+                    case 11://LimitBuyTradingUnit限价买入单位
+
+                        int LimitBuyTradingUnit;
+                        int.TryParse(pValue, out LimitBuyTradingUnit);
+                        OrderBuyUnit = LimitBuyTradingUnit;
                         break;
-                    case 12:
-                        int maxLimitOrderBuyVol = 0;
-                        int.TryParse(pValue, out maxLimitOrderBuyVol);
-                        MaxLimitOrderBuyVolume = maxLimitOrderBuyVol;
+                    case 12://MaxLimitOrderBuyVolume限价买最大下单量
+
+                        int MaxLimitOrderBuyVolume;
+                        int.TryParse(pValue, out MaxLimitOrderBuyVolume);
+                        this.MaxLimitOrderBuyVolume = MaxLimitOrderBuyVolume;
                         break;
-                    case 13:
-                        int minLimitOrderBuyVol = 0;
-                        int.TryParse(pValue, out minLimitOrderBuyVol);
-                        MinLimitOrderBuyVolume = minLimitOrderBuyVol;
+                    case 13://MinLimitOrderBuyVolume限价买最小下单量
+
+                        int MinLimitOrderBuyVolume;
+                        int.TryParse(pValue, out MinLimitOrderBuyVolume);
+                        this.MinLimitOrderBuyVolume = MinLimitOrderBuyVolume;
                         break;
-                    case 14:
-                        int orderSellUnit = 0;
-                        int.TryParse(pValue, out orderSellUnit);
-                        OrderSellUnit = orderSellUnit;
+                    case 14://LimitSellTradingUnit限价卖出单位
+
+                        int LimitSellTradingUnit;
+                        int.TryParse(pValue, out LimitSellTradingUnit);
+                        OrderSellUnit = LimitSellTradingUnit;
                         break;
-                    case 15:
-                        int maxLimitOrderSellVol = 0;
-                        int.TryParse(pValue, out maxLimitOrderSellVol);
-                        MaxLimitOrderSellVolume = maxLimitOrderSellVol;
+                    case 15://MaxLimitOrderSellVolume限价卖最大下单量
+
+                        int MaxLimitOrderSellVolume;
+                        int.TryParse(pValue, out MaxLimitOrderSellVolume);
+                        this.MaxLimitOrderSellVolume = MaxLimitOrderSellVolume;
                         break;
-                    case 16:
-                        int minLimitOrderSellVol = 0;
-                        int.TryParse(pValue, out minLimitOrderSellVol);
-                        MinLimitOrderSellVolume = minLimitOrderSellVol;
+                    case 16://MinLimitOrderSellVolume限价卖最小下单量
+
+                        int MinLimitOrderSellVolume;
+                        int.TryParse(pValue, out MinLimitOrderSellVolume);
+                        this.MinLimitOrderSellVolume = MinLimitOrderSellVolume;
                         break;
-                    case 17:
-                        int marketOrderBuyUnit = 0;
-                        int.TryParse(pValue, out marketOrderBuyUnit);
-                        MarketOrderBuyUnit = marketOrderBuyUnit;
+                    case 17://MarketOrderBuyUnit市价买入单位
+
+                        int MarketOrderBuyUnit;
+                        int.TryParse(pValue, out MarketOrderBuyUnit);
+                        this.MarketOrderBuyUnit = MarketOrderBuyUnit;
                         break;
-                    case 18:
-                        int maxMarketOrderBuyVol = 0;
-                        int.TryParse(pValue, out maxMarketOrderBuyVol);
-                        MaxMarketOrderBuyVolume = maxMarketOrderBuyVol;
+                    case 18://MaxMarketOrderBuyVolume市价买最大下单量
+
+                        int MaxMarketOrderBuyVolume;
+                        int.TryParse(pValue, out MaxMarketOrderBuyVolume);
+                        this.MaxMarketOrderBuyVolume = MaxMarketOrderBuyVolume;
                         break;
-                    case 19:
-                        int minMarketOrderBuyVol = 0;
-                        int.TryParse(pValue, out minMarketOrderBuyVol);
-                        MinMarketOrderBuyVolume = minMarketOrderBuyVol;
+                    case 19://MinMarketOrderBuyVolume市价买最小下单量
+
+                        int MinMarketOrderBuyVolume;
+                        int.TryParse(pValue, out MinMarketOrderBuyVolume);
+                        this.MinMarketOrderBuyVolume = MinMarketOrderBuyVolume;
                         break;
-                    case 20:
-                        int marketOrderSellUnit = 0;
-                        int.TryParse(pValue, out marketOrderSellUnit);
-                        MarketOrderSellUnit = marketOrderSellUnit;
+                    case 20://MarketOrderSellUnit市价卖出单位
+
+                        int MarketOrderSellUnit;
+                        int.TryParse(pValue, out MarketOrderSellUnit);
+                        this.MarketOrderSellUnit = MarketOrderSellUnit;
                         break;
-                    case 21:
-                        int maxMarketOrderSellVol = 0;
-                        int.TryParse(pValue, out maxMarketOrderSellVol);
-                        MaxMarketOrderSellVolume = maxMarketOrderSellVol;
+                    case 21://MaxMarketOrderSellVolume市价卖最大下单量
+
+                        int MaxMarketOrderSellVolume;
+                        int.TryParse(pValue, out MaxMarketOrderSellVolume);
+                        this.MaxMarketOrderSellVolume = MaxMarketOrderSellVolume;
                         break;
-                    case 22:
-                        int minMarketOrderSellVol = 0;
-                        int.TryParse(pValue, out minMarketOrderSellVol);
-                        MinMarketOrderSellVolume = minMarketOrderSellVol;
+                    case 22://MinMarketOrderSellVolume市价卖最小下单量
+
+                        int MinMarketOrderSellVolume;
+                        int.TryParse(pValue, out MinMarketOrderSellVolume);
+                        this.MinMarketOrderSellVolume = MinMarketOrderSellVolume;
                         break;
-                    case 23:
-                        int fixOrderBuyUnit = 0;
-                        int.TryParse(pValue, out fixOrderBuyUnit);
-                        FixOrderBuyUnit = fixOrderBuyUnit;
+                    case 23://FixOrderBuyUnit固定价格买入单位
+
+                        int FixOrderBuyUnit;
+                        int.TryParse(pValue, out FixOrderBuyUnit);
+                        this.FixOrderBuyUnit = FixOrderBuyUnit;
                         break;
-                    case 24:
-                        int maxFixOrderBuyVol = 0;
-                        int.TryParse(pValue, out maxFixOrderBuyVol);
-                        MaxFixOrderBuyVolume = maxFixOrderBuyVol;
+                    case 24://MaxFixOrderBuyVolume固定价格买最大下单量
+
+                        int MaxFixOrderBuyVolume;
+                        int.TryParse(pValue, out MaxFixOrderBuyVolume);
+                        this.MaxFixOrderBuyVolume = MaxFixOrderBuyVolume;
                         break;
                     case 25:
-                        int minFixOrderBuyVol = 0;
-                        int.TryParse(pValue, out minFixOrderBuyVol);
-                        MinFixOrderBuyVolume = minFixOrderBuyVol;
+                        int MinFixOrderBuyVolume;
+                        int.TryParse(pValue, out MinFixOrderBuyVolume);
+                        this.MinFixOrderBuyVolume = MinFixOrderBuyVolume;
                         break;
-                    case 26:
-                        int fixOrderSellUnit = 0;
-                        int.TryParse(pValue, out fixOrderSellUnit);
-                        FixOrderSellUnit = fixOrderSellUnit;
+                    case 26://FixOrderSellUnit固定价格卖出单位
+
+                        int FixOrderSellUnit;
+                        int.TryParse(pValue, out FixOrderSellUnit);
+                        this.FixOrderSellUnit = FixOrderSellUnit;
                         break;
-                    case 27:
-                        int maxFixOrderSellVol = 0;
-                        int.TryParse(pValue, out maxFixOrderSellVol);
-                        MaxFixOrderSellVolume = maxFixOrderSellVol;
+                    case 27://MaxFixOrderSellVolume固定价格卖最大下单量
+
+                        int MaxFixOrderSellVolume;
+                        int.TryParse(pValue, out MaxFixOrderSellVolume);
+                        this.MaxFixOrderSellVolume = MaxFixOrderSellVolume;
                         break;
-                    case 28:
-                        int minFixOrderSellVol = 0;
-                        int.TryParse(pValue, out minFixOrderSellVol);
-                        MinFixOrderSellVolume = minFixOrderSellVol;
+                    case 28://MinFixOrderSellVolume固定价格卖最小下单量
+
+                        int MinFixOrderSellVolume;
+                        int.TryParse(pValue, out MinFixOrderSellVolume);
+                        this.MinFixOrderSellVolume = MinFixOrderSellVolume;
                         break;
-                    case 29:
-                        int volMultiple = 0;
-                        int.TryParse(pValue, out volMultiple);
-                        VolumeMultiple = volMultiple;
+                    case 29://VolumeMultiple交易数量乘数
+
+                        int VolumeMultiple;
+                        int.TryParse(pValue, out VolumeMultiple);
+                        this.VolumeMultiple = VolumeMultiple;
                         break;
                     case 30:
-                        double tick;
-                        double.TryParse(pValue, out tick);
-                        PriceTick = (decimal)tick;
+                        double PriceTick;
+                        double.TryParse(pValue, out PriceTick);
+                        this.PriceTick = (decimal)PriceTick;
                         break;
-                    case 31:
+                    case 31://OpenDate挂牌日
+
                         OpenDate = pValue;
                         break;
-                    case 32:
-                        double para_value = 0;
-                        double.TryParse(pValue, out para_value);
-                        ParValue = para_value;
+                    case 32://PabValue面值
+
+                        double PabValue;
+                        double.TryParse(pValue, out PabValue);
+                        ParValue = PabValue;
                         break;
-                    case 33:
-                        Int64 statusValue;
-                        Int64.TryParse(pValue, out statusValue);
-                        Status = statusValue;
+                    case 33://status证券状态
+                        long status;
+                        long.TryParse(pValue, out status);
+                        Status = status;
                         break;
                     case 38:
-                        int bPrice = 0;
-                        int.TryParse(pValue, out bPrice);
-                        // Only the exact value 1 enables the limit. Any other value, including a
-                        // parse failure, means no price limit.
-                        bPriceLimit = (bPrice == 1 ? true : false);
+                        int v;
+                        int.TryParse(pValue, out v);
+                        bPriceLimit = v == 1 ? true : false;
                         break;
                     case 39:
-                        double preAve;
-                        double.TryParse(pValue, out preAve);
-                        // Writes the backing field directly. A 0 here makes PreClosePrice fall
-                        // back to the midpoint of the limits.
-                        preClosePrice = preAve;
+                        double close;
+                        double.TryParse(pValue, out close);
+                        // Writes the backing field directly; 0 here lets PreClosePrice fall back
+                        // to the limit midpoint.
+                        preClosePrice = close;
                         break;
                     case 40:
-                        double upperPrice;
-                        double.TryParse(pValue, out upperPrice);
-                        UpperLimitPrice = upperPrice;
+                        double upperLimitPrice;
+                        double.TryParse(pValue, out upperLimitPrice);
+                        UpperLimitPrice = upperLimitPrice;
                         break;
                     case 41:
-                        double lowerPrice;
-                        double.TryParse(pValue, out lowerPrice);
-                        LowerLimitPrice = lowerPrice;
+                        double lowerLimitPrice;
+                        double.TryParse(pValue, out lowerLimitPrice);
+                        LowerLimitPrice = lowerLimitPrice;
                         break;
                 }
+
+
             }
             catch (Exception ex)
             {
@@ -604,32 +668,25 @@ namespace Jallazo.Common.MetaData
             }
         }
 
-        /// <summary>
-        /// 是否ETF(上证50/180/基金)
-        /// </summary>
-        /// <returns></returns>
         public bool IsEtf()
         {
-            // Same product codes as IsFund.
             return IsStock && (ProductId == '3' || ProductId == '9');
         }
-        /// <summary>
-        /// 是否需要价格的
-        /// </summary>
-        /// <returns></returns>
+
         public bool NeedPrice()
         {
-            return (ProductId == 'i' || ProductId == 'j');
+            return ProductId == 'i' || ProductId == 'j';
         }
-
         public bool IsStdLOF()
         {
-            return (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHLOF || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZLOF);
+            return ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHLOF ||
+                   ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZLOF;
         }
 
         public bool IsStdETF()
         {
-            return (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHSingleMarketStockETF || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSingleMarketStockETF);
+            return ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHSingleMarketStockETF ||
+                   ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSingleMarketStockETF;
         }
 
         public bool IsSHKC
@@ -637,7 +694,8 @@ namespace Jallazo.Common.MetaData
             get
             {
                 return exchangeId == '1' &&
-                    (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKC || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKCCDR);
+                (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKC ||
+                ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKCCDR);
             }
         }
 
@@ -646,16 +704,14 @@ namespace Jallazo.Common.MetaData
             get
             {
                 return exchangeId == '2' &&
-                    (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEM || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEMReg);
+                (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEM ||
+                (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEMReg));
             }
         }
 
         public bool IsKCOrCY
         {
-            get
-            {
-                return IsSHKC || IsSZCY;
-            }
+            get { return IsSHKC || IsSZCY; }
         }
 
         public bool IsSZHK
@@ -663,9 +719,11 @@ namespace Jallazo.Common.MetaData
             get
             {
                 return exchangeId == '2' &&
-                    (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKBond || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKBasketWarrant ||
-                     ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKEquity || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKTrust ||
-                     ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKWarrant);
+               (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKBond ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKBasketWarrant ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKEquity ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKTrust ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZSEHKWarrant);
             }
         }
 
@@ -674,9 +732,11 @@ namespace Jallazo.Common.MetaData
             get
             {
                 return exchangeId == '1' &&
-                    (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKBond || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKBasketWarrant ||
-                    ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKEquity || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKTrust ||
-                    ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKWarrant);
+               (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKBond ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKBasketWarrant ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKEquity ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKTrust ||
+               ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SSEHKWarrant);
             }
         }
 
@@ -698,126 +758,116 @@ namespace Jallazo.Common.MetaData
             return string.Compare(ExchangeId, "CFFEX") == 0;
         }
 
-        /// <summary>
-        /// 是否期权
-        /// </summary>
-        /// <returns></returns>
         public bool IsFutureOption()
         {
             return ProductId == '2';
         }
 
         /// <summary>
-        /// 是否ST正常
+        /// Status is a bit set, so each state is tested by masking; either stop-trade or delisting
+        /// transfer counts.
         /// </summary>
-        /// <returns></returns>
         public bool IsST()
         {
-            // Status bits 3 and 4. Example: Status 8 or 16 gives true.
-            return (Status & (1 << 3)) > 0 || (Status & (1 << 4)) > 0;
+            return (Status & (long)TTORATstpSecurityStatusType.TORA_TSTP_SST_StopTrade) > 0
+                || (Status & (long)TTORATstpSecurityStatusType.TORA_TSTP_SST_DelistTransferPeriod) > 0;
         }
 
-        /// <summary>
-        /// 是否南交所/上证回购/申赎
-        /// </summary>
-        /// <returns></returns>
         public bool IsSpecialUnit()
         {
-            // Covers both bond codes and both repurchase codes, so it overlaps IsBond and
-            // IsRepurchaseBond.
-            return IsStock && (ProductId == '4' || ProductId == 'a' || ProductId == '6' || ProductId == 'c');
+            return IsStock &&
+                (ProductId == ((char)TTORATstpProductIDType.TSTP_PID_Bond) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_B) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_RepoBond) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_GRepoBond));
         }
 
-        //是否沪深普通股票
         public bool IsProductStock()
         {
-            return IsStock && (ProductId == '1' || ProductId == '7' || ProductId == 'i' || ProductId == 'j');
+            return IsStock && (ProductId == ((char)TTORATstpProductIDType.TSTP_PID_A) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_Stock) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_CDR) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_G));
         }
 
-        //是否债券
         public bool IsBond()
         {
-            return IsStock && (ProductId == '4' || ProductId == 'a');
+            return IsStock && (ProductId == ((char)TTORATstpProductIDType.TSTP_PID_Bond)
+                || ProductId == ((char)TTORATstpProductIDType.TSTP_PID_B));
         }
 
-        //是否沪市债券
         public bool IsSHBond()
         {
-            return IsStock && ProductId == '4';
+            return IsStock && ProductId == ((char)TTORATstpProductIDType.TSTP_PID_Bond);
         }
 
-        //是否基金
         public bool IsFund()
         {
-            return IsStock && (ProductId == '3' || ProductId == '9');
-
+            return IsStock && (ProductId == ((char)TTORATstpProductIDType.TSTP_PID_Fund) || ProductId == ((char)TTORATstpProductIDType.TSTP_PID_C));
         }
 
-        //是否回购
         public bool IsRepurchaseBond()
         {
-            return IsStock && (ProductId == '6' || ProductId == 'c');
-
+            return IsStock && (ProductId == ((char)TTORATstpProductIDType.TSTP_PID_RepoBond) || ProductId == ((char)TTORATstpProductIDType.TSTP_PID_GRepoBond));
         }
 
-        //是否深市债券
         public bool IsSZBond()
         {
-            return IsStock && ProductId == 'a';
-
+            return IsStock && ProductId == ((char)TTORATstpProductIDType.TSTP_PID_B);
         }
 
-        //是否转债
         public bool IsBondConversion()
         {
-            return (ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHBondConversion || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZBondConversion
-                || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEMBondConversionReg || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEMBondConversion
-                || ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKCBondConversion);
+            return ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHBondConversion ||
+                ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZBondConversion ||
+                ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEMBondConversionReg ||
+                ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SZGEMBondConversion ||
+                ToraSecurityType == TTORATstpSecurityTypeType.TORA_TSTP_STP_SHKCBondConversion;
         }
 
         /// <summary>
-        /// Any one rule below is enough to block market orders: status bits 3, 4 or 5, a Shanghai
-        /// or Shenzhen HK market, a bond, or an Apex login.
+        /// Market orders are refused for suspended, delisting or fused securities, for the Hong
+        /// Kong connect markets, for bonds, and whenever Global.LoginApexSys is set.
         /// </summary>
         public bool AllowMarketOrder()
         {
-            if ((Status & (1 << 3)) > 0)
+            if ((Status & (long)TTORATstpSecurityStatusType.TORA_TSTP_SST_StopTrade) > 0)
             {
                 return false;
             }
-
-            if ((Status & (1 << 4)) > 0)
+            if ((Status & (long)TTORATstpSecurityStatusType.TORA_TSTP_SST_DelistTransferPeriod) > 0)
             {
                 return false;
             }
-
-            if ((Status & (1 << 5)) > 0)
+            if ((Status & (long)TTORATstpSecurityStatusType.TORA_TSTP_SST_SecurityFuse) > 0)
             {
                 return false;
             }
-
-            string szMarketId = DescriptionHelper.GetEnumFieldDescription(TTORATstpMarketIDType.TORA_TSTP_MKD_SZHK);
-            // Compared as description text because ToraMarketId stores the enum description, not
-            // the code.
-            if (exchangeId == '2' && ToraMarketId == szMarketId)
+            string ToraMarketIDSZHK = DescriptionHelper.GetEnumFieldDescription(TTORATstpMarketIDType.TORA_TSTP_MKD_SZHK);
+            if (exchangeId == '2' && ToraMarketId == ToraMarketIDSZHK)
             {
                 return false;
             }
-
-            string shMarketId = DescriptionHelper.GetEnumFieldDescription(TTORATstpMarketIDType.TORA_TSTP_MKD_SHHK);
-            if (exchangeId == '1' && ToraMarketId == shMarketId)
+            string ToraMarketIDSHHK = DescriptionHelper.GetEnumFieldDescription(TTORATstpMarketIDType.TORA_TSTP_MKD_SHHK);
+            if (exchangeId == '1' && ToraMarketId == ToraMarketIDSHHK)
             {
                 return false;
             }
-
             if (IsBond())
                 return false;
-
             if (Global.LoginApexSys)
             {
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// 不能市价委托的合约以对手价限价委托代替市价成交(与各处的市价成交做法相同)
+        /// </summary>
+        public bool SupportLmtToMark()
+        {
+            return !AllowMarketOrder();
         }
 
         public bool IsSSE()
@@ -837,184 +887,134 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
+                // Hong Kong connect securities of either exchange are kept out even though they
+                // carry that exchange's code.
                 return (IsSSE() || IsSZSE) && !IsSZHK && !IsSHHK;
             }
         }
 
-        public bool IsHK
-        {
-            get
-            {
-                return exchangeId == '3';
-            }
-        }
+        /// <summary>
+        /// 证券代码(篮子成分股建的本地合约用)
+        /// </summary>
+        public string Symbol { get; set; }
 
         /// <summary>
-        /// Returns 1 for ordinary stock, 2 for fund, 3 for bond and 0 otherwise. The checks reuse
-        /// the code sets of IsProductStock, IsFund and IsBond, and the first match wins.
+        /// 是否支持快速条件单(沪、深两市证券)
+        /// </summary>
+        public bool IsKindOfSK()
+        {
+            return IsSHOrSZ;
+        }
+
+        public bool IsHK
+        {
+            get { return exchangeId == '3'; }
+        }
+
+
+        /// <summary>
+        /// Maps the product to a coarse group: 1 stock, 2 fund, 3 bond, 0 anything else, including
+        /// all futures.
         /// </summary>
         public int GetProductId()
         {
-            if (IsStock && (ProductId == '1' || ProductId == '7' || ProductId == 'i' || ProductId == 'j'))
+            if (IsStock && (ProductId == ((char)TTORATstpProductIDType.TSTP_PID_A) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_Stock) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_CDR) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_G)))
             {
                 return 1;
             }
-            else if (IsStock && (ProductId == '3' || ProductId == '9'))
+            if (IsStock && (ProductId == ((char)TTORATstpProductIDType.TSTP_PID_Fund) ||
+                ProductId == ((char)TTORATstpProductIDType.TSTP_PID_C)))
             {
                 return 2;
             }
-            else if (IsBond())
+            if (IsBond())
             {
                 return 3;
             }
             return 0;
         }
 
-        public string LkDisplayMember
-        {
-            get
-            {
-                return SecurityId + "-" + SecurityName;
-            }
-        }
-
-        public string LkDisplayMemberN
-        {
-            get
-            {
-                // The leading newline puts the code and name on their own line when appended to
-                // other text.
-                return "\n" + SecurityId + "-" + SecurityName;
-            }
-        }
-
-        public string SysCode
-        {
-            get
-            {
-                if (exchangeId == '1')
-                {
-                    return SecurityId + ".SH";
-                }
-                else if (exchangeId == '2')
-                {
-                    return SecurityId + ".SZ";
-                }
-                else if (exchangeId == '3')
-                {
-                    return SecurityId + ".HK";
-                }
-                else if (exchangeId == '4')
-                {
-                    return SecurityId + ".BJ";
-                }
-
-                return SecurityId;
-            }
-        }
-
         /// <summary>
-        /// dataGrid 表格前20%左右
+        /// Turns the underscores in combination contract codes into spaces and fills the leg
+        /// fields; other contracts and exchanges are left untouched.
         /// </summary>
-        public string LkDisplayMemberWithAbbr
-        {
-            get;
-            set;
-        }
-
-        /// <summary>
-        /// Built from ExchangeId, whose text depends on the source. It is a description for stock
-        /// records and a raw code for futures.
-        /// </summary>
-        public string PrmKey
-        {
-            get { return SecurityId + "." + ExchangeId; }
-        }
-
         public void AddSpaceToSecurity()
         {
-            // Combo codes come with '_' where the exchange uses a space. The number passed on is
-            // the prefix length, so legs start after the prefix and the space.
+            // ExchangeId here is the CTP exchange text, so this only applies to futures records.
             if (ExchangeId == "CZCE")
             {
                 if (SecurityId.StartsWith("IPS") || SecurityId.StartsWith("SPD"))
                 {
-                    SecurityId = SecurityId.Replace('_', ' ');
-                    FutProductID = FutProductID.Replace('_', ' ');
-                    genLegsForCombo(3);
+                    SecurityId = SecurityId.Replace("_", " ");
+                    FutProductID = FutProductID.Replace("_", " ");
+                    var post = 3;
+                    genLegsForCombo(post);
                 }
             }
             else if (ExchangeId == "DCE")
             {
-                // Must be checked before "SP", which also matches "SPC" codes.
+                // "SPC" must be tested before "SP", since every "SPC" code also starts with "SP"
+                // and would otherwise be split after the wrong prefix length.
                 if (SecurityId.StartsWith("SPC"))
                 {
-                    SecurityId = SecurityId.Replace('_', ' ');
-                    FutProductID = FutProductID.Replace('_', ' ');
-                    genLegsForCombo(3);
+                    SecurityId = SecurityId.Replace("_", " ");
+                    FutProductID = FutProductID.Replace("_", " ");
+                    var post = 3;
+                    genLegsForCombo(post);
+
                 }
                 else if (SecurityId.StartsWith("SP"))
                 {
-                    // Example: "SP_a01&a05" becomes "SP a01&a05", with legs "a01" and "a05".
-                    SecurityId = SecurityId.Replace('_', ' ');
-                    FutProductID = FutProductID.Replace('_', ' ');
-                    genLegsForCombo(2);
+                    SecurityId = SecurityId.Replace("_", " ");
+                    FutProductID = FutProductID.Replace("_", " ");
+                    var post = 2;
+                    genLegsForCombo(post);
                 }
             }
             else if (ExchangeId == "GFEX")
             {
                 if (SecurityId.StartsWith("SP"))
                 {
-                    SecurityId = SecurityId.Replace('_', ' ');
-                    FutProductID = FutProductID.Replace('_', ' ');
-                    genLegsForCombo(2);
+                    SecurityId = SecurityId.Replace("_", " ");
+                    FutProductID = FutProductID.Replace("_", " ");
+                    var post = 2;
+                    genLegsForCombo(post);
                 }
             }
-        }
 
-        //将合约代码拆分为组合代码规则
-        private void genLegsForCombo(int postOfSpace)
-        {
-            // Expects SecurityId and FutProductID to be longer than the prefix plus the space.
-            // Otherwise Substring throws. Without '&', the leg fields keep their previous values.
-            // Only the first two parts are used.
-            string newLeg2 = SecurityId.Substring(postOfSpace + 1);
-            string[] lgos = newLeg2.Split('&');
-            if (lgos.Length > 1)
-            {
-                Leg1SecurityID = lgos[0];
-                Leg2SecurityID = lgos[1];
-            }
-            string ProLeg2 = FutProductID.Substring(postOfSpace + 1);
-            lgos = ProLeg2.Split('&');
-            if (lgos.Length > 1)
-            {
-                Leg1ProductID = lgos[0];
-                Leg2ProductID = lgos[1];
-            }
         }
 
         /// <summary>
-        /// 价格的表示法
-        /// 如 国债1610合约报价:98.095,表示98.095元
-        /// 如 6%票面国债1610合约报价:98.095,表示98.095%
+        /// Takes the part of SecurityId after the prefix and its space, and splits it on '&amp;'
+        /// into two legs; e.g. with postOfSpace 2, "SP a2405&amp;a2409" gives Leg1 "a2405" and Leg2
+        /// "a2409". The same is done for FutProductID.
         /// </summary>
-        public double LastPrice
+        void genLegsForCombo(int postOfSpace)
         {
-            get; set;
-        }
+            // Substring throws if SecurityId or FutProductID is shorter than postOfSpace + 1, so
+            // callers pass the length of the prefix they just matched.
+            var str = SecurityId.Substring(postOfSpace + 1);
+            var words = str.Split(new char[] { '&' });
 
-        public double Turnover
-        {
-            get; set;
-        }
+            // A leg-less remainder leaves the leg fields unchanged rather than clearing them.
+            if (words != null && words.Length > 1)
+            {
+                Leg1SecurityID = words[0];
+                Leg2SecurityID = words[1];
+            }
 
-        public double PriceUpDownPercent
-        {
-            get; set;
-        }
+            var strProduct = FutProductID.Substring(postOfSpace + 1);
+            var wordsProduct = strProduct.Split(new char[] { '&' });
 
-        public string ExpireDate;
+            if (wordsProduct != null && wordsProduct.Length > 1)
+            {
+                Leg1ProductID = wordsProduct[0];
+                Leg2ProductID = wordsProduct[1];
+            }
+        }
 
         public bool IsHKStock()
         {
@@ -1022,65 +1022,119 @@ namespace Jallazo.Common.MetaData
             {
                 return true;
             }
-
             if (exchangeId == '1' && ToraMarketId == DescriptionHelper.GetEnumFieldDescription(TTORATstpMarketIDType.TORA_TSTP_MKD_SHHK))
             {
                 return true;
             }
-
             return false;
         }
+    }
 
-        //年化收益率
-        public double yearlyROE = 0;
-        public string yearlyROETx { get; set; }
-        public double incomePerMillion { get; set; }
+    /// <summary>
+    /// 港交所证券价格档位信息
+    /// </summary>
+    public class APPHKPriceTickInfo
+    {
         /// <summary>
-        /// 面值
+        /// 证券价格档位ID
         /// </summary>
-        public double ParValue { get; set; }
-
-
-        public string CtpExchangeChn
-        {
-            get
-            {
-                // Falls back to the raw code when no display name is mapped. ExchangeId must be
-                // non-null, because the dictionary key lookup rejects null.
-                if (Global.CtpExchangeIdDic.Keys.Contains(ExchangeId)) return Global.CtpExchangeIdDic[ExchangeId];
-                return ExchangeId;
-            }
-        }
-
-        public bool UpdateFutureName { get; set; } = false;
+        public char PriceTickID;
         /// <summary>
-        /// Counts the decimals of PriceTick as text. A tick with no decimal part gives 2. Example:
-        /// 0.01 gives 2 and 0.005 gives 3.
+        /// 价格档位组ID
+        /// 不建议以该ID来识别价格档位。该字段将于后续版本进行替代
         /// </summary>
-        public int Digits
+        public int PriceTickGroupID;
+        /// <summary>
+        /// 价格档位类型TORA_TSTP_LT_Default:默认;TORA_TSTP_LT_Middle:中间价格档位;TORA_TSTP_LT_Low:低价格档位
+        /// </summary>
+        public char PriceTickType;
+        /// <summary>
+        /// 起始价格小于等于 PriceBeginValue <PriceEndValue
+        /// </summary>
+        public double BeginPrice;
+        /// <summary>
+        /// 结束价格<=PriceBeginValue <PriceEndValue
+        /// </summary>
+        public double EndPrice;
+        /// <summary>
+        /// 最小价格变动
+        /// </summary>
+        public double PriceTick;
+        /// <summary>
+        /// 市场代码
+        /// </summary>
+        public TTORATstpMarketIDType MarketID;
+
+        /// <summary>
+        /// Same ":#:" layout as the instrument lines; field 0 is skipped and fields that do not
+        /// parse are stored as 0.
+        /// </summary>
+        public APPHKPriceTickInfo(string line)
         {
-            get
+            if (string.IsNullOrEmpty(line)) return;
+            string[] list = line.Split(new string[] { ":#:" }, StringSplitOptions.None);
+            if (list.Length <= 1) return;
+
+            for (int i = 0; i < list.Length; i++)
             {
-                int digits = 2;
-                string[] value = PriceTick.ToString().Split('.');
-                if (value.Length == 2)
+                var pValue = list[i];
+                switch (i)
                 {
-                    digits = value[1].Length;
+                    case 0:
+                        break;
+                    case 1:
+                        int priceTickId;
+                        int.TryParse(pValue, out priceTickId);
+                        PriceTickID = (char)priceTickId;
+                        break;
+                    case 2:
+                        int PriceTickGroupID;
+                        int.TryParse(pValue, out PriceTickGroupID);
+                        this.PriceTickGroupID = PriceTickGroupID;
+                        break;
+                    case 3://价格档位类型TORA_TSTP_LT_Default:默认;TORA_TSTP_LT_Middle:中间价格档位;TORA_TSTP_LT_Low:低价格档位
+                        int PriceTickType;
+                        int.TryParse(pValue, out PriceTickType);
+                        this.PriceTickType = (char)PriceTickType;
+                        break;
+                    case 4://起始价格小于等于 PriceBeginValue <PriceEndValue
+
+                        double BeginPriceValue;
+                        double.TryParse(pValue, out BeginPriceValue);
+                        BeginPrice = BeginPriceValue;
+                        break;
+                    case 5://结束价格<=PriceBeginValue <PriceEndValue
+
+                        double EndPrice;
+                        double.TryParse(pValue, out EndPrice);
+                        this.EndPrice = EndPrice;
+                        break;
+                    case 6://最小价格变动
+
+                        double PriceTick;
+                        double.TryParse(pValue, out PriceTick);
+                        this.PriceTick = PriceTick;
+                        break;
+                    case 7://MarketID市场代码
+
+                        int marketId;
+                        int.TryParse(pValue, out marketId);
+                        MarketID = (TTORATstpMarketIDType)marketId;
+                        break;
                 }
-                return digits;
             }
         }
-        public bool IsLimitPrice()
+
+        public APPHKPriceTickInfo(TSTP_TraderAPI.CTORATstpHKPriceTickInfoField pHKPriceTickInfoField)
         {
-            if (!bPriceLimit)
-            {
-                //如果上证国债没有涨跌幅限制，视为特殊商品价格（页面上可输入委托价格）
-                if (ProductId == '4')
-                {
-                    return false;
-                }
-            }
-            return bPriceLimit;
+            PriceTickID = pHKPriceTickInfoField.PriceTickID;
+            PriceTickGroupID = pHKPriceTickInfoField.PriceTickGroupID;
+            PriceTickType = pHKPriceTickInfoField.PriceTickType;
+            BeginPrice = pHKPriceTickInfoField.BeginPrice;
+            EndPrice = pHKPriceTickInfoField.EndPrice;
+            PriceTick = pHKPriceTickInfoField.PriceTick;
+            MarketID = (TTORATstpMarketIDType)pHKPriceTickInfoField.MarketID;
         }
+
     }
 }

@@ -4,89 +4,90 @@ using System.IO;
 
 namespace Jallazo.Common.Utility
 {
+    /// <summary>
+    /// Deletes files and subfolders older than a cutoff under fixed relative paths, which are
+    /// resolved against the working directory.
+    /// </summary>
     public class LogCleanUtility
     {
-        /// <summary>
-        /// 删除log目录、nativ/jallazo_basedata目录和cef/log目录下5天以前创建的文件和文件夹，删除RemoteData/目录下3天以前创建的文件和文件夹
-        /// </summary>
         public static void CleanLogs()
         {
+            // Any failure, including a missing folder, aborts the rest of the cleanup without
+            // notice.
             try
             {
-                string logsPath = "log/";
-                string cacheBasedata = "nativ/jallazo_basedata";
-                string remoteDataPath = "RemoteData/";
-                //增加CEF缓存目录的判断
-                string cefLogPath = "cef/log";
+                var tradeLogPath = "log/";
+                var basedataPath = "nativ/jallazo_basedata";
+                var remoteDataPath = "RemoteData/";
+                var cefLogPath = "cef/log";
 
-                // Closes the trace writers first so the current trace file is not held open during
-                // deletion.
+                // The trace listeners are closed first so today's log files are released before
+                // deletion starts.
                 Trace.Close();
                 TraceHelper.Default.Close();
-
-                // Paths are relative to the working directory. The cutoff is midnight five days
-                // back: an entry created five days ago is kept, and one created six days ago is
-                // deleted.
-                DeleteDirectory(logsPath, DateTime.Today.AddDays(-5));
-                DeleteDirectory(cacheBasedata, DateTime.Today.AddDays(-5));
+                // With a five-day cutoff, an item created on the 10th is kept through the 15th and
+                // deleted on the 16th.
+                DeleteDirectory(tradeLogPath, DateTime.Today.AddDays(-5));
+                DeleteDirectory(basedataPath, DateTime.Today.AddDays(-5));
+                // Remote data is kept for a shorter window of three days.
                 DeleteDirectory(remoteDataPath, DateTime.Today.AddDays(-3));
                 DeleteDirectory(cefLogPath, DateTime.Today.AddDays(-5));
             }
             catch
-            { }
+            {
+            }
         }
 
         /// <summary>
-        /// Only direct children are checked. An old subdirectory is deleted with everything in it.
-        /// Each failure is logged and skipped.
+        /// Only the creation date is compared, without the time of day, so anything created before
+        /// targetDate's day is removed.
         /// </summary>
         private static void DeleteDirectory(string pParentDirectory, DateTime targetDate)
         {
-            if (!Directory.Exists(pParentDirectory))
-                return;
-
-            string[] files = Directory.GetFiles(pParentDirectory);
+            var files = Directory.GetFiles(pParentDirectory);
             for (int i = 0; i < files.Length; i++)
             {
-                string filePath = files[i];
-                var creationTime = File.GetCreationTime(filePath).Date;
-                if (creationTime < targetDate)
+                var fileinfo = files[i];
+                var creationDate = File.GetCreationTime(fileinfo).Date;
+                if (creationDate < targetDate)
                 {
                     try
                     {
-                        // Clears read-only and similar attributes, which would make File.Delete
-                        // throw.
-                        File.SetAttributes(filePath, FileAttributes.Normal);
-                        File.Delete(filePath);
+                        FileInfo finfo = new FileInfo(fileinfo);
+                        // Clearing attributes first lets read-only files be deleted.
+                        finfo.Attributes = FileAttributes.Normal;
+                        File.Delete(fileinfo);
                     }
-                    catch (Exception e)
+                    catch (Exception ex)
                     {
-                        TraceHelper.Default.Error(e.Message);
+                        TraceHelper.Default.Error(ex.Message);
                         continue;
                     }
                 }
             }
 
-            string[] directories = Directory.GetDirectories(pParentDirectory);
-            for (int i = 0; i < directories.Length; i++)
+            var dirs = Directory.GetDirectories(pParentDirectory);
+            for (int i = 0; i < dirs.Length; i++)
             {
-                string directoryPath = directories[i];
-                var creationTime = File.GetCreationTime(directoryPath).Date;
-                if (creationTime < targetDate)
+                var fileinfo = dirs[i];
+                // File.GetCreationTime also reads a directory's creation time here.
+                var creationDate = File.GetCreationTime(fileinfo).Date;
+                if (creationDate < targetDate)
                 {
                     try
                     {
-                        var directory = new DirectoryInfo(directoryPath);
-                        directory.Delete(true);
+                        System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(fileinfo);
+                        // Deletes recursively, whatever the age of the contents.
+                        di.Delete(true);
                     }
-                    catch (Exception e)
+                    catch (Exception ex)
                     {
-                        TraceHelper.Default.Error(e.Message);
+                        //使用Trace记录时，会因为Trace已经指向Trace会导致死锁，请更换方法记录
+                        TraceHelper.Default.Error(ex.Message);
                         continue;
                     }
                 }
             }
         }
-
     }
 }

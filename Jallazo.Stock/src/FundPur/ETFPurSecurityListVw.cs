@@ -1,186 +1,185 @@
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
-using Jallazo.Framework;
-
 namespace Jallazo.Stock.FundPur
 {
+    using Jallazo.BizAdapter.Mvp;
+    using Jallazo.Common;
+    using Jallazo.Framework;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using DevExpress.XtraGrid.Views.Grid;
+    using Jallazo.Common.MetaData;
+    using DevExpress.XtraGrid.Columns;
+    using System.Drawing;
+
+    /// <summary>
+    /// Grid of ETFs with creation terms and live quotes. InitGui must run before InitData_ETFList
+    /// or UpdateMD, because it creates the binding source both of them use.
+    /// </summary>
     public class ETFPurSecurityListVw : UserControl
     {
         private BindingSource bs_etflist;
-        private IContainer components = null;
+        private IContainer components;
         private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private GridView gridView1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-
-        public event EventHandler<AppEtfInstrumentData> OnETFSelected;
-        public event EventHandler OnJumpToNewClicked;
 
         public ETFPurSecurityListVw()
         {
-            InitializeComponent();
+            InitializeComponent(); ;
         }
 
         public void InitGui()
         {
             this.BackColor = AppConstantString.AppGridBackColor;
-
-            XtraGridHelper.InitAppGridViewGUI(gridView1);
-
-            bs_etflist = new BindingSource();
-            // InitData_ETFList and UpdateMD cast DataSource back to this List and fill it in
-            // place, so it must remain a List<AppEtfInstrumentData>.
-            bs_etflist.DataSource = new List<AppEtfInstrumentData>(100);
-            gridControl1.DataSource = bs_etflist;
-
-            Tuple<string, string, string>[] gridcolumnDetails = {
-                Tuple.Create("ETFCreRedSecurityID", "申赎代码", ""),
-                Tuple.Create("ETFSecurityID", "交易代码", ""),
-                Tuple.Create("ETFSecurityName", "名称", ""),
-                Tuple.Create("MarketTx", "市场", ""),
-                Tuple.Create("CreationRedemptionUnit", "最小单位", ""),
-                Tuple.Create("DMaxcashratio", "现金替代比例上限", ""),
-                 Tuple.Create("EstimateCashComponent", "预估现金差额","N2"),
-                Tuple.Create("CashComponent", "现金差额","N2"),
-                Tuple.Create("NAV", "基金净值","f4"),
-                Tuple.Create("NAVperCU", "基准净值","N2"),
-                Tuple.Create("LastPrice", "最新价","f3"),
-                Tuple.Create("PriceUpDownPercent", "涨幅","P2"),
-                Tuple.Create("Turnover", "成交额(万)","N2")
-            };
-                      
-            // Columns come only from the table above. Call InitGui once, because each call
-            // attaches the mouse handlers again.
-            gridView1.Columns.Clear();
-
-            GridColumn[] grids = new GridColumn[gridcolumnDetails.Length];
-            for (int i = 0; i < gridcolumnDetails.Length; i++)
+            XtraGridHelper.InitAppGridViewGUI(this.gridView1);
             {
-                grids[i] = new GridColumn();
-                gridView1.Columns.Add(grids[i]);
-
-                grids[i].Visible = true;
-                grids[i].OptionsColumn.AllowEdit = false;
-
-                grids[i].FieldName = gridcolumnDetails[i].Item1;
-                grids[i].Caption = gridcolumnDetails[i].Item2;
-                grids[i].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-                grids[i].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-
-                // Columns with an empty format keep default text. P2 multiplies by 100, so 0.0123
-                // shows as 1.23 %.
-                if (!string.IsNullOrEmpty(gridcolumnDetails[i].Item3))
+                // Later methods cast DataSource back to List<AppEtfInstrumentData> and fill it in
+                // place, so it must stay that type.
+                bs_etflist = new BindingSource();
+                List<AppEtfInstrumentData> datasrc = new List<AppEtfInstrumentData>(100);
+                bs_etflist.DataSource = datasrc;
+                this.gridControl1.DataSource = bs_etflist;
+            }
+            {
+                // Each entry is the bound property name, the header caption and a numeric display
+                // format. Item1 must match an AppEtfInstrumentData property.
+                Tuple<string, string, string>[] cols = new Tuple<string, string, string>[]
                 {
-                    grids[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                    grids[i].DisplayFormat.FormatString = gridcolumnDetails[i].Item3;
+                    Tuple.Create("ETFCreRedSecurityID", "申赎代码", ""),
+                    Tuple.Create("ETFSecurityID", "交易代码", ""),
+                    Tuple.Create("ETFSecurityName", "名称", ""),
+                    Tuple.Create("MarketTx", "市场", ""),
+                    Tuple.Create("CreationRedemptionUnit", "最小单位", ""),
+                    Tuple.Create("DMaxcashratio", "现金替代比例上限", ""),
+                    Tuple.Create("EstimateCashComponent", "预估现金差额", "N2"),
+                    Tuple.Create("CashComponent", "现金差额", "N2"),
+                    Tuple.Create("NAV", "基金净值", "f4"),
+                    Tuple.Create("NAVperCU", "基准净值", "N2"),
+                    Tuple.Create("LastPrice", "最新价", "f3"),
+                    Tuple.Create("PriceUpDownPercent", "涨幅", "P2"),
+                    Tuple.Create("Turnover", "成交额(万)", "N2"),
+                };
+                this.gridView1.Columns.Clear();
+                GridColumn[] viewcols = new GridColumn[cols.Length];
+                for (int i = 0; i < cols.Length; i++)
+                {
+                    viewcols[i] = new GridColumn();
+                    this.gridView1.Columns.Add(viewcols[i]);
+                    viewcols[i].Visible = true;
+                    viewcols[i].OptionsColumn.AllowEdit = false;
+                    viewcols[i].FieldName = cols[i].Item1;
+                    viewcols[i].Caption = cols[i].Item2;
+                    viewcols[i].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                    viewcols[i].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                    // An empty format keeps the grid's default display for that column.
+                    if (!string.IsNullOrEmpty(cols[i].Item3))
+                    {
+                        viewcols[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                        viewcols[i].DisplayFormat.FormatString = cols[i].Item3;
+                    }
                 }
             }
 
+            // Handlers are attached on every call, so InitGui should run only once per control.
             this.gridControl1.MouseDoubleClick += GridControl_MouseDoubleClick;
-            this.labelControl1.MouseClick += LabelControl1_MouseClick;
+
+            labelControl1.MouseClick += LabelControl1_MouseClick;
         }
 
         private void LabelControl1_MouseClick(object sender, MouseEventArgs e)
         {
-            // The event args are null, so handlers must not read them.
-            OnJumpToNewClicked?.Invoke(this, null);
+            this.OnJumpToNewClicked?.Invoke(this, null);
         }
 
         private void GridControl_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // This takes the first selected row, not necessarily the row under the pointer.
-            if (gridView1.SelectedRowsCount > 0)
+            // Only the first selected row is reported. A double-click with nothing selected raises
+            // no event.
+            if (this.gridView1.SelectedRowsCount > 0)
             {
-                int rowHandle = gridView1.GetSelectedRows()[0];
-                //将行句柄转换为数据源对象
-                var rowObj = gridView1.GetRow(rowHandle);
-                //数据类型进行转换
-                if (rowObj != null)
+                var rnum = this.gridView1.GetSelectedRows()[0];
+                var row = this.gridView1.GetRow(rnum);
+                if (row != null)
                 {
-                    AppEtfInstrumentData row = (AppEtfInstrumentData)rowObj;
-                    // The handler receives the bound instance that UpdateMD later changes in
-                    // place.
-                    OnETFSelected?.Invoke(this, row); // Notify that an ETF has been selected.
+                    var meta = (AppEtfInstrumentData)row;
+                    this.OnETFSelected?.Invoke(this, meta);
                 }
             }
         }
 
+        public event EventHandler<AppEtfInstrumentData> OnETFSelected;
+        public event EventHandler OnJumpToNewClicked;
+
         /// <summary>
-        /// para must be a List&lt;AppEtfInstrumentData&gt;. Any failure is swallowed. Off the UI
-        /// thread the update is queued and the grid is not yet filled when this returns.
+        /// para must be a List&lt;AppEtfInstrumentData&gt;. A value of another type fails the cast
+        /// inside the catch, and the grid is left unchanged.
         /// </summary>
         public void InitData_ETFList(object para)
         {
-            MethodInvoker mi = new MethodInvoker(delegate ()
+            MethodInvoker mi = new MethodInvoker(() =>
             {
                 try
                 {
-                    List<AppEtfInstrumentData> list0 = (List<AppEtfInstrumentData>)para;
-                    var list = (List<AppEtfInstrumentData>)bs_etflist.DataSource;
-                    // Refilling the same instance keeps the grid bound to it.
+                    List<AppEtfInstrumentData> cachelist = (List<AppEtfInstrumentData>)para;
+                    var list = (List<AppEtfInstrumentData>)this.bs_etflist.DataSource;
                     list.Clear();
-                    list.AddRange(list0);
+                    list.AddRange(cachelist);
                     this.gridView1.RefreshData();
                 }
                 catch
-                { }
+                {
+                }
             });
+            // Marshals the fill to the UI thread. From another thread this returns before the list
+            // has been filled.
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(mi);
-                return;
             }
-            mi.Invoke();
-                   
+            else
+            {
+                mi();
+            }
         }
 
         public void UpdateMD()
         {
             try
             {
-                // Before InitGui this is null and nothing happens.
-                var list = (bs_etflist?.DataSource as List<AppEtfInstrumentData>);
+                var list = this.bs_etflist?.DataSource as List<AppEtfInstrumentData>;
                 if (list != null)
                 {
-                    // Rows are written on the calling thread. Only the refresh is marshalled to
-                    // the UI thread.
                     for (int i = 0; i < list.Count; i++)
                     {
-                        var etfData = list[i];
-                        var marketData = Jallazo.BizAdapter.Mvp.PresenterHelper.FindCacheMarket(etfData.ETFSecurityID, etfData.ExchangeStr, true);
-                        // With no cached quote, the previous values stay.
-                        if (marketData != null)
+                        var row = list[i];
+                        //读取最新行情后进行MD更新
+                        var md = PresenterHelper.FindCacheMarket(row.ETFSecurityID, row.ExchangeStr, true);
+                        if (md != null)
                         {
-                            etfData.LastPrice = marketData.LastPrice;
-                            etfData.PriceUpDownPercent = marketData.PriceUpDownPercent;
-                            // Turnover is shown in units of 10,000, so 12,345,678 shows as
-                            // 1,234.57.
-                            etfData.Turnover = marketData.Turnover / 10000d;
+                            row.LastPrice = md.LastPrice;
+                            row.PriceUpDownPercent = md.PriceUpDownPercent;
+                            // Stored in units of ten thousand for the "成交额(万)" column, e.g.
+                            // 123,450,000 shows as 12,345.00.
+                            row.Turnover = md.Turnover / 10000d;
                         }
                     }
-
-                    var db = new MethodInvoker(delegate ()
-                    {
-                        gridView1.RefreshData();
-                    });
+                    // Only the redraw is marshalled to the UI thread. The row values above are
+                    // written on the calling thread.
+                    var refresh = new MethodInvoker(() => gridView1.RefreshData());
                     if (this.InvokeRequired)
                     {
-                        this.BeginInvoke(db);
+                        this.BeginInvoke(refresh);
                     }
                     else
                     {
-                        db();
+                        refresh();
                     }
-                }                            
+                }
             }
             catch
-            { }
+            {
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -195,7 +194,7 @@ namespace Jallazo.Stock.FundPur
         private void InitializeComponent()
         {
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
-            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridView1 = new GridView();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             ((ISupportInitialize)(this.gridControl1)).BeginInit();
             ((ISupportInitialize)(this.gridView1)).BeginInit();
@@ -203,9 +202,7 @@ namespace Jallazo.Stock.FundPur
             // 
             // gridControl1
             // 
-            this.gridControl1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
-            | AnchorStyles.Left) 
-            | AnchorStyles.Right)));
+            this.gridControl1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.gridControl1.EmbeddedNavigator.Margin = new Padding(3, 2, 3, 2);
             this.gridControl1.Location = new Point(0, 33);
             this.gridControl1.MainView = this.gridView1;
@@ -219,7 +216,7 @@ namespace Jallazo.Stock.FundPur
             // gridView1
             // 
             this.gridView1.DetailHeight = 292;
-            this.gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFullFocus;
+            this.gridView1.FocusRectStyle = DrawFocusRectStyle.RowFullFocus;
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
@@ -227,7 +224,7 @@ namespace Jallazo.Stock.FundPur
             // 
             // labelControl1
             // 
-            this.labelControl1.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.labelControl1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.labelControl1.Appearance.Font = new Font("Tahoma", 9F, FontStyle.Underline);
             this.labelControl1.Appearance.ForeColor = Color.Gold;
             this.labelControl1.Appearance.Options.UseFont = true;

@@ -1,235 +1,247 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Jallazo.BizAdapter.Mvp;
 using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.Mvp;
 using Jallazo.Framework;
 using Jallazo.Framework.Layout;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using Jallazo.Common.Mvp;
-using Jallazo.Common.MetaData;
-using Jallazo.BizAdapter.Mvp;
 using Jallazo.SharedControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using System.Threading;
-using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
-using DevExpress.Utils;
-using DevExpress.Data;
+using System.Windows.Forms;
 
 namespace Jallazo.Stock.FundPur
 {
     public partial class FundHedgeView : UserControl, IFundHedgeView<FundHedgePresenter>
     {
-        /// <summary>
-        /// Full fund list. The grid shows either this list or a FindAll subset of it, and both hold
-        /// the same objects, so profit values written by the calculation thread show in either.
-        /// </summary>
-        readonly List<AppEtfInstrumentData> candETFFilesSrc = new List<AppEtfInstrumentData>();
-
         private BindingSource bsETFFiles;
         private GridColumn[] gcETFFiles;
 
         private Thread calcCandETFFileEstProfit;
         private Thread uptETFEstProfit;
-        private bool isStop = false;
-        private bool isETFEstProfitUpdated = false;
+        private bool isStop;
 
-        /// <summary>
-        /// Code prefix the grid is filtered by; empty means no filter. The UI thread writes it, and
-        /// the refresh loop reads it.
-        /// </summary>
+        private readonly List<AppEtfInstrumentData> candETFFilesSrc = new List<AppEtfInstrumentData>();
         private string uplitEtfFileName = "";
 
+        private bool isETFEstProfitUpdated = false;
         private IAppLayoutManager LayoutManager;
 
-        private TradeDataDisplayControl tradeDispCtrl = null;
-        private ETFBasketDiffView basketDiffView = null;
         public FundHedgePresenter presenter { get; set; }
+
+        // 委托详细
+        private TradeDataDisplayControl tradeDispCtrl;
+        private ETFBasketDiffView basketDiffView;
 
         public FundHedgeView(IAppLayoutManager layoutManager)
         {
             InitializeComponent();
-            this.InitGui();
 
-            this.LayoutManager = layoutManager;
+            InitGui();
+            LayoutManager = layoutManager;
 
             this.Load += new EventHandler(FundHedgeView_Load);
             this.Disposed += new EventHandler(FundHedgeView_Disposed);
             this.VisibleChanged += new EventHandler(FundHedgeView_VisibleChanged);
-            AppAccountLogouedHandler.Default.OnAccountLogouted += new EventHandler<AccountLogoutedEventArgs>(Default_OnAccountLogouted);
-            AppAccountLogouedHandler.Default.OnNodeChanged += new EventHandler<AccountNodeChangedEventArgs>(Default_OnNodeChanged);
+
+            AppAccountLogouedHandler.Default.OnAccountLogouted += Default_OnAccountLogouted;
+            AppAccountLogouedHandler.Default.OnNodeChanged += Default_OnNodeChanged;
         }
 
         /// <summary>
-        /// Only stock account events are handled; others are ignored.
+        /// A node change clears only the order overview, and only for stock accounts.
         /// </summary>
         private void Default_OnNodeChanged(object sender, AccountNodeChangedEventArgs e)
         {
-            if (e.AccountType != AppAssetType.AppAssetStock)
+            if (e.AccountType != AppAssetType.Stock)
                 return;
-            MethodInvoker mi = new MethodInvoker(() => {
+
+            MethodInvoker gui = () =>
+            {
                 if (tradeDispCtrl != null)
-                {
                     tradeDispCtrl.ClearGui();
-                }
-            });
-            XtraGridHelper.UpdateGuiByInvoker(this, mi);
+            };
+            this.UpdateGuiByInvoker(gui);
         }
 
         /// <summary>
-        /// Stock logout stops both loops and drops the presenter. The GUI is cleared on the UI
-        /// thread because this event may be raised on another thread.
+        /// Only stock-account logout matters here. isStop ends both worker loops. The presenter is
+        /// disposed before the GUI cleanup is marshalled to the UI thread.
         /// </summary>
         private void Default_OnAccountLogouted(object sender, AccountLogoutedEventArgs e)
         {
-            if (e.LogoutedAccountType == AppAssetType.AppAssetStock)
+            if (e.LogoutedAccountType == AppAssetType.Stock)
             {
-                this.isStop = true;
-                if (this.presenter != null)
+                isStop = true;
+
+                if (presenter != null)
+                    presenter.Dispose();
+                presenter = null;
+
+                MethodInvoker doClearCache = () =>
                 {
-                    this.presenter.Dispose();
-                }
-                this.presenter = null;
-                MethodInvoker mi = new MethodInvoker(() =>
-                {
-                    this.DoClearGuiCache();
-                });
-                XtraGridHelper.UpdateGuiByInvoker(this, mi);
+                    DoClearGuiCache();
+                };
+
+                this.UpdateGuiByInvoker(doClearCache);
             }
         }
 
         /// <summary>
-        /// Also closes this screen's page in the layout manager.
+        /// Also closes the layout page registered under group 普通, caption ETF套利.
         /// </summary>
-        void DoClearGuiCache()
+        private void DoClearGuiCache()
         {
             DisposeGuiDataSource();
             this.xtcETFBasket.TabPages.Clear();
-            this.LayoutManager.ClosePage("普通", "ETF套利");
+            LayoutManager.ClosePage("普通", "ETF套利");
         }
 
         /// <summary>
-        /// After a logout has set presenter to null, showing the view again builds a new presenter
-        /// and reloads orders and trades.
+        /// Load already creates the presenter, so this branch runs only after logout has cleared
+        /// it. It rebuilds the order overview tab and the presenter, then reloads orders and
+        /// trades.
         /// </summary>
         private void FundHedgeView_VisibleChanged(object sender, EventArgs e)
         {
             InitTradeDataDisplayControl();
+
             if (this.presenter == null)
             {
-                this.isStop = false;
+                tradeDispCtrl.StartUpdateGuiTimer();
+                presenter = new FundHedgePresenter(this);
+                initBasketDiff();
+
+                isStop = false;
                 if (calcCandETFFileEstProfit != null && !calcCandETFFileEstProfit.IsAlive)
                 {
-                    calcCandETFFileEstProfit = new Thread(DoCalcCandETFFileEstProfit);
+                    calcCandETFFileEstProfit = new Thread(new ThreadStart(DoCalcCandETFFileEstProfit));
                     calcCandETFFileEstProfit.Start();
                 }
                 if (uptETFEstProfit != null && !uptETFEstProfit.IsAlive)
                 {
-                    uptETFEstProfit = new Thread(doUpdateETFEstPrft);
+                    uptETFEstProfit = new Thread(new ThreadStart(this.doUpdateETFEstPrft));
                     uptETFEstProfit.Start();
                 }
-                this.tradeDispCtrl.StartUpdateGuiTimer();
-                this.presenter = new FundHedgePresenter(this);
-                initBasketDiff();
-                this.presenter.LoadFundHedgeOrdersAndTrades();
+
+                // 加载
+                presenter.LoadFundHedgeOrdersAndTrades();
             }
         }
 
         private void DisposeGuiDataSource()
         {
-            if (this.tradeDispCtrl != null)
+            if (tradeDispCtrl != null)
             {
-                this.tradeDispCtrl.StopUpdateGuiTimer();
-                this.tradeDispCtrl.ClearGui();
-                this.tradeDispCtrl = null;
+                tradeDispCtrl.StopUpdateGuiTimer();
+                tradeDispCtrl.ClearGui();
+                tradeDispCtrl = null;
             }
 
-            if (this.basketDiffView != null)
-            {
-                this.basketDiffView = null;
-            }
+            if (basketDiffView != null)
+                basketDiffView = null;
         }
 
         /// <summary>
-        /// Builds the orders and trades control only once; later calls do nothing until logout
-        /// clears it.
+        /// Builds the order overview control and its tab only while the field is null.
+        /// DisposeGuiDataSource nulls it, so the next visibility change builds them again.
         /// </summary>
-        void InitTradeDataDisplayControl()
+        private void InitTradeDataDisplayControl()
         {
-            if (this.tradeDispCtrl == null)
+            if (tradeDispCtrl == null)
             {
-                this.tradeDispCtrl = new TradeDataDisplayControl();
-                this.tradeDispCtrl.EnableTradeActionColumn = false;
-                this.tradeDispCtrl.EnablePositionActionColumn = false;
-                tradeDispCtrl.InitGui(AutoTradeType.FundHedge);
+                tradeDispCtrl = new TradeDataDisplayControl();
+                tradeDispCtrl.EnableTradeActionColumn = false;
+                tradeDispCtrl.EnablePositionActionColumn = false;
+                tradeDispCtrl.InitGui(AutoTradeType.Stock);
                 tradeDispCtrl.livingOrderDisplayControl.InitLivingOrderGrid();
-                this.tradeDispCtrl.EnableDataPage(TradeDataDisplayPageType.Cond, false);
-                this.tradeDispCtrl.EnableDataPage(TradeDataDisplayPageType.Position, false);
-                this.tradeDispCtrl.EnableDataPage(TradeDataDisplayPageType.ETF, true);
-                this.tradeDispCtrl.SetDataPageFocus(TradeDataDisplayPageType.Position);
-                this.tradeDispCtrl.SetPositionActVsb(false);
-                this.tradeDispCtrl.SetDataPageFocus(TradeDataDisplayPageType.AllOrder);
-                this.tradeDispCtrl.SetFlashBack(true);
-                this.tradeDispCtrl.livingOrderDisplayControl.SetGridCustomRowVisable(false);
-                XtraGridHelper.InitAppGridViewGUI(this.tradeDispCtrl.livingOrderDisplayControl.gridViewLivingOrder);
-                XtraGridHelper.InitAppGridViewGUI(this.tradeDispCtrl.gridViewOrder);
-                XtraGridHelper.InitAppGridViewGUI(this.tradeDispCtrl.gridViewTrade);
-                XtraGridHelper.InitAppGridViewGUI(this.tradeDispCtrl.gridViewPosition);
-                XtraGridHelper.InitAppGridViewGUI(this.tradeDispCtrl.gridViewETF);
+                tradeDispCtrl.EnableDataPage(TradeDataDisplayPageType.ETF, false);
+                tradeDispCtrl.EnableDataPage(TradeDataDisplayPageType.Position, false);
+                tradeDispCtrl.EnableDataPage(TradeDataDisplayPageType.Living, true);
+                tradeDispCtrl.SetDataPageFocus(TradeDataDisplayPageType.Position);
+                tradeDispCtrl.SetPositionActVsb(false);
+                tradeDispCtrl.SetDataPageFocus(TradeDataDisplayPageType.All);
+                tradeDispCtrl.SetFlashBack(true);
+
+                tradeDispCtrl.livingOrderDisplayControl.SetGridCustomRowVisable(false);
+
+                XtraGridHelper.InitAppGridViewGUI(tradeDispCtrl.livingOrderDisplayControl.gridViewLivingOrder);
+                XtraGridHelper.InitAppGridViewGUI(tradeDispCtrl.gridViewOrder);
+                XtraGridHelper.InitAppGridViewGUI(tradeDispCtrl.gridViewTrade);
+                XtraGridHelper.InitAppGridViewGUI(tradeDispCtrl.gridViewPosition);
+                XtraGridHelper.InitAppGridViewGUI(tradeDispCtrl.gridViewETF);
+
                 tradeDispCtrl.StartUpdateGuiTimer();
-                // The orders tab has no close button, so the close handler never removes it.
-                XtraTabPage tabPage = new XtraTabPage();
-                tabPage.Text = "委托总表";
-                tabPage.Controls.Add(this.tradeDispCtrl);
-                tabPage.ShowCloseButton = DefaultBoolean.False;
-                this.tradeDispCtrl.Dock = DockStyle.Fill;
-                this.xtcETFBasket.TabPages.Add(tabPage);
+
+                var tab = new XtraTabPage();
+                tab.Text = "委托总表";
+                tab.Controls.Add(tradeDispCtrl);
+                tab.ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
+                tradeDispCtrl.Dock = DockStyle.Fill;
+                this.xtcETFBasket.TabPages.Add(tab);
             }
         }
 
-        void FundHedgeView_Disposed(object sender, EventArgs e)
+        private void FundHedgeView_Disposed(object sender, EventArgs e)
         {
-            this.isStop = true;
+            isStop = true;
             AppAccountLogouedHandler.Default.OnAccountLogouted -= Default_OnAccountLogouted;
             AppAccountLogouedHandler.Default.OnNodeChanged -= Default_OnNodeChanged;
-            presenter = null;
+            if (this.presenter != null)
+                this.presenter.Dispose();
+            this.presenter = null;
         }
 
-        void FundHedgeView_Load(object sender, EventArgs e)
+        /// <summary>
+        /// The worker threads are first started here and restarted after logout only by
+        /// VisibleChanged. Both read presenter and candETFFilesSrc, so
+        /// these are set up first.
+        /// </summary>
+        private void FundHedgeView_Load(object sender, EventArgs e)
         {
             presenter = new FundHedgePresenter(this);
             initBasketDiff();
-            this.loadFeeCfg();
-            // Funds are loaded once; the threads started below keep working on these objects.
-            candETFFilesSrc.AddRange(this.presenter.GetCandETFFiles());
-            bsETFFiles.DataSource = candETFFilesSrc;
 
-            calcCandETFFileEstProfit = new Thread(DoCalcCandETFFileEstProfit);
+            this.loadFeeCfg();
+            this.candETFFilesSrc.AddRange(this.presenter.GetCandETFFiles());
+            this.bsETFFiles.DataSource = this.candETFFilesSrc;
+
+            calcCandETFFileEstProfit = new Thread(new ThreadStart(DoCalcCandETFFileEstProfit));
             calcCandETFFileEstProfit.Start();
 
-            uptETFEstProfit = new Thread(doUpdateETFEstPrft);
+            uptETFEstProfit = new Thread(new ThreadStart(this.doUpdateETFEstPrft));
             uptETFEstProfit.Start();
         }
 
-        void loadFeeCfg()
+        private void loadFeeCfg()
         {
         }
 
         private void CalcCandETFFileEstProfit_Tick(object sender, EventArgs e)
         {
-            this.DoCalcCandETFFileEstProfit();
+            DoCalcCandETFFileEstProfit();
         }
 
         private void InitGui()
         {
             this.BackColor = AppConstantString.AppGridBackColor;
-            this.InitETFFileAreaGui();
+
+            // ETF篮子区
+            InitETFFileAreaGui();
+
+            // ETF篮子区
             this.xtcETFBasket.BackColor = AppConstantString.AppGridBackColor;
-            xtcETFBasket.CloseButtonClick += XtcETFBasket_CloseButtonClick;
+            this.xtcETFBasket.CloseButtonClick += new EventHandler(XtcETFBasket_CloseButtonClick);
 
             this.btFeeSet.Appearance.BackColor = AppConstantString.AppSkToolButtonBackColor;
-            this.btFeeSet.MouseClick += BtFeeSet_MouseClick;
+            this.btFeeSet.MouseClick += new MouseEventHandler(BtFeeSet_MouseClick);
         }
 
         private void BtFeeSet_MouseClick(object sender, MouseEventArgs e)
@@ -244,14 +256,16 @@ namespace Jallazo.Stock.FundPur
 
         private void InitETFFileAreaGui()
         {
-            this.teETFFileSearch.BackColor = AppConstantString.AppGridBackColor;
-            this.teETFFileSearch.KeyUp += new KeyEventHandler(TeETFFileSearch_KeyUp);
+            teETFFileSearch.BackColor = AppConstantString.AppGridBackColor;
+            this.teETFFileSearch.KeyUp += TeETFFileSearch_KeyUp;
 
             this.bsETFFiles = new BindingSource();
-            // Binding to the type first gives the grid a schema before any data is loaded.
             this.bsETFFiles.DataSource = typeof(AppEtfInstrumentData);
-            this.gridCandETFFiles.DataSource = this.bsETFFiles;
-            var gridColumnInfo = new[]
+            this.gridCandETFFiles.DataSource = bsETFFiles;
+
+            // Item3 is a numeric display format. An empty string leaves the column unformatted,
+            // which is the case for all four columns.
+            Tuple<string, string, string>[] cols = new Tuple<string, string, string>[]
             {
                 Tuple.Create("ETFSecurityID", "代码", ""),
                 Tuple.Create("ETFSecurityName", "名称", ""),
@@ -259,182 +273,187 @@ namespace Jallazo.Stock.FundPur
                 Tuple.Create("ZheJiaLiRunTx", "E折价利润", ""),
             };
             this.gridViewCandETFFiles.Columns.Clear();
-            this.gcETFFiles = new GridColumn[gridColumnInfo.Length];
-            for (int index = 0; index < gridColumnInfo.Length; index++)
+
+            this.gcETFFiles = new GridColumn[cols.Length];
+            for (int i = 0; i < cols.Length; i++)
             {
-                gcETFFiles[index] = new GridColumn();
-                this.gridViewCandETFFiles.Columns.Add(gcETFFiles[index]);
-                gcETFFiles[index].Visible = true;
-                gcETFFiles[index].OptionsColumn.AllowEdit = false;
-                gcETFFiles[index].FieldName = gridColumnInfo[index].Item1;
-                gcETFFiles[index].Caption = gridColumnInfo[index].Item2;
-                // An empty format string leaves the column unformatted.
-                if (!string.IsNullOrEmpty(gridColumnInfo[index].Item3))
+                gcETFFiles[i] = new GridColumn();
+                this.gridViewCandETFFiles.Columns.Add(gcETFFiles[i]);
+                gcETFFiles[i].Visible = true;
+                gcETFFiles[i].OptionsColumn.AllowEdit = false;
+                gcETFFiles[i].FieldName = cols[i].Item1;
+                gcETFFiles[i].Caption = cols[i].Item2;
+
+                if (!string.IsNullOrEmpty(cols[i].Item3))
                 {
-                    gcETFFiles[index].DisplayFormat.FormatType = FormatType.Numeric;
-                    gcETFFiles[index].DisplayFormat.FormatString = gridColumnInfo[index].Item3;
+                    gcETFFiles[i].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                    gcETFFiles[i].DisplayFormat.FormatString = cols[i].Item3;
                 }
-                gcETFFiles[index].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-                gcETFFiles[index].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+                gcETFFiles[i].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+                gcETFFiles[i].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             }
-
             this.gridViewCandETFFiles.FocusRectStyle = DrawFocusRectStyle.RowFullFocus;
-            this.gridCandETFFiles.MouseDoubleClick += GridCandETFFiles_MouseDoubleClick;
-
+            this.gridCandETFFiles.MouseDoubleClick += new MouseEventHandler(GridCandETFFiles_MouseDoubleClick);
             XtraGridHelper.InitAppGridViewGUI(gridViewCandETFFiles);
         }
 
-        void XtcETFBasket_CloseButtonClick(object sender, EventArgs e)
+        /// <summary>
+        /// The page is removed before it is disposed; disposing it also disposes the view it hosts.
+        /// </summary>
+        private void XtcETFBasket_CloseButtonClick(object sender, EventArgs e)
         {
-            XtraTabPage tabPage = this.xtcETFBasket.SelectedTabPage;
-            this.xtcETFBasket.TabPages.Remove(tabPage);
-            tabPage.Dispose();
-            tabPage = null;
+            XtraTabPage current = this.xtcETFBasket.SelectedTabPage;
+            this.xtcETFBasket.TabPages.Remove(current);
+            current.Dispose();
+            current = null;
         }
 
         private void GridCandETFFiles_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            AppEtfInstrumentData rowData = this.GetSelectedRowData();
-            if (rowData == null)
+            AppEtfInstrumentData r = GetSelectedRowData();
+            if (r == null)
             {
                 MessageBox.Show("发生错误.");
                 return;
             }
-            this.SelectedETFBasketPage(rowData.ETFDispName);
+
+            SelectedETFBasketPage(r.ETFDispName);
         }
 
         /// <summary>
-        /// Reuses an open tab with the same display name, so each fund has at most one tab.
+        /// At most one tab per display name. When a tab with that caption exists, it is reused and
+        /// the new view is not added.
         /// </summary>
-        void AddETFBasketPage(FundHedgeActionView view)
+        private void AddETFBasketPage(FundHedgeActionView view)
         {
-            XtraTabPage tabPage = this.containsPage(view.TgtETFFile.ETFDispName);
-            if (tabPage == null)
+            XtraTabPage tab = containsPage(view.TgtETFFile.ETFDispName);
+            if (tab == null)
             {
-                tabPage = new XtraTabPage();
-                tabPage.Text = view.TgtETFFile.ETFDispName;
-                tabPage.Controls.Add(view);
+                tab = new XtraTabPage();
+                tab.Text = view.TgtETFFile.ETFDispName;
+                tab.Controls.Add(view);
                 view.Dock = DockStyle.Fill;
-                this.xtcETFBasket.TabPages.Add(tabPage);
+                this.xtcETFBasket.TabPages.Add(tab);
             }
-            this.xtcETFBasket.SelectedTabPage = tabPage;
+            this.xtcETFBasket.SelectedTabPage = tab;
         }
 
-        XtraTabPage containsPage(string caption)
+        private XtraTabPage containsPage(string caption)
         {
-            foreach (XtraTabPage item in xtcETFBasket.TabPages)
+            foreach (XtraTabPage page in this.xtcETFBasket.TabPages)
             {
-                if (item.Text == caption)
-                {
-                    return item;
-                }
+                if (page.Text == caption)
+                    return page;
             }
             return null;
         }
 
         /// <summary>
-        /// Returns the data object of the first selected row, or null when nothing valid is
-        /// selected or the lookup throws.
+        /// Returns null when nothing is selected or on any exception. The cast works only while the
+        /// binding source holds a List, which both candETFFilesSrc and FindAll results are. The
+        /// data source row index maps the grid handle back into that list.
         /// </summary>
-        AppEtfInstrumentData GetSelectedRowData()
+        private AppEtfInstrumentData GetSelectedRowData()
         {
-            AppEtfInstrumentData rowData = null;
+            AppEtfInstrumentData ret = null;
             try
             {
-                if (this.gridViewCandETFFiles.SelectedRowsCount > 0)
+                if (gridViewCandETFFiles.SelectedRowsCount > 0)
                 {
-                    int rowHandle = this.gridViewCandETFFiles.GetSelectedRows()[0];
-                    if (rowHandle >= 0)
+                    var rows = gridViewCandETFFiles.GetSelectedRows();
+                    if (rows[0] >= 0)
                     {
-                        int rowDataIndex = this.gridViewCandETFFiles.GetDataSourceRowIndex(rowHandle);
-                        if (rowDataIndex >= 0)
-                        {
-                            // Indexes the bound list by data source row, so DataSource must stay a
-                            // List<AppEtfInstrumentData>, as both the full list and the FindAll
-                            // result are.
-                            rowData = ((this.bsETFFiles.DataSource as List<AppEtfInstrumentData>))[rowDataIndex];
-                        }
+                       int index = gridViewCandETFFiles.GetDataSourceRowIndex(rows[0]);
+                        if (index >= 0)
+                            ret = (bsETFFiles.DataSource as List<AppEtfInstrumentData>)[index];
                     }
                 }
             }
-            catch
-            { }
-            return rowData;
+            catch { }
+            return ret;
         }
 
+        /// <summary>
+        /// Enter looks for an exact match on the code column, then on the name column. It selects
+        /// the first hit and switches to the tab captioned with that fund's display name. Any other
+        /// key filters the grid by code prefix only; names are not filtered.
+        /// </summary>
         private void TeETFFileSearch_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (string.IsNullOrEmpty(this.teETFFileSearch.Text))
+                // Empty text on Enter only clears the stored prefix; the current binding is left
+                // as it is.
+                if (string.IsNullOrEmpty(teETFFileSearch.Text))
                 {
                     this.uplitEtfFileName = "";
                     return;
                 }
 
-                var locateFields = new[] { "ETFSecurityID", "ETFSecurityName" };
-                var srchVlaue = this.teETFFileSearch.Text;
-                var matched = false;
-                int rowCount, focusIndex;
-                for (int i = 0; i < locateFields.Length; i++)
+                string[] cols = new string[] { "ETFSecurityID", "ETFSecurityName" };
+                string txt = this.teETFFileSearch.Text;
+                bool r = false;
+                for (int i = 0; i < cols.Length; i++)
                 {
-                    // Code is tried before name. int.MinValue is the grid's result when no row
-                    // matches.
-                    rowCount = this.gridViewCandETFFiles.LocateByValue(locateFields[i], srchVlaue);
-                    if (rowCount != int.MinValue)
+                    int index = this.gridViewCandETFFiles.LocateByValue(cols[i], txt);
+                    if (index != GridControl.InvalidRowHandle)
                     {
-                        this.gridViewCandETFFiles.UnselectRow((focusIndex = this.gridViewCandETFFiles.FocusedRowHandle));
-                        this.gridViewCandETFFiles.FocusedRowHandle = rowCount;
-                        this.gridViewCandETFFiles.SelectRow(rowCount);
-                        matched = true;
+                        int preHandle = this.gridViewCandETFFiles.FocusedRowHandle;
+                        this.gridViewCandETFFiles.UnselectRow(preHandle);
+                        this.gridViewCandETFFiles.FocusedRowHandle = index;
+                        this.gridViewCandETFFiles.SelectRow(index);
+                        r = true;
                         break;
                     }
                 }
-                if (!matched)
+
+                if (!r)
                 {
                     this.uplitEtfFileName = "";
                     return;
                 }
-                AppEtfInstrumentData rowData = this.GetSelectedRowData();
-                if (rowData == null)
+
+                AppEtfInstrumentData data = GetSelectedRowData();
+                if (data == null)
                 {
                     MessageBox.Show("发生错误.");
                     return;
                 }
-                // Brings a fund's tab to the front only if a tab with its display name is already
-                // open; no tab is created here.
-                this.SelectedETFBasketPage(rowData.ETFDispName);
+
+                SelectedETFBasketPage(data.ETFDispName);
+                return;
+            }
+
+            if (string.IsNullOrEmpty(this.teETFFileSearch.Text))
+                this.uplitEtfFileName = "";
+            else
+                this.uplitEtfFileName = this.teETFFileSearch.Text;
+
+            if (string.IsNullOrEmpty(this.uplitEtfFileName))
+            {
+                this.bsETFFiles.DataSource = this.candETFFilesSrc;
+                this.bsETFFiles.ResetBindings(false);
             }
             else
             {
-                if (string.IsNullOrEmpty(this.teETFFileSearch.Text))
-                {
-                    this.uplitEtfFileName = "";
-                }
-                else
-                {
-                    this.uplitEtfFileName = this.teETFFileSearch.Text;
-                }
-                if (string.IsNullOrEmpty(this.uplitEtfFileName))
-                {
-                    bsETFFiles.DataSource = candETFFilesSrc;
-                    bsETFFiles.ResetBindings(false);
-                    return;
-                }
-                // While typing, only the security code is matched, as a prefix. Enter also
-                // searches by name.
-                bsETFFiles.DataSource = candETFFilesSrc.FindAll(x => x.ETFSecurityID.StartsWith(this.uplitEtfFileName));
-                bsETFFiles.ResetBindings(false);
+                // FindAll returns a new list holding the same fund objects, so the worker's
+                // updates still show in the filtered view.
+                this.bsETFFiles.DataSource = candETFFilesSrc.FindAll(x => x.ETFSecurityID.StartsWith(this.uplitEtfFileName));
+                this.bsETFFiles.ResetBindings(false);
             }
         }
 
-        bool SelectedETFBasketPage(string dispName)
+        /// <summary>
+        /// Selects the tab and returns true only when a tab caption equals dispName; otherwise
+        /// nothing changes.
+        /// </summary>
+        private bool SelectedETFBasketPage(string dispName)
         {
-            foreach (XtraTabPage item in this.xtcETFBasket.TabPages)
+            foreach (XtraTabPage page in this.xtcETFBasket.TabPages)
             {
-                if (item.Text == dispName)
+                if (page.Text == dispName)
                 {
-                    this.xtcETFBasket.SelectedTabPage = item;
+                    this.xtcETFBasket.SelectedTabPage = page;
                     return true;
                 }
             }
@@ -443,69 +462,73 @@ namespace Jallazo.Stock.FundPur
 
         public void UpdatePositions(List<AppCommonPositionData> data)
         {
-            this.tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.Position);
+            tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.Position);
         }
 
         public void UpdateStockOrder(AppToraOrderData data)
         {
-            this.tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.SingleOrder);
+            tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.StockOrder);
         }
 
         public void UpdateStockOrders(List<AppToraOrderData> data)
         {
-            this.tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.Order);
+            tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.AllOrder);
         }
 
+        /// <summary>
+        /// A fill is ignored unless its OrderSysId matches an order in the overview's list.
+        /// </summary>
         public void UpdateStockTrade(AppCommonFillData data)
         {
-            if (this.tradeDispCtrl != null)
+            if (tradeDispCtrl != null)
             {
-                // Only fills whose order is already in the order list are shown.
-                if (this.tradeDispCtrl.AllOrders.FindIndex(x => x.OrderSysID == data.OrderSysId) >= 0)
-                {
-                    this.tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.AllTrade);
-                }
+                int index = tradeDispCtrl.AllOrders.FindIndex(x => x.OrderSysID == data.OrderSysId);
+                if (index >= 0)
+                    tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.StockTrade);
             }
         }
 
         public void UpdateStockTrades(List<AppCommonFillData> data)
         {
-            this.tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.ETFConstituentStocks);
+            tradeDispCtrl.UpdateDataSource(data, TradeDataDisplayPageType.AllTrade);
         }
 
         /// <summary>
-        /// Background loop that rebinds the fund grid after each calculation pass. It reapplies the
-        /// current code filter and restores the selected row and scroll position, so the periodic
-        /// update does not move the view.
+        /// Polls every second. When a pass has finished, it rebinds the grid on the UI thread
+        /// through Invoke, which blocks until the delegate has run, and then clears the flag.
         /// </summary>
-        void doUpdateETFEstPrft()
+        private void doUpdateETFEstPrft()
         {
-            while (!this.isStop)
+            while (!isStop)
             {
-                if (this.isETFEstProfitUpdated)
+                if (isETFEstProfitUpdated)
                 {
-                    MethodInvoker mi = new MethodInvoker(() => {
-                        var rowIndex = this.gridViewCandETFFiles.FocusedRowHandle;
-                        int gridViewTopRowIndex = gridViewCandETFFiles.TopRowIndex;
-                        if (string.IsNullOrEmpty(uplitEtfFileName))
+                    MethodInvoker updateGui = () =>
                         {
-                            bsETFFiles.DataSource = candETFFilesSrc;
-                            bsETFFiles.ResetBindings(false);
-                        }
-                        else
-                        {
-                            bsETFFiles.DataSource = candETFFilesSrc.FindAll(x => x.ETFSecurityID.StartsWith(uplitEtfFileName));
-                            bsETFFiles.ResetBindings(false);
-                        }
-                        this.gridViewCandETFFiles.SelectRow(rowIndex);
-                        gridViewCandETFFiles.TopRowIndex = gridViewTopRowIndex;
-                    });
-                    // Invoke blocks until the grid has been rebound, so the flag is cleared only
-                    // after the refresh has run.
+                            // The focused handle and scroll position are saved before rebinding
+                            // and restored after. Handles are positions in the rebound list, so
+                            // after a filter change the same handle may mark a different fund.
+                            int pre = this.gridViewCandETFFiles.FocusedRowHandle;
+                            int preTop = this.gridViewCandETFFiles.TopRowIndex;
+                            // The current search prefix is reapplied so the periodic refresh keeps
+                            // the filtered view.
+                            if(string.IsNullOrEmpty(uplitEtfFileName))
+                            {
+                                this.bsETFFiles.DataSource = this.candETFFilesSrc;
+                                this.bsETFFiles.ResetBindings(false);
+                            }
+                            else
+                            {
+                                this.bsETFFiles.DataSource = candETFFilesSrc.FindAll(x => x.ETFSecurityID.StartsWith(this.uplitEtfFileName));
+                                this.bsETFFiles.ResetBindings(false);
+                            }
+                            this.gridViewCandETFFiles.SelectRow(pre);
+                            this.gridViewCandETFFiles.TopRowIndex = preTop;
+                        };
                     try
                     {
-                        this.gridCandETFFiles.Invoke(mi);
-                        this.isETFEstProfitUpdated = false;
+                        this.gridCandETFFiles.Invoke(updateGui);
+                        isETFEstProfitUpdated = false;
                     }
                     catch (ObjectDisposedException)
                     {
@@ -519,181 +542,206 @@ namespace Jallazo.Stock.FundPur
         }
 
         /// <summary>
-        /// Background loop that recalculates the profit fields on the shared fund objects about
-        /// every 15 seconds. It idles in 1-second steps while there is no presenter.
+        /// Worker loop on its own thread. Each pass recomputes the estimated premium and discount
+        /// profit of every fund in candETFFilesSrc, raises isETFEstProfitUpdated and sleeps 15 s.
+        /// It runs until isStop is set by logout or disposal.
         /// </summary>
-        void DoCalcCandETFFileEstProfit()
+        private void DoCalcCandETFFileEstProfit()
         {
-            while (!this.isStop)
+            while (!isStop)
             {
-                if (this.presenter == null)
+                // After logout the presenter is null, so the loop idles in 1 s steps until isStop
+                // is seen.
+                if (presenter == null)
                 {
-                    Thread.Sleep(1000); ;
+                    Thread.Sleep(1000);
                     continue;
                 }
-                // Member quotes are read once per pass, keyed by security ID and member exchange.
-                // The first member seen for a key fixes its quote, and members with no cached
-                // market have no entry.
-                var netPrices = new Dictionary<string, Tuple<double, double>>();
+
+                // Member top-of-book prices are gathered once per pass, keyed
+                // "SecurityID.MemberExchangeID", as (AskPrice1, BidPrice1). The first cached quote
+                // for a key wins. Members with no cached market data get no entry and later add
+                // nothing to the basket value.
+                Dictionary<string, Tuple<double,double>> netPrices = new Dictionary<string, Tuple<double, double>>();
                 PresenterHelper.GetAllEtfMembers().ForEach(x =>
                 {
-                    var key = x.SecurityID + "." + x.MemberExchangeID;
+                    string key = x.SecurityID + "." + x.MemberExchangeID;
                     if (!netPrices.ContainsKey(key))
                     {
-                        var memberMarket = PresenterHelper.FindCacheMarket(x.SecurityID, x.MemberExchangeID, true);
-                        if (memberMarket != null)
+                        AppMarketData md = PresenterHelper.FindCacheMarket(x.SecurityID, x.MemberExchangeID, true);
+                        if (md != null)
                         {
-                            netPrices[key] = Tuple.Create(memberMarket.AskPrice1, memberMarket.BidPrice1);
+                            netPrices[key] = Tuple.Create(md.AskPrice1, md.BidPrice1);
                         }
                     }
                 });
-                foreach (var folder in this.candETFFilesSrc)
+
+                foreach (AppEtfInstrumentData i in this.candETFFilesSrc)
                 {
-                    if (!folder.CalcEstHedgeProfit)
+                    // double.MinValue marks a fund with no estimate. Both profits are set so that
+                    // values from a previous pass never remain.
+                    if (!i.CalcEstHedgeProfit)
                     {
-                        // double.MinValue marks a fund whose profit is not estimated.
-                        folder.ZheJiaLiRun = double.MinValue;
-                        folder.YiJiaLiRun = double.MinValue;
+                        i.ZheJiaLiRun = double.MinValue;
+                        i.YiJiaLiRun = double.MinValue;
                         continue;
                     }
 
-                    var ask1EtfValue = 0D;
-                    var bid1EtfValue = 0D;
-                    var ask1FundValue = 0D;
-                    var bid1FundValue = 0D;
-                    var buySellFee = 0D;
-                    var buyBuyFundFee = 0D;
-                    var sellBuyFee = 0D;
-                    var sellSellFundFee = 0D;
-                    var buyFundFee = 0D;
-                    var sellFundFee = 0D;
+                    // 预估折溢价计算
+                    double curETFAskCashValue = 0, curETFBidCashValue = 0;
+                    // All accumulators start at zero for each fund. A fund with no basket or no
+                    // ETF quote still gets profits, built from whatever terms were found.
+                    double curETFAskReplaceValue = 0, curETFBidReplaceValue = 0;
 
+                    // 申赎费用
+                    double curEtfCreateFees = 0, curEtfRedemptionFees = 0;
+                    double shEtfTradeCostArg9 = 0, szEtfTradeCostArg9 = 0;
+                    double shEtfRecallCostArg9 = 0, szEtfRecallCostArg9 = 0;
 
-                    var folderBasket = PresenterHelper.GetTargetEtfBasket(folder);
-                    if (folderBasket != null && folderBasket.Length != 0)
+                    var members = PresenterHelper.GetTargetEtfBasket(i);
+                    if (members != null
+                        && members.Length > 0)
                     {
-                        // A basket whose only member is 159900 gets no estimate, like funds with
-                        // CalcEstHedgeProfit off.
-                        if (folderBasket.Length == 1 && folderBasket[0].SecurityID == "159900")
+                        // A basket whose only member is 159900 gets the no-estimate marker, the
+                        // same as a fund with CalcEstHedgeProfit off.
+                        if(members.Length == 1 && members[0].SecurityID == "159900")
                         {
-                            folder.ZheJiaLiRun = double.MinValue;
-                            folder.YiJiaLiRun = double.MinValue;
+                            i.ZheJiaLiRun = double.MinValue;
+                            i.YiJiaLiRun = double.MinValue;
                             continue;
                         }
 
-                        for (var i = 0; i < folderBasket.Length; i++)
+                        for (int ii = 0; ii < members.Length; ii++)
                         {
-                            var basketMember = folderBasket[i];
-                            // Members under forbidden or compulsory cash replacement add their
-                            // fixed creation and redemption amounts instead of a market value, and
-                            // no trading fees are charged on them.
-                            if (basketMember.ETFCurrenceReplaceStatus == (char)CashReplaceStatus.Forbidden
-                                || basketMember.ETFCurrenceReplaceStatus == (char)CashReplaceStatus.Compulsory)
-                            {
-                                // A 159900 member on SZ in this group adds nothing to either side.
-                                if(!(basketMember.SecurityID == "159900" && basketMember.ExchangeID == (char)EtfExchangeType.SZ))
-                                {
-                                    ask1EtfValue += basketMember.CreationReplaceAmount;
-                                    bid1EtfValue += basketMember.RedemptionReplaceAmount;
-                                } 
-                                continue;
-                            }
-                            Tuple<double, double> memberNetPrice;
-                            // A member with no cached quote adds neither value nor fees to this
-                            // pass.
-                            if (!netPrices.TryGetValue(basketMember.SecurityID + "." + basketMember.MemberExchangeID, out memberNetPrice))
-                            {
-                                continue;
-                            };
-                            double askValue = basketMember.Volume * memberNetPrice.Item1;
-                            double bidValue = basketMember.Volume * memberNetPrice.Item2;
-                            // A member on a different exchange from the fund is charged rate 13 on
-                            // both sides; a member on the fund's own exchange is charged rate 1
-                            // when bought and rate 2 when sold. Rates 3+7 (buy) and 4+8 (sell)
-                            // apply in both cases. Example: askValue 10,000 at a rate of 0.0003
-                            // adds 3.
-                            if (basketMember.ExchangeID == (char)EtfExchangeType.SH)
-                            {
-                                if (folder.ExchangeID == (char)EtfExchangeType.SZ)
-                                {
-                                    buyBuyFundFee += askValue * FundHedgeFeeData.Instance.SHFee13;
-                                    sellSellFundFee += bidValue * FundHedgeFeeData.Instance.SHFee13;
-                                }
-                                else
-                                {
-                                    buyBuyFundFee += askValue * FundHedgeFeeData.Instance.SHFee1;
-                                    sellSellFundFee += bidValue * FundHedgeFeeData.Instance.SHFee2;
-                                }
-                                buyBuyFundFee += askValue * (FundHedgeFeeData.Instance.SHFee3 + FundHedgeFeeData.Instance.SHFee7);
-                                sellSellFundFee += bidValue * (FundHedgeFeeData.Instance.SHFee4 + FundHedgeFeeData.Instance.SHFee8);
+                            var m = members[ii];
 
-                            }
-                            else if(basketMember.ExchangeID == (char)EtfExchangeType.SZ)
+                            // Members flagged '2' or '4' are valued at their fixed creation and
+                            // redemption replace amounts, not at market. Member 159900 on exchange
+                            // '2' is left out of both sums.
+                            if (m.ETFCurrenceReplaceStatus == '2' || m.ETFCurrenceReplaceStatus == '4')  // 退款标志
                             {
-                                if (folder.ExchangeID == (char)EtfExchangeType.SH)
+                                // 如果成分股里面有银华货币，申购时候算折价
+                                if (m.SecurityID == "159900" && m.ExchangeID == '2')
                                 {
-                                    buyBuyFundFee += askValue * FundHedgeFeeData.Instance.SZFee13;
-                                    sellSellFundFee += bidValue * FundHedgeFeeData.Instance.SZFee13;
+                                    // 不添加
                                 }
                                 else
                                 {
-                                    buyBuyFundFee += askValue * FundHedgeFeeData.Instance.SZFee1;
-                                    sellSellFundFee += bidValue * FundHedgeFeeData.Instance.SZFee2;
+                                    curETFAskReplaceValue += m.CreationReplaceAmount;
+                                    curETFBidReplaceValue += m.RedemptionReplaceAmount;
                                 }
-                                buyBuyFundFee += askValue * (FundHedgeFeeData.Instance.SZFee3 + FundHedgeFeeData.Instance.SZFee7);
-                                sellSellFundFee += bidValue * (FundHedgeFeeData.Instance.SZFee4 + FundHedgeFeeData.Instance.SZFee8);
                             }
-                            ask1EtfValue += askValue;
-                            bid1EtfValue += bidValue;
+                            else
+                            {
+                                Tuple<double, double> cache;
+                                // Members are priced from this pass's snapshot: the creation side
+                                // uses the ask, the redemption side the bid. For example, Volume
+                                // 200 at ask 10.50 and bid 10.48 gives vAskPrice1 2100 and
+                                // vBidPrice1 2096.
+                                if (netPrices.TryGetValue(m.SecurityID + "." + m.MemberExchangeID, out cache))
+                                {
+                                    double vAskPrice1 = m.Volume * cache.Item1;    // ETF替代成分证券申购单位数，即成分证券申购量乘以申购时该证券卖1价格，
+                                    double vBidPrice1 = m.Volume * cache.Item2;    // ETF替代成分证券赎回单位数，即成分证券赎回量乘以赎回时该证券买1价格
+
+                                    // ETF成分证券交易费用
+                                    if (m.ExchangeID == '1')    // 上海股票
+                                    {
+                                        // When member and ETF sit on different exchanges, the
+                                        // single rate SHFee13 applies to both sides. Otherwise
+                                        // SHFee1 and SHFee2 apply to creation and redemption
+                                        // separately. SHFee3+SHFee7 and SHFee4+SHFee8 are added in
+                                        // every case. The Shenzhen branch below mirrors this with
+                                        // the SZ rates.
+                                        if (i.ExchangeID == '2')    //深圳ETF
+                                        {
+                                            shEtfTradeCostArg9 += vAskPrice1 * FundHedgeFeeData.Instance.SHFee13;
+                                            shEtfRecallCostArg9 += vBidPrice1 * FundHedgeFeeData.Instance.SHFee13;
+                                        }
+                                        else
+                                        {
+                                            shEtfTradeCostArg9 += vAskPrice1 * FundHedgeFeeData.Instance.SHFee1;
+                                            shEtfRecallCostArg9 += vBidPrice1 * FundHedgeFeeData.Instance.SHFee2;
+                                        }
+
+                                        shEtfTradeCostArg9 += vAskPrice1 * (FundHedgeFeeData.Instance.SHFee3 + FundHedgeFeeData.Instance.SHFee7);
+                                        shEtfRecallCostArg9 += vBidPrice1 * (FundHedgeFeeData.Instance.SHFee4 + FundHedgeFeeData.Instance.SHFee8);          // 税务和佣金
+                                    }
+                                    else if (m.ExchangeID == '2')    // 深圳股票
+                                    {
+                                        if (i.ExchangeID == '1') //上海ETF
+                                        {
+                                            szEtfTradeCostArg9 += vAskPrice1 * FundHedgeFeeData.Instance.SZFee13;
+                                            szEtfRecallCostArg9 += vBidPrice1 * FundHedgeFeeData.Instance.SZFee13;
+                                        }
+                                        else
+                                        {
+                                            szEtfTradeCostArg9 += vAskPrice1 * FundHedgeFeeData.Instance.SZFee1;
+                                            szEtfRecallCostArg9 += vBidPrice1 * FundHedgeFeeData.Instance.SZFee2;
+                                        }
+
+                                        szEtfTradeCostArg9 += vAskPrice1 * (FundHedgeFeeData.Instance.SZFee3 + FundHedgeFeeData.Instance.SZFee7);
+                                        szEtfRecallCostArg9 += vBidPrice1 * (FundHedgeFeeData.Instance.SZFee4 + FundHedgeFeeData.Instance.SZFee8);          // 税务和佣金
+                                    }
+
+                                    curETFAskReplaceValue += vAskPrice1;                            // 申购替代金额
+                                    curETFBidReplaceValue += vBidPrice1;                            // 赎回替代金额
+                                }
+                            }
                         }
                     }
 
-                    // If no quote for the fund itself is cached, the fund values and fund fees
-                    // stay 0, so both figures are computed from the basket side alone.
-                    var target = PresenterHelper.FindCacheMarket(folder.ETFSecurityID, folder.ExchangeStr, true);
-                    if (target != null)
+                    // Without an ETF quote, the cash values and basket fees stay zero for this
+                    // pass.
+                    AppMarketData md = PresenterHelper.FindCacheMarket(i.ETFSecurityID, i.ExchangeStr, true);
+                    if (md != null)
                     {
-                        // The discount side buys the fund, so it is charged on the ask value; the
-                        // premium side sells it, so it is charged on the bid value.
-                        var calcBuyValue = folder.CreationRedemptionUnit * target.AskPrice1;
-                        var calcSellValue = folder.CreationRedemptionUnit * target.BidPrice1;
-                        var calcBuydMidValue = folder.CreationRedemptionUnit * target.LastPrice;
-                        if (folder.ExchangeID == (char)EtfExchangeType.SH)
+                        // Cash values are one creation unit at the ETF's top of book. The last
+                        // price drives only the Fee11 and Fee12 terms.
+                        double curETFAskCashComp = i.CreationRedemptionUnit * md.AskPrice1;               // 将一篮子股票按照最新的价格换算后， 一个组合的卖1现金价值
+                        double curETFBidCashComp = i.CreationRedemptionUnit * md.BidPrice1;               // 将一篮子股票按照最新的价格换算后， 一个组合的买1现金价值
+                        double curETFLastCashComp = i.CreationRedemptionUnit * md.LastPrice;
+
+                        // ETF篮子费用
+                        if (i.ExchangeID == '1')    // ETF在上海
                         {
-                            sellBuyFee += calcBuyValue * FundHedgeFeeData.Instance.SHFee5;
-                            buySellFee += calcSellValue * FundHedgeFeeData.Instance.SHFee6;
-                            // Rates 9 and 10 are charged per 1,000 fund units and rates 11 and 12
-                            // on the value at the last price. Example: 1,000,000 units gives 1,000
-                            // times rate 9.
-                            buyFundFee = folder.CreationRedemptionUnit / 1000 * FundHedgeFeeData.Instance.SHFee9 + calcBuydMidValue * FundHedgeFeeData.Instance.SHFee11;
-                            sellFundFee = folder.CreationRedemptionUnit / 1000 * FundHedgeFeeData.Instance.SHFee10 + calcBuydMidValue * FundHedgeFeeData.Instance.SHFee12;
+                            curEtfCreateFees = curETFAskCashComp * FundHedgeFeeData.Instance.SHFee5; // 一个组合的卖1现金价值数量 * 系数
+                            curEtfRedemptionFees = curETFBidCashComp * FundHedgeFeeData.Instance.SHFee6; // 一个组合的买1现金价值数量 * 系数
+
+                            // Fixed part per thousand units plus a share of the last-price value.
+                            // For example, a unit of 1,000,000 with SHFee9 0.5 adds 500 before the
+                            // SHFee11 term. These fees go into the same bucket as the member fees,
+                            // picked by the ETF's exchange.
+                            shEtfTradeCostArg9 += (i.CreationRedemptionUnit / 1000) * FundHedgeFeeData.Instance.SHFee9 + curETFLastCashComp * FundHedgeFeeData.Instance.SHFee11;  //申购份额乘以一系数加Etf篮子最新价乘以系数
+                            shEtfRecallCostArg9 += (i.CreationRedemptionUnit / 1000) * FundHedgeFeeData.Instance.SHFee10 + curETFLastCashComp * FundHedgeFeeData.Instance.SHFee12;  //申购份额乘以一系数加Etf篮子最新价乘以系数
                         }
-                        else if (folder.ExchangeID == (char)EtfExchangeType.SZ)
+                        else if (i.ExchangeID == '2')    // ETF在深圳
                         {
-                            sellBuyFee += calcBuyValue * FundHedgeFeeData.Instance.SZFee5;
-                            buySellFee += calcSellValue * FundHedgeFeeData.Instance.SZFee6;
-                            buyFundFee = folder.CreationRedemptionUnit / 1000 * FundHedgeFeeData.Instance.SZFee9 + calcBuydMidValue * FundHedgeFeeData.Instance.SZFee11;
-                            sellFundFee = folder.CreationRedemptionUnit / 1000 * FundHedgeFeeData.Instance.SZFee10 + calcBuydMidValue * FundHedgeFeeData.Instance.SZFee12;
+                            curEtfCreateFees = curETFAskCashComp * FundHedgeFeeData.Instance.SZFee5;
+                            curEtfRedemptionFees = curETFBidCashComp * FundHedgeFeeData.Instance.SZFee6;
+
+                            szEtfTradeCostArg9 += (i.CreationRedemptionUnit / 1000) * FundHedgeFeeData.Instance.SZFee9 + curETFLastCashComp * FundHedgeFeeData.Instance.SZFee11;  //申购份额乘以一系数加Etf篮子最新价乘以系数
+                            szEtfRecallCostArg9 += (i.CreationRedemptionUnit / 1000) * FundHedgeFeeData.Instance.SZFee10 + curETFLastCashComp * FundHedgeFeeData.Instance.SZFee12;  //申购份额乘以一系数加Etf篮子最新价乘以系数
                         }
-                        ask1FundValue = calcBuyValue;
-                        bid1FundValue = calcSellValue;
+
+                        curETFAskCashValue = curETFAskCashComp;
+                        curETFBidCashValue = curETFBidCashComp;
                     }
-                    // Discount profit for one creation unit: basket valued at member bids plus
-                    // estimated cash, minus the fund bought at its ask, minus the discount-side
-                    // fees. Example: basket bid value 995,000, cash 3,000, fund ask value
-                    // 1,000,000, fees 500 gives 995,000 + 3,000 - 1,000,000 - 500 = -2,500.
-                    folder.ZheJiaLiRun = (bid1EtfValue) + folder.EstimateCashComponent - ask1FundValue - (sellSellFundFee + sellBuyFee + sellFundFee);
-                    // Premium profit: fund sold at its bid, minus the basket bought at member asks
-                    // plus estimated cash, minus the premium-side fees. Example: fund bid value
-                    // 1,004,000, basket ask value 998,000, cash 3,000, fees 600 gives 1,004,000 -
-                    // 1,001,000 - 600 = 2,400.
-                    folder.YiJiaLiRun = (bid1FundValue) - (ask1EtfValue + folder.EstimateCashComponent) - (buyBuyFundFee + buySellFee + buyFundFee);
+
+                    // 净价折价金额
+                    i.ZheJiaLiRun = curETFBidReplaceValue + i.EstimateCashComponent - curETFAskCashValue - (curEtfCreateFees + shEtfRecallCostArg9 + szEtfRecallCostArg9);   // 赎回替代金额+预估现金差额-ETF卖1现金价值-费用
+                    // Both profits are for one creation unit. The discount line above pairs the
+                    // member bid value with the ETF ask value and charges curEtfCreateFees plus
+                    // the recall buckets. This line pairs the ETF bid value with the member ask
+                    // value and charges curEtfRedemptionFees plus the trade buckets. For example,
+                    // ETF bid value 1,000,000, ask replace 990,000, cash component 5,000 and fees
+                    // 2,000 give 3,000.
+                    i.YiJiaLiRun = curETFBidCashValue - (curETFAskReplaceValue + i.EstimateCashComponent) - (curEtfRedemptionFees + shEtfTradeCostArg9 + szEtfTradeCostArg9);  // 净价溢价金额：ETF买1现金价值-（申购替代金额+预估现金差额）-费用
                 }
 
-                // Tells the refresh loop to rebind; the refresh loop checks this flag once a
-                // second.
+                // Raised once per pass, after all funds are done. The refresh loop clears it after
+                // pushing the values to the grid.
                 this.isETFEstProfitUpdated = true;
-                Thread.Sleep(15000); ;
+                Thread.Sleep(15000);
             }
         }
     }

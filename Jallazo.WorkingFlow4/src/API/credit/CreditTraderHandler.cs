@@ -1,33 +1,33 @@
+using Jallazo.Cache.Mvp;
 using Jallazo.Common;
+using Jallazo.Common.CrossDllMessage;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.RequestResponse;
 using Jallazo.Common.Utility;
+using Jallazo.Common4;
+using Jallazo.WorkingFlow4.API.downloaddll;
 using System;
-using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using TSTP_CreditTraderApi;
 
 namespace Jallazo.WorkingFlow4.API.credit
 {
-    internal class CreditTraderHandler : CTORATstpTraderSpi
+    class CreditTraderHandler : CTORATstpTraderSpi
     {
-        private CTORATstpTraderApi creditTraderApi;
-        private StandardAuthResponse_MarketItem_SelectedMarketItem node;
+        CTORATstpTraderApi creditTraderApi;
+        StandardAuthResponse_MarketItem_SelectedMarketItem node;
+        bool isUserReqReLogin;
+        bool isConnected;
+        ApiQueryController creditQueryController;
+        InputOrderController orderInputController;
+        ApiDownloadHandler apiDldHandler;
+        bool isFirstOrderReturn = true; //是否是首次收到委托回调，重连之后会查询的
+        bool hasQryShareholderResponsed;
 
-        private bool isUserReqReLogin = false;
-        private bool isConnected = false;
+        MvpInstrumentModel securityModel = new MvpInstrumentModel();
 
-        private ApiQueryController creditQueryController;
-        private InputOrderController orderInputController;
-
-        private bool isFirstOrderReturn = true;
-
-        private Cache.Mvp.MvpInstrumentModel securityModel = new Cache.Mvp.MvpInstrumentModel();
-        private downloaddll.ApiDownloadHandler apiDldHandler = null;
-
-        public CreditTraderHandler(downloaddll.ApiDownloadHandler downloadHandler)
+        public CreditTraderHandler(ApiDownloadHandler downloadHandler)
         {
             apiDldHandler = downloadHandler;
         }
@@ -37,83 +37,77 @@ namespace Jallazo.WorkingFlow4.API.credit
             isConnected = false;
             isUserReqReLogin = true;
 
-            string flowPath = "flows\\credit\\\\" + node.tradeAccount + "_" + node.nodeId + "\\";
+            var flowFilesDir = "flows/credit//" + node.tradeAccount + "_" + node.nodeId + "/";
+            if (!System.IO.Directory.Exists(flowFilesDir)) System.IO.Directory.CreateDirectory(flowFilesDir);
 
-            //创建个目录
-            if (!System.IO.Directory.Exists(flowPath))
-            {
-                System.IO.Directory.CreateDirectory(flowPath);
-            }
-
-            creditTraderApi = CTORATstpTraderApi.CreateTstpTraderApi(flowPath, false);
+            creditTraderApi = CTORATstpTraderApi.CreateTstpTraderApi(flowFilesDir, false);
             creditTraderApi.RegisterSpi(this);
-
             orderInputController = new InputOrderController(creditTraderApi);
 
+            //创建信用查询控制器
             creditQueryController = new ApiQueryController();
             creditQueryController.BindCreditTraderInstance(creditTraderApi);
-            string server = node.tradeFront;
+            //先默认第一个服务器地址
+            string frontAddress = node.tradeFront;
+            //有注册地址时，全部注册
             if (node.registerFronts != null && node.registerFronts.Count > 0)
             {
-                server = String.Join(",", node.registerFronts);
+                frontAddress = string.Join(",", node.registerFronts);
             }
-            creditTraderApi.RegisterFront(server);
-
-            TraceHelper.Default.Info("两融，登录节点，选择：" + node.tradeFront + "，注册：" + server);
-
-            creditTraderApi.SubscribePrivateTopic(TORA_TE_RESUME_TYPE.TORA_TERT_QUICK);
-            creditTraderApi.SubscribePublicTopic(TORA_TE_RESUME_TYPE.TORA_TERT_QUICK);
+            creditTraderApi.RegisterFront(frontAddress);
+            TraceHelper.Default.Info("两融，登录节点，选择：" + node.tradeFront + "，注册：" + frontAddress);
+            creditTraderApi.SubscribePrivateTopic(TSTP_CreditTraderApi.TORA_TE_RESUME_TYPE.TORA_TERT_QUICK);
+            creditTraderApi.SubscribePublicTopic(TSTP_CreditTraderApi.TORA_TE_RESUME_TYPE.TORA_TERT_QUICK);
+            //最后订阅完成，Init开始连接，到 OnFrontConnected
             creditTraderApi.Init();
+
             connectTimeout();
         }
-        /// <summary>
-        /// 连接超时处理
-        /// </summary>
-        void connectTimeout()
+        private void connectTimeout()
         {
-            int timeout = 1000;
-            while (timeout > 0)
+            int count = 1000;
+            while (count > 0)
             {
                 if (isConnected)
                 {
                     break;
                 }
-                timeout--;
+                count--;
                 System.Threading.Thread.Sleep(10);
             }
-            if (timeout <= 0)
+            if (count <= 0 && !isConnected)
             {
-                if (!isConnected)
-                {
-                    ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.CQCCreditLogin);
-                    response.ResponseStatus = AppResponseStatus.Error;
-                    response.ResponseMessage = "快速柜台-交易服务器连接失败";
-                    response.apiLoginType = ApiLoginType.CreditQuickFailed;
-                    response.Node = node;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
-                }
+                ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.OnManageLoginResponse);
+                response.ResponseStatus = AppResponseStatus.FAIL;
+                response.ResponseMessage = "快速柜台-交易服务器连接失败";
+                response.apiLoginType = ApiLoginType.CreditConnectFail;
+                response.Node = node;
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
             }
         }
+
+        /// <summary>
+        /// 断开与交易服务器的连接
+        /// </summary>
         public void Exit()
         {
             if (creditTraderApi != null)
             {
+                //登出 OnFrontDisconnected
                 creditTraderApi.Release();
                 creditTraderApi.Dispose();
                 creditTraderApi = null;
 
-                //记录最后使用的节点
                 MtpNodeManger.Dft.LastCrtNode = node;
 
                 TraceHelper.Default.Info("客户：" + node.tradeAccount + ",节点：" + node.nodeId + "两融交易退出");
+                var rsp = new ManageLoginResponse(AppWorkingFlowType.OnManageLogoutResponse);
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                rsp.ResponseMessage = "两融账户已退出";
+                rsp.apiLoginType = ApiLoginType.CreditApiLogin;
+                DoSendEvent(AppWorkingFlowEventType.Api_Other, rsp);
 
-                ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.CreditExit);
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.ResponseMessage = "两融账户已退出";
-                response.apiLoginType = ApiLoginType.CreditQuickLogin;
-                DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
-
-                Jallazo.Common.Global.CRTIPO = false;
+                Global.CRTIPO = false;
             }
 
             orderInputController?.UpdateCreditLoginStatus(creditTraderApi);
@@ -122,380 +116,409 @@ namespace Jallazo.WorkingFlow4.API.credit
             SetConnectTime();
         }
 
+        /// <summary>
+        /// 测试用 用户区全查
+        /// </summary>
         public void QryCreditDebt()
         {
-            CTORATstpQryCreditDebtField field = new CTORATstpQryCreditDebtField();
-            int ret = creditTraderApi.ReqQryCreditDebt(field, SequenceManager.Instance.NextCreditRequestId);
+            var fld = new CTORATstpQryCreditDebtField()
+            {
+            };
+            creditTraderApi.ReqQryCreditDebt(fld, SequenceManager.Instance.NextCreditRequestId);
         }
-
 
         public void SetConnectTime()
         {
+
         }
 
+        /// <summary>
+        /// 连接交易
+        /// </summary>
+        /// <returns></returns>
         public void ConnectLogin()
         {
             OnFrontConnected();
         }
 
+        /// <summary>
+        /// 用户不停重连，重新注册前置
+        /// </summary>
         public void UserRequestReLogin()
         {
-            isUserReqReLogin = true;
+            this.isUserReqReLogin = true;
             LoginQuick(node);
         }
 
         public void UserRequestReLoginSKCredit()
         {
-            Jallazo.Common.Global.SkCreditQryBaseDone = false;
-            //重登录时，没有重新查询负债所以需要添加以下
-            ManageLoginRequest loginRequest = new ManageLoginRequest(AppWorkingFlowType.LoginRequestFromUI_Credit);
-            //记录当时登陆的参数
-            loginRequest.loginParaByNode = node;
-
-            AppProxyHandler.Instance.ManageLogin(loginRequest);
+            Global.SkCreditQryBaseDone = false;
+            ManageLoginRequest request = new ManageLoginRequest(AppWorkingFlowType.GetLoginParam);
+            request.loginParaByNode = node;
+            AppProxyHandler.Instance.ManageLogin(request);
         }
-        private string GetSecurityName(string code, string exg)
+
+        string GetSecurityName(string code, string exg)
         {
-            AppCreditSecurityData sec = securityModel.FindCreditSecurity(code + "." + exg);
-
-            if (sec is object)
-            {
-                return sec.SecurityName;
-            }
-            else
-            {
-                return code;
-            }
+            var s = securityModel.FindCreditSecurity(code + "." + exg);
+            if (s != null) { return s.SecurityName; }
+            else { return code; }
         }
+
+        /// <summary>
+        /// 快速柜台登陆入口
+        /// </summary>
         public void LoginQuick(StandardAuthResponse_MarketItem_SelectedMarketItem node)
         {
             this.node = node;
             InitCreditTrader();
         }
 
-        public void QueueQuery(AppWorkingFlowType wfType, Object para = null)
+        /// <summary>
+        /// 启动查询队列
+        /// </summary>
+        /// <param name="wfType"></param>
+        /// <param name="para"></param>
+        public void QueueQuery(AppWorkingFlowType wfType, object para = null)
         {
             if (creditQueryController != null)
             {
-                creditQueryController.QueueQuery(AppAssetType.Debt, wfType, para);
+                creditQueryController.QueueQuery(AppAssetType.Credit, wfType, para);
             }
         }
 
-        #region 两融交易
+        /// <summary>
+        /// 报单录入
+        /// </summary>
+        /// <param name="fld"></param>
+        /// <param name="requestID"></param>
+        /// <returns></returns>
         public void CreditOrderInsert(CTORATstpInputOrderField fld, int requestID)
         {
             orderInputController.InputCreditOrder(fld, requestID);
         }
+
+        /// <summary>
+        /// 订单操作录入
+        /// </summary>
+        /// <param name="fld"></param>
+        /// <returns></returns>
         public void CreditOrderAction(CTORATstpInputOrderActionField fld)
         {
             orderInputController.InputCreditOrderAction(fld);
         }
 
         /// <summary>
-        /// 修改两融账户密码
+        /// 修改密码
         /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditPasswordUpdate(CTORATstpUserPasswordUpdateField pFld)
         {
-            int ret = creditTraderApi.ReqUserPasswordUpdate(pFld, SequenceManager.Instance.NextCreditRequestId);
-            TraceHelper.Default.Assert(ret == 0, "两融账户修改密码");
+            var result = creditTraderApi.ReqUserPasswordUpdate(pFld, SequenceManager.Instance.NextCreditRequestId);
+            TraceHelper.Default.Assert(result == 0, "两融账户修改密码");
         }
 
         /// <summary>
-        /// 条件单
+        /// 条件单录入
         /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditCondOrderInsert(CTORATstpInputCondOrderField pFld)
         {
             creditTraderApi.ReqCondOrderInsert(pFld, SequenceManager.Instance.NextCreditRequestId);
         }
+
         /// <summary>
-        /// 条件单撤单
+        /// 两融条件单撤单
         /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditCondOrderAction(CTORATstpInputCondOrderActionField pFld)
         {
             creditTraderApi.ReqCondOrderAction(pFld, SequenceManager.Instance.NextCreditRequestId);
         }
+
         /// <summary>
-        /// 资金划转
+        /// 转账
         /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void TransferFund(CTORATstpInputTransferFundField pFld)
         {
-            var ret = creditTraderApi.ReqTransferFund(pFld, SequenceManager.Instance.NextCreditRequestId);
+            creditTraderApi.ReqTransferFund(pFld, SequenceManager.Instance.NextCreditRequestId);
         }
 
         /// <summary>
-        /// 信用划转(负债转标准券)
-        /// </summary> 
+        /// 两融划转证券
+        /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditTransferSecurity(CTORATstpInputCreditTransferField pFld)
         {
-            int ret = creditTraderApi.ReqCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
-            //增加重试逻辑
-            if (ret == -2)
+            var returnCode = creditTraderApi.ReqCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
+            if (returnCode == -2)
             {
                 TryReqCreditTransfer(pFld);
             }
         }
+
+
         /// <summary>
-        /// 撤回负债转标准券
-        /// </summary> 
+        /// 信用划转撤回
+        /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditCancelTransferSecurity(CTORATstpInputCancelCreditTransferField pFld)
         {
-            int ret = creditTraderApi.ReqCancelCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
-
-            //增加重试逻辑
-            if (ret == -2)
+            var returnCode = creditTraderApi.ReqCancelCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
+            if (returnCode == -2)
             {
                 TryReqCancelCreditTransfer(pFld);
             }
         }
 
+
         /// <summary>
-        /// 合约展期委托
+        /// 展期申请委托 
         /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditDebtExtendInput(CTORATstpInputDebtExtendField pFld)
         {
             creditTraderApi.ReqDebtExtend(pFld, SequenceManager.Instance.NextCreditRequestId);
         }
+
         /// <summary>
-        /// 撤销 合约展期
+        /// 展期申请委托撤销
         /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditDebtExtendCancel(CTORATstpInputCancelDebtExtendField pFld)
         {
             creditTraderApi.ReqCancelDebtExtend(pFld, SequenceManager.Instance.NextCreditRequestId);
         }
+
+
         /// <summary>
-        /// 最大委托
+        /// 查询个股最大委托量（客户端正股可用查询）
         /// </summary>
         /// <param name="pFld"></param>
+        /// <returns></returns>
         public void CreditQueryMaxOrderVolume(CTORATstpReqInquiryMaxOrderVolumeField pFld)
         {
             creditTraderApi?.ReqInquiryMaxOrderVolume(pFld, SequenceManager.Instance.NextCreditRequestId);
         }
 
+        /// <summary>
+        /// 份额转换
+        /// </summary>
+        /// <param name="pFld"></param>
         public void CreditTransferPosition(CTORATstpInputTransferPositionField pFld)
         {
             creditTraderApi.ReqTransferPosition(pFld, SequenceManager.Instance.NextCreditRequestId);
         }
 
-        #endregion
-
-        #region Api Events
-
-        //获取股东
-        private bool hasQryShareholderResponsed = false;
         private void qryShareholder(ManageLoginResponse response)
         {
             hasQryShareholderResponsed = false;
-            int kk = 1;
+
+            int nCount = 1;
             while (true)
             {
-                QueueQuery(AppWorkingFlowType.QryShareholder_CreditB, null);
-
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditShareholderAccount);
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询股东账户";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
+                TraceHelper.Default.Info(string.Format("查询两融股东账户，第{0}次.", nCount));
 
-                TraceHelper.Default.Info($"查询两融股东账户，第{kk}次.");
-                kk++;
-                if (hasQryShareholderResponsed || kk >= 1)
+                nCount++;
+                if (hasQryShareholderResponsed || nCount >= 1)
                 {
                     break;
                 }
                 System.Threading.Thread.Sleep(1000);
             }
         }
-
         /// <summary>
-        /// 查询两融初始化数据（重连的时候使用）
+        /// (查询初始数据)登录成功后，开始查询柜台初始数据，目前查询的数据为:
+        /// 投资者信息||持仓||资金||合约
         /// </summary>
         public void QryInitData()
         {
             ManageLoginResponse response = null;
-            //1、先查询股东账户
             qryShareholder(response);
 
-            bool iscreditsecurityload = downloaddll.JxBaseDataManager.IsCreditSecurityLoadSuccess();
-            if (!iscreditsecurityload)
+            var loaded = JxBaseDataManager.IsCreditSecurityLoadSuccess();
+            if (!loaded)
             {
-                QueueQuery(AppWorkingFlowType.QueryTraderSecurity_Dept);
-
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditSecurity);
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询两融股票合约";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
             }
-            QueueQuery(AppWorkingFlowType.QueryTraderTrading_Credit);
-            response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-            response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+            QueueQuery(AppWorkingFlowType.OnRspQueryCreditTradingAccount);
+            response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+            response.apiLoginType = ApiLoginType.CreditQryAssetData;
             response.ResponseStatus = AppResponseStatus.OK;
             response.ResponseMessage = "融资融券：正在查询两融资金账户";
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
+            QueueQuery(AppWorkingFlowType.OnRspQryCreditInvestor); //两融投资者信息存入缓存
 
-            //一、核心交易账户信息
-            //1.1 基本信息
-            QueueQuery(AppWorkingFlowType.QueryTraderPosition_Credit);
-
-            if (iscreditsecurityload)
+            if (loaded)
             {
-                QueueQuery(AppWorkingFlowType.QueryTraderPosition_Dept);
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQueryCreditPosition);
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询两融持仓";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
-                QueueQuery(AppWorkingFlowType.QueryOrderFundDetail);
-                QueueQuery(AppWorkingFlowType.QueryCreditRepayment);
-                QueueQuery(AppWorkingFlowType.CreditQryPositionTransferDetail);
-                QueueQuery(AppWorkingFlowType.QueryTradingFee);
-                QueueQuery(AppWorkingFlowType.QueryStockTradingFee_Credit);
-                QueueQuery(AppWorkingFlowType.QueryCreditDebt);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnCreditQryInvestorCreditInfo); // 两融 初始化请求可用资金及计算资金和实时资金
+                QueueQuery(AppWorkingFlowType.OnRspQryOrderFundDetail);       // 当日两融委托资金冻结
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditRepayment);       // 当日两融还款情况
+                QueueQuery(AppWorkingFlowType.OnRspQryTradingFee);            // 当日两融交易费率
+                QueueQuery(AppWorkingFlowType.OnRspQryInvestorTradingFee);    // 当日两融养劵打折费率
+                QueueQuery(AppWorkingFlowType.OnRspQueryCreditCreditDebt);    // 当日两融负债查询
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询两融负债";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                QueueQuery(AppWorkingFlowType.QueryInvestorCreditInfo);
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditInvestorCreditInfo);// 两融 投资者授信信息
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询两融信息";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                QueueQuery(AppWorkingFlowType.QueryInvestorRealTimeCreditInfo);
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditInvestorRealTimeCreditInfo);// 两融 投资者授信实时信息
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询两融实时信息";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                QueueQuery(AppWorkingFlowType.QueryInvestorCreditInterestRate);
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditInvestorCreditInterestRate);// 两融 投资者授信年化利率
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询两融利率";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                QueueQuery(AppWorkingFlowType.QueryIPOQuota);
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryIPOQuota);                        // 新股申购配额
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询新股申购配额";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                QueueQuery(AppWorkingFlowType.QueryTraderWithdraw_Credit);
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQrySeOPOInfo);
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "两融：正在查询配股配债";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                Common.Global.AddQryExternalSystemParam(new Common.MetaData.AppQryExternalSystemParam()
-                {
-                    AssetType = AppAssetType.Debt,
-                    Func = Common.MetaData.QryExternalSystemFunc.Weituo,
-                    isNeedQry = true
-                });
+                var crtParam = new AppQryExternalSystemParam() { AssetType = AppAssetType.Credit, Func = QryExternalSystemFunc.DownLoadOrder, isNeedQry = true };
+                Global.AddQryExternalSystemParam(crtParam); // 两融 委托查询
 
-                QueueQuery(AppWorkingFlowType.Credit_QueryBondConversionInfo);
-
-                //正在查询可转债信息
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryBondConversionInfo);  // 查询可转债变更信息
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：查询可转债信息";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
-                QueueQuery(AppWorkingFlowType.Credit_QueryBondPutbackInfo);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                //正在查询新债回售信息
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryBondPutbackInfo);  // 查询债券回售信息
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：查询债券回售信息";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
-                QueueQuery(AppWorkingFlowType.CreditQryDebtExtend);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
 
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryDebtExtend); // 两融 合约展期委托查询
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：查询负债展期";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
             }
-            bool isbrokerdataload = downloaddll.JxBaseDataManager.IsCreditBrokerSecurityLoadSuccess();
-            if (!isbrokerdataload)
+            if (!JxBaseDataManager.IsCreditBrokerSecurityLoadSuccess())
             {
-                QueueQuery(AppWorkingFlowType.QueryCreditBrokerSecurity);
-                response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.MiniCreditShareholderAccount;
+                QueueQuery(AppWorkingFlowType.OnRspQryBrokerCreditSecurity);
+                response = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                response.apiLoginType = ApiLoginType.CreditQryAssetData;
                 response.ResponseStatus = AppResponseStatus.OK;
                 response.ResponseMessage = "融资融券：正在查询两融资格证券";
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Other, response);
             }
         }
 
         /// <summary>
-        /// 当投资者账户与交易托管单元通信连接建立时，该方法被调用
+        /// 交易服务器连接服务完成,
+        /// 设置信用为已经连接
+        /// 查询连接信息
         /// </summary>
         public override void OnFrontConnected()
         {
             TraceHelper.Default.Info("两融，交易服务器已连接，客户号：" + node.tradeAccount + "，节点：" + node.nodeId);
             TraceHelper.Default.Info("两融Ver:" + CTORATstpTraderApi.GetApiVersion());
             isConnected = true;
-            if (isUserReqReLogin)
+            if (isUserReqReLogin && creditTraderApi != null)
             {
-                if (creditTraderApi is object)
-                {
-                    creditTraderApi.ReqGetConnectionInfo(SequenceManager.Instance.NextCreditRequestId);
-                }
+                creditTraderApi.ReqGetConnectionInfo(SequenceManager.Instance.NextCreditRequestId);
             }
         }
+
+        /// <summary>
+        /// 建立连接信息响应
+        /// </summary>
+        /// <param name="pConnectionInfoField"></param>
+        /// <param name="pRspInfo"></param>
+        /// <param name="nRequestID"></param>
         public override void OnRspGetConnectionInfo(CTORATstpConnectionInfoField pConnectionInfoField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
             try
             {
                 TerminalInfoManager.Default.SetupConnectionInfo(pConnectionInfoField);
-                if (pConnectionInfoField is null)
+
+                if (pConnectionInfoField == null)
                 {
-                    ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.CQCCreditLogin);
-                    response.ResponseStatus = AppResponseStatus.Error;
+                    var response = new ManageLoginResponse(AppWorkingFlowType.OnManageLoginResponse);
+                    response.ResponseStatus = AppResponseStatus.FAIL;
                     response.ResponseMessage = "快速柜台-查询连接信息出错.";
-                    response.apiLoginType = ApiLoginType.CreditQuickLogin;
-                    DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
-                }
-
-                CTORATstpReqUserLoginField loginField = new CTORATstpReqUserLoginField();
-                loginField.LogInAccount = node.tradeAccount;
-                loginField.LogInAccountType = '0';
-                loginField.Password = node.passWord;
-                loginField.AuthMode = '0';
-                loginField.Lang = '0';
-                loginField.UserProductInfo = "Jallazo-PC";
-                loginField.DynamicPassword = Common.MetaData.AppConfig.Instance.JX_Tora_DynamicPassword;
-                loginField.InterfaceProductInfo = "client";
-                loginField.TerminalInfo = Common.Utility.TerminalInfoManager.Default.GetLocalDeviceInfo(AppAssetType.Debt);
-
-                if (String.IsNullOrEmpty(loginField.TerminalInfo))
-                {
-                    ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.CQCCreditLogin);
-                    response.ResponseStatus = AppResponseStatus.Error;
-                    response.ResponseMessage = "无法获取硬件信息！根据合规要求，交易终端必须在物理机登录。";
-                    response.apiLoginType = ApiLoginType.CreditQuickLogin;
-                    DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                    response.apiLoginType = ApiLoginType.CreditApiLogin;
+                    DoSendEvent(AppWorkingFlowEventType.Api_Other, response);
                     return;
                 }
 
-                creditTraderApi.ReqUserLogin(loginField, SequenceManager.Instance.NextCreditRequestId);
+                var fld = new CTORATstpReqUserLoginField();
+                fld.LogInAccount = node.tradeAccount;
+                fld.LogInAccountType = '0';
+                fld.Password = node.passWord;
+                fld.AuthMode = '0';
+                fld.Lang = '0';
+                fld.UserProductInfo = "Jallazo-PC";
+                fld.DynamicPassword = AppConfig.Instance.JX_Tora_DynamicPassword;
+                fld.InterfaceProductInfo = "client";
+                fld.TerminalInfo = TerminalInfoManager.Default.GetLocalDeviceInfo(AppAssetType.Credit);
+                if (string.IsNullOrEmpty(fld.TerminalInfo))
+                {
+                    var response = new ManageLoginResponse(AppWorkingFlowType.OnManageLoginResponse);
+                    response.ResponseStatus = AppResponseStatus.FAIL;
+                    response.ResponseMessage = "无法获取硬件信息！根据合规要求，交易终端必须在物理机登录。";
+                    response.apiLoginType = ApiLoginType.CreditApiLogin;
+                    DoSendEvent(AppWorkingFlowEventType.Api_Other, response);
+                    return;
+                }
+
+                creditTraderApi.ReqUserLogin(fld, SequenceManager.Instance.NextCreditRequestId);
             }
             catch (Exception ex)
             {
@@ -503,10 +526,6 @@ namespace Jallazo.WorkingFlow4.API.credit
             }
         }
 
-        /// <summary>
-        /// 当客户端与交易托管单元通信连接断开时，该方法被调用
-        /// </summary>
-        /// <param name="nReason">错误代号</param>
         public override void OnFrontDisconnected(int nReason)
         {
             if (isConnected)
@@ -514,1485 +533,1489 @@ namespace Jallazo.WorkingFlow4.API.credit
                 isConnected = false;
                 isUserReqReLogin = false;
                 TraceHelper.Default.Info($"两融,交易服务器连接已中断,客户号：{node.tradeAccount}，节点：{node.nodeId}，{nReason}");
-                ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.CQCCreditLogin);
+
+                var response = new ManageLoginResponse(AppWorkingFlowType.OnManageLoginResponse);
                 response.ResponseStatus = AppResponseStatus.OK;
-                response.apiLoginType = ApiLoginType.CreditDisConnect;
+                response.apiLoginType = ApiLoginType.CreditLoginMiss;
                 response.Node = node;
-                DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Other, response);
             }
         }
 
-
-        /// <summary>
-        /// 错误应答
-        /// </summary>
         public override void OnRspError(CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             TraceHelper.Default.Info($"两融——收到错误应答,{pRspInfo.ErrorMsg},Requested by {nRequestID}");
             if (pRspInfo.ErrorMsg.Contains("查询"))
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
         }
 
         /// <summary>
-        /// 登录请求响应
+        /// 登录响应
         /// </summary>
+        /// <param name="pRspUserLoginField"></param>
+        /// <param name="pRspInfo"></param>
+        /// <param name="nRequestID"></param>
         public override void OnRspUserLogin(CTORATstpRspUserLoginField pRspUserLoginField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            bool isError = IsErrHappened(pRspInfo, out string errInfo);
-
-            ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.CQCCreditLogin);
-            response.apiLoginType = ApiLoginType.CreditQuickLogin;
-            response.Node = node;
-            if (isError)
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            var Rsp = new ManageLoginResponse(AppWorkingFlowType.OnManageLoginResponse);
+            Rsp.apiLoginType = ApiLoginType.CreditApiLogin;
+            Rsp.Node = node;
+            if (isErrHappened)
             {
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.ResponseMessage = "快速柜台-" + node + "号节点登录失败,原因:" + errInfo;
-                TraceHelper.Default.Info("两融账户-" + node + "号节点登录失败,原因:" + errInfo);
+                Rsp.ResponseStatus = AppResponseStatus.FAIL;
+                Rsp.ResponseMessage = "快速柜台-" + node.ToString() + "号节点登录失败,原因:" + errMsg;
+                TraceHelper.Default.Info("两融账户-" + node.ToString() + "号节点登录失败,原因:" + errMsg);
             }
             else
             {
-                //此刻登录成功，设置再次登录标识
                 Global.CreditIsReLoggingIn = false;
                 Global.IsCreditTDDisConnect = false;
                 orderInputController.Credit_OrderInsert_MaxFlux = pRspUserLoginField.OrderInsertCommFlux;
                 orderInputController.Credit_OrderAction_MaxFlux = pRspUserLoginField.OrderActionCommFlux;
                 TraceHelper.Default.Info("两融账户：" + node.tradeAccount + ",节点：" + node.nodeId + "已登录");
-                TimeToIDUtility.SetupTimeID();
                 Global.GCredit_SessionId = pRspUserLoginField.SessionID.ToString();
                 Global.LoginedCreditUserName = pRspUserLoginField.UserName;
                 Global.LoginedCreditUserId = pRspUserLoginField.UserID;
-                response.ResponseMessage = "快速柜台-两融账户" + node.nodeId + "节点登录成功";
-                response.ResponseStatus = AppResponseStatus.OK;
 
+                Rsp.ResponseMessage = string.Format("快速柜台-两融账户{0}节点登录成功", node);
+                Rsp.ResponseStatus = AppResponseStatus.OK;
                 if (!string.IsNullOrEmpty(pRspUserLoginField.TradingDay))
                 {
-                    Common.Global.TradingDate = pRspUserLoginField.TradingDay;//20201105
+                    Global.TradingDate = pRspUserLoginField.TradingDay;
                 }
             }
-
-            DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
-        }
-        //投资者账户 1
+            DoSendEvent(AppWorkingFlowEventType.Api_Other, Rsp);
+        } 
+        
         public override void OnRspQryInvestor(CTORATstpInvestorField pInvestor, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                TraceHelper.Default.Info("奇点两融——查询投资者失败:" + errInfo);
+                TraceHelper.Default.Info("奇点两融——查询投资者失败:" + errMsg);
                 return;
             }
 
-            if (pInvestor is object)
+            if (pInvestor != null)
             {
-
-                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryTraderPosition_Credit);
+                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspQryCreditInvestor);
                 response.mStockInvestor = new AppStockInvestorData(pInvestor);
-                DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
             }
         }
-        //两融持仓 3
+
         public override void OnRspQryPosition(CTORATstpPositionField pPosition, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            if (!IsErrHappened(pRspInfo, out string errInfo))
+
+            if (!IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryTraderPosition_Dept);
-                if (pPosition is object)
+                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspQueryCreditPosition);
+                if (pPosition != null)
                 {
-                    var td = new AppCreditPositionData(pPosition);
-                    td.ServerId = node.nodeId;
-                    response.mCreditPosition = td;
-                    TraceHelper.Default.Trade($"Credit OnRspQryPosition ServerID={node.nodeId} SecurityID={pPosition?.SecurityID} CurrentPosition={pPosition?.CurrentPosition} AvailablePosition={pPosition?.AvailablePosition}");
+                    AppCreditPositionData mtp = new AppCreditPositionData(pPosition);
+                    mtp.ServerId = node.nodeId;
+                    response.mCreditPosition = mtp;
                 }
                 response.bIsLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
             }
         }
 
-        //两融资金账户 2
         public override void OnRspQryTradingAccount(CTORATstpTradingAccountField pTradingAccount, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            if (!IsErrHappened(pRspInfo, out string errInfo))
+
+            if (!IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.QueryTraderTrading_Credit);
-                if (pTradingAccount is object)
+                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.OnRspQueryCreditTradingAccount);
+                if (pTradingAccount != null)
                 {
-                    var td = new AppCreditTradingAccountData(pTradingAccount);
-                    td.ServerId = node.nodeId;
-                    response.mCreditAsset = td;
-
+                    AppCreditTradingAccountData rspMtpCreditTradingAccount = new AppCreditTradingAccountData(pTradingAccount);
+                    rspMtpCreditTradingAccount.ServerId = node.nodeId;
+                    response.mCreditAsset = rspMtpCreditTradingAccount;
                     Global.LoginedCreditAccountId = pTradingAccount.AccountID;
-
-                    if (!Global.AvailableMoney.ContainsKey($"credit_{td.ServerId}_{td.AccountID}"))
-                    {
-                        Global.AvailableMoney.TryAdd($"credit_{td.ServerId}_{td.AccountID}", 0);
-                    }
-                    if (Math.Abs(Global.AvailableMoney[$"credit_{td.ServerId}_{td.AccountID}"] - pTradingAccount.UsefulMoney) > 0.000001)
-                    {
-                        Global.AvailableMoney[$"credit_{td.ServerId}_{td.AccountID}"] = pTradingAccount.UsefulMoney;
-                        LogHelper.LogToraCreditAccount(node.nodeId, pTradingAccount);
-                    }
                 }
                 response.bIslast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradingAccountCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Asset, response);
             }
         }
 
-        //证券查询 5
         public override void OnRspQrySecurity(CTORATstpSecurityField pSecurity, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
-                //查询完证券后返回的，需要继续查询的内容写在这里
-                QueueQuery(AppWorkingFlowType.QueryTraderPosition_Dept);       //两融持仓
-                QueueQuery(AppWorkingFlowType.QueryTraderTrading_Credit);      //两融资金账户
-                QueueQuery(AppWorkingFlowType.QueryOrderFundDetail);           //两融委托资金
-                QueueQuery(AppWorkingFlowType.QueryCreditRepayment);           //两融已还金额
-                QueueQuery(AppWorkingFlowType.CreditQryPositionTransferDetail);//两融转持详情
-                QueueQuery(AppWorkingFlowType.QueryTradingFee);                //股票标准手续费
-                QueueQuery(AppWorkingFlowType.QueryStockTradingFee_Credit);    //股票投资者手续费
-                QueueQuery(AppWorkingFlowType.QueryCreditDebt);                //两融负债
-                QueueQuery(AppWorkingFlowType.QueryInvestorCreditInfo);        //两融信息
-                QueueQuery(AppWorkingFlowType.QueryInvestorRealTimeCreditInfo);//两融实时信息
-                QueueQuery(AppWorkingFlowType.QueryInvestorCreditInterestRate);//两融利率
-                QueueQuery(AppWorkingFlowType.QueryIPOQuota);                  //新股申购额度
-                QueueQuery(AppWorkingFlowType.QueryTraderWithdraw_Credit);     //配股配债
-                QueueQuery(AppWorkingFlowType.CreditQryConditionOrder);        //条件单
-                QueueQuery(AppWorkingFlowType.Credit_QueryBondConversionInfo); //可转债
-                QueueQuery(AppWorkingFlowType.Credit_QueryBondPutbackInfo);    //债券回售
-                QueueQuery(AppWorkingFlowType.CreditQryDebtExtend);            //合约展期查询            
+                creditQueryController.QueryDone(AppAssetType.Credit);
+                QueueQuery(AppWorkingFlowType.OnRspQueryCreditPosition);
+                QueueQuery(AppWorkingFlowType.OnRspQueryCreditTradingAccount);
+                QueueQuery(AppWorkingFlowType.OnCreditQryInvestorCreditInfo);
+                QueueQuery(AppWorkingFlowType.OnRspQryOrderFundDetail);       // 当日两融委托资金冻结
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditRepayment);       // 当日两融还款情况
+                QueueQuery(AppWorkingFlowType.OnRspQryTradingFee);            // 当日两融交易费率
+                QueueQuery(AppWorkingFlowType.OnRspQryInvestorTradingFee);    // 当日两融养劵打折费率
+                QueueQuery(AppWorkingFlowType.OnRspQueryCreditCreditDebt);    // 当日两融负债查询
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditInvestorCreditInfo);// 两融 投资者授信信息
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditInvestorRealTimeCreditInfo);// 两融 投资者授信实时信息
+                QueueQuery(AppWorkingFlowType.OnRspQryCreditInvestorCreditInterestRate);// 两融 投资者授信年化利率
+                QueueQuery(AppWorkingFlowType.OnRspQryIPOQuota);                        // 新股申购配额
+                QueueQuery(AppWorkingFlowType.OnRspQrySeOPOInfo);
+                QueueQuery(AppWorkingFlowType.OnOtherUpdateCreditTrade);
+                QueueQuery(AppWorkingFlowType.OnRspQryBondConversionInfo);
+                QueueQuery(AppWorkingFlowType.OnRspQryBondPutbackInfo);
+                QueueQuery(AppWorkingFlowType.OnRspQryDebtExtend);
             }
 
-            ManageInstrumentResponse rsp = new ManageInstrumentResponse(AppWorkingFlowType.QueryInstrumentCredit_Trader);
-            AppCreditSecurityData td = null;
-            if (pSecurity is object)
+            ManageInstrumentResponse mnResponse = new ManageInstrumentResponse(AppWorkingFlowType.OnCreditSecurity);
+            AppCreditSecurityData rspMtpCreditSecurity = null;
+            if (pSecurity != null)
             {
-                td = new AppCreditSecurityData(pSecurity);
+                rspMtpCreditSecurity = new AppCreditSecurityData(pSecurity);
             }
-            rsp.mCreditSecurity = td;
-            rsp.isDataLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryInstrumentReturn, rsp);
+            mnResponse.mCreditSecurity = rspMtpCreditSecurity;
+            mnResponse.isDataLast = bIsLast;
+            DoSendEvent(AppWorkingFlowEventType.OnRspInstrument, mnResponse);
         }
 
-        /// <summary>
-        /// 新股理性度信息查询
-        /// </summary>
-        /// <param name="pRationalInfoField"></param>
-        /// <param name="pRspInfoField"></param>
-        /// <param name="nRequestID"></param>
-        /// <param name="bIsLast"></param>
         public override void OnRspQryRationalInfo(CTORATstpRationalInfoField pRationalInfoField, CTORATstpRspInfoField pRspInfoField, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
-            {
-                creditQueryController.QueryDone(AppAssetType.Debt);
-            }
+                creditQueryController.QueryDone(AppAssetType.Credit);
 
-            if (IsErrHappened(pRspInfoField, out string errInfo))
+            if (IsErrHappened(pRspInfoField, out string errMsg))
             {
-                ManageLoginResponse rsp = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                rsp.apiLoginType = ApiLoginType.CreditQuickLogin;
-                rsp.ResponseStatus = AppResponseStatus.Error;
-                rsp.ResponseMessage = errInfo;
-                DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, rsp);
+                ManageLoginResponse rsp = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                rsp.apiLoginType = ApiLoginType.CreditApiLogin;
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                rsp.ResponseMessage = errMsg;
+                DoSendEvent(AppWorkingFlowEventType.Api_Other, rsp);
                 return;
             }
-            else
+            ManageInstrumentResponse mnResponse = new ManageInstrumentResponse(AppWorkingFlowType.OnCreditRationalInfo);
+            AppToraRationalInfoData mtp = null;
+            if (pRationalInfoField != null)
             {
-                ManageInstrumentResponse rsp = new ManageInstrumentResponse(AppWorkingFlowType.QueryRationalInfo_Credit);
-                AppToraRationalInfoData td = null;
-                if (pRationalInfoField is object)
-                {
-                    td = new AppToraRationalInfoData(pRationalInfoField);
-                }
-
-                rsp.toraRationalInfo = td;
-                rsp.isDataLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryInstrumentReturn, rsp);
+                mtp = new AppToraRationalInfoData(pRationalInfoField);
             }
+            mnResponse.toraRationalInfo = mtp;
+            mnResponse.isDataLast = bIsLast;
+
+            DoSendEvent(AppWorkingFlowEventType.OnRspInstrument, mnResponse);
         }
 
-        //两融股东账户
         public override void OnRspQryShareholderAccount(CTORATstpShareholderAccountField pShareholderAccount, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             hasQryShareholderResponsed = true;
-            TraceHelper.Default.Info("两融查询股东账户，收到查询结果。");
 
+            TraceHelper.Default.Info("两融查询股东账户，收到查询结果。");
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
-                //返回股东账户
-                //A类型
-                ManageLoginResponse loginResponse = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                loginResponse.apiLoginType = ApiLoginType.CreditQuickLogin;
-                loginResponse.ResponseStatus = AppResponseStatus.OK;
-                DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, loginResponse);
+                creditQueryController.QueryDone(AppAssetType.Credit);
 
-                //B返回股东类型StByShareholderAccCallBack
-                ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.QryShareholder_CreditB);
-                response.apiLoginType = ApiLoginType.CreditQuickLogin;
-                response.ResponseStatus = AppResponseStatus.OK;
-                DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                ManageLoginResponse rsp = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                rsp.apiLoginType = ApiLoginType.CreditApiLogin;
+                rsp.ResponseStatus = AppResponseStatus.OK;
+                DoSendEvent(AppWorkingFlowEventType.Api_Other, rsp);
+
+                ManageLoginResponse rsp2 = new ManageLoginResponse(AppWorkingFlowType.OnRspQryCreditShareholderAccount);
+                rsp2.apiLoginType = ApiLoginType.CreditApiLogin;
+                rsp2.ResponseStatus = AppResponseStatus.OK;
+                DoSendEvent(AppWorkingFlowEventType.Api_Other, rsp2);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageLoginResponse rsp = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                rsp.apiLoginType = ApiLoginType.CreditQuickLogin;
-                rsp.ResponseStatus = AppResponseStatus.Error;
-                rsp.ResponseMessage = errInfo;
-                DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, rsp);
-                TraceHelper.Default.Info("两融股东账户,err:" + errInfo);
+                ManageLoginResponse rsp = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                rsp.apiLoginType = ApiLoginType.CreditApiLogin;
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                rsp.ResponseMessage = errMsg;
+                DoSendEvent(AppWorkingFlowEventType.Api_Other, rsp);
+
+                TraceHelper.Default.Info("两融股东账户,err:" + errMsg);
                 return;
             }
-
-
-            if (pShareholderAccount is null)
+            if (pShareholderAccount == null)
             {
                 TraceHelper.Default.Info("两融股东账户:null");
                 return;
             }
 
-            TraceHelper.Default.Info($"两融股东账户:[{pShareholderAccount.InvestorID},{node.nodeId},{pShareholderAccount.ExchangeID},{pShareholderAccount.ShareholderID}]");
+            TraceHelper.Default.Info(string.Format("两融股东账户:[{0},{1},{2},{3}]",
+                pShareholderAccount.InvestorID,
+                node.nodeId,
+                pShareholderAccount.ExchangeID,
+                pShareholderAccount.ShareholderID));
 
-            Common.LoginAccountManager.Default.SetStockShareholder(pShareholderAccount.InvestorID, pShareholderAccount.ExchangeID, pShareholderAccount.ShareholderID, AppAssetType.Debt, node.nodeId);
+            LoginAccountManager.Default.SetStockShareholder(
+                pShareholderAccount.InvestorID,
+                pShareholderAccount.ExchangeID,
+                pShareholderAccount.ShareholderID,
+                AppAssetType.Credit,
+                node.nodeId);
         }
 
-
-        //两融实时信息  6
         public override void OnRspQryInvestorRealTimeCreditInfo(CTORATstpInvestorRealTimeCreditInfoField pInvestorRealTimeCreditInfo, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (!IsErrHappened(pRspInfo, out string errInfo))
+            if (!IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.QueryInvestorRealTimeCreditInfo);
-                if (pInvestorRealTimeCreditInfo is object)
+                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.OnRspQryCreditInvestorRealTimeCreditInfo);
+                if (pInvestorRealTimeCreditInfo != null)
                 {
-                    var td = new AppCreditRealTimeCreditInfoData(pInvestorRealTimeCreditInfo);
-                    td.ServerId = node.nodeId;
-                    response.mCreditRealTimeInfo = td;
+                    AppCreditRealTimeCreditInfoData mtp = new AppCreditRealTimeCreditInfoData(pInvestorRealTimeCreditInfo);
+                    mtp.ServerId = node.nodeId;
+                    response.mCreditRealTimeInfo = mtp;
                 }
                 response.bIslast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradingAccountCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Asset, response);
             }
         }
 
-        //两融信息 7
         public override void OnRspQryInvestorCreditInfo(CTORATstpInvestorCreditInfoField pInvestorCreditInfo, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (!IsErrHappened(pRspInfo, out string errInfo))
+            if (!IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.QueryInvestorCreditInfo);
-                if (pInvestorCreditInfo is object)
+                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.OnRspQryCreditInvestorCreditInfo);
+                if (pInvestorCreditInfo != null)
                 {
-                    var td = new AppCreditInvestorCreditInfoData(pInvestorCreditInfo);
-                    td.ServerId = node.nodeId;
-                    response.mCreditInvestorCreditInfo = td;
+                    AppCreditInvestorCreditInfoData mtp = new AppCreditInvestorCreditInfoData(pInvestorCreditInfo);
+                    mtp.ServerId = node.nodeId;
+                    response.mCreditInvestorCreditInfo = mtp;
                 }
                 response.bIslast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradingAccountCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Asset, response);
             }
         }
 
-        //两融利率 8
         public override void OnRspQryInvestorCreditInterestRate(CTORATstpInvestorCreditInterestRateField pInvestorCreditInterestRate, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (!IsErrHappened(pRspInfo, out string errInfo))
+            if (!IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.QueryInvestorCreditInterestRate);
-                if (pInvestorCreditInterestRate is object)
+                ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.OnRspQryCreditInvestorCreditInterestRate);
+                if (pInvestorCreditInterestRate != null)
                 {
-                    var td = new AppCreditInvestorCreditInterestRateData(pInvestorCreditInterestRate);
-                    response.mCreditInterestRate = td;
+                    AppCreditInvestorCreditInterestRateData mtp = new AppCreditInvestorCreditInterestRateData(pInvestorCreditInterestRate);
+                    response.mCreditInterestRate = mtp;
                 }
                 response.bIslast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradingAccountCallBack, response);
-            }
-        }
-        //新股与新股额度 9
-        public override void OnRspQryIPOInfo(CTORATstpIPOInfoField pIPOInfo, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
-        {
-            if (bIsLast)
-            {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Asset, response);
             }
         }
 
         /// <summary>
-        /// 请求查询新股额度响应
+        /// 新股信息查询响应
+        /// </summary>
+        public override void OnRspQryIPOInfo(CTORATstpIPOInfoField pIPOInfo, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
+        {
+            if (bIsLast)
+            {
+                creditQueryController.QueryDone(AppAssetType.Credit);
+            }
+        }
+
+        /// <summary>
+        /// 新股配额查询响应
         /// </summary>
         public override void OnRspQryIPOQuota(CTORATstpIPOQuotaField pIPOQuota, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
-
-                TraceHelper.Default.Info("查询结束，两融新股额度:" + DateTime.Now.ToString("HH:mm:ss.fff"));
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageLoginResponse response = new ManageLoginResponse(AppWorkingFlowType.ApiDownloadReportProc);
-                response.apiLoginType = ApiLoginType.CreditQuickLogin;
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.ResponseMessage = errInfo;
-                DoSendEvent(AppWorkingFlowEventType.ApiLoginCallBack, response);
+                ManageLoginResponse rsp = new ManageLoginResponse(AppWorkingFlowType.ApiQryInitData);
+                rsp.apiLoginType = ApiLoginType.CreditApiLogin;
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                rsp.ResponseMessage = errMsg;
+                DoSendEvent(AppWorkingFlowEventType.Api_Other, rsp);
                 return;
             }
-
-            AppIpoQuotaData td = null;
+            AppIpoQuotaData rspIpoQuota = null;
             if (pIPOQuota != null)
             {
-                td = new AppIpoQuotaData(pIPOQuota);
-                td.ServerId = node.nodeId;
+                rspIpoQuota = new AppIpoQuotaData(pIPOQuota);
+                rspIpoQuota.ServerId = node.nodeId;
             }
 
-            ManageQryTradingAccountResponse rsp = new ManageQryTradingAccountResponse(AppWorkingFlowType.QueryIPOQuota);
-            rsp.ipoQuota = td;
-            rsp.bIslast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradingAccountCallBack, rsp);
+            ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.OnRspQryIPOQuota);
+            response.ipoQuota = rspIpoQuota;
+            response.bIslast = bIsLast;
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Asset, response);
         }
 
-        // IPO申购配货结果查询
         public override void OnRspQryIPONumberResult(CTORATstpIPONumberResultField pIPONumberResult, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppIPONumberResult td = null;
-            if (pIPONumberResult is object)
+            AppIPONumberResult rspIPONumberResult = null;
+            if (pIPONumberResult != null)
             {
-                td = new AppIPONumberResult(pIPONumberResult);
-                td.ServerId = node.nodeId;
+                rspIPONumberResult = new AppIPONumberResult(pIPONumberResult);
+                rspIPONumberResult.ServerId = node.nodeId;
             }
 
-            ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.QueryIPONumberResult);
-            response.IPONumberResult = td;
+            ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.OnRspQryIPONumberResult);
+            response.IPONumberResult = rspIPONumberResult;
             response.bIslast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradingAccountCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Asset, response);
         }
 
-        //新股配号中签查询结果
         public override void OnRspQryIPOMatchNumberResult(CTORATstpIPOMatchNumberResultField pIPOMatchNumberResult, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppIPOMatchNumberResult td = null;
-            if (pIPOMatchNumberResult is object)
+            AppIPOMatchNumberResult rspMatchNumberResult = null;
+            if (pIPOMatchNumberResult != null)
             {
-                td = new AppIPOMatchNumberResult(pIPOMatchNumberResult);
-                td.ServerId = node.nodeId;
+                rspMatchNumberResult = new AppIPOMatchNumberResult(pIPOMatchNumberResult);
+                rspMatchNumberResult.ServerId = node.nodeId;
             }
 
-            ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.QueryIPOMatchNumberResult);
-            response.IPOMatchNumberResult = td;
+            ManageQryTradingAccountResponse response = new ManageQryTradingAccountResponse(AppWorkingFlowType.OnRspQryIPOMatchNumberResult);
+            response.IPOMatchNumberResult = rspMatchNumberResult;
             response.bIslast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradingAccountCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Asset, response);
         }
 
-        //两融负债 10
+        /// <summary>
+        /// 两融负债查询响应
+        /// </summary>
         public override void OnRspQryCreditDebt(CTORATstpCreditDebtField pCreditDebt, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppCreditCreditDebtData td = null;
-
-            if (pCreditDebt is object)
+            AppCreditCreditDebtData rspCreditDebt = null;
+            if (pCreditDebt != null)
             {
-                td = new AppCreditCreditDebtData(pCreditDebt);
-                td.ServerId = node.nodeId;
+                rspCreditDebt = new AppCreditCreditDebtData(pCreditDebt);
+                rspCreditDebt.ServerId = node.nodeId;
             }
 
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryCreditDebt);
-            response.mCreditDebt = td;
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspQueryCreditCreditDebt);
+            response.mCreditDebt = rspCreditDebt;
             response.bIsLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
         }
 
-        //两融资格证券 05
+        /// <summary>
+        /// 两融资格证券查询响应
+        /// </summary>
         public override void OnRspQryBrokerCreditSecurity(CTORATstpBrokerCreditSecurityField pBrokerCreditSecurity, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppCreditBrokerCreditSecurity td = null;
-            if (pBrokerCreditSecurity is object)
+            AppCreditBrokerCreditSecurity rspBrokerSecurity = null;
+            if (pBrokerCreditSecurity != null)
             {
-                td = new AppCreditBrokerCreditSecurity(pBrokerCreditSecurity);
+                rspBrokerSecurity = new AppCreditBrokerCreditSecurity(pBrokerCreditSecurity);
             }
 
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryCreditBrokerSecurity);
-            response.mCreditBrokerSecurity = td;
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspQryBrokerCreditSecurity);
+            response.mCreditBrokerSecurity = rspBrokerSecurity;
             response.bIsLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
         }
 
         /// <summary>
-        /// 两融负债额度查询响应
+        /// 两融头寸额度查询响应
         /// </summary>
         public override void OnRspQryCreditPositionQuota(CTORATstpCreditPositionQuotaField pCreditPositionQuota, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppCreditPositionQuotaData td = null;
-            if (pCreditPositionQuota is object)
+            AppCreditPositionQuotaData rspPositionQuota = null;
+            if (pCreditPositionQuota != null)
             {
-                td = new AppCreditPositionQuotaData(pCreditPositionQuota);
-                td.ServerId = node.nodeId;
+                rspPositionQuota = new AppCreditPositionQuotaData(pCreditPositionQuota);
+                rspPositionQuota.ServerId = node.nodeId;
             }
 
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryCreditPositionQuota);
-            response.mCreditPositionQuota = td;
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspQryCreditPositionQuota);
+            response.mCreditPositionQuota = rspPositionQuota;
             response.bIsLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
         }
 
         /// <summary>
-        /// 条件单通知
+        /// 条件单委托回报
         /// </summary>
         public override void OnRtnCondOrder(CTORATstpConditionOrderField pConditionOrder)
         {
-            AppCreditCondOrderData td = null;
-            if (pConditionOrder is object)
+            AppCreditCondOrderData mtp2 = null;
+            if (pConditionOrder != null)
             {
-                td = new AppCreditCondOrderData(pConditionOrder);
-                td.ServerId = node.nodeId;
+                mtp2 = new AppCreditCondOrderData(pConditionOrder);
+                mtp2.ServerId = node.nodeId;
             }
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.ConditionOrderReturn);
-            response.mCreditCondOrder = td;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnTraderErrRtnCondOrderInsert);
+            mnResponse.mCreditCondOrder = mtp2;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
 
             if (pConditionOrder.CondOrderStatus == '4')
             {
-                ManageLogResponse response1 = new ManageLogResponse(AppWorkingFlowType.ErrorTradeLog);
-                response1.ErrorTradeLog = new ErrorTradeLog(pConditionOrder, node.nodeId, pConditionOrder.StatusMsg);
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.TraceErrorLog, response1);
+                ManageLogResponse errLog = new ManageLogResponse(AppWorkingFlowType.MTP_TradeErrorLog);
+                errLog.ErrorTradeLog = new ErrorTradeLog(pConditionOrder, node.nodeId, pConditionOrder.StatusMsg);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Error_Other, errLog);
             }
 
-            Common.Global.AddQryExternalSystemParam(new Common.MetaData.AppQryExternalSystemParam()
-            {
-                AssetType = AppAssetType.Debt,
-                Func = Common.MetaData.QryExternalSystemFunc.Weituo,
-                isNeedQry = true
-            });
+            var crtParam = new AppQryExternalSystemParam() { AssetType = AppAssetType.Credit, Func = QryExternalSystemFunc.DownLoadOrder, isNeedQry = true };
+            Global.AddQryExternalSystemParam(crtParam);
         }
 
         /// <summary>
-        /// 请求查询条件单响应
+        /// 查询条件单响应
         /// </summary>
         public override void OnRspQryConditionOrder(CTORATstpConditionOrderField pConditionOrder, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppCreditCondOrderData td = null;
-            if (pConditionOrder is object)
+            AppCreditCondOrderData rspMtpCreditCondOrder = null;
+            if (pConditionOrder != null)
             {
-                td = new AppCreditCondOrderData(pConditionOrder);
-                td.ServerId = node.nodeId;
+                rspMtpCreditCondOrder = new AppCreditCondOrderData(pConditionOrder);
+                rspMtpCreditCondOrder.ServerId = node.nodeId;
             }
 
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.ConditionOrderReturn);
-            response.mCreditCondOrder = td;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnTraderErrRtnCondOrderInsert);
+            mnResponse.mCreditCondOrder = rspMtpCreditCondOrder;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);           
         }
 
         /// <summary>
-        ///  请求条件单撤单应答
+        /// 条件单撤单响应 
         /// </summary>
         public override void OnRspCondOrderAction(CTORATstpInputCondOrderActionField pInputCondOrderActionField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                TraceHelper.Default.Error("奇点(两融) - 条件单撤单失败," + errInfo);
-                return;
+                TraceHelper.Default.Error("奇点(两融) - 条件单撤单失败," + errMsg);
             }
         }
 
         /// <summary>
-        /// 条件单输入 柜台错误通知
+        /// 条件单报单录入错误回报
         /// </summary>
         public override void OnErrRtnCondOrderInsert(CTORATstpInputCondOrderField pInputCondOrder, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            IsErrHappened(pRspInfo, out string errInfo);
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.ConditionOrderReturn);
-            AppCreditCondOrderData rtnOrderData = new AppCreditCondOrderData(pInputCondOrder, errInfo, true);
-            response.mCreditCondOrder = rtnOrderData;
-            rtnOrderData.ServerId = node.nodeId;
-            rtnOrderData.ErroId = pInputCondOrder is null ? -1000 : pRspInfo.ErrorID;
-            rtnOrderData.InsertTime = DateTime.Now.ToString("HH:mm:ss");
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnTraderErrRtnCondOrderInsert);
 
-            ManageLogResponse response1 = new ManageLogResponse(AppWorkingFlowType.ErrorTradeLog);
-            response1.ErrorTradeLog = new ErrorTradeLog(pInputCondOrder, node.nodeId, errInfo);
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.TraceErrorLog, response1);
+            AppCreditCondOrderData rspMtpCreditCondOrder = new AppCreditCondOrderData(pInputCondOrder, errMsg, true);
+            mnResponse.mCreditCondOrder = rspMtpCreditCondOrder;
+            rspMtpCreditCondOrder.ServerId = node.nodeId;
+            rspMtpCreditCondOrder.ErroId = pInputCondOrder == null ? -1000 : pRspInfo.ErrorID;
+            rspMtpCreditCondOrder.InsertTime = DateTime.Now.ToString("HH:mm:ss");
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
+
+            ManageLogResponse errLog = new ManageLogResponse(AppWorkingFlowType.MTP_TradeErrorLog);
+            errLog.ErrorTradeLog = new ErrorTradeLog(pInputCondOrder, node.nodeId, errMsg);
+            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Error_Other, errLog);
         }
+
         /// <summary>
-        /// 条件单录入请求响应
+        /// 条件单录入
         /// </summary>
+        /// <param name="pInputCondOrderField"></param>
+        /// <param name="pRspInfo"></param>
+        /// <param name="nRequestID"></param>
         public override void OnRspCondOrderInsert(CTORATstpInputCondOrderField pInputCondOrderField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.ConditionOrderReturn);
-                AppCreditCondOrderData rtnOrderData = new AppCreditCondOrderData(pInputCondOrderField, errInfo, true);
-                response.mCreditCondOrder = rtnOrderData;
-                rtnOrderData.ServerId = node.nodeId;
-                rtnOrderData.StatusMsg = errInfo;
-                rtnOrderData.InsertTime = DateTime.Now.ToString("HH:mm:ss");
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnTraderErrRtnCondOrderInsert);
+
+                AppCreditCondOrderData rspMtpCreditCondOrder = new AppCreditCondOrderData(pInputCondOrderField, errMsg, true);
+                mnResponse.mCreditCondOrder = rspMtpCreditCondOrder;
+                rspMtpCreditCondOrder.ServerId = node.nodeId;
+                rspMtpCreditCondOrder.StatusMsg = errMsg;
+                rspMtpCreditCondOrder.InsertTime = DateTime.Now.ToString("HH:mm:ss");
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
             }
         }
 
         /// <summary>
-        /// 可转换转债查询
+        /// 可转债信息查询响应
         /// </summary>
         public override void OnRspQryBondConversionInfo(CTORATstpBondConversionInfoField pBondConversionInfo, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppConversionBondInfoField td = null;
-            if (pBondConversionInfo is object)
+            AppConversionBondInfoField rspConversionBondInfo = null;
+            if (pBondConversionInfo != null)
             {
-                td = new AppConversionBondInfoField(pBondConversionInfo);
+                rspConversionBondInfo = new AppConversionBondInfoField(pBondConversionInfo);
             }
 
-            ManageInstrumentResponse rsp = new ManageInstrumentResponse(AppWorkingFlowType.QryBondConversionInfo);
-            rsp.conbersionBondInfo = td;
-            rsp.isDataLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryInstrumentReturn, rsp);
+            ManageInstrumentResponse mnResponse = new ManageInstrumentResponse(AppWorkingFlowType.OnQryBondConversionInfo);
+            mnResponse.conbersionBondInfo = rspConversionBondInfo;
+            mnResponse.isDataLast = bIsLast;
+
+            DoSendEvent(AppWorkingFlowEventType.OnRspInstrument, mnResponse);
         }
 
-        /// <summary>
-        /// 可转换债回售查询
-        /// </summary>
         public override void OnRspQryBondPutbackInfo(CTORATstpBondPutbackInfoField pBondPutbackInfo, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
                 return;
             }
 
-            AppBondPutbackInfo td = null;
-            if (pBondPutbackInfo is object)
+            AppBondPutbackInfo rspBondPutbackInfo = null;
+            if (pBondPutbackInfo != null)
             {
-                td = new AppBondPutbackInfo(pBondPutbackInfo);
+                rspBondPutbackInfo = new AppBondPutbackInfo(pBondPutbackInfo);
             }
-            ManageInstrumentResponse rsp = new ManageInstrumentResponse(AppWorkingFlowType.QryBondPutBackInfo);
-            rsp.bondPutbackInfo = td;
-            rsp.isDataLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryInstrumentReturn, rsp);
+
+            ManageInstrumentResponse mnResponse = new ManageInstrumentResponse(AppWorkingFlowType.OnQryBondPutbackInfo);
+            mnResponse.bondPutbackInfo = rspBondPutbackInfo;
+            mnResponse.isDataLast = bIsLast;
+
+            DoSendEvent(AppWorkingFlowEventType.OnRspInstrument, mnResponse);
         }
+
         /// <summary>
-        /// 资金账户口令更新响应
+        /// 修改密码响应
         /// </summary>
         public override void OnRspUserPasswordUpdate(CTORATstpUserPasswordUpdateField pUserPasswordUpdateField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (!IsErrHappened(pRspInfo, out string errInfo))
+            ManageAccountResponse Rsp = null;
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            if (!isErrHappened)
             {
-                Global.LoginedAccountPwdDic[$"{pUserPasswordUpdateField.UserID}_5"] = pUserPasswordUpdateField.NewPassword;
-                ManageAccountResponse response = new ManageAccountResponse(AppWorkingFlowType.CreditUpdatePwd);
-                response.ResponseStatus = AppResponseStatus.OK;
+                //修改成功，修改缓存密码，避免修改密码后，二次确认框验证密码框不生效
+                Global.LoginedAccountPwdDic[pUserPasswordUpdateField.UserID + "_5"] = pUserPasswordUpdateField.NewPassword;
 
-                DoSendEvent(AppWorkingFlowEventType.CreditOrderPasswordUpdated, response);
+                Rsp = new ManageAccountResponse(AppWorkingFlowType.ApiModifyPasswordReuslt);
+                Rsp.ResponseStatus = AppResponseStatus.OK;
+                DoSendEvent(AppWorkingFlowEventType.Api_Modify_Password, Rsp);
+                return;
             }
-            else
-            {
-                ManageAccountResponse response = new ManageAccountResponse(AppWorkingFlowType.CreditUpdatePwd);
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.ResponseMessage = "两融修改密码失败，原因 " + errInfo;
 
-                DoSendEvent(AppWorkingFlowEventType.CreditOrderPasswordUpdated, response);
-            }
+            Rsp = new ManageAccountResponse(AppWorkingFlowType.ApiModifyPasswordReuslt);
+            Rsp.ResponseStatus = AppResponseStatus.FAIL;
+            Rsp.ResponseMessage = "两融修改密码失败，原因 " + errMsg;
+            DoSendEvent(AppWorkingFlowEventType.Api_Modify_Password, Rsp);
         }
 
-
         /// <summary>
-        /// 请求查询报单响应
+        /// 信用委托查询响应
         /// </summary>
+        /// <param name="pOrder"></param>
+        /// <param name="pRspInfo"></param>
+        /// <param name="nRequestID"></param>
+        /// <param name="bIsLast"></param>
         public override void OnRspQryOrder(CTORATstpOrderField pOrder, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
+            //响应查询委托信息。
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
-                if (!Global.CreditTodayQryFlag.order)
+                creditQueryController.QueryDone(AppAssetType.Credit);
+
+                if (!(Global.CreditTodayQryFlag.order))
                 {
-                    Common.CrossDllMessage.CrossDllMessage msg = new Common.CrossDllMessage.CrossDllMessage(CrossDllMessageType.QryTodayCredit);
-                    Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(msg);
+                    // 消息
+                    Jallazo.Common.CrossDllMessage.CrossDllMessage msg = new Jallazo.Common.CrossDllMessage.CrossDllMessage(CrossDllMessageType.OnAccountQueryOver);
+                    CrossDllMessageHandler.Instance.SendMessage(msg);
                 }
+
                 Global.CreditTodayQryFlag.order = true;
-                QueueQuery(AppWorkingFlowType.QueryCreditTrade_Dept);
+
+                QueueQuery(AppWorkingFlowType.OnMtpRspQryAssetDone);
+
+                //两融第一次连接，等委托查完，备注：一笔委托一成交，无法分辨查询完成
                 if (isFirstOrderReturn)
                 {
                     ToastShowTimeManage.ResposeShow = true;
                     isFirstOrderReturn = false;
                 }
             }
-            Common.Utility.WebMarketHandler.Instance.OnRtnCreditOrder(pOrder, node.nodeId);
 
-            //nRequestID 会为0
-            if (pOrder is object)
+            WebMarketHandler.Instance.OnRtnCreditOrder(pOrder, node.nodeId);
+
+            if (pOrder != null)
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderReturn);
-                AppCreditOrderData rtnOrderData = new AppCreditOrderData(pOrder);
-                rtnOrderData.ServerId = node.nodeId;
-                rtnOrderData.AssignCreditOrderType(ToraOrderSourceType.Qry);
-                rtnOrderData.StatusMsg = pOrder.StatusMsg;
-                response.mCreditOrder = rtnOrderData;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnManageOrderResponse);
+                AppCreditOrderData mtpOrder = new AppCreditOrderData(pOrder);
+                mtpOrder.ServerId = node.nodeId;
+                mtpOrder.AssignCreditOrderType(ToraOrderSourceType.Credit);
+                mtpOrder.StatusMsg = pOrder.StatusMsg;
+                mnResponse.mCreditOrder = mtpOrder;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
+
                 if (pOrder.Direction == '4')
                 {
-                    Jallazo.Common.Global.CRTIPO = true;
+                    Global.CRTIPO = true;
                 }
             }
-
-
         }
+
         /// <summary>
-        /// 请求查询成交响应
+        /// 信用成交查询响应
         /// </summary>
+        /// <param name="pTrade"></param>
+        /// <param name="pRspInfo"></param>
+        /// <param name="nRequestID"></param>
+        /// <param name="bIsLast"></param>
         public override void OnRspQryTrade(CTORATstpTradeField pTrade, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
                 Global.CreditTodayQryFlag.trade = true;
             }
-            Common.Utility.WebMarketHandler.Instance.OnRtnCreditTrade(pTrade, node.nodeId);
-            if (pTrade is object)
-            {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.TradeReturn);
-                AppCreditTradeData rtnTradeData = new AppCreditTradeData(pTrade);
-                rtnTradeData.ServerId = node.nodeId;
-                rtnTradeData.AssignCreditTradeSource(ToraOrderSourceType.Qry);
-                response.mCreditTrade = rtnTradeData;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
-            }
 
+            WebMarketHandler.Instance.OnRtnCreditTrade(pTrade, node.nodeId);
+            // 数据源
+            if (pTrade != null)
+            {
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnMtpRspQryTrade);
+                AppCreditTradeData mtpTrade = new AppCreditTradeData(pTrade);
+                mtpTrade.ServerId = node.nodeId;
+                mtpTrade.AssignCreditTradeSource(ToraOrderSourceType.Credit);
+                mnResponse.mCreditTrade = mtpTrade;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
+            }
         }
+
         /// <summary>
-        /// 报单录入响应
+        /// 报单录入请求响应
         /// </summary>
         public override void OnRspOrderInsert(CTORATstpInputOrderField pInputOrderField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            return;
+
         }
-        /// <summary>
-        /// 报单录入错误回报（柜台错误通知）
-        /// </summary>
+
         public override void OnErrRtnOrderInsert(CTORATstpInputOrderField pInputOrder, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            IsErrHappened(pRspInfo, out string errInfo);
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderReturn);
-            AppCreditOrderData rtnOrderData = new AppCreditOrderData(pInputOrder, errInfo);
-            rtnOrderData.ServerId = node.nodeId;
-            rtnOrderData.RequestID = nRequestID;
-            rtnOrderData.AssignCreditOrderType(ToraOrderSourceType.Cqc);
-            rtnOrderData.OrderRef = SequenceManager.Instance.NextCreditOrderRef;
-            rtnOrderData.InsertTime = DateTime.Now.ToString("HH:mm:ss");
-            rtnOrderData.EroId = pRspInfo.ErrorID;
-            response.mCreditOrder = rtnOrderData;
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
 
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnManageOrderResponse);
+            AppCreditOrderData mtp = new AppCreditOrderData(pInputOrder, errMsg);
+            mtp.ServerId = node.nodeId;
+            mtp.RequestID = nRequestID;
+            mtp.AssignCreditOrderType(ToraOrderSourceType.Local);
+            mtp.OrderRef = SequenceManager.Instance.NextCreditOrderRef;
+            mtp.InsertTime = DateTime.Now.ToString("HH:mm:ss");
+            mtp.EroId = pRspInfo.ErrorID;
+            mnResponse.mCreditOrder = mtp;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
 
-            ManageTradeResponse response1 = new ManageTradeResponse(AppWorkingFlowType.OrderSubmitStatus);
-            string seccode = GetSecurityName(rtnOrderData.SecurityID, rtnOrderData.ExchangeIDStr);
-            response1.ResponseMessage = $"{seccode} 委托提交失败, {errInfo}";
-            response1.ResponseStatus = AppResponseStatus.Error;
-            response1.OrderKeyForSpeech = rtnOrderData.OrderRef.ToString();
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1);
+            ManageTradeResponse mnResponse2 = new ManageTradeResponse(AppWorkingFlowType.OnShowTips);
+            string securityName = GetSecurityName(mtp.SecurityID, mtp.ExchangeIDStr);
+            mnResponse2.ResponseMessage = $"{securityName} 委托提交失败, {errMsg}";
+            mnResponse2.ResponseStatus = AppResponseStatus.FAIL;
+            mnResponse2.OrderKeyForSpeech = mtp.OrderRef.ToString();
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
         }
 
-        /// <summary>
-        /// 报单回报
-        /// </summary>
+        private void ToastOrderStatus(AppCreditOrderData pOrder)
+        {
+            string securityName = GetSecurityName(pOrder.SecurityID, pOrder.ExchangeIDStr);
+            ManageTradeResponse pTradeRsp = new ManageTradeResponse(AppWorkingFlowType.OnShowTips);
+            pTradeRsp.OrderKeyForSpeech = pOrder.OrderSysID;
+            //根据成交状态提示消息 
+            switch ((TTORATstpOrderStatusType)pOrder.OrderStatus)
+            {
+                case TTORATstpOrderStatusType.TORA_TSTP_OST_Accepted:
+                    //已报
+                    pTradeRsp.ResponseMessage = string.Format("{0} 委托已送达", securityName);
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, pTradeRsp);
+                    break;
+                case TTORATstpOrderStatusType.TORA_TSTP_OST_AllTraded:
+                    //全部成交
+                    pTradeRsp.ResponseMessage = string.Format("{0} 委托已全部完成，累计成交：{1}股", securityName, pOrder.VolumeTotalOriginal);
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, pTradeRsp);
+                    break;
+                case TTORATstpOrderStatusType.TORA_TSTP_OST_PartTradedQueueing:
+                    //部分成交还在队列中
+                    break;
+                case TTORATstpOrderStatusType.TORA_TSTP_OST_PartTradedNotQueueing:
+                    //部分成交不在队列中 
+                    pTradeRsp.ResponseMessage = string.Format("{0} 委托已结束，累计成交：{1}股" + "，撤销{2}股", securityName, pOrder.VolumeTraded, pOrder.VolumeCanceled);
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, pTradeRsp);
+                    break;
+                case TTORATstpOrderStatusType.TORA_TSTP_OST_Canceled:
+                    //撤单
+                    pTradeRsp.ResponseMessage = string.Format("{0} 委托已全部撤销", securityName);
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, pTradeRsp);
+                    break;
+                case TTORATstpOrderStatusType.TORA_TSTP_OST_Fail:
+                    //交易所失败
+                    pTradeRsp.ResponseMessage = string.Format("{0} 委托已被交易所拒绝", securityName);
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, pTradeRsp);
+                    break;
+                default:
+                    break;
+            }
+        }
+
         public override void OnRtnOrder(CTORATstpOrderField pOrder)
         {
-            Common.Utility.WebMarketHandler.Instance.OnRtnCreditOrder(pOrder, node.nodeId);
+            WebMarketHandler.Instance.OnRtnCreditOrder(pOrder, node.nodeId);
+
             if (!Global.CQCCreditLogind)
             {
-                creditQueryController.ExecuteAutoQryAsset(AppAssetType.Debt);
+                creditQueryController.ExecuteAutoQryAsset(AppAssetType.Credit);
             }
 
-            if (pOrder is null)
-            {
-                return;
-            }
+            if (pOrder == null) return;
+
             LogOrder(pOrder);
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderReturn);
-            AppCreditOrderData rtnOrderData = new AppCreditOrderData(pOrder);
-            rtnOrderData.ServerId = node.nodeId;
-            rtnOrderData.AssignCreditOrderType(ToraOrderSourceType.Cqc);
-            rtnOrderData.StatusMsg = pOrder.StatusMsg;
-            response.mCreditOrder = rtnOrderData;
-            response.ResponseStatus = AppResponseStatus.OK;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
 
-            ToastOrderStatus(rtnOrderData);
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnManageOrderResponse);
+            AppCreditOrderData mtpOrder = new AppCreditOrderData(pOrder);
+            mtpOrder.ServerId = node.nodeId;
+            mtpOrder.AssignCreditOrderType(ToraOrderSourceType.Local);
+            mtpOrder.StatusMsg = pOrder.StatusMsg;
+            mnResponse.mCreditOrder = mtpOrder;
+            mnResponse.ResponseStatus = AppResponseStatus.OK;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
+            ToastOrderStatus(mtpOrder);
 
             if (pOrder.OrderStatus == '7')
             {
-                ManageLogResponse response1 = new ManageLogResponse(AppWorkingFlowType.ErrorTradeLog);
-                response1.ErrorTradeLog = new ErrorTradeLog(pOrder, node.nodeId, pOrder.StatusMsg);
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.TraceErrorLog, response1);
+                ManageLogResponse errLog = new ManageLogResponse(AppWorkingFlowType.MTP_TradeErrorLog);
+                errLog.ErrorTradeLog = new ErrorTradeLog(pOrder, node.nodeId, pOrder.StatusMsg);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Error_Other, errLog);
             }
         }
 
-        /// <summary>
-        /// 成交通知
-        /// </summary>
         public override void OnRtnTrade(CTORATstpTradeField pTrade)
         {
-            Common.Utility.WebMarketHandler.Instance.OnRtnCreditTrade(pTrade, node.nodeId);
-            if (pTrade is null)
-            {
-                return;
-            }
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.TradeReturn);
-            AppCreditTradeData rtnTradeData = new AppCreditTradeData(pTrade);
-            rtnTradeData.ServerId = node.nodeId;
-            rtnTradeData.AssignCreditTradeSource(ToraOrderSourceType.Cqc);
-            response.mCreditTrade = rtnTradeData;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+            WebMarketHandler.Instance.OnRtnCreditTrade(pTrade, node.nodeId);
+
+            if (pTrade == null) return;
+
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnMtpRspQryTrade);
+            AppCreditTradeData mtpTrade = new AppCreditTradeData(pTrade);
+            mtpTrade.ServerId = node.nodeId;
+            mtpTrade.AssignCreditTradeSource(ToraOrderSourceType.Local);
+            mnResponse.mCreditTrade = mtpTrade;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
         }
 
-        /// <summary>
-        /// 请求查询报单操作响应
-        /// </summary>
         public override void OnRspQryOrderAction(CTORATstpOrderActionField pOrderAction, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            AppToraOrderActionData td = null;
-            char exchangeType = '\0';
-            if (pOrderAction is object)
+
+            AppToraOrderActionData mtp2 = null;
+            char exchangeId = '\0';
+            if (pOrderAction != null)
             {
-                exchangeType = pOrderAction.ExchangeID;
-                td = new AppToraOrderActionData(pOrderAction);
-                td.ServerId = node.nodeId;
+                exchangeId = pOrderAction.ExchangeID;
+                mtp2 = new AppToraOrderActionData(pOrderAction);
+                mtp2.ServerId = node.nodeId;
             }
 
-
-            TempDataCollection.OnRspOrderAction_Credit(exchangeType, bIsLast, td);
+            TempDataCollection.OnRspOrderAction_Credit(exchangeId, bIsLast, mtp2);
         }
 
-        /// <summary>
-        /// 报单操作请求响应
-        /// </summary>
         public override void OnRspOrderAction(CTORATstpInputOrderActionField pInputOrderActionField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            bool isErr = IsErrHappened(pRspInfo, out string errInfo);
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderAction);
-            if (!isErr)
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnManageOrderActionResponse);
+            if (!isErrHappened)
             {
-                response.ResponseStatus = AppResponseStatus.OK;
+                mnResponse.ResponseStatus = AppResponseStatus.OK;
             }
             else
             {
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.ResponseMessage = errInfo;
+                mnResponse.ResponseStatus = AppResponseStatus.FAIL;
+                mnResponse.ResponseMessage = errMsg;
             }
-
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
         }
 
-        /// <summary>
-        /// 报单操作错误回报（柜台错误通知）
-        /// </summary>
         public override void OnErrRtnOrderAction(CTORATstpInputOrderActionField pInputOrderAction, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderSubmitStatus);
-                response.ResponseMessage = "撤单失败：" + errInfo;
-                response.ResponseStatus = AppResponseStatus.Error;
-                if (pInputOrderAction is object)
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnShowTips);
+
+                mnResponse.ResponseMessage = "撤单失败：" + errMsg;
+                mnResponse.ResponseStatus = AppResponseStatus.FAIL;
+                if (pInputOrderAction != null)
                 {
-                    response.crdeditOrderAction = new AppCreditOrderData();
-                    response.crdeditOrderAction.OrderSysID = pInputOrderAction.OrderSysID;
-                    response.OrderKeyForSpeech = pInputOrderAction.OrderSysID;
+                    mnResponse.crdeditOrderAction = new AppCreditOrderData();
+                    mnResponse.crdeditOrderAction.OrderSysID = pInputOrderAction.OrderSysID;
+                    mnResponse.OrderKeyForSpeech = pInputOrderAction.OrderSysID;
                 }
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
             }
         }
 
-        #region 两融交易回调
-
         /// <summary>
-        /// 信用划转(负债转标准券)响应
-        /// </summary> 
+        /// 划拨信用证券 响应
+        /// </summary>
         public override void OnRspCreditTransfer(CTORATstpInputCreditTransferField pInputCreditTransferField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderSubmitStatus);
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.ResponseMessage = "快速柜台-信用划转失败，" + errInfo;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                ManageTradeResponse rsp = new ManageTradeResponse(AppWorkingFlowType.OnShowTips);
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                rsp.ResponseMessage = "快速柜台-信用划转失败，" + errMsg;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, rsp);
             }
             else
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderSubmitStatus);
-                response.ResponseMessage = "快速柜台-信用划转已提交";
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                ManageTradeResponse rsp = new ManageTradeResponse(AppWorkingFlowType.OnShowTips);
+                rsp.ResponseMessage = "快速柜台-信用划转已提交";
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, rsp);
             }
         }
+
         /// <summary>
-        /// 信用划转(负债转标准券)回报
-        /// </summary> 
+        /// 划拨信用证券回报
+        /// </summary>
         public override void OnRtnCreditTransfer(CTORATstpCreditTransferField pCreditTransfer)
         {
-            creditQueryController.ExecuteAutoQryAsset(AppAssetType.Debt);
-            creditQueryController.QueueQuery(AppAssetType.Debt, AppWorkingFlowType.QueryCreditDebt, null);
+            creditQueryController.ExecuteAutoQryAsset(AppAssetType.Credit);
+            creditQueryController.QueueQuery(AppAssetType.Credit, AppWorkingFlowType.OnRspQueryCreditCreditDebt);
 
-            if (pCreditTransfer is null)
+            if (pCreditTransfer == null) return;
+
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnMtpRspQryCreditTransfer);
+            AppCreditTransferData mtp = new AppCreditTransferData(pCreditTransfer);
+            mtp.ServerId = node.nodeId;
+            mnResponse.mCreditTransfer = mtp;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
+
+            LogCreditTransfer(mtp);
+
+            if ((new char[] { '5', '6' }).Contains(pCreditTransfer.CreditTransferStatus))
             {
-                return;
-            }
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.CreditTransferRtn);
-            AppCreditTransferData transferData = new AppCreditTransferData(pCreditTransfer);
-            transferData.ServerId = node.nodeId;
-            response.mCreditTransfer = transferData;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
-            LogCreditTransfer(transferData);
+                ManageTradeResponse mnResponse2 = new ManageTradeResponse(AppWorkingFlowType.OnShowTips);
+                mnResponse2.ResponseMessage = pCreditTransfer.StatusMsg;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
 
-            if (pCreditTransfer.CreditTransferStatus == '5' ||
-                pCreditTransfer.CreditTransferStatus == '6')
-            {//失败状态
-                ManageTradeResponse response1 = new ManageTradeResponse(AppWorkingFlowType.OrderSubmitStatus);
-                response1.ResponseMessage = pCreditTransfer.StatusMsg;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1);
-                ManageLogResponse response2 = new ManageLogResponse(AppWorkingFlowType.ErrorTradeLog);
-                response2.ErrorTradeLog = new ErrorTradeLog(pCreditTransfer, node.nodeId, pCreditTransfer.StatusMsg);
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.TraceErrorLog, response2);
+                ManageLogResponse errLog = new ManageLogResponse(AppWorkingFlowType.MTP_TradeErrorLog);
+                errLog.ErrorTradeLog = new ErrorTradeLog(pCreditTransfer, node.nodeId, pCreditTransfer.StatusMsg);
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Error_Other, errLog);
             }
         }
+
         /// <summary>
-        /// 信用划转(负债转标准券)失效
-        /// </summary> 
+        /// 信用划转错误回报
+        /// </summary>
         public override void OnErrRtnCreditTransfer(CTORATstpInputCreditTransferField pInputCreditTransfer, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            IsErrHappened(pRspInfo, out string errInfo);
-            ManageLogResponse response2 = new ManageLogResponse(AppWorkingFlowType.ErrorTradeLog);
-            response2.ErrorTradeLog = new ErrorTradeLog(pInputCreditTransfer, node.nodeId, errInfo);
-            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.TraceErrorLog, response2);
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageLogResponse errLog = new ManageLogResponse(AppWorkingFlowType.MTP_TradeErrorLog);
+            errLog.ErrorTradeLog = new ErrorTradeLog(pInputCreditTransfer, node.nodeId, errMsg);
+            AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Api_Error_Other, errLog);
         }
-        /// <summary>
-        /// 请求查询信用划转响应
-        /// </summary> 
+
         public override void OnRspQryCreditTransfer(CTORATstpCreditTransferField pCreditTransfer, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            if (pCreditTransfer is object)
+
+            if (pCreditTransfer != null)
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.CreditTransferRtn);
-                AppCreditTransferData transferData = new AppCreditTransferData(pCreditTransfer);
-                transferData.ServerId = node.nodeId;
-                response.mCreditTransfer = transferData;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
-                LogCreditTransfer(transferData);
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnMtpRspQryCreditTransfer);
+                AppCreditTransferData mtp = new AppCreditTransferData(pCreditTransfer);
+                mtp.ServerId = node.nodeId;
+                mnResponse.mCreditTransfer = mtp;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
+
+                LogCreditTransfer(mtp);
             }
         }
+
         /// <summary>
-        /// 负债转标准券(信用划拔)撤销失效
-        /// </summary> 
+        /// 信用划转撤回失败响应
+        /// </summary>
         public override void OnErrRtnCancelCreditTransfer(CTORATstpInputCancelCreditTransferField pInputCancelCreditTransfer, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderSubmitStatus);
-                response.ResponseMessage = "快速柜台-撤回失败：" + errInfo;
-                response.ResponseStatus = AppResponseStatus.Error;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnShowTips);
+                mnResponse.ResponseMessage = "快速柜台-撤回失败：" + errMsg;
+                mnResponse.ResponseStatus = AppResponseStatus.FAIL;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
             }
         }
+
         /// <summary>
-        /// 请求查询投资者条件单数量限制
+        /// 条件单委托流控情况查询响应
         /// </summary>
-        /// <param name="pInvestorCondOrderLimitParam"></param>
-        /// <param name="pRspInfo"></param>
-        /// <param name="nRequestID"></param>
         public override void OnRspQryInvestorCondOrderLimitParam(CTORATstpInvestorCondOrderLimitParamField pInvestorCondOrderLimitParam, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
 
-            if (!IsErrHappened(pRspInfo, out string errInfo) && pInvestorCondOrderLimitParam is object)
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+
+            if (!isErrHappened)
             {
-                Global.maxCreditConderLimitTime = pInvestorCondOrderLimitParam.MaxCondOrderLimitCnt;
-                Global.UpdateToraCreditCondOrderCurr(node?.nodeId, pInvestorCondOrderLimitParam.CurrCondOrderCnt);
+                if (pInvestorCondOrderLimitParam != null)
+                {
+                    Global.maxCreditConderLimitTime = pInvestorCondOrderLimitParam.MaxCondOrderLimitCnt;
+                    Global.currnetCreditConderLimitTime = pInvestorCondOrderLimitParam.CurrCondOrderCnt;
+                }
             }
         }
+
+        #region 资金查询
         /// <summary>
-        /// 银期账户余额查询响应
+        /// 银行账户余额查询响应
         /// </summary>
-        public override void OnRspInquiryBankAccountFund(CTORATstpRspInquiryBankAccountFundField pRspInquiryBankAccountFundField,
-        CTORATstpRspInfoField pRspInfo, int nRequestID)
+        public override void OnRspInquiryBankAccountFund(CTORATstpRspInquiryBankAccountFundField pRspInquiryBankAccountFundField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            bool isError = IsErrHappened(pRspInfo, out string errInfo);
-            ManageDepositeResponse response = new ManageDepositeResponse(AppWorkingFlowType.DepositeQueryForCredit, "");
-            response.Node = node;
-            if (!isError && pRspInquiryBankAccountFundField is object)
+            // The inquiry went out through the query queue; its answer frees the in-flight slot,
+            // as the stock and option answers do.
+            creditQueryController.QueryDone(AppAssetType.Credit);
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageDepositeResponse rsp = new ManageDepositeResponse(AppWorkingFlowType.OnMtpRspInquiryBankAccountFund, "");
+            rsp.Node = node;
+
+            if (!isErrHappened && pRspInquiryBankAccountFundField != null)
             {
-                AppDepositeData temp = new AppDepositeData(pRspInquiryBankAccountFundField, "");
-                temp.ServerId = node.nodeId;
-                response.ResponseStatus = AppResponseStatus.OK;
-                response.toraTransfer = temp;
-                response.isLast = true;
-                DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+                AppDepositeData mdw = new AppDepositeData(pRspInquiryBankAccountFundField, "");
+                mdw.ServerId = node.nodeId;
+                rsp.ResponseStatus = AppResponseStatus.OK;
+                rsp.toraTransfer = mdw;
+                rsp.isLast = true;
+                DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
             }
             else
             {
-                if (isError)
-                {
-                    response.ResponseMessage = errInfo;
-                }
+                if (isErrHappened)
+                    rsp.ResponseMessage = errMsg;
                 else
-                {
-                    response.ResponseMessage = "快速柜台-未查到相关信息";
-                }
-
-                response.ResponseStatus = AppResponseStatus.Error;
-                DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+                    rsp.ResponseMessage = "快速柜台-未查到相关信息";
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
             }
         }
-        /// <summary>
-        /// 请求查询资金划转流水响应
-        /// </summary>
-        public override void OnRspQryFundTransferDetail(CTORATstpFundTransferDetailField pFundTransferDetail,
-        CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
+
+        /// 转账流水查询响应         
+        public override void OnRspQryFundTransferDetail(CTORATstpFundTransferDetailField pFundTransferDetail, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            bool isError = IsErrHappened(pRspInfo, out string errInfo);
-            ManageDepositeResponse response = new ManageDepositeResponse(AppWorkingFlowType.DepositeQueryFlowForCredit, "");
-            if (!isError && pFundTransferDetail is object)
+
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageDepositeResponse rsp = new ManageDepositeResponse(AppWorkingFlowType.OnMtpRspQryFundTransferDetail, "");
+            if (!isErrHappened && pFundTransferDetail != null)
             {
-                var deposit = new AppDepositeData(pFundTransferDetail);
-                deposit.ServerId = node.nodeId;
-                response.ResponseStatus = AppResponseStatus.OK;
-                response.toraTransfer = deposit;
-                response.isLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+                AppDepositeData mdw = new AppDepositeData(pFundTransferDetail);
+                mdw.ServerId = node.nodeId;
+                rsp.ResponseStatus = AppResponseStatus.OK;
+                rsp.toraTransfer = mdw;
+                rsp.isLast = bIsLast;
+                DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
             }
             else
             {
-                if (isError)
-                {
-                    response.ResponseMessage = errInfo;
-                }
+                if (isErrHappened)
+                    rsp.ResponseMessage = errMsg;
                 else
-                {
-                    response.ResponseMessage = "快速柜台-未查到相关信息";
-                }
-
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.isLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+                    rsp.ResponseMessage = "快速柜台-未查到相关信息";
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                rsp.isLast = bIsLast;
+                DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
             }
         }
+
         /// <summary>
-        /// 请求查询银期转帐银行流水响应
+        /// 第三方转账流水查询响应
         /// </summary>
-        public override void OnRspQryPeripheryFundTransferDetail(CTORATstpPeripheryFundTransferDetailField pPeripheryFundTransferDetail,
-        CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
+        public override void OnRspQryPeripheryFundTransferDetail(CTORATstpPeripheryFundTransferDetailField pPeripheryFundTransferDetail, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            bool isError = IsErrHappened(pRspInfo, out string errInfo);
-            ManageDepositeResponse response = new ManageDepositeResponse(AppWorkingFlowType.DepositeQueryFlowForCredit, "");
-            if (!isError && pPeripheryFundTransferDetail is object)
+
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageDepositeResponse rsp = new ManageDepositeResponse(AppWorkingFlowType.OnMtpRspQryFundTransferDetail, "");
+
+            if (!isErrHappened && pPeripheryFundTransferDetail != null)
             {
-                var deposit = new AppDepositeData(pPeripheryFundTransferDetail);
-                deposit.ServerId = node.nodeId;
-                response.ResponseStatus = AppResponseStatus.OK;
-                response.toraTransfer = deposit;
-                response.isLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+                AppDepositeData mdw = new AppDepositeData(pPeripheryFundTransferDetail);
+                mdw.ServerId = node.nodeId;
+                rsp.ResponseStatus = AppResponseStatus.OK;
+                rsp.toraTransfer = mdw;
+                rsp.isLast = bIsLast;
+                DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
             }
             else
             {
-                if (isError)
-                {
-                    response.ResponseMessage = errInfo;
-                }
+                if (isErrHappened)
+                    rsp.ResponseMessage = errMsg;
                 else
-                {
-                    response.ResponseMessage = "快速柜台-未查到相关信息";
-                }
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.isLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+                    rsp.ResponseMessage = "快速柜台-未查到相关信息";
+                rsp.ResponseStatus = AppResponseStatus.FAIL;
+                rsp.isLast = bIsLast;
+                DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
             }
         }
-        /// <summary>
-        /// 资金划转响应
-        /// </summary>
-        public override void OnRspTransferFund(CTORATstpInputTransferFundField pInputTransferFundField,
-        CTORATstpRspInfoField pRspInfo, int nRequestID)
+
+        /// 资金划转(银行账户与交易账户)响应
+        public override void OnRspTransferFund(CTORATstpInputTransferFundField pInputTransferFundField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            bool isError = IsErrHappened(pRspInfo, out string errInfo);
-            ManageDepositeResponse response = new ManageDepositeResponse(AppWorkingFlowType.DepositeTransfer, "");
-            AppDepositeData temp = new AppDepositeData(pInputTransferFundField, errInfo, !isError);
-            temp.ServerId = node.nodeId;
-            if (string.IsNullOrEmpty(temp.OperateTime))
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageDepositeResponse rsp = new ManageDepositeResponse(AppWorkingFlowType.OnMtpRspTransferFund, "");
+
+            AppDepositeData mdw = new AppDepositeData(pInputTransferFundField, errMsg, !isErrHappened);
+            mdw.ServerId = node.nodeId;
+            if (string.IsNullOrEmpty(mdw.OperateTime))
             {
-                temp.OperateTime = TradeTimePresenter.TimeMange.GetCurrentTime().ToString("HH:mm:ss");
+                mdw.OperateTime = TradeTimePresenter.TimeMange.GetCurrentTime().ToString("HH:mm:ss");
             }
-            response.ResponseStatus = isError ? AppResponseStatus.Error : AppResponseStatus.OK;
-            response.ResponseMessage = errInfo;
-            response.Node = node;
-            response.toraTransfer = temp;
-            response.isLast = true;
-            DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
-        }
-        /// <summary>
-        /// 资金划转失败
-        /// </summary>
-        public override void OnErrRtnTransferFund(CTORATstpInputTransferFundField pInputTransferFund,
-        CTORATstpRspInfoField pRspInfo, int nRequestID)
-        {
+            rsp.ResponseStatus = isErrHappened ? AppResponseStatus.FAIL : AppResponseStatus.OK;
+            rsp.ResponseMessage = errMsg;
+            rsp.Node = node;
+            rsp.toraTransfer = mdw;
+            rsp.isLast = true;
+            DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
 
         }
+
+        public override void OnErrRtnTransferFund(CTORATstpInputTransferFundField pInputTransferFund, CTORATstpRspInfoField pRspInfo, int nRequestID)
+        {
+        }
+
         /// <summary>
-        /// 资金划转通知
+        /// 资金划拨回报
         /// </summary>
         public override void OnRtnTransferFund(CTORATstpTransferFundField pTransferFund)
         {
-            if (pTransferFund is null)
-            {
-                return;
-            }
+            if (pTransferFund == null) return;
+
             if (pTransferFund.TransferStatus == '1')
             {
-                creditQueryController.ExecuteAutoQryAsset(AppAssetType.Debt);
-
+                creditQueryController.ExecuteAutoQryAsset(AppAssetType.Credit);
                 if (pTransferFund.TransferDirection == '6')
                 {
-                    creditQueryController.QueueQuery(AppAssetType.Debt, AppWorkingFlowType.QueryCreditDebt, null);
+                    creditQueryController.QueueQuery(AppAssetType.Credit, AppWorkingFlowType.OnRspQueryCreditCreditDebt);
                 }
+
                 if (pTransferFund.TransferDirection == 'f'
                     || pTransferFund.TransferDirection == 'g')
                 {
-                    creditQueryController.QueueQuery(AppAssetType.Debt, AppWorkingFlowType.CreditQryJZFund, null);
+                    creditQueryController.QueueQuery(AppAssetType.Credit, AppWorkingFlowType.OnRspQryPositionTransferDetail);
                 }
             }
-            ManageDepositeResponse response = new ManageDepositeResponse(AppWorkingFlowType.DepositeFlowUpdate, "");
-            response.Node = node;
-            AppDepositeData temp = new AppDepositeData(pTransferFund);
-            temp.ServerId = node.nodeId;
-            response.ResponseStatus = AppResponseStatus.OK;
-            response.toraTransfer = temp;
-            response.isLast = true;
-            response.ResponseMessage = temp.TransferStatus;
-            DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+
+            ManageDepositeResponse rsp = new ManageDepositeResponse(AppWorkingFlowType.OnMTPRtnTransferFundFail, "");
+            rsp.Node = node;
+            AppDepositeData mdw = new AppDepositeData(pTransferFund);
+            mdw.ServerId = node.nodeId;
+            rsp.ResponseStatus = AppResponseStatus.OK;
+            rsp.toraTransfer = mdw;
+            rsp.isLast = true;
+            rsp.ResponseMessage = mdw.TransferStatus;
+            DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
         }
+
         /// <summary>
-        /// 请求查询合约展期响应
+        /// 合约展期委托记录查询响应
         /// </summary>
-        public override void OnRspQryDebtExtend(CTORATstpDebtExtendField pDebtExtend,
-        CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
+        public override void OnRspQryDebtExtend(CTORATstpDebtExtendField pDebtExtend, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            if (pDebtExtend is object)
+            if (pDebtExtend != null)
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.CreditDebtExtendRtn);
-                var data = new AppCreditDebtExtendData(pDebtExtend);
+                // 数据源
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnQryDebtExtend);
+                AppCreditDebtExtendData data = new AppCreditDebtExtendData(pDebtExtend);
                 data.ServerId = node.nodeId;
                 data.StatusMsg = pDebtExtend.StatusMsg;
-                response.mCreditDebtExtend = data;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                mnResponse.mCreditDebtExtend = data;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
             }
         }
+
         /// <summary>
-        /// 请求合约展期响应
+        /// 展期申请委托响应
         /// </summary>
-        public override void OnRspDebtExtend(CTORATstpInputDebtExtendField pInputDebtExtendField,
-        CTORATstpRspInfoField pRspInfo, int nRequestID)
+        public override void OnRspDebtExtend(CTORATstpInputDebtExtendField pInputDebtExtendField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            if (isErrHappened)
             {
-                ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.CreditDebtExtendRtn);
-                var data = new AppCreditDebtExtendData(pInputDebtExtendField, errInfo);
+                ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnQryDebtExtend);
+                AppCreditDebtExtendData data = new AppCreditDebtExtendData(pInputDebtExtendField, errMsg);
                 data.OperateTime = DateTime.Now.ToString("HH:mm:ss");
-                response.mCreditDebtExtend = data;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+                mnResponse.mCreditDebtExtend = data;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
 
-                ManageTradeResponse response1 = new ManageTradeResponse(AppWorkingFlowType.CreditDebtExtendStatus);
-                response1.ResponseMessage = "委托提交失败：" + errInfo;
-                DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1);
+                ManageTradeResponse mnResponse2 = new ManageTradeResponse(AppWorkingFlowType.OnShowTipsSpeaker);
+                mnResponse2.ResponseMessage = "委托提交失败：" + errMsg;
+                DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
             }
         }
-        /// <summary>
-        /// 合约展期失败
-        /// </summary>
-        public override void OnErrRtnDebtExtend(CTORATstpInputDebtExtendField pInputDebtExtend,
-        CTORATstpRspInfoField pRspInfo, int nRequestID)
-        {
-            IsErrHappened(pRspInfo, out string errInfo);
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.CreditDebtExtendRtn);
-            var data = new AppCreditDebtExtendData(pInputDebtExtend, errInfo);
-            data.OperateTime = DateTime.Now.ToString("HH:mm:ss");
-            response.mCreditDebtExtend = data;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
 
-            ManageTradeResponse response1 = new ManageTradeResponse(AppWorkingFlowType.CreditDebtExtendStatus);
-            response1.ResponseMessage = "委托提交失败：" + errInfo;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1);
+        public override void OnErrRtnDebtExtend(CTORATstpInputDebtExtendField pInputDebtExtend, CTORATstpRspInfoField pRspInfo, int nRequestID)
+        {
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnQryDebtExtend);
+            AppCreditDebtExtendData data = new AppCreditDebtExtendData(pInputDebtExtend, errMsg);
+            data.OperateTime = DateTime.Now.ToString("HH:mm:ss");
+            mnResponse.mCreditDebtExtend = data;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
+
+            ManageTradeResponse mnResponse2 = new ManageTradeResponse(AppWorkingFlowType.OnShowTipsSpeaker);
+            mnResponse2.ResponseMessage = "委托提交失败：" + errMsg;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
         }
+
         /// <summary>
-        /// 合约展期通知
+        /// 合约展期委托状态变更推送回调
         /// </summary>
         public override void OnRtnDebtExtend(CTORATstpDebtExtendField pDebtExtend)
         {
-            if (pDebtExtend is null)
-            {
-                return;
-            }
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.CreditDebtExtendRtn);
-            var data = new AppCreditDebtExtendData(pDebtExtend);
+            if (pDebtExtend == null) return;
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnQryDebtExtend);
+            AppCreditDebtExtendData data = new AppCreditDebtExtendData(pDebtExtend);
             data.ServerId = node.nodeId;
             data.StatusMsg = pDebtExtend.StatusMsg;
-            response.mCreditDebtExtend = data;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+            mnResponse.mCreditDebtExtend = data;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
 
-            ManageTradeResponse response1 = new ManageTradeResponse(AppWorkingFlowType.CreditDebtExtendStatus);
+            ManageTradeResponse mnResponse2 = new ManageTradeResponse(AppWorkingFlowType.OnShowTipsSpeaker);
+
             switch (pDebtExtend.ExtendStatus)
             {
-                case '1': response1.ResponseMessage = "合约展期委托已提交"; DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1); break;
-                case '2': response1.ResponseMessage = "合约展期已成交"; DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1); break;
-                case '3': response1.ResponseMessage = "合约展期失败"; DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1); break;
-                case '4': response1.ResponseMessage = "合约展期委托已撤销"; DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response1); break;
+                case '1':
+                    mnResponse2.ResponseMessage = "合约展期委托已提交";
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
+                    break;
+                case '2':
+                    mnResponse2.ResponseMessage = "合约展期已成交";
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
+                    break;
+                case '3':
+                    mnResponse2.ResponseMessage = "合约展期失败";
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
+                    break;
+                case '4':
+                    mnResponse2.ResponseMessage = "合约展期委托已撤销";
+                    DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse2);
+                    break;
+                default:
+                    break;
             }
         }
+
         /// <summary>
-        /// 最大委托数查询响应
+        /// 最大委托量查询响应
         /// </summary>
-        public override void OnRspInquiryMaxOrderVolume(CTORATstpRspInquiryMaxOrderVolumeField pRspInquiryMaxOrderVolumeField,
-        CTORATstpRspInfoField pRspInfo, int nRequestID)
+        public override void OnRspInquiryMaxOrderVolume(CTORATstpRspInquiryMaxOrderVolumeField pRspInquiryMaxOrderVolumeField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+
+            if (isErrHappened)
             {
-                TraceHelper.Default.Info("快速柜台-查询股票最大委托量失败:" + errInfo);
+                TraceHelper.Default.Info("快速柜台-查询股票最大委托量失败:" + errMsg);
                 return;
             }
 
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.QueryCreditMaxOrderVolume);
-            APPCreditMaxOrderFiledData td = new APPCreditMaxOrderFiledData(pRspInquiryMaxOrderVolumeField);
-            response.maxCreditOrderFiledData = td;
-            response.ResponseStatus = AppResponseStatus.OK;
-            DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
+            ManageTradeResponse mnResponse = new ManageTradeResponse(AppWorkingFlowType.OnRspInquiryMaxOrderVolume);
+            APPCreditMaxOrderFiledData mtp = new APPCreditMaxOrderFiledData(pRspInquiryMaxOrderVolumeField);
+            mnResponse.maxCreditOrderFiledData = mtp;
+            mnResponse.ResponseStatus = AppResponseStatus.OK;
+            DoSendEvent(AppWorkingFlowEventType.Api_Command_Other, mnResponse);
         }
-        /// <summary>
-        /// 查询股票持仓响应
-        /// </summary>
-        public override void OnRspInquiryStockPosition(CTORATstpRspInquiryStockPositionField pRspInquiryStockPositionField,
-        CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
+
+        public override void OnRspInquiryStockPosition(CTORATstpRspInquiryStockPositionField pRspInquiryStockPositionField, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryStockPosition);
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspInquiryStockPosition);
 
-            var securityID = "";
-            char exId = '\0';
-            int ccPos = 0;
-            int unabPos = 0;
-
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            string SecurityID = "";
+            char ExchangeID = '\0';
+            int CurrentPosition = 0;
+            int AvailablePosition = 0;
+            if (IsErrHappened(pRspInfo, out string errMsg))
             {
-                response.crtRspInquiryStockPosition4 = Tuple.Create(securityID, exId, ccPos, unabPos);
-                DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                response.crtRspInquiryStockPosition4 = Tuple.Create(SecurityID, ExchangeID, CurrentPosition, AvailablePosition);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
                 if (bIsLast)
                 {
-                    creditQueryController.QueryDone(AppAssetType.Debt);
+                    creditQueryController.QueryDone(AppAssetType.Credit);
                 }
                 return;
             }
 
-            if (pRspInquiryStockPositionField is object)
+            if (pRspInquiryStockPositionField != null)
             {
-                securityID = pRspInquiryStockPositionField.SecurityID;
-                exId = pRspInquiryStockPositionField.ExchangeID;
-                ccPos = pRspInquiryStockPositionField.CurrentPosition;
-                unabPos = pRspInquiryStockPositionField.HistoryPosFrozen + pRspInquiryStockPositionField.TodayBSPosFrozen;
+                SecurityID = pRspInquiryStockPositionField.SecurityID;
+                ExchangeID = pRspInquiryStockPositionField.ExchangeID;
+                CurrentPosition = pRspInquiryStockPositionField.CurrentPosition;
+                AvailablePosition = pRspInquiryStockPositionField.HistoryPosFrozen + pRspInquiryStockPositionField.TodayBSPosFrozen;
 
-                TraceHelper.Default.Info($"现货持仓:[{securityID}][{ccPos}]");
+                TraceHelper.Default.Info($"现货持仓:[{SecurityID}][{CurrentPosition}]");
 
-                response.crtRspInquiryStockPosition4 = Tuple.Create(securityID, exId, ccPos, unabPos);
-                DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                response.crtRspInquiryStockPosition4 = Tuple.Create(SecurityID, ExchangeID, CurrentPosition, AvailablePosition);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
             }
 
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
         }
 
         /// <summary>
-        /// 请求查询集中交易资金
+        /// 获取3方存管资金转账金额
         /// </summary>
         public override void OnRspInquiryJZFund(CTORATstpRspInquiryJZFundField pRspInquiryJZFundField, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            creditQueryController.QueryDone(AppAssetType.Debt);
-            bool isErr = IsErrHappened(pRspInfo, out string errInfo);
-            ManageDepositeResponse response = new ManageDepositeResponse(AppWorkingFlowType.DepositeQueryForZjjy, "");
-            AppZJDepositeData respData = null;
-            if (pRspInquiryJZFundField is object)
+            creditQueryController.QueryDone(AppAssetType.Credit);
+
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            ManageDepositeResponse rsp = new ManageDepositeResponse(AppWorkingFlowType.OnRspInquiryJZFund, "");
+            AppZJDepositeData mtp = null;
+            if (pRspInquiryJZFundField != null)
             {
-                respData = new AppZJDepositeData(pRspInquiryJZFundField, errInfo);
-                respData.ServerId = node.nodeId;
-                TraceHelper.Default.Info($"两融集中交易资金:[{respData.AccountID},{respData.CurrencyID},{respData.DepartmentID},{respData.FetchLimit},{respData.UsefulMoney},{respData.ServerId}]");
+                mtp = new AppZJDepositeData(pRspInquiryJZFundField, errMsg);
+                mtp.ServerId = node.nodeId;
             }
-            response.toraZJDepositeData = respData;
-            DoSendEvent(AppWorkingFlowEventType.DepositeFlowQueryEvent, response);
+            rsp.toraZJDepositeData = mtp;
+            DoSendEvent(AppWorkingFlowEventType.Query_Account_Balance, rsp);
         }
+
         /// <summary>
-        /// 请求查询委托资金详情响应
+        /// 当日委托资金明细查询
         /// </summary>
         public override void OnRspQryOrderFundDetail(CTORATstpOrderFundDetailField pOrderFundDetail, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.CreditOrderFundDetailReturn);
-            if (pOrderFundDetail is object)
+
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnMTPRspQryOrderFundDetail);
+            if (pOrderFundDetail != null)
             {
-                AppCreditOrderFundDetailData data = new AppCreditOrderFundDetailData(pOrderFundDetail);
-                data.ServerId = node.nodeId;
-                response.creditOrderFundDetail = data;
+                AppCreditOrderFundDetailData crm = new AppCreditOrderFundDetailData(pOrderFundDetail);
+                crm.ServerId = node.nodeId;
+                response.creditOrderFundDetail = crm;
             }
             response.bIsLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
         }
+
         /// <summary>
-        /// 请求查询合约已还款响应
+        /// 当日信用还款明细查询
         /// </summary>
         public override void OnRspQryCreditRepayment(CTORATstpCreditRepaymentField pCreditRepayment, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.CreditRepaymentReturn);
-            if (pCreditRepayment is object)
+
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnMTPRspQryRepayment);
+            if (pCreditRepayment != null)
             {
-                AppCreditRepaymentData data = new AppCreditRepaymentData(pCreditRepayment);
-                data.ServerId = node.nodeId;
-                response.creditRepaymentData = data;
+                AppCreditRepaymentData crm = new AppCreditRepaymentData(pCreditRepayment);
+                crm.ServerId = node.nodeId;
+                response.creditRepaymentData = crm;
             }
             response.bIsLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
         }
+
         /// <summary>
-        /// 请求查询转持详情响应
+        /// 份额转换流水响应 
         /// </summary>
         public override void OnRspQryPositionTransferDetail(CTORATstpPositionTransferDetailField pPositionTransferDetail, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.CreditPositionTransferDetailReturn);
-            if (pPositionTransferDetail is object)
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnMTPRspQryPositionTransferDetail);
+            if (pPositionTransferDetail != null)
             {
-                AppPositionTransferDetail data = new AppPositionTransferDetail(pPositionTransferDetail);
-                data.ServerId = node.nodeId;
-                response.creditPositionTransferDetail = data;
+                AppPositionTransferDetail crm = new AppPositionTransferDetail(pPositionTransferDetail);
+                crm.ServerId = node.nodeId;
+                response.creditPositionTransferDetail = crm;
             }
             response.bIsLast = bIsLast;
-            DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
         }
 
-        /// <summary>
-        /// 持仓转移通知
-        /// </summary>
-        /// <param name="pTransferPosition"></param>
+
         public override void OnRtnTransferPosition(CTORATstpTransferPositionField pTransferPosition)
         {
-            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.CreditQryPositionTransferDetailRtn);
-            AppPositionTransferDetail data = new AppPositionTransferDetail(pTransferPosition);
-            data.ServerId = node.nodeId;
+            ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRtnTransferPosition);
+            AppPositionTransferDetail crm = new AppPositionTransferDetail(pTransferPosition);
+            crm.ServerId = node.nodeId;
             response.ResponseStatus = AppResponseStatus.OK;
-            response.creditPositionTransferDetail = data;
+            response.creditPositionTransferDetail = crm;
             response.bIsLast = true;
-            DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+            DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
         }
 
-        /// <summary>
-        /// 持仓转移-请求失败时回调
-        /// </summary>
-        /// <param name="pInputTransferPosition"></param>
-        /// <param name="pRspInfo"></param>
-        /// <param name="nRequestID"></param>
         public override void OnErrRtnTransferPosition(CTORATstpInputTransferPositionField pInputTransferPosition, CTORATstpRspInfoField pRspInfo, int nRequestID)
         {
-            if (IsErrHappened(pRspInfo, out string errInfo))
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            if (isErrHappened)
             {
-                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.CreditQryPositionTransferDetailFail);
-                AppPositionTransferDetail data = new AppPositionTransferDetail(pInputTransferPosition, errInfo);
-                data.ServerId = node.nodeId;
-                response.ResponseStatus = AppResponseStatus.Error;
-                response.ResponseMessage = errInfo;
-                response.creditPositionTransferDetail = data;
+                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnErrRtnTransferPosition);
+                AppPositionTransferDetail crm = new AppPositionTransferDetail(pInputTransferPosition, errMsg);
+                crm.ServerId = node.nodeId;
+                response.ResponseStatus = AppResponseStatus.FAIL;
+                response.ResponseMessage = errMsg;
+                response.creditPositionTransferDetail = crm;
                 response.bIsLast = true;
-                DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
             }
         }
 
-        /// <summary>
-        /// 请求查询交易费用响应
-        /// </summary>
+        /// 交易计费查询      
         public override void OnRspQryTradingFee(CTORATstpTradingFeeField pTradingFee, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            if (!IsErrHappened(pRspInfo, out string errInfo) && pTradingFee is object)
+
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            if (!isErrHappened && pTradingFee != null)
             {
-                AppToraTradingFeeData data = new AppToraTradingFeeData(pTradingFee);
-                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryTradingFee);
-                response.toraTradingFeeData = data;
+                AppToraTradingFeeData temp = new AppToraTradingFeeData(pTradingFee);
+
+                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspQryTradingFee);
+                response.toraTradingFeeData = temp;
                 response.bIsLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
             }
         }
-        /// <summary>
-        /// 请求查询投资者交易费用响应
-        /// </summary>
+
+        /// 交易客户交易计费查询      
         public override void OnRspQryInvestorTradingFee(CTORATstpInvestorTradingFeeField pInvestorTradingFee, CTORATstpRspInfoField pRspInfo, int nRequestID, bool bIsLast)
         {
             if (bIsLast)
             {
-                creditQueryController.QueryDone(AppAssetType.Debt);
+                creditQueryController.QueryDone(AppAssetType.Credit);
             }
-            if (!IsErrHappened(pRspInfo, out string errInfo) && pInvestorTradingFee is object)
-            {
 
-                AppToraInvestorTradingFeeData data = new AppToraInvestorTradingFeeData(pInvestorTradingFee);
-                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.QueryStockTradingFee_Credit);
-                response.toraInvestorTradingFeeData = data;
+            bool isErrHappened = IsErrHappened(pRspInfo, out string errMsg);
+            if (!isErrHappened && pInvestorTradingFee != null)
+            {
+                AppToraInvestorTradingFeeData temp = new AppToraInvestorTradingFeeData(pInvestorTradingFee);
+                ManageQueryPositionResponse response = new ManageQueryPositionResponse(AppWorkingFlowType.OnRspQryInvestorTradingFee);
+                response.toraInvestorTradingFeeData = temp;
                 response.bIsLast = bIsLast;
-                DoSendEvent(AppWorkingFlowEventType.QueryPositionCallBack, response);
+                DoSendEvent(AppWorkingFlowEventType.Api_Query_Other, response);
             }
         }
-        #endregion
-        #endregion
 
-        #region Utility Functions
-        /// <summary>
-        /// 判断响应是否出错
-        /// </summary>
-        /// <param name="pRspInfoField"></param>
-        /// <param name="errMsg"></param>
-        /// <returns></returns>
         private bool IsErrHappened(CTORATstpRspInfoField pRspInfoField, out string errMsg)
         {
             errMsg = "";
-
-            if (pRspInfoField is null)
+            if (pRspInfoField == null)
             {
                 return false;
             }
+
             if (pRspInfoField.ErrorID == 0)
             {
                 return false;
@@ -2002,124 +2025,98 @@ namespace Jallazo.WorkingFlow4.API.credit
             return true;
         }
 
-        /// <summary>
-        /// 记录报单
-        /// </summary>
-        private void LogOrder(CTORATstpOrderField pOrder)
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("CreditOrder:");
-            sb.Append("[InvestorID         : " + pOrder.InvestorID + "]");
-            sb.Append("[SecurityID         : " + pOrder.SecurityID + "]");
-            sb.Append($"[OrderRef           : {pOrder.OrderRef}]");
-            sb.Append($"[OrderPriceType     : {(pOrder.OrderPriceType)}]");
-            sb.Append($"[Direction          : {(pOrder.Direction)}]");
-            sb.Append($"[LimitPrice         : {pOrder.LimitPrice}]");
-            sb.Append($"[VolumeTotalOriginal: {pOrder.VolumeTotalOriginal}]");
-            sb.Append($"[TimeCondition      : {(pOrder.TimeCondition)}]");
-            sb.Append($"[VolumeCondition    : {(pOrder.VolumeCondition)}]");
-            sb.Append($"[ForceCloseReason   : {(pOrder.ForceCloseReason)}]");
-            sb.Append($"[RequestID          : {pOrder.RequestID}]");
-            sb.Append("[OrderLocalID       : " + pOrder.OrderLocalID + "]");
-            sb.Append($"[ExchangeID         : {pOrder.ExchangeID}]");
-            sb.Append("[ShareholderID      : " + pOrder.ShareholderID + "]");
-            sb.Append($"[OrderSubmitStatus  : {(pOrder.OrderSubmitStatus)}]");
-            sb.Append("[TradingDay         : " + pOrder.TradingDay + "]");
-            sb.Append("[OrderSysID         : " + pOrder.OrderSysID + "]");
-            sb.Append($"[OrderStatus        : {(pOrder.OrderStatus)}]");
-            sb.Append($"[OrderType          : {(pOrder.OrderType)}]");
-            sb.Append($"[VolumeTraded       : {pOrder.VolumeTraded}]");
-            sb.Append($"[VolumeCanceled     : {pOrder.VolumeCanceled}]");
-            sb.Append("[InsertDate         : " + pOrder.InsertDate + "]");
-            sb.Append("[InsertTime         : " + pOrder.InsertTime + "]");
-            sb.Append("[CancelTime         : " + pOrder.CancelTime + "]");
-            sb.Append($"[FrontID            : {pOrder.FrontID}]");
-            sb.Append($"[SessionID          : {pOrder.SessionID}]");
-            sb.Append("[UserProductInfo    : " + pOrder.UserProductInfo + "]");
-            sb.Append("[StatusMsg          : " + pOrder.StatusMsg + "]");
-            sb.Append("[BusinessUnitID     : " + pOrder.BusinessUnitID + "]");
-            sb.Append("[AccountID          : " + pOrder.AccountID + "]");
-            sb.Append("[IPAddress          : " + pOrder.IPAddress + "]");
-            sb.Append("[MacAddress         : " + pOrder.MacAddress + "]");
-            sb.Append("[SInfo              : " + pOrder.SInfo + "]");
-            sb.Append($"[IInfo              : {pOrder.IInfo}]");
-            sb.Append($"[Operway            : {pOrder.Operway}]");
-            sb.Append("[DepartmentID       : " + pOrder.DepartmentID + "]");
-            sb.Append($"[Turnover           : {pOrder.Turnover}]");
-            sb.Append($"[RtnFloatInfo       : {pOrder.RtnFloatInfo}]");
-            sb.Append($"[RtnIntInfo         : {pOrder.RtnIntInfo}]");
-            sb.Append("[GTDate             : " + pOrder.GTDate + "]");
-            sb.Append("[DebtID             : " + pOrder.CreditDebtID + "]");
+        #endregion
 
-            TraceHelper.Default.Trade(sb.ToString());
-        }
+
+        #region 日志
 
         /// <summary>
-        /// Toast报单的状态
+        /// 报单日志
         /// </summary>
         /// <param name="pOrder"></param>
-        private void ToastOrderStatus(AppCreditOrderData pOrder)
+        private void LogOrder(CTORATstpOrderField pOrder)
         {
-            string seccode = GetSecurityName(pOrder.SecurityID, pOrder.ExchangeIDStr);
-            ManageTradeResponse response = new ManageTradeResponse(AppWorkingFlowType.OrderSubmitStatus);
-
-            response.OrderKeyForSpeech = pOrder.OrderSysID;
-            switch ((Common4.TTORATstpOrderStatusType)pOrder.OrderStatus)
-            {
-                case Common4.TTORATstpOrderStatusType.TORATstpOS_Submitted: response.ResponseMessage = seccode + " 委托已送达"; DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response); break;
-                case Common4.TTORATstpOrderStatusType.TORATstpOS_AllTraded:
-                    response.ResponseMessage = $"{seccode} 委托已全部完成，累计成交：{pOrder.VolumeTotalOriginal}股";
-                    DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
-                    break;
-                case Common4.TTORATstpOrderStatusType.TORATstpOS_PartCanceled:
-                    response.ResponseMessage = $"{seccode} 委托已结束，累计成交：{pOrder.VolumeTraded}股，撤销{pOrder.VolumeCanceled}股";
-                    DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response);
-                    break;
-                case Common4.TTORATstpOrderStatusType.TORATstpOS_Canceled: response.ResponseMessage = seccode + " 委托已全部撤销"; DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response); break;
-                case Common4.TTORATstpOrderStatusType.TORATstpOS_OrderFail: response.ResponseMessage = seccode + " 委托已被交易所拒绝"; DoSendEvent(AppWorkingFlowEventType.QueryTradeCallBack, response); break;
-                default: break;//减轻负担，不再每条委托都回报下单状态了，有更好的语音播报方式再加上
-            }
+            StringBuilder sbr = new StringBuilder();
+            sbr.Append("CreditOrder:");
+            sbr.Append("[InvestorID         : " + pOrder.InvestorID + "]");
+            sbr.Append("[SecurityID         : " + pOrder.SecurityID + "]");
+            sbr.Append($"[OrderRef           : {pOrder.OrderRef}]");
+            sbr.Append($"[OrderPriceType     : {pOrder.OrderPriceType}]");
+            sbr.Append($"[Direction          : {pOrder.Direction}]");
+            sbr.Append($"[LimitPrice         : {pOrder.LimitPrice}]");
+            sbr.Append($"[VolumeTotalOriginal: {pOrder.VolumeTotalOriginal}]");
+            sbr.Append($"[TimeCondition      : {pOrder.TimeCondition}]");
+            sbr.Append($"[VolumeCondition    : {pOrder.VolumeCondition}]");
+            sbr.Append($"[ForceCloseReason   : {pOrder.ForceCloseReason}]");
+            sbr.Append($"[RequestID          : {pOrder.RequestID}]");
+            sbr.Append("[OrderLocalID       : " + pOrder.OrderLocalID + "]");
+            sbr.Append($"[ExchangeID         : {pOrder.ExchangeID}]");
+            sbr.Append("[ShareholderID      : " + pOrder.ShareholderID + "]");
+            sbr.Append($"[OrderSubmitStatus  : {pOrder.OrderSubmitStatus}]");
+            sbr.Append("[TradingDay         : " + pOrder.TradingDay + "]");
+            sbr.Append("[OrderSysID         : " + pOrder.OrderSysID + "]");
+            sbr.Append($"[OrderStatus        : {pOrder.OrderStatus}]");
+            sbr.Append($"[OrderType          : {pOrder.OrderType}]");
+            sbr.Append($"[VolumeTraded       : {pOrder.VolumeTraded}]");
+            sbr.Append($"[VolumeCanceled     : {pOrder.VolumeCanceled}]");
+            sbr.Append("[InsertDate         : " + pOrder.InsertDate + "]");
+            sbr.Append("[InsertTime         : " + pOrder.InsertTime + "]");
+            sbr.Append("[CancelTime         : " + pOrder.CancelTime + "]");
+            sbr.Append($"[FrontID            : {pOrder.FrontID}]");
+            sbr.Append($"[SessionID          : {pOrder.SessionID}]");
+            sbr.Append("[UserProductInfo    : " + pOrder.UserProductInfo + "]");
+            sbr.Append("[StatusMsg          : " + pOrder.StatusMsg + "]");
+            sbr.Append("[BusinessUnitID     : " + pOrder.BusinessUnitID + "]");
+            sbr.Append("[AccountID          : " + pOrder.AccountID + "]");
+            sbr.Append("[IPAddress          : " + pOrder.IPAddress + "]");
+            sbr.Append("[MacAddress         : " + pOrder.MacAddress + "]");
+            sbr.Append("[SInfo              : " + pOrder.SInfo + "]");
+            sbr.Append($"[IInfo              : {pOrder.IInfo}]");
+            sbr.Append($"[Operway            : {pOrder.Operway}]");
+            sbr.Append("[DepartmentID       : " + pOrder.DepartmentID + "]");
+            sbr.Append($"[Turnover           : {pOrder.Turnover}]");
+            sbr.Append($"[RtnFloatInfo       : {pOrder.RtnFloatInfo}]");
+            sbr.Append($"[RtnIntInfo         : {pOrder.RtnIntInfo}]");
+            sbr.Append("[GTDate             : " + pOrder.GTDate + "]");
+            sbr.Append("[DebtID             : " + pOrder.CreditDebtID + "]");
+            TraceHelper.Default.Trade(sbr.ToString());
         }
-        /// <summary>
-        /// 记录信用划转
-        /// </summary>
+
         private void LogCreditTransfer(AppCreditTransferData data)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("CreditTransfer:");
-            sb.Append("[InvestorID         : " + data.InvestorID + "]");
-            sb.Append("[SecurityID         : " + data.SecurityID + "]");
-            sb.Append($"[OrderRef           : {data.OrderRef}]");
-            sb.Append($"[Direction          : {(data.Direction)}]");
-            sb.Append($"[VolumeTotalOriginal: {data.VolumeTotalOriginal}]");
-            sb.Append($"[RequestID          : {data.RequestID}]");
-            sb.Append("[OrderLocalID       : " + data.OrderLocalID + "]");
-            sb.Append("[ExchangeID         : " + data.ExchangeIDStr + "]");
-            sb.Append("[ShareholderID      : " + data.ShareholderID + "]");
-            sb.Append("[TradingDay         : " + data.TradingDay + "]");
-            sb.Append("[OrderSysID         : " + data.OrderSysID + "]");
-            sb.Append("[OrderStatus        : " + data.CreditTransferStatusStr + "]");
-            sb.Append($"[VolumeCanceled     : {data.VolumeCanceled}]");
-            sb.Append("[InsertDate         : " + data.InsertDate + "]");
-            sb.Append("[InsertTime         : " + data.InsertTime + "]");
-            sb.Append("[CancelTime         : " + data.CancelTime + "]");
-            sb.Append($"[FrontID            : {data.FrontID}]");
-            sb.Append($"[SessionID          : {data.SessionID}]");
-            sb.Append("[StatusMsg          : " + data.StatusMsg + "]");
-            sb.Append("[BusinessUnitID     : " + data.BusinessUnitID + "]");
-            sb.Append("[AccountID          : " + data.AccountID + "]");
-            sb.Append("[IPAddress          : " + data.IPAddress + "]");
-            sb.Append("[MacAddress         : " + data.MacAddress + "]");
-            sb.Append("[SInfo              : " + data.SInfo + "]");
-            sb.Append($"[IInfo              : {data.IInfo}]");
-            sb.Append("[DebtID             : " + data.CreditDebtID + "]");
-            TraceHelper.Default.Trade(sb.ToString());
+            StringBuilder sbr = new StringBuilder();
+            sbr.Append("CreditTransfer:");
+            sbr.Append("[InvestorID         : " + data.InvestorID + "]");
+            sbr.Append("[SecurityID         : " + data.SecurityID + "]");
+            sbr.Append($"[OrderRef           : {data.OrderRef}]");
+            sbr.Append($"[Direction          : {data.Direction}]");
+            sbr.Append($"[VolumeTotalOriginal: {data.VolumeTotalOriginal}]");
+            sbr.Append($"[RequestID          : {data.RequestID}]");
+            sbr.Append("[OrderLocalID       : " + data.OrderLocalID + "]");
+            sbr.Append("[ExchangeID         : " + data.ExchangeIDStr + "]");
+            sbr.Append("[ShareholderID      : " + data.ShareholderID + "]");
+            sbr.Append("[TradingDay         : " + data.TradingDay + "]");
+            sbr.Append("[OrderSysID         : " + data.OrderSysID + "]");
+            sbr.Append("[OrderStatus        : " + data.CreditTransferStatusStr + "]");
+            sbr.Append($"[VolumeCanceled     : {data.VolumeCanceled}]");
+            sbr.Append("[InsertDate         : " + data.InsertDate + "]");
+            sbr.Append("[InsertTime         : " + data.InsertTime + "]");
+            sbr.Append("[CancelTime         : " + data.CancelTime + "]");
+            sbr.Append($"[FrontID            : {data.FrontID}]");
+            sbr.Append($"[SessionID          : {data.SessionID}]");
+            sbr.Append("[StatusMsg          : " + data.StatusMsg + "]");
+            sbr.Append("[BusinessUnitID     : " + data.BusinessUnitID + "]");
+            sbr.Append("[AccountID          : " + data.AccountID + "]");
+            sbr.Append("[IPAddress          : " + data.IPAddress + "]");
+            sbr.Append("[MacAddress         : " + data.MacAddress + "]");
+            sbr.Append("[SInfo              : " + data.SInfo + "]");
+            sbr.Append($"[IInfo              : {data.IInfo}]");
+            sbr.Append("[DebtID             : " + data.CreditDebtID + "]");
+            TraceHelper.Default.Trade(sbr.ToString());
         }
-        /// <summary>
-        /// 发布事件
-        /// </summary>
-        /// <param name="wfEventType"></param>
-        /// <param name="response"></param>
+
+        #endregion
+
         private void DoSendEvent(AppWorkingFlowEventType wfEventType, AppResponse response)
         {
             AppProxyHandler.Instance.SendEvent(wfEventType, response);
@@ -2128,30 +2125,37 @@ namespace Jallazo.WorkingFlow4.API.credit
         private void TryReqCreditTransfer(CTORATstpInputCreditTransferField pFld)
         {
             System.Threading.Thread.Sleep(20);
-            for (int i = 4; i >= 0; --i)
+
+            for (int n = 4; n >= 0; n--)
             {
-                int _ret_tmp = creditTraderApi.ReqCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
-                int tryTimes = 5 - i;
-                string developerInfo = $"奇点-尝试第{tryTimes}次两融请求ReqCreditTransfer:[{_ret_tmp}]";
-                TraceHelper.Default.Trade(developerInfo);
-                if (_ret_tmp == 0) { break; }
-                System.Threading.Thread.Sleep(100 * (5 - i));
+                var returnCode2 = creditTraderApi.ReqCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
+                var tryCount = 5 - n;
+                var msg = string.Format("奇点-尝试第{0}次两融请求ReqCreditTransfer:[{1}]", tryCount, returnCode2);
+                TraceHelper.Default.Trade(msg);
+                if (returnCode2 == 0)
+                {
+                    break;
+                }
+                System.Threading.Thread.Sleep(100 * (5 - n));
             }
         }
 
         private void TryReqCancelCreditTransfer(CTORATstpInputCancelCreditTransferField pFld)
         {
             System.Threading.Thread.Sleep(20);
-            for (int i = 4; i >= 0; --i)
+
+            for (int n = 4; n >= 0; n--)
             {
-                int retCode = creditTraderApi.ReqCancelCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
-                int tryTimes = 5 - i;
-                string developerInfo = $"奇点-尝试第{tryTimes}次两融请求ReqCancelCreditTransfer:[{retCode}]";
-                TraceHelper.Default.Trade(developerInfo);
-                if (retCode == 0) { break; }
-                System.Threading.Thread.Sleep(100 * (5 - i));
+                var returnCode2 = creditTraderApi.ReqCancelCreditTransfer(pFld, SequenceManager.Instance.NextCreditRequestId);
+                var tryCount = 5 - n;
+                var msg = string.Format("奇点-尝试第{0}次两融请求ReqCancelCreditTransfer:[{1}]", tryCount, returnCode2);
+                TraceHelper.Default.Trade(msg);
+                if (returnCode2 == 0)
+                {
+                    break;
+                }
+                System.Threading.Thread.Sleep(100 * (5 - n));
             }
         }
-        #endregion
     }
 }

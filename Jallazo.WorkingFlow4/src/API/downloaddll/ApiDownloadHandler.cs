@@ -1,164 +1,152 @@
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Jallazo.Common;
-using Jallazo.Common.MetaData;
-using Jallazo.Common.RequestResponse;
-using Jallazo.Common.Utility;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
+using Jallazo.Common;
+using Jallazo.Common.MetaData;
+using Jallazo.Common.RequestResponse;
+using Jallazo.Common.Utility;
 
 namespace Jallazo.WorkingFlow4.API.downloaddll
 {
     /// <summary>
-    /// Wraps the native download library. Cached CSV files are loaded first, then fresh files are
-    /// downloaded in the background and each file's rows are sent to the app as instrument reports.
-    /// Native results arrive through the callbacks registered in the constructor.
+    /// Wraps the native download library. Each request is answered by a callback that receives a
+    /// pointer to a RspInfo carrying a success flag and the path of the downloaded CSV file.
     /// </summary>
     class ApiDownloadHandler : IDisposable
     {
         /// <summary>
-        /// Held in a field so the delegates stay reachable for as long as the native library may
-        /// call them; a collected delegate would leave the library holding a dead function pointer.
+        /// Holds the delegates passed to the native library, so they stay reachable from this
+        /// object for as long as the handler lives.
         /// </summary>
-        DL_Callbacks mDlCallbacks;
-        bool mDllInited;
-
+        private DL_Callbacks mDlCallbacks;
         /// <summary>
-        /// Each flag turns true only once a file has produced at least one record and its report
-        /// has been sent. TryDownload clears them; nothing here ever sets them back to false after
-        /// a success.
+        /// Set only after DL_Init succeeds. A failed init leaves it false, so the next request
+        /// tries again.
+        /// </summary>
+        private bool mDllInited;
+        /// <summary>
+        /// These flags turn true only when a file yields at least one usable row and is published.
+        /// Loading the local cache can already set them before any download finishes.
         /// </summary>
         public bool mCtpInstrument_QrySuccess = false;
         public bool mToraSecurity_QrySuccess = false;
         public bool mToraEtfFile_QrySuccess = false;
-        public bool mToraEtfBasket_QrySuccess = false; 
+        public bool mToraEtfBasket_QrySuccess = false;
         public bool mToraOptionSecurity_QrySuccess = false;
         public bool mCreditSecurity_QrySuccess = false;
         public bool mCreditBrokerSecurity_QrySuccess = false;
 
-        /// <summary>
-        /// The slot indices are fixed: 0 stock securities, 1 ETF file, 2 ETF basket, 3 basket diff,
-        /// 4 credit securities, 5 broker credit securities, 6 futures. They must match the order of
-        /// lTags in InitSecurityByLocal, because slot i is loaded with tag i.
-        /// </summary>
-        int download_rsp_count;
-        bool[] download_suscess_flags;
-        string[] download_paths;
-
         public ApiDownloadHandler()
         {
-            mDlCallbacks = new DL_Callbacks()
+            // Every callback is registered once, before DL_Init runs, because the same callbacks
+            // object is handed to the library at init.
+            this.mDlCallbacks = new DL_Callbacks
             {
-                cbStock_RspQrySecurity = DL_Stock_RspQrySecurity,
-                cbStock_RspQryETFFile = DL_Stock_RspQryETFFile,
-                cbStock_RspQryETFBasket = DL_Stock_RspQryETFBasket,
-                cbCTP_RspQryInstrument = DL_CTP_RspQryInstrument,
-                cbCredit_RspQrySecurity = DL_Credit_RspQrySecurity,
-                cbCredit_RspQryBrokerCreditSecurity = DL_Credit_RspQryBrokerSecurity,
-                cbStock_RspStockETFBasketDiff = DL_Stock_RspETFBasketDiff,
-                cbOption_RspQrySecurity = DL_Option_RspQrySecurity
+                cbStock_RspQrySecurity = new ApiDownloadEventDlg.DL_Stock_RspQrySecurity(DL_Stock_RspQrySecurity),
+                cbStock_RspQryETFFile = new ApiDownloadEventDlg.DL_Stock_RspQryETFFile(DL_Stock_RspQryETFFile),
+                cbStock_RspQryETFBasket = new ApiDownloadEventDlg.DL_Stock_RspQryETFBasket(DL_Stock_RspQryETFBasket),
+                cbCTP_RspQryInstrument = new ApiDownloadEventDlg.DL_CTP_RspQryInstrument(DL_CTP_RspQryInstrument),
+                cbCredit_RspQrySecurity = new ApiDownloadEventDlg.DL_Credit_RspQrySecurity(DL_Credit_RspQrySecurity),
+                cbCredit_RspQryBrokerCreditSecurity = new ApiDownloadEventDlg.DL_Credit_RspQryBrokerCreditSecurity(DL_Credit_RspQryBrokerSecurity),
+                cbStock_RspStockETFBasketDiff = new ApiDownloadEventDlg.DL_Stock_RspStockETFBasketDiff(DL_Stock_RspETFBasketDiff),
+                cbOption_RspQrySecurity = new ApiDownloadEventDlg.DL_Option_RspQrySecurity(DL_Option_RspQrySecurity)
             };
         }
 
         /// <summary>
-        /// Clears every success flag so they reflect only this run, then issues the requests one
-        /// after another. A progress message goes out after the futures, stock and credit requests
-        /// return.
+        /// Sends progress messages and fires the requests without waiting. Results arrive later
+        /// through the callbacks.
         /// </summary>
         public void TryDownload()
         {
+            // Reset so the flags reflect only this round. A callback that never fires leaves its
+            // flag false.
             mCtpInstrument_QrySuccess = false;
             mToraSecurity_QrySuccess = false;
             mToraEtfFile_QrySuccess = false;
-            mToraEtfBasket_QrySuccess = false; 
+            mToraEtfBasket_QrySuccess = false;
             mToraOptionSecurity_QrySuccess = false;
             mCreditSecurity_QrySuccess = false;
             mCreditBrokerSecurity_QrySuccess = false;
 
-            ManageJallazoResponse response = new ManageJallazoResponse();
-            response.wfType = default(AppWorkingFlowType);
-            response.ResponseStatus = AppResponseStatus.Success;
-            response.ResponseMessage = "正在下载当日合约";
-            response.InitCompleted = false;
-            DoSendEvent(default(AppWorkingFlowEventType), response);
-
-            // Without the library file no request is made, so all success flags stay false for
-            // this run.
-            var dllExist = DllExist();
-            if (dllExist)
+            var rsp = new ManageJallazoResponse
             {
-                DL_CTP_ReqQryInstrument(); // sync
-                response.ResponseStatus = AppResponseStatus.Success;
-                response.ResponseMessage = "下载期货合约中...";
-                response.InitCompleted = false;
-                DoSendEvent(default(AppWorkingFlowEventType), response);
+                wfType = AppWorkingFlowType.none,
+                ResponseStatus = AppResponseStatus.normal,
+                ResponseMessage = "正在下载当日合约",
+                InitCompleted = false
+            };
+            DoSendEvent(AppWorkingFlowEventType.None, rsp);
 
-                DL_Stock_ReqQrySecurity(); // sync
-                response.ResponseStatus = AppResponseStatus.Success;
-                response.ResponseMessage = "下载现货合约中...";
-                response.InitCompleted = false;
-                DoSendEvent(default(AppWorkingFlowEventType), response);
+            // Requests are sent only when the library file is on disk. Otherwise only the first
+            // progress message goes out.
+            if (DllExist())
+            {
+                this.DL_CTP_ReqQryInstrument();
+                rsp.ResponseStatus = AppResponseStatus.normal;
+                rsp.ResponseMessage = "下载期货合约中...";
+                rsp.InitCompleted = false;
+                DoSendEvent(AppWorkingFlowEventType.None, rsp);
 
-                DL_Stock_ReqQryETFFile(); // sync
+                this.DL_Stock_ReqQrySecurity();
+                rsp.ResponseStatus = AppResponseStatus.normal;
+                rsp.ResponseMessage = "下载现货合约中...";
+                rsp.InitCompleted = false;
+                DoSendEvent(AppWorkingFlowEventType.None, rsp);
+                this.DL_Stock_ReqQryETFFile();
+                this.DL_Stock_ReqQryETFBasket();
+                this.DL_Stock_ReqQryETFBasketDiff();
 
-                DL_Stock_ReqQryETFBasket(); // sync
-
-                DL_Stock_ReqQryETFBasketDiff(); // sync
-
-                DL_Credit_ReqQrySecurity(); // sync
-                response.ResponseStatus = AppResponseStatus.Success;
-                response.ResponseMessage = "下载两融合约中...";
-                response.InitCompleted = false;
-                DoSendEvent(default(AppWorkingFlowEventType), response);
-
-                DL_Credit_ReqQryBrokerSecurity(); // sync
+                this.DL_Credit_ReqQrySecurity();
+                rsp.ResponseStatus = AppResponseStatus.normal;
+                rsp.ResponseMessage = "下载两融合约中...";
+                rsp.InitCompleted = false;
+                DoSendEvent(AppWorkingFlowEventType.None, rsp);
+                // The option request is not sent here. Only DL_Option_ReqQrySecurity triggers it.
+                this.DL_Credit_ReqQryBrokerSecurity();
             }
+
         }
 
-        void DoSendEvent(AppWorkingFlowEventType wfEventType, AppResponse response)
+        private void DoSendEvent(AppWorkingFlowEventType wfEventType, AppResponse response)
         {
-            AppProxyHandler.Instance.SendEvent(wfEventType,
-               response);
+            AppProxyHandler.Instance.SendEvent(wfEventType, response);
         }
 
-        /// <summary>
-        /// The relative path resolves against the current working directory, not the executable's
-        /// folder. File.Exists also returns false when the path cannot be checked.
-        /// </summary>
-        bool DllExist()
+        //判断必须文件是否存在
+        private bool DllExist()
         {
-            var existed = File.Exists(ApiDownloadUtility.DllName);
-            if (!existed)
+            // The path is relative, so this check depends on the process's current directory.
+            bool flag = File.Exists(ApiDownloadUtility.DllName);
+            if (!flag)
             {
                 TraceHelper.Default.Info($"{ApiDownloadUtility.DllName}文件被删除.");
             }
-            return existed;
+            return flag;
+        }
+
+        private bool DL_Init()
+        {
+            // The same server path is passed for both server arguments.
+            return ApiDownloadUtility.DL_Init(AppConfig.Instance.DownloadDll_ServerPath, AppConfig.Instance.DownloadDll_ServerPath, this.mDlCallbacks);
         }
 
         /// <summary>
-        /// The same configured server path is passed for both server arguments.
+        /// Returns true at once after the first successful init. Every request method calls this
+        /// first, so whichever request comes first performs the init.
         /// </summary>
-        bool DL_Init()
+        private bool TryInit()
         {
-            return ApiDownloadUtility.DL_Init(AppConfig.Instance.DownloadDll_ServerPath,
-                AppConfig.Instance.DownloadDll_ServerPath, mDlCallbacks);
-        }
-
-        /// <summary>
-        /// Initialization runs once per instance. A failed init leaves mDllInited false, so every
-        /// later request tries again.
-        /// </summary>
-        bool TryInit()
-        {
-            if (mDllInited)
+            if (this.mDllInited)
+            {
                 return true;
-
+            }
             if (DL_Init())
             {
-                mDllInited = true;
+                this.mDllInited = true;
                 return true;
             }
             return false;
@@ -167,566 +155,608 @@ namespace Jallazo.WorkingFlow4.API.downloaddll
         public void DL_Option_ReqQrySecurity()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_Option_ReqQrySecurity();
+            }
         }
 
         public void DL_Stock_ReqQryETFBasketDiff()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_Stock_ReqStockETFBasketDiff();
+            }
         }
 
         public void DL_Stock_ReqQrySecurity()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_Stock_ReqQrySecurity();
+            }
         }
 
-        public void DL_Stock_ReqQryETFFile()
+        public  void DL_Stock_ReqQryETFFile()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_Stock_ReqQryETFFile();
+            }
         }
 
         public void DL_Stock_ReqQryETFBasket()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_Stock_ReqQryETFBasket();
+            }
         }
 
         public void DL_CTP_ReqQryInstrument()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_CTP_ReqQryInstrument();
+            }
         }
 
         public void DL_Credit_ReqQrySecurity()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_Credit_ReqQrySecurity();
+            }
         }
 
         public void DL_Credit_ReqQryBrokerSecurity()
         {
             if (TryInit())
+            {
                 ApiDownloadUtility.DL_Credit_ReqBrokerCreditSecurity();
+            }
         }
 
-        /// <summary>
-        /// This is the only place the native library is shut down; Dispose does not call it.
-        /// </summary>
         public void DL_Exit()
         {
             ApiDownloadUtility.DL_Exit();
         }
 
-        /// <summary>
-        /// Returns one entry per line. A missing file gives an empty list, which handleFiles logs
-        /// as empty data and then skips without sending a report.
-        /// </summary>
-        List<string> ReadRawBaseData(string pFilePath)
+        //文件转列表
+        private List<string> ReadRawBaseData(string pFilePath)
         {
-            List<string> lResult = new List<string>();
-            if (!File.Exists(pFilePath))
-                return lResult;
+            // A missing file gives an empty list rather than an exception. Callers treat an empty
+            // list as "no data" and publish nothing.
+            var data_lst = new List<string>();
 
-            using (FileStream stream = new FileStream(pFilePath, FileMode.Open))
+            if (!File.Exists(pFilePath))
             {
-                // The encoding is detected from the file's bytes because the CSVs do not share a
-                // fixed encoding.
-                var encoding = EncodingHelper.DetectEncodingByUDE(stream);
-                using (var sr = new StreamReader(stream, encoding))
+                return data_lst;
+            }
+
+            using (var fs = new FileStream(pFilePath, FileMode.Open))
+            {
+                // The encoding is detected from the stream content before reading, because the CSV
+                // files may not be UTF-8.
+                Encoding encoding = EncodingHelper.DetectEncodingByUDE(fs);
+                using (var sr = new StreamReader(fs, encoding))
                 {
-                    string line = string.Empty;
+                    string line = String.Empty;
+                    // Every line is kept, including any header or blank line. Each row parser
+                    // decides what it accepts.
                     while ((line = sr.ReadLine()) != null)
                     {
-                        lResult.Add(line);
+                        data_lst.Add(line);
                     }
                 }
             }
-            return lResult;
+            return data_lst;
         }
 
         /// <summary>
-        /// Fills slot 4 (crt1). Each response callback raises download_rsp_count exactly once,
-        /// whether it succeeded or failed.
+        /// Records the outcome in slot 4, which matches tag "crt1" in InitSecurityByLocal. Each
+        /// download callback bumps download_rsp_count on both success and failure, so the waiting
+        /// loop can count answers.
         /// </summary>
         void DL_Credit_RspQrySecurity(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
-
-            if (lStruct.Value.bSuccess != 1)
+            var rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
             {
-                TraceHelper.Default.Info("下载，两融证券合约，失败.");
+                TraceHelper.Default.Info($"下载，两融证券合约，失败.");
+                download_rsp_count++;
+                return;
             }
-            else
-            {
-                download_suscess_flags[4] = true;
-                download_paths[4] = lStruct.Value.sFilePath;
-            }
-            // The flag and path are written before the count goes up, because the waiting loop
-            // reads them as soon as the count reaches seven.
+            download_suscess_flags[4] = true;
+            download_paths[4] = rsp.Value.sFilePath;
             download_rsp_count++;
         }
 
         /// <summary>
-        /// Fills slot 5 (crt2).
+        /// Slot 5 matches tag "crt2".
         /// </summary>
         void DL_Credit_RspQryBrokerSecurity(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
-            if (lStruct.Value.bSuccess != 1)
+            var rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
             {
-                TraceHelper.Default.Info("下载，两融资格证券合约，失败.");
+                TraceHelper.Default.Info($"下载，两融资格证券合约，失败.");
+                download_rsp_count++;
+                return;
             }
-            else
-            {
-                download_suscess_flags[5] = true;
-                download_paths[5] = lStruct.Value.sFilePath;
-            }
+            download_suscess_flags[5] = true;
+            download_paths[5] = rsp.Value.sFilePath;
             download_rsp_count++;
         }
 
         /// <summary>
-        /// Fills slot 0 (stk1).
+        /// Slot 0 matches tag "stk1".
         /// </summary>
         void DL_Stock_RspQrySecurity(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
-            if (lStruct.Value.bSuccess != 1)
+            var rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
             {
-                TraceHelper.Default.Info("下载，证券合约，失败.");
+                TraceHelper.Default.Info($"下载，证券合约，失败.");
+                download_rsp_count++;
+                return;
             }
-            else
-            {
-                download_suscess_flags[0] = true;
-                download_paths[0] = lStruct.Value.sFilePath;
-            }
+
+            download_suscess_flags[0] = true;
+            download_paths[0] = rsp.Value.sFilePath;
             download_rsp_count++;
         }
 
         /// <summary>
-        /// Fills slot 1 (stk2).
+        /// Slot 1 matches tag "stk2".
         /// </summary>
         void DL_Stock_RspQryETFFile(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            RspInfo? rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
+            {
+                TraceHelper.Default.Info($"下载，证券基金，失败.");
+                download_rsp_count++;
+                return;
 
-            if (lStruct.Value.bSuccess != 1)
-            {
-                TraceHelper.Default.Info("下载，证券基金，失败.");
             }
-            else
-            {
-                download_suscess_flags[1] = true;
-                download_paths[1] = lStruct.Value.sFilePath;
-            }
+
+            download_suscess_flags[1] = true;
+            download_paths[1] = rsp.Value.sFilePath;
             download_rsp_count++;
         }
 
         /// <summary>
-        /// Fills slot 2 (stk3).
+        /// Slot 2 matches tag "stk3".
         /// </summary>
         void DL_Stock_RspQryETFBasket(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            RspInfo? rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
+            {
+                TraceHelper.Default.Info($"下载，证券基金成分股，失败.");
+                download_rsp_count++;
+                return;
+            }
 
-            if (lStruct.Value.bSuccess != 1)
-            {
-                TraceHelper.Default.Info("下载，证券基金成分股，失败.");
-            }
-            else
-            {
-                download_suscess_flags[2] = true;
-                download_paths[2] = lStruct.Value.sFilePath;
-            }
+            download_suscess_flags[2] = true;
+            download_paths[2] = rsp.Value.sFilePath;
             download_rsp_count++;
         }
 
         /// <summary>
-        /// Fills slot 3 (stk4).
+        /// Slot 3 matches tag "stk4".
         /// </summary>
         void DL_Stock_RspETFBasketDiff(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            RspInfo? rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
+            {
+                TraceHelper.Default.Info($"下载，证券基金成分股差分，失败.");
+                download_rsp_count++;
+                return;
+            }
 
-            if (lStruct.Value.bSuccess != 1)
-            {
-                TraceHelper.Default.Info("下载，证券基金成分股差分，失败.");
-            }
-            else
-            {
-                download_suscess_flags[3] = true;
-                download_paths[3] = lStruct.Value.sFilePath;
-            }
+            download_suscess_flags[3] = true;
+            download_paths[3] = rsp.Value.sFilePath;
             download_rsp_count++;
         }
 
         /// <summary>
-        /// Fills slot 6 (fut1).
+        /// Slot 6 matches tag "fut1".
         /// </summary>
         void DL_CTP_RspQryInstrument(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            RspInfo? rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
+            {
+                TraceHelper.Default.Info($"下载，期货合约，失败.");
+                download_rsp_count++;
+                return;
+            }
 
-            if (lStruct.Value.bSuccess != 1)
-            {
-                TraceHelper.Default.Info("下载，期货合约，失败.");
-            }
-            else
-            {
-                download_suscess_flags[6] = true;
-                download_paths[6] = lStruct.Value.sFilePath;
-            }
+            download_suscess_flags[6] = true;
+            download_paths[6] = rsp.Value.sFilePath;
             download_rsp_count++;
         }
 
         /// <summary>
-        /// Reads the option file and publishes it straight away. It does not touch
-        /// download_rsp_count or the slot arrays, and the file is never cached locally.
+        /// Unlike the other callbacks, this one parses and publishes its file directly and never
+        /// touches download_rsp_count or the slot arrays.
         /// </summary>
         void DL_Option_RspQrySecurity(IntPtr pRspInfo)
         {
-            Nullable<RspInfo> lStruct = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
-
-            if (lStruct.Value.bSuccess != 1)
+            RspInfo? rsp = APIMarshalHelper.DePackageApiStruct<RspInfo>(pRspInfo);
+            if (rsp.Value.bSuccess != 1)
             {
-                TraceHelper.Default.Info("下载，期权合约，失败.");
+                TraceHelper.Default.Info($"下载，期权合约，失败.");
                 return;
             }
-            var lValue = ReadRawBaseData(lStruct.Value.sFilePath);
-            if (lValue.Count <= 0)
+
+            //处理数据
+            var src_data = ReadRawBaseData(rsp.Value.sFilePath);
+            if (src_data.Count <= 0)
             {
                 TraceHelper.Default.Info("下载，期权合约，数据为空.");
                 return;
             }
 
-            var lOptInst = new List<AppOptionSecurityData>();
-            foreach (var s in lValue)
+            var dataColl = new List<AppOptionSecurityData>();
+            // Rows are not filtered by id here, so every line of the file becomes an entry.
+            foreach (var item in src_data)
             {
-                var lAppData = new AppOptionSecurityData(s);
-                lOptInst.Add(lAppData);
+                var src = new AppOptionSecurityData(item);
+                dataColl.Add(src);
             }
-            if (lOptInst.Count > 0)
+            if (dataColl.Count > 0)
             {
-                mToraOptionSecurity_QrySuccess = true;
-                ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type417_OptionSecurityReport);
-                response.optionSecurityDatas = lOptInst;
-                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                TraceHelper.Default.Info($"下载，期权合约，{lOptInst.Count}条");
+                this.mToraOptionSecurity_QrySuccess = true;
+                var manage = new ManageInstrumentResponse(AppWorkingFlowType.ToraExecOptionInstrumentQry);
+                manage.optionSecurityDatas = dataColl;
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                TraceHelper.Default.Info(String.Format("下载，期权合约，{0}条", dataColl.Count));
             }
         }
 
         /// <summary>
-        /// Starts from the cached files so the app has instruments before any download finishes,
-        /// then downloads in the background. The fresh data is sent as a second report of each type
-        /// and also replaces the cache.
+        /// These three are shared between the background task and the native callbacks. The arrays
+        /// are indexed 0..6 in the order of the tags array in InitSecurityByLocal.
+        /// </summary>
+        int download_rsp_count = 0;
+        bool[] download_suscess_flags;
+        string[] download_paths;
+
+        /// <summary>
+        /// Publishes the cached CSV copies first, so instruments are available at once. It then
+        /// downloads fresh copies in the background and publishes them again, overwriting the
+        /// cache.
         /// </summary>
         public void InitSecurityByLocal()
         {
-            // The position in this array is the slot index used by the response callbacks;
-            // reordering it would load files under the wrong tag.
-            var lTags = new string[] { "stk1", "stk2", "stk3", "stk4", "crt1", "crt2", "fut1" };
+            // The position of each tag must match the slot index that its callback writes. For
+            // example, tags[4] = "crt1" pairs with download_suscess_flags[4], set by
+            // DL_Credit_RspQrySecurity.
+            string[] tags = new string[] { "stk1", "stk2", "stk3", "stk4", "crt1", "crt2", "fut1" };
+            //证券合约
+            string fullName1 = "nativ/jxbasedata/VIPStock_QrySecurity.csv";
+            //证券基金
+            string fullName2 = "nativ/jxbasedata/VIPStock_QryETFFile.csv";
+            //证券基金成分股
+            string fullName3 = "nativ/jxbasedata/VIPStock_QryETFBasket.csv";
+            //证券基金差分
+            string fullName4 = "nativ/jxbasedata/VIPStock_StockETFBasketDiff.csv";
+            //杠杆交易标的
+            string fullName5 = "nativ/jxbasedata/VIPMargin_QrySecurity.csv";
+            //融资融券证券明细
+            string fullName6 = "nativ/jxbasedata/VIPMargin_QryBrokerCreditSecurity.csv";
 
-            // On the next start only these fixed names are read. A downloaded file is cached under
-            // its own file name, so it is reused only if that name matches one of these.
-            var lFile1 = "nativ/jxbasedata/VIPStock_QrySecurity.csv";
-            var lFile2 = "nativ/jxbasedata/VIPStock_QryETFFile.csv";
-            var lFile3 = "nativ/jxbasedata/VIPStock_QryETFBasket.csv";
-            var lFile4 = "nativ/jxbasedata/VIPStock_StockETFBasketDiff.csv";
+            string fullName7 = "nativ/jxbasedata/CTP_QryInstrument.csv";
 
-            var lFile5 = "nativ/jxbasedata/VIPMargin_QrySecurity.csv";
-            var lFile6 = "nativ/jxbasedata/VIPMargin_QryBrokerCreditSecurity.csv";
-            var lFile7 = "nativ/jxbasedata/CTP_QryInstrument.csv";
+            //local 处理
 
-            //首先按照本地存储的合约进行启动
-            handleFiles(lTags[0], lFile1);
-            handleFiles(lTags[1], lFile2);
-            handleFiles(lTags[2], lFile3);
-            handleFiles(lTags[3], lFile4);
-            handleFiles(lTags[4], lFile5);
-            handleFiles(lTags[5], lFile6);
-            handleFiles(lTags[6], lFile7);
+            handleFiles(tags[0], fullName1);
+            handleFiles(tags[1], fullName2);
+            handleFiles(tags[2], fullName3);
+            handleFiles(tags[3], fullName4);
+            handleFiles(tags[4], fullName5);
+            handleFiles(tags[5], fullName6);
+            handleFiles(tags[6], fullName7);
 
-            Task.Run(() =>
+
+            Task.Run(()=> 
             {
-                // Reset inside the task, before any request is issued, so callbacks from this run
-                // write into fresh arrays and the count starts at zero.
+                // The counters and arrays are reset on every call, before the requests go out.
+                // Otherwise a callback could land in the previous round's arrays.
                 download_rsp_count = 0;
-                download_suscess_flags = new bool[7];
-                download_paths = new string[] { "", "", "", "", "", "", "" };
-                var dllExist = DllExist();
-                if (dllExist)
+                download_suscess_flags = new bool[7] { false, false, false, false, false, false,false };
+                download_paths = new string[] { "", "", "", "", "", "","" };
+
+                if (DllExist() && TryInit())
                 {
-                    DL_Stock_ReqQrySecurity(); // sync
+                    // The option list is not requested here, and the wait below expects exactly
+                    // seven answers.
+                    this.DL_Stock_ReqQrySecurity();
+                    this.DL_Stock_ReqQryETFFile();
+                    this.DL_Stock_ReqQryETFBasket();
+                    this.DL_Stock_ReqQryETFBasketDiff();
+                    this.DL_Credit_ReqQrySecurity();
+                    this.DL_Credit_ReqQryBrokerSecurity();
 
-                    DL_Stock_ReqQryETFFile(); // sync
-
-                    DL_Stock_ReqQryETFBasket(); // sync
-
-                    DL_Stock_ReqQryETFBasketDiff(); // sync
-
-                    DL_Credit_ReqQrySecurity(); // sync
-
-                    DL_Credit_ReqQryBrokerSecurity(); // sync
-
-                    DL_CTP_ReqQryInstrument(); // sync
-
-                    // Ends only after all seven counted callbacks have fired. It polls every 100
-                    // ms, for example about 10 checks per second of download time.
-                    while (download_rsp_count < 7)   //持续等待所有下载过程结束
+                    this.DL_CTP_ReqQryInstrument();
+                    //下载七个文件，失败可以导入本地文件
+                    while (download_rsp_count < 7)
                     {
                         System.Threading.Thread.Sleep(100);
                     }
 
-                    // If every download failed, the cached files stay as they are.
-                    if (download_suscess_flags.All((x) => !x))  //检查是否全部失败
-                        return;
 
-                    //将下载成功的重新存储到本地文件系统中
-                    if (!Directory.Exists("nativ/jxbasedata/"))
-                        Directory.CreateDirectory("nativ/jxbasedata/");
-
-                    // Each file is loaded first and copied second, so a copy error cannot stop
-                    // that file's data from reaching the app. An exception here does end the task,
-                    // so later slots are then skipped.
-                    for (int i = 0; i < download_paths.Length; i++)
+                    // If all seven downloads fail, the locally loaded data published earlier stays
+                    // in effect.
+                    if (download_suscess_flags.All(x => !x))
                     {
-                        if (download_suscess_flags[i])
-                        {
-                            //加载下载成功的文件
-                            handleFiles(lTags[i], download_paths[i]);
+                        //没有下载一个文件，失败，直接退出
+                        return;
+                    }
 
-                            //保存供下次启动使用
-                            var lFileName = Path.GetFileName(download_paths[i]);
-                            // Overwrites any cached file with the same name.
-                            File.Copy(download_paths[i], "nativ/jxbasedata/" + lFileName, true);
+                    if (!Directory.Exists("nativ/jxbasedata/"))
+                        {
+                            Directory.CreateDirectory("nativ/jxbasedata/");
                         }
+                    //处理数据
+                    for (int i = 0; i < download_paths.Length; ++i)
+                    {
+                        if (!download_suscess_flags[i])
+                        {
+                            continue;
+                        }
+                        handleFiles(tags[i], download_paths[i]);
+                        //保存文件备用
+                        var file_name = Path.GetFileName(download_paths[i]);
+                        // Copies under the downloaded file's own name. The cache is refreshed only
+                        // if that name equals the fixed names read at start-up.
+                        File.Copy(download_paths[i], "nativ/jxbasedata/" + file_name,true);
                     }
                 }
             });
         }
 
         /// <summary>
-        /// Dispatches on the tag; an unknown tag does nothing. A file with no lines is logged and
-        /// skipped, and a report is sent only when at least one record survives filtering. The stk4
-        /// tag is the exception to that last rule.
+        /// Parses one CSV by tag and publishes it. Unknown tags are ignored. An empty or missing
+        /// file is only logged.
         /// </summary>
-        void handleFiles(string tag, string path)
+        private void handleFiles(string tag,string path)
         {
-            if (tag == "stk1") //2-加载证券合约数据
+            if(tag == "stk1")
             {
-                //从ASTOCK读取现货合约代码
-                var lValue = ReadRawBaseData(path);
-                if (lValue.Count <= 0) //加载现货合约文件
+                
+                //处理数据
+                var src_data = ReadRawBaseData(path);
+                if (src_data.Count <= 0)
                 {
                     TraceHelper.Default.Info("下载，证券合约，数据为空.");
                     return;
                 }
-                var lInst = new List<AppInstrumentData>();
-                foreach (string s in lValue)
+                var dataColl = new List<AppInstrumentData>();
+                foreach (var item in src_data)
                 {
-                    var stkInstrument = new AppInstrumentData(s, AppAssetType.Stock);
-                    // Rows that parse without a security id are dropped, so blank or header lines
-                    // do not become instruments.
-                    if (string.IsNullOrEmpty(stkInstrument.SecurityId))
+                    var src = new AppInstrumentData(item, AppAssetType.MarketStock);
+                    // Rows without a security id are skipped. A missing name falls back to the id,
+                    // so display code always has text to show.
+                    if (string.IsNullOrEmpty(src.SecurityId))
+                    {
                         continue;
-                    lInst.Add(stkInstrument);
-
-                    //避免因为一级市场行情带来的突然现象
-                    if (string.IsNullOrEmpty(stkInstrument.SecurityName))
-                        stkInstrument.SecurityName = stkInstrument.SecurityId;
+                    }
+                    dataColl.Add(src);
+                    if (string.IsNullOrEmpty(src.SecurityName))
+                    {
+                        src.SecurityName = src.SecurityId;
+                    }
                 }
-
-                if (lInst.Count > 0)
+                if (dataColl.Count > 0)
                 {
                     mToraSecurity_QrySuccess = true;
-                    ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type409_StockSecurityReport);
-                    response.mStockSecuritySrc = lInst;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                    TraceHelper.Default.Info($"下载，证券合约，{lInst.Count}条.");
+                    ManageInstrumentResponse manage = new ManageInstrumentResponse(AppWorkingFlowType.ToraMarketSecurityQry);
+                    manage.mStockSecuritySrc = dataColl;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                    TraceHelper.Default.Info(String.Format("下载，证券合约，{0}条.", dataColl.Count));
                 }
+
             }
-            else if (tag == "stk2")//4-加载ETF基础数据(仅用于验证白名单)
+            else if(tag == "stk2")
             {
-                var lValue = ReadRawBaseData(path);
-                if (lValue.Count <= 0) //加载ETF基础数据
+                //处理数据
+                var src_data = ReadRawBaseData(path);
+                if (src_data.Count <= 0)
                 {
                     TraceHelper.Default.Info("下载，证券基金，数据为空.");
                     return;
                 }
-                var lInst = new List<AppEtfInstrumentData>();
-                foreach (var s in lValue)
+                var dataColl = new List<AppEtfInstrumentData>();
+                foreach (var item in src_data)
                 {
-                    var lAppData = new AppEtfInstrumentData(s);
-                    if (string.IsNullOrEmpty(lAppData.ETFSecurityID))
+                    var src = new AppEtfInstrumentData(item);
+                    if (string.IsNullOrEmpty(src.ETFSecurityID))
+                    {
                         continue;
-                    lInst.Add(lAppData);
+                    }
+                    dataColl.Add(src);
                 }
-                if (lInst.Count > 0)
+                if (dataColl.Count > 0)
                 {
                     mToraEtfFile_QrySuccess = true;
-                    ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type419_EtfPcfRefFileReport);
-                    response.toraEtfInst = lInst;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                    TraceHelper.Default.Info($"下载，证券基金，{lInst.Count}条");
+                    var manage = new ManageInstrumentResponse(AppWorkingFlowType.ToraMarketETFFileQry);
+                    manage.toraEtfInst = dataColl;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                    TraceHelper.Default.Info(String.Format("下载，证券基金，{0}条", dataColl.Count));
                 }
+
             }
-            else if (tag == "stk3")//6-加载etf成份数据
+            else if(tag == "stk3")
             {
-                var lValue = ReadRawBaseData(path);
-                if (lValue.Count <= 0) //加载ETF篮子数据
+                //处理数据
+                var src_data = ReadRawBaseData(path);
+                if (src_data.Count <= 0)
                 {
                     TraceHelper.Default.Info("下载，证券基金成分股，数据为空.");
                     return;
                 }
-                var lInst = new List<AppEtfBasketData>();
-                foreach (var s in lValue)
+                var dataColl = new List<AppEtfBasketData>();
+                foreach (var item in src_data)
                 {
-                    var lAppData = new AppEtfBasketData(s);
-                    if (string.IsNullOrEmpty(lAppData.SecurityID))
+                    var src = new AppEtfBasketData(item);
+                    if (string.IsNullOrEmpty(src.SecurityID))
+                    {
                         continue;
-                    lInst.Add(lAppData);
+                    }
+                    dataColl.Add(src);
 
-                    //避免因为一级市场行情带来的突然现象
-                    if (string.IsNullOrEmpty(lAppData.SecurityName))
-                        lAppData.SecurityName = lAppData.SecurityID;
+
+                    if (string.IsNullOrEmpty(src.SecurityName))
+                    {
+                        src.SecurityName = src.SecurityID;
+                    }
                 }
-                if (lInst.Count > 0)
+                if (dataColl.Count > 0)
                 {
                     mToraEtfBasket_QrySuccess = true;
-                    ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type420_EtfPcfBasketFileReport);
-                    response.toraEtfBasketInst = lInst;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                    TraceHelper.Default.Info($"下载，证券基金成分股，{lInst.Count}条");
+                    var manage = new ManageInstrumentResponse(AppWorkingFlowType.ToraMarketETFBasketQry);
+                    manage.toraEtfBasketInst = dataColl;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                    TraceHelper.Default.Info(String.Format("下载，证券基金成分股，{0}条", dataColl.Count));
                 }
             }
-            else if (tag == "stk4")//加载etf成份差分数据
+            else if(tag == "stk4")
             {
-                var lValue = ReadRawBaseData(path);
-                if (lValue.Count <= 0) //加载ETF篮子差分数据
+                //处理数据
+                var src_data = ReadRawBaseData(path);
+                if (src_data.Count <= 0)
                 {
                     TraceHelper.Default.Info("下载，证券基金成分股差分，数据为空.");
                     return;
                 }
-                var lInst = new List<AppETFBasketDiffData>();
-                foreach (var s in lValue)
+                // Unlike the other tags, every row is kept with no id check. It is published even
+                // when no row parses, and no success flag is set.
+                var dataColl = new List<AppETFBasketDiffData>();
+                foreach (var item in src_data)
                 {
-                    // Unlike the other tags, every line becomes a record without an id check, and
-                    // no success flag is set. The report is therefore sent for any non-empty file.
-                    var lAppData = new AppETFBasketDiffData(s);
-                    lInst.Add(lAppData);
+                    var src = new AppETFBasketDiffData(item);
+                    dataColl.Add(src);
                 }
 
                 {
-                    ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type421_EtfPcfBasketDiffReport);
-                    response.toraEtfBasketDiff = lInst;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                    TraceHelper.Default.Info($"下载，证券基金成分股差分，{lInst.Count}条");
+                    ManageInstrumentResponse manage = new ManageInstrumentResponse(AppWorkingFlowType.ToraMarketETFBasketDiffQry);
+                    manage.toraEtfBasketDiff = dataColl;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                    TraceHelper.Default.Info(String.Format("下载，证券基金成分股差分，{0}条", dataColl.Count));
                 }
             }
-            else if (tag == "crt1")//3-加载两融基础数据
+            else if(tag == "crt1")
             {
-                var lValue = ReadRawBaseData(path);
-                if (lValue.Count <= 0) //两融费率文件
+                //处理数据
+                var src_data = ReadRawBaseData(path);
+                if (src_data.Count <= 0)
                 {
                     TraceHelper.Default.Info("下载，两融证券合约，数据为空.");
                     return;
                 }
-                var lInst = new List<AppCreditSecurityData>();
-                foreach (var s in lValue)
+                var dataColl = new List<AppCreditSecurityData>();
+                foreach (var item in src_data)
                 {
-                    var lAppData = new AppCreditSecurityData(s);
-                    if (string.IsNullOrEmpty(lAppData.SecurityID))
+                    var src = new AppCreditSecurityData(item);
+                    if (string.IsNullOrEmpty(src.SecurityID))
+                    {
                         continue;
-                    lInst.Add(lAppData);
+                    }
+                    dataColl.Add(src);
                 }
-
-                if (lInst.Count > 0)
+                if (dataColl.Count > 0)
                 {
                     mCreditSecurity_QrySuccess = true;
-                    ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type412_CreditSecurityReport);
-                    response.mCreditSecuritySrc = lInst;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                    TraceHelper.Default.Info($"下载，两融证券合约，{lInst.Count}条");
+                    var manage = new ManageInstrumentResponse(AppWorkingFlowType.FrmMarginCreditMarginTrading);
+                    manage.mCreditSecuritySrc = dataColl;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                    TraceHelper.Default.Info(String.Format("下载，两融证券合约，{0}条", dataColl.Count));
                 }
+
             }
-            else if (tag == "crt2")//11-加载两融基础数据(仅用于验证白名单使用)
+            else if(tag == "crt2")
             {
-                var lValue = ReadRawBaseData(path);
-                if (lValue.Count <= 0) //两融资格证券文件
+                //处理数据
+                var src_data = ReadRawBaseData(path);
+                if (src_data.Count <= 0)
                 {
                     TraceHelper.Default.Info("下载，两融资格证券合约，数据为空.");
                     return;
                 }
-                var lInst = new List<AppCreditBrokerCreditSecurity>();
-                foreach (var s in lValue)
+                var dataColl = new List<AppCreditBrokerCreditSecurity>();
+                foreach (var item in src_data)
                 {
-                    var lAppData = new AppCreditBrokerCreditSecurity(s);
-                    if (string.IsNullOrEmpty(lAppData.SecurityID))
+                    var src = new AppCreditBrokerCreditSecurity(item);
+                    if (string.IsNullOrEmpty(src.SecurityID))
+                    {
                         continue;
-                    lInst.Add(lAppData);
+                    }
+                    dataColl.Add(src);
                 }
-                if (lInst.Count > 0)
+                if (dataColl.Count > 0)
                 {
                     mCreditBrokerSecurity_QrySuccess = true;
-                    ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type413_CreditBrokerSecurityReport);
-                    response.mCreditBrokerSecuritySrc = lInst;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                    TraceHelper.Default.Info($"下载，两融资格证券合约，{lInst.Count}条");
+                    var manage = new ManageInstrumentResponse(AppWorkingFlowType.FrmMarginCreditBrokerTrading);
+                    manage.mCreditBrokerSecuritySrc = dataColl;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                    TraceHelper.Default.Info(String.Format("下载，两融资格证券合约，{0}条", dataColl.Count));
                 }
             }
-            else if (tag == "fut1") //3-加载合约数据
+            else if(tag == "fut1")
             {
-                //从CTP读取期货合约数据            
-                var lValue = ReadRawBaseData(path);
-                if (lValue.Count <= 0) //加载期货合约文件
+                //处理数据
+                var src_data = ReadRawBaseData(path);
+                if (src_data.Count <= 0)
                 {
                     TraceHelper.Default.Info("下载，期货合约，数据为空.");
                     return;
                 }
-                var lInst = new List<AppInstrumentData>();
-
-                foreach (string s in lValue)
+                var dataColl = new List<AppInstrumentData>();
+                foreach (var item in src_data)
                 {
-                    var lAppInst = new AppInstrumentData(s, AppAssetType.Future);
-                    if (!string.IsNullOrEmpty(lAppInst.SecurityId))
+                    var src = new AppInstrumentData(item, AppAssetType.MarketFutures);
+                    if (string.IsNullOrEmpty(src.SecurityId))
                     {
-                        // Only product ids '1', '2', '3' and '6' are kept, and only '3' gets the
-                        // spacing adjustment; rows with any other id are dropped.
-                        if (lAppInst.ProductId == '3')
-                        {
-                            lAppInst.AddSpaceToSecurity();
-                            lInst.Add(lAppInst);
-                        }else if (lAppInst.ProductId == '1' ||
-                            lAppInst.ProductId == '2' ||
-                            lAppInst.ProductId == '6')
-                        {
-                            lInst.Add(lAppInst);
-                        }
+                        continue;
+                    }
+                    // Only product ids '3', '1', '2' and '6' are kept. Rows with any other product
+                    // id are dropped silently. Options with id '3' get padding added to their
+                    // security field before storage.
+                    if (src.ProductId == '3')
+                    {
+                        //期权
+                        src.AddSpaceToSecurity();
+                        dataColl.Add(src);
+                    }
+                    else if (src.ProductId == '1' || src.ProductId == '2' || src.ProductId == '6')
+                    {
+                        //期货
+                        dataColl.Add(src);
                     }
                 }
-                if (lInst.Count > 0)
+                if (dataColl.Count > 0)
                 {
-                    mCtpInstrument_QrySuccess = true;                    
-                    ManageInstrumentResponse response = new ManageInstrumentResponse(AppWorkingFlowType.Type407_SecurityInstDataReport);
-                    response.ctpInstColl = lInst;
-                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EventID19_ResponseManageInstrument, response);
-                    TraceHelper.Default.Info($"下载，期货合约，{lInst.Count}条");
+                    mCtpInstrument_QrySuccess = true;
+                    var manage = new ManageInstrumentResponse(AppWorkingFlowType.CtpMarketInstrumentQry);
+                    manage.ctpInstColl = dataColl;
+                    AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.Response, manage);
+                    TraceHelper.Default.Info(String.Format("下载，期货合约，{0}条", dataColl.Count));
                 }
+               
             }
+
+
         }
 
-        #region 接口调用
-
         /// <summary>
-        /// Releases nothing; the native library stays loaded until DL_Exit is called.
+        /// Does nothing. DL_Exit has to be called separately to shut down the native library.
         /// </summary>
         public void Dispose()
         {
-
         }
-        #endregion
     }
-
 }

@@ -1,0 +1,10 @@
+
+namespace Jallazo.BizAdapter
+{
+    /// <summary>
+    /// Has no members, so nothing in this file runs or holds state.
+    /// </summary>
+    public class HelpPresenter
+    {
+    }
+}

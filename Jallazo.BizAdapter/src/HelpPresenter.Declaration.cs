@@ -1,9 +1,0 @@
-namespace Jallazo.BizAdapter
-{
-    /// <summary>
-    /// Presenter for help content; it has no members.
-    /// </summary>
-    public class HelpPresenter
-    {
-    }
-}
