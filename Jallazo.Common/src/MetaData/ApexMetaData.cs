@@ -1138,7 +1138,7 @@ namespace Jallazo.Common
         [FieldDescription("卖券还款")]SellAsset = SellRepay,
         [FieldDescription("卖券还款")]kCreditClose = SellRepay,
         [FieldDescription("卖券还款")]ESellRepayDebt = SellRepay,
-        // the credit form (CreditTradeForm.5.cs) sells a held position under Enum_买券还券 and buys against a security debt under Enum_卖券还款
+        // the credit form (CreditTradeForm.OrderPlacing.cs) sells a held position under Enum_买券还券 and buys against a security debt under Enum_卖券还款
         [FieldDescription("卖券还款")]Enum_买券还券 = SellRepay,
         [FieldDescription("卖券还款")]TradingDirection_OpenPosition = SellRepay,
         [FieldDescription("卖券还款")]卖券还款 = SellRepay,
