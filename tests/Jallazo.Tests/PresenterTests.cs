@@ -145,7 +145,7 @@ namespace Jallazo.Tests
         /// <summary>
         /// Files a user loads: in a condition file a 定时委托 row and a 止盈单 at 涨停价 for a code the lookup does not know are each
         /// logged against their line (the import went on without a word, or threw); a grid basket row whose code has an unknown
-        /// exchange suffix is logged, not kept; a 启用上下限 range of one plain number is refused (it gave bounds of 0).
+        /// exchange suffix is logged, not kept; a 启用上下限 range of one plain number is refused.
         /// </summary>
         [Fact]
         public void LoadedFilesLogTheirBadRows()
