@@ -1,6 +1,6 @@
 namespace Jallazo.Common
 {
-    /* 业务流程类型: 请求/响应按此路由. 代码给出的取值: 强制转换 (AppWorkingFlowType)171/348/602/604, 以及名称中的编号 (WorkEvent_409, Type409_... 等) */
+    /* 业务流程类型: 请求/响应按此路由. 代码给出的取值: 名称中的编号 (WorkEvent_409, Type409_... 等) */
     public enum AppWorkingFlowType
     {
         none = 0,

@@ -148,7 +148,7 @@ namespace Jallazo.BizAdapter.Mvp
             AppMarketData mdData = mMarketModel.GetMarketByInst(pSecurityId + "." + pExchangeId, false, true);
             if (mdData == null)
             {
-                ManageApiMarketSubscriptionRequest req = new ManageApiMarketSubscriptionRequest((AppWorkingFlowType)348);
+                ManageApiMarketSubscriptionRequest req = new ManageApiMarketSubscriptionRequest(AppWorkingFlowType.SUBSCRIBE_STOCK);
                 // The market code comes from the "ToraExchangeId" translation of the exchange id.
                 // The request carries a single security under that code.
                 char pMarketCode = EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", pExchangeId);

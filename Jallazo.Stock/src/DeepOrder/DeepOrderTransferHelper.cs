@@ -186,7 +186,7 @@ namespace Jallazo.Stock.DeepOrder
             }
             // A non-numeric ToNode parses to 0.
             int.TryParse(item.ToNode, out int toNode);
-            ManageDeposite40Request request = new ManageDeposite40Request((AppWorkingFlowType)602)
+            ManageDeposite40Request request = new ManageDeposite40Request(AppWorkingFlowType.ToraReqStockToBankByFuture)
             {
                 ToraInputTransferFundField = new CTORATstpInputTransferFundField
                 {
@@ -210,7 +210,7 @@ namespace Jallazo.Stock.DeepOrder
             int.TryParse(item.ToNode, out int toNode);
             // Chooses between moving history positions and today's positions.
             TTORATstpTransferPositionTypeType positionType = historyPosition ? TTORATstpTransferPositionTypeType.HistoryPosition : TTORATstpTransferPositionTypeType.TodayPosition;
-            ManageDeposite40Request request = new ManageDeposite40Request((AppWorkingFlowType)604)
+            ManageDeposite40Request request = new ManageDeposite40Request(AppWorkingFlowType.ToraReqBankToStockShareZ)
             {
                 ToraInputTransferPositionField = new CTORATstpInputTransferPositionField
                 {

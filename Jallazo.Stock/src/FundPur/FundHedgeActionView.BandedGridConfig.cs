@@ -80,7 +80,7 @@ namespace Jallazo.Stock.FundPur
                 order.InvestorID = view.SelectedInvestor;
                 order.ShareholderID = view.GetShareholderID(view.TgtETFFile);
                 // The order is sent under the current node ID with a fixed workflow type.
-                OrderInsertTemplatePresenter.Default.RequestOrderInsert(order, (AppWorkingFlowType)171, view.CurrentNodeID);
+                OrderInsertTemplatePresenter.Default.RequestOrderInsert(order, AppWorkingFlowType.FundHedgeETF, view.CurrentNodeID);
                 // Counts only requests that were handed off without an exception, not orders that
                 // were accepted or filled. The count grows across calls on the same context.
                 cnt++;
