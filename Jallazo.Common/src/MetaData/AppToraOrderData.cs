@@ -621,10 +621,10 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                var array = SInfo.Split('.');
-                if (array.Length == 4)
+                var parts = SInfo.Split('.');
+                if (parts.Length == 4)
                 {
-                    return array[2];
+                    return parts[2];
                 }
                 return "";
             }
@@ -633,10 +633,10 @@ namespace Jallazo.Common.MetaData
         {
             get
             {
-                var array = SInfo.Split('.');
-                if (array.Length == 4)
+                var parts = SInfo.Split('.');
+                if (parts.Length == 4)
                 {
-                    return array[3];
+                    return parts[3];
                 }
                 return "";
             }
@@ -778,8 +778,8 @@ namespace Jallazo.Common.MetaData
                 }
                 if (SInfo.Contains("etfbasket"))
                 {
-                    var array = SInfo.Split('#');
-                    return array.Length > 1 ? array[1] : "";
+                    var parts = SInfo.Split('#');
+                    return parts.Length > 1 ? parts[1] : "";
                 }
                 return "";
             }
@@ -862,11 +862,11 @@ namespace Jallazo.Common.MetaData
                 // The map keys are compared as case-insensitive prefixes of UserProductInfo, and
                 // the first match found in enumeration order is used. With no match, the raw
                 // UserProductInfo is shown instead.
-                foreach (var item in AppMapping.Instance.UserProductInfoMap)
+                foreach (var productMapping in AppMapping.Instance.UserProductInfoMap)
                 {
-                    if (this.UserProductInfo != null && this.UserProductInfo.ToLower().StartsWith(item.Key.ToLower()))
+                    if (this.UserProductInfo != null && this.UserProductInfo.ToLower().StartsWith(productMapping.Key.ToLower()))
                     {
-                        funcType2nd = item.Value;
+                        funcType2nd = productMapping.Value;
                         break;
                     }
                 }
@@ -1398,8 +1398,8 @@ namespace Jallazo.Common.MetaData
             {
                 return false;
             }
-            var array = this.SInfo.Split('#');
-            if (array.Length == 2 && array[1] == etfName)
+            var parts = this.SInfo.Split('#');
+            if (parts.Length == 2 && parts[1] == etfName)
             {
                 return true;
             }
@@ -1482,8 +1482,7 @@ namespace Jallazo.Common.MetaData
             {
                 if (SInfo.Contains("|"))
                 {
-                    var array = SInfo.Split('|');
-                    var strInfo = array[0];
+                    var strInfo = SInfo.Split('|')[0];
                     if (strInfo.Contains("#"))
                     {
                         return strInfo.Split('#')[0];
@@ -1508,14 +1507,13 @@ namespace Jallazo.Common.MetaData
             {
                 if (SInfo.Contains("|"))
                 {
-                    var array = SInfo.Split('|');
-                    var strInfo = array[0];
+                    var strInfo = SInfo.Split('|')[0];
                     if (strInfo.Contains("#"))
                     {
-                        var array2 = strInfo.Split('#');
-                        if (array2.Length == 2)
+                        var hashParts = strInfo.Split('#');
+                        if (hashParts.Length == 2)
                         {
-                            return array2[1];
+                            return hashParts[1];
                         }
                     }
                     return "0";

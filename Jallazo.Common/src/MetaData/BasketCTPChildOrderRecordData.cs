@@ -1864,17 +1864,17 @@ namespace Jallazo.Common.MetaData
                 }
 
                 #region 预设条件单
-                S05CombOrderParamData item = new S05CombOrderParamData();
-                item.NormalPrice = ExePrice;
-                item.OrderSysId = "/";
-                item.VolumeTotal = ExcuteVolume;
+                S05CombOrderParamData placeholderRow = new S05CombOrderParamData();
+                placeholderRow.NormalPrice = ExePrice;
+                placeholderRow.OrderSysId = "/";
+                placeholderRow.VolumeTotal = ExcuteVolume;
 
-                item.VolumeLeft = ExcuteVolume;
-                item.VolumeTrade = 0;
-                item.NormalStatusMsg = "未发送";
-                item.NormalOrderTime = "/";
-                item.CTPextend = HedgeFlagStr;
-                item.CTPDirection = DspDirection;
+                placeholderRow.VolumeLeft = ExcuteVolume;
+                placeholderRow.VolumeTrade = 0;
+                placeholderRow.NormalStatusMsg = "未发送";
+                placeholderRow.NormalOrderTime = "/";
+                placeholderRow.CTPextend = HedgeFlagStr;
+                placeholderRow.CTPDirection = DspDirection;
 
                 // Removes an earlier error row before the placeholder is written. Only one
                 // placeholder row with order ID "/" is kept.
@@ -1887,11 +1887,11 @@ namespace Jallazo.Common.MetaData
                 int findIndex2 = ParamData.FindIndex(x => x.OrderSysId == "/");
                 if (findIndex2 >= 0)
                 {
-                    ParamData[findIndex2] = item;
+                    ParamData[findIndex2] = placeholderRow;
                 }
                 else
                 {
-                    ParamData.Add(item);
+                    ParamData.Add(placeholderRow);
                 }
                 #endregion
             }
@@ -1942,23 +1942,23 @@ namespace Jallazo.Common.MetaData
                 }
                 else
                 {
-                    S05CombOrderParamData item2 = new S05CombOrderParamData();
-                    item2.NormalPrice = para.LimitPrice.ToString();
+                    S05CombOrderParamData reportRow = new S05CombOrderParamData();
+                    reportRow.NormalPrice = para.LimitPrice.ToString();
                     if(para.GetOrderPriceType() == (char)TThostFtdcOrderPriceTypeType.AnyPrice)
                     {
-                        item2.NormalPrice = "任意价";
+                        reportRow.NormalPrice = "任意价";
                     }
-                    item2.VolumeTotal = para.VolumeTotalOriginal;
-                    item2.VolumeLeft = para.VolumeTotal;
-                    item2.VolumeTrade = para.VolumeTraded;
-                    item2.NormalStatusMsg = para.OrderStatusStr;
-                    item2.NormalOrderTime = para.InsertTime;
+                    reportRow.VolumeTotal = para.VolumeTotalOriginal;
+                    reportRow.VolumeLeft = para.VolumeTotal;
+                    reportRow.VolumeTrade = para.VolumeTraded;
+                    reportRow.NormalStatusMsg = para.OrderStatusStr;
+                    reportRow.NormalOrderTime = para.InsertTime;
 
-                    item2.OrderSysId = orderId;
-                    item2.CTPextend = para.HedgeFlagStr;
-                    item2.EroMsg = para.StatusMsg;
-                    item2.CTPDirection = para.DirectionStr + para.OffsetFlagStr;
-                    ParamData.Add(item2);
+                    reportRow.OrderSysId = orderId;
+                    reportRow.CTPextend = para.HedgeFlagStr;
+                    reportRow.EroMsg = para.StatusMsg;
+                    reportRow.CTPDirection = para.DirectionStr + para.OffsetFlagStr;
+                    ParamData.Add(reportRow);
                 }
 
 
