@@ -429,8 +429,8 @@ namespace Jallazo.BizAdapter
                     // and has no price flagged as erroneous.
                     if (x.CanStartNewOrder() && x.ExeSelected && !x.ErroneousPrice && x.CanBeExcute) {
 
-                        List<CThostFtdcInputOrderField> list = x.CreateOrder(true);
-                        list.ForEach(y=>
+                        List<CThostFtdcInputOrderField> orders = x.CreateOrder(true);
+                        orders.ForEach(y=>
                         {
                             ///--和CTP拆单管理整合，先拆单再处理
                             ///--1.获取最新期货合约逻辑
@@ -452,15 +452,15 @@ namespace Jallazo.BizAdapter
                             }
 
                                 //--2.根据期货规则计算拆单的逻辑
-                                List<SetOrderInfo> list1 = GenFutureOrderList(x.SecurityID, y.VolumeTotalOriginal, prod, isLimitYpe, y.Direction == TThostFtdcDirectionType.Buy, y.LimitPrice);
+                                List<SetOrderInfo> splitOrders = GenFutureOrderList(x.SecurityID, y.VolumeTotalOriginal, prod, isLimitYpe, y.Direction == TThostFtdcDirectionType.Buy, y.LimitPrice);
 
                                 //--3.拆单完成后重新组单
-                                if (list1 != null)
+                                if (splitOrders != null)
                                 {
-                                    for (int i = 0; i < list1.Count; i++)
+                                    for (int i = 0; i < splitOrders.Count; i++)
                                     {
                                         CThostFtdcInputOrderField input = CoptyCThostFtdcInputOrderField(y);
-                                        input.VolumeTotalOriginal = list1[i].OrderVolume;
+                                        input.VolumeTotalOriginal = splitOrders[i].OrderVolume;
                                         input.RequestID = SequenceManager.Instance.NextCTPRequestId;
 
                                         ManageOrderRequest manageRequest = new ManageOrderRequest(AppWorkingFlowType.WRK_ALGO_CTP);
@@ -532,8 +532,8 @@ namespace Jallazo.BizAdapter
                 if (!(!record.ExeStatus.Equals("发送中") && record.LatestOrderStatus == null) || record.ErroneousPrice) return;
 
 
-                List<CThostFtdcInputOrderField> list = record.CreateOrder(true);
-                list.ForEach(y =>
+                List<CThostFtdcInputOrderField> orders = record.CreateOrder(true);
+                orders.ForEach(y =>
                 {
                     ///--和CTP拆单管理整合，先拆单再处理
                     ///--1.获取最新期货合约逻辑
@@ -555,17 +555,17 @@ namespace Jallazo.BizAdapter
                         }
 
                         //--2.根据期货规则计算拆单的逻辑
-                        List<SetOrderInfo> list1 = GenFutureOrderList(record.SecurityID, y.VolumeTotalOriginal, prod, isLimitYpe, y.Direction == TThostFtdcDirectionType.Buy, y.LimitPrice);
+                        List<SetOrderInfo> splitOrders = GenFutureOrderList(record.SecurityID, y.VolumeTotalOriginal, prod, isLimitYpe, y.Direction == TThostFtdcDirectionType.Buy, y.LimitPrice);
 
 
 
                         //--3.拆单完成后重新组单
-                        if (list1 != null)
+                        if (splitOrders != null)
                         {
-                            for (int i = 0; i < list1.Count; i++)
+                            for (int i = 0; i < splitOrders.Count; i++)
                             {
                                 CThostFtdcInputOrderField input = CoptyCThostFtdcInputOrderField(y);
-                                input.VolumeTotalOriginal = list1[i].OrderVolume;
+                                input.VolumeTotalOriginal = splitOrders[i].OrderVolume;
                                 input.RequestID = SequenceManager.Instance.NextCTPRequestId;
 
                                 ManageOrderRequest manageRequest = new ManageOrderRequest(AppWorkingFlowType.WRK_ALGO_CTP);
@@ -623,9 +623,9 @@ namespace Jallazo.BizAdapter
         /// </summary>
         public void HandleChildBDOrder(BasketCTPChildOrderRecordData record, bool isLmtPrice, double price, int volume, char hege)
         {
-            List<CThostFtdcInputOrderField> list = record.CreateBDOrder(volume, isLmtPrice, price, hege);
+            List<CThostFtdcInputOrderField> orders = record.CreateBDOrder(volume, isLmtPrice, price, hege);
 
-            list.ForEach(y =>
+            orders.ForEach(y =>
             {
                 ///--和CTP拆单管理整合，先拆单再处理
                 ///--1.获取最新期货合约逻辑
@@ -639,17 +639,17 @@ namespace Jallazo.BizAdapter
                     bool isLimitYpe = isLmtPrice;
 
                     //--2.根据期货规则计算拆单的逻辑
-                    List<SetOrderInfo> list1 = GenFutureOrderList(record.SecurityID, y.VolumeTotalOriginal, prod, isLimitYpe, y.Direction == TThostFtdcDirectionType.Buy, price);
+                    List<SetOrderInfo> splitOrders = GenFutureOrderList(record.SecurityID, y.VolumeTotalOriginal, prod, isLimitYpe, y.Direction == TThostFtdcDirectionType.Buy, price);
 
 
 
                     //--3.拆单完成后重新组单
-                    if (list1 != null)
+                    if (splitOrders != null)
                     {
-                        for (int i = 0; i < list1.Count; i++)
+                        for (int i = 0; i < splitOrders.Count; i++)
                         {
                             CThostFtdcInputOrderField input = CoptyCThostFtdcInputOrderField(y);
-                            input.VolumeTotalOriginal = list1[i].OrderVolume;
+                            input.VolumeTotalOriginal = splitOrders[i].OrderVolume;
                             input.RequestID = SequenceManager.Instance.NextCTPRequestId;
 
                             ManageOrderRequest manageRequest = new ManageOrderRequest(AppWorkingFlowType.WRK_ALGO_CTP);
@@ -765,12 +765,12 @@ namespace Jallazo.BizAdapter
                 if (loadTime == DateTime.Today && tradeId.inverstroid == Global.LoginedFutureInvestorID)
                 {
 
-                    foreach (string item in tradeId.BasketList.Keys)
+                    foreach (string basketId in tradeId.BasketList.Keys)
                     {
-                        tradeId.BasketList[item].ForEach(x => {
+                        tradeId.BasketList[basketId].ForEach(x => {
 
                             ///--存下来的OrderRef关联本地SessionId
-                            SequenceManager.Instance.DoAppendCTPBasketRecordOrderRef(item, x);
+                            SequenceManager.Instance.DoAppendCTPBasketRecordOrderRef(basketId, x);
                         });
                     }
 

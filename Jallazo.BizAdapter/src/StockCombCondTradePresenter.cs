@@ -1042,19 +1042,19 @@ namespace Jallazo.BizAdapter
                 }
             }
             List<string> strAry = new List<string>();
-            foreach (var item in sd_Par)
+            foreach (var openBracket in sd_Par)
             {
-                if (item.Value != '(') continue;
+                if (openBracket.Value != '(') continue;
                 int internalctl = 0;
-                foreach (var item2 in sd_Par)
+                foreach (var laterBracket in sd_Par)
                 {
-                    if (item2.Key > item.Key)
+                    if (laterBracket.Key > openBracket.Key)
                     {
-                        if (item.Value != item2.Value)
+                        if (openBracket.Value != laterBracket.Value)
                         {
                             if (internalctl == 0)
                             {
-                                strAry.Add(condLogic.Substring(item.Key + 1, item2.Key - item.Key - 1));
+                                strAry.Add(condLogic.Substring(openBracket.Key + 1, laterBracket.Key - openBracket.Key - 1));
                                 break;
                             }
                             else

@@ -417,13 +417,13 @@ namespace Jallazo.BizAdapter.Mvp
                 if (!string.IsNullOrEmpty(tjdData[5])) orderTypeStr = tjdData[5];
                 //获取报价类型值
                 #region 检验报价类型
-                double val = 0;
+                double limitPrice = 0;
                 // Field 6 only fills a price that is still 0. The limit and custom-price cases
                 // below read it again and override it.
                 if ((tjdData.Length >= 7) && (ciParam.LimitPrice == 0))
                 {
-                    double.TryParse(tjdData[6], out val);
-                    ciParam.LimitPrice = val;
+                    double.TryParse(tjdData[6], out limitPrice);
+                    ciParam.LimitPrice = limitPrice;
                 }
                 if (!string.IsNullOrEmpty(orderTypeStr))
                 {
@@ -451,9 +451,9 @@ namespace Jallazo.BizAdapter.Mvp
                                 }
                                 else
                                 {
-                                    double.TryParse(tjdData[6], out val);
-                                    ciParam.LimitPrice = val;
-                                    if (val <= 0)
+                                    double.TryParse(tjdData[6], out limitPrice);
+                                    ciParam.LimitPrice = limitPrice;
+                                    if (limitPrice <= 0)
                                     {
                                         Ero = "自定义价格指定价格非法";
                                         return ciParam;
@@ -504,11 +504,11 @@ namespace Jallazo.BizAdapter.Mvp
                 if (!string.IsNullOrEmpty(tjdData[5])) orderTypeStr = tjdData[5];
                 //获取报价类型值
                 #region 检验报价类型
-                double val = 0;
+                double limitPrice = 0;
                 if ((tjdData.Length >= 7) && (ciParam.LimitPrice == 0))
                 {
-                    double.TryParse(tjdData[6], out val);
-                    ciParam.LimitPrice = val;
+                    double.TryParse(tjdData[6], out limitPrice);
+                    ciParam.LimitPrice = limitPrice;
                 }
                 if (!string.IsNullOrEmpty(orderTypeStr))
                 {
@@ -536,9 +536,9 @@ namespace Jallazo.BizAdapter.Mvp
                                 }
                                 else
                                 {
-                                    double.TryParse(tjdData[6], out val);
-                                    ciParam.LimitPrice = val;
-                                    if (val <= 0)
+                                    double.TryParse(tjdData[6], out limitPrice);
+                                    ciParam.LimitPrice = limitPrice;
+                                    if (limitPrice <= 0)
                                     {
                                         Ero = "自定义价格指定价格非法";
                                         return ciParam;
@@ -731,20 +731,20 @@ namespace Jallazo.BizAdapter.Mvp
                 string[] strData = rate.Split('%');
                 if (strData.Length >= 1)
                 {
-                    double.TryParse(strData[0], out double val1);
+                    double.TryParse(strData[0], out double percent);
                     if (isCredit)
                     {
                         AppCreditSecurityData crtSec = PresenterHelper.FindCreditSecurity(seId + "." + exId);
                         if (crtSec == null) { tjdEro = "获取Tick出错"; return retTick; }
-                        double t = (crtSec.PreClosePrice * val1) / 100;
-                        retTick = (int)(t / (double)crtSec.PriceTick);
+                        double t = (crtSec.PreClosePrice * percent) / 100;
+                        retTick = (int)(t / crtSec.PriceTick);
                     }
                     else
                     {
                         AppInstrumentData market = PresenterHelper.FindSecurity(seId + "." + exId);
                         if (market == null) { tjdEro = "获取Tick出错"; return retTick; }
-                        double t = (market.PreClosePrice * val1) / 100;
-                        retTick = (int)(t / (double)(double)market.PriceTick);
+                        double t = (market.PreClosePrice * percent) / 100;
+                        retTick = (int)(t / (double)market.PriceTick);
                     }
                 }
                 else
