@@ -753,31 +753,31 @@ namespace MarketDll
         }
         public int GetRelatedOptionPriceDecimal(string syscode)
         {
-            List<BaseData_futures_options> list = new List<BaseData_futures_options>();
-            List<BaseData_etf_options> list1 = new List<BaseData_etf_options>();
+            List<BaseData_futures_options> futuresOptions = new List<BaseData_futures_options>();
+            List<BaseData_etf_options> etfOptions = new List<BaseData_etf_options>();
             // These three index codes map to fixed option products; the precision is taken from
             // the first listed option, and 1 is used when none is loaded.
             if (syscode == "000300.SH")
             {
-                GetFuturesOptionsByExchangeId("CFFEX", ref list, "IO_o");
-                if (list.Count > 0)
-                    return GetPriceDecimal(list[0].sysCode);
+                GetFuturesOptionsByExchangeId("CFFEX", ref futuresOptions, "IO_o");
+                if (futuresOptions.Count > 0)
+                    return GetPriceDecimal(futuresOptions[0].sysCode);
                 else
                     return 1;
             }
             else if (syscode == "000016.SH")
             {
-                GetFuturesOptionsByExchangeId("CFFEX", ref list, "HO_o");
-                if (list.Count > 0)
-                    return GetPriceDecimal(list[0].sysCode);
+                GetFuturesOptionsByExchangeId("CFFEX", ref futuresOptions, "HO_o");
+                if (futuresOptions.Count > 0)
+                    return GetPriceDecimal(futuresOptions[0].sysCode);
                 else
                     return 1;
             }
             else if (syscode == "000852.SH")
             {
-                GetFuturesOptionsByExchangeId("CFFEX", ref list, "MO_o");
-                if (list.Count > 0)
-                    return GetPriceDecimal(list[0].sysCode);
+                GetFuturesOptionsByExchangeId("CFFEX", ref futuresOptions, "MO_o");
+                if (futuresOptions.Count > 0)
+                    return GetPriceDecimal(futuresOptions[0].sysCode);
                 else
                     return 1;
             }
@@ -790,9 +790,9 @@ namespace MarketDll
                     contractId = syscode.Substring(0, syscode.IndexOf('.'));
                 else
                     return 4;
-                GetEtfOptionsByContractId(contractId, ref list1);
-                if (list1.Count > 0)
-                    return GetPriceDecimal(list1[0].sysCode);
+                GetEtfOptionsByContractId(contractId, ref etfOptions);
+                if (etfOptions.Count > 0)
+                    return GetPriceDecimal(etfOptions[0].sysCode);
                 else
                     return 4;
             }
