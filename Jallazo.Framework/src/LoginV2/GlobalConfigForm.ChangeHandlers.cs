@@ -56,19 +56,19 @@ namespace Jallazo.Framework.LoginV2
         private void saveProfitCalcPara()
         {
             //证券可用全局参数
-            var stockTypePara = ((GlobalSettingConfig) PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_Stock;
+            var stockTypePara = PrivateSettingConfigManager.PrivateSetting.TradeProfitCalc_Stock;
             if (stockTypePara != null)
             {
                 stockTypePara.CostType = rg_StkPrftCalc_Cost.SelectedIndex;
-                int num;
-                int.TryParse(te_profitRefFreq_Stock.Text, out num);
-                if (num < 1 || num > 10)
-                    num = 5;
-                stockTypePara.RefreshFreq = num;
+                int refreshFreq;
+                int.TryParse(te_profitRefFreq_Stock.Text, out refreshFreq);
+                if (refreshFreq < 1 || refreshFreq > 10)
+                    refreshFreq = 5;
+                stockTypePara.RefreshFreq = refreshFreq;
             }
 
             //CTP全局参数
-            var ctpTypePara = ((GlobalSettingConfig) PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_CTP;
+            var ctpTypePara = PrivateSettingConfigManager.PrivateSetting.TradeProfitCalc_CTP;
             if (ctpTypePara != null)
             {
                 ctpTypePara.CostType = rg_CTPPrftCalc_Cost.SelectedIndex;
@@ -76,20 +76,20 @@ namespace Jallazo.Framework.LoginV2
 
             //两融账户全局参数
             var creditTypePara =
-                ((GlobalSettingConfig) PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_Credit;
+                PrivateSettingConfigManager.PrivateSetting.TradeProfitCalc_Credit;
             if (creditTypePara != null)
             {
                 creditTypePara.CostType = rg_CrtPrftCalc_Cost.SelectedIndex;
-                int num;
-                int.TryParse(te_profitRefFreq_Credit.Text, out num);
-                if (num < 1 || num > 10)
-                    num = 5;
-                creditTypePara.RefreshFreq = num;
+                int refreshFreq;
+                int.TryParse(te_profitRefFreq_Credit.Text, out refreshFreq);
+                if (refreshFreq < 1 || refreshFreq > 10)
+                    refreshFreq = 5;
+                creditTypePara.RefreshFreq = refreshFreq;
             }
 
             //期权账户全局参数
             var optionTypePara =
-               ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeProfitCalc_Option;
+               PrivateSettingConfigManager.PrivateSetting.TradeProfitCalc_Option;
             if (optionTypePara != null)
             {
                 optionTypePara.CostType = rg_PrftCalc_Cost_option.SelectedIndex;
@@ -106,18 +106,18 @@ namespace Jallazo.Framework.LoginV2
             var isLock = ceIsLockAppInIdle.Checked;
             if (isLock)
             {
-                var num2 = teLockAppIdleTimeOut.Text;
-                int num3 = 0;
-                if (string.IsNullOrEmpty(num2) || !int.TryParse(num2, out num3) || num3 <= 0 || num3 > int.MaxValue)
+                var timeOutText = teLockAppIdleTimeOut.Text;
+                int idleTimeOut = 0;
+                if (string.IsNullOrEmpty(timeOutText) || !int.TryParse(timeOutText, out idleTimeOut) || idleTimeOut <= 0 || idleTimeOut > int.MaxValue)
                 {
                     MessageBox.Show("请输入正确的主窗口锁定闲置超时时间");
                     return false;
                 }
-                ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).System_LockAppIdleTimeOut = num3;
+                PrivateSettingConfigManager.PrivateSetting.System_LockAppIdleTimeOut = idleTimeOut;
             }
-            ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_MainForm_ShowModel = rg_mainFrmShowModel.SelectedIndex;
-            ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).System_IsLockAppInIdle = isLock;
-            ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_ShowMyAssetAfterLogin = ceShowMyAssetAfterLogin.Checked;
+            PrivateSettingConfigManager.PrivateSetting.Sys_MainForm_ShowModel = rg_mainFrmShowModel.SelectedIndex;
+            PrivateSettingConfigManager.PrivateSetting.System_IsLockAppInIdle = isLock;
+            PrivateSettingConfigManager.PrivateSetting.Sys_ShowMyAssetAfterLogin = ceShowMyAssetAfterLogin.Checked;
 
             PrivateSettingConfigManager.PrivateSetting.StockConfig.IsAutoLoadLoginNode = ce_stock_loginNodeAutoLoad.Checked ? '1' : '0';
             PrivateSettingConfigManager.PrivateSetting.CreditConfig.IsAutoLoadLoginNode = ce_credit_loginNodeAutoLoad.Checked ? '1' : '0'; ;

@@ -386,11 +386,11 @@ namespace Jallazo.Market
                 case eSysType.eCTP:
                     // The lookup returns an object; it is cast to the list type for the asset of
                     // the selected system.
-                    object olist = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QH);
-                    if (olist != null)
+                    object ctpMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QH);
+                    if (ctpMatches != null)
                     {
-                        List<AppCtpOrderData> list2 = olist as List<AppCtpOrderData>;
-                        list2.ForEach(x =>
+                        List<AppCtpOrderData> ctpOrders = ctpMatches as List<AppCtpOrderData>;
+                        ctpOrders.ForEach(x =>
                         {
                             PresenterHelper.CtpOrderCancel(x);
                         });
@@ -398,11 +398,11 @@ namespace Jallazo.Market
 
                     break;
                 case eSysType.eTora:
-                    object olist1 = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_GP);
-                    if (olist1 != null)
+                    object stockMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_GP);
+                    if (stockMatches != null)
                     {
-                        List<AppToraOrderData> list1 = olist1 as List<AppToraOrderData>;
-                        list1.ForEach(x =>
+                        List<AppToraOrderData> stockOrders = stockMatches as List<AppToraOrderData>;
+                        stockOrders.ForEach(x =>
                         {
                             OrderInsertTemplatePresenter.Default.RequestOrderCancelV2(x);
                         });
@@ -410,11 +410,11 @@ namespace Jallazo.Market
 
                     break;
                 case eSysType.eCredit:
-                    object olist2 = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_XY);
-                    if (olist2 != null)
+                    object creditMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_XY);
+                    if (creditMatches != null)
                     {
-                        List<AppCreditOrderData> list3 = olist2 as List<AppCreditOrderData>;
-                        list3.ForEach(x =>
+                        List<AppCreditOrderData> creditOrders = creditMatches as List<AppCreditOrderData>;
+                        creditOrders.ForEach(x =>
                         {
                             PresenterHelper.CreditOrderCancel(x);
                         });
@@ -422,11 +422,11 @@ namespace Jallazo.Market
 
                     break;
                 case eSysType.eOption:
-                    object olist3 = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QQ);
-                    if (olist3 != null)
+                    object optionMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QQ);
+                    if (optionMatches != null)
                     {
-                        List<AppOptionOrderData> list4 = olist3 as List<AppOptionOrderData>;
-                        list4.ForEach(x =>
+                        List<AppOptionOrderData> optionOrders = optionMatches as List<AppOptionOrderData>;
+                        optionOrders.ForEach(x =>
                         {
                             var oMgr = new OptionOrderManager();
                             oMgr.OrderAction(x);
@@ -470,13 +470,13 @@ namespace Jallazo.Market
             switch (sys)
             {
                 case eSysType.eCTP:
-                    object olist = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QH);
-                    if (olist != null)
+                    object ctpMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QH);
+                    if (ctpMatches != null)
                     {
-                        List<AppCtpOrderData> list2 = olist as List<AppCtpOrderData>;
-                        if (list2 != null)
+                        List<AppCtpOrderData> ctpOrders = ctpMatches as List<AppCtpOrderData>;
+                        if (ctpOrders != null)
                         {
-                            list2.ForEach(x =>
+                            ctpOrders.ForEach(x =>
                             {
                                 PresenterHelper.FutureOrderReplace(x, null);
                             });
@@ -484,10 +484,10 @@ namespace Jallazo.Market
                     }
                     break;
                 case eSysType.eTora:
-                    object olist1 = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_GP);
-                    if (olist1 != null)
+                    object stockMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_GP);
+                    if (stockMatches != null)
                     {
-                        List<AppToraOrderData> source = olist1 as List<AppToraOrderData>;
+                        List<AppToraOrderData> source = stockMatches as List<AppToraOrderData>;
                         // Orders for which IsSKOrderFuncType is true are excluded from market
                         // conversion, the same rule as in the single-order path.
                         var sChunk = source.FindAll(x => !x.IsSKOrderFuncType());
@@ -502,10 +502,10 @@ namespace Jallazo.Market
 
                     break;
                 case eSysType.eCredit:
-                    object olist2 = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_XY);
-                    if (olist2 != null)
+                    object creditMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_XY);
+                    if (creditMatches != null)
                     {
-                        List<AppCreditOrderData> source = olist2 as List<AppCreditOrderData>;
+                        List<AppCreditOrderData> source = creditMatches as List<AppCreditOrderData>;
                         var sChunk = source.FindAll(x => !x.IsSKOrderFuncType());
                         if (sChunk != null)
                         {
@@ -518,11 +518,11 @@ namespace Jallazo.Market
 
                     break;
                 case eSysType.eOption:
-                    object olist3 = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QQ);
-                    if (olist3 != null)
+                    object optionMatches = PresenterHelper.FindTargetOrderBySecurityNew(code, AppAssetType.K_ASSET_QQ);
+                    if (optionMatches != null)
                     {
-                        List<AppOptionOrderData> list4 = olist3 as List<AppOptionOrderData>;
-                        list4.ForEach(x =>
+                        List<AppOptionOrderData> optionOrders = optionMatches as List<AppOptionOrderData>;
+                        optionOrders.ForEach(x =>
                         {
                             var oMgr = new OptionOrderManager();
                             oMgr.InputOrderAfterCancle(x, "市价 FOK", x.LimitPrice, x.VolumeUnfilled);
@@ -632,34 +632,34 @@ namespace Jallazo.Market
         /// </summary>
         private void OnKChartKeyDown(int key)
         {
-            string text = "";
+            string keyText = "";
             //F1-F12
             if (key >= 132 && key <= 143)
             {
-                text = "F" + (key - 131).ToString();
+                keyText = "F" + (key - 131).ToString();
                 // Invoke blocks the chart callback until the owner form has handled the key.
                 mLytManager.OwnerForm.Invoke(new EventHandler((a, b) =>
                 {
-                    mLytManager.CallFunctionMenu(text);
+                    mLytManager.CallFunctionMenu(keyText);
                 }));
             }
             else
             {
                 // Codes 48 to 57, 65 to 90 and 97 to 122 are sent as their character, so 65 gives
-                // "A" and 97 gives "a". 46 gives ".". Any other code leaves text empty, and the
+                // "A" and 97 gives "a". 46 gives ".". Any other code leaves keyText empty, and the
                 // empty text is still logged and passed on.
                 if ((key >= 48 && key <= 57) || (key >= 97 && key <= 122) || (key >= 65 && key <= 90)) //数字或者字母
                 {
-                    text = ((char)key).ToString();
+                    keyText = ((char)key).ToString();
                 }
                 else if (key == 46) //点
                 {
-                    text = ".";
+                    keyText = ".";
                 }
-                TraceHelper.Default.Info(text);
+                TraceHelper.Default.Info(keyText);
                 mLytManager.OwnerForm.Invoke(new EventHandler((a, b) =>
                 {
-                    mLytManager.CallStockSearchInput(text);
+                    mLytManager.CallStockSearchInput(keyText);
                 }));
             }
         }
@@ -1126,17 +1126,17 @@ namespace Jallazo.Market
             var dwResult = new List<string>();
              
             // Combos are sent ordered by exchange.
-            var lst3 = combos.OrderBy(a => a.ExchangeId).ToList();
-            foreach (var item in lst3)
+            var sortedCombos = combos.OrderBy(a => a.ExchangeId).ToList();
+            foreach (var item in sortedCombos)
             {
                 // A combo is skipped when either leg id is blank or missing from the map, so it is
                 // only described when both legs were sent as ordinary instruments.
                 if (string.IsNullOrWhiteSpace(item.Leg1SecurityID)
                     || string.IsNullOrWhiteSpace(item.Leg2SecurityID))
                     continue;
-                var flag1 = map.TryGetValue(item.Leg1SecurityID, out var underlyingItem1);
-                var flag2 = map.TryGetValue(item.Leg2SecurityID, out var underlyingItem2);
-                if (flag1 && flag2)
+                var hasLeg1 = map.TryGetValue(item.Leg1SecurityID, out var underlyingItem1);
+                var hasLeg2 = map.TryGetValue(item.Leg2SecurityID, out var underlyingItem2);
+                if (hasLeg1 && hasLeg2)
                 {
                     var msgBuild = new StringBuilder();
                     msgBuild.Append(item.SecurityId + ",");
