@@ -369,9 +369,9 @@ namespace Jallazo.MyAsset
             };
             BeginInvoke(mi);
 
-            foreach (AppCommonFillData item0 in presenter.LoadTrades(true))
+            foreach (AppCommonFillData trade in presenter.LoadTrades(true))
             {
-                futureTradeSrc[item0.PmKey] = item0;
+                futureTradeSrc[trade.PmKey] = trade;
             }
             mi = () =>
             {

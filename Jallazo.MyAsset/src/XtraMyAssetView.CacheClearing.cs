@@ -25,44 +25,44 @@ namespace Jallazo.MyAsset
         {
             // The stock summary rows are shown when this stock setting is set and hidden when it
             // is not.
-            bool flag3 = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.Asset0NotDisplayed;
-            lblSumTrade.Visibility = flag3 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblSumPos.Visibility = flag3 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblSumCancle.Visibility = flag3 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblSumOrder.Visibility = flag3 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblResCancle2.Visibility = flag3 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            bool showStockSums = PrivateSettingConfigManager.PrivateSetting.Stock.Asset0NotDisplayed;
+            lblSumTrade.Visibility = showStockSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblSumPos.Visibility = showStockSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblSumCancle.Visibility = showStockSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblSumOrder.Visibility = showStockSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblResCancle2.Visibility = showStockSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
         
             // The credit summary labels and layout items 71 to 85 all follow the credit setting
             // together.
-            bool flag2 = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.Asset0NotDisplayed;
-            lblCreditSumPos.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblCreditSumTrade.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblCRTSumOrder.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblCRTSumCancle.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblCrtResCancle2.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            bool showCreditSums = PrivateSettingConfigManager.PrivateSetting.Credit.Asset0NotDisplayed;
+            lblCreditSumPos.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblCreditSumTrade.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblCRTSumOrder.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblCRTSumCancle.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblCrtResCancle2.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
-            layoutControlItem71.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem72.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem73.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem74.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem75.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem76.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem77.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem78.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem79.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem80.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem81.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem82.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem83.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem84.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            layoutControlItem85.Visibility = flag2 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem71.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem72.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem73.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem74.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem75.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem76.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem77.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem78.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem79.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem80.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem81.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem82.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem83.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem84.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            layoutControlItem85.Visibility = showCreditSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
 
             // Only the two futures summary labels depend on the futures setting.
-            bool flag = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Future.Asset0NotDisplayed;
-            lblCTPSumOrder.Visibility = flag ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            lblCTPSumTrade.Visibility = flag ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            bool showFutureSums = PrivateSettingConfigManager.PrivateSetting.Future.Asset0NotDisplayed;
+            lblCTPSumOrder.Visibility = showFutureSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            lblCTPSumTrade.Visibility = showFutureSums ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
             // BeginInvoke needs a window handle, so without one the grid refresh is skipped. The
             // label visibility above is still applied.
