@@ -44,22 +44,22 @@ namespace SynoRia.Basket
 			{
 				return;
 			}
-			BasketCTPChildOrderRecordData basketCTPChildOrderRecordData = (BasketCTPChildOrderRecordData)row;
-			bool flag = false;
+			BasketCTPChildOrderRecordData child = (BasketCTPChildOrderRecordData)row;
+			bool sameSuanfaExpanded = false;
 			int rowCount = gridView.RowCount;
 			for (int i = 0; i < rowCount; i++)
 			{
 				if (i != rowHandle)
 				{
-					object row2 = gridView.GetRow(i);
-					if (row2 != null)
+					object otherRow = gridView.GetRow(i);
+					if (otherRow != null)
 					{
-						BasketCTPChildOrderRecordData basketCTPChildOrderRecordData2 = (BasketCTPChildOrderRecordData)row2;
+						BasketCTPChildOrderRecordData otherChild = (BasketCTPChildOrderRecordData)otherRow;
 						if (gridView.GetMasterRowExpanded(i))
 						{
-							if (basketCTPChildOrderRecordData2.DspSuanfa == basketCTPChildOrderRecordData.DspSuanfa)
+							if (otherChild.DspSuanfa == child.DspSuanfa)
 							{
-								flag = true;
+								sameSuanfaExpanded = true;
 							}
 							else
 							{
@@ -69,9 +69,9 @@ namespace SynoRia.Basket
 					}
 				}
 			}
-			if (!flag)
+			if (!sameSuanfaExpanded)
 			{
-				dynamicColumns(basketCTPChildOrderRecordData.DspSuanfa);
+				dynamicColumns(child.DspSuanfa);
 			}
 		}
 
@@ -85,14 +85,14 @@ namespace SynoRia.Basket
 		{
 			try
 			{
-				string[] array = Jallazo.BizAdapter.Mvp.DynamicColumnsForBasketTradeEachSuanFa.visibleColumns(sfm);
-				if (array != null)
+				string[] visibleFieldNames = Jallazo.BizAdapter.Mvp.DynamicColumnsForBasketTradeEachSuanFa.visibleColumns(sfm);
+				if (visibleFieldNames != null)
 				{
-					GridColumn[] array2 = multiLevelGridControl.gridView2.Columns.ToArray();
-					for (int i = 0; i < array2.Length; i++)
+					GridColumn[] columns = multiLevelGridControl.gridView2.Columns.ToArray();
+					for (int i = 0; i < columns.Length; i++)
 					{
-						GridColumn gridColumn = array2[i];
-						if (array.Contains(gridColumn.FieldName))
+						GridColumn gridColumn = columns[i];
+						if (visibleFieldNames.Contains(gridColumn.FieldName))
 						{
 							gridColumn.VisibleIndex = (gridColumn.AbsoluteIndex = i);
 						}
@@ -142,12 +142,12 @@ namespace SynoRia.Basket
 				}
 				// The sign of IsUpLimit picks the colour: positive uses the up colour, negative
 				// the down colour, and zero gives white.
-				double num = basketCTPChildOrderRecordData.IsUpLimit();
-				if (num > 0.0)
+				double upDownPercent = basketCTPChildOrderRecordData.IsUpLimit();
+				if (upDownPercent > 0.0)
 				{
 					e.Appearance.ForeColor = AppConstantString.AppGridMarketUpForeColor;
 				}
-				else if (num < 0.0)
+				else if (upDownPercent < 0.0)
 				{
 					e.Appearance.ForeColor = AppConstantString.AppGridMarketDownForeColor;
 				}
@@ -321,14 +321,14 @@ namespace SynoRia.Basket
 			if (e.Column.Caption == "执行数量")
 			{
 				// This row is read from the sender, like the operation column below.
-				BasketCTPChildOrderRecordData basketCTPChildOrderRecordData = (sender as GridView).GetRow(e.RowHandle) as BasketCTPChildOrderRecordData;
-				if (basketCTPChildOrderRecordData == null)
+				BasketCTPChildOrderRecordData child = (sender as GridView).GetRow(e.RowHandle) as BasketCTPChildOrderRecordData;
+				if (child == null)
 				{
 					return;
 				}
 				// Only children whose ExeStatus is the new-order state get the RsDT2 editor for
 				// execute volume. All others get RsDT1.
-				if (basketCTPChildOrderRecordData.ExeStatus != "新建")
+				if (child.ExeStatus != "新建")
 				{
 					e.RepositoryItem = RsDT1;
 				}
@@ -339,14 +339,14 @@ namespace SynoRia.Basket
 			}
 			if (e.Column.Caption == "操作")
 			{
-				BasketCTPChildOrderRecordData basketCTPChildOrderRecordData2 = (sender as GridView).GetRow(e.RowHandle) as BasketCTPChildOrderRecordData;
-				if (basketCTPChildOrderRecordData2 == null)
+				BasketCTPChildOrderRecordData child = (sender as GridView).GetRow(e.RowHandle) as BasketCTPChildOrderRecordData;
+				if (child == null)
 				{
 					return;
 				}
 				try
 				{
-					int[] mixBasketDataStatus = basketCTPChildOrderRecordData2.GetMixBasketDataStatus();
+					int[] mixBasketDataStatus = child.GetMixBasketDataStatus();
 					// Editors are cached in rstyChildBtnEdits and looked up before a new clone is
 					// made. Each new visibility pattern adds one item, and identical patterns
 					// reuse it instead of cloning per row.
@@ -501,7 +501,7 @@ namespace SynoRia.Basket
 
 		private void BasketChildTradeActionBtnEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
 		{
-			int num = (int)e.Button.Tag;
+			int actionTag = (int)e.Button.Tag;
 			try
 			{
 				BasketCTPChildOrderRecordData cTPSelectedChdBaksetData = XtraGridHelper.GetCTPSelectedChdBaksetData<BasketCTPChildOrderRecordData>(multiLevelGridControl.gridView1, multiLevelGridControl.bsData);
@@ -515,7 +515,7 @@ namespace SynoRia.Basket
 				{
 					return;
 				}
-				switch (num)
+				switch (actionTag)
 				{
 				case 0:
 					presenter.HandleChildOrder(cTPSelectedChdBaksetData, true);
@@ -611,10 +611,10 @@ namespace SynoRia.Basket
 			{
 				list.ForEach(delegate(BasketCTPChildOrderRecordData ed)
 				{
-					int num = tradeRecord.SupplementOrder(ed);
+					int supplementVol = tradeRecord.SupplementOrder(ed);
 					// Results 0 and 100004 from SupplementOrder skip the supplement input. Any
 					// other result calls it with an empty string.
-					if (num != 0 && num != 100004)
+					if (supplementVol != 0 && supplementVol != 100004)
 					{
 						ed.InputOrderSupplement("");
 					}
@@ -629,10 +629,9 @@ namespace SynoRia.Basket
 		/// </summary>
 		private void ExcuteBasketChildRecordShowStatus(BasketCTPTradeRecordData bskData, int tag)
 		{
-			BasketCTPChildOrderRecordData[] array = bskData.ChildOrderRecords.ToArray<BasketCTPChildOrderRecordData>();
-			foreach (BasketCTPChildOrderRecordData basketCTPChildOrderRecordData in array)
+			foreach (BasketCTPChildOrderRecordData child in bskData.ChildOrderRecords.ToArray<BasketCTPChildOrderRecordData>())
 			{
-				basketCTPChildOrderRecordData.CanBeExcute = false;
+				child.CanBeExcute = false;
 			}
 			List<BasketCTPChildOrderRecordData> list = new List<BasketCTPChildOrderRecordData>();
 			int rowCount = multiLevelGridControl.gridView1.RowCount;
@@ -641,19 +640,19 @@ namespace SynoRia.Basket
 			{
 				// The cast assumes every gridView1 row is a child record, so a null row would
 				// throw on ExeSelected.
-				BasketCTPChildOrderRecordData basketCTPChildOrderRecordData2 = (BasketCTPChildOrderRecordData)gridView.GetRow(j);
-				if (basketCTPChildOrderRecordData2.ExeSelected)
+				BasketCTPChildOrderRecordData rowChild = (BasketCTPChildOrderRecordData)gridView.GetRow(j);
+				if (rowChild.ExeSelected)
 				{
-					list.Add(basketCTPChildOrderRecordData2);
+					list.Add(rowChild);
 				}
 			}
 			for (int k = 0; k < list.Count; k++)
 			{
 				BasketCTPChildOrderRecordData posItem = list[k];
-				BasketCTPChildOrderRecordData basketCTPChildOrderRecordData3 = bskData.ChildOrderRecords.Find((BasketCTPChildOrderRecordData x) => x.SecurityIdKey == posItem.SecurityIdKey);
-				if (basketCTPChildOrderRecordData3 != null)
+				BasketCTPChildOrderRecordData matchingChild = bskData.ChildOrderRecords.Find((BasketCTPChildOrderRecordData x) => x.SecurityIdKey == posItem.SecurityIdKey);
+				if (matchingChild != null)
 				{
-					basketCTPChildOrderRecordData3.CanBeExcute = true;
+					matchingChild.CanBeExcute = true;
 				}
 			}
 		}
