@@ -119,9 +119,9 @@ namespace Jallazo.SharedControls
             // applied to the buy combo, which works because both arrays share one order.
             if (methodType == TradeMethodType.自定义规则)
             {
-                int num = DescriptionHelper.FindIndex<Enum>(this.priceTypes, CurpriceType);
-                num = (num == -1) ? 0 : num;
-                this.cbeNormalPriceType.SelectedIndex = num;
+                int priceTypeIndex = DescriptionHelper.FindIndex<Enum>(this.priceTypes, CurpriceType);
+                priceTypeIndex = (priceTypeIndex == -1) ? 0 : priceTypeIndex;
+                this.cbeNormalPriceType.SelectedIndex = priceTypeIndex;
             }
         }
 
@@ -340,19 +340,19 @@ namespace Jallazo.SharedControls
         private void SetTitleCenter(string caption)
         {
             string str = caption;
-            string text2 = "<color=yellow>" + caption + "</color>";
+            string taggedCaption = "<color=yellow>" + caption + "</color>";
             // The Graphics object is not disposed here.
             Graphics graphics = base.CreateGraphics();
-            double num = (base.Width / 2) - (graphics.MeasureString(str, this.Font).Width / 2f);
-            double num2 = graphics.MeasureString(" ", this.Font).Width;
-            string str3 = " ";
-            double num3 = 0.0;
-            while ((num3 + num2) < num)
+            double targetWidth = (base.Width / 2) - (graphics.MeasureString(str, this.Font).Width / 2f);
+            double spaceWidth = graphics.MeasureString(" ", this.Font).Width;
+            string padding = " ";
+            double paddingWidth = 0.0;
+            while ((paddingWidth + spaceWidth) < targetWidth)
             {
-                str3 = str3 + " ";
-                num3 += num2;
+                padding = padding + " ";
+                paddingWidth += spaceWidth;
             }
-            base.HtmlText = str3 + "      " + text2;
+            base.HtmlText = padding + "      " + taggedCaption;
         }
 
         /// <summary>
@@ -465,20 +465,20 @@ namespace Jallazo.SharedControls
         /// </summary>
         public void InitExcuteDirectionType(char direction)
         {
-            bool flag = true;
+            bool isBuy = true;
             if (direction == '0')
             {
-                flag = true;
+                isBuy = true;
             }
             else if (direction == '1')
             {
-                flag = false;
+                isBuy = false;
             }
             else if (direction == 'i')
             {
-                flag = true;
+                isBuy = true;
             }
-            this.IsHandleBuyDiection = flag;
+            this.IsHandleBuyDiection = isBuy;
         }
 
         public void HideDelayTimeVis()
@@ -631,8 +631,7 @@ namespace Jallazo.SharedControls
         {
             get
             {
-                int num = this.IsHandleBuyDiection ? 1 : -1;
-                return num;
+                return this.IsHandleBuyDiection ? 1 : -1;
             }
         }
     }

@@ -27,14 +27,13 @@ namespace Jallazo.SharedControls
 			case TradeMethodType.Normal:
 			{
 				// Normal needs only the price-type box. Trigger below has no tick check at all.
-				int num = (from x in new CheckEdit[]
+				int checkedCount = (from x in new CheckEdit[]
 				{
 					this.ck_Nml_PriceType_Sell
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				bool flag = num < 1;
-				if (flag)
+				if (checkedCount < 1)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -43,8 +42,7 @@ namespace Jallazo.SharedControls
 
 				// A disabled price-type combo falls back to LimitedPrice. BasketType picks which
 				// lookup list the index goes into.
-				bool enabled = this.cbeNormalPriceType_Sell.Enabled;
-				if (enabled)
+				if (this.cbeNormalPriceType_Sell.Enabled)
 				{
 					bTRStrategySetting.PriceTypeEnum = (MonitorPriceType)(this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
 				}
@@ -64,8 +62,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.Tick = 0;
 					bTRStrategySetting.TickChanged = false;
 				}
-				bool enabled2 = this.teVolume_Sell.Enabled;
-				if (enabled2)
+				if (this.teVolume_Sell.Enabled)
 				{
 					bTRStrategySetting.Volume = (int)this.teVolume_Sell.Value;
 				}
@@ -73,13 +70,11 @@ namespace Jallazo.SharedControls
 				{
 					bTRStrategySetting.Volume = 0;
 				}
-				bool enabled3 = this.tePrice_Sell.Enabled;
-				if (enabled3)
+				if (this.tePrice_Sell.Enabled)
 				{
 					bTRStrategySetting.Price = (double)this.tePrice_Sell.Value;
 					// An enabled price box needs a positive value. A disabled one sends 0.0.
-					bool flag2 = bTRStrategySetting.Price <= 0.0;
-					if (flag2)
+					if (bTRStrategySetting.Price <= 0.0)
 					{
 						MessageBox.Show("请输入自定义价格", "提示");
 						result = null;
@@ -96,8 +91,7 @@ namespace Jallazo.SharedControls
 			}
 			case TradeMethodType.Trigger:
 			{
-				bool enabled4 = this.cbeNormalPriceType_Sell.Enabled;
-				if (enabled4)
+				if (this.cbeNormalPriceType_Sell.Enabled)
 				{
 					bTRStrategySetting.PriceTypeEnum = (MonitorPriceType)(this.BasketType ? this.priceTypes[this.cbeNormalPriceType_Sell.SelectedIndex] : this.priceType[this.cbeNormalPriceType_Sell.SelectedIndex]);
 				}
@@ -105,8 +99,7 @@ namespace Jallazo.SharedControls
 				{
 					bTRStrategySetting.PriceTypeEnum = MonitorPriceType.LimitedPrice;
 				}
-				bool flag3 = this.lcTip_Sell.Visibility == LayoutVisibility.Always && this.spTick_Sell.Enabled;
-				if (flag3)
+				if (this.lcTip_Sell.Visibility == LayoutVisibility.Always && this.spTick_Sell.Enabled)
 				{
 					bTRStrategySetting.Tick = (int)this.spTick_Sell.Value;
 					bTRStrategySetting.TickChanged = true;
@@ -116,8 +109,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.Tick = 0;
 					bTRStrategySetting.TickChanged = false;
 				}
-				bool enabled5 = this.teVolume_Sell.Enabled;
-				if (enabled5)
+				if (this.teVolume_Sell.Enabled)
 				{
 					bTRStrategySetting.Volume = (int)this.teVolume_Sell.Value;
 				}
@@ -125,8 +117,7 @@ namespace Jallazo.SharedControls
 				{
 					bTRStrategySetting.Volume = 0;
 				}
-				bool enabled6 = this.tePrice_Sell.Enabled;
-				if (enabled6)
+				if (this.tePrice_Sell.Enabled)
 				{
 					bTRStrategySetting.Price = (double)this.tePrice_Sell.Value;
 					if (bTRStrategySetting.Price <= 0.0)
@@ -140,8 +131,7 @@ namespace Jallazo.SharedControls
 				{
 					bTRStrategySetting.Price = 0.0;
 				}
-				bool enabled7 = this.teTriggerTime_Sell.Enabled;
-				if (enabled7)
+				if (this.teTriggerTime_Sell.Enabled)
 				{
 					// A disabled trigger time is sent as DateTime.MinValue. An enabled one assumes
 					// EditValue holds a DateTime, because the cast throws on null.
@@ -161,7 +151,7 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.Priority = 'a';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
 				bTRStrategySetting.OrderType = 'c';
-				int num3 = (from x in new CheckEdit[]
+				int checkedCount = (from x in new CheckEdit[]
 				{
 					this.ck_POV_Depth_Sell,
 					this.ck_POV_Radio_Sell,
@@ -169,7 +159,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				if (num3 < 3)
+				if (checkedCount < 3)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -189,7 +179,7 @@ namespace Jallazo.SharedControls
 			{
 				bTRStrategySetting.OrderType = 'a';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
-				int num4 = (from x in new CheckEdit[]
+				int checkedCount = (from x in new CheckEdit[]
 				{
 					this.ck_TWAP_BeginTime_Sell,
 					this.ck_TWAP_EndTime_Sell,
@@ -201,7 +191,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				if (num4 < 7)
+				if (checkedCount < 7)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -227,10 +217,10 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbeTwapPriceType_Sell.SelectedIndex];
 				// Only indexes 0 and 1 set Priority. Any other index leaves Priority at the value
 				// BTRStrategySetting starts with.
-				int selectedIndex = this.cbVolumeType_Sell.SelectedIndex;
-				if (selectedIndex != 0)
+				int volumeTypeIndex = this.cbVolumeType_Sell.SelectedIndex;
+				if (volumeTypeIndex != 0)
 				{
-					if (selectedIndex == 1)
+					if (volumeTypeIndex == 1)
 					{
 						bTRStrategySetting.Priority = 'b';
 					}
@@ -256,14 +246,14 @@ namespace Jallazo.SharedControls
 					// In ratio mode the percent becomes a multiplier and PriceTick is 0, so 0.5
 					// gives 1.005 or 0.995. In tick mode folat only carries the sign, +1.0 or
 					// -1.0, and PriceTick carries the count.
-					double num5 = (double)this.spTWAPRatio_Sell.Value / 100.0;
+					double ratio = (double)this.spTWAPRatio_Sell.Value / 100.0;
 					if (this.cmbTwapPriceDirection_Sell.SelectedIndex == 0)
 					{
-						bTRStrategySetting.folat = 1.0 + num5;
+						bTRStrategySetting.folat = 1.0 + ratio;
 					}
 					else
 					{
-						bTRStrategySetting.folat = 1.0 - num5;
+						bTRStrategySetting.folat = 1.0 - ratio;
 					}
 					bTRStrategySetting.PriceTick = 0;
 				}
@@ -280,14 +270,12 @@ namespace Jallazo.SharedControls
 					}
 				}
 
-				bool @checked = this.cke_Twap_SellDelay.Checked;
-				if (@checked)
+				if (this.cke_Twap_SellDelay.Checked)
 				{
 					bTRStrategySetting.TimeDelay = (int)this.sp_Twap_SellDelay.Value;
 					bTRStrategySetting.TimeDelayStockBatch = (int)this.sp_Twap_SellDelayBatch.Value;
 				}
-				bool checked2 = this.cke_Twap_SellEndDelay.Checked;
-				if (checked2)
+				if (this.cke_Twap_SellEndDelay.Checked)
 				{
 					bTRStrategySetting.EndTimeDelay = (int)this.sp_Twap_SellEndDelay.Value;
 				}
@@ -298,7 +286,7 @@ namespace Jallazo.SharedControls
 			{
 				bTRStrategySetting.OrderType = 'a';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
-				CheckEdit[] array = new CheckEdit[]
+				CheckEdit[] requiredBoxes = new CheckEdit[]
 				{
 					this.ck_TWAPAdd_BeginTime_Sell,
 					this.ck_TWAPAdd_EndTime_Sell,
@@ -310,10 +298,10 @@ namespace Jallazo.SharedControls
 					this.ck_TwapAddAutoVolType_Sell
 				};
 				// With the "指定" volume mode the run-volume box is also required. The count check
-				// below compares against array.Length, so it grows from 8 to 9 boxes.
+				// below compares against requiredBoxes.Length, so it grows from 8 to 9 boxes.
 				if (this.cbeTwapAddAutoVol_Sell.SelectedItem.ToString() == "指定")
 				{
-					array = new CheckEdit[]
+					requiredBoxes = new CheckEdit[]
 					{
 						this.ck_TWAPAdd_BeginTime_Sell,
 						this.ck_TWAPAdd_EndTime_Sell,
@@ -326,10 +314,10 @@ namespace Jallazo.SharedControls
 						this.ckTwapAddRunVol_Sell
 					};
 				}
-				int num6 = (from x in array
+				int checkedCount = (from x in requiredBoxes
 				where x.Checked
 				select x).Count<CheckEdit>();
-				if (num6 < array.Length)
+				if (checkedCount < requiredBoxes.Length)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -349,10 +337,10 @@ namespace Jallazo.SharedControls
 				}
 
 				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbTwapAddPriceType_Sell.SelectedIndex];
-				int selectedIndex2 = this.cbTwapAddVolumeType_Sell.SelectedIndex;
-				if (selectedIndex2 != 0)
+				int volumeTypeIndex = this.cbTwapAddVolumeType_Sell.SelectedIndex;
+				if (volumeTypeIndex != 0)
 				{
-					if (selectedIndex2 == 1)
+					if (volumeTypeIndex == 1)
 					{
 						bTRStrategySetting.Priority = 'b';
 					}
@@ -370,14 +358,14 @@ namespace Jallazo.SharedControls
 				{
 					if (this.cmbTwapAddRadioType_Sell.SelectedIndex == 0)
 					{
-						double num7 = (double)this.spTWAPAddRatio_Sell.Value / 100.0;
+						double ratio = (double)this.spTWAPAddRatio_Sell.Value / 100.0;
 						if (this.cmbTwapAddPriceDirection_Sell.SelectedIndex == 0)
 						{
-							bTRStrategySetting.folat = 1.0 + num7;
+							bTRStrategySetting.folat = 1.0 + ratio;
 						}
 						else
 						{
-							bTRStrategySetting.folat = 1.0 - num7;
+							bTRStrategySetting.folat = 1.0 - ratio;
 						}
 						bTRStrategySetting.PriceTick = 0;
 					}
@@ -411,14 +399,12 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.TwapAddAutoVolIndex = 3;
 				}
 
-				bool @checked2 = this.cke_TwapAdd_SellDelay.Checked;
-				if (@checked2)
+				if (this.cke_TwapAdd_SellDelay.Checked)
 				{
 					bTRStrategySetting.TimeDelay = (int)this.sp_TwapAdd_SellDelay.Value;
 					bTRStrategySetting.TimeDelayStockBatch = (int)this.sp_TwapAdd_SellDelayBatch.Value;
 				}
-				bool checked3 = this.cke_TwapAdd_SellEndDelay.Checked;
-				if (checked3)
+				if (this.cke_TwapAdd_SellEndDelay.Checked)
 				{
 					bTRStrategySetting.EndTimeDelay = (int)this.sp_TwapAdd_SellEndDelay.Value;
 				}
@@ -432,7 +418,7 @@ namespace Jallazo.SharedControls
 			{
 				bTRStrategySetting.OrderType = 'b';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
-				int num8 = (from x in new CheckEdit[]
+				int checkedCount = (from x in new CheckEdit[]
 				{
 					this.ck_VWAP_BeginDate_Sell,
 					this.ck_VWAP_EndDate_Sell,
@@ -446,7 +432,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				if (num8 < 9)
+				if (checkedCount < 9)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -470,10 +456,10 @@ namespace Jallazo.SharedControls
 				}
 
 				bTRStrategySetting.PriceType = (char)(S05OrderPriceType)this.suanfaPriceType[this.cbVWAPPriceType_Sell.SelectedIndex];
-				int selectedIndex3 = this.cbVWAPVolumeType_Sell.SelectedIndex;
-				if (selectedIndex3 != 0)
+				int volumeTypeIndex = this.cbVWAPVolumeType_Sell.SelectedIndex;
+				if (volumeTypeIndex != 0)
 				{
-					if (selectedIndex3 == 1)
+					if (volumeTypeIndex == 1)
 					{
 						bTRStrategySetting.Priority = 'b';
 					}
@@ -494,14 +480,14 @@ namespace Jallazo.SharedControls
 
 				if (this.cmbVwapRadioType_Sell.SelectedIndex == 0)
 				{
-					double num9 = (double)this.spVWAPRatio_Sell.Value / 100.0;
+					double ratio = (double)this.spVWAPRatio_Sell.Value / 100.0;
 					if (this.cmbVwapPriceDirection_Sell.SelectedIndex == 0)
 					{
-						bTRStrategySetting.folat = 1.0 + num9;
+						bTRStrategySetting.folat = 1.0 + ratio;
 					}
 					else
 					{
-						bTRStrategySetting.folat = 1.0 - num9;
+						bTRStrategySetting.folat = 1.0 - ratio;
 					}
 					bTRStrategySetting.PriceTick = 0;
 				}
@@ -518,14 +504,12 @@ namespace Jallazo.SharedControls
 					}
 				}
 
-				bool @checked3 = this.cke_VwapAdd_SellDelay.Checked;
-				if (@checked3)
+				if (this.cke_VwapAdd_SellDelay.Checked)
 				{
 					bTRStrategySetting.TimeDelay = (int)this.sp_VwapAdd_SellDelay.Value;
 					bTRStrategySetting.TimeDelayStockBatch = (int)this.sp_VwapAdd_SellDelayBatch.Value;
 				}
-				bool checked4 = this.cke_VwapAdd_SellEndDelay.Checked;
-				if (checked4)
+				if (this.cke_VwapAdd_SellEndDelay.Checked)
 				{
 					bTRStrategySetting.EndTimeDelay = (int)this.sp_VwapAdd_SellEndDelay.Value;
 				}
@@ -537,7 +521,7 @@ namespace Jallazo.SharedControls
 				bTRStrategySetting.OrderType = 'd';
 				bTRStrategySetting.VipType = (this.IsStock ? 'S' : 'M');
 				bTRStrategySetting.Priority = 'a';
-				int num10 = (from x in new CheckEdit[]
+				int checkedCount = (from x in new CheckEdit[]
 				{
 					this.ck_Ice_BeginTime_Sell,
 					this.ck_Ice_EndTime_Sell,
@@ -551,7 +535,7 @@ namespace Jallazo.SharedControls
 				}
 				where x.Checked
 				select x).Count<CheckEdit>();
-				if (num10 < 9)
+				if (checkedCount < 9)
 				{
 					MessageBox.Show("请勾选全部设置参数。");
 					result = null;
@@ -563,8 +547,7 @@ namespace Jallazo.SharedControls
 				// The interval is only read while the first radio option is selected. Otherwise it
 				// is 0, which matches the handler that zeroes and disables spinICEFreq_Sell.
 				bTRStrategySetting.OrderInsertFreq = ((this.rg_ICEInterTimeType_Sell.SelectedIndex == 0) ? ((int)this.spinICEFreq_Sell.Value) : 0);
-				int selectedIndex4 = this.cbICEPriceType_Sell.SelectedIndex;
-				switch (selectedIndex4)
+				switch (this.cbICEPriceType_Sell.SelectedIndex)
 				{
 				case 0:
 					bTRStrategySetting.PriceType = '1';
@@ -579,8 +562,7 @@ namespace Jallazo.SharedControls
 					bTRStrategySetting.PriceType = 'b';
 					break;
 				}
-				int selectedIndex5 = this.cbICEVolumeType_Sell.SelectedIndex;
-				switch (selectedIndex5)
+				switch (this.cbICEVolumeType_Sell.SelectedIndex)
 				{
 				case 0:
 					bTRStrategySetting.sendType = 1;
@@ -595,27 +577,27 @@ namespace Jallazo.SharedControls
 				// In fixed mode min and max are both the min spinner's value, so a fixed 500
 				// becomes MinVolume 500 and MaxVolume 500. Only the second radio option reads a
 				// separate max.
-				int num11 = (int)this.spinICEMinVolume_Sell.Value;
-				int num12 = num11;
+				int minVolume = (int)this.spinICEMinVolume_Sell.Value;
+				int maxVolume = minVolume;
 				if (this.rg_ICEVolumeType_Sell.SelectedIndex == 1)
 				{
-					num12 = (int)this.spinICEMaxVolume_Sell.Value;
+					maxVolume = (int)this.spinICEMaxVolume_Sell.Value;
 				}
-				bTRStrategySetting.MinVolume = num11;
-				bTRStrategySetting.MaxVolume = num12;
+				bTRStrategySetting.MinVolume = minVolume;
+				bTRStrategySetting.MaxVolume = maxVolume;
 				if (this.cmbIceRadioType_Sell.SelectedIndex == 0)
 				{
 					// Percent mode gives a multiplier, so 2 with direction 0 gives folat 1.02 and
 					// with the other direction 0.98. Tick mode keeps folat at 1.0 and stores the
 					// raw tick count. Unlike TWAP, the sign is not put into folat here.
-					double num13 = (double)this.spinICEPriceTick_Sell.Value;
+					double floatPercent = (double)this.spinICEPriceTick_Sell.Value;
 					if (this.cmbIcePriceDirection_Sell.SelectedIndex == 0)
 					{
-						bTRStrategySetting.folat = 1.0 + num13 / 100.0;
+						bTRStrategySetting.folat = 1.0 + floatPercent / 100.0;
 					}
 					else
 					{
-						bTRStrategySetting.folat = 1.0 - num13 / 100.0;
+						bTRStrategySetting.folat = 1.0 - floatPercent / 100.0;
 					}
 					bTRStrategySetting.PriceTick = 0;
 				}
@@ -646,13 +628,11 @@ namespace Jallazo.SharedControls
 			// future date is moved to now. The first check also compares time of day, so a date
 			// exactly thirty days back but earlier in the day is lifted to the current time.
 			DateTime t = DateTime.Now.AddDays(-30.0);
-			bool flag = this.dateVWAPStart.DateTime < t;
-			if (flag)
+			if (this.dateVWAPStart.DateTime < t)
 			{
 				this.dateVWAPStart.DateTime = t;
 			}
-			bool flag2 = this.dateVWAPStart.DateTime.Date > DateTime.Now.Date;
-			if (flag2)
+			if (this.dateVWAPStart.DateTime.Date > DateTime.Now.Date)
 			{
 				this.dateVWAPStart.DateTime = DateTime.Now;
 			}
@@ -662,13 +642,11 @@ namespace Jallazo.SharedControls
 		private void dateVWAPStart_Sell_EditValueChanged(object sender, EventArgs e)
 		{
 			DateTime t = DateTime.Now.AddDays(-30.0);
-			bool flag = this.dateVWAPStart_Sell.DateTime < t;
-			if (flag)
+			if (this.dateVWAPStart_Sell.DateTime < t)
 			{
 				this.dateVWAPStart_Sell.DateTime = t;
 			}
-			bool flag2 = this.dateVWAPStart_Sell.DateTime.Date > DateTime.Now.Date;
-			if (flag2)
+			if (this.dateVWAPStart_Sell.DateTime.Date > DateTime.Now.Date)
 			{
 				this.dateVWAPStart_Sell.DateTime = DateTime.Now;
 			}
@@ -681,18 +659,15 @@ namespace Jallazo.SharedControls
 			// clamped. An end date before the start also resets to today, which keeps end on or
 			// after start when start is within range.
 			DateTime t = DateTime.Now.AddDays(-30.0);
-			bool flag = this.dateVWAPEnd.DateTime < t;
-			if (flag)
+			if (this.dateVWAPEnd.DateTime < t)
 			{
 				this.dateVWAPEnd.DateTime = DateTime.Now;
 			}
-			bool flag2 = this.dateVWAPEnd.DateTime.Date > DateTime.Now.Date;
-			if (flag2)
+			if (this.dateVWAPEnd.DateTime.Date > DateTime.Now.Date)
 			{
 				this.dateVWAPEnd.DateTime = DateTime.Now;
 			}
-			bool flag3 = this.dateVWAPEnd.DateTime.Date < this.dateVWAPStart.DateTime.Date;
-			if (flag3)
+			if (this.dateVWAPEnd.DateTime.Date < this.dateVWAPStart.DateTime.Date)
 			{
 				this.dateVWAPEnd.DateTime = DateTime.Now;
 			}
@@ -702,18 +677,15 @@ namespace Jallazo.SharedControls
 		private void dateVWAPEnd_Sell_EditValueChanged(object sender, EventArgs e)
 		{
 			DateTime t = DateTime.Now.AddDays(-30.0);
-			bool flag = this.dateVWAPEnd_Sell.DateTime < t;
-			if (flag)
+			if (this.dateVWAPEnd_Sell.DateTime < t)
 			{
 				this.dateVWAPEnd_Sell.DateTime = DateTime.Now;
 			}
-			bool flag2 = this.dateVWAPEnd_Sell.DateTime.Date > DateTime.Now.Date;
-			if (flag2)
+			if (this.dateVWAPEnd_Sell.DateTime.Date > DateTime.Now.Date)
 			{
 				this.dateVWAPEnd_Sell.DateTime = DateTime.Now;
 			}
-			bool flag3 = this.dateVWAPEnd_Sell.DateTime.Date < this.dateVWAPStart_Sell.DateTime.Date;
-			if (flag3)
+			if (this.dateVWAPEnd_Sell.DateTime.Date < this.dateVWAPStart_Sell.DateTime.Date)
 			{
 				this.dateVWAPEnd_Sell.DateTime = DateTime.Now;
 			}
@@ -723,13 +695,11 @@ namespace Jallazo.SharedControls
 		private void dateVWAPPLUSStart_EditValueChanged(object sender, EventArgs e)
 		{
 			DateTime t = DateTime.Now.AddDays(-30.0);
-			bool flag = this.dateVWAPPLUSStart.DateTime < t;
-			if (flag)
+			if (this.dateVWAPPLUSStart.DateTime < t)
 			{
 				this.dateVWAPPLUSStart.DateTime = t;
 			}
-			bool flag2 = this.dateVWAPPLUSStart.DateTime.Date > DateTime.Now.Date;
-			if (flag2)
+			if (this.dateVWAPPLUSStart.DateTime.Date > DateTime.Now.Date)
 			{
 				this.dateVWAPPLUSStart.DateTime = DateTime.Now;
 			}
@@ -739,18 +709,15 @@ namespace Jallazo.SharedControls
 		private void dateVWAPPLUSEnd_EditValueChanged(object sender, EventArgs e)
 		{
 			DateTime t = DateTime.Now.AddDays(-30.0);
-			bool flag = this.dateVWAPPLUSEnd.DateTime < t;
-			if (flag)
+			if (this.dateVWAPPLUSEnd.DateTime < t)
 			{
 				this.dateVWAPPLUSEnd.DateTime = DateTime.Now;
 			}
-			bool flag2 = this.dateVWAPPLUSEnd.DateTime.Date > DateTime.Now.Date;
-			if (flag2)
+			if (this.dateVWAPPLUSEnd.DateTime.Date > DateTime.Now.Date)
 			{
 				this.dateVWAPPLUSEnd.DateTime = DateTime.Now;
 			}
-			bool flag3 = this.dateVWAPPLUSEnd.DateTime.Date < this.dateVWAPPLUSStart.DateTime.Date;
-			if (flag3)
+			if (this.dateVWAPPLUSEnd.DateTime.Date < this.dateVWAPPLUSStart.DateTime.Date)
 			{
 				this.dateVWAPPLUSEnd.DateTime = DateTime.Now;
 			}
@@ -815,8 +782,7 @@ namespace Jallazo.SharedControls
 		{
 			// Index 1 means no interval. The spinner is zeroed and locked so it cannot keep an old
 			// value.
-			bool flag = this.rg_ICEInterTimeType.SelectedIndex == 1;
-			if (flag)
+			if (this.rg_ICEInterTimeType.SelectedIndex == 1)
 			{
 				this.spinICEFreq.Text = "0";
 				this.spinICEFreq.Enabled = false;
@@ -830,8 +796,7 @@ namespace Jallazo.SharedControls
 
 		private void rg_ICEInterTimeType_Sell_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = this.rg_ICEInterTimeType_Sell.SelectedIndex == 1;
-			if (flag)
+			if (this.rg_ICEInterTimeType_Sell.SelectedIndex == 1)
 			{
 				this.spinICEFreq_Sell.Text = "0";
 				this.spinICEFreq_Sell.Enabled = false;
@@ -847,8 +812,7 @@ namespace Jallazo.SharedControls
 		{
 			// Index 0 is fixed volume. The min field is relabelled and the max rows are hidden,
 			// matching how a single value is used for both.
-			bool flag = this.rg_ICEVolumeType.SelectedIndex == 0;
-			if (flag)
+			if (this.rg_ICEVolumeType.SelectedIndex == 0)
 			{
 				this.lc_ICEMinVolume.Text = "固定数量";
 				this.lc_ICEMaxVolume.Visibility = LayoutVisibility.Never;
@@ -865,8 +829,7 @@ namespace Jallazo.SharedControls
 
 		private void rg_ICEVolumeType_Sell_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = this.rg_ICEVolumeType_Sell.SelectedIndex == 0;
-			if (flag)
+			if (this.rg_ICEVolumeType_Sell.SelectedIndex == 0)
 			{
 				this.lc_ICEMinVolume_Sell.Text = "固定数量";
 				this.lc_ICEMaxVolume_Sell.Visibility = LayoutVisibility.Never;
@@ -884,8 +847,7 @@ namespace Jallazo.SharedControls
 		private void spTWAPErroNum_EditValueChanged(object sender, EventArgs e)
 		{
 			// Caps the retry count at 1000000 whatever the editor's own bounds are.
-			bool flag = this.spTWAPErroNum.Value > 1000000m;
-			if (flag)
+			if (this.spTWAPErroNum.Value > 1000000m)
 			{
 				this.spTWAPErroNum.Value = 1000000m;
 			}
@@ -894,8 +856,7 @@ namespace Jallazo.SharedControls
 
 		private void spTWAPErroNum_Sell_EditValueChanged(object sender, EventArgs e)
 		{
-			bool flag = this.spTWAPErroNum_Sell.Value > 1000000m;
-			if (flag)
+			if (this.spTWAPErroNum_Sell.Value > 1000000m)
 			{
 				this.spTWAPErroNum_Sell.Value = 1000000m;
 			}
@@ -904,8 +865,7 @@ namespace Jallazo.SharedControls
 
 		private void spVWAPErroNum_EditValueChanged(object sender, EventArgs e)
 		{
-			bool flag = this.spVWAPErroNum.Value > 1000000m;
-			if (flag)
+			if (this.spVWAPErroNum.Value > 1000000m)
 			{
 				this.spVWAPErroNum.Value = 1000000m;
 			}
@@ -914,8 +874,7 @@ namespace Jallazo.SharedControls
 
 		private void spVWAPErroNum_Sell_EditValueChanged(object sender, EventArgs e)
 		{
-			bool flag = this.spVWAPErroNum_Sell.Value > 1000000m;
-			if (flag)
+			if (this.spVWAPErroNum_Sell.Value > 1000000m)
 			{
 				this.spVWAPErroNum_Sell.Value = 1000000m;
 			}
@@ -925,14 +884,12 @@ namespace Jallazo.SharedControls
 		private void cbePriceType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			MonitorPriceType monitorPriceType = (MonitorPriceType)this.priceType[this.cbeNormalPriceType.SelectedIndex];
-			MonitorPriceType monitorPriceType2 = monitorPriceType;
-			if (monitorPriceType2 == MonitorPriceType.BetterPrice || monitorPriceType2 == MonitorPriceType.BestPrice || monitorPriceType2 == MonitorPriceType.DiscretionPeg)
+			if (monitorPriceType == MonitorPriceType.BetterPrice || monitorPriceType == MonitorPriceType.BestPrice || monitorPriceType == MonitorPriceType.DiscretionPeg)
 			{
 				// lcTip1 shows only when PriceTick is nonzero. lcTip and LcTip2 show for all three
 				// of these price types.
 				this.lcTip.Visibility = (this.lcTip1.Visibility = LayoutVisibility.Always);
-				bool flag = this.PriceTick == 0.0;
-				if (flag)
+				if (this.PriceTick == 0.0)
 				{
 					this.lcTip1.Visibility = LayoutVisibility.Never;
 				}
@@ -946,8 +903,7 @@ namespace Jallazo.SharedControls
 			}
 
 			// The custom price rows are shown only for SpecificPrice.
-			bool flag2 = monitorPriceType == MonitorPriceType.SpecificPrice;
-			if (flag2)
+			if (monitorPriceType == MonitorPriceType.SpecificPrice)
 			{
 				this.lciPrice.Visibility = LayoutVisibility.Always;
 				this.lciPrice2.Visibility = LayoutVisibility.Always;

@@ -221,20 +221,20 @@ namespace Jallazo.SharedControls
                 // Remember each row's checkbox by PrimaryKey so a refresh does not clear what the
                 // user ticked. Because the loop runs backwards, the earliest row wins when keys
                 // repeat.
-                var array = datasrc.ToArray();
+                var oldRows = datasrc.ToArray();
                 Dictionary<string, bool> dsChecked = new Dictionary<string, bool>();
                 // Walk the new list backwards so RemoveAt(i) only shifts entries already visited.
                 // Example: with three rows where index 1 has zero position, removing it moves
                 // index 2 to 1, which has already been handled, and index 0 is still visited next.
-                for (int i = array.Length - 1; i >= 0; i--)
+                for (int i = oldRows.Length - 1; i >= 0; i--)
                 {
-                    var item = array[i];
+                    var item = oldRows[i];
                     dsChecked[item.PrimaryKey] = item.IsSelected;
                 }
-                var array2 = para.ToArray();
-                for (int i = array2.Length - 1; i >= 0; i--)
+                var newRows = para.ToArray();
+                for (int i = newRows.Length - 1; i >= 0; i--)
                 {
-                    var item = array2[i];
+                    var item = newRows[i];
                     // Rows with CurrentPosition of 0 or less are dropped unless
                     // IsCurrZeroPositionType() is true. This removes them from the caller's list
                     // too, because para itself is edited.
