@@ -391,11 +391,11 @@ namespace Jallazo.Stock
 			};
 			// Buttons without an int Tag do nothing; tags 0 and 1 preset the upper and lower limit
 			// price, tag 2 presets no price.
-			if (!(e.Button.Tag is int num))
+			if (!(e.Button.Tag is int buttonTag))
 			{
 				return;
 			}
-			switch (num)
+			switch (buttonTag)
 			{
 			case 0:
 				appConditionalOrderData.dCondPrice = selectedData.UpperLimitPrice;
@@ -573,69 +573,69 @@ namespace Jallazo.Stock
 				OrderInsertTemplatePresenter.Default.RequestOrderInsert(appInstrumentData, ApiToraDirectionType.Sell, MonitorPriceType.BestPrice, securityCloseDirectOrderTimeCondition, ApiStockVolumeConditionType.AnyVolume, pPosition.AvailablePosition, orderPrice, "", -1, 0, pPosition.InvestorID, pPosition.ShareHolderID, CrossDayOrderGtdDate);
 				return;
 			}
-			AppMarketData marketDataByInst2 = presenter.GetMarketDataByInst(appInstrumentData.SecurityId, appInstrumentData.ExchangeId);
-			if (marketDataByInst2 == null)
+			AppMarketData marketData = presenter.GetMarketDataByInst(appInstrumentData.SecurityId, appInstrumentData.ExchangeId);
+			if (marketData == null)
 			{
 				ShowErrMsg("未查询到行情");
 				return;
 			}
-			double closePositionPrice = orderCheckPresenter.GetOppositePrice(marketDataByInst2, isHK);
+			double closePositionPrice = orderCheckPresenter.GetOppositePrice(marketData, isHK);
 			if (showTip)
 			{
 				showTip = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.HoldingCloseConfim;
 			}
-			DialogResult dialogResult2;
+			DialogResult confirmResult;
 			if (showTip)
 			{
-				StringBuilder stringBuilder2 = new StringBuilder();
+				StringBuilder stringBuilder = new StringBuilder();
 				// The shown opposite-price level is the setting plus one.
-				stringBuilder2.AppendLine($"对手价{((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet.HoldingPositionDirectClose_MarketOrderType_ZQ + 1}平仓");
-				stringBuilder2.AppendLine(pPosition.SecurityName + "(" + pPosition.SecurityID + ")");
-				stringBuilder2.AppendLine($"数量：{pPosition.AvailablePosition}股");
-				dialogResult2 = MessageBox.Show(stringBuilder2.ToString(), "确认下单吗？", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+				stringBuilder.AppendLine($"对手价{((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet.HoldingPositionDirectClose_MarketOrderType_ZQ + 1}平仓");
+				stringBuilder.AppendLine(pPosition.SecurityName + "(" + pPosition.SecurityID + ")");
+				stringBuilder.AppendLine($"数量：{pPosition.AvailablePosition}股");
+				confirmResult = MessageBox.Show(stringBuilder.ToString(), "确认下单吗？", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
-				dialogResult2 = DialogResult.Yes;
+				confirmResult = DialogResult.Yes;
 			}
-			if (dialogResult2 != DialogResult.Yes)
+			if (confirmResult != DialogResult.Yes)
 			{
 				return;
 			}
 			if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.IsRun)
 			{
-				int splitVolume2 = 0;
+				int splitVolume = 0;
 				bool isLimitOrder = true;
 				// isLimitOrder is fixed true here, so the limit-order maximum is always used.
-				int maxVolume2 = isLimitOrder ? appInstrumentData.MaxLimitOrderSellVolume : appInstrumentData.MaxMarketOrderSellVolume;
+				int maxVolume = isLimitOrder ? appInstrumentData.MaxLimitOrderSellVolume : appInstrumentData.MaxMarketOrderSellVolume;
 				if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.CDVolume == 1)
 				{
 					if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume >= 0)
 					{
-						splitVolume2 = ((((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume > maxVolume2) ? maxVolume2 : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume);
+						splitVolume = ((((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume > maxVolume) ? maxVolume : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume);
 					}
 				}
 				else
 				{
-					splitVolume2 = maxVolume2;
+					splitVolume = maxVolume;
 				}
-				if (pPosition.AvailablePosition > splitVolume2 && splitVolume2 > 0)
+				if (pPosition.AvailablePosition > splitVolume && splitVolume > 0)
 				{
-					bool isCancel2 = true;
-					List<SetOrderInfo> list2 = new List<SetOrderInfo>();
+					bool isCancel = true;
+					List<SetOrderInfo> list = new List<SetOrderInfo>();
 					if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.IsShow)
 					{
 						// The split dialog is fed BidPrice1, but every piece is sent at
 						// closePositionPrice.
-						SplitApartBigOrderUty.Show(appInstrumentData.SecurityName, pPosition.AvailablePosition, appInstrumentData, isLimitOrder, false, marketDataByInst2.BidPrice1, AppAssetType.AAT_Stock, out isCancel2, out list2, false, false);
-						if (!isCancel2 && list2 != null)
+						SplitApartBigOrderUty.Show(appInstrumentData.SecurityName, pPosition.AvailablePosition, appInstrumentData, isLimitOrder, false, marketData.BidPrice1, AppAssetType.AAT_Stock, out isCancel, out list, false, false);
+						if (!isCancel && list != null)
 						{
-							for (int k = 0; k < list2.Count; k++)
+							for (int k = 0; k < list.Count; k++)
 							{
 								// The char '1' from CalcClosePositionDirection is cast straight to
 								// the direction type, whereas the market path names Sell
 								// explicitly.
-								OrderInsertTemplatePresenter.Default.RequestOrderInsert(pPosition.SecurityID, pPosition.ExchangeIdStr, (ApiToraDirectionType)closeDirection, MonitorPriceType.LimitPrice, ApiStockTimeConditionType.GFD, ApiStockVolumeConditionType.AnyVolume, list2[k].OrderVolume, closePositionPrice, "", -1, 0, pPosition.InvestorID, pPosition.ShareHolderID, CrossDayOrderGtdDate, TTORATstpLotTypeType.TORA_TSTP_LT_NormalLot);
+								OrderInsertTemplatePresenter.Default.RequestOrderInsert(pPosition.SecurityID, pPosition.ExchangeIdStr, (ApiToraDirectionType)closeDirection, MonitorPriceType.LimitPrice, ApiStockTimeConditionType.GFD, ApiStockVolumeConditionType.AnyVolume, list[k].OrderVolume, closePositionPrice, "", -1, 0, pPosition.InvestorID, pPosition.ShareHolderID, CrossDayOrderGtdDate, TTORATstpLotTypeType.TORA_TSTP_LT_NormalLot);
 								Thread.Sleep(10);
 							}
 							return;
@@ -643,12 +643,12 @@ namespace Jallazo.Stock
 					}
 					else
 					{
-						list2 = SplitApartBigOrderUty.GenOrderList(appInstrumentData.SecurityName, pPosition.AvailablePosition, appInstrumentData, AppAssetType.AAT_Stock, isLimitOrder, false, marketDataByInst2.BidPrice1);
-						if (list2 != null)
+						list = SplitApartBigOrderUty.GenOrderList(appInstrumentData.SecurityName, pPosition.AvailablePosition, appInstrumentData, AppAssetType.AAT_Stock, isLimitOrder, false, marketData.BidPrice1);
+						if (list != null)
 						{
-							for (int l = 0; l < list2.Count; l++)
+							for (int l = 0; l < list.Count; l++)
 							{
-								OrderInsertTemplatePresenter.Default.RequestOrderInsert(pPosition.SecurityID, pPosition.ExchangeIdStr, (ApiToraDirectionType)closeDirection, MonitorPriceType.LimitPrice, ApiStockTimeConditionType.GFD, ApiStockVolumeConditionType.AnyVolume, list2[l].OrderVolume, closePositionPrice, "", -1, 0, pPosition.InvestorID, pPosition.ShareHolderID, CrossDayOrderGtdDate, TTORATstpLotTypeType.TORA_TSTP_LT_NormalLot);
+								OrderInsertTemplatePresenter.Default.RequestOrderInsert(pPosition.SecurityID, pPosition.ExchangeIdStr, (ApiToraDirectionType)closeDirection, MonitorPriceType.LimitPrice, ApiStockTimeConditionType.GFD, ApiStockVolumeConditionType.AnyVolume, list[l].OrderVolume, closePositionPrice, "", -1, 0, pPosition.InvestorID, pPosition.ShareHolderID, CrossDayOrderGtdDate, TTORATstpLotTypeType.TORA_TSTP_LT_NormalLot);
 								Thread.Sleep(10);
 							}
 						}

@@ -222,36 +222,36 @@ namespace Jallazo.Stock.Basket
 		/// </summary>
 		private void UpdateBarketCeStatus()
 		{
-			BasketTradeRecordData[] array = basketTradeRecordSrc.Values.ToArray();
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			for (int i = 0; i < array.Length; i++)
+			BasketTradeRecordData[] baskets = basketTradeRecordSrc.Values.ToArray();
+			int basketCount = 0;
+			int selectedCount = 0;
+			int unselectedCount = 0;
+			for (int i = 0; i < baskets.Length; i++)
 			{
-				if (array[i].ExeSelected)
+				if (baskets[i].ExeSelected)
 				{
-					num2++;
+					selectedCount++;
 				}
-				if (!array[i].ExeSelected)
+				if (!baskets[i].ExeSelected)
 				{
-					num3++;
+					unselectedCount++;
 				}
-				num++;
+				basketCount++;
 			}
 			ce_BasketSlt.CheckedChanged -= Ce_BasketSlt_CheckedChanged;
 			ce_BasketUSlt.CheckedChanged -= Ce_BasketUSlt_CheckedChanged;
-			if (num2 > 0 && num3 > 0)
+			if (selectedCount > 0 && unselectedCount > 0)
 			{
 				ce_BasketSlt.Checked = true;
 				ce_BasketSlt.Properties.Appearance.ForeColor = Color.Gray;
 			}
-			if (num2 == num)
+			if (selectedCount == basketCount)
 			{
 				ce_BasketSlt.Checked = true;
 				ce_BasketUSlt.Checked = false;
 				ce_BasketSlt.Properties.Appearance.ForeColor = Color.Gold;
 			}
-			if (num3 == num)
+			if (unselectedCount == basketCount)
 			{
 				ce_BasketSlt.Checked = false;
 				ce_BasketSlt.Properties.Appearance.ForeColor = Color.Gold;
@@ -394,15 +394,15 @@ namespace Jallazo.Stock.Basket
 				{
 				case "0":
 				{
-					int count2 = list.Count;
-					int count3 = list.FindAll((BasketTradeRecordData x) => x.ZTLimitFlag).Count;
-					int count4 = list.FindAll((BasketTradeRecordData x) => !x.ZTLimitFlag).Count;
+					int basketCount = list.Count;
+					int flaggedCount = list.FindAll((BasketTradeRecordData x) => x.ZTLimitFlag).Count;
+					int unflaggedCount = list.FindAll((BasketTradeRecordData x) => !x.ZTLimitFlag).Count;
 					// With 3 of 5 baskets flagged, the box is checked in gray. An empty list
 					// matches both counts, and the count > 0 guard then leaves the box unchecked.
-					if (count2 == count3 || count2 == count4)
+					if (basketCount == flaggedCount || basketCount == unflaggedCount)
 					{
 						cke_ZTNoTrade.Properties.Appearance.ForeColor = Color.Gold;
-						cke_ZTNoTrade.Checked = ((count2 == count3 && count2 > 0) ? true : false);
+						cke_ZTNoTrade.Checked = ((basketCount == flaggedCount && basketCount > 0) ? true : false);
 					}
 					else
 					{
@@ -413,13 +413,13 @@ namespace Jallazo.Stock.Basket
 				}
 				case "1":
 				{
-					int count10 = list.Count;
-					int count11 = list.FindAll((BasketTradeRecordData x) => x.DTLimitFlag).Count;
-					int count12 = list.FindAll((BasketTradeRecordData x) => !x.DTLimitFlag).Count;
-					if (count10 == count11 || count10 == count12)
+					int basketCount = list.Count;
+					int flaggedCount = list.FindAll((BasketTradeRecordData x) => x.DTLimitFlag).Count;
+					int unflaggedCount = list.FindAll((BasketTradeRecordData x) => !x.DTLimitFlag).Count;
+					if (basketCount == flaggedCount || basketCount == unflaggedCount)
 					{
 						cke_DTNoTrade.Properties.Appearance.ForeColor = Color.Gold;
-						cke_DTNoTrade.Checked = ((count10 == count11 && count10 > 0) ? true : false);
+						cke_DTNoTrade.Checked = ((basketCount == flaggedCount && basketCount > 0) ? true : false);
 					}
 					else
 					{
@@ -430,13 +430,13 @@ namespace Jallazo.Stock.Basket
 				}
 				case "2":
 				{
-					int count5 = list.Count;
-					int count6 = list.FindAll((BasketTradeRecordData x) => x.STLimitFlag).Count;
-					int count7 = list.FindAll((BasketTradeRecordData x) => !x.STLimitFlag).Count;
-					if (count5 == count6 || count5 == count7)
+					int basketCount = list.Count;
+					int flaggedCount = list.FindAll((BasketTradeRecordData x) => x.STLimitFlag).Count;
+					int unflaggedCount = list.FindAll((BasketTradeRecordData x) => !x.STLimitFlag).Count;
+					if (basketCount == flaggedCount || basketCount == unflaggedCount)
 					{
 						cke_STNoTrade.Properties.Appearance.ForeColor = Color.Gold;
-						cke_STNoTrade.Checked = ((count5 == count6 && count5 > 0) ? true : false);
+						cke_STNoTrade.Checked = ((basketCount == flaggedCount && basketCount > 0) ? true : false);
 					}
 					else
 					{
@@ -447,13 +447,13 @@ namespace Jallazo.Stock.Basket
 				}
 				case "3":
 				{
-					int count8 = list.Count;
-					int count9 = list.FindAll((BasketTradeRecordData x) => x.TPLimitFlag).Count;
-					int count13 = list.FindAll((BasketTradeRecordData x) => !x.TPLimitFlag).Count;
-					if (count8 == count9 || count8 == count13)
+					int basketCount = list.Count;
+					int flaggedCount = list.FindAll((BasketTradeRecordData x) => x.TPLimitFlag).Count;
+					int unflaggedCount = list.FindAll((BasketTradeRecordData x) => !x.TPLimitFlag).Count;
+					if (basketCount == flaggedCount || basketCount == unflaggedCount)
 					{
 						cke_TPNoTrade.Properties.Appearance.ForeColor = Color.Gold;
-						cke_TPNoTrade.Checked = ((count8 == count9 && count8 > 0) ? true : false);
+						cke_TPNoTrade.Checked = ((basketCount == flaggedCount && basketCount > 0) ? true : false);
 					}
 					else
 					{
@@ -464,13 +464,13 @@ namespace Jallazo.Stock.Basket
 				}
 				case "4":
 				{
-					int count = list.Count;
-					int count14 = list.FindAll((BasketTradeRecordData x) => x.ExtendDayFlag).Count;
-					int count15 = list.FindAll((BasketTradeRecordData x) => !x.ExtendDayFlag).Count;
-					if (count == count14 || count == count15)
+					int basketCount = list.Count;
+					int flaggedCount = list.FindAll((BasketTradeRecordData x) => x.ExtendDayFlag).Count;
+					int unflaggedCount = list.FindAll((BasketTradeRecordData x) => !x.ExtendDayFlag).Count;
+					if (basketCount == flaggedCount || basketCount == unflaggedCount)
 					{
 						cke_KRNoTrade.Properties.Appearance.ForeColor = Color.Gold;
-						cke_KRNoTrade.Checked = ((count == count14 && count > 0) ? true : false);
+						cke_KRNoTrade.Checked = ((basketCount == flaggedCount && basketCount > 0) ? true : false);
 					}
 					else
 					{

@@ -655,14 +655,14 @@ namespace Jallazo.Stock.FundPur
                     }
                 }
 
-                foreach (var item1 in selectData)
+                foreach (var member in selectData)
                 {
-                    if (directionType == ApiToraDirectionType.CTORATstpDirectionType_Buy && item1.IsLastPriceLowerLimited && IsLowerLmtDntBuy)
+                    if (directionType == ApiToraDirectionType.CTORATstpDirectionType_Buy && member.IsLastPriceLowerLimited && IsLowerLmtDntBuy)
                     {
                         // 过滤跌停价委托的股票篮子
                         continue;
                     }
-                    preAssetProfit += item1.BuyOrderPrice * item1.ETFExecuteVolume;
+                    preAssetProfit += member.BuyOrderPrice * member.ETFExecuteVolume;
                 }
                 // The estimate is the sum of BuyOrderPrice × ETFExecuteVolume over the members
                 // that will actually be ordered, plus a 5% margin. For example, 10.00 × 1000 +
@@ -687,17 +687,17 @@ namespace Jallazo.Stock.FundPur
                 }
             }
 
-            foreach (var item1 in selectData)
+            foreach (var member in selectData)
             {
                 // Members at the upper limit are skipped on a sell, and members at the lower limit
                 // on a buy, when the matching option is set. The buy filter repeats the one in the
                 // funds estimate so the estimate matches the orders.
-                if (directionType == ApiToraDirectionType.CTORATstpDirectionType_Sell && item1.IsLastPriceUpperLimted && IsUpperLmtDntSell)
+                if (directionType == ApiToraDirectionType.CTORATstpDirectionType_Sell && member.IsLastPriceUpperLimted && IsUpperLmtDntSell)
                 {
                     // 过滤涨停价委托的股票篮子
                     continue;
                 }
-                if (directionType == ApiToraDirectionType.CTORATstpDirectionType_Buy && item1.IsLastPriceLowerLimited && IsLowerLmtDntBuy)
+                if (directionType == ApiToraDirectionType.CTORATstpDirectionType_Buy && member.IsLastPriceLowerLimited && IsLowerLmtDntBuy)
                 {
                     // 过滤跌停价委托的股票篮子
                     continue;
@@ -706,7 +706,7 @@ namespace Jallazo.Stock.FundPur
                 // The per-security counter starts at 1 and grows by one for each order on that
                 // security during this control's lifetime. It is passed as the order sequence and,
                 // on Apex, as IInfo.
-                string tl_key = "yjtl_" + item1.SecurityID + "_" + item1.ExchangeStr;
+                string tl_key = "yjtl_" + member.SecurityID + "_" + member.ExchangeStr;
                 if (!(OrderSequence.ContainsKey(tl_key)))
                 {
                     OrderSequence.Add(tl_key, 1);
@@ -718,19 +718,19 @@ namespace Jallazo.Stock.FundPur
 
                 // The price is refreshed from cached market data just before each order, so it can
                 // differ from the price used in the funds estimate.
-                var mkt = PresenterHelper.FindCacheMarket(item1.SecurityID, item1.ExchangeStr, true);
-                item1.UpdatePriceByType(mkt);
+                var mkt = PresenterHelper.FindCacheMarket(member.SecurityID, member.ExchangeStr, true);
+                member.UpdatePriceByType(mkt);
 
                 zdcbPresenter.DoAddCaclOrderCount(tl_key, OrderSequence[tl_key]);
                 var shareholder = ShareHolderId;
                 // The per-exchange default shareholder, keyed by asset type, user, investor, node
                 // and exchange, replaces ShareHolderId when it is configured.
                 string shareholderKey = string.Format("{0}_{1}_{2}_{3}_{4}", AppAssetType.Toa, Global.LoginedStockUserIdAll,
-                     Global.LoginedStockInvestorID, CurrentNodeID, item1.ExchangeID);
+                     Global.LoginedStockInvestorID, CurrentNodeID, member.ExchangeID);
                 if (PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict.ContainsKey(shareholderKey))
                     shareholder = PrivateSettingConfigManager.PrivateSetting.DefaultShareholder.ShareholderDict[shareholderKey];
 
-                CTORATstpInputOrderField orderField = item1.ToStockOrderInputFldSecquce(directionType, false, InverstorId, shareholder, OrderSequence[tl_key], "");
+                CTORATstpInputOrderField orderField = member.ToStockOrderInputFldSecquce(directionType, false, InverstorId, shareholder, OrderSequence[tl_key], "");
                 // Orders are tagged "etf.yjtl#<fund ID>.<exchange>". On Apex this tag is replaced
                 // by the time-based flag.
                 orderField.SInfo = "etf.yjtl#" + LKETFSecurity.ETFSecurityID + "." + LKETFSecurity.ExchangeStr;

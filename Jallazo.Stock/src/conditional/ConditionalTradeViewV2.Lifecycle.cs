@@ -260,11 +260,11 @@ namespace Jallazo.Stock.conditional
       {
         return;
       }
-      bool flag = Global.SkStockLogined();
-      bool flag2 = Global.SkV2StockLogined();
-      conditionalInputCtrl.InitComboxVisable(flag);
+      bool isSkLogined = Global.SkStockLogined();
+      bool isSkV2Logined = Global.SkV2StockLogined();
+      conditionalInputCtrl.InitComboxVisable(isSkLogined);
       waveFrm?.DoSKAccountLogined();
-      if (flag)
+      if (isSkLogined)
       {
         tnpSK.PageVisible = true;
         lciAutoDebt.Visibility = LayoutVisibility.Always;
@@ -277,7 +277,7 @@ namespace Jallazo.Stock.conditional
         lciAutoDebt.Visibility = LayoutVisibility.Never;
         conditionalInputCtrl.SetCondOrderService(CondOrderService.本地条件单);
       }
-      tnpSKFast.PageVisible = flag2;
+      tnpSKFast.PageVisible = isSkV2Logined;
     }
 
     /// <summary>
