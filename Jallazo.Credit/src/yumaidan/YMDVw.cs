@@ -403,7 +403,7 @@ namespace Jallazo.Credit.yumaidan
             gc_editor_ymd.ColumnEdit = ribe_editor_ymd;
             ribe_editor_ymd.AutoHeight = false;
             // The Tag values are the codes DoHandleYmd switches on: 1 sends and 2 deletes.
-            EditorButton btn1 = new EditorButton()
+            EditorButton sendButton = new EditorButton()
             {
                 Caption = "发送",
                 Kind = ButtonPredefines.Glyph,
@@ -411,7 +411,7 @@ namespace Jallazo.Credit.yumaidan
                 Tag = 1
             };
 
-            EditorButton btn2 = new EditorButton()
+            EditorButton deleteButton = new EditorButton()
             {
                 Caption = "删除",
                 Kind = ButtonPredefines.Glyph,
@@ -420,9 +420,9 @@ namespace Jallazo.Credit.yumaidan
 
             };
 
-            btn1.Appearance.ForeColor = ColorTranslator.FromHtml("#FF5C5C");
-            btn2.Appearance.ForeColor = ColorTranslator.FromHtml("#39E365");
-            ribe_editor_ymd.Buttons.AddRange(new EditorButton[] { btn1, btn2 });
+            sendButton.Appearance.ForeColor = ColorTranslator.FromHtml("#FF5C5C");
+            deleteButton.Appearance.ForeColor = ColorTranslator.FromHtml("#39E365");
+            ribe_editor_ymd.Buttons.AddRange(new EditorButton[] { sendButton, deleteButton });
             // Hides the text box so the cell shows only the buttons.
             ribe_editor_ymd.TextEditStyle = TextEditStyles.HideTextEditor;
 
@@ -698,7 +698,7 @@ namespace Jallazo.Credit.yumaidan
 
         private void Ce_ymd_select_all_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool selectAll = true;
             if (ce_ymd_select_all.Checked)
             {
                 // Clearing the invert box raises its handler, which only recomputes the header
@@ -706,12 +706,12 @@ namespace Jallazo.Credit.yumaidan
                 // the rows change.
                 ce_ymd_untislt_all.Checked = false;
 
-                flag = true;
+                selectAll = true;
             }
             else
             {
                 ce_ymd_untislt_all.Checked = false;
-                flag = false;
+                selectAll = false;
             }
 
             var count = gv_ymd.RowCount;
@@ -719,7 +719,7 @@ namespace Jallazo.Credit.yumaidan
             {
                 var temp = (AppCreditYmdOrderData)gv_ymd.GetRow(i);
 
-                temp.IsSelected = flag;
+                temp.IsSelected = selectAll;
             }
 
             gv_ymd.RefreshData();
@@ -1338,16 +1338,16 @@ namespace Jallazo.Credit.yumaidan
                         break;
                     }
                 case 1001:
-                    var objs1 = (List<AppCreditOrderData>)data;
-                    if (objs1.Count == 0)
+                    var cancelOrders = (List<AppCreditOrderData>)data;
+                    if (cancelOrders.Count == 0)
                     {
                         MessageBox.Show("没有选中委托");
                         return;
                     }
                     if (DialogResult.Yes ==
-                        MessageBox.Show($"确认撤销选中的[{objs1.Count}]只委托吗？", "撤单确认", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
+                        MessageBox.Show($"确认撤销选中的[{cancelOrders.Count}]只委托吗？", "撤单确认", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                     {
-                        objs1.ForEach(x =>
+                        cancelOrders.ForEach(x =>
                         {
                             OrderInsertTemplatePresenter.Default.RequestCreditOrderCancel(x);
                             Thread.Sleep(10);
@@ -1395,8 +1395,7 @@ namespace Jallazo.Credit.yumaidan
             HashSet<string> strings = new HashSet<string>();
             for (int i = 0; i < data.Length; i++)
             {
-                var data1 = data[i];
-                strings.Add(data1.SysCode);
+                strings.Add(data[i].SysCode);
             }
             var sb = new StringBuilder();
             var stringArray = strings.ToArray();
@@ -1724,9 +1723,9 @@ namespace Jallazo.Credit.yumaidan
                             foreach (var op in creditOrderFundDetail.ToArray())
                             {
                                 // Fund details whose FundKey matches no known order are ignored.
-                                if (creditOrderSrc.TryGetValue(op.FundKey, out var item1))
+                                if (creditOrderSrc.TryGetValue(op.FundKey, out var matchedOrder))
                                 {
-                                    item1.UpdateOrderFundDetail(op);
+                                    matchedOrder.UpdateOrderFundDetail(op);
                                 }
                             }
                         var dict = new Dictionary<string, AppLiShiCreditTradeDataItem>();
