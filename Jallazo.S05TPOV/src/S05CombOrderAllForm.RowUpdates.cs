@@ -30,9 +30,9 @@ namespace Jallazo.S05TPOV
 
 			}
 
-			var num = gridViewGBasketItem.RowCount;
+			var rowCount = gridViewGBasketItem.RowCount;
 
-			if (num <= 0)
+			if (rowCount <= 0)
 
 			{
 
@@ -40,7 +40,7 @@ namespace Jallazo.S05TPOV
 
 			}
 
-			for (var i = 0; i < num; i++)
+			for (var i = 0; i < rowCount; i++)
 
 			{
 
@@ -119,9 +119,7 @@ namespace Jallazo.S05TPOV
 
 						{
 
-							var num3 = (int)spinTPOVFreq.Value;
-
-							s05CombOrderData.iInterTime = num3;
+							s05CombOrderData.iInterTime = (int)spinTPOVFreq.Value;
 
 						}
 
@@ -203,7 +201,7 @@ namespace Jallazo.S05TPOV
 								// stores the value truncated to whole ticks, so 2.5 gives 2.
 								var dFloatRatio = 1.0 + (double)spTWAPRatio.Value / 100.0;
 
-								var num4 = (int)spTWAPRatio.Value;
+								var priceTick = (int)spTWAPRatio.Value;
 
 								if (cmbTwapRadioType.SelectedIndex == 0)
 
@@ -221,7 +219,7 @@ namespace Jallazo.S05TPOV
 
 									s05CombOrderData.dFloatRatio = 1.0;
 
-									s05CombOrderData.iPriceTick = num4;
+									s05CombOrderData.iPriceTick = priceTick;
 
 								}
 
@@ -239,9 +237,7 @@ namespace Jallazo.S05TPOV
 
 							{
 
-								var num2 = (int)spinTWAPFreq.Value;
-
-								s05CombOrderData.iInterTime = num2;
+								s05CombOrderData.iInterTime = (int)spinTWAPFreq.Value;
 
 							}
 
@@ -266,9 +262,7 @@ namespace Jallazo.S05TPOV
 
 								}
 
-								var num3 = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
-
-								s05CombOrderData.iInterTime = num3;
+								s05CombOrderData.iInterTime = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
 
 							}
 
@@ -306,18 +300,18 @@ namespace Jallazo.S05TPOV
 
 						{
 
-							var num2 = (int)spTWAPErroNum.Value;
+							var errorNumber = (int)spTWAPErroNum.Value;
 
 							if (cmbTwapErroTryType.SelectedIndex == 0)
 
 							{
 
 								// Retry type 0 stores -1 in place of a count.
-								num2 = -1;
+								errorNumber = -1;
 
 							}
 
-							s05CombOrderData.iErrorNumber = num2;
+							s05CombOrderData.iErrorNumber = errorNumber;
 
 						}
 
@@ -399,9 +393,7 @@ namespace Jallazo.S05TPOV
 
 							{
 
-								var num2 = (int)spinVWAPFreq.Value;
-
-								s05CombOrderData.iInterTime = num2;
+								s05CombOrderData.iInterTime = (int)spinVWAPFreq.Value;
 
 							}
 
@@ -423,9 +415,7 @@ namespace Jallazo.S05TPOV
 
 								}
 
-								var num3 = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
-
-								s05CombOrderData.iInterTime = num3;
+								s05CombOrderData.iInterTime = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
 
 							}
 
@@ -443,7 +433,7 @@ namespace Jallazo.S05TPOV
 
 								var dFloatRatio = 1.0 + (double)spVWAPRatio.Value / 100.0;
 
-								var num4 = (int)spVWAPRatio.Value;
+								var priceTick = (int)spVWAPRatio.Value;
 
 								if (cmbVwapRadioType.SelectedIndex == 0)
 
@@ -461,7 +451,7 @@ namespace Jallazo.S05TPOV
 
 									s05CombOrderData.dFloatRatio = 1.0;
 
-									s05CombOrderData.iPriceTick = num4;
+									s05CombOrderData.iPriceTick = priceTick;
 
 								}
 
@@ -501,17 +491,17 @@ namespace Jallazo.S05TPOV
 
 						{
 
-							var num2 = (int)spVWAPErroNum.Value;
+							var errorNumber = (int)spVWAPErroNum.Value;
 
 							if (cmbVwapErroTryType.SelectedIndex == 0)
 
 							{
 
-								num2 = -1;
+								errorNumber = -1;
 
 							}
 
-							s05CombOrderData.iErrorNumber = num2;
+							s05CombOrderData.iErrorNumber = errorNumber;
 
 						}
 
@@ -552,9 +542,7 @@ namespace Jallazo.S05TPOV
 						{
 
 							// An interval type other than 0 stores 0.
-							var num2 = (rg_InterTimeType.SelectedIndex == 0) ? ((int)spinICEFreq.Value) : 0;
-
-							s05CombOrderData.iInterTime = num2;
+							s05CombOrderData.iInterTime = (rg_InterTimeType.SelectedIndex == 0) ? ((int)spinICEFreq.Value) : 0;
 
 						}
 
@@ -562,9 +550,7 @@ namespace Jallazo.S05TPOV
 
 						{
 
-							var num2 = (rg_InterTimeType.SelectedIndex == 0) ? ((int)spinICEFreq.Value) : 0;
-
-							s05CombOrderData.iInterTime = num2;
+							s05CombOrderData.iInterTime = (rg_InterTimeType.SelectedIndex == 0) ? ((int)spinICEFreq.Value) : 0;
 
 						}
 
@@ -602,7 +588,7 @@ namespace Jallazo.S05TPOV
 
 						{
 
-							var num2 = (int)spinICEPriceTick.Value;
+							var priceTick = (int)spinICEPriceTick.Value;
 
 							var dFloatRatio = 1.0 + (double)spinICEPriceTick.Value / 100.0;
 
@@ -622,7 +608,7 @@ namespace Jallazo.S05TPOV
 
 								s05CombOrderData.dFloatRatio = 1.0;
 
-								s05CombOrderData.iPriceTick = num2;
+								s05CombOrderData.iPriceTick = priceTick;
 
 							}
 
@@ -632,16 +618,16 @@ namespace Jallazo.S05TPOV
 
 						{
 
-							var num2 = (int)spinICEMinVolume.Value;
+							var minVolume = (int)spinICEMinVolume.Value;
 
-							var num3 = 0;
+							var maxVolume = 0;
 
 							// Volume type 0 gives fixed slices, with max equal to min.
-							num3 = ((rg_VolumeType.SelectedIndex != 0) ? ((int)spinICEMaxVolume.Value) : num2);
+							maxVolume = ((rg_VolumeType.SelectedIndex != 0) ? ((int)spinICEMaxVolume.Value) : minVolume);
 
-							s05CombOrderData.iMinVolume = num2;
+							s05CombOrderData.iMinVolume = minVolume;
 
-							s05CombOrderData.iMaxVolume = num3;
+							s05CombOrderData.iMaxVolume = maxVolume;
 
 						}
 
@@ -650,9 +636,7 @@ namespace Jallazo.S05TPOV
 						{
 
 							// Send type list index 0 maps to 1.
-							var num2 = cbICEVolumeType.SelectedIndex + 1;
-
-							s05CombOrderData.SendType = num2;
+							s05CombOrderData.SendType = cbICEVolumeType.SelectedIndex + 1;
 
 						}
 
@@ -711,9 +695,7 @@ namespace Jallazo.S05TPOV
 
 							{
 
-								var num2 = (int)spinTWAPAddFreq.Value;
-
-								s05CombOrderData.iInterTime = num2;
+								s05CombOrderData.iInterTime = (int)spinTWAPAddFreq.Value;
 
 							}
 
@@ -735,9 +717,7 @@ namespace Jallazo.S05TPOV
 
 								}
 
-								var num3 = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
-
-								s05CombOrderData.iInterTime = num3;
+								s05CombOrderData.iInterTime = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
 
 							}
 
@@ -771,9 +751,7 @@ namespace Jallazo.S05TPOV
 
 								var iSecurityID = s05CombOrderData.szSecurityID + "." + s05CombOrderData.ExchangeID;
 
-								var num2 = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
-
-								s05CombOrderData.iInterTime = num2;
+								s05CombOrderData.iInterTime = CalcateInterTime(iSecurityID, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, isUseLimitPrice);
 
 							}
 
@@ -791,7 +769,7 @@ namespace Jallazo.S05TPOV
 
 								var dFloatRatio = 1.0 + (double)spTWAPAddRatio.Value / 100.0;
 
-								var num4 = (int)spTWAPAddRatio.Value;
+								var priceTick = (int)spTWAPAddRatio.Value;
 
 								if (cmbTwapAddRadioType.SelectedIndex == 0)
 
@@ -809,7 +787,7 @@ namespace Jallazo.S05TPOV
 
 									s05CombOrderData.dFloatRatio = 1.0;
 
-									s05CombOrderData.iPriceTick = num4;
+									s05CombOrderData.iPriceTick = priceTick;
 
 								}
 
@@ -915,9 +893,9 @@ namespace Jallazo.S05TPOV
 
 		{
 
-			var num = gridViewGBasketItem.RowCount;
+			var rowCount = gridViewGBasketItem.RowCount;
 
-			if (num <= 0)
+			if (rowCount <= 0)
 
 			{
 
@@ -925,7 +903,7 @@ namespace Jallazo.S05TPOV
 
 			}
 
-			for (var i = 0; i < num; i++)
+			for (var i = 0; i < rowCount; i++)
 
 			{
 
@@ -1138,11 +1116,11 @@ namespace Jallazo.S05TPOV
 
 								var pxType2 = '\0';
 
-								var num6 = (rg_InterTimeType.SelectedIndex == 0) ? ((int)spinICEFreq.Value) : 0;
+								var interTime = (rg_InterTimeType.SelectedIndex == 0) ? ((int)spinICEFreq.Value) : 0;
 
-								var num7 = cbICEVolumeType.SelectedIndex + 1;
+								var sendType = cbICEVolumeType.SelectedIndex + 1;
 
-								var num8 = (int)spinICEPriceTick.Value;
+								var priceTick = (int)spinICEPriceTick.Value;
 
 								var dFloatRatio2 = 1.0 + (double)spinICEPriceTick.Value / 100.0;
 
@@ -1174,7 +1152,7 @@ namespace Jallazo.S05TPOV
 
 								s05CombOrderData.Priority = 'a';
 
-								s05CombOrderData.SendType = num7;
+								s05CombOrderData.SendType = sendType;
 
 								s05CombOrderData.VIPType = 'S';
 
@@ -1196,11 +1174,11 @@ namespace Jallazo.S05TPOV
 
 									s05CombOrderData.dFloatRatio = 1.0;
 
-									s05CombOrderData.iPriceTick = num8;
+									s05CombOrderData.iPriceTick = priceTick;
 
 								}
 
-								s05CombOrderData.iInterTime = num6;
+								s05CombOrderData.iInterTime = interTime;
 
 								continue;
 
@@ -1210,14 +1188,14 @@ namespace Jallazo.S05TPOV
 
 							{
 
-								var num9 = (int)spinICEMinVolume.Value;
+								var minVolume = (int)spinICEMinVolume.Value;
 
 								// Volume type 0 means fixed slices, so max is set equal to min.
-								var num10 = (rg_VolumeType.SelectedIndex != 0) ? ((int)spinICEMaxVolume.Value) : num9;
+								var maxVolume = (rg_VolumeType.SelectedIndex != 0) ? ((int)spinICEMaxVolume.Value) : minVolume;
 
-								s05CombOrderData.iMinVolume = num9;
+								s05CombOrderData.iMinVolume = minVolume;
 
-								s05CombOrderData.iMaxVolume = num10;
+								s05CombOrderData.iMaxVolume = maxVolume;
 
 								continue;
 
@@ -1312,9 +1290,7 @@ namespace Jallazo.S05TPOV
 
 							{
 
-								var num16 = (int)spTWAPErroNum.Value;
-
-								s05CombOrderData.iErrorNumber = num16;
+								s05CombOrderData.iErrorNumber = (int)spTWAPErroNum.Value;
 
 								continue;
 
@@ -1324,9 +1300,7 @@ namespace Jallazo.S05TPOV
 
 							{
 
-								var num16 = (int)spVWAPErroNum.Value;
-
-								s05CombOrderData.iErrorNumber = num16;
+								s05CombOrderData.iErrorNumber = (int)spVWAPErroNum.Value;
 
 								continue;
 
@@ -1350,7 +1324,7 @@ namespace Jallazo.S05TPOV
 
 								var dFloatRatio = 1.0 + (double)spTWAPRatio.Value / 100.0;
 
-								var num17 = (int)spTWAPRatio.Value;
+								var priceTick = (int)spTWAPRatio.Value;
 
 								if (cmbTwapRadioType.SelectedIndex == 0)
 
@@ -1368,7 +1342,7 @@ namespace Jallazo.S05TPOV
 
 									s05CombOrderData.dFloatRatio = 1.0;
 
-									s05CombOrderData.iPriceTick = num17;
+									s05CombOrderData.iPriceTick = priceTick;
 
 								}
 
@@ -1382,7 +1356,7 @@ namespace Jallazo.S05TPOV
 
 								var dFloatRatio = 1.0 + (double)spVWAPRatio.Value / 100.0;
 
-								var num18 = (int)spVWAPRatio.Value;
+								var priceTick = (int)spVWAPRatio.Value;
 
 								if (cmbVwapRadioType.SelectedIndex == 0)
 
@@ -1400,7 +1374,7 @@ namespace Jallazo.S05TPOV
 
 									s05CombOrderData.dFloatRatio = 1.0;
 
-									s05CombOrderData.iPriceTick = num18;
+									s05CombOrderData.iPriceTick = priceTick;
 
 								}
 
@@ -1478,7 +1452,7 @@ namespace Jallazo.S05TPOV
 
 								var dFloatRatio = 1.0 + (double)spTWAPAddRatio.Value / 100.0;
 
-								var num23 = (int)spTWAPAddRatio.Value;
+								var priceTick = (int)spTWAPAddRatio.Value;
 
 								if (cmbTwapAddRadioType.SelectedIndex == 0)
 
@@ -1496,7 +1470,7 @@ namespace Jallazo.S05TPOV
 
 									s05CombOrderData.dFloatRatio = 1.0;
 
-									s05CombOrderData.iPriceTick = num23;
+									s05CombOrderData.iPriceTick = priceTick;
 
 								}
 
@@ -1636,13 +1610,13 @@ namespace Jallazo.S05TPOV
 
 		{
 
-			var num = 100;
+			var baseMinVolume = 100;
 
-			var num2 = num;
+			var minSlice = baseMinVolume;
 
-			var num3 = 2 * num;
+			var maxSlice = 2 * baseMinVolume;
 
-			var num4 = num;
+			var halfMaxSlice = baseMinVolume;
 
 			var appInstrumentData = PresenterHelper.FindSecurity(orderData.szSecurityID + "." + orderData.ExchangeID);
 
@@ -1650,11 +1624,11 @@ namespace Jallazo.S05TPOV
 
 			{
 
-				num = PresenterHelper.CalcMinOrderVolumeForMinTrade(appInstrumentData);
+				baseMinVolume = PresenterHelper.CalcMinOrderVolumeForMinTrade(appInstrumentData);
 
-				num2 = num;
+				minSlice = baseMinVolume;
 
-				num3 = 2 * num;
+				maxSlice = 2 * baseMinVolume;
 
 				var now = DateTime.Now;
 
@@ -1689,50 +1663,50 @@ namespace Jallazo.S05TPOV
 
 				{
 
-					var text = orderData.szStartTime.Replace(":", "");
+					var startTimeText = orderData.szStartTime.Replace(":", "");
 
-					var text2 = orderData.szEndTime.Replace(":", "");
+					var endTimeText = orderData.szEndTime.Replace(":", "");
 
-					now = DateTime.ParseExact(text, "HHmmss", provider);
+					now = DateTime.ParseExact(startTimeText, "HHmmss", provider);
 
-					now2 = DateTime.ParseExact(text2, "HHmmss", provider);
+					now2 = DateTime.ParseExact(endTimeText, "HHmmss", provider);
 
 				}
 
-				var val = PresenterHelper.CalculateLeftRounds(appInstrumentData, now, now2, orderData.iInterTime);
+				var leftRounds = PresenterHelper.CalculateLeftRounds(appInstrumentData, now, now2, orderData.iInterTime);
 
 				var iTarget = orderData.iTarget;
 
 				// With no target or no rounds left, the slice sizes stay at the base minimum and
 				// at twice that minimum.
-				if (iTarget > 0 && val > 0)
+				if (iTarget > 0 && leftRounds > 0)
 
 				{
 
 					// Spreads the target over the remaining rounds with a 1.5 margin and rounds
 					// down to whole buy units. With a target of 10000, 20 rounds and a unit of
 					// 100: 10000 / 20 * 1.5 = 750, which truncates to 7 units, giving 700.
-					var num5 = (int)(iTarget / val * 1.5 / appInstrumentData.OrderBuyUnit) * appInstrumentData.OrderBuyUnit;
+					var perRoundSlice = (int)(iTarget / leftRounds * 1.5 / appInstrumentData.OrderBuyUnit) * appInstrumentData.OrderBuyUnit;
 
-					if (num5 < appInstrumentData.MinLimitOrderBuyVolume)
+					if (perRoundSlice < appInstrumentData.MinLimitOrderBuyVolume)
 
 					{
 
-						num5 = appInstrumentData.MinLimitOrderBuyVolume;
+						perRoundSlice = appInstrumentData.MinLimitOrderBuyVolume;
 
 					}
 
-					num3 = Math.Max(num3, num5);
+					maxSlice = Math.Max(maxSlice, perRoundSlice);
 
 					// The min slice is half the max, rounded down to whole units, but never below
 					// the base minimum. A max of 700 with a unit of 100 gives 300.
-					num4 = Math.Max((int)((double)num3 * 0.5 / (double)appInstrumentData.OrderBuyUnit) * appInstrumentData.OrderBuyUnit, num2);
+					halfMaxSlice = Math.Max((int)((double)maxSlice * 0.5 / (double)appInstrumentData.OrderBuyUnit) * appInstrumentData.OrderBuyUnit, minSlice);
 
-					if (num4 < appInstrumentData.MinLimitOrderBuyVolume)
+					if (halfMaxSlice < appInstrumentData.MinLimitOrderBuyVolume)
 
 					{
 
-						num4 = appInstrumentData.MinLimitOrderBuyVolume;
+						halfMaxSlice = appInstrumentData.MinLimitOrderBuyVolume;
 
 					}
 
@@ -1741,21 +1715,21 @@ namespace Jallazo.S05TPOV
 				// Both slices are capped at the target, so an order smaller than one slice sends
 				// its whole target at once. A target of zero or less pulls both slices down to
 				// that value.
-				num2 = Math.Max(num2, num4);
+				minSlice = Math.Max(minSlice, halfMaxSlice);
 
-				if (num2 > iTarget)
+				if (minSlice > iTarget)
 
 				{
 
-					num2 = iTarget;
+					minSlice = iTarget;
 
 				}
 
-				if (num3 > iTarget)
+				if (maxSlice > iTarget)
 
 				{
 
-					num3 = iTarget;
+					maxSlice = iTarget;
 
 				}
 
@@ -1763,7 +1737,7 @@ namespace Jallazo.S05TPOV
 				// of min and max, would not exceed the target; otherwise 2. With min 300, max 700
 				// and 20 rounds: 20 / 3.0 * 500 ≈ 3333, which is at most 10000, so the result is
 				// 1.
-				if ((double)val / 3.0 * (double)((num2 + num3) / 2) <= (double)iTarget)
+				if ((double)leftRounds / 3.0 * (double)((minSlice + maxSlice) / 2) <= (double)iTarget)
 
 				{
 

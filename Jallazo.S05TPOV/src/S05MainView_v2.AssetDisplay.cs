@@ -30,39 +30,39 @@ namespace Jallazo.S05TPOV
 				{
 					lock (fundDetailSyncRoot)
 					{
-						foreach (AppToraOrderData item in presenter.LoadAllOrders().ToArray())
+						foreach (AppToraOrderData toraOrder in presenter.LoadAllOrders().ToArray())
 						{
 							// Orders that have no OrderSysID are keyed by PrmKey instead of FundKey.
 							// An order already in toraOrderSrc is updated in place, not replaced.
-							string key = item.FundKey;
-							if (string.IsNullOrEmpty(item.OrderSysID))
+							string key = toraOrder.FundKey;
+							if (string.IsNullOrEmpty(toraOrder.OrderSysID))
 							{
-								key = item.PrmKey;
+								key = toraOrder.PrmKey;
 							}
 							CurrentDateStockOrderData orderData;
 							if (!toraOrderSrc.TryGetValue(key, out orderData))
 							{
-								orderData = new CurrentDateStockOrderData(item);
+								orderData = new CurrentDateStockOrderData(toraOrder);
 								toraOrderSrc[key] = orderData;
 							}
-							orderData.UpdateToraOrder(item);
+							orderData.UpdateToraOrder(toraOrder);
 						}
 						if (toraOrderFundDetail != null)
 						{
-							foreach (AppToraOrderFundDetailData item2 in toraOrderFundDetail.ToArray())
+							foreach (AppToraOrderFundDetailData fundDetail in toraOrderFundDetail.ToArray())
 							{
 								CurrentDateStockOrderData fundOrder;
 								// A fund detail whose FundKey matches no order is dropped.
-								if (toraOrderSrc.TryGetValue(item2.FundKey, out fundOrder))
+								if (toraOrderSrc.TryGetValue(fundDetail.FundKey, out fundOrder))
 								{
-									fundOrder.UpdateOrderFundDetail(item2);
+									fundOrder.UpdateOrderFundDetail(fundDetail);
 								}
 							}
 						}
 						Dictionary<string, AppLiShiStockTradeDataItem> dictionary = new Dictionary<string, AppLiShiStockTradeDataItem>();
 						// Checking checkEdit3 passes false to LoadTrades_v2.
-						AppCommonFillData[] array = presenter.LoadTrades_v2(!checkEdit3.Checked).ToArray();
-						int count = array.Length;
+						AppCommonFillData[] fills = presenter.LoadTrades_v2(!checkEdit3.Checked).ToArray();
+						int count = fills.Length;
 						// With no fills the pool is emptied. Otherwise CalcTrayPool rebuilds it from
 						// the fills.
 						if (count <= 0)
@@ -73,7 +73,7 @@ namespace Jallazo.S05TPOV
 						{
 							for (int j = 0; j < count; j++)
 							{
-								AppCommonFillData appCommonFillData = array[j];
+								AppCommonFillData appCommonFillData = fills[j];
 								// Fills sharing a PmKey collapse into one item, and the last one in
 								// the array wins.
 								dictionary[appCommonFillData.PmKey] = new AppLiShiStockTradeDataItem(appCommonFillData);
@@ -85,11 +85,11 @@ namespace Jallazo.S05TPOV
 					{
 						// The bound list is refilled in place, so the binding source keeps the
 						// same DataSource object.
-						List<AppLiShiStockTradeDataItem> list2 = (List<AppLiShiStockTradeDataItem>)bsStockTradePool.DataSource;
-						list2.Clear();
+						List<AppLiShiStockTradeDataItem> tradePoolList = (List<AppLiShiStockTradeDataItem>)bsStockTradePool.DataSource;
+						tradePoolList.Clear();
 						lock (fundDetailSyncRoot)
 						{
-							list2.AddRange(stockTradePoolSrc);
+							tradePoolList.AddRange(stockTradePoolSrc);
 						}
 						gridViewStockTradePool.RefreshData();
 					};
@@ -121,23 +121,23 @@ namespace Jallazo.S05TPOV
 		{
 			// The checkbox is inverted: checked means all orders, not only SF orders.
 			presenter.Is_showSFOrdersOnly = !checkEdit1.Checked;
-			List<AppToraOrderData> list = (List<AppToraOrderData>)appToraOrderDataBindingSource.DataSource;
-			list.Clear();
-			List<AppToraOrderData> list2 = (List<AppToraOrderData>)appToraLiveeOrderDataBindingSource.DataSource;
-			list2.Clear();
+			List<AppToraOrderData> orderList = (List<AppToraOrderData>)appToraOrderDataBindingSource.DataSource;
+			orderList.Clear();
+			List<AppToraOrderData> liveOrderList = (List<AppToraOrderData>)appToraLiveeOrderDataBindingSource.DataSource;
+			liveOrderList.Clear();
 			mToraOrderSrc.Clear();
 			mToraLiveOrderSrc.Clear();
-			AppToraOrderData[] array = presenter.LoadOrders().ToArray();
-			int num = array.Length;
-			for (int i = 0; i < num; i++)
+			AppToraOrderData[] orders = presenter.LoadOrders().ToArray();
+			int orderCount = orders.Length;
+			for (int i = 0; i < orderCount; i++)
 			{
-				AppToraOrderData appToraOrderData = array[i];
-				list.Add(appToraOrderData);
+				AppToraOrderData appToraOrderData = orders[i];
+				orderList.Add(appToraOrderData);
 				mToraOrderSrc[appToraOrderData.PrmKey] = appToraOrderData;
 				// The live list holds only orders that can still be cancelled.
 				if (appToraOrderData.Cancellable())
 				{
-					list2.Add(appToraOrderData);
+					liveOrderList.Add(appToraOrderData);
 					mToraLiveOrderSrc[appToraOrderData.PrmKey] = appToraOrderData;
 				}
 			}
@@ -152,11 +152,11 @@ namespace Jallazo.S05TPOV
 			List<AppCommonFillData> list = (List<AppCommonFillData>)appCommonFillDataBindingSource.DataSource;
 			list.Clear();
 			mToraTradeSrc.Clear();
-			AppCommonFillData[] array = presenter.LoadTrades().ToArray();
-			int num = array.Length;
-			for (int i = 0; i < num; i++)
+			AppCommonFillData[] fills = presenter.LoadTrades().ToArray();
+			int fillCount = fills.Length;
+			for (int i = 0; i < fillCount; i++)
 			{
-				AppCommonFillData appCommonFillData = array[i];
+				AppCommonFillData appCommonFillData = fills[i];
 				list.Add(appCommonFillData);
 				mToraTradeSrc[((AbsMetaData)appCommonFillData).PrimaryKey] = appCommonFillData;
 			}
@@ -177,7 +177,7 @@ namespace Jallazo.S05TPOV
 
 		public void ChangeAssetDisplay(bool vsb, bool isSave)
 		{
-			LayoutControlItem[] array = new LayoutControlItem[6]
+			LayoutControlItem[] assetItems = new LayoutControlItem[6]
 			{
 				layoutControlItem30,
 				layoutControlItem31,
@@ -186,7 +186,7 @@ namespace Jallazo.S05TPOV
 				layoutControlItem34,
 				layoutControlItem35
 			};
-			foreach (LayoutControlItem layoutControlItem in array)
+			foreach (LayoutControlItem layoutControlItem in assetItems)
 			{
 				if (vsb)
 				{

@@ -616,32 +616,32 @@ namespace Jallazo.S05TPOV
 			}
 			// The arguments are parallel comma-joined lists with a trailing comma, and size gives
 			// how many entries are real, so the empty tail element is never read.
-			string[] array = time.Split(new char[]
+			string[] times = time.Split(new char[]
 			{
 				','
 			});
-			string[] array2 = price.Split(new char[]
+			string[] prices = price.Split(new char[]
 			{
 				','
 			});
-			string[] array3 = volume.Split(new char[]
+			string[] volumes = volume.Split(new char[]
 			{
 				','
 			});
 			for (int i = 0; i < size; i++)
 			{
-				int minuteIndex = ChackTimeUty.CheckTimes_M(this.CtimeArr, array[i].Substring(0, 5));
+				int minuteIndex = ChackTimeUty.CheckTimes_M(this.CtimeArr, times[i].Substring(0, 5));
 				if (minuteIndex != -1)
 				{
 					this.g_M_TradeMarks_Time.Add(minuteIndex.ToString());
-					this.g_M_TradeMarks_Price[minuteIndex] = double.Parse(array2[i]);
+					this.g_M_TradeMarks_Price[minuteIndex] = double.Parse(prices[i]);
 					// Fills in the same minute add their volumes, while the price kept for that
 					// minute is the last fill's price.
-					this.g_M_TradeMarks_Volume[minuteIndex] = long.Parse(array3[i]) + this.g_M_TradeMarks_Volume[minuteIndex];
-					this.SetMaxMin(decimal.Parse(array2[i]), 0L);
+					this.g_M_TradeMarks_Volume[minuteIndex] = long.Parse(volumes[i]) + this.g_M_TradeMarks_Volume[minuteIndex];
+					this.SetMaxMin(decimal.Parse(prices[i]), 0L);
 					this.SetTradeVolMax(this.g_M_TradeMarks_Volume[minuteIndex]);
 					S05Mchart.StockData stockData = this.CalcData[minuteIndex];
-					stockData.AvgPrice = new double?(double.Parse(array2[i]));
+					stockData.AvgPrice = new double?(double.Parse(prices[i]));
 					this.CalcData[minuteIndex] = stockData;
 				}
 			}
@@ -911,7 +911,7 @@ namespace Jallazo.S05TPOV
 			// other minute runs to the next listed time.
 			if (startMinute == endMinute)
 			{
-				int minuteIndex = this.AllTime.FindIndex((string val) => val == startMinute);
+				int minuteIndex = this.AllTime.FindIndex((string minute) => minute == startMinute);
 				if (startMinute == "09:30")
 				{
 					start_time = "093000";
@@ -936,14 +936,14 @@ namespace Jallazo.S05TPOV
 			{
 				end_time = "150000";
 			}
-			string[] array;
+			string[] segments;
 			if (int.Parse(start_time) < 113000)
 			{
 				string startText = this.num_totime(start_time);
 				if (int.Parse(end_time) < 113000)
 				{
 					string endText = this.num_totime(end_time);
-					array = new List<string>
+					segments = new List<string>
 					{
 						startText,
 						endText
@@ -952,7 +952,7 @@ namespace Jallazo.S05TPOV
 				else if (int.Parse(end_time) >= 113000 && int.Parse(end_time) <= 130000)
 				{
 					string endText = "11:30";
-					array = new List<string>
+					segments = new List<string>
 					{
 						startText,
 						endText
@@ -961,7 +961,7 @@ namespace Jallazo.S05TPOV
 				else
 				{
 					string endText = this.num_totime(end_time);
-					array = new List<string>
+					segments = new List<string>
 					{
 						startText,
 						"11:30",
@@ -974,7 +974,7 @@ namespace Jallazo.S05TPOV
 			{
 				string startText = "13:00";
 				string endText = this.num_totime(end_time);
-				array = new List<string>
+				segments = new List<string>
 				{
 					startText,
 					endText
@@ -984,13 +984,13 @@ namespace Jallazo.S05TPOV
 			{
 				string startText = this.num_totime(start_time);
 				string endText = this.num_totime(end_time);
-				array = new List<string>
+				segments = new List<string>
 				{
 					startText,
 					endText
 				}.ToArray();
 			}
-			return string.Join("$", array);
+			return string.Join("$", segments);
 		}
 
 		protected override void Dispose(bool disposing)

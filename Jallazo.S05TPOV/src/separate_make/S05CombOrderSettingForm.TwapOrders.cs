@@ -122,8 +122,7 @@ namespace Jallazo.S05TPOV.separate_make
                         // Percentage mode turns the spinner value into a price multiplier and
                         // zeroes the tick offset; for example, 0.5 gives 1.005. Tick mode keeps
                         // the multiplier at 1.0, so at most one adjustment departs from neutral.
-                        double num2 = (double)this.spTWAPRatio.Value / 100.0;
-                        this.mEditingOrder.dFloatRatio = 1.0 + num2;
+                        this.mEditingOrder.dFloatRatio = 1.0 + (double)this.spTWAPRatio.Value / 100.0;
                         this.mEditingOrder.iPriceTick = 0;
                     }
                     else
@@ -145,14 +144,14 @@ namespace Jallazo.S05TPOV.separate_make
                 // stored.
                 int iErrorNumber = (this.cmbTwapTryErroType.SelectedIndex == 0) ? -1 : ((int)this.spTWAPErroNum.Value);
                 this.mEditingOrder.iErrorNumber = iErrorNumber;
-                string text;
+                string oddLotMessage;
                 // The prompts come in a fixed order: the odd-lot sell check, then the
                 // frequent-cancel fee check. A No to either returns with the form open and nothing
                 // submitted.
-                if (OrderOddLotCheckPresenter.Instance.SellOrderCheckConfimed(szInvestorID, szSecurityID, cExchangeID, iTarget, cDirection, out text, ""))
+                if (OrderOddLotCheckPresenter.Instance.SellOrderCheckConfimed(szInvestorID, szSecurityID, cExchangeID, iTarget, cDirection, out oddLotMessage, ""))
                 {
                     StringBuilder stringBuilder2 = new StringBuilder();
-                    stringBuilder2.AppendLine(text);
+                    stringBuilder2.AppendLine(oddLotMessage);
                     stringBuilder2.AppendLine("是否要继续?");
                     if (System.Windows.Forms.MessageBox.Show(stringBuilder2.ToString(), "交易提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                     {
@@ -457,8 +456,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 if (this.cmbTwapAddRadioType.SelectedIndex == 0)
                 {
-                    double num2 = (double)this.spTWAPAddRatio.Value / 100.0;
-                    this.mEditingOrder.dFloatRatio = 1.0 + num2;
+                    this.mEditingOrder.dFloatRatio = 1.0 + (double)this.spTWAPAddRatio.Value / 100.0;
                     this.mEditingOrder.iPriceTick = 0;
                 }
                 else
@@ -486,11 +484,11 @@ namespace Jallazo.S05TPOV.separate_make
                         return;
                     }
                 }
-                string text;
-                if (OrderOddLotCheckPresenter.Instance.SellOrderCheckConfimed(szInvestorID, szSecurityID, cExchangeID, iTarget, cDirection, out text, ""))
+                string oddLotMessage;
+                if (OrderOddLotCheckPresenter.Instance.SellOrderCheckConfimed(szInvestorID, szSecurityID, cExchangeID, iTarget, cDirection, out oddLotMessage, ""))
                 {
                     StringBuilder stringBuilder2 = new StringBuilder();
-                    stringBuilder2.AppendLine(text);
+                    stringBuilder2.AppendLine(oddLotMessage);
                     stringBuilder2.AppendLine("是否要继续?");
                     if (System.Windows.Forms.MessageBox.Show(stringBuilder2.ToString(), "交易提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                     {
@@ -602,8 +600,7 @@ namespace Jallazo.S05TPOV.separate_make
                         }
                         if (this.cmbTwapAddRadioType.SelectedIndex == 0)
                         {
-                            double num2 = (double)this.spTWAPAddRatio.Value / 100.0;
-                            this.mEditingOrder.dFloatRatio = 1.0 + num2;
+                            this.mEditingOrder.dFloatRatio = 1.0 + (double)this.spTWAPAddRatio.Value / 100.0;
                             this.mEditingOrder.iPriceTick = 0;
                         }
                         else
@@ -923,8 +920,7 @@ namespace Jallazo.S05TPOV.separate_make
                 }
                 if (this.cmbVwapRadioType.SelectedIndex == 0)
                 {
-                    double num2 = (double)this.spVWAPRatio.Value / 100.0;
-                    this.mEditingOrder.dFloatRatio = 1.0 + num2;
+                    this.mEditingOrder.dFloatRatio = 1.0 + (double)this.spVWAPRatio.Value / 100.0;
                     this.mEditingOrder.iPriceTick = 0;
                 }
                 else
