@@ -62,7 +62,7 @@ namespace Jallazo.S07
 						s05CombOrderData.iDirection = 'i';
 					}
 				}
-				string text = cmbInvestors.Text;
+				string investorText = cmbInvestors.Text;
 				if (!string.IsNullOrEmpty(suanfaName))
 				{
 					s05CombOrderData.SuanFaMing = suanfaName;
@@ -74,8 +74,8 @@ namespace Jallazo.S07
 				{
 					s05CombOrderData.ShareHolderTmep = stockShareholderAll[0];
 				}
-				string text2 = suanfaName;
-				if (text2 == "POV")
+				string algoName = suanfaName;
+				if (algoName == "POV")
 				{
 					if (checkEdit1.Checked | isAllDataChanged)
 					{
@@ -101,7 +101,7 @@ namespace Jallazo.S07
 					s05CombOrderData.VIPType = 'M';
 					s05CombOrderData.iErrorNumber = 0;
 				}
-				else if (text2 == "TWAP")
+				else if (algoName == "TWAP")
 				{
 					if (checkEdit4.Checked | isAllDataChanged)
 					{
@@ -137,8 +137,7 @@ namespace Jallazo.S07
 							{
 								islimitPriceType = false;
 							}
-							int num2 = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
-							s05CombOrderData.iInterTime = num2;
+							s05CombOrderData.iInterTime = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
 						}
 					}
 					if (checkEdit27.Checked | isAllDataChanged)
@@ -146,17 +145,17 @@ namespace Jallazo.S07
 						// The two modes are exclusive; the unused field is left neutral. Percent
 						// mode: 0.5 gives a ratio of 1.005 and a tick of 0. Tick mode: a ratio of
 						// 1.0 and the value cut to an int, so 2.7 gives 2.
-						double num2 = 1.0 + (double)spTWAPRatio.Value / 100.0;
-						int num3 = (int)spTWAPRatio.Value;
+						double dFloatRatio = 1.0 + (double)spTWAPRatio.Value / 100.0;
+						int iPriceTick = (int)spTWAPRatio.Value;
 						if (cmbTwapRadioType.SelectedIndex == 0)
 						{
-							s05CombOrderData.dFloatRatio = num2;
+							s05CombOrderData.dFloatRatio = dFloatRatio;
 							s05CombOrderData.iPriceTick = 0;
 						}
 						else
 						{
 							s05CombOrderData.dFloatRatio = 1.0;
-							s05CombOrderData.iPriceTick = num3;
+							s05CombOrderData.iPriceTick = iPriceTick;
 						}
 					}
 					if (checkEdit7.Checked | isAllDataChanged)
@@ -181,8 +180,7 @@ namespace Jallazo.S07
 						if (cbeTwapInterTime.SelectedIndex == 1)
 						{
 							string key = s05CombOrderData.szSecurityID + "." + s05CombOrderData.ExchangeID;
-							int num2 = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
-							s05CombOrderData.iInterTime = num2;
+							s05CombOrderData.iInterTime = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
 						}
 					}
 					if (checkEdit8.Checked | isAllDataChanged)
@@ -213,7 +211,7 @@ namespace Jallazo.S07
 					s05CombOrderData.VIPType = 'M';
 					s05CombOrderData.OrderType = 'a';
 				}
-				else if (text2 == "VWAP")
+				else if (algoName == "VWAP")
 				{
 					if (checkEdit9.Checked | isAllDataChanged)
 					{
@@ -254,23 +252,22 @@ namespace Jallazo.S07
 							{
 								islimitPriceType = false;
 							}
-							int num2 = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
-							s05CombOrderData.iInterTime = num2;
+							s05CombOrderData.iInterTime = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
 						}
 					}
 					if (checkEdit28.Checked | isAllDataChanged)
 					{
-						double num2 = 1.0 + (double)spVWAPRatio.Value / 100.0;
-						int num3 = (int)spVWAPRatio.Value;
+						double dFloatRatio = 1.0 + (double)spVWAPRatio.Value / 100.0;
+						int iPriceTick = (int)spVWAPRatio.Value;
 						if (cmbVwapRadioType.SelectedIndex == 0)
 						{
-							s05CombOrderData.dFloatRatio = num2;
+							s05CombOrderData.dFloatRatio = dFloatRatio;
 							s05CombOrderData.iPriceTick = 0;
 						}
 						else
 						{
 							s05CombOrderData.dFloatRatio = 1.0;
-							s05CombOrderData.iPriceTick = num3;
+							s05CombOrderData.iPriceTick = iPriceTick;
 						}
 					}
 					if (checkEdit14.Checked | isAllDataChanged)
@@ -288,8 +285,7 @@ namespace Jallazo.S07
 						}
 						if (cbeVwapInterTime.SelectedIndex == 1)
 						{
-							int num2 = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
-							s05CombOrderData.iInterTime = num2;
+							s05CombOrderData.iInterTime = CalcateInterTime(key, s05CombOrderData.szStartTime_D, s05CombOrderData.szEndTime_D, s05CombOrderData.iTarget, islimitPriceType);
 						}
 					}
 					if (checkEdit15.Checked | isAllDataChanged)
@@ -318,7 +314,7 @@ namespace Jallazo.S07
 					s05CombOrderData.VIPType = 'M';
 					s05CombOrderData.OrderType = 'b';
 				}
-				else if (text2 == "Iceberg")
+				else if (algoName == "Iceberg")
 				{
 					IFormatProvider provider2 = new CultureInfo("zh-CN", true);
 					if (checkEdit16.Checked | isAllDataChanged)
@@ -363,10 +359,10 @@ namespace Jallazo.S07
 						int iPriceTick = (int)spinICEPriceTick.Value;
 						// The same spin value is read either as a percentage or as a tick count,
 						// depending on cmbIceRadioType.
-						double num2 = 1.0 + (double)spinICEPriceTick.Value / 100.0;
+						double dFloatRatio = 1.0 + (double)spinICEPriceTick.Value / 100.0;
 						if (cmbIceRadioType.SelectedIndex == 0)
 						{
-							s05CombOrderData.dFloatRatio = num2;
+							s05CombOrderData.dFloatRatio = dFloatRatio;
 							s05CombOrderData.iPriceTick = 0;
 						}
 						else
@@ -377,19 +373,19 @@ namespace Jallazo.S07
 					}
 					if (checkEdit22.Checked | isAllDataChanged)
 					{
-						int num4 = (int)spinICEMinVolume.Value;
+						int iMinVolume = (int)spinICEMinVolume.Value;
 						int iMaxVolume = 0;
 						// Index 0 means a fixed volume: the minimum and maximum are the same
 						// number.
 						if (rg_VolumeType.SelectedIndex == 0)
 						{
-							iMaxVolume = num4;
+							iMaxVolume = iMinVolume;
 						}
 						else
 						{
 							iMaxVolume = (int)spinICEMaxVolume.Value;
 						}
-						s05CombOrderData.iMinVolume = num4;
+						s05CombOrderData.iMinVolume = iMinVolume;
 						s05CombOrderData.iMaxVolume = iMaxVolume;
 					}
 					if (checkEdit23.Checked | isAllDataChanged)
@@ -551,18 +547,18 @@ namespace Jallazo.S07
 						char priceType3 = '\0';
 						int iInterTime2 = (rg_InterTimeType.SelectedIndex == 0) ? ((int)spinICEFreq.Value) : 0;
 						int sendType = cbICEVolumeType.SelectedIndex + 1;
-						int num = (int)spinICEMinVolume.Value;
+						int iMinVolume = (int)spinICEMinVolume.Value;
 						int iMaxVolume = 0;
 						if (rg_VolumeType.SelectedIndex == 0)
 						{
-							iMaxVolume = num;
+							iMaxVolume = iMinVolume;
 						}
 						else
 						{
 							iMaxVolume = (int)spinICEMaxVolume.Value;
 						}
 						int iPriceTick = (int)spinICEPriceTick.Value;
-						double num2 = 1.0 + (double)spinICEPriceTick.Value / 100.0;
+						double dFloatRatio = 1.0 + (double)spinICEPriceTick.Value / 100.0;
 						switch (cbICEPriceType.SelectedIndex)
 						{
 						case 0:
@@ -580,11 +576,11 @@ namespace Jallazo.S07
 						s05CombOrderData.SendType = sendType;
 						s05CombOrderData.VIPType = 'M';
 						s05CombOrderData.OrderType = 'd';
-						s05CombOrderData.iMinVolume = num;
+						s05CombOrderData.iMinVolume = iMinVolume;
 						s05CombOrderData.iMaxVolume = iMaxVolume;
 						if (cmbIceRadioType.SelectedIndex == 0)
 						{
-							s05CombOrderData.dFloatRatio = num2;
+							s05CombOrderData.dFloatRatio = dFloatRatio;
 							s05CombOrderData.iPriceTick = 0;
 						}
 						else
@@ -663,33 +659,33 @@ namespace Jallazo.S07
 					}
 					case 19:
 					{
-						double num3 = 1.0 + (double)spTWAPRatio.Value / 100.0;
-						int num4 = (int)spTWAPRatio.Value;
+						double dFloatRatio = 1.0 + (double)spTWAPRatio.Value / 100.0;
+						int iPriceTick = (int)spTWAPRatio.Value;
 						if (cmbTwapRadioType.SelectedIndex == 0)
 						{
-							s05CombOrderData.dFloatRatio = num3;
+							s05CombOrderData.dFloatRatio = dFloatRatio;
 							s05CombOrderData.iPriceTick = 0;
 						}
 						else
 						{
 							s05CombOrderData.dFloatRatio = 1.0;
-							s05CombOrderData.iPriceTick = num4;
+							s05CombOrderData.iPriceTick = iPriceTick;
 						}
 						break;
 					}
 					case 20:
 					{
-						double num5 = 1.0 + (double)spVWAPRatio.Value / 100.0;
-						int num6 = (int)spVWAPRatio.Value;
+						double dFloatRatio = 1.0 + (double)spVWAPRatio.Value / 100.0;
+						int iPriceTick = (int)spVWAPRatio.Value;
 						if (cmbVwapRadioType.SelectedIndex == 0)
 						{
-							s05CombOrderData.dFloatRatio = num5;
+							s05CombOrderData.dFloatRatio = dFloatRatio;
 							s05CombOrderData.iPriceTick = 0;
 						}
 						else
 						{
 							s05CombOrderData.dFloatRatio = 1.0;
-							s05CombOrderData.iPriceTick = num6;
+							s05CombOrderData.iPriceTick = iPriceTick;
 						}
 						break;
 					}
@@ -707,9 +703,9 @@ namespace Jallazo.S07
 		/// </summary>
 		private bool DoCheckOrderMaxAndMinVolume()
 		{
-			int num = (int)spinICEMinVolume.Value;
-			int num2 = (int)spinICEMaxVolume.Value;
-			if (cbICEVolumeType.SelectedIndex == 1 && num2 < num)
+			int minVolume = (int)spinICEMinVolume.Value;
+			int maxVolume = (int)spinICEMaxVolume.Value;
+			if (cbICEVolumeType.SelectedIndex == 1 && maxVolume < minVolume)
 			{
 				MessageBox.Show("自定义数量的最大委托数量应大于最小委托数量");
 				return false;
@@ -798,10 +794,10 @@ namespace Jallazo.S07
 						s05CombOrderData.VIPType = 'M';
 						// The first row that fails validation stops the whole batch. Rows before
 						// it have already been edited.
-						string text = CheckIsRight(s05CombOrderData);
-						if (!string.IsNullOrEmpty(text))
+						string checkError = CheckIsRight(s05CombOrderData);
+						if (!string.IsNullOrEmpty(checkError))
 						{
-							XtraMessageBox.Show(text, "错误提示");
+							XtraMessageBox.Show(checkError, "错误提示");
 							return;
 						}
 						// With direction 'j', only depth 0 or 1 is kept; any other depth becomes
@@ -839,21 +835,21 @@ namespace Jallazo.S07
 					return;
 				}
 			}
-			int num = 0;
-			string text2 = "";
-			foreach (S05CombOrderData item in lastDataList)
+			int flaggedCount = 0;
+			string firstFlaggedName = "";
+			foreach (S05CombOrderData comOrder in lastDataList)
 			{
 				// The prompt names only the first flagged security and gives the total count.
-				if (PresenterHelper.WaringCancleOderCntRunS05ComberOrder(item))
+				if (PresenterHelper.WaringCancleOderCntRunS05ComberOrder(comOrder))
 				{
-					if (string.IsNullOrEmpty(text2))
+					if (string.IsNullOrEmpty(firstFlaggedName))
 					{
-						text2 = item.szSecurityID + "." + item.SecurityName;
+						firstFlaggedName = comOrder.szSecurityID + "." + comOrder.SecurityName;
 					}
-					num++;
+					flaggedCount++;
 				}
 			}
-			if (num > 0 && MessageBox.Show($"{text2}等共计{num}个股票算法，有可能频繁撤单导致产生流量费用，确定要继续么？", "交易提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+			if (flaggedCount > 0 && MessageBox.Show($"{firstFlaggedName}等共计{flaggedCount}个股票算法，有可能频繁撤单导致产生流量费用，确定要继续么？", "交易提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 			{
 				return;
 			}
@@ -888,26 +884,26 @@ namespace Jallazo.S07
 			// Every row in this batch gets the same command number: the first six characters of
 			// the current time ID, parsed as an int. A leading zero is dropped, so "012345…"
 			// becomes 12345.
-			int num = int.Parse(TimeToIDUtility.GetCurrentTimeID().ToString().Substring(0, 6));
+			int commandId = int.Parse(TimeToIDUtility.GetCurrentTimeID().ToString().Substring(0, 6));
 			S05CombOrderData s05CombOrderData = orderList[0];
-			string text = s05CombOrderData.SuanFaMing;
+			string algoName = s05CombOrderData.SuanFaMing;
 			// The description lookup below takes "ICE" rather than the grid's "Iceberg"; other
 			// algorithm names pass through unchanged.
-			if (text.Equals("Iceberg"))
+			if (algoName.Equals("Iceberg"))
 			{
-				text = "ICE";
+				algoName = "ICE";
 			}
 			BTRStrategySetting bTRStrategySetting = BTRStrategySetting.GetMyBTRStageSetingFromS05Comber(s05CombOrderData);
-			int pOrderBasketType = (int)DescriptionHelper.GetValueByDescription<TradeMethodType>(text);
-			presenter.SaveData(num, s05CombOrderData.szBasket, (MonitorPriceType)s05CombOrderData.PriceType, (ApiCreditDirectionType)s05CombOrderData.iDirection, (TradeMethodType)pOrderBasketType, bTRStrategySetting, s05CombOrderData.InvestorID, MtpNodeManger.Dft.CurCRTNode.nodeId);
-			foreach (S05CombOrderData item in orderList)
+			int pOrderBasketType = (int)DescriptionHelper.GetValueByDescription<TradeMethodType>(algoName);
+			presenter.SaveData(commandId, s05CombOrderData.szBasket, (MonitorPriceType)s05CombOrderData.PriceType, (ApiCreditDirectionType)s05CombOrderData.iDirection, (TradeMethodType)pOrderBasketType, bTRStrategySetting, s05CombOrderData.InvestorID, MtpNodeManger.Dft.CurCRTNode.nodeId);
+			foreach (S05CombOrderData comOrder in orderList)
 			{
-				item.szStartDate = item.szStartDateTemp.ToString("yyyyMMdd");
-				item.szEndDate = item.szEndDateTmep.ToString("yyyyMMdd");
-				GenTWAPparameter(item);
-				item.iCommand = num;
-				item.iStatus = 'P';
-				presenter.OprtCombOrder(item, SKOperationType.SKOperationTypeCreate, false);
+				comOrder.szStartDate = comOrder.szStartDateTemp.ToString("yyyyMMdd");
+				comOrder.szEndDate = comOrder.szEndDateTmep.ToString("yyyyMMdd");
+				GenTWAPparameter(comOrder);
+				comOrder.iCommand = commandId;
+				comOrder.iStatus = 'P';
+				presenter.OprtCombOrder(comOrder, SKOperationType.SKOperationTypeCreate, false);
 				// Pauses briefly between successive create requests.
 				Thread.Sleep(1);
 			}

@@ -36,13 +36,13 @@ namespace Jallazo.S07
                     // Shareholder accounts depend on each row's investor and exchange, so the
                     // shared combo editor is refilled every time a cell in this column opens for
                     // editing.
-                    List<string> list = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Credit, oCombData.InvestorID, oCombData.iExchangeID);
-                    if (list != null && list.Count > 0)
+                    List<string> shareholders = LoginAccountManager.Default.GetStockShareholderAll(AppAssetType.Credit, oCombData.InvestorID, oCombData.iExchangeID);
+                    if (shareholders != null && shareholders.Count > 0)
                     {
                         RepositoryItemComboBox oBox = e.RepositoryItem as RepositoryItemComboBox;
                         oBox.BeginUpdate();
                         oBox.Items.Clear();
-                        oBox.Items.AddRange(list);
+                        oBox.Items.AddRange(shareholders);
                         oBox.EndUpdate();
                     }
                     else
@@ -398,17 +398,17 @@ namespace Jallazo.S07
             string basketName = gdata.BasketName + "_" + timeStr;
             for (int i = 0; i < gdata.BasketItems.Count; i++)
             {
-                GBasketItemData item = gdata.BasketItems[i];
+                GBasketItemData basketItem = gdata.BasketItems[i];
                 S05CombOrderData single = new S05CombOrderData();
                
 
-                single.iExchangeID = Jallazo.Common.Utility.EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", item.ExchangeID);
-                single.szSecurityID = item.StockID;
-                single.iTarget = item.Volume;
-                single.iInputVolume = item.Volume;
+                single.iExchangeID = Jallazo.Common.Utility.EnumTranslateHelper.Instance.GetEnumByValue("ToraExchangeId", basketItem.ExchangeID);
+                single.szSecurityID = basketItem.StockID;
+                single.iTarget = basketItem.Volume;
+                single.iInputVolume = basketItem.Volume;
                 // Available volume stays 0 when no cached credit position exists for the stock.
                 single.iAvabVolume = 0;
-                AppCreditPositionData posi = PresenterHelper.FindCreditCachePosition(item.StockID, item.ExchangeID);
+                AppCreditPositionData posi = PresenterHelper.FindCreditCachePosition(basketItem.StockID, basketItem.ExchangeID);
                 if (posi != null)
                     single.iAvabVolume = posi.AvailablePosition;
 
@@ -516,18 +516,18 @@ namespace Jallazo.S07
             if (posiArr != null)
             {
                 GBasketData basekItem = new GBasketData("我的持仓");
-                foreach (AppCreditPositionData item1 in posiArr)
+                foreach (AppCreditPositionData position in posiArr)
                 {
-                    basekItem.BasketItems.Add(item1.ToBasketItem(true));
+                    basekItem.BasketItems.Add(position.ToBasketItem(true));
                 }
                 mGBasketSrc["我的持仓"] = basekItem;
             }
 
 
             // ToArray iterates over a snapshot of the list, and data must not be null.
-            foreach (var item in data.ToArray())
+            foreach (var basket in data.ToArray())
             {
-                GBasketData clone = item.Clone();
+                GBasketData clone = basket.Clone();
               
                 mGBasketSrc[clone.BasketName] = clone;
             }

@@ -278,8 +278,8 @@ namespace Jallazo.S07
             {
                 // While the check editor is changing, the bound row still holds the old value, so
                 // the new state is its negation.
-                var flag = !cOrder.IsSecected;
-                cOrder.IsSecected = flag;
+                var isSelected = !cOrder.IsSecected;
+                cOrder.IsSecected = isSelected;
                 // Orders without a server id (empty or "/") can only be matched in mCombOrderSrc
                 // by seqenceId. All others are matched by their id key.
                 if (string.IsNullOrEmpty(cOrder.SZCombOrderId) || cOrder.SZCombOrderId.Equals("/"))
@@ -287,7 +287,7 @@ namespace Jallazo.S07
                     var r1 = mCombOrderSrc.Values.ToList().Find(x => x.seqenceId == cOrder.seqenceId);
                     if (r1 != null)
                     {
-                        r1.IsSecected = flag;
+                        r1.IsSecected = isSelected;
                     }
                 }
                 else
@@ -295,7 +295,7 @@ namespace Jallazo.S07
                     if (mCombOrderSrc.ContainsKey(cOrder.SZCombOrderId))
                     {
                         //这个cOrder和dictSK[cOrder.SZCombOrderId]不是同一个地址。所以：
-                        mCombOrderSrc[cOrder.SZCombOrderId].IsSecected = flag;
+                        mCombOrderSrc[cOrder.SZCombOrderId].IsSecected = isSelected;
                     }
                 }
 
@@ -451,7 +451,7 @@ namespace Jallazo.S07
             var row = view.GetRow(rowHandle);
             if (row != null)
             {
-                var item = (S05CombOrderData)row;
+                var order = (S05CombOrderData)row;
                 bool hasExpand = false;
                 int mainRowCount = view.RowCount;
                 for (int i = 0; i < mainRowCount; i++)
@@ -460,10 +460,10 @@ namespace Jallazo.S07
                     var row1 = view.GetRow(i);
                     if (row1 != null)
                     {
-                        var item1 = (S05CombOrderData)row1;
+                        var otherOrder = (S05CombOrderData)row1;
                         if (view.GetMasterRowExpanded(i))
                         {
-                            if (item1.SuanFaMing == item.SuanFaMing)
+                            if (otherOrder.SuanFaMing == order.SuanFaMing)
                             {
                                 hasExpand = true;
                             }
@@ -476,7 +476,7 @@ namespace Jallazo.S07
                 }
                 if (!hasExpand)
                 {
-                    dynamicColumns(item.SuanFaMing);
+                    dynamicColumns(order.SuanFaMing);
                 }
             }
         }
@@ -714,14 +714,14 @@ namespace Jallazo.S07
             var cOrder = XtraGridHelper.GetSelectedData<AppCreditOrderData>(gridLiveOrderView, appToraLiveeOrderDataBindingSource);
             if (cOrder != null)
             {
-                var flag = !cOrder.IsSelected;
+                var isSelected = !cOrder.IsSelected;
                 // The grid row and the dictionary entry are separate objects, so both are updated
                 // to keep them in step before the check status is recomputed.
-                cOrder.IsSelected = flag;
+                cOrder.IsSelected = isSelected;
                 if (mToraLiveOrderSrc.ContainsKey(cOrder.PrmKey))
                 {
                     //这个cOrder和dictSK[cOrder.SZCombOrderId]不是同一个地址。所以：
-                    mToraLiveOrderSrc[cOrder.PrmKey].IsSelected = flag;
+                    mToraLiveOrderSrc[cOrder.PrmKey].IsSelected = isSelected;
                 }
                 //update ck status
                 DoChangeLiveOrderCKEStatus();

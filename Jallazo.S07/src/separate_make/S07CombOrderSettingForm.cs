@@ -192,7 +192,7 @@ namespace Jallazo.S07.separate_make
 		{
 			// The current name is saved before the items are cleared so the same basket can be
 			// selected again after the list is rebuilt.
-			string text = cbeBaskets.Text;
+			string savedName = cbeBaskets.Text;
 			basketSrc.Clear();
 			Jallazo.BizAdapter.Mvp.CommonPresenter.Default.UpdateCreditBasketSrc(basketSrc, isLoadPos: true);
 			List<Jallazo.Common.MetaData.GBasketData> existingBaskets = presenter.GetExistingBaskets(false);
@@ -209,10 +209,10 @@ namespace Jallazo.S07.separate_make
 			cbeBaskets.Properties.Items.Clear();
 			cbeBaskets.Properties.Items.AddRange(basketSrc.Keys);
 			cbeBaskets.Properties.EndUpdate();
-			int num = cbeBaskets.Properties.Items.IndexOf(text);
+			int savedIndex = cbeBaskets.Properties.Items.IndexOf(savedName);
 			// IndexOf returns -1 when the saved name is gone, and this test also maps index 0 to
 			// 0, so any missing name falls back to the first basket.
-			cbeBaskets.SelectedIndex = ((num > 0) ? num : 0);
+			cbeBaskets.SelectedIndex = ((savedIndex > 0) ? savedIndex : 0);
 		}
 
 		private void ResertBasketControlVisable()
@@ -289,17 +289,17 @@ namespace Jallazo.S07.separate_make
 			{
 				return;
 			}
-			string text = Global.LoginedCreditInvestorID;
+			string investorId = Global.LoginedCreditInvestorID;
 			// The combo's investor is used only when several investors are available, otherwise
 			// the logged-in one.
 			if (continsMoreInverst)
 			{
-				text = cmbInvestors.Text;
+				investorId = cmbInvestors.Text;
 			}
-			string text2 = "";
-			text2 = ((!continsMoreShareHolder) ? LoginAccountManager.Default.GetStockShareholder(AppAssetType.STOCK, text, (ToraExchangeType)mTargetSecurity.ExchangeID) : cmbShareHolder.Text);
+			string shareholderId = "";
+			shareholderId = ((!continsMoreShareHolder) ? LoginAccountManager.Default.GetStockShareholder(AppAssetType.STOCK, investorId, (ToraExchangeType)mTargetSecurity.ExchangeID) : cmbShareHolder.Text);
 			// Only positions of the chosen shareholder are kept, and the first match is used.
-			List<AppCreditPositionData> list = presenter.FindPositions(text, mTargetSecurity.SecurityID, mTargetSecurity.ExchangeIDStr, CurrentNodeID).FindAll((AppCreditPositionData x) => x.ShareholderID == text2);
+			List<AppCreditPositionData> list = presenter.FindPositions(investorId, mTargetSecurity.SecurityID, mTargetSecurity.ExchangeIDStr, CurrentNodeID).FindAll((AppCreditPositionData x) => x.ShareholderID == shareholderId);
 			if (list != null && list.Count > 0)
 			{
 				AppCreditPositionData appCreditPositionData = list[0];
