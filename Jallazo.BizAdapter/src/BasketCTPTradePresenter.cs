@@ -359,7 +359,7 @@ namespace Jallazo.BizAdapter
             int maxVol1 = -1;
 
             ///--CTP 拆单全局配置
-            GlobalTradeCDConfig globalTradeCDConfig = isBuy ? ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).FutureCD_Buy : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).FutureCD_Sell;
+            GlobalTradeCDConfig globalTradeCDConfig = isBuy ? PrivateSettingConfigManager.PrivateSetting.FutureCD_Buy : PrivateSettingConfigManager.PrivateSetting.FutureCD_Sell;
 
             ///期货拆单规则：按照最大最小委托量限制的拆单模式
             ///市价配置，若未配置则取限价配置

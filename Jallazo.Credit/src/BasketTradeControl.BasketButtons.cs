@@ -66,7 +66,7 @@ namespace Jallazo.Credit
                             DialogResult result = DialogResult.Yes;
                             // The prompt appears only when TradeConfim is set; otherwise the
                             // action goes ahead directly.
-                            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.TradeConfim)
+                            if (PrivateSettingConfigManager.PrivateSetting.Credit.TradeConfim)
                             {
                                 result = MessageBox.Show("将撤销当前委托并以市价单方式重新申报该委托，要继续吗？", "提示", MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Exclamation);
@@ -95,7 +95,7 @@ namespace Jallazo.Credit
                                             // Setting values 1 to 5 pick that depth level, bid
                                             // side for direction B and ask side otherwise. Any
                                             // other value uses the last price.
-                                            switch (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet.LivingOrderDirectFill_MarketOrderType_ZQ)
+                                            switch (PrivateSettingConfigManager.PrivateSetting.TradeCommonSet.LivingOrderDirectFill_MarketOrderType_ZQ)
                                             {
                                                 case 1:
                                                     {
@@ -479,7 +479,7 @@ namespace Jallazo.Credit
             var res = DialogResult.Yes;
             // The confirmation is shown only when TradeAllConfim is set. This handler runs on the
             // UI thread, unlike the basket buttons.
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.TradeAllConfim)
+            if (PrivateSettingConfigManager.PrivateSetting.Credit.TradeAllConfim)
             {
                 res = MessageBox.Show("确认所选委托全部市价成交吗？", "交易提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             }
@@ -518,7 +518,7 @@ namespace Jallazo.Credit
             var res = DialogResult.Yes;
             // The prompt depends on CancleAllConfim. Each ticked order is cancelled in turn
             // without a further prompt.
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.CancleAllConfim)
+            if (PrivateSettingConfigManager.PrivateSetting.Credit.CancleAllConfim)
             {
                 res = MessageBox.Show("确认撤销选中的委托吗？", "撤单提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             }

@@ -438,7 +438,7 @@ namespace Jallazo.Credit
             //之后如果是撤销相关的话,需要额外的委托确认
             if (!isCancel && orderInfos != null)
             {
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.OrderConfim)
+                if (PrivateSettingConfigManager.PrivateSetting.Credit.OrderConfim)
                 {
                     // For example, pieces of 1000, 1000 and 500 show as 3 orders totalling 2500
                     // shares.
@@ -542,7 +542,7 @@ namespace Jallazo.Credit
             //之后如果是撤销相关的话,需要额外的委托确认
             if (!isCancel && orderInfos != null)
             {
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.OrderConfim)
+                if (PrivateSettingConfigManager.PrivateSetting.Credit.OrderConfim)
                 {
                     int sum = orderInfos.Sum(x => x.OrderVolume);
 
@@ -648,7 +648,7 @@ namespace Jallazo.Credit
             // isConfimTrade is set.
             var result = DialogResult.Yes;
             // isConfimTrade skips both this dialog and the automatic split below.
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.OrderConfim && !isConfimTrade)
+            if (PrivateSettingConfigManager.PrivateSetting.Credit.OrderConfim && !isConfimTrade)
             {
                 MessageBoxFrm mef = new MessageBoxFrm("确定下单吗？", msg.ToString());
                 result = mef.ShowDialog();
@@ -669,7 +669,7 @@ namespace Jallazo.Credit
                 }
 
                 //自动拆单处理
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Buy.IsRun && !isConfimTrade)
+                if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.IsRun && !isConfimTrade)
                 {
 
                     //自动切单触发, 切换大单默认委托数量后触发;
@@ -682,11 +682,11 @@ namespace Jallazo.Credit
                     int maxVol = price_type ? sec.MaxLimitOrderBuyVolume : sec.MaxMarketOrderBuyVolume;
 
                     //默认数量按最大委托数量;
-                    if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Buy.CDVolume == 1)
+                    if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.CDVolume == 1)
                     {
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Buy.StandVolume >= 0)
+                        if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.StandVolume >= 0)
                         {
-                            cons = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Buy.StandVolume > maxVol ? maxVol : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Buy.StandVolume;
+                            cons = PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.StandVolume > maxVol ? maxVol : PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.StandVolume;
                         }
                     }
                     else
@@ -702,7 +702,7 @@ namespace Jallazo.Credit
                         List<SetOrderInfo> orderInfos;
 
                         //弹窗和判断源码拆单和真实委托数量;
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Buy.IsShow)
+                        if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Buy.IsShow)
                         {
                             SplitApartBigOrderUty.Show(sec.SecurityName, volume, sec, price_type, true, price, AppAssetType.CreditAccount, out isCancel, out orderInfos, false, isDirectRepay);
 

@@ -56,7 +56,7 @@ namespace Jallazo.Credit
                 {
                     // A caller-requested tip is still dropped when the close confirmation setting
                     // is off. A false showTip from the caller is never turned back on.
-                    showTip = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.HoldingCloseConfim;
+                    showTip = PrivateSettingConfigManager.PrivateSetting.Credit.HoldingCloseConfim;
                 }
                 
                 DialogResult dialogResult = DialogResult.Yes;
@@ -90,7 +90,7 @@ namespace Jallazo.Credit
                     int productid = sec.GetProductId();
 
                     var orderType = orderCheckPresenter.GetMarketOrderTypeBySecurityForPosition_Credit(sec);
-                    if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.IsRun)
+                    if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsRun)
                     {
                         int spliceBaseVol = 0;
 
@@ -105,11 +105,11 @@ namespace Jallazo.Credit
                         // StandVolume 30000, maximum 100000 and available 75000 give a base of
                         // 30000, so the volume is split. A negative StandVolume leaves the base at
                         // 0, which turns splitting off.
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.CDVolume == 1)
+                        if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.CDVolume == 1)
                         {
-                            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.StandVolume >= 0)
+                            if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume >= 0)
                             {
-                                spliceBaseVol = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.StandVolume > MaxOrderVol ? MaxOrderVol : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.StandVolume;
+                                spliceBaseVol = PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume > MaxOrderVol ? MaxOrderVol : PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume;
                             }
                         }
                         else
@@ -124,7 +124,7 @@ namespace Jallazo.Credit
                         {
                             bool cancelOperation = true;
                             List<Jallazo.BizAdapter.SetOrderInfo> setList = new List<BizAdapter.SetOrderInfo>();
-                            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.IsShow)
+                            if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsShow)
                             {
                                 SplitApartBigOrderUty.Show(sec.SecurityName, (int)pPosition.AvailablePosition, sec, lastUseLimitOrder, false, priceInput, AppAssetType.CREDIT, out cancelOperation, out setList, false, false);
 
@@ -195,14 +195,14 @@ namespace Jallazo.Credit
                 // 对手价平仓
                 if (showTip)
                 {
-                    showTip = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.HoldingCloseConfim;
+                    showTip = PrivateSettingConfigManager.PrivateSetting.Credit.HoldingCloseConfim;
                 }
                 DialogResult dialogResult = DialogResult.Yes;
                 if (showTip)
                 {
                     StringBuilder sbErrText = new StringBuilder();
                     // The configured order-type setting is shown one-based.
-                    sbErrText.AppendLine(string.Format("对手价{0}平仓", ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet_Credit.HoldingPositionDirectClose_MarketOrderType_ZQ + 1));
+                    sbErrText.AppendLine(string.Format("对手价{0}平仓", PrivateSettingConfigManager.PrivateSetting.TradeCommonSet_Credit.HoldingPositionDirectClose_MarketOrderType_ZQ + 1));
                     sbErrText.AppendLine(string.Format("{0}({1})", pPosition.SecurityName, pPosition.SecurityID));
                     sbErrText.AppendLine(string.Format("价格：{0}, 数量：{1}股", price, pPosition.AvailablePosition));
 
@@ -212,7 +212,7 @@ namespace Jallazo.Credit
                 {
 
                     
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.IsRun)
+                        if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsRun)
                         {
                             int spliceBaseVol = 0;
 
@@ -221,11 +221,11 @@ namespace Jallazo.Credit
                             // limit-order maximum, not the market-order maximum.
                             int MaxOrderVol = lastUseLimitOrder ? sec.MaxLimitOrderSellVolume : sec.MaxMarketOrderSellVolume;
 
-                            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.CDVolume == 1)
+                            if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.CDVolume == 1)
                             {
-                                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.StandVolume >= 0)
+                                if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume >= 0)
                                 {
-                                    spliceBaseVol = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.StandVolume > MaxOrderVol ? MaxOrderVol : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.StandVolume;
+                                    spliceBaseVol = PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume > MaxOrderVol ? MaxOrderVol : PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.StandVolume;
                                 }
                             }
                             else
@@ -239,7 +239,7 @@ namespace Jallazo.Credit
                             {
                                 bool cancelOperation = true;
                                 List<Jallazo.BizAdapter.SetOrderInfo> setList = new List<BizAdapter.SetOrderInfo>();
-                                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).CreditCD_Sell.IsShow)
+                                if (PrivateSettingConfigManager.PrivateSetting.CreditCD_Sell.IsShow)
                                 {
                                     // Child orders below take only their volumes from the list;
                                     // their price is the opposing price computed above.
@@ -589,7 +589,7 @@ namespace Jallazo.Credit
                             DialogResult result = DialogResult.Yes;
                             // Cancel confirmation is shown only when the setting is on, and it
                             // names the unsettled volume.
-                            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.CancleConfim)
+                            if (PrivateSettingConfigManager.PrivateSetting.Credit.CancleConfim)
                             {
                                 result = MessageBox.Show(string.Format("{0}:{1},是否要撤单？", data.SecurityName, data.VolumeUnsettled), "撤单", MessageBoxButtons.YesNo);
                             }
@@ -608,7 +608,7 @@ namespace Jallazo.Credit
                     case 2:
                         // 市价成交
                         DialogResult dialogResult = DialogResult.Yes;
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.TradeConfim)
+                        if (PrivateSettingConfigManager.PrivateSetting.Credit.TradeConfim)
                         {
                             dialogResult = MessageBox.Show("将撤销当前委托并以市价单方式重新申报该委托，要继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         }
@@ -901,7 +901,7 @@ namespace Jallazo.Credit
             btn_OneClickPartTrade.Enabled = false;
 
             DialogResult result = DialogResult.Yes;
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Credit.TradeAllConfim)
+            if (PrivateSettingConfigManager.PrivateSetting.Credit.TradeAllConfim)
             {
                 result = MessageBox.Show(string.Format("共计{0}只股票,确认所选委托(不包括策略交易、融券卖出委托)全部市价成交吗？", selectedList.Count), "交易提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             }

@@ -401,7 +401,7 @@ namespace Jallazo.Framework
             this.progressForm.Dispose();
 
 
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_MainForm_ShowModel == 0)
+            if (PrivateSettingConfigManager.PrivateSetting.Sys_MainForm_ShowModel == 0)
             {
                 this.WindowState = FormWindowState.Maximized;
             }
@@ -763,7 +763,7 @@ namespace Jallazo.Framework
         /// </summary>
         private void TryOpenMyAssetAfterLogin(ApiLoginType loginType)
         {
-            if (!((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_ShowMyAssetAfterLogin.GetValueOrDefault(true))
+            if (!PrivateSettingConfigManager.PrivateSetting.Sys_ShowMyAssetAfterLogin.GetValueOrDefault(true))
                 return;
 
             var assetType = MapLoginTypeToAssetType(loginType);
@@ -958,7 +958,7 @@ namespace Jallazo.Framework
         private void saveCurrentPosition()
         {
             Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
-            ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_MainForm_LastPosition = ((int)this.WindowState).ToString() + ";" + bounds.X.ToString() + ";" + bounds.Y.ToString() + ";" + bounds.Width.ToString() + ";" + bounds.Height.ToString();
+            PrivateSettingConfigManager.PrivateSetting.Sys_MainForm_LastPosition = ((int)this.WindowState).ToString() + ";" + bounds.X.ToString() + ";" + bounds.Y.ToString() + ";" + bounds.Width.ToString() + ";" + bounds.Height.ToString();
             PrivateSettingConfigManager.SaveCfgToDrive();
         }
 
@@ -969,7 +969,7 @@ namespace Jallazo.Framework
             int y = 0;
             int width = 0;
             int height = 0;
-            string __lastPosition = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Sys_MainForm_LastPosition;
+            string __lastPosition = PrivateSettingConfigManager.PrivateSetting.Sys_MainForm_LastPosition;
             if (!string.IsNullOrEmpty(__lastPosition))
             {
                 string[] _positions = __lastPosition.Split(';');

@@ -149,7 +149,7 @@ namespace Jallazo.MyAsset
                 futurePositionSrc.AddRange(ctpPositions);
                 // Zero positions are listed only when the Position0Displayed setting is on. The
                 // pie below counts Position > 0 regardless.
-                this.appCtpPositionDataBindingSource.DataSource = futurePositionSrc.Where(x => ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Future.Position0Displayed || x.Position > 0).ToList();
+                this.appCtpPositionDataBindingSource.DataSource = futurePositionSrc.Where(x => PrivateSettingConfigManager.PrivateSetting.Future.Position0Displayed || x.Position > 0).ToList();
                 this.appCtpPositionDataBindingSource.ResetBindings(false);
                 UpdatePositionPie(AppAssetType.Future);
             }));

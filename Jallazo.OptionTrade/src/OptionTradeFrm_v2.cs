@@ -122,7 +122,7 @@ namespace Jallazo.OptionTrade
             {
                 if (this.inputOrderVw != null && presenter != null) 
                 {
-                    var v = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet_Option.FutureOrderKeyModel;
+                    var v = PrivateSettingConfigManager.PrivateSetting.TradeCommonSet_Option.FutureOrderKeyModel;
 
                     // The configured model is stored as an int. The input panel is rebuilt only
                     // when it differs from the live view's model, so activating the window
@@ -625,7 +625,7 @@ namespace Jallazo.OptionTrade
                 isOneClickTradeDone = false;
 
                 DialogResult dr = DialogResult.Yes;
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Option.TradeAllConfim)
+                if (PrivateSettingConfigManager.PrivateSetting.Option.TradeAllConfim)
                 {
                     dr = MessageBox.Show(string.Format("确认对所有选中的{0}条委托申报市价吗？", data.Count), "一键成交", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 }
@@ -645,7 +645,7 @@ namespace Jallazo.OptionTrade
             else if (e.tag == 1)
             {
                 DialogResult dr = DialogResult.Yes;
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Option.CancleAllConfim)
+                if (PrivateSettingConfigManager.PrivateSetting.Option.CancleAllConfim)
                 {
                     dr = MessageBox.Show(string.Format("确认撤销所有的{0}条选中委托吗？", data.Count), "一键撤单", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 }
@@ -680,7 +680,7 @@ namespace Jallazo.OptionTrade
             isOneClickClosePositionsDone = false;
 
             DialogResult dr = DialogResult.Yes;
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Option.AllCloseConfim)
+            if (PrivateSettingConfigManager.PrivateSetting.Option.AllCloseConfim)
             {
                 dr = MessageBox.Show(string.Format("共计{0}只期权,确认平所有选中持仓吗？", data.Count), "一键平仓", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             }
@@ -792,7 +792,7 @@ namespace Jallazo.OptionTrade
                         return;
                     }
                     DialogResult dr = DialogResult.Yes;
-                    if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Option.HoldingCloseConfim)
+                    if (PrivateSettingConfigManager.PrivateSetting.Option.HoldingCloseConfim)
                     {
                         string sCurDirDesp = "买入平仓";
                         if (po.IsLongPosition()) sCurDirDesp = "卖出平仓";
@@ -936,7 +936,7 @@ namespace Jallazo.OptionTrade
                     {
                         #region 撤单
                         DialogResult dr = DialogResult.Yes;
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Option.CancleConfim)
+                        if (PrivateSettingConfigManager.PrivateSetting.Option.CancleConfim)
                         {
                             var st = new StringBuilder();
                             st.AppendLine("将撤销以下委托:");
@@ -976,7 +976,7 @@ namespace Jallazo.OptionTrade
                 case 2:
                     {
                         DialogResult dr = DialogResult.Yes;
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Option.TradeConfim)
+                        if (PrivateSettingConfigManager.PrivateSetting.Option.TradeConfim)
                         {
                             var st = new StringBuilder();
                             st.AppendLine("将撤销以下委托，以市价重新申报:");
@@ -1050,7 +1050,7 @@ namespace Jallazo.OptionTrade
             sb.AppendLine("方向：" + sDirs[dirID] + "," + sOffs[ofsID] + "," + sHedges[hdgID] + "<br>");
 
             var dr = DialogResult.Yes;
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Option.OrderConfim)
+            if (PrivateSettingConfigManager.PrivateSetting.Option.OrderConfim)
             {
                 var messageBox = new MessageBoxFrm("确定下单吗？", sb.ToString());
                 dr = messageBox.ShowDialog();
@@ -1117,18 +1117,18 @@ namespace Jallazo.OptionTrade
             // goes out whole.
             if (dir == TTORATstpSPDirectionType.Buy)
             {
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Buy.IsRun)
+                if (PrivateSettingConfigManager.PrivateSetting.OptionCD_Buy.IsRun)
                 {
                     int cdVolume = 0;
                     // Only an exact match with the limit type name uses the limit maxima. Any
                     // other text, such as "市价 FOK", takes the market-order maximum.
                     bool isLimitPattern = (orderPara == OptionOrderType.限价.ToString());
                     int mm = isLimitPattern ? security.MaxLimitOrderBuyVolume : security.MaxMarketOrderBuyVolume;
-                    if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Buy.CDVolume == 1)
+                    if (PrivateSettingConfigManager.PrivateSetting.OptionCD_Buy.CDVolume == 1)
                     {
-                        if (!(((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Buy.StandVolume < 0))
+                        if (!(PrivateSettingConfigManager.PrivateSetting.OptionCD_Buy.StandVolume < 0))
                         {
-                            cdVolume = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Buy.StandVolume > mm ? mm : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Buy.StandVolume;
+                            cdVolume = PrivateSettingConfigManager.PrivateSetting.OptionCD_Buy.StandVolume > mm ? mm : PrivateSettingConfigManager.PrivateSetting.OptionCD_Buy.StandVolume;
                         }
                     }
                     else
@@ -1142,7 +1142,7 @@ namespace Jallazo.OptionTrade
                         bool isCancel = true;
                         List<SetOrderInfo> setlist = new List<SetOrderInfo>();
                         List<BizAdapter.SetOrderInfo> list = new List<BizAdapter.SetOrderInfo>();
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Buy.IsShow)
+                        if (PrivateSettingConfigManager.PrivateSetting.OptionCD_Buy.IsShow)
                         {
                             // The dialog lets the user edit or cancel the pieces. Nothing is sent
                             // when isCancel stays true or no list comes back.
@@ -1178,16 +1178,16 @@ namespace Jallazo.OptionTrade
             }
             else if (dir == TTORATstpSPDirectionType.Sell)
             {
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Sell.IsRun)
+                if (PrivateSettingConfigManager.PrivateSetting.OptionCD_Sell.IsRun)
                 {
                     int cdVolume = 0;
                     bool isLimitPattern = (orderPara == OptionOrderType.限价.ToString());
                     int mm = isLimitPattern ? security.MaxLimitOrderSellVolume : security.MaxMarketOrderSellVolume;
-                    if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Sell.CDVolume == 1)
+                    if (PrivateSettingConfigManager.PrivateSetting.OptionCD_Sell.CDVolume == 1)
                     {
-                        if (!(((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Sell.StandVolume < 0))
+                        if (!(PrivateSettingConfigManager.PrivateSetting.OptionCD_Sell.StandVolume < 0))
                         {
-                            cdVolume = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Sell.StandVolume > mm ? mm : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Sell.StandVolume;
+                            cdVolume = PrivateSettingConfigManager.PrivateSetting.OptionCD_Sell.StandVolume > mm ? mm : PrivateSettingConfigManager.PrivateSetting.OptionCD_Sell.StandVolume;
                         }
                     }
                     else
@@ -1199,7 +1199,7 @@ namespace Jallazo.OptionTrade
                         bool isCancel = true;
                         List<SetOrderInfo> setlist = new List<SetOrderInfo>();
                         List<BizAdapter.SetOrderInfo> list = new List<BizAdapter.SetOrderInfo>();
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).OptionCD_Sell.IsShow)
+                        if (PrivateSettingConfigManager.PrivateSetting.OptionCD_Sell.IsShow)
                         {
                             SplitApartBigOrderUty.Show(security.SecurityName, vol, security, isLimitPattern, false, price, AppAssetType.opt, out isCancel, out list, false, false);
                             if (!isCancel && list != null)

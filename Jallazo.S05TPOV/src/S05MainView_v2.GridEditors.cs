@@ -27,7 +27,7 @@ namespace Jallazo.S05TPOV
         private void GridLiveOrderView_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // When the unfilled-order colour setting is off, every cell keeps its default style.
-            if (!((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.ShowUnfilledOrderInDifferentColor)
+            if (!PrivateSettingConfigManager.PrivateSetting.Stock.ShowUnfilledOrderInDifferentColor)
                 return;
             if (e.Column.FieldName == "SecurityName")
             {
@@ -153,7 +153,7 @@ namespace Jallazo.S05TPOV
             System.Windows.Forms.DialogResult mdlgRst = DialogResult.Yes;
             // The confirmation is asked only when the CancleAllConfim setting is on. Otherwise the
             // cancel goes ahead as if Yes was chosen.
-            if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.CancleAllConfim)
+            if (PrivateSettingConfigManager.PrivateSetting.Stock.CancleAllConfim)
             {
                 mdlgRst = MessageBox.Show("确认勾选的全部撤单吗？", "撤单提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             }

@@ -30,7 +30,7 @@ namespace Jallazo.Stock
         {
             // Colouring applies only when the user's setting asks for it; otherwise the grid keeps
             // its default appearance.
-            if(!((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.ShowAssetOrderInDifferentColor)
+            if(!PrivateSettingConfigManager.PrivateSetting.Stock.ShowAssetOrderInDifferentColor)
                 return;
             if(e.Column.FieldName == "SecurityName")
             {
@@ -71,7 +71,7 @@ namespace Jallazo.Stock
 
         private void GridViewOrder_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            if(!((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.ShowUnfilledOrderInDifferentColor)
+            if(!PrivateSettingConfigManager.PrivateSetting.Stock.ShowUnfilledOrderInDifferentColor)
                 return;
             if(e.Column.FieldName == "SecurityName")
             {

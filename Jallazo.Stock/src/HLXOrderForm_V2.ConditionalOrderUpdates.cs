@@ -317,7 +317,7 @@ namespace Jallazo.Stock
 			AppToraOrderData selectedData = XtraGridHelper.GetSelectedData<AppToraOrderData>(gridViewOrder, appToraOrderHLXBindingSource);
 			// Cancels without asking when CancleConfim is off; otherwise proceeds unless the user
 			// answers No.
-			if (selectedData != null && (!((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.CancleConfim || MessageBox.Show(string.Format("{0}:{1},是否要撤单？", selectedData.SecurityName, selectedData.VolumeTotal), "撤单", MessageBoxButtons.YesNo) != DialogResult.No))
+			if (selectedData != null && (!PrivateSettingConfigManager.PrivateSetting.Stock.CancleConfim || MessageBox.Show(string.Format("{0}:{1},是否要撤单？", selectedData.SecurityName, selectedData.VolumeTotal), "撤单", MessageBoxButtons.YesNo) != DialogResult.No))
 			{
 				DoCancelOrder(selectedData);
 			}
@@ -481,7 +481,7 @@ namespace Jallazo.Stock
 				{
 					// The confirmation appears only when both the caller and the
 					// HoldingCloseConfim setting ask for it.
-					showTip = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.HoldingCloseConfim;
+					showTip = PrivateSettingConfigManager.PrivateSetting.Stock.HoldingCloseConfim;
 				}
 				DialogResult dialogResult;
 				if (showTip)
@@ -513,19 +513,19 @@ namespace Jallazo.Stock
 					orderPrice = pPosition.CurPrice;
 				}
 				ApiStockTimeConditionType securityCloseDirectOrderTimeCondition = new ToradOrderCheckPresenter().GetMarketOrderTypeBySecurityForPosition(appInstrumentData);
-				if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.IsRun)
+				if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.IsRun)
 				{
 					int splitVolume = 0;
 					int maxVolume = appInstrumentData.MaxMarketOrderSellVolume;
-					if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.CDVolume == 1)
+					if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.CDVolume == 1)
 					{
-						if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume >= 0)
+						if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.StandVolume >= 0)
 						{
 							// Piece size is StandVolume capped at the security maximum when
 							// CDVolume is 1, else the maximum. Example: StandVolume 1000, max 800,
 							// available 2500 gives pieces of 800. A negative StandVolume leaves 0,
 							// which disables splitting.
-							splitVolume = ((((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume > maxVolume) ? maxVolume : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume);
+							splitVolume = ((PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.StandVolume > maxVolume) ? maxVolume : PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.StandVolume);
 						}
 					}
 					else
@@ -538,7 +538,7 @@ namespace Jallazo.Stock
 					{
 						bool isCancel = true;
 						List<SetOrderInfo> list = new List<SetOrderInfo>();
-						if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.IsShow)
+						if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.IsShow)
 						{
 							SplitApartBigOrderUty.Show(appInstrumentData.SecurityName, pPosition.AvailablePosition, appInstrumentData, false, false, orderPrice, AppAssetType.AAT_Stock, out isCancel, out list, false, false);
 							// If the split dialog is cancelled, execution reaches the return below
@@ -582,14 +582,14 @@ namespace Jallazo.Stock
 			double closePositionPrice = orderCheckPresenter.GetOppositePrice(marketData, isHK);
 			if (showTip)
 			{
-				showTip = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.HoldingCloseConfim;
+				showTip = PrivateSettingConfigManager.PrivateSetting.Stock.HoldingCloseConfim;
 			}
 			DialogResult confirmResult;
 			if (showTip)
 			{
 				StringBuilder stringBuilder = new StringBuilder();
 				// The shown opposite-price level is the setting plus one.
-				stringBuilder.AppendLine($"对手价{((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet.HoldingPositionDirectClose_MarketOrderType_ZQ + 1}平仓");
+				stringBuilder.AppendLine($"对手价{PrivateSettingConfigManager.PrivateSetting.TradeCommonSet.HoldingPositionDirectClose_MarketOrderType_ZQ + 1}平仓");
 				stringBuilder.AppendLine(pPosition.SecurityName + "(" + pPosition.SecurityID + ")");
 				stringBuilder.AppendLine($"数量：{pPosition.AvailablePosition}股");
 				confirmResult = MessageBox.Show(stringBuilder.ToString(), "确认下单吗？", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
@@ -602,17 +602,17 @@ namespace Jallazo.Stock
 			{
 				return;
 			}
-			if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.IsRun)
+			if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.IsRun)
 			{
 				int splitVolume = 0;
 				bool isLimitOrder = true;
 				// isLimitOrder is fixed true here, so the limit-order maximum is always used.
 				int maxVolume = isLimitOrder ? appInstrumentData.MaxLimitOrderSellVolume : appInstrumentData.MaxMarketOrderSellVolume;
-				if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.CDVolume == 1)
+				if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.CDVolume == 1)
 				{
-					if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume >= 0)
+					if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.StandVolume >= 0)
 					{
-						splitVolume = ((((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume > maxVolume) ? maxVolume : ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.StandVolume);
+						splitVolume = ((PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.StandVolume > maxVolume) ? maxVolume : PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.StandVolume);
 					}
 				}
 				else
@@ -623,7 +623,7 @@ namespace Jallazo.Stock
 				{
 					bool isCancel = true;
 					List<SetOrderInfo> list = new List<SetOrderInfo>();
-					if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).StockCD_Sell.IsShow)
+					if (PrivateSettingConfigManager.PrivateSetting.StockCD_Sell.IsShow)
 					{
 						// The split dialog is fed BidPrice1, but every piece is sent at
 						// closePositionPrice.

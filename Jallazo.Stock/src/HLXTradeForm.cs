@@ -456,7 +456,7 @@ namespace Jallazo.Stock
 				}
 				double price = (double)this.spePrice.Value;
 				//是否下单确认
-				if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.OrderConfim)
+				if (PrivateSettingConfigManager.PrivateSetting.Stock.OrderConfim)
 				{
 					result = DevExpress.XtraEditors.XtraMessageBox.Show(string.Format("确定要 买入 {0},数量：{1}股, 价格：{2} 吗？", this.pStock.SecurityId, volume, price), "通知", MessageBoxButtons.YesNo);
 				}
@@ -482,7 +482,7 @@ namespace Jallazo.Stock
 				}
 				double price = (double)this.spePrice.Value;
 				//是否下单确认
-				if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.OrderConfim)
+				if (PrivateSettingConfigManager.PrivateSetting.Stock.OrderConfim)
 				{
 					result = DevExpress.XtraEditors.XtraMessageBox.Show(string.Format("确定要 卖出 {0},数量：{1}股, 价格：{2} 吗？", this.pStock.SecurityId, volume, price), "通知", MessageBoxButtons.YesNo);
 				}

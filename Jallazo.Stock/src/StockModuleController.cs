@@ -1273,7 +1273,7 @@ namespace Jallazo.Stock
         /// </summary>
         private void MenuCommand_Local_YMD()
         {
-            var tradeSet = ((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet;
+            var tradeSet = PrivateSettingConfigManager.PrivateSetting.TradeCommonSet;
             // A null TradeCommonSet is treated the same as mode 0, so the page mode is the
             // default.
             if ((tradeSet == null ? 0 : tradeSet.Ymd_ShowMode) == 0)

@@ -106,7 +106,7 @@ namespace Jallazo.Stock
                         // the order is cancelled without a prompt.
                         DialogResult dlgToraCancelVol = DialogResult.Yes;
                         bool skOrderType = ordData.IsSKOrderFuncType();
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.CancleConfim)
+                        if (PrivateSettingConfigManager.PrivateSetting.Stock.CancleConfim)
                         {
 
                             // Strategy orders get a longer prompt, because cancelling them can
@@ -135,7 +135,7 @@ namespace Jallazo.Stock
                         // Defaults to Yes, so the market-price re-send asks first only when trade
                         // confirmation is turned on.
                         DialogResult dr = DialogResult.Yes;
-                        if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.TradeConfim)
+                        if (PrivateSettingConfigManager.PrivateSetting.Stock.TradeConfim)
                         {
                             dr = MessageBox.Show("将撤销当前委托并以市价单方式重新申报该委托，要继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         }

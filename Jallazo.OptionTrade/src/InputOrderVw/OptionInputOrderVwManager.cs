@@ -10,7 +10,7 @@ namespace Jallazo.OptionTrade.InputOrderVw
 		{
 			// The stored FutureOrderKeyModel setting is cast straight to the enum, so an unknown
 			// value falls to the null default.
-			return this.Create((OptionInputOrderModel)((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).TradeCommonSet_Option.FutureOrderKeyModel);
+			return this.Create((OptionInputOrderModel)PrivateSettingConfigManager.PrivateSetting.TradeCommonSet_Option.FutureOrderKeyModel);
 		}
 		public IOptionInputOrderVw Create(OptionInputOrderModel model)
 		{

@@ -327,7 +327,7 @@ namespace Jallazo.Stock.Basket
 		{
 			// The setting must be a GlobalSettingConfig, or the cast throws. With the option off,
 			// position cells keep the default colours.
-			if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.ShowAssetPositionInDifferentColor == false)
+			if (PrivateSettingConfigManager.PrivateSetting.Stock.ShowAssetPositionInDifferentColor == false)
 			{
 				return;
 			}
@@ -410,7 +410,7 @@ namespace Jallazo.Stock.Basket
 		private void GridViewLiveOrder_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
 		{
 			// With this option off, live-order cells keep the default appearance.
-			if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.ShowUnfilledOrderInDifferentColor == false)
+			if (PrivateSettingConfigManager.PrivateSetting.Stock.ShowUnfilledOrderInDifferentColor == false)
 			{
 				return;
 			}

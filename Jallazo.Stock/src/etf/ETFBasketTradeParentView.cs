@@ -503,7 +503,7 @@ namespace Jallazo.Stock.etf
                 DialogResult res = DialogResult.Yes;
                 // The confirmation is shown only when the stock TradeConfim setting is on.
                 // Otherwise res stays Yes and the market re-send runs without a prompt.
-                if (((GlobalSettingConfig)PrivateSettingConfigManager.PrivateSetting).Stock.TradeConfim)
+                if (PrivateSettingConfigManager.PrivateSetting.Stock.TradeConfim)
                 {
                     res = MessageBox.Show("将撤销当前委托并以市价单方式重新申报该委托，要继续吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 }
