@@ -354,10 +354,10 @@ namespace Jallazo.S07
                 this.UpdateCreditOrderFundDetail(null);
                 return;
             }
-            // The button is re-enabled only in the finally block of UpdateCreditOrderFundDetail.
-            btn_Refsh.Enabled = false;
             if (Jallazo.Common.Global.CreditTodayQryFlag.cqc_trade || Jallazo.Common.Global.CreditTodayQryFlag.trade)
             {
+                // The button is re-enabled only in the finally block of UpdateCreditOrderFundDetail.
+                btn_Refsh.Enabled = false;
                 //委托状态更新后，向交易服务器请求资金流水
                 presenter.CreditReqQryFundTransferDetail();
                 return;

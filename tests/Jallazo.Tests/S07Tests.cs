@@ -3,7 +3,10 @@ extern alias CreditModule;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Jallazo.Common;
 using Jallazo.Framework.Layout;
 using Jallazo.ModuleController;
 using Xunit;
@@ -45,6 +48,43 @@ namespace Jallazo.Tests
             }
             finally
             {
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary>
+        /// Logged in to credit while today's trades are still being fetched: 刷新 on the trade pool says so and stays
+        /// usable (only a fund-flow query on its way, whose answer re-enables it, disables it).
+        /// </summary>
+        [Fact]
+        public void RefreshWhileTodaysDataSyncsStaysUsable()
+        {
+            StartTests.Started();
+            ShellTests.BaseDataLoaded();
+            CreditCounter.LogIn();
+            QryTodayOrderAndTradeFlag flags = Global.CreditTodayQryFlag;
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.S07", "S07TPOVController");
+                    ShellTests.Load(layout, "Jallazo.Credit", "CreditModuleController");
+                    ShellTests.Menu(layout, "两融", "算法交易").MenuBtn.PerformClick();
+                    Control page = ShellTests.Page(layout);
+                    Type view = typeof(S07Module::Jallazo.S07.S07MainViewFrm_v2);
+                    var refresh = (SimpleButton)view.GetField("btn_Refsh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                    Global.CreditTodayQryFlag = new QryTodayOrderAndTradeFlag();
+
+                    Assert.Equal(new[] { "当日数据同步中..." }, ShellTests.MessagesDuring(() =>
+                        view.GetMethod("btn_Refsh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { refresh, EventArgs.Empty })));
+                    Assert.True(refresh.Enabled);
+                }
+            }
+            finally
+            {
+                Global.CreditTodayQryFlag = flags;
                 layout.OwnerForm.Close();
             }
         }
