@@ -438,6 +438,35 @@ namespace Jallazo.Tests
             });
         }
 
+        /// <summary>
+        /// 波段捞金 opened on a saved 600000 order of the investor's second SSE shareholder account (A000456, the first and
+        /// default being A000123) shows that account, so the order goes out again under it.
+        /// </summary>
+        [Fact]
+        public void WaveOrderOpenedForEditKeepsItsShareholder()
+        {
+            InShell(layout =>
+            {
+                var shareholders = Field<List<StockShareHolderItem>>(LoginAccountManager.Default, "shareholders");
+                LoginAccountManager.Default.SetStockShareholder("I000123", '1', "A000456", AppAssetType.AssetType_Stock, MtpNodeManger.Dft.CurSTKNodeId);
+                try
+                {
+                    var order = new Jallazo.Common.MetaData.AppConditionalOrderData { InvestorID = "I000123", ShareholderID = "A000456", SecurityID = "600000", cExchangeID = '1' };
+                    using (var form = new Form())
+                    {
+                        var wave = new StockModule::Jallazo.Stock.conditional.BoDuanLaoJinCtrl(new Jallazo.BizAdapter.StockConditionalTradePresenter(), order);
+                        form.Controls.Add(wave);
+                        form.Show();
+                        Assert.Equal("A000456", wave.ShareholderID);
+                    }
+                }
+                finally
+                {
+                    shareholders.RemoveAll(s => s.ShareholderID == "A000456");
+                }
+            });
+        }
+
         /// <summary> A click in the 全市场 chart's order book (600000, price 10.45, a buy) opens the order form on that security and price; 买入 sends it. </summary>
         [Fact]
         public void ChartOrderClickOpensTheFormOnItsPriceAndBuys()

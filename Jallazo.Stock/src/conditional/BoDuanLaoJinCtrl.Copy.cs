@@ -152,10 +152,11 @@ namespace Jallazo.Stock.conditional {
         private void ShowDefaultData() {
             if (monitorCondOrder != null) {
                 multiInvestor.Text = monitorCondOrder.InvestorID;
-                multiShareholder.Text = monitorCondOrder.ShareholderID;
                 this.lueSecurity.SetupEditValue(AppAssetusData.CombinePrmKeyStatic(monitorCondOrder.SecurityID, monitorCondOrder.ExchangeIDStr));
-                // Called with null arguments; the handler reads only the selected security.
+                // Called with null arguments; the handler reads only the selected security. It
+                // reselects the default shareholder, so the order's own one is set after it.
                 LueSecurity_OnLookUpEditorClosed(null, null);
+                multiShareholder.Text = monitorCondOrder.ShareholderID;
                 if (monitorCondOrder.CondTriggerType == EnumToraCondTriggerType.BO_DUAN_JIE_JIN) {
                     if (monitorCondOrder.TriggerOrders.Count > 0) {
                         double price;

@@ -153,11 +153,13 @@ namespace Jallazo.Stock.conditional
         private void BoDuanLaoJinCtrl_Load(object sender, EventArgs e)
         {
             // The lookup is filled before ReloadPageData and ShowDefaultData, because both select
-            // a security by key through SetupEditValue.
+            // a security by key through SetupEditValue. The nodes come before them too: selecting
+            // a node reloads the shareholders, which would drop the edited order's one.
             lueSecurity.Init(AppAssetType.STOCK);
             var list = PresenterHelper.GetLkSecurity(AppAssetType.STOCK);
             if (list != null)
                 lueSecurity.InitDataSource(list.ToList());
+            this.InitNodes();
             InitInvestors();
             ReloadPageData(null);
             ShowDefaultData();
@@ -169,7 +171,6 @@ namespace Jallazo.Stock.conditional
 
             lciBelsaRio.Visibility = Global.SkStockLogined() ? LayoutVisibility.Always : LayoutVisibility.Never;
 
-            this.InitNodes();
             SetControlShowType();
         }
 
@@ -178,11 +179,12 @@ namespace Jallazo.Stock.conditional
             if (monitorCondOrder != null)
             {
                 multiInvestor.Text = monitorCondOrder.InvestorID;
-                multiShareholder.Text = monitorCondOrder.ShareholderID;
                 lueSecurity.SetupEditValue(monitorCondOrder.SecurityID + "." + monitorCondOrder.ExchangeIDStr);
                 // The handler ignores its arguments, so calling it directly refreshes node,
-                // position, shareholders and order book for the preset security.
+                // position, shareholders and order book for the preset security. It reselects the
+                // default shareholder, so the order's own one is set after it.
                 LueSecurity_OnLookUpEditorClosed(null, null);
+                multiShareholder.Text = monitorCondOrder.ShareholderID;
                 if (monitorCondOrder.CondTriggerType == CondTriggerType.SINGLE_ORDER)
                 {
                     if (monitorCondOrder.TriggerOrders.Count > 0)
