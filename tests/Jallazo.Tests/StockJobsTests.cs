@@ -438,6 +438,29 @@ namespace Jallazo.Tests
             });
         }
 
+        /// <summary> 条件单's 篮子 tab: a buy of the 我的持仓 basket (600000 held) triggered at 10.2 creates that item's conditional order. </summary>
+        [Fact]
+        public void BasketConditionOrderCreatesAnOrderPerItem()
+        {
+            InShell(layout =>
+            {
+                Click(layout, "条件单")();
+                Application.DoEvents();
+                Control view = ShellTests.Page(layout);
+                var input = Field<StockModule::Jallazo.Stock.conditional.ConditionalInputCtrlV2>(view, "conditionalInputCtrl");
+                Field<DevExpress.XtraTab.XtraTabControl>(view, "tabControl").SelectedTabPageIndex = 1;
+                var baskets = Field<DevExpress.XtraEditors.ComboBoxEdit>(input, "cmb_allBasket");
+                Assert.True(Until(() => baskets.Properties.Items.Contains("我的持仓")), "no 我的持仓 basket");
+                baskets.SelectedItem = "我的持仓";
+                Field<Control>(input, "teTriggerPrice").Text = "10.2";
+                var created = new List<Jallazo.Common.MetaData.CondOrderInputParam>();
+                input.OnCreateCondOrder += (s, e) => created.AddRange(e.InputParams);
+
+                Yes(() => MouseClick(Field<Control>(input, "btnInsert")));
+                Assert.Equal(new[] { "600000" }, created.Select(p => p.SecurityID));
+            });
+        }
+
         /// <summary>
         /// 波段捞金 opened on a saved 600000 order of the investor's second SSE shareholder account (A000456, the first and
         /// default being A000123) shows that account, so the order goes out again under it.

@@ -398,6 +398,8 @@ namespace Jallazo.Stock.conditional
                          triggerPrice, data.LowerLimitPrice, data.UpperLimitPrice, 1, 1, queVolume, out param1, out orderPrice1);
                         contingentParam = param1.ContingentParam;
                     }
+                    inputParams.Add(MakeupCondOrderBasketInputParam(bd.StockID, bd.ExchangeID, cachedDirectionType, contingentType, contingentParam, orderPriceType, bd.Volume, trgTime,
+                        c4, contingentParam1, trgPriceType, (int)sePriceTicks.Value, CondBasePriceType, queVolume, startTime, endTime, out _));
                 });
                 if (isUnSuppoortSKOrder && MessageBox.Show("部分非沪、深两市证券不支持示例快速条件单，确认继续吗?", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 {
