@@ -1067,10 +1067,10 @@ namespace Jallazo.WorkingFlow4.Models
                     writePositionModel.WriteCQCToraPosition(response.toraPosition, response.bIsLast);
                     break;
                 case AppWorkingFlowType.AppToraRepoSettleOrder:
-                    writePositionModel.WriteCQCPrematurityRepoOrder(response.repoOrderData, response.bIsLast);
+                    writePositionModel.WriteToraPrematurityRepoOrder(response.repoOrderData, response.bIsLast);
                     break;
                 case AppWorkingFlowType.AppCQCToraPrematurityRepoOrder:
-                    writePositionModel.WriteToraPrematurityRepoOrder(response.repoOrderData, response.bIsLast);
+                    writePositionModel.WriteCQCPrematurityRepoOrder(response.repoOrderData, response.bIsLast);
                     break;
                 case AppWorkingFlowType.AppCQCCreditPosition:
                     writePositionModel.WriteCQCCreditPosition(response.mCreditPosition, response.bIsLast);
