@@ -609,8 +609,7 @@ namespace Jallazo.S05TPOV
                     string endTime = this.timeVWAPEnd.Text;
                     int freq = (int)this.spinVWAPFreq.Value;
                     string startDate = this.dateVWAPStart.Text;
-                    // Both dates are read from dateVWAPStart.
-                    string endDate = this.dateVWAPStart.Text;
+                    string endDate = this.dateVWAPEnd.Text;
                     this.mEditingOrder.iDirection = Direction;
                     this.mEditingOrder.iTarget = Target;
                     this.mEditingOrder.szStartTime = startTime;
