@@ -614,9 +614,8 @@ namespace Jallazo.S05TPOV.separate_make
                 //篮子遍历
                 if (basketSrc.TryGetValue(TgtBasketName, out var basket))
                 {
-                    // Runs on the background thread started by the click handler, and each item
-                    // goes through the equity check on its own. An item whose holding or buying
-                    // check fails is skipped by the return inside the lambda. The rest of the
+                    // Each item goes through the equity check on its own. An item whose holding or
+                    // buying check fails is skipped by the return inside the lambda. The rest of the
                     // basket is still submitted, and the window still closes afterwards.
                     basket.BasketItems.ForEach(data =>
                     {
