@@ -843,6 +843,31 @@ namespace Jallazo.Tests
                     Fields(order, "SecurityID", "Direction", "VolumeTotalOriginal", "ConditionPrice", "InvestorID", "ShareholderID"));
             });
         }
+
+        /// <summary> 条件单 in basket mode (the case form's 篮子 tab): a buy of the 我的持仓 basket (600000 held) triggered at 10.2 creates that item's conditional order. </summary>
+        [Fact]
+        public void BasketConditionOrderCreatesAnOrderPerItem()
+        {
+            InShell(layout =>
+            {
+                ShellTests.Menu(layout, "两融", "条件单").MenuBtn.PerformClick();
+                Application.DoEvents();
+                var input = Field<CreditModule::Jallazo.Credit.conditional.ConditionalInputCtrlV2>(ShellTests.Page(layout), "conditionalInputCtrl");
+                // the baskets as the view reloads them (the held positions are in by now)
+                input.UpdateGBaksetSrc();
+                var baskets = Field<DevExpress.XtraEditors.ComboBoxEdit>(input, "cmb_allBasket");
+                Assert.True(Until(() => baskets.Properties.Items.Contains("我的持仓")), "no 我的持仓 basket");
+                baskets.SelectedItem = "我的持仓";
+                input.IsBasket = true; // as the case form's 篮子 tab sets it
+                Field<Control>(input, "teTriggerPrice").Text = "10.2";
+                var created = new List<CondOrderInputParam>();
+                input.OnCreateCondOrder += (s, e) => created.AddRange(e.InputParams);
+
+                Answering(DialogResult.Yes, () => Click(Field<Control>(input, "btnInsert")));
+                Assert.Equal(new[] { "600000" }, created.Select(p => p.SecurityID));
+            });
+        }
+
         /// <summary>
         /// 智能调仓: the security box lists the account's credit securities; one added to the target, the run positions
         /// are worked out against the holdings (600000 sold down, 000001 bought), and 创建篮子, confirmed, opens the

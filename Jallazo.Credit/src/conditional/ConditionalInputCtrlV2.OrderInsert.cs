@@ -285,11 +285,13 @@ namespace Jallazo.Credit.conditional
                 }
 
                 var flag = false;
-                // If any item triggers the check, a single prompt covers the whole basket, and
-                // declining it stops the whole insert.
+                // Each item's parameters are built and collected here, and the item's own security
+                // is checked. If any item triggers the check, a single prompt covers the whole
+                // basket, and declining it stops the whole insert.
                 basketItemList.ForEach(ss =>
                 {
-                    var newSec = LKCreditSecurity;
+                    inputParams.Add(MakeupCondOrderBasketInputParam(ss.StockID, ss.ExchangeID, stockDirectionType, condType, condPriceRate, PriceType, ss.Volume, trgTime,
+                        cContingentCondition2, condPriceRate2, trgPriceType, (int)sePriceTicks.Value, CondBasePriceType, queVolume, startTime, endTime, out var newSec));
                     if (newSec != null && !newSec.IsSHOrSZ)
                     {
                         flag = true;

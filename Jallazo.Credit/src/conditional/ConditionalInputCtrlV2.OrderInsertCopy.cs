@@ -218,10 +218,13 @@ namespace Jallazo.Credit.conditional {
                     orderPriceTypeData.VolumeConditionType = ApiStockVolumeConditionType.ApiStockVolumeConditionTypeAny;
                 }
                 bool flag = false;
-                // Only basket members found in the stock cache are counted. The check is skipped
-                // entirely for the two listed order price types. One unsupported member is enough
-                // to raise the prompt, and any answer other than Yes aborts the whole basket.
+                // Every member's parameters are collected. Only basket members found in the stock
+                // cache are counted for the prompt. The check is skipped entirely for the two
+                // listed order price types. One unsupported member is enough to raise the prompt,
+                // and any answer other than Yes aborts the whole basket.
                 basketItemDatas.ForEach(delegate (GBasketItemData basketItemData) {
+                    inputParams.Add(MakeupCondOrderBasketInputParam(basketItemData.StockID, basketItemData.ExchangeID, stockDirectionType, condType, condPriceRate, orderPriceTypeData, basketItemData.Volume, trgTime,
+                        contingentCondition2, condPriceRate2, trgPriceType, (int)sePriceTicks.Value, this.CondBasePriceType, queVolume, startTime, endTime, out _));
                     GSecurityData gSecurityData = presenter.FindCacheStock(basketItemData.SecurityID, basketItemData.ExchangeIDStr);
                     if (!"对手方最优价格委托增强版-GFD".Equals(this.SelectedOrderPriceType) && !"下单迟滞1-3-IOC".Equals(this.SelectedOrderPriceType)) {
                         if (gSecurityData != null && !gSecurityData.AllowFastConditionOrder()) {
