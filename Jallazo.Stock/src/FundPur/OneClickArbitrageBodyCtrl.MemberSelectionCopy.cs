@@ -379,12 +379,12 @@ namespace Jallazo.Stock.FundPur
                     }
                     if (checkedCountForbidden == shouldBeckeckedCountForbidden)
                     {
-                        ceCRForbidden.Checked = false;
+                        ceCRForbidden.Checked = true;
                         ceCRForbidden.Properties.Appearance.ForeColor = Color.White;
                     }
                     if (unCheckedCountForbidden == shouldBeckeckedCountForbidden)
                     {
-                        ceCRForbidden.Checked = true;
+                        ceCRForbidden.Checked = false;
                         ceCRForbidden.Properties.Appearance.ForeColor = Color.White;
                     }
                     ceCRForbidden.MouseUp += Cke_CRStatus_MouseUp;
