@@ -392,16 +392,17 @@ namespace Jallazo.Stock.FundPur
                         ceCRForbidden.Checked = true;
                         ceCRForbidden.Properties.Appearance.ForeColor = (System.Drawing.Color.Gray);
                     }
-                    // Same polarity as the exchange boxes: all selected means unchecked and none
-                    // selected means checked. An empty forbidden group ends checked and white.
+                    // Same polarity as the other replacement-status boxes: all selected means
+                    // checked and none selected means unchecked. An empty forbidden group ends
+                    // unchecked and white.
                     if (selctedForbiddenRows == forbiddenRows)
                     {
-                        ceCRForbidden.Checked = false;
+                        ceCRForbidden.Checked = true;
                         ceCRForbidden.Properties.Appearance.ForeColor = (System.Drawing.Color.White);
                     }
                     if (unSelctedForbiddenRows == forbiddenRows)
                     {
-                        ceCRForbidden.Checked = true;
+                        ceCRForbidden.Checked = false;
                         ceCRForbidden.Properties.Appearance.ForeColor = (System.Drawing.Color.White);
                     }
                     this.ceCRForbidden.MouseUp += Cke_CRStatus_MouseUp;
@@ -444,9 +445,9 @@ namespace Jallazo.Stock.FundPur
                         ceCRAllow.Checked = true;
                         ceCRAllow.Properties.Appearance.ForeColor = (System.Drawing.Color.Gray);
                     }
-                    // For this box the polarity is the reverse of the exchange and forbidden
-                    // boxes. All selected means checked and none selected means unchecked. An
-                    // empty group therefore ends unchecked and white.
+                    // For this box the polarity is the reverse of the exchange boxes. All
+                    // selected means checked and none selected means unchecked. An empty group
+                    // therefore ends unchecked and white.
                     if (selctedAllowRows == allowRows)
                     {
                         ceCRAllow.Checked = true;
