@@ -347,8 +347,6 @@ namespace Jallazo.Stock {
                     DateTime.TryParseExact(orderData.startDate, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out sdate);
                     DateTime.TryParseExact(orderData.endDate, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out edate);
 
-                    this.lcPeriods.Text = sdate.ToString("yyyy/MM/dd") + "-" + edate.ToString("yyyy/MM/dd");
-
                     var totalDays = orderData.totalDays;
                     // A totalDays value that is not one of periodDays leaves the combo box on its
                     // previous choice.
@@ -356,6 +354,8 @@ namespace Jallazo.Stock {
                     if (index >= 0) {
                         this.cbeTotalDays.SelectedIndex = index;
                     }
+                    // Set after the combo box, whose change handler shows a today-based period.
+                    this.lcPeriods.Text = sdate.ToString("yyyy/MM/dd") + "-" + edate.ToString("yyyy/MM/dd");
                     // The filters are stored as ints; any value other than 1 unchecks the box.
                     this.ceAplyStock.Checked = (orderData.stockFilter == 1);
                     this.ceAplyBond.Checked = (orderData.bondFilter == 1);

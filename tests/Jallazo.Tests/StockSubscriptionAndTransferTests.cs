@@ -287,6 +287,40 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
+        /// 智能打新 (with a mobile login): the service answers the order query with the user's order, 三个月 from 2024/01/05 to
+        /// 2024/04/04: the form shows 三个月 and the order's own period.
+        /// </summary>
+        [Fact]
+        public void SmartSubscriptionShowsTheOrdersPeriod()
+        {
+            string mobile = Global.LoginedMobileNo;
+            Global.LoginedMobileNo = "13800000000";
+            try
+            {
+                InShell(layout =>
+                {
+                    using (var sent = new SentRequests())
+                    {
+                        Form form = Open(layout, "智能打新");
+                        sent.Next<ManageJallazoRequest>("ManageJallazo", AppWorkingFlowType.StockSmartIPO);
+                        AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.RspManageJallazo, new ManageJallazoResponse
+                        {
+                            wfType = AppWorkingFlowType.StockSmartIPO,
+                            ResponseStatus = AppResponseStatus.OK,
+                            ipoAppointment_Order = new IPOAppointment_GetOrderData { triggerTime = "10:30", startDate = "20240105", endDate = "20240404", totalDays = 90, stockFilter = 1 },
+                        });
+                        Assert.True(Until(() => Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeTotalDays").SelectedIndex == 2), "the order is not shown");
+                        Assert.Equal("2024/01/05-2024/04/04", Field<Control>(form, "lcPeriods").Text);
+                    }
+                });
+            }
+            finally
+            {
+                Global.LoginedMobileNo = mobile;
+            }
+        }
+
+        /// <summary>
         /// 柜台间资金调拨: the user picks 普通柜台转快速柜台 (the form asks the counter for the 普通柜台 balance: 50000 in
         /// department 0001), types 1000 and the fund password 123456 and presses 确定: the move in reaches the counter.
         /// </summary>
