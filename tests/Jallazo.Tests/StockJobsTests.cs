@@ -822,6 +822,43 @@ namespace Jallazo.Tests
             });
         }
 
+        /// <summary>
+        /// ETF套利: the ETF's basket holds 600000, whose cash replacement is forbidden ('0'); on its basket page the user ticks
+        /// 禁止: 600000 is selected and 禁止 stays ticked.
+        /// </summary>
+        [Fact]
+        public void EtfArbitrageForbiddenBoxStaysTicked()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Push("OnRspQryETFFile", StockCounter.Struct("CTORATstpETFFileField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510700",
+                    "ETFCreRedSecurityID", "510701", "CreationRedemptionUnit", 900000, "ETFSecurityName", "测试ETF", "CreationStatus", 1, "RedemptionStatus", 1), StockCounter.Ok(), 0, true);
+                StockCounter.Push("OnRspQryETFBasket", StockCounter.Struct("CTORATstpETFBasketField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510700",
+                    "SecurityID", "600000", "SecurityName", "浦发银行", "Volume", 500, "ETFCurrenceReplaceStatus", '0', "MarketID", '1'), StockCounter.Ok(), 0, false);
+                StockCounter.Push("OnRspQryETFBasket", StockCounter.Struct("CTORATstpETFBasketField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510700",
+                    "SecurityID", "600001", "SecurityName", "测试成分", "Volume", 400, "ETFCurrenceReplaceStatus", '1', "MarketID", '1'), StockCounter.Ok(), 0, true);
+                Click(layout, "ETF套利")();
+                Control page = ShellTests.Page(layout);
+                var files = Field<DevExpress.XtraGrid.GridControl>(page, "gridCandETFFiles");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)files.MainView;
+                int row = -1;
+                Assert.True(Until(() => (row = view.LocateByValue("ETFSecurityID", "510700")) >= 0), "no ETF listed");
+                view.FocusedRowHandle = row;
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(k => all(k).Concat(new[] { k }));
+                Control action = null;
+                Func<DevExpress.XtraGrid.Views.Grid.GridView> members = () => Field<DevExpress.XtraGrid.Views.Grid.GridView>(action, "gridViewETFBasket");
+                Assert.True(Until(() => (action = all(page).SingleOrDefault(c => c is StockModule::Jallazo.Stock.FundPur.FundHedgeActionView)) != null && members().RowCount == 2), "the ETF's basket is not listed");
+
+                var forbidden = Field<DevExpress.XtraEditors.CheckEdit>(action, "cke_CR_Forbidden");
+                forbidden.Checked = true;
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forbidden, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                Assert.True(((Jallazo.Common.MetaData.AppEtfArbActionMemberData)members().GetRow(members().LocateByValue("SecurityID", "600000"))).IsSelected);
+                Assert.True(forbidden.Checked);
+            });
+        }
+
         /// <summary> The orders that reach the counter from now on (taken, not reported back), as "SecurityID Direction VolumeTotalOriginal". </summary>
         private static List<string> Taken()
         {

@@ -266,13 +266,13 @@ namespace Jallazo.Stock.FundPur
 
                         if (selectShow == allShow)
                         {
-                            cke_CR_Forbidden.Checked = false;
+                            cke_CR_Forbidden.Checked = true;
                             cke_CR_Forbidden.Properties.Appearance.ForeColor = Color.White;
                         }
 
                         if (unselectShow == allShow)
                         {
-                            cke_CR_Forbidden.Checked = true;
+                            cke_CR_Forbidden.Checked = false;
                             cke_CR_Forbidden.Properties.Appearance.ForeColor = Color.White;
                         }
                     }
