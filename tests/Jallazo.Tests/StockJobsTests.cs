@@ -780,8 +780,8 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
-        /// ETF套利 › 一键套利: the ETF's basket holds 600000, whose cash replacement is forbidden ('0'); the user ticks 禁止:
-        /// 600000 is selected and 禁止 stays ticked.
+        /// ETF套利 › 一键套利: the button opens its window on the opened ETF, whose basket holds 600000, its cash replacement
+        /// forbidden ('0'); the user ticks 禁止: 600000 is selected and 禁止 stays ticked.
         /// </summary>
         [Fact]
         public void OneClickArbitrageForbiddenBoxStaysTicked()
@@ -804,12 +804,8 @@ namespace Jallazo.Tests
                 typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
                 var dock = Field<StockModule::Jallazo.Stock.FundPur.DockContainerVw>(page, "dockContainerVw");
                 Assert.True(Until(() => dock.GetOpenedETF()?.ETFSecurityID == "510500"), "the ETF is not opened");
-                // as 一键套利's button opens it (the ETF handed on before the form shows), its handle made first: handing on
-                // posts to the form, which throws while it has no handle
-                var form = new StockModule::Jallazo.Stock.FundPur.OneClickArbitrageForm(((StockModule::Jallazo.Stock.FundPur.DockFundHedgeView)page).presenter);
-                Assert.NotEqual(IntPtr.Zero, form.Handle);
-                form.SetTargetETF(dock.GetOpenedETF());
-                form.Show();
+                MouseClick(Field<Control>(page, "btOneClickArbitrage"));
+                var form = Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.OneClickArbitrageForm>().Single();
                 Control body = Field<Control>(form, "bodyCtrl");
                 var members = Field<DevExpress.XtraGrid.Views.Grid.GridView>(body, "gridViewETFBasket");
                 Assert.True(Until(() => members.RowCount == 2), "the ETF's basket is not listed");

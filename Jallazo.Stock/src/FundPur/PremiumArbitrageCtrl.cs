@@ -248,9 +248,11 @@ namespace Jallazo.Stock.FundPur
                 this.lcSellEnable.Text = position.AvailablePosition.ToString();
             }
 
-            // Posted with BeginInvoke, so the control handle must already exist. A null position
+            // Posted with BeginInvoke only from another thread. On the UI thread, as when the form
+            // is handed its ETF before it has a window handle, it runs at once. A null position
             // shows "0".
-            this.BeginInvoke(new Action(test));
+            if (this.InvokeRequired) this.BeginInvoke(new Action(test));
+            else test();
         }
 
         private string GetEtfTradePriceTypeStr()
