@@ -157,13 +157,13 @@ namespace Jallazo.Arbitrage.suanfa
             cbTwapAddPriceType.SelectedIndex = 6;
             timeTWAPAddStart.EditValue = DateTime.ParseExact(GetStandTimeStr(DftSetting.StartTime), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
             timeTWAPAddEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(DftSetting.EndTime), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
-            spinTWAPAddFreq.Value = DftSetting.OrderInsertFreq;
             var index = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)(DftSetting.PriceType));
             if (index < 0)
             {
                 index = 6;
             }
             cbTwapAddPriceType.SelectedIndex = index;
+            spinTWAPAddFreq.Value = DftSetting.OrderInsertFreq;
             // A Priority other than 'a' or 'b' leaves the volume-type combo as it is.
             switch (DftSetting.Priority)
             {

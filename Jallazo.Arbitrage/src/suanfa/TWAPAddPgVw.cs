@@ -213,13 +213,12 @@ namespace Jallazo.Arbitrage.suanfa
             this.timeTWAPAddEnd.EditValue = DateTime.ParseExact(this.GetStandTimeStr(this.DftSetting.EndTime, ":"), "HHmmss",
                 System.Globalization.CultureInfo.CurrentCulture);
 
-            this.spinTWAPAddFreq.Value = DftSetting.OrderInsertFreq;
-
             // A saved price type that is not in suanfaPriceType falls back to index 6.
             var index = suanfaPriceType.FindIndex<Enum>((S05OrderPriceType)DftSetting.PriceType);
             if (index < 0)
                 index = 6;
             this.cbTwapAddPriceType.SelectedIndex = index;//价格类型
+            this.spinTWAPAddFreq.Value = DftSetting.OrderInsertFreq;
 
             // Only 'a' and 'b' are known; any other value leaves the volume combo unchanged.
             switch (DftSetting.Priority)
