@@ -152,8 +152,8 @@ namespace Jallazo.SharedControls
                     {
                         timeTWAPAddStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                         timeTWAPAddEnd_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
-                        spinTWAPAddFreq_Sell.Value = setting.OrderInsertFreq;
                         cbTwapAddPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
+                        spinTWAPAddFreq_Sell.Value = setting.OrderInsertFreq;
                         switch (setting.Priority)
                         {
                             case 'a':
@@ -186,8 +186,8 @@ namespace Jallazo.SharedControls
                     {
                         timeTWAPAddStart.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                         timeTWAPAddEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
-                        spinTWAPAddFreq.Value = setting.OrderInsertFreq;
                         cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
+                        spinTWAPAddFreq.Value = setting.OrderInsertFreq;
                         switch (setting.Priority)
                         {
                             case 'a':

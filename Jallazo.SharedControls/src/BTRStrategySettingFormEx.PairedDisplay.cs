@@ -236,7 +236,6 @@ namespace Jallazo.SharedControls
                     {
                         this.timeTWAPAddEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(myBTRSetting.EndTime), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                     }
-                    this.spinTWAPAddFreq.Value = (decimal)myBTRSetting.OrderInsertFreq;
                     // A missing price type defaults to '1' before the lookup. This is stored back
                     // into myBTRSetting, so later reads of the copy see '1'.
                     if(myBTRSetting.PriceType == 0)
@@ -244,6 +243,7 @@ namespace Jallazo.SharedControls
                         myBTRSetting.PriceType = '1';
                     }
                     cbTwapAddPriceType.SelectedIndex = (int)DescriptionHelper.FindIndex<Enum>(suanfaPriceType, (S05OrderPriceType)myBTRSetting.PriceType);
+                    this.spinTWAPAddFreq.Value = (decimal)myBTRSetting.OrderInsertFreq;
                     switch (myBTRSetting.Priority)
                     {
                         case 'a':
@@ -288,13 +288,13 @@ namespace Jallazo.SharedControls
                         {
                             this.timeTWAPAddEnd_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(settingSell.EndTime), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                         }
-                        this.spinTWAPAddFreq_Sell.Value = (decimal)settingSell.OrderInsertFreq;
                         // This default is written into the caller's sell object, not into a copy.
                         if (settingSell.PriceType == 0)
                         {
                             settingSell.PriceType = '1';
                         }
                         cbTwapAddPriceType_Sell.SelectedIndex = (int)DescriptionHelper.FindIndex<Enum>(suanfaPriceType, (S05OrderPriceType)settingSell.PriceType);
+                        this.spinTWAPAddFreq_Sell.Value = (decimal)settingSell.OrderInsertFreq;
                         switch (settingSell.Priority)
                         {
                             case 'a':

@@ -203,9 +203,9 @@ namespace Jallazo.SharedControls
                         GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                       timeTWAPAddEnd.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.EndTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
-                      spinTWAPAddFreq.Value = (decimal)setting.OrderInsertFreq;
 
                       cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
+                      spinTWAPAddFreq.Value = (decimal)setting.OrderInsertFreq;
                       switch (setting.Priority)
                       {
                           case 'a':
@@ -243,9 +243,9 @@ namespace Jallazo.SharedControls
                         GetStandTimeStr(setting.StartTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
                       timeTWAPAddEnd_Sell.EditValue = DateTime.ParseExact(
                         GetStandTimeStr(setting.EndTime, ":"), "HHmmss", System.Globalization.CultureInfo.CurrentCulture);
-                      spinTWAPAddFreq_Sell.Value = (decimal)setting.OrderInsertFreq;
 
                       cbTwapAddPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
+                      spinTWAPAddFreq_Sell.Value = (decimal)setting.OrderInsertFreq;
                       switch (setting.Priority)
                       {
                           case 'a':

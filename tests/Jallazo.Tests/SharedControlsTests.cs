@@ -16,6 +16,21 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
+        /// 修改 of a saved TWAP+ setting (对手方最优, orders every 5 s; a price without offset allows 3 to 600 s): the dialog
+        /// shows 5 s on both sides, not the 10 s minimum of the price type it starts with.
+        /// </summary>
+        [Fact]
+        public void SavedTwapPlusIntervalOpensForEditingAsSaved()
+        {
+            var saved = new Jallazo.Common.MetaData.BTRStrategySetting { TradeMethod = TradeMethodType.TWAPAdd, PriceType = 'e', OrderInsertFreq = 5, StartTime = "09:30:00", EndTime = "14:50:00" };
+            using (var form = new BTRStrategySettingFormEx(saved, "600000", true, "修改"))
+            {
+                Assert.Equal(5m, TestHelpers.Field<DevExpress.XtraEditors.SpinEdit>(form, "spinTWAPAddFreq").Value);
+                Assert.Equal(5m, TestHelpers.Field<DevExpress.XtraEditors.SpinEdit>(form, "spinTWAPAddFreq_Sell").Value);
+            }
+        }
+
+        /// <summary>
         /// The credit asset panel: the user folds the asset details away; the choice is saved for the account, and what
         /// the next start reads back (LoadUserCustomConifg) folds a newly opened panel.
         /// </summary>

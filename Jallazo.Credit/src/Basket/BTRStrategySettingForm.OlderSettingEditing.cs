@@ -174,8 +174,6 @@ namespace Jallazo.Credit.Basket
                     timeTWAPAddEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime), "HHmmss",
                         CultureInfo.CurrentCulture);
 
-                    spinTWAPAddFreq.Value = setting.OrderInsertFreq;
-
                     cbeTwapAddInterTime.SelectedIndex = setting.OrderInsertType;
 
                     cbTwapAddPriceType.SelectedIndex =
@@ -185,6 +183,8 @@ namespace Jallazo.Credit.Basket
                     {
                         cbTwapAddPriceType.SelectedIndex = 0;
                     }
+
+                    spinTWAPAddFreq.Value = setting.OrderInsertFreq;
 
                     switch (setting.Priority)
                     {

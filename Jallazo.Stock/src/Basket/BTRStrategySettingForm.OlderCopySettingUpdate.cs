@@ -100,10 +100,10 @@ namespace Jallazo.Stock.Basket
                 case TradeMethodType.TWAPADD:
                     this.timeTWAPAddStart.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime), "HHmmss", CultureInfo.CurrentCulture);
                     this.timeTWAPAddEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime), "HHmmss", CultureInfo.CurrentCulture);
+                    cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
                     this.spinTWAPAddFreq.Value = (decimal)setting.OrderInsertFreq;
                     this.cbeTwapAddInterTime.SelectedIndex = setting.OrderInsertType;
 
-                    cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
                     switch (setting.Priority)
                     {
                         case 'a':

@@ -300,8 +300,8 @@ namespace Jallazo.Stock.Basket
                     {
                         timeTWAPAddStart.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime), "HHmmss", CultureInfo.CurrentCulture);
                         timeTWAPAddEnd.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime), "HHmmss", CultureInfo.CurrentCulture);
-                        spinTWAPAddFreq.Value = setting.OrderInsertFreq;
                         cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
+                        spinTWAPAddFreq.Value = setting.OrderInsertFreq;
                         switch (setting.Priority)
                         {
                             case 'a':
@@ -329,8 +329,8 @@ namespace Jallazo.Stock.Basket
 
                         timeTWAPAddStart_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.StartTime), "HHmmss", CultureInfo.CurrentCulture);
                         timeTWAPAddEnd_Sell.EditValue = DateTime.ParseExact(GetStandTimeStr(setting.EndTime), "HHmmss", CultureInfo.CurrentCulture);
-                        spinTWAPAddFreq_Sell.Value = setting.OrderInsertFreq;
                         cbTwapAddPriceType_Sell.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, (S05OrderPriceType)setting.PriceType);
+                        spinTWAPAddFreq_Sell.Value = setting.OrderInsertFreq;
                         switch (setting.Priority)
                         {
                             case 'a':
