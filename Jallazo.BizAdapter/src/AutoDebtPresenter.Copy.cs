@@ -78,12 +78,16 @@ namespace Jallazo.BizAdapter
         public async void AsyncLoadRepurchaseBondData()
         {
             // Runs on a thread-pool thread, so the view's update method is called off the UI
-            // thread and must marshal itself. As async void, an exception from the request or
-            // parsing cannot be awaited or caught by the caller.
+            // thread and must marshal itself.
             await Task.Run(new Action(() =>
             {
                 var jsonString = ApiHttpRequest.HttpRequestUrl(AppConfig.Instance.RepurchaseBondServer, 5000);
                 var repurchaseJson = JsonHelper.DeserializeAppData<RepurchaseBondJsonData>(jsonString);
+                // A failed request or a reply that does not parse leaves the view as it was.
+                if (repurchaseJson == null || repurchaseJson.data == null)
+                {
+                    return;
+                }
                 var repurchaseInstList = repurchaseJson.data.ToRepurchaseBondData();
                 foreach (var p in repurchaseInstList)
                 {

@@ -100,6 +100,9 @@ namespace Jallazo.BizAdapter
             await Task.Run(()=> {
                 string rep = ApiHttpRequest.HttpRequestUrl(AppConfig.Instance.RepurchaseBondServer, 5000);
                 var jsonData = JsonHelper.DeserializeAppData<RepurchaseBondJsonData>(rep);
+                // A failed request or a reply that does not parse leaves the view as it was.
+                if (jsonData == null || jsonData.data == null)
+                    return;
                 var reData = jsonData.data.ToRepurchaseBondData();
                 foreach (var item in reData)
                 {

@@ -1052,9 +1052,11 @@ namespace Jallazo.BizAdapter
         {
             await Task.Run(() =>
             {
-                // The server's reply is deserialised without a null check on data or data.data.
                 var rst = ApiHttpRequest.HttpRequestUrl(AppConfig.Instance.RepurchaseBondServer, 5000);
                 var data = JsonHelper.DeserializeAppData<RepurchaseBondJsonData>(rst);
+                // A failed request or a reply that does not parse leaves the view as it was.
+                if (data == null || data.data == null)
+                    return;
                 List<AppRepurchaseBondData> bondInfos = data.data.ToRepurchaseBondData();
                 foreach (AppRepurchaseBondData datum in bondInfos)
                 {

@@ -54,6 +54,65 @@ namespace Jallazo.Tests
             }
         }
 
+        /// <summary> The caller's context of an async void load: it runs what the load posts back, keeps what that throws, and hears when the load ends. </summary>
+        private sealed class CallerContext : SynchronizationContext
+        {
+            public readonly ManualResetEventSlim Ended = new ManualResetEventSlim();
+            public readonly List<Exception> Thrown = new List<Exception>();
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try { d(state); } catch (Exception ex) { lock (Thrown) Thrown.Add(ex); }
+            }
+            public override void OperationCompleted() { Ended.Set(); }
+        }
+
+        private sealed class DebtView : IAutoDebtView<AutoDebtPresenter>
+        {
+            public AutoDebtPresenter presenter { get; set; }
+            public void DisposeGuiDataSource() { }
+            public void UpdateCondOrder(AppConditionalOrderData conder, SKOperationType operationType) { }
+            public void UpdateRepurchaseBondData(List<AppRepurchaseBondData> bondData) { }
+            public void UpdateTradeIfo(int seqId, string key, bool isSucced, SKOperationType operationType, string msg) { }
+            public void UpdateEroMsg(SKErroMsgData sKErroMsgData) { }
+        }
+
+        /// <summary>
+        /// The reverse-repo bonds the auto-debt form and the conditional page load as they open: with the bond server
+        /// refusing, each load ends quietly (the missing reply was read, and the exception escaped the async void load
+        /// to the caller's context).
+        /// </summary>
+        [Fact]
+        public void RepurchaseBondLoadEndsQuietlyWhenTheServerRefuses()
+        {
+            StartTests.Started();
+            string server = AppConfig.Instance.RepurchaseBondServer;
+            SynchronizationContext before = SynchronizationContext.Current;
+            var debt = new AutoDebtPresenter(new DebtView());
+            var cond = new StockConditionalTradePresenter();
+            try
+            {
+                AppConfig.Instance.RepurchaseBondServer = "http://127.0.0.1:9/bonds";
+                var thrown = new List<Exception>();
+                foreach (Action load in new Action[] { debt.AsyncLoadRepurchaseBondData, cond.AsyncLoadRepurchaseBondData })
+                {
+                    var caller = new CallerContext();
+                    SynchronizationContext.SetSynchronizationContext(caller);
+                    load();
+                    SynchronizationContext.SetSynchronizationContext(before);
+                    Assert.True(caller.Ended.Wait(TimeSpan.FromSeconds(30)), "the load does not end");
+                    thrown.AddRange(caller.Thrown);
+                }
+                Assert.Empty(thrown);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(before);
+                AppConfig.Instance.RepurchaseBondServer = server;
+                debt.Dispose();
+                cond.Dispose();
+            }
+        }
+
         private sealed class RightsView : IXtraTradeRightLogView<TradeRightPresenter>
         {
             public readonly ManualResetEventSlim StockLogShown = new ManualResetEventSlim();
