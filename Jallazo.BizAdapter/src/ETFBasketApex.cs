@@ -257,6 +257,9 @@ namespace Jallazo.BizAdapter
 
                 if (isOrderChanged)
                 {
+                    // Reset before the rebuild reads the orders, so a change flagged meanwhile
+                    // brings another rebuild on the next pass.
+                    isOrderChanged = false;
                     // Clears and then refills, so readers may briefly see an empty or partial set.
                     ml_data.Clear();
                     var orders = mdl_trade.GetToraOrders().ToArray();
@@ -298,10 +301,7 @@ namespace Jallazo.BizAdapter
                             }
                         }
                     }
-                    // Raised before the flag is cleared, so a change flagged during the rebuild is
-                    // lost when the flag is reset.
                     OnMtLayerOrdersUpdated(this, EventArgs.Empty);
-                    isOrderChanged = false;
                 }
 
                 // Polls once a second; events only set the flag.
