@@ -27,7 +27,7 @@ namespace Jallazo.BizAdapter
         ConcurrentDictionary<string, ETFMtLayerOrderData> ml_data = new ConcurrentDictionary<string, ETFMtLayerOrderData>();
         Thread hndOrders = null;
         /// <summary>
-        /// Set by the order-update handler or by ReLoad, and cleared by the polling thread after
+        /// Set by the order-update handler or by ReLoad, and cleared by the polling thread before
         /// each rebuild.
         /// </summary>
         bool isOrderChanged = false;
@@ -108,6 +108,9 @@ namespace Jallazo.BizAdapter
                 }
                 if (isOrderChanged)
                 {
+                    // Reset before the rebuild reads the orders, so a change flagged meanwhile
+                    // brings another rebuild on the next pass.
+                    isOrderChanged = false;
                     // Cleared and rebuilt from the full order list, so orders no longer returned
                     // drop out.
                     ml_data.Clear();
@@ -152,7 +155,6 @@ namespace Jallazo.BizAdapter
                     // The constructor's own handler keeps the event non-null, so this raise does
                     // not throw without outside subscribers.
                     this.OnMtLayerOrdersUpdated(this, EventArgs.Empty);
-                    isOrderChanged = false;
                 }
                 Thread.Sleep(1000);
             }
