@@ -303,7 +303,7 @@ namespace Jallazo.BizAdapter
             // four-part layout in the summary above.
             if (splitsStrs.Length != 4) return false;
 
-            if (splitsStrs[0] != "sk" && splitsStrs[1] != "B") return false;
+            if (splitsStrs[0] != "sk" || splitsStrs[1] != "B") return false;
 
             return true;
         }

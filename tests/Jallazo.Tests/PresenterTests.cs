@@ -113,6 +113,23 @@ namespace Jallazo.Tests
             }
         }
 
+        /// <summary> A credit order is a cross-day grid order only when its SInfo reads sk.B.x.y: one of the two markers alone is not enough (it was taken as one). </summary>
+        [Fact]
+        public void CreditGridOrderNeedsBothMarkers()
+        {
+            var presenter = new GTCreditTradePresenter(null);
+            try
+            {
+                Assert.True(presenter.IsBelsaRioOrder(new AppToraOrderData { SInfo = "sk.B.16.1" }));
+                Assert.False(presenter.IsBelsaRioOrder(new AppToraOrderData { SInfo = "sk.S.16.1" }));
+                Assert.False(presenter.IsBelsaRioOrder(new AppToraOrderData { SInfo = "12.B.16.1" }));
+            }
+            finally
+            {
+                presenter.Dispose();
+            }
+        }
+
         private sealed class RightsView : IXtraTradeRightLogView<TradeRightPresenter>
         {
             public readonly ManualResetEventSlim StockLogShown = new ManualResetEventSlim();
