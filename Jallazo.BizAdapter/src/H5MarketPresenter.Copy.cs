@@ -253,8 +253,6 @@ namespace Jallazo.BizAdapter
         {
             Task.Run(() =>
             {
-                // The passed start date is replaced, so results always begin from this fixed date.
-                startDate = "20210101";
                 int pageLocate = 1;
                 var sys_codes = sysCode.Split('.');
                 string securityId = sys_codes[0];

@@ -258,7 +258,6 @@ namespace Jallazo.BizAdapter
         public static void QryOptionHistoryTrade(string sysCode, string sys, string startDate, string endDate)
         {
             Task.Run(()=> {
-                startDate = "20210101";
                 int pageLocate = 1;
                 var codeArray = sysCode.Split('.');
                 string securityId = codeArray[0];

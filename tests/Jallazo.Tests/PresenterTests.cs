@@ -130,6 +130,24 @@ namespace Jallazo.Tests
             }
         }
 
+        /// <summary> The market page's history-trade query for an option (system 4) asks from the page's start date (it always asked from 20210101). </summary>
+        [Fact]
+        public void OptionHistoryTradeQueryKeepsThePagesStartDate()
+        {
+            OptionCounter.LogIn();
+            using (var sent = new SentRequests())
+            {
+                H5MarketPresenter.QryOptionHistoryTrade("10004000.SH", "4", "20240102", "20240105");
+                var query = sent.Next<ManageQueryPositionRequest>("ManageQueryPosition", AppWorkingFlowType.funid24);
+                Assert.Equal("20240102", query.optionCqcQryHstyDelivery.BegDate);
+                Assert.Equal("20240105", query.optionCqcQryHstyDelivery.EndDate);
+                // a failed answer ends the query
+                AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.QueryPositionRsp,
+                    new ManageQueryPositionResponse(AppWorkingFlowType.funid24) { ResponseStatus = AppResponseStatus.Error });
+                Handled();
+            }
+        }
+
         private sealed class RightsView : IXtraTradeRightLogView<TradeRightPresenter>
         {
             public readonly ManualResetEventSlim StockLogShown = new ManualResetEventSlim();
