@@ -166,7 +166,7 @@ namespace Jallazo.BizAdapter.Mvp
             Task.Run(() =>
             {
                 List<AppLiShiJSDDataItem> lsDataList = new List<AppLiShiJSDDataItem>();
-                string url = AppConfig.Instance.Stock_Holding_Url;
+                string url = AppConfig.Instance.Stock_JSD_Url;
                 string contractid = Global.LoginedStockUserId;
                 string myParam = url + "investorId=" + contractid + "&startDate=" + begTime + "&endDate=" + endTime;
                 string json = ApiHttpRequest.HttpRequestUrl(myParam, 5000);
