@@ -981,7 +981,7 @@ namespace Jallazo.Credit
                             {
                                 quotaType = ApiCreditQuotaType.Project;
                             }
-                            char characteristicType = m_TargetDirection == ApiCreditDirectionType.Sell ? APIStockCharacteristicType.原券归还开仓 : APIStockCharacteristicType.融资买入开仓;
+                            char characteristicType = m_TargetDirection == ApiCreditDirectionType.Sell ? APIStockCharacteristicType.融券卖出开仓 : APIStockCharacteristicType.融资买入开仓;
                             MonitorPriceType priceType = MonitorPriceType.FixPrice;
                             ApiStockTimeConditionType timeType = ApiStockTimeConditionType.Today;
                             ApiStockVolumeConditionType volumeType = ApiStockVolumeConditionType.Any;
