@@ -537,19 +537,19 @@ namespace Jallazo.Credit
             {
                 if (data?.Count != 0)
                 {
-                    if (m_CreditPositionSrc.Count > 0)
-                    {
-                        m_CreditPositionSrc.Clear();
-                    }
-                    foreach (AppCreditPositionData position in data)
-                    {
-                        if (position.CurrentPosition > 0)
-                        {
-                            m_CreditPositionSrc.Add(position);
-                        }
-                    }
                     MethodInvoker methodInvoker = delegate
                     {
+                        if (m_CreditPositionSrc.Count > 0)
+                        {
+                            m_CreditPositionSrc.Clear();
+                        }
+                        foreach (AppCreditPositionData position in data)
+                        {
+                            if (position.CurrentPosition > 0)
+                            {
+                                m_CreditPositionSrc.Add(position);
+                            }
+                        }
                         bsCrtPosition.DataSource = m_CreditPositionSrc;
                         bsCrtPosition.ResetBindings(false);
                         UpdatePositionCombox();

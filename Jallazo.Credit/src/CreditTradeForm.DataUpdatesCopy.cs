@@ -497,22 +497,22 @@ namespace Jallazo.Credit
             if (data.Count == 0)
                 return;
 
-            if (this.m_CreditPositionSrc.Count > 0)
-            {
-                this.m_CreditPositionSrc.Clear();
-            }
-
-            foreach (AppCreditPositionData item in data)
-            {
-                // Only positions above zero are kept, so a position that has been fully sold
-                // leaves both the grid and the repayment list.
-                if (item.CurrentPosition > 0)
-                {
-                    this.m_CreditPositionSrc.Add(item);
-                }
-            }
             MethodInvoker mi = new MethodInvoker(delegate ()
             {
+                if (this.m_CreditPositionSrc.Count > 0)
+                {
+                    this.m_CreditPositionSrc.Clear();
+                }
+
+                foreach (AppCreditPositionData item in data)
+                {
+                    // Only positions above zero are kept, so a position that has been fully sold
+                    // leaves both the grid and the repayment list.
+                    if (item.CurrentPosition > 0)
+                    {
+                        this.m_CreditPositionSrc.Add(item);
+                    }
+                }
                 this.bsCrtPosition.DataSource = m_CreditPositionSrc;
                 this.bsCrtPosition.ResetBindings(false);
                 this.UpdatePositionCombox();

@@ -589,6 +589,38 @@ namespace Jallazo.Tests
         }
     
         /// <summary>
+        /// 还款还券: a position batch handed to the form off the UI thread (as its loading task does) changes the positions
+        /// the grid is bound to only on the UI thread: while that thread is busy they stay as shown.
+        /// </summary>
+        [Fact]
+        public void PositionBatchFromAWorkerChangesTheGridOnTheUiThread()
+        {
+            InShell(layout =>
+            {
+                ShellTests.Menu(layout, "两融", "还款还券").MenuBtn.PerformClick();
+                var form = Shown<CreditModule::Jallazo.Credit.CreditTradeForm>();
+                try
+                {
+                    var bound = Field<BindingSource>(form, "bsCrtPosition");
+                    Assert.True(Until(() => bound.Count > 0));
+                    object shown = bound[0];
+                    var batch = new AppCreditPositionData { SecurityID = "000001", ExchangeID = '2', CurrentPosition = 300, ServerId = "92" };
+                    var worker = new Thread(() => form.UpdateCreditPositions(new List<AppCreditPositionData> { batch }));
+                    worker.Start();
+                    // the worker waits for the UI thread, which runs no messages meanwhile
+                    Assert.True(SpinWait.SpinUntil(() => (worker.ThreadState & ThreadState.WaitSleepJoin) != 0, 30000));
+                    Assert.Same(shown, bound[0]);
+                    Assert.True(Until(() => !worker.IsAlive));
+                    Assert.Same(batch, bound[0]);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
+        }
+
+        /// <summary>
         /// 新股申购: today's offering (from the new-issue service the settings name) is listed for the account with the
         /// quota the counter answers and, with 一键申购, subscribed at the counter on the account's node.
         /// </summary>
