@@ -76,11 +76,11 @@ namespace Jallazo.Credit
                     {
                         if (direction == ApiDirectionType.Buy)
                         {
-                            price = mkt.LowerLmtPrice;
+                            price = mkt.UpperLmtPrice;
                         }
                         else
                         {
-                            price = mkt.UpperLmtPrice;
+                            price = mkt.LowerLmtPrice;
                         }
                     }
                     else
