@@ -364,7 +364,8 @@ public partial class XtraCreditOrderForm : XtraForm, ICreditOrderView<CreditOrde
                         pNetAssetSumTotal += appCreditRealTimeCreditInfoData.NetAsset;
                         // Profit strips out cash movements: net 1,050,000, previous net 1,000,000,
                         // deposit 20,000, withdraw 0 gives 30,000.
-                        pProfitSumTotal += appCreditRealTimeCreditInfoData.NetAsset - appCreditRealTimeCreditInfoData.PreNetAsset - appCreditRealTimeCreditInfoData.Deposit + appCreditRealTimeCreditInfoData.Withdraw;
+                        double pProfit = appCreditRealTimeCreditInfoData.NetAsset - appCreditRealTimeCreditInfoData.PreNetAsset - appCreditRealTimeCreditInfoData.Deposit + appCreditRealTimeCreditInfoData.Withdraw;
+                        pProfitSumTotal += pProfit;
 
 
                         pStockMarketValueSumTotal += appCreditRealTimeCreditInfoData.StockMarketValue;
@@ -379,32 +380,32 @@ public partial class XtraCreditOrderForm : XtraForm, ICreditOrderView<CreditOrde
                         {
                             if (i == 0)
                             {
-                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfitSumTotal, layoutControlItem101, labelControl101, labelControl102, labelControl103, labelControl104, labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, showNodeID: true);
+                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfit, layoutControlItem101, labelControl101, labelControl102, labelControl103, labelControl104, labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, showNodeID: true);
                             }
 
                             if (i == 1)
                             {
-                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfitSumTotal, layoutControlItem201, labelControl201, labelControl202, labelControl203, labelControl204, labelControl205, labelControl206, labelControl207, labelControl208, labelControl209, labelControl210, labelControl211, labelControl212, showNodeID: true);
+                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfit, layoutControlItem201, labelControl201, labelControl202, labelControl203, labelControl204, labelControl205, labelControl206, labelControl207, labelControl208, labelControl209, labelControl210, labelControl211, labelControl212, showNodeID: true);
                             }
 
                             if (i == 2)
                             {
-                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfitSumTotal, layoutControlItem301, labelControl301, labelControl302, labelControl303, labelControl304, labelControl305, labelControl306, labelControl307, labelControl308, labelControl309, labelControl310, labelControl311, labelControl312, showNodeID: true);
+                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfit, layoutControlItem301, labelControl301, labelControl302, labelControl303, labelControl304, labelControl305, labelControl306, labelControl307, labelControl308, labelControl309, labelControl310, labelControl311, labelControl312, showNodeID: true);
                             }
 
                             if (i == 3)
                             {
-                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfitSumTotal, layoutControlItem401, labelControl401, labelControl402, labelControl403, labelControl404, labelControl405, labelControl406, labelControl407, labelControl408, labelControl409, labelControl410, labelControl411, labelControl412, showNodeID: true);
+                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfit, layoutControlItem401, labelControl401, labelControl402, labelControl403, labelControl404, labelControl405, labelControl406, labelControl407, labelControl408, labelControl409, labelControl410, labelControl411, labelControl412, showNodeID: true);
                             }
 
                             if (i == 4)
                             {
-                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfitSumTotal, layoutControlItem501, labelControl501, labelControl502, labelControl503, labelControl504, labelControl505, labelControl506, labelControl507, labelControl508, labelControl509, labelControl510, labelControl511, labelControl512, showNodeID: true);
+                                ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfit, layoutControlItem501, labelControl501, labelControl502, labelControl503, labelControl504, labelControl505, labelControl506, labelControl507, labelControl508, labelControl509, labelControl510, labelControl511, labelControl512, showNodeID: true);
                             }
                         }
                         else
                         {
-                            ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfitSumTotal, layoutControlItem101, labelControl101, labelControl102, labelControl103, labelControl104, labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, showNodeID: true);
+                            ShowAssetDetail(appCreditRealTimeCreditInfoData, pProfit, layoutControlItem101, labelControl101, labelControl102, labelControl103, labelControl104, labelControl105, labelControl106, labelControl107, labelControl108, labelControl109, labelControl110, labelControl111, labelControl112, showNodeID: true);
                         }
                     }
                 }

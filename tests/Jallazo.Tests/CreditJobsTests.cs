@@ -465,6 +465,41 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
+        /// 两融交易 with the account on two nodes (92 and 93, all-node trading): each node's panel shows that node's own
+        /// profit of the day (92: 50000, 93: 10000), the form's total both (60000).
+        /// </summary>
+        [Fact]
+        public void EachNodesPanelShowsItsOwnProfit()
+        {
+            InShell(layout =>
+            {
+                ShellTests.Menu(layout, "两融", "两融交易").MenuBtn.PerformClick();
+                var form = Shown<CreditModule::Jallazo.Credit.XtraCreditOrderForm>();
+                var node93 = new StandardAuthResponse_MarketItem_SelectedMarketItem { tradeMarket = "2", nodeId = "93", nodeName = "测试两融节点2", tradeAccount = "000223" };
+                bool multiNode = Global.IsCRTMultiNode;
+                var nodes = Field<HashSet<StandardAuthResponse_MarketItem_SelectedMarketItem>>(MtpNodeManger.Dft, "nodes");
+                nodes.Add(node93);
+                Global.IsCRTMultiNode = true;
+                try
+                {
+                    form.UpdateCreditTradingAccount(new List<AppCreditRealTimeCreditInfoData>
+                    {
+                        new AppCreditRealTimeCreditInfoData { InvestorID = Global.LoginedCreditInvestorID, ServerId = "92", NetAsset = 1050000, PreDeposit = 1000000 },
+                        new AppCreditRealTimeCreditInfoData { InvestorID = Global.LoginedCreditInvestorID, ServerId = "93", NetAsset = 210000, PreDeposit = 200000 },
+                    });
+                    Assert.Equal(new[] { 50000.0, 10000.0, 60000.0 }.Select(x => x.ToString("N2")),
+                        new[] { "labelControl104", "labelControl204", "lblProfit" }.Select(name => Field<Control>(form, name).Text));
+                }
+                finally
+                {
+                    Global.IsCRTMultiNode = multiNode;
+                    nodes.Remove(node93);
+                    form.Close();
+                }
+            });
+        }
+
+        /// <summary>
         /// 还款还券, each kind from its option with the form's own inputs, against the counter's debts (D1: 融资 on 600000,
         /// D2: 融券 500 of 000001): 直接还款 (refused without an amount, then 1000 transferred), 直接还券 (D2's 500 shares),
         /// 担保品划入, 卖券还款 (sells 600000 against D1), 买券还券 (buys 000001 against D2), 融资买入, 融券卖出 (whole, above
