@@ -114,6 +114,9 @@ namespace Jallazo.Credit.conditional
                     lciCondPriceType.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                     break;
                 case CondTriggerType.CrossingMonitorSpot:
+                    // The stop-profit-loss case's own id, so an id left by the other spot triggers
+                    // is not kept.
+                    condOrderCaseID = 1002;
                     resetTriggerPriceType();
                     ShowPriceTrgCtrl();
 

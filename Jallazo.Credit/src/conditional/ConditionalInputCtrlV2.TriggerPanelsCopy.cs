@@ -73,7 +73,8 @@ namespace Jallazo.Credit.conditional {
                 case CondTriggerType.StockChgCond_OverBuyPrice:  //股份变动
                     lciTriggerPriceType.Text = "   触发价格";
                     // This case ID separates the buy-side stock-change trigger (1002) from the
-                    // sell-side one (1003). StockChgCond_Any leaves the current value unchanged.
+                    // sell-side one (1003). StockChgCond_Any takes the stop-profit-loss case's own
+                    // 1002, so an id left by the other two is not kept.
                     condOrderCaseID = 1002;
                     resetTriggerPriceType();
                     // ShowPriceTrgCtrl hides many rows, so the visibility settings that follow
@@ -96,6 +97,7 @@ namespace Jallazo.Credit.conditional {
                     break;
                 case CondTriggerType.StockChgCond_Any:  //股份变动
                     lciTriggerPriceType.Text = "   触发价格";
+                    condOrderCaseID = 1002;
                     resetTriggerPriceType();
                     ShowPriceTrgCtrl();
                     //set auto-adjust-ask ctrl visibility

@@ -543,8 +543,9 @@ namespace Jallazo.Stock.conditional
                 case CondTriggerType.BelowFirst:
                     {
                         lciTriggerPriceType.Text = "   触发价格";
-                        // BelowFirst and AboveFirst each set a fixed case ID, which the other
-                        // trigger types leave unchanged.
+                        // BelowFirst and AboveFirst each set a fixed case ID, and ReboundToGoLow
+                        // the stop-profit-loss case's own 1002, so an id left by the other two is
+                        // not kept. The other trigger types leave it unchanged.
                         condOrderCaseID = 1002;
                         resetTriggerPriceType();
                         ShowPriceTrgCtrl();
@@ -572,6 +573,7 @@ namespace Jallazo.Stock.conditional
                     }
                 case CondTriggerType.ReboundToGoLow:
                     {
+                        condOrderCaseID = 1002;
                         resetTriggerPriceType();
                         ShowPriceTrgCtrl();
 
