@@ -192,13 +192,11 @@ namespace Jallazo.SharedControls {
         }
 
         private void reloadForCurPage() {
-            btn_Refsh.Enabled = false;
-            // The refresh button is disabled before the login check, so it stays disabled even
-            // when the request is not sent.
             if (!CreditTdLogined()) {
                 return;
             }
             if (CreditTodayQryFlag.cqc_trade || CreditTodayQryFlag.trade) {
+                btn_Refsh.Enabled = false;
                 TradeRefsh_DoubleClicked?.Invoke(null, null);
             } 
             else {

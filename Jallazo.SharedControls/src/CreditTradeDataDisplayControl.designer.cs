@@ -289,13 +289,13 @@ namespace Jallazo.SharedControls
 
         private void reloadForCurPage()
         {
-            this.btn_Refsh.Enabled = false;
             if (!Global.CreditTdLogined())
             {
                 return;
             }
             if (Global.CreditTodayQryFlag.cqc_trade || Global.CreditTodayQryFlag.trade)
             {
+                this.btn_Refsh.Enabled = false;
                 TradeRefsh_DoubleClicked?.Invoke(null, null);
             }
             else

@@ -408,9 +408,6 @@ namespace Jallazo.SharedControls
         }
         private void reloadForCurPage()
         {
-            // The button is disabled before the login and sync checks. It is enabled again only
-            // through ReLoadBtnResfhStatus.
-            this.btnRefsh.Enabled = false;
             if (!Global.StockTdLogined())
             {
                 return;
@@ -420,6 +417,8 @@ namespace Jallazo.SharedControls
             // flag. Until then the user gets a still-syncing message instead.
             if (Global.StockTodayQryFlag.cqc_trade || Global.StockTodayQryFlag.trade)
             {
+                // The button is enabled again only through ReLoadBtnResfhStatus.
+                this.btnRefsh.Enabled = false;
                 // The event is raised with a null sender and null args, so handlers must not use
                 // either.
                 this.TradeRefsh_DoubleClicked?.Invoke(null, null);

@@ -65,15 +65,14 @@ namespace Jallazo.SharedControls
 
         private void ReloadForCurPage()
         {
-            // The button stays disabled until ReLoadBtnResfhStatus runs, including when the login
-            // check returns early.
-            this.btnRefsh.Enabled = false;
             if (!global::Jallazo.Common.Global.StockTdLogined())
             { 
                 return; 
             }
             if (global::Jallazo.Common.Global.StockTodayQryFlag.cqc_trade || global::Jallazo.Common.Global.StockTodayQryFlag.trade)
             {
+                // The button stays disabled until ReLoadBtnResfhStatus runs.
+                this.btnRefsh.Enabled = false;
                 this.TradeRefsh_DoubleClicked?.Invoke(null, null);
                 return;
             }

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Jallazo.Common;
+using Jallazo.Framework.Layout;
 using Jallazo.SharedControls;
 using Xunit;
 
@@ -27,6 +28,70 @@ namespace Jallazo.Tests
             {
                 Assert.Equal(5m, TestHelpers.Field<DevExpress.XtraEditors.SpinEdit>(form, "spinTWAPAddFreq").Value);
                 Assert.Equal(5m, TestHelpers.Field<DevExpress.XtraEditors.SpinEdit>(form, "spinTWAPAddFreq_Sell").Value);
+            }
+        }
+
+        /// <summary>
+        /// 篮子交易(证券), logged in while today's trades are still being fetched: 刷新 under its trade lists says so and
+        /// stays usable (only a refresh sent on, whose answer re-enables it, disables it).
+        /// </summary>
+        [Fact]
+        public void StockRefreshWhileTodaysDataSyncsStaysUsable()
+        {
+            StockCounter.LogIn();
+            QryTodayOrderAndTradeFlag flags = Global.StockTodayQryFlag;
+            try
+            {
+                RefreshWhileSyncing("Jallazo.Stock", "StockModuleController", "普通", "btnRefsh", () => Global.StockTodayQryFlag = new QryTodayOrderAndTradeFlag());
+            }
+            finally
+            {
+                Global.StockTodayQryFlag = flags;
+            }
+        }
+
+        /// <summary> The same on 篮子交易(两融), whose trade lists are the credit panel's. </summary>
+        [Fact]
+        public void CreditRefreshWhileTodaysDataSyncsStaysUsable()
+        {
+            StartTests.Started();
+            CreditCounter.LogIn();
+            QryTodayOrderAndTradeFlag flags = Global.CreditTodayQryFlag;
+            try
+            {
+                RefreshWhileSyncing("Jallazo.Credit", "CreditModuleController", "两融", "btn_Refsh", () => Global.CreditTodayQryFlag = new QryTodayOrderAndTradeFlag());
+            }
+            finally
+            {
+                Global.CreditTodayQryFlag = flags;
+            }
+        }
+
+        /// <summary> The module's 篮子交易 opened in a shown shell; today's trades made not yet fetched; 刷新 under its trade lists clicked: the still-syncing message, and 刷新 still usable. </summary>
+        private static void RefreshWhileSyncing(string module, string entry, string menu, string button, Action syncing)
+        {
+            ShellTests.BaseDataLoaded();
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, module, entry);
+                    ShellTests.Menu(layout, menu, "篮子交易").MenuBtn.PerformClick();
+                    Application.DoEvents();
+                    var refresh = TestHelpers.Field<Control>(TestHelpers.Field<Control>(ShellTests.Page(layout), "tradeDisplayCtrl"), button);
+                    Assert.True(refresh.Enabled);
+                    syncing();
+
+                    Assert.Equal(new[] { "当日数据同步中..." }, ShellTests.MessagesDuring(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(refresh, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) })));
+                    Assert.True(refresh.Enabled);
+                }
+            }
+            finally
+            {
+                layout.OwnerForm.Close();
             }
         }
 
