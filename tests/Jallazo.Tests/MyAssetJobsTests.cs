@@ -245,33 +245,36 @@ namespace Jallazo.Tests
         /// <summary>
         /// 资产 › 综合查询 › 综合查询 opens the history report page; for the logged-in stock account its 历史委托 page asks the
         /// history service over HTTP (here a listener on 127.0.0.1) for the account's orders of the day picked (今日), and
-        /// lists the order it answers.
+        /// lists the order it answers; its 交割单 page asks the settlement service so.
         /// </summary>
         [Fact]
         public void CombinedQueryMenuOpensTheHistoryReportAndListsTheOrdersAnswered()
         {
-            string url = AppConfig.Instance.Stock_HistoryOrder_Url;
+            string url = AppConfig.Instance.Stock_HistoryOrder_Url, jsdUrl = AppConfig.Instance.Stock_JSD_Url;
             var listener = new System.Net.HttpListener();
             int port = new Random().Next(20000, 40000);
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             var asked = new List<string>();
-            listener.BeginGetContext(r =>
+            AsyncCallback answer = null;
+            answer = r =>
             {
                 System.Net.HttpListenerContext c;
-                try { c = listener.EndGetContext(r); } catch (ObjectDisposedException) { return; } catch (System.Net.HttpListenerException) { return; }
+                try { c = listener.EndGetContext(r); listener.BeginGetContext(answer, null); } catch (ObjectDisposedException) { return; } catch (System.Net.HttpListenerException) { return; }
                 lock (asked) asked.Add(c.Request.Url.PathAndQuery);
                 byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"message\":\"SUCCESS\",\"data\":[{\"securityId\":\"600000\",\"exchangeId\":\"SH\"," +
                     "\"securityName\":\"浦发银行\",\"volumeTotal\":100,\"price\":10.5,\"orderType\":\"0\",\"pageLocate\":1,\"pageTotal\":1}]}");
                 c.Response.ContentLength64 = body.Length;
                 c.Response.OutputStream.Write(body, 0, body.Length);
                 c.Response.Close();
-            }, null);
+            };
+            listener.BeginGetContext(answer, null);
             try
             {
                 InShell(layout =>
                 {
                     AppConfig.Instance.Stock_HistoryOrder_Url = "http://127.0.0.1:" + port + "/his/order";
+                    AppConfig.Instance.Stock_JSD_Url = "http://127.0.0.1:" + port + "/jsd?";
                     ShellTests.Menus(layout).Single(m => m.MenuRootCaption == "资产" && m.MenuItemCaption == "综合查询" && !m.IsSecondLevelMenu).MenuBtn.PerformClick();
 
                     Assert.Equal("综合查询(资产)", layout.CurPageCaption);
@@ -280,11 +283,17 @@ namespace Jallazo.Tests
                     string today = DateTime.Today.ToString("yyyyMMdd");
                     Assert.Equal(new[] { "/his/order?count=200&endDate=" + today + "&investorId=" + Global.LoginedStockUserId + "&page=1&startDate=" + today }, asked);
                     Assert.Equal("600000 浦发银行 10.500", string.Join(" | ", Field<System.Collections.IEnumerable>(orders, "source").Cast<AppLiShiStockOrderDataItem>().Select(o => o.securityId + " " + o.securityName + " " + o.PriceStr)));
+
+                    // Its 交割单 page asks the settlement service for the day and lists what it answers.
+                    Field<DevExpress.XtraBars.Navigation.TabPane>(ShellTests.Page(layout), "lsTabPanel").SelectedPageIndex = 3;
+                    Assert.True(Until(() => Field<object>(Field<object>(ShellTests.Page(layout), "lsSettlementView"), "source") != null), "no settlement listed");
+                    lock (asked) Assert.Contains("/jsd?investorId=" + Global.LoginedStockUserId + "&startDate=" + today + "&endDate=" + today, asked);
                 });
             }
             finally
             {
                 AppConfig.Instance.Stock_HistoryOrder_Url = url;
+                AppConfig.Instance.Stock_JSD_Url = jsdUrl;
                 listener.Stop();
                 listener.Close();
             }

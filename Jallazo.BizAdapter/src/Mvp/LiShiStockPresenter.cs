@@ -340,18 +340,18 @@ namespace Jallazo.BizAdapter.Mvp
                     }
 
                     break;
-                case AppWorkingFlowType.查询历史盈亏:
+                case AppWorkingFlowType.SkStockProfitAnalyze:
                     // For the three history queries, ResponseMessage carries "begin_end", and the
                     // two parts become the date range. For example, "A_B" queries from A to B. A
                     // message without '_' has no second part, so indexing [1] throws.
                     var dataProfit = _rsp.ResponseMessage.Split(new[] { '_' });
                     GetStockProfitList(dataProfit[0], dataProfit[1]);
                     break;
-                case AppWorkingFlowType.查询历史持仓:
+                case AppWorkingFlowType.SkStockHoldingAnalyze:
                     var dataHolding = _rsp.ResponseMessage.Split(new[] { '_' });
                     GetStockHoldingList(dataHolding[0], dataHolding[1]);
                     break;
-                case AppWorkingFlowType.查询交收单:
+                case AppWorkingFlowType.SkStockJsdAnalyze:
                     var dataJSD = _rsp.ResponseMessage.Split(new[] { '_' });
                     GetStockJSDList(dataJSD[0], dataJSD[1]);
                     break;
