@@ -269,9 +269,9 @@ namespace SynoRia
 
         private void ClosePosition(int vol, bool isLmtOrder, double lmtPrice)
         {
-            // This sums the volume of cancellable close-today orders on the opposite side, which
-            // already claim part of today's holding. Without it, a second swap could request more
-            // close-today volume than remains.
+            // This sums the volume of this contract's cancellable close-today orders on the
+            // opposite side, which already claim part of today's holding. Without it, a second
+            // swap could request more close-today volume than remains.
             int shfeTodayHasClose = 0;
 
             if (targetPosition.Direction == DirectionType_Position.多头持仓)
@@ -279,7 +279,7 @@ namespace SynoRia
                 // A long position is closed by selling, so only pending sell close-today orders
                 // count against it.
                 shfeTodayHasClose = PresenterHelper.GetAllCtpOrders()
-                    .Where(x => x.Cancellable() && x.IsShfe() && x.OffsetFlag == OffsetFlag_OffsetType.平今仓 && x.Direction == Direction_DirectionType.Direction_Sell)
+                    .Where(x => x.Cancellable() && x.IsShfe() && x.InstrumentID == targetPosition.SecurityID && x.OffsetFlag == OffsetFlag_OffsetType.平今仓 && x.Direction == Direction_DirectionType.Direction_Sell)
                     .Sum(x => x.VolumeTotal);
             }
             else if (targetPosition.Direction == DirectionType_Position.空头持仓)
@@ -287,7 +287,7 @@ namespace SynoRia
                 // A short position is closed by buying, so only pending buy close-today orders
                 // count against it.
                 shfeTodayHasClose = PresenterHelper.GetAllCtpOrders()
-                    .Where(x => x.Cancellable() && x.IsShfe() && x.OffsetFlag == OffsetFlag_OffsetType.平今仓 && x.Direction == Direction_DirectionType.Direction_Buy)
+                    .Where(x => x.Cancellable() && x.IsShfe() && x.InstrumentID == targetPosition.SecurityID && x.OffsetFlag == OffsetFlag_OffsetType.平今仓 && x.Direction == Direction_DirectionType.Direction_Buy)
                     .Sum(x => x.VolumeTotal);
             }
             // 当前持仓中平今的仓位（非上期所仓位）

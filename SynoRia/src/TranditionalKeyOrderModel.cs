@@ -295,16 +295,16 @@ namespace SynoRia
             if (!mOpen && monitorInstrument.IsShfe())
             {
                 int orderVolume = 0;
-                // Pending close-today orders (OffsetFlag '3') on the side that closes this
-                // position are taken off today's lots. A position with Direction '2' counts
-                // pending Direction '1' orders, and one with '3' counts Direction '0'.
+                // Pending close-today orders (OffsetFlag '3') of this contract on the side that
+                // closes this position are taken off today's lots. A position with Direction '2'
+                // counts pending Direction '1' orders, and one with '3' counts Direction '0'.
                 if (monitorPosition.Direction == '2')
                 {
-                    orderVolume = PresenterHelper.GetAllCtpOrders().Where(x => x.Cancellable() && x.IsShfe() && x.OffsetFlag == '3' && x.Direction == '1').Sum(x => x.VolumeTotal);
+                    orderVolume = PresenterHelper.GetAllCtpOrders().Where(x => x.Cancellable() && x.IsShfe() && x.InstrumentID == monitorInstrument.SecurityId && x.OffsetFlag == '3' && x.Direction == '1').Sum(x => x.VolumeTotal);
                 }
                 else if (monitorPosition.Direction == '3')
                 {
-                    orderVolume = PresenterHelper.GetAllCtpOrders().Where(x => x.Cancellable() && x.IsShfe() && x.OffsetFlag == '3' && x.Direction == '0').Sum(x => x.VolumeTotal);
+                    orderVolume = PresenterHelper.GetAllCtpOrders().Where(x => x.Cancellable() && x.IsShfe() && x.InstrumentID == monitorInstrument.SecurityId && x.OffsetFlag == '3' && x.Direction == '0').Sum(x => x.VolumeTotal);
                 }
                 // Example: TdPosition 5 with 2 lots in pending close-today orders leaves 3 for
                 // today; AvailablePosition 8 then leaves 5 for yesterday. The clamp at 0 stops

@@ -171,6 +171,91 @@ namespace Jallazo.Tests
         }
 
         /// <summary>
+        /// 期货交易's 反手 on a long 2 rb2501 bought today, while the account has a pending close-today sell of 2 rb2505: the
+        /// swap to rb2505 closes the 2 rb2501 close-today (the other contract's order claims none of rb2501's today lots),
+        /// then opens 2 rb2505; in 传统下单, 卖 平仓 of the 2 rb2501 goes out close-today too.
+        /// </summary>
+        [Fact]
+        public void PositionSwapClosesTodaysLotsThatAnotherContractsCloseOrderLeaves()
+        {
+            FutureCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            var inserts = Calls(FutureCounter.Counter, "CThostFtdcTraderApi_ReqOrderInsert");
+            FutureCounter.Push("OnRspQryInstrument", StockCounter.Struct("CThostFtdcInstrumentField", "InstrumentID", "rb2505", "ExchangeID", "SHFE", "InstrumentName", "螺纹钢2505",
+                "ExchangeInstID", "rb2505", "ProductID", "rb", "ProductClass", '1', "VolumeMultiple", 10, "PriceTick", 1.0, "IsTrading", 1), FutureCounter.Counter.Ok(), 0, true);
+            // the counter answers the position queries (an order report asks again) with today's 2 rb2501 until the end
+            IntPtr[] held = FutureCounter.Counter.Rows["OnRspQryInvestorPosition"];
+            FutureCounter.Counter.Rows["OnRspQryInvestorPosition"] = new[] { StockCounter.Struct("CThostFtdcInvestorPositionField", "InstrumentID", "rb2501", "BrokerID", "10010", "InvestorID", "8000123",
+                "ExchangeID", "SHFE", "PosiDirection", '2', "HedgeFlag", '1', "PositionDate", '1', "TradingDay", "20240105", "YdPosition", 0, "Position", 2, "TodayPosition", 2) };
+            FutureCounter.Push("OnRspQryInvestorPosition", FutureCounter.Counter.Rows["OnRspQryInvestorPosition"][0], FutureCounter.Counter.Ok(), 0, true);
+            IntPtr other = FutureCounter.Order("9001", "rb2505", '1', '3', 2, 3600);
+            PELBELIX.Native.NativeHeap.SetField(other, "CombOffsetFlag", "3");
+            PELBELIX.Native.NativeHeap.SetField(other, "VolumeTotal", 2);
+            FutureCounter.Push("OnRtnOrder", other);
+            Assert.True(Until(() => Jallazo.BizAdapter.Mvp.PresenterHelper.GetAllCtpOrders().Any(o => o.InstrumentID == "rb2505" && o.Cancellable())), "the rb2505 order is not pending");
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            using (new ShellTests.MessageBus())
+            {
+                ShellTests.Load(layout, "SynoRia", "FutureModuleController");
+                CrossDllMessageHandler.Instance.SendMessage(new NtfyOrderFormMsg(CrossDllMessageType.NtfyOrderFormSelectedMarketData) { mMarketData = new AppMarketData { SecurityId = "rb2501", ExchangeId = "SHFE", LastPrice = 3500 } });
+                Form form = OptionTradeTests.OpenForm("示例期货: 8000123");
+                try
+                {
+                    var positions = Field<BindingSource>(form, "appCommonPositionDataBindingSource");
+                    Func<int> row = () => ((List<AppCommonPositionData>)positions.DataSource).FindIndex(p => p.SecurityID == "rb2501" && p.TdPosition == 2);
+                    Assert.True(Until(() => row() >= 0), "today's rb2501 is not shown");
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewPosition");
+                    view.FocusedRowHandle = view.GetRowHandle(row());
+                    var cell = Field<DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit>(form, "gridPositionActionButtonEdit");
+                    var swap = cell.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => (int)b.Tag == 1);
+                    OptionTradeTests.OnDialog<PositionSwapForm>(() => cell.GetType().GetMethod("RaiseButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cell, new object[] { cell, swap }), dialog =>
+                    {
+                        var months = Field<DevExpress.XtraEditors.LookUpEdit>(dialog, "lkueTargetMonths");
+                        months.ItemIndex = 0;
+                        typeof(ComboBox).GetMethod("OnDropDownClosed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(months.Controls.OfType<ComboBox>().First(), new object[] { EventArgs.Empty });
+                        OptionTradeTests.MouseClick(Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnConfirm"));
+                    });
+                    Func<object, object[]> sent = o => new[] { StockCounter.Field(o, "InstrumentID"), StockCounter.Field(o, "Direction"), ((string)StockCounter.Field(o, "CombOffsetFlag"))[0], StockCounter.Field(o, "VolumeTotalOriginal") };
+                    Assert.Equal(new object[] { "rb2501", '1', '3', 2 }, sent(Next(inserts)));
+                    Assert.Equal(new object[] { "rb2505", '0', '0', 2 }, sent(Next(inserts)));
+
+                    // 传统下单: 卖 平仓 of the 2 rb2501 at 3500 goes out close-today as well
+                    var settings = PrivateSettingConfigManager.PrivateSetting;
+                    int keyModel = settings.TradeCommonSet_Future.FutureOrderKeyModel;
+                    settings.TradeCommonSet_Future.FutureOrderKeyModel = 1;
+                    try
+                    {
+                        ((XtraFutureOrderForm)form).SwitchOrderModel(false);
+                        TranditionalKeyOrderModel traditional = null;
+                        Assert.True(Until(() => (traditional = Field<TranditionalKeyOrderModel>(form, "mTraditionalKeyOrderModel")) != null && traditional.Parent != null && traditional.IsHandleCreated), "传统下单 not shown");
+                        CrossDllMessageHandler.Instance.SendMessage(new NtfyOrderFormMsg(CrossDllMessageType.NtfyOrderFormSelectedMarketData) { mMarketData = new AppMarketData { SecurityId = "rb2501", ExchangeId = "SHFE", LastPrice = 3500 } });
+                        Assert.True(Until(() => Field<AppInstrumentData>(traditional, "monitorInstrument")?.SecurityId == "rb2501"), "the picked contract is not set");
+                        Application.DoEvents();
+                        OptionTradeTests.MouseClick(Field<Button>(traditional, "btn_ChkSell"));
+                        OptionTradeTests.MouseClick(Field<Button>(traditional, "btn_ChkClose"));
+                        Field<DevExpress.XtraEditors.SpinEdit>(traditional, "spePrice").Value = 3500;
+                        Field<DevExpress.XtraEditors.SpinEdit>(traditional, "speVolume").Value = 2;
+                        OptionTradeTests.ConfirmedDuring(() => OptionTradeTests.MouseClick(Field<Button>(traditional, "btn_PlaceOrder")));
+                        Assert.Equal(new object[] { "rb2501", '1', '3', 2 }, sent(Next(inserts)));
+                    }
+                    finally
+                    {
+                        settings.TradeCommonSet_Future.FutureOrderKeyModel = keyModel;
+                    }
+                }
+                finally
+                {
+                    form.Close();
+                    layout.OwnerForm.Close();
+                    FutureCounter.Counter.Rows["OnRspQryInvestorPosition"] = held;
+                    FutureCounter.Push("OnRtnOrder", FutureCounter.Order("9001", "rb2505", '1', '5', 2, 3600));
+                    FutureCounter.Push("OnRspQryInvestorPosition", held[0], FutureCounter.Counter.Ok(), 0, true);
+                }
+            }
+        }
+
+        /// <summary>
         /// 期货 › 结算单 opens the statement window; 查询 asks the counter for the picked trading day's statement of the
         /// logged-in investor, and the statement's text, answered in two pieces, is shown joined.
         /// </summary>
