@@ -122,22 +122,22 @@ namespace SynoRia
                     var assert = presenter.LoadFutureAsset();
                     double acuMargin = 0;
 
-                    // The margin is the larger leg only when both legs are on the same exchange,
-                    // that exchange is CFFEX or SHFE, and the product is one species. Otherwise it
-                    // is the sum. Example: near 4000 × 0.10 = 400 and back 4100 × 0.12 = 492 give
-                    // 492 in the first case and 892 in the second.
+                    // The margin of a lot is the larger leg only when both legs are on the same
+                    // exchange, that exchange is CFFEX or SHFE, and the product is one species.
+                    // Otherwise it is the sum. Example: near 4000 × 0.10 = 400 and back 4100 × 0.12
+                    // = 492 give 492 in the first case and 892 in the second, times the volume.
                     bool saveSpecies = (new string[] { "CFFEX", "SHFE"}).Contains(monitorInst.leftLegExchangeId) && IsTheSameSpecies(monitorInst);
                     if (monitorInst.leftLegExchangeId == monitorInst.rightLegExchangeId && saveSpecies)
                     {                       
-                        acuMargin = Math.Max(
+                        acuMargin = volume * Math.Max(
                             nearInstMarkt.LastPrice * nearInstMarginRate.ShortMarginRatioByMoney,
                             backInstMarkt.LastPrice * backInstMarginRate.LongMarginRatioByMoney);
                     }
                     else
                     {
-                        acuMargin =
+                        acuMargin = volume * (
                             nearInstMarkt.LastPrice * nearInstMarginRate.ShortMarginRatioByMoney +
-                            backInstMarkt.LastPrice * backInstMarginRate.LongMarginRatioByMoney;
+                            backInstMarkt.LastPrice * backInstMarginRate.LongMarginRatioByMoney);
                     }
 
                     if (assert != null && acuMargin > assert.AssetAvailable)
