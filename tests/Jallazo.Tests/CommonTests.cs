@@ -151,6 +151,23 @@ namespace Jallazo.Tests
             Assert.Equal(new[] { 500, 200 }, new[] { c.TargetQty, d.TargetQty });
         }
 
+        /// <summary> A wave row filled from an order (stock or credit) shows the order's own type, not its price type. </summary>
+        [Fact]
+        public void OrderAndConditionRowsShowTheOrdersType()
+        {
+            Assert.True(EnumTranslateHelper.Instance.LoadEnumData());
+            var stock = new AppToradOrderAndCondOrderData();
+            stock.AppToradOrderAndCondOrderData_Set(new AppToraOrderData { OrderPriceType = '2', OrderType = '4' });
+            Assert.Equal("条件单", stock.OrderTypeStr);
+
+            var field = new TSTP_CreditTraderApi.CTORATstpOrderField { OrderPriceType = '2', OrderType = '4', Direction = '0' };
+            var credit = new AppCreditToradOrderAndCondOrderData();
+            credit.AppCreditToradOrderAndCondOrderData_Set(new AppCreditOrderData(field));
+            Assert.Equal("条件单", credit.OrderTypeStr);
+            credit.AppToradOrderAndCondOrderData_Set(new AppCreditOrderData(new AppCreditOrderData(field)));
+            Assert.Equal("条件单", credit.OrderTypeStr);
+        }
+
         /// <summary> One stock line of the base data, fields at the positions the parser reads. </summary>
         internal static AppInstrumentData StockLine(char exchange, string code, TTORATstpSecurityTypeType type, long status)
         {

@@ -75,6 +75,11 @@ namespace Jallazo.Common.MetaData
         public char OrderPriceType { get; set; }
 
         /// <summary>
+        /// 报单类型
+        /// </summary>
+        public char OrderType;
+
+        /// <summary>
         /// 报单价格类型
         /// </summary>
         public string OrderPriceStr
@@ -927,6 +932,7 @@ namespace Jallazo.Common.MetaData
             this.PbuID = pField.PbuID;
             this.OrderLocalID = pField.OrderLocalID;
             this.OrderPriceType = pField.OrderPriceType;
+            this.OrderType = pField.OrderType;
             this.Direction = pField.Direction;
             this.Price = pField.Price;
             this.VolumeTotalOriginal = pField.VolumeTotalOriginal;
@@ -1016,6 +1022,7 @@ namespace Jallazo.Common.MetaData
             PbuID = pField.PbuID;
             OrderLocalID = pField.OrderLocalID;
             OrderPriceType = pField.OrderPriceType;
+            OrderType = pField.OrderType;
             Direction = pField.Direction;
             Price = pField.LimitPrice;
             VolumeTotalOriginal = pField.VolumeTotalOriginal;
@@ -1063,6 +1070,7 @@ namespace Jallazo.Common.MetaData
             PbuID = pField.PbuID;
             OrderLocalID = pField.OrderLocalID;
             OrderPriceType = pField.OrderPriceType;
+            OrderType = pField.OrderType;
             Direction = pField.Direction;
             Price = pField.LimitPrice;
             VolumeTotalOriginal = pField.VolumeTotalOriginal;

@@ -808,7 +808,7 @@ namespace Jallazo.Common.MetaData
             this.ExchangeID = toraOrder.ExchangeID;
             this.Operway = toraOrder.Operway;
             this.OrderStatus = toraOrder.OrderStatus;
-            this.OrderType = toraOrder.OrderPriceType;
+            this.OrderType = toraOrder.OrderType;
             this.InvestorID = toraOrder.InvestorID;
             this.SecurityID = toraOrder.SecurityID;
             this.OrderRef = toraOrder.OrderRef.ToString();
@@ -865,7 +865,7 @@ namespace Jallazo.Common.MetaData
             this.ExchangeID = toraOrder.ExchangeID;
             this.Operway = toraOrder.Operway;
             this.OrderStatus = toraOrder.OrderStatus;
-            this.OrderType = toraOrder.OrderPriceType;
+            this.OrderType = toraOrder.OrderType;
             this.InvestorID = toraOrder.InvestorID;
             this.SecurityID = toraOrder.SecurityID;
             this.OrderRef = toraOrder.OrderRef.ToString();

@@ -774,9 +774,7 @@ namespace Jallazo.Common.MetaData
             this.Operway = toraOrder.Operway;
             this.OrderSubmitStatus = toraOrder.OrderSubmitStatus;
             this.OrderStatus = toraOrder.OrderStatus;
-            // This field is taken from the source's price type, so OrderTypeStr translates that
-            // value through the CtpOrderType table.
-            this.OrderType = toraOrder.OrderPriceType;
+            this.OrderType = toraOrder.OrderType;
 
             this.InvestorID = toraOrder.InvestorID;
             this.SecurityID = toraOrder.SecurityID;

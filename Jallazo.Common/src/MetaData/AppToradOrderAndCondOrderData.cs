@@ -553,7 +553,7 @@ namespace Jallazo.Common.MetaData
             Operway = toraOrder.Operway;
             OrderSubmitStatus = toraOrder.OrderSubmitStatus;
             OrderStatus = toraOrder.OrderStatus;
-            OrderType = toraOrder.OrderPriceType;
+            OrderType = toraOrder.OrderType;
             InvestorID = toraOrder.InvestorID;
             SecurityID = toraOrder.SecurityID;
             OrderRef = toraOrder.OrderRef;
