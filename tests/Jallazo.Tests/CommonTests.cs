@@ -168,6 +168,16 @@ namespace Jallazo.Tests
             Assert.Equal("条件单", credit.OrderTypeStr);
         }
 
+        /// <summary> A credit conditional order from the older struct keeps its trigger price type and ticks, as the row shows them. </summary>
+        [Fact]
+        public void CreditConditionalOrderFromTheOlderStructKeepsItsTriggerPrice()
+        {
+            var field = new Jallazo.Common.structs.stCondOrder { trgOrderPriceType = '2', priceTicks = 2, cOrderPriceType = '2', dLimitPrice = 10 };
+            var row = new AppConditionalOrderData(new S10CondOrderData(field));
+            Assert.Equal("最新价", row.PriceStr);
+            Assert.Equal(2, row.PriceTicks);
+        }
+
         /// <summary> One stock line of the base data, fields at the positions the parser reads. </summary>
         internal static AppInstrumentData StockLine(char exchange, string code, TTORATstpSecurityTypeType type, long status)
         {

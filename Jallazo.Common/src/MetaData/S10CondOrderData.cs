@@ -61,8 +61,7 @@ namespace Jallazo.Common.MetaData
 
         }
         /// <summary>
-        /// The older struct does not fill cTrrgerPriceType, priceTicks or cMarketLevel, so they
-        /// keep their defaults.
+        /// The older struct carries no market level, so cMarketLevel keeps its default.
         /// </summary>
         public S10CondOrderData(stCondOrder field)
         {
@@ -83,7 +82,9 @@ namespace Jallazo.Common.MetaData
             this.iVolumeTotalOriginal = field.iVolumeTotalOriginal;
             this.iSend = field.iSend;
             this.iTrade = field.iTrade;
+            this.cTrrgerPriceType = (TTORATstpTriggerOrderPriceTypeType)field.trgOrderPriceType;
             this.cOrderPriceType = (MonitorPriceType)field.cOrderPriceType;
+            this.priceTicks = field.priceTicks;
             this.cTimeCondition = (ApiStockTimeConditionType)field.cTimeCondition;
             this.cVolumeCondition = (ApiStockVolumeConditionType)field.cVolumeCondition;
             this.szInvestorID = field.szInvestorID;
