@@ -77,7 +77,7 @@ namespace Jallazo.Common.MetaData
         /// <summary>
         /// 报单类型
         /// </summary>
-        public char OrderType;
+        public char OrderType { get; set; }
 
         /// <summary>
         /// 报单价格类型
