@@ -178,6 +178,16 @@ namespace Jallazo.Tests
             Assert.Equal(2, row.PriceTicks);
         }
 
+        /// <summary> The ETF basket comparison: a member held on both days reads 不变 at the same volume, 调整 at another. </summary>
+        [Fact]
+        public void BasketMemberOnBothDaysIsUnchangedOrAdjustedByVolume()
+        {
+            Func<string, string> row = tdVolume => string.Join(":#:", Enumerable.Range(0, 25).Select(i =>
+                i == 4 || i == 16 ? "600000" : i == 6 ? "100" : i == 18 ? tdVolume : ""));
+            Assert.Equal("不变", new AppETFBasketDiffData(row("100")).DDiffStatus);
+            Assert.Equal("调整", new AppETFBasketDiffData(row("200")).DDiffStatus);
+        }
+
         /// <summary> One stock line of the base data, fields at the positions the parser reads. </summary>
         internal static AppInstrumentData StockLine(char exchange, string code, TTORATstpSecurityTypeType type, long status)
         {

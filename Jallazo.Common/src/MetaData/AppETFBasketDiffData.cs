@@ -347,9 +347,8 @@ namespace Jallazo.Common.MetaData
         /// </summary>
         private void calcMdfy()
         {
-            // Default is Modify, and the both-days branch never sets Unchanged even when the
-            // volume matches, so a row missing on both days and every row present on both days
-            // read as modified.
+            // Default is Modify, so a row missing on both days reads as modified; a row present on
+            // both days is Unchanged when its volume matches.
             dst = DiffStatusType.Modify;
             if (this.SecurityID == "NA" && this.TdSecurityID != "NA")
             {
@@ -381,7 +380,7 @@ namespace Jallazo.Common.MetaData
             }
             else if (this.SecurityID != "NA" && this.TdSecurityID != "NA")
             {
-                if (TdVolume - Volume != 0) dst = DiffStatusType.Modify;
+                dst = TdVolume - Volume != 0 ? DiffStatusType.Modify : DiffStatusType.Unchanged;
                 this.DETFSecurityID = this.ETFSecurityID;
                 this.DSecurityID = this.SecurityID;
                 this.DSecurityName = this.SecurityName;
