@@ -1,9 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Jallazo.Common;
 using Jallazo.Common.MetaData;
 using Jallazo.Common.Utility;
+using Jallazo.Common.Utility.Network;
+using Jallazo.Common.Utility.Network.Fields;
 using Jallazo.Common4;
 using Xunit;
 
@@ -186,6 +189,25 @@ namespace Jallazo.Tests
                 i == 4 || i == 16 ? "600000" : i == 6 ? "100" : i == 18 ? tdVolume : ""));
             Assert.Equal("不变", new AppETFBasketDiffData(row("100")).DDiffStatus);
             Assert.Equal("调整", new AppETFBasketDiffData(row("200")).DDiffStatus);
+        }
+
+        /// <summary> A K-line or time-line reply from the market server is handed on under the instrument (and K-line type) its query was sent for. </summary>
+        [Fact]
+        public void MarketQueryReplyCarriesTheQueriedInstrument()
+        {
+            string kline = null, timeline = null;
+            var type = typeof(TelnetUtility).Assembly.GetType("Jallazo.Common.Utility.Network.JsonUtility");
+            var json = Activator.CreateInstance(type, new TriggerPara(0, s => timeline = s, null, s => kline = s, eTriggerSource.Default));
+            type.GetMethod("AddQryRecord").Invoke(json, new object[] { 7, "600000.SH", eKDataType.KDATATYPE_ONE_DAY });
+            type.GetMethod("AddQryRecord").Invoke(json, new object[] { 8, "600000.SH", eKDataType.KDATATYPE_ONE_MIN });
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            type.GetMethod("OnRspQryKData", flags).Invoke(json, new object[] { new FtdcRspQryKDataField { Fields = { new FtdcKDataField() } }, new FtdcRspInfoField(), 7, true });
+            type.GetMethod("OnRspQryTimeLine", flags).Invoke(json, new object[] { new FtdcRspQryTimeLineField { TradingDay = "20260105", Fields = { new FtdcTimeLineField() } }, new FtdcRspInfoField(), 8, true });
+
+            var k = FtdcRspQryKDataField.Parser.ParseJson(kline);
+            Assert.Equal(new object[] { "600000.SH", (int)eKDataType.KDATATYPE_ONE_DAY, 1 }, new object[] { k.InstrumentID, k.KType, k.Fields.Count });
+            var t = FtdcRspQryTimeLineField.Parser.ParseJson(timeline);
+            Assert.Equal(new object[] { "600000.SH", "20260105", 1 }, new object[] { t.InstrumentID, t.TradingDay, t.Fields.Count });
         }
 
         /// <summary> One stock line of the base data, fields at the positions the parser reads. </summary>

@@ -615,6 +615,9 @@ namespace Jallazo.Common.Utility.Network
                 //clear
                 m_Kdata.Fields.Clear();
 
+                if (data != null)
+                    m_Kdata = data;
+
                 stQryDataRecord row = default(stQryDataRecord);
                 if (GetQryRecord(m_iKdataID, ref row))
                 {
@@ -623,9 +626,6 @@ namespace Jallazo.Common.Utility.Network
                 }
                 else
                     LOG("OnRspQryKData GetQryRecord Error:" + m_iKdataID);
-
-                if (data != null)
-                    m_Kdata = data;
             }
             else
             {
@@ -659,6 +659,9 @@ namespace Jallazo.Common.Utility.Network
                 //clear
                 m_Tdata.Fields.Clear();
 
+                if (data != null)
+                    m_Tdata = data;
+
                 stQryDataRecord row = default(stQryDataRecord);
                 if (GetQryRecord(m_iTdataID, ref row))
                 {
@@ -666,9 +669,6 @@ namespace Jallazo.Common.Utility.Network
                 }
                 else
                     LOG("OnRspQryTimeLine GetQryRecord Error:" + m_iTdataID);
-
-                if (data != null)
-                    m_Tdata = data;
             }
             else
             {
