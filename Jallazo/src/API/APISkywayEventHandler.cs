@@ -87,7 +87,8 @@ namespace Jallazo.API
             {
 
                 // One address record is built for each trading channel: stock, future and margin.
-                // Only the future record carries product info and an auth code.
+                // Only the future record carries product info and an auth code. The response
+                // carries them as its tora, ctp and credit servers.
                 APIServerAddressData address1 = new APIServerAddressData()
                 {
                     TraderAPIType = APIType.SkStock,
@@ -109,6 +110,9 @@ namespace Jallazo.API
                     ServerMDAddress = scrsp.Value.margin_market_address,
                     ServerTdAddress = scrsp.Value.margin_trade_address,
                 };
+                logrsp1.toraServer = address1;
+                logrsp1.ctpServer = address2;
+                logrsp1.creditServer = address3;
                 logrsp1.ResponseStatus = AppResponseStatus.Succeed;
             }
             else
