@@ -251,7 +251,7 @@ namespace Jallazo.MyAsset
             onRefreshClick();
             switch (stockTabPanel.SelectedPageIndex)
             {
-                case 4:
+                case 7:
                     // The Checked flag makes this query run only on the first visit to the tab.
                     // Later visits rely on Refresh or on the checkbox handlers.
                     if (_ctrl.StockRealTimeProfitChecked == false)
@@ -260,7 +260,7 @@ namespace Jallazo.MyAsset
                         _ctrl.StockRealTimeProfitChecked = true;
                     }
                     break;
-                case 5:
+                case 6:
                     if (_ctrl.StockTradePoolChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.StockTradePool);
@@ -286,42 +286,42 @@ namespace Jallazo.MyAsset
                         _ctrl.CreditDebtChecked = true;
                     }
                     break;
-                case 7:
+                case 3:
                     if (_ctrl.CreditAssetChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CreditAsset);
                         _ctrl.CreditAssetChecked = true;
                     }
                     break;
-                case 8:
+                case 7:
                     if (_ctrl.CreditRepaymentChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CreditRepayment);
                         _ctrl.CreditRepaymentChecked = true;
                     }
                     break;
-                case 9:
+                case 8:
                     if (_ctrl.CreditTradePoolChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CreditTradePool);
                         _ctrl.CreditTradePoolChecked = true;
                     }
                     break;
-                case 10:
+                case 9:
                     if (_ctrl.CreditRealTimeProfitChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CreditRealTimeProfit);
                         _ctrl.CreditRealTimeProfitChecked = true;
                     }
                     break;
-                case 11:
+                case 10:
                     if (_ctrl.CrtBrokerSecuriyChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CrtBrokerSecuriy);
                         _ctrl.CrtBrokerSecuriyChecked = true;
                     }
                     break;
-                case 12:
+                case 11:
                     if (_ctrl.CrtPostQuotaChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CrtPostQuota);
@@ -440,20 +440,20 @@ namespace Jallazo.MyAsset
                         case 0:
                             _ctrl.Query(GridViewTemplate.StockOrder);
                             break;
-                        case 1:
+                        case 2:
                             _ctrl.Query(GridViewTemplate.StockTrade);
                             break;
-                        case 2:
+                        case 4:
                             _ctrl.Query(GridViewTemplate.StockPosition);
                             break;
-                        case 3:
+                        case 6:
                             if (_ctrl.StockTradePoolChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.StockTradePool);
                                 _ctrl.StockTradePoolChecked = true;
                             }
                             break;
-                        case 4:
+                        case 7:
                             if (_ctrl.StockRealTimeProfitChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.StockRealTimeProfit);
@@ -468,10 +468,10 @@ namespace Jallazo.MyAsset
                         case 0:
                             _ctrl.Query(GridViewTemplate.CreditOrder);
                             break;
-                        case 1:
+                        case 2:
                             _ctrl.Query(GridViewTemplate.CreditTrade);
                             break;
-                        case 2:
+                        case 4:
                             _ctrl.Query(GridViewTemplate.CreditPosition);
                             break;
                         case 6:
@@ -481,42 +481,42 @@ namespace Jallazo.MyAsset
                                 _ctrl.CreditDebtChecked = true;
                             }
                             break;
-                        case 7:
+                        case 3:
                             if (_ctrl.CreditAssetChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CreditAsset);
                                 _ctrl.CreditAssetChecked = true;
                             }
                             break;
-                        case 8:
+                        case 7:
                             if (_ctrl.CreditRepaymentChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CreditRepayment);
                                 _ctrl.CreditRepaymentChecked = true;
                             }
                             break;
-                        case 9:
+                        case 8:
                             if (_ctrl.CreditTradePoolChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CreditTradePool);
                                 _ctrl.CreditTradePoolChecked = true;
                             }
                             break;
-                        case 10:
+                        case 9:
                             if (_ctrl.CreditRealTimeProfitChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CreditRealTimeProfit);
                                 _ctrl.CreditRealTimeProfitChecked = true;
                             }
                             break;
-                        case 11:
+                        case 10:
                             if (_ctrl.CrtBrokerSecuriyChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CrtBrokerSecuriy);
                                 _ctrl.CrtBrokerSecuriyChecked = true;
                             }
                             break;
-                        case 12:
+                        case 11:
                             if (_ctrl.CrtPostQuotaChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CrtPostQuota);
@@ -536,24 +536,24 @@ namespace Jallazo.MyAsset
                         case 1:
                             _ctrl.Query(GridViewTemplate.CtpTrade);
                             break;
-                        case 2:
+                        case 3:
                             _ctrl.Query(GridViewTemplate.CtpPosition);
                             break;
-                        case 3:
+                        case 7:
                             if (_ctrl.CtpTradePoolChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CtpTradePool);
                                 _ctrl.CtpTradePoolChecked = true;
                             }
                             break;
-                        case 4:
+                        case 5:
                             if (_ctrl.CtpMarginRateChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CtpMarginRate);
                                 _ctrl.CtpMarginRateChecked = true;
                             }
                             break;
-                        case 5:
+                        case 6:
                             if (_ctrl.CtpCommRateChecked == false)
                             {
                                 _ctrl.Query(GridViewTemplate.CtpCommRate);
@@ -620,21 +620,21 @@ namespace Jallazo.MyAsset
         {
             switch (futureTabPanel.SelectedPageIndex)
             {
-                case 3:
+                case 7:
                     if (_ctrl.CtpTradePoolChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CtpTradePool);
                         _ctrl.CtpTradePoolChecked = true;
                     }
                     break;
-                case 4:
+                case 5:
                     if (_ctrl.CtpMarginRateChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CtpMarginRate);
                         _ctrl.CtpMarginRateChecked = true;
                     }
                     break;
-                case 5:
+                case 6:
                     if (_ctrl.CtpCommRateChecked == false)
                     {
                         _ctrl.Query(GridViewTemplate.CtpCommRate);
