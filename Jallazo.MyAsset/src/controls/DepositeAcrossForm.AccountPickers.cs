@@ -86,9 +86,9 @@ namespace Jallazo.MyAsset.controls
                             // nodeId 3 appears as "3号节点". The items are plain strings and carry no
                             // node object, only this text.
                             stkList.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            cbeOutNode.Properties.EndUpdate();
                             cbeOutNode.SelectedIndex = 0;
                         }
+                        cbeOutNode.Properties.EndUpdate();
 
                         var crtList = MtpNodeManger.Dft.CrtNodes;          
                         CbeInNode.Properties.BeginUpdate();
@@ -96,9 +96,9 @@ namespace Jallazo.MyAsset.controls
                         if (crtList != null && crtList.Count > 0)
                         {
                             crtList.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            CbeInNode.Properties.EndUpdate();
                             CbeInNode.SelectedIndex = 0;
                         }
+                        CbeInNode.Properties.EndUpdate();
 
                         break;
                     }
@@ -152,9 +152,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            cbeOutNode.Properties.EndUpdate();
                             cbeOutNode.SelectedIndex = 0;
                         }
+                        cbeOutNode.Properties.EndUpdate();
 
                         var crtList = MtpNodeManger.Dft.StkNodes;
                         CbeInNode.Properties.BeginUpdate();
@@ -162,9 +162,9 @@ namespace Jallazo.MyAsset.controls
                         if (crtList != null && crtList.Count > 0)
                         {
                             crtList.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            CbeInNode.Properties.EndUpdate();
                             CbeInNode.SelectedIndex = 0;
                         }
+                        CbeInNode.Properties.EndUpdate();
 
                         break;
                     }
@@ -217,9 +217,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            cbeOutNode.Properties.EndUpdate();
                             cbeOutNode.SelectedIndex = 0;
                         }
+                        cbeOutNode.Properties.EndUpdate();
 
                         // The futures side has no node list. The picker is emptied and its text
                         // blanked so that no node label from an earlier direction stays in the
@@ -279,9 +279,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            CbeInNode.Properties.EndUpdate();
                             CbeInNode.SelectedIndex = 0;
                         }
+                        CbeInNode.Properties.EndUpdate();
 
                         break;
                     }
@@ -329,9 +329,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            cbeOutNode.Properties.EndUpdate();
                             cbeOutNode.SelectedIndex = 0;
                         }
+                        cbeOutNode.Properties.EndUpdate();
 
                         CbeInNode.Properties.BeginUpdate();
                         CbeInNode.Properties.Items.Clear();
@@ -386,9 +386,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            CbeInNode.Properties.EndUpdate();
                             CbeInNode.SelectedIndex = 0;
                         }
+                        CbeInNode.Properties.EndUpdate();
 
 
                         break;
@@ -439,9 +439,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            cbeOutNode.Properties.EndUpdate();
                             cbeOutNode.SelectedIndex = 0;
                         }
+                        cbeOutNode.Properties.EndUpdate();
 
                         CbeInNode.Properties.BeginUpdate();
                         CbeInNode.Properties.Items.Clear();
@@ -501,9 +501,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            CbeInNode.Properties.EndUpdate();
                             CbeInNode.SelectedIndex = 0;
                         }
+                        CbeInNode.Properties.EndUpdate();
 
                         break;
                     }
@@ -657,9 +657,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            CbeInNode.Properties.EndUpdate();
                             CbeInNode.SelectedIndex = 0;
                         }
+                        CbeInNode.Properties.EndUpdate();
 
                         break;
                     }
@@ -710,9 +710,9 @@ namespace Jallazo.MyAsset.controls
                         if (stkList != null && stkList.Count > 0)
                         {
                             stkList.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                            cbeOutNode.Properties.EndUpdate();
                             cbeOutNode.SelectedIndex = 0;
                         }
+                        cbeOutNode.Properties.EndUpdate();
                         // The options side has no node list, so the in-node picker is emptied and
                         // its text cleared.
                         CbeInNode.Properties.BeginUpdate();

@@ -84,11 +84,10 @@ namespace Jallazo.MyAsset.controls
                     // Each item's text is the node id followed by the 号节点 suffix; node id 3 shows
                     // as "3号节点".
                     crtNodes.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    // EndUpdate here runs only when the node list has entries.
-                    cbeOutNode.Properties.EndUpdate();
                     // The first node is preselected, so a node is always chosen when any exist.
                     cbeOutNode.SelectedIndex = 0;
                 }
+                cbeOutNode.Properties.EndUpdate();
                 //入金节点
                 var stkNodes = MtpNodeManger.Dft.CrtNodes;
                 // The incoming margin side takes its nodes from CrtNodes.
@@ -97,10 +96,10 @@ namespace Jallazo.MyAsset.controls
                 if (stkNodes != null && stkNodes.Count > 0)
                 {
                     stkNodes.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    CbeInNode.Properties.EndUpdate();
                     // As with the outgoing node, the first incoming node is preselected.
                     CbeInNode.SelectedIndex = 0;
                 }
+                CbeInNode.Properties.EndUpdate();
             }
             //两融-》同花顺
             else if (CurrentDepositeType == DepositeAcrossEnum.LoanThs)
@@ -147,9 +146,9 @@ namespace Jallazo.MyAsset.controls
                 if (stkNodes != null && stkNodes.Count > 0)
                 {
                     stkNodes.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    cbeOutNode.Properties.EndUpdate();
                     cbeOutNode.SelectedIndex = 0;
                 }
+                cbeOutNode.Properties.EndUpdate();
                 //入金节点
                 var dotNodes = MtpNodeManger.Dft.StkNodes;
                 CbeInNode.Properties.BeginUpdate();
@@ -157,9 +156,9 @@ namespace Jallazo.MyAsset.controls
                 if (dotNodes != null && dotNodes.Count > 0)
                 {
                     dotNodes.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    CbeInNode.Properties.EndUpdate();
                     CbeInNode.SelectedIndex = 0;
                 }
+                CbeInNode.Properties.EndUpdate();
             }
             //同花顺-》期货
             else if (CurrentDepositeType == DepositeAcrossEnum.ThsFutures)
@@ -206,9 +205,9 @@ namespace Jallazo.MyAsset.controls
                 if (crtNodes != null && crtNodes.Count > 0)
                 {
                     crtNodes.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    cbeOutNode.Properties.EndUpdate();
                     cbeOutNode.SelectedIndex = 0;
                 }
+                cbeOutNode.Properties.EndUpdate();
                 //入金节点,期货没有
                 CbeInNode.Properties.BeginUpdate();
                 CbeInNode.Properties.Items.Clear();
@@ -262,9 +261,9 @@ namespace Jallazo.MyAsset.controls
                 if (crtNodes != null && crtNodes.Count > 0)
                 {
                     crtNodes.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    CbeInNode.Properties.EndUpdate();
                     CbeInNode.SelectedIndex = 0;
                 }
+                CbeInNode.Properties.EndUpdate();
             }
             //两融-》期货
             else if (CurrentDepositeType == DepositeAcrossEnum.LoanFutures)
@@ -309,9 +308,9 @@ namespace Jallazo.MyAsset.controls
                 if (crtNodes != null && crtNodes.Count > 0)
                 {
                     crtNodes.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    cbeOutNode.Properties.EndUpdate();
                     cbeOutNode.SelectedIndex = 0;
                 }
+                cbeOutNode.Properties.EndUpdate();
                 //入金节点,期货没有
                 CbeInNode.Properties.BeginUpdate();
                 CbeInNode.Properties.Items.Clear();
@@ -367,9 +366,9 @@ namespace Jallazo.MyAsset.controls
                 if (crtNodes != null && crtNodes.Count > 0)
                 {
                     crtNodes.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    CbeInNode.Properties.EndUpdate();
                     CbeInNode.SelectedIndex = 0;
                 }
+                CbeInNode.Properties.EndUpdate();
             }
             else if (CurrentDepositeType == DepositeAcrossEnum.ThsOption)
             {
@@ -416,9 +415,9 @@ namespace Jallazo.MyAsset.controls
                 if (crtNodes != null && crtNodes.Count > 0)
                 {
                     crtNodes.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    cbeOutNode.Properties.EndUpdate();
                     cbeOutNode.SelectedIndex = 0;
                 }
+                cbeOutNode.Properties.EndUpdate();
                 //入金节点
                 CbeInNode.Properties.BeginUpdate();
                 CbeInNode.Properties.Items.Clear();
@@ -479,9 +478,9 @@ namespace Jallazo.MyAsset.controls
                 if (stkNodes != null && stkNodes.Count > 0)
                 {
                     stkNodes.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    CbeInNode.Properties.EndUpdate();
                     CbeInNode.SelectedIndex = 0;
                 }
+                CbeInNode.Properties.EndUpdate();
             }
             //期货-》期权
             else if (CurrentDepositeType == DepositeAcrossEnum.FuturesOption)
@@ -627,9 +626,9 @@ namespace Jallazo.MyAsset.controls
                 if (crtNodes != null && crtNodes.Count > 0)
                 {
                     crtNodes.ForEach(x => cbeOutNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    cbeOutNode.Properties.EndUpdate();
                     cbeOutNode.SelectedIndex = 0;
                 }
+                cbeOutNode.Properties.EndUpdate();
                 //入金节点
                 CbeInNode.Properties.BeginUpdate();
                 CbeInNode.Properties.Items.Clear();
@@ -689,9 +688,9 @@ namespace Jallazo.MyAsset.controls
                 if (stkNodes != null && stkNodes.Count > 0)
                 {
                     stkNodes.ForEach(x => CbeInNode.Properties.Items.Add(x.nodeId + "号节点"));
-                    CbeInNode.Properties.EndUpdate();
                     CbeInNode.SelectedIndex = 0;
                 }
+                CbeInNode.Properties.EndUpdate();
             }
         }
     }
