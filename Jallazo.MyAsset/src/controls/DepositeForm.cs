@@ -1119,7 +1119,7 @@ namespace Jallazo.MyAsset.controls
 
             if (AbossToTora)
             {
-                lcMoney.Text = appZJDepositeDataBack.UsefulMoney.ToString("f2");
+                lcMoney.Text = appZJDepositeDataBack?.UsefulMoney.ToString("f2");
             }
             else
             {
