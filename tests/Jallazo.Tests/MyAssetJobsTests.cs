@@ -349,5 +349,48 @@ namespace Jallazo.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// 柜台间资金调拨, each window in the direction it opens in: the counter's balance reply shows in the credit window
+        /// (快速柜台转普通柜台 showed nothing); the option window is built before any balance reply (it threw on the missing
+        /// reply) and takes the reply without throwing (it read the credit funds, which an option window has not).
+        /// </summary>
+        [Fact]
+        public void CounterBalanceReplyShowsInTheCreditWindowAndSparesTheOptionWindow()
+        {
+            CreditCounter.LogIn();
+            OptionCounter.LogIn();
+            ShellTests.BaseDataLoaded();
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            var opened = new List<Form>();
+            Func<Jallazo.Common.CrossDllMessage.NtfyDepositeFormMsg, Form> open = msg =>
+            {
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                Jallazo.Common.CrossDllMessage.CrossDllMessageHandler.Instance.SendMessage(msg);
+                Until(() => Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f)));
+                opened.Add(Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f)));
+                return opened.Last();
+            };
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.MyAsset", "MyAssetModuleController");
+                    var credit = (Jallazo.MyAsset.controls.DepositeForm)open(new Jallazo.Common.CrossDllMessage.NtfyDepositeFormMsg(CrossDllMessageType.ShowDepositeForm_InCredit) { mDepositeType = DepositeType.Credit_Deposite });
+                    Assert.True(Until(() => Field<Control>(credit, "teAssetAcct").Text == "000223"), "the account is not looked up");
+                    credit.UpdateAppZJDeposite(new AppZJDepositeData { UsefulMoney = 54321 });
+                    Assert.EndsWith("普通柜台余额 54321.00", Field<Control>(credit, "lcMoney").Text);
+
+                    var option = (Jallazo.MyAsset.controls.DepositeForm)open(new Jallazo.Common.CrossDllMessage.NtfyDepositeFormMsg(CrossDllMessageType.MESSAGE_DEPOSITE) { mDepositeType = DepositeType.Optn_Deposite, mOptionAsset = Jallazo.BizAdapter.Mvp.PresenterHelper.GetOptionAssetData() });
+                    Assert.True(Until(() => Field<Control>(option, "teAssetAcct").Text == "000323"), "the option window is not built");
+                    Assert.Null(Record.Exception(() => option.UpdateAppZJDeposite(new AppZJDepositeData { UsefulMoney = 54321 })));
+                }
+            }
+            finally
+            {
+                foreach (Form f in opened) f.Close();
+                layout.OwnerForm.Close();
+            }
+        }
     }
 }

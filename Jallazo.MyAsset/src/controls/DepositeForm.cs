@@ -1948,7 +1948,7 @@ namespace Jallazo.MyAsset.controls
                     );
                 this.UpdateGuiByInvoker(m);
             }
-            else if (depositeType == DepositeType.Credit2Aboss || depositeType == DepositeType.Aboss2Option)
+            else if (depositeType == DepositeType.Credit2Aboss || depositeType == DepositeType.Aboss2Credit)
             {
                 MethodInvoker m = new MethodInvoker(
                     () =>
