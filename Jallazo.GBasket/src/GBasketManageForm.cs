@@ -594,7 +594,7 @@ namespace Jallazo.GBasket
                         return;
                     }
                     object security = this.lueSecurity.SelectedData;
-                    if (security == null)
+                    if (security == null && !addToSave)
                         return;
 
                     if (this.AssetType == AppAssetType.SHANGHAI_SHENZHEN_STOCK)

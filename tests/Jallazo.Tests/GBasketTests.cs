@@ -119,6 +119,16 @@ namespace Jallazo.Tests
                     using (var baskets = new Jallazo.Cache.Mvp.GBasketModel())
                         Assert.True(Until(() => (saved = baskets.GetLocalBaskets().Find(b => b.BasketName == name)) != null), "the basket is not saved");
                     Assert.Equal(new[] { "600000:1000", "000001:500" }, saved.BasketItems.Select(i => i.StockID + ":" + i.Volume));
+
+                    // 保存 (Yes), no security picked in the lookup: the grid is saved again, here after the store lost it.
+                    using (var baskets = new Jallazo.Cache.Mvp.GBasketModel())
+                    {
+                        baskets.DumpLocalBaskets(baskets.GetLocalBaskets().Where(b => b.BasketName != name).ToList());
+                        StockJobsTests.Yes(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(Field<DevExpress.XtraEditors.SimpleButton>(form, "btn_importToPolicy"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) }));
+                        Assert.Equal(DialogResult.OK, form.DialogResult);
+                        Assert.True(Until(() => baskets.GetLocalBaskets().Exists(b => b.BasketName == name)), "the basket is not saved");
+                    }
                 }
             }
             finally
