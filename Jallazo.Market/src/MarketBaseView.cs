@@ -223,6 +223,7 @@ namespace Jallazo.Market
                     // from it on the next line.
                     SwBaseDataCollector.Instance.FillSwInstInfo(data);
                     mLytManager.InitStockSearchDataSource(SwBaseDataCollector.Instance.GetSwInstruments());
+                    CreateInitSecurityMarketSrc(data.t_instrument, out stMktData_Security, out stMktData_Future);
 
                     WebMarketHandler.Instance.Sys_SetPriorityShow(AppAssetType.Security, string.Empty);
                 }
