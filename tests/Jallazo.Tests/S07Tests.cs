@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using Jallazo.Common;
 using Jallazo.Framework.Layout;
 using Jallazo.ModuleController;
@@ -85,6 +86,50 @@ namespace Jallazo.Tests
             finally
             {
                 Global.CreditTodayQryFlag = flags;
+                layout.OwnerForm.Close();
+            }
+        }
+
+        /// <summary>
+        /// A local basket; 篮子 POV, TWAP and 循环TWAP with 上限 chosen and its box emptied: 下单 says 无效价格 and keeps the
+        /// window (the text was parsed as it stood, and the FormatException ended the click with no word to the user).
+        /// </summary>
+        [Fact]
+        public void BasketOrderWithAnEmptyLimitSaysSo()
+        {
+            XtraTabLayoutManager layout = ShellTests.Shell();
+            layout.OwnerForm.Show();
+            try
+            {
+                using (new ShellTests.MessageBus())
+                {
+                    ShellTests.Load(layout, "Jallazo.S07", "S07TPOVController");
+                    ShellTests.Load(layout, "Jallazo.Credit", "CreditModuleController");
+                    ShellTests.Menu(layout, "两融", "算法交易").MenuBtn.PerformClick();
+                    Control page = ShellTests.Page(layout);
+                    ((Jallazo.Cache.Mvp.GBasketCache)Jallazo.Cache.Mvp.AppCacheFactory.GetCacheInstance("GBasketCache")).DumpLocalBaskets(new Jallazo.Common.MetaData.GBasketData("限价篮子")
+                        { BasketType = "local", BasketItems = { new Jallazo.Common.MetaData.GBasketItemData { StockID = "600000", ExchangeID = "SSE", Volume = 100 } } });
+                    foreach (string[] algo in new[] { new[] { "POV", "TPOV", "PlaceTPOVOrderBtn" }, new[] { "TWAP", "TWAP", "PlaceNTWAPOrderBtn" }, new[] { "TwapAdd", "TWAPAdd", "PlaceTWAPAddOrderBtn" } })
+                    {
+                        bool open = false;
+                        List<string> said = SystemMenuTests.Drive(() => SystemMenuTests.MouseClick(TestHelpers.Field<Control>(page, "btn_" + algo[0])),
+                            SystemMenuTests.OnForm<S07Module::Jallazo.S07.separate_make.CombOrderForm>(form =>
+                            {
+                                TestHelpers.Field<XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = TestHelpers.Field<XtraTabPage>(form, "xtBasket");
+                                Application.DoEvents();
+                                var basket = TestHelpers.Field<Control>(form, "s07BasketCombOrderSettingForm");
+                                TestHelpers.Field<ComboBoxEdit>(basket, "cmbLimitPriceType" + algo[1]).SelectedIndex = 1;
+                                TestHelpers.Field<TextEdit>(basket, "txt" + algo[1] + "UPPrice").Text = "";
+                                try { SystemMenuTests.Click(TestHelpers.Field<SimpleButton>(basket, algo[2])); open = form.Visible; }
+                                finally { form.Close(); }
+                            }));
+                        Assert.Equal(new[] { "无效价格" }, said);
+                        Assert.True(open, algo[0] + " closed its window");
+                    }
+                }
+            }
+            finally
+            {
                 layout.OwnerForm.Close();
             }
         }

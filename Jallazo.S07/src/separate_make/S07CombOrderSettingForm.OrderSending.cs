@@ -67,16 +67,15 @@ namespace Jallazo.S07.separate_make
                     case 0://不设置限价
                         break;
                     case 1:
-                        // double.Parse throws on empty or non-numeric text; the price boxes must
-                        // already hold a number when this mode is chosen.
-                        parameters.PriceUpperLimit = double.Parse(this.txtTWAPUPPrice.Text);
+                        // Empty or non-numeric text is rejected with a message.
+                        if (!double.TryParse(this.txtTWAPUPPrice.Text, out parameters.PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        parameters.PriceLowerLimit = double.Parse(this.txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTWAPDOWNPrice.Text, out parameters.PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        parameters.PriceUpperLimit = double.Parse(this.txtTWAPUPPrice.Text);
-                        parameters.PriceLowerLimit = double.Parse(this.txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTWAPUPPrice.Text, out parameters.PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
+                        if (!double.TryParse(this.txtTWAPDOWNPrice.Text, out parameters.PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         // Equal limits are accepted; only an upper limit strictly below the lower
                         // one is rejected.
                         if (parameters.PriceUpperLimit < parameters.PriceLowerLimit)
@@ -363,14 +362,14 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
                     case 0://不设置限价
                         break;
                     case 1://只有上限
-                        parameters.PriceUpperLimit = double.Parse(this.txtVWAPUPPrice.Text);
+                        if (!double.TryParse(this.txtVWAPUPPrice.Text, out parameters.PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2://只有下限
-                        parameters.PriceLowerLimit = double.Parse(this.txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtVWAPDOWNPrice.Text, out parameters.PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3://上下限
-                        parameters.PriceUpperLimit = double.Parse(this.txtVWAPUPPrice.Text);
-                        parameters.PriceLowerLimit = double.Parse(this.txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(this.txtVWAPUPPrice.Text, out parameters.PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
+                        if (!double.TryParse(this.txtVWAPDOWNPrice.Text, out parameters.PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         if (parameters.PriceUpperLimit < parameters.PriceLowerLimit)
                         {
                             ShowErrMsg("区间上限应大于区间下限");
@@ -579,14 +578,14 @@ out pDirection, out pTarget, out strInvestorID, out strShareHolderID))
                     case 0:
                         break;
                     case 1:
-                        parameters.PriceUpperLimit = double.Parse(this.txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(this.txtTWAPAddUPPrice.Text, out parameters.PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        parameters.PriceLowerLimit = double.Parse(this.txtTWAPAddDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTWAPAddDOWNPrice.Text, out parameters.PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        parameters.PriceLowerLimit = double.Parse(this.txtTWAPAddDOWNPrice.Text);
-                        parameters.PriceUpperLimit = double.Parse(this.txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(this.txtTWAPAddDOWNPrice.Text, out parameters.PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
+                        if (!double.TryParse(this.txtTWAPAddUPPrice.Text, out parameters.PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         if (parameters.PriceUpperLimit < parameters.PriceLowerLimit)
                         {
                             ShowErrMsg("区间上限应大于区间下限");

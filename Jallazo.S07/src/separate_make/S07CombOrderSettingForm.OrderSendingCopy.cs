@@ -64,14 +64,14 @@ namespace Jallazo.S07.separate_make
                 switch (limitPriceType)
                 {
                     case 1:
-                        PriceUpperLimit = Convert.ToDouble(txtTWAPUPPrice.Text);
+                        if (!double.TryParse(txtTWAPUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        PriceLowerLimit = Convert.ToDouble(txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        PriceUpperLimit = Convert.ToDouble(txtTWAPUPPrice.Text);
-                        PriceLowerLimit = Convert.ToDouble(txtTWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
+                        if (!double.TryParse(txtTWAPDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         // Equal limits pass and pin the range to a single price. Only an inverted
                         // range is refused.
                         if (PriceUpperLimit < PriceLowerLimit)
@@ -405,14 +405,14 @@ namespace Jallazo.S07.separate_make
                 switch (limitPriceType)
                 {
                     case 1:
-                        PriceUpperLimit = Convert.ToDouble(txtVWAPUPPrice.Text);
+                        if (!double.TryParse(txtVWAPUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        PriceLowerLimit = Convert.ToDouble(txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtVWAPDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        PriceUpperLimit = Convert.ToDouble(txtVWAPUPPrice.Text);
-                        PriceLowerLimit = Convert.ToDouble(txtVWAPDOWNPrice.Text);
+                        if (!double.TryParse(txtVWAPUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
+                        if (!double.TryParse(txtVWAPDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         if (PriceUpperLimit < PriceLowerLimit)
                         {
                             ShowErrMsg("区间上限应大于区间下限");
@@ -673,14 +673,14 @@ namespace Jallazo.S07.separate_make
                 switch (limitPriceType)
                 {
                     case 1:
-                        PriceUpperLimit = Convert.ToDouble(txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(txtTWAPAddUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        PriceLowerLimit = Convert.ToDouble(txtTWAPAddDOWNPrice.Text);
+                        if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        PriceLowerLimit = Convert.ToDouble(txtTWAPAddDOWNPrice.Text);
-                        PriceUpperLimit = Convert.ToDouble(txtTWAPAddUPPrice.Text);
+                        if (!double.TryParse(txtTWAPAddDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
+                        if (!double.TryParse(txtTWAPAddUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
 
                         // Equal limits pass here too. Only an upper limit below the lower limit is
                         // refused.

@@ -707,14 +707,15 @@ namespace Jallazo.S07.separate_make
                 switch (limitPriceType)
                 {
                     case 1:
-                        PriceUpperLimit = double.Parse(this.txtTPOVUPPrice.Text);
+                        // Empty or non-numeric text is rejected with a message.
+                        if (!double.TryParse(this.txtTPOVUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 2:
-                        PriceLowerLimit = double.Parse(this.txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         break;
                     case 3:
-                        PriceUpperLimit = double.Parse(this.txtTPOVUPPrice.Text);
-                        PriceLowerLimit = double.Parse(this.txtTPOVDOWNPrice.Text);
+                        if (!double.TryParse(this.txtTPOVUPPrice.Text, out PriceUpperLimit)) { ShowErrMsg("无效价格"); return; }
+                        if (!double.TryParse(this.txtTPOVDOWNPrice.Text, out PriceLowerLimit)) { ShowErrMsg("无效价格"); return; }
                         // The upper-versus-lower check only applies when both limits are used.
                         if (PriceUpperLimit < PriceLowerLimit)
                         {
