@@ -109,11 +109,12 @@ namespace Jallazo.S07.separate_make
                             tmpORderPirce = item.Price;
                         }
 
-                        if ((tmpORderPirce - PriceLowerLimit) < -0.0001 || (tmpORderPirce - PriceUpperLimit) > 0.0001)
+                        if ((tmpORderPirce - PriceLowerLimit) < -0.0001 || ((limitPriceType == 1 || limitPriceType == 3) && (tmpORderPirce - PriceUpperLimit) > 0.0001))
                         {
                             // This return leaves only the lambda. The current item is skipped and
                             // the rest of the basket is still sent. The 0.0001 margin stops double
-                            // rounding from rejecting a price that sits exactly on a limit.
+                            // rounding from rejecting a price that sits exactly on a limit. The upper
+                            // limit counts only when one is chosen (types 1 and 3); otherwise it is 0.
                             return;
                         }
 
@@ -457,7 +458,7 @@ namespace Jallazo.S07.separate_make
                             tmpORderPirce = item.Price;
                         }
 
-                        if ((tmpORderPirce - PriceLowerLimit) < -0.0001 || (tmpORderPirce - PriceUpperLimit) > 0.0001)
+                        if ((tmpORderPirce - PriceLowerLimit) < -0.0001 || ((limitPriceType == 1 || limitPriceType == 3) && (tmpORderPirce - PriceUpperLimit) > 0.0001))
                         {
                             return;
                         }
@@ -727,7 +728,7 @@ namespace Jallazo.S07.separate_make
                             tmpORderPirce = item.Price;
                         }
 
-                        if ((tmpORderPirce - PriceLowerLimit) < -0.0001 || (tmpORderPirce - PriceUpperLimit) > 0.0001)
+                        if ((tmpORderPirce - PriceLowerLimit) < -0.0001 || ((limitPriceType == 1 || limitPriceType == 3) && (tmpORderPirce - PriceUpperLimit) > 0.0001))
                         {
                             return;
                         }
