@@ -755,8 +755,9 @@ namespace Jallazo.Tests
                 Control page = ShellTests.Page(layout);
                 var files = Field<DevExpress.XtraGrid.GridControl>(page, "gridCandETFFiles");
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)files.MainView;
-                Assert.True(Until(() => view.RowCount > 0), "no ETF listed");
-                view.FocusedRowHandle = 0;
+                int row = -1;
+                Assert.True(Until(() => (row = view.LocateByValue("ETFSecurityID", "510300")) >= 0), "no ETF listed");
+                view.FocusedRowHandle = row;
                 typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
                 Func<Control, IEnumerable<Control>> all = null;
                 all = c => c.Controls.Cast<Control>().SelectMany(k => all(k).Concat(new[] { k }));
@@ -815,6 +816,42 @@ namespace Jallazo.Tests
                 typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forbidden, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
                 Assert.True(((Jallazo.Common.MetaData.AppEtfArbActionMemberData)members.GetRow(0)).IsSelected);
                 Assert.True(forbidden.Checked);
+            });
+        }
+
+        /// <summary>
+        /// ETF套利 on an ETF whose basket the counter has not listed: its basket page opens, a click on its 全选 throws
+        /// nothing; 一键套利 opens on an empty grid, and clicks on its 全选 and 上证 throw nothing.
+        /// </summary>
+        [Fact]
+        public void OneClickArbitrageWithNoBasketTakesClicks()
+        {
+            InShell(layout =>
+            {
+                StockCounter.Push("OnRspQryETFFile", StockCounter.Struct("CTORATstpETFFileField", "TradingDay", "20240105", "ExchangeID", '1', "ETFSecurityID", "510900",
+                    "ETFCreRedSecurityID", "510901", "CreationRedemptionUnit", 900000, "ETFSecurityName", "空篮ETF", "CreationStatus", 1, "RedemptionStatus", 1), StockCounter.Ok(), 0, true);
+                Click(layout, "ETF套利")();
+                Control page = ShellTests.Page(layout);
+                var files = Field<DevExpress.XtraGrid.GridControl>(page, "gridCandETFFiles");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)files.MainView;
+                int row = -1;
+                Assert.True(Until(() => (row = view.LocateByValue("ETFSecurityID", "510900")) >= 0), "no ETF listed");
+                view.FocusedRowHandle = row;
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+                var dock = Field<StockModule::Jallazo.Stock.FundPur.DockContainerVw>(page, "dockContainerVw");
+                Assert.True(Until(() => dock.GetOpenedETF()?.ETFSecurityID == "510900"), "the ETF is not opened");
+                Action<Control, string> tick = (c, box) =>
+                {
+                    var edit = Field<DevExpress.XtraEditors.CheckEdit>(c, box);
+                    edit.Checked = !edit.Checked;
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                };
+                tick((Control)Field<DevExpress.XtraTab.XtraTabControl>(dock, "tabDocks").SelectedTabPage.Tag, "ceSelectAll");
+                MouseClick(Field<Control>(page, "btOneClickArbitrage"));
+                Control body = Field<Control>(Application.OpenForms.OfType<StockModule::Jallazo.Stock.FundPur.OneClickArbitrageForm>().Single(), "bodyCtrl");
+                Assert.Equal(0, Field<DevExpress.XtraGrid.Views.Grid.GridView>(body, "gridViewETFBasket").RowCount);
+                tick(body, "ceSelectAll");
+                tick(body, "ceIgnoreSH");
             });
         }
 

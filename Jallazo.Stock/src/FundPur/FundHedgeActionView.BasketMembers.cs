@@ -25,7 +25,7 @@ namespace Jallazo.Stock.FundPur
         /// </summary>
         private void CeSelectAll_MouseUp(object sender, MouseEventArgs e)
         {
-            EtfBasketOrderSrc.ForEach(x =>
+            EtfBasketOrderSrc?.ForEach(x =>
             {
                 x.IsSelected = ceSelectAll.Checked ? true : false;
             });

@@ -99,13 +99,13 @@ namespace Jallazo.Stock.FundPur
                         var ListEtfBasketData = new List<AppEtfArbActionMemberData>();
                         var rowCount = gridViewETFBasket.RowCount;
                         // The grid reports no rows before it has laid out its data. In that case
-                        // the counts come from the whole bound list. That needs
-                        // bsETFBasket.DataSource to be a List<AppEtfArbActionMemberData>; any
-                        // other type makes the as-cast null and Count throws.
+                        // the counts come from the whole bound list. Any bsETFBasket.DataSource
+                        // other than a List<AppEtfArbActionMemberData> (none while no basket is
+                        // loaded) makes the as-cast null and counts no row.
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
                         var allShow = 0;
                         var selectShow = 0;
@@ -172,7 +172,7 @@ namespace Jallazo.Stock.FundPur
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
 
                         var allShow = 0;
@@ -231,7 +231,7 @@ namespace Jallazo.Stock.FundPur
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
                         var allShow = 0;
                         var selectShow = 0;
@@ -287,7 +287,7 @@ namespace Jallazo.Stock.FundPur
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
                         var allShow = 0;
                         var selectShow = 0;
@@ -347,7 +347,7 @@ namespace Jallazo.Stock.FundPur
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
                         var allShow = 0;
                         var selectShow = 0;
@@ -405,7 +405,7 @@ namespace Jallazo.Stock.FundPur
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
                         var allShow = 0;
                         var selectShow = 0;
@@ -462,7 +462,7 @@ namespace Jallazo.Stock.FundPur
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
                         var allShow = 0;
                         var selectShow = 0;
@@ -519,7 +519,7 @@ namespace Jallazo.Stock.FundPur
                         if (rowCount <= 0)
                         {
                             ListEtfBasketData = bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                            rowCount = ListEtfBasketData.Count;
+                            rowCount = ListEtfBasketData?.Count ?? 0;
                         }
                         var allShow = 0;
                         var selectShow = 0;
@@ -609,7 +609,7 @@ namespace Jallazo.Stock.FundPur
             // the row's own status. The exchange boxes do not apply here. Every row's IsSelected
             // is overwritten, so an earlier exchange-based choice is replaced. A row whose status
             // is none of the five handled values always ends up unselected.
-            EtfBasketOrderSrc.ForEach(co => co.IsSelected= this.isCashReplaceChecked(co,true));
+            EtfBasketOrderSrc?.ForEach(co => co.IsSelected= this.isCashReplaceChecked(co,true));
             bsETFBasket.DataSource = EtfBasketOrderSrc;
             // Passing false means the item values changed but the list's shape did not.
             bsETFBasket.ResetBindings(false);
@@ -637,7 +637,7 @@ namespace Jallazo.Stock.FundPur
         /// </summary>
         private void Cke_CRMarket_MouseUp(object sender, MouseEventArgs e)
         {
-            EtfBasketOrderSrc.ForEach(co =>
+            EtfBasketOrderSrc?.ForEach(co =>
             {
 
                 bool SecurityIDEqual_USZGBString = ck_DISSH.Checked;

@@ -245,13 +245,13 @@ namespace Jallazo.Stock.FundPur
                     List<AppEtfArbActionMemberData> ceIgnoreSHsourent = new List<AppEtfArbActionMemberData>();
                     // When the view reports rows, members are read through the view by row handle,
                     // so its order and any filter apply. Only when it reports none are they read
-                    // from the bound list by index. In that case the list must be a List of member
-                    // data, or the cast yields null.
+                    // from the bound list by index. Any other source (none while no basket is
+                    // loaded) casts to null and counts no member.
                     int ceIgnoreSHCount = this.gridViewETFBasket.RowCount;
                     if (ceIgnoreSHCount <= 0)
                     {
                         ceIgnoreSHsourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceIgnoreSHCount = ceIgnoreSHsourent.Count;
+                        ceIgnoreSHCount = ceIgnoreSHsourent?.Count ?? 0;
                     }
                     int exchangeID1Rows = 0;
                     int selctedExchangeID1Rows = 0;
@@ -307,7 +307,7 @@ namespace Jallazo.Stock.FundPur
                     if (ceIgnoreSZCount <= 0)
                     {
                         ceIgnoreSZsourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceIgnoreSZCount = ceIgnoreSZsourent.Count;
+                        ceIgnoreSZCount = ceIgnoreSZsourent?.Count ?? 0;
                     }
                     int exchangeID2Rows = 0;
                     int selctedExchangeID2Rows = 0;
@@ -358,7 +358,7 @@ namespace Jallazo.Stock.FundPur
                     if (ceCRForbiddenCount <= 0)
                     {
                         ceCRForbiddensourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceCRForbiddenCount = ceCRForbiddensourent.Count;
+                        ceCRForbiddenCount = ceCRForbiddensourent?.Count ?? 0;
                     }
                     int forbiddenRows = 0;
                     int selctedForbiddenRows = 0;
@@ -414,7 +414,7 @@ namespace Jallazo.Stock.FundPur
                     if (ceCRAllowCount <= 0)
                     {
                         ceCRAllowsourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceCRAllowCount = ceCRAllowsourent.Count;
+                        ceCRAllowCount = ceCRAllowsourent?.Count ?? 0;
                     }
                     int allowRows = 0;
                     int selctedAllowRows = 0;
@@ -467,7 +467,7 @@ namespace Jallazo.Stock.FundPur
                     if (ceCRForceCount <= 0)
                     {
                         ceCRForcesourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceCRForceCount = ceCRForcesourent.Count;
+                        ceCRForceCount = ceCRForcesourent?.Count ?? 0;
                     }
                     int forceRows = 0;
                     int selctedForceRows = 0;
@@ -517,7 +517,7 @@ namespace Jallazo.Stock.FundPur
                     if (ceCRCBAllowCount <= 0)
                     {
                         ceCRCBAllowsourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceCRCBAllowCount = ceCRCBAllowsourent.Count;
+                        ceCRCBAllowCount = ceCRCBAllowsourent?.Count ?? 0;
                     }
                     int cbAllowRows = 0;
                     int selctedCBAllowRows = 0;
@@ -567,7 +567,7 @@ namespace Jallazo.Stock.FundPur
                     if (ceCRCBForceCount <= 0)
                     {
                         ceCRCBForcesourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceCRCBForceCount = ceCRCBForcesourent.Count;
+                        ceCRCBForceCount = ceCRCBForcesourent?.Count ?? 0;
                     }
                     int cbForceRows = 0;
                     int selctedCBForceRows = 0;
@@ -617,7 +617,7 @@ namespace Jallazo.Stock.FundPur
                     if (ceIgnoreTPCount <= 0)
                     {
                         ceIgnoreTPsourent = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        ceIgnoreTPCount = ceIgnoreTPsourent.Count;
+                        ceIgnoreTPCount = ceIgnoreTPsourent?.Count ?? 0;
                     }
                     int ceIgnoreTPRows = 0;
                     int ceIgnoreTPSelctedRows = 0;

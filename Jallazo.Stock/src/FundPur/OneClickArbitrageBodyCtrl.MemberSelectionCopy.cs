@@ -232,7 +232,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountSH <= 0)
                     {
                         etfBasketSrcSH = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountSH = etfBasketSrcSH.Count;
+                        rowcountSH = etfBasketSrcSH?.Count ?? 0;
                     }
                     int shouldBeckeckedCountSHBeckeck = 0;
                     int checkedCountSHBeckeck = 0;
@@ -295,7 +295,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountSZ <= 0)
                     {
                         etfBasketSrcSZ = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountSZ = etfBasketSrcSZ.Count;
+                        rowcountSZ = etfBasketSrcSZ?.Count ?? 0;
                     }
                     int shouldBeckeckedCountSZBeckeck = 0;
                     int checkedCountSZBeckeck = 0;
@@ -346,7 +346,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountCRForbidden <= 0)
                     {
                         etfBasketSrcCRForbidden = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountCRForbidden = etfBasketSrcCRForbidden.Count;
+                        rowcountCRForbidden = etfBasketSrcCRForbidden?.Count ?? 0;
                     }
                     int shouldBeckeckedCountForbidden = 0;
                     int checkedCountForbidden = 0;
@@ -397,7 +397,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountCRAllow <= 0)
                     {
                         etfBasketSrcCRAllow = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountCRAllow = etfBasketSrcCRAllow.Count;
+                        rowcountCRAllow = etfBasketSrcCRAllow?.Count ?? 0;
                     }
                     int shouldBeckeckedCountAllow = 0;
                     int checkedCountAllow = 0;
@@ -453,7 +453,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountCRForce <= 0)
                     {
                         etfBasketSrcCRForce = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountCRForce = etfBasketSrcCRForce.Count;
+                        rowcountCRForce = etfBasketSrcCRForce?.Count ?? 0;
                     }
                     int shouldBeckeckedCountForce = 0;
                     int checkedCountForce = 0;
@@ -503,7 +503,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountCRCBAllow <= 0)
                     {
                         etfBasketSrcCRCBAllow = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountCRCBAllow = etfBasketSrcCRCBAllow.Count;
+                        rowcountCRCBAllow = etfBasketSrcCRCBAllow?.Count ?? 0;
                     }
                     int shouldBeckeckedCountCBAllow = 0;
                     int checkedCountCBAllow = 0;
@@ -553,7 +553,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountCRCBForce <= 0)
                     {
                         etfBasketSrcCRCBForce = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountCRCBForce = etfBasketSrcCRCBForce.Count;
+                        rowcountCRCBForce = etfBasketSrcCRCBForce?.Count ?? 0;
                     }
                     int shouldBeckeckedCountCBForce = 0;
                     int checkedCountCBForce = 0;
@@ -606,7 +606,7 @@ namespace Jallazo.Stock.FundPur
                     if (rowcountIgnoreTP <= 0)
                     {
                         etfBasketSrcIgnoreTP = this.bsETFBasket.DataSource as List<AppEtfArbActionMemberData>;
-                        rowcountIgnoreTP = etfBasketSrcIgnoreTP.Count;
+                        rowcountIgnoreTP = etfBasketSrcIgnoreTP?.Count ?? 0;
                     }
                     int shouldBeckeckedCountIgnoreTP = 0;
                     int checkedCountIgnoreTP = 0;
