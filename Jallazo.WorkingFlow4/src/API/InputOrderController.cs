@@ -38,19 +38,19 @@ namespace Jallazo.WorkingFlow4.API
         public InputOrderController(TSTP_TraderAPI.CTORATstpTraderApi pTrader)
         {
             stockTrader = pTrader;
-            Task.Run(new Action(DoDealOrderInput));
+            Task.Factory.StartNew(DoDealOrderInput, TaskCreationOptions.LongRunning);
         }
 
         public InputOrderController(TSTP_CreditTraderApi.CTORATstpTraderApi pTrader)
         {
             creditTrader = pTrader;
-            Task.Run(new Action(DoDealOrderInput));
+            Task.Factory.StartNew(DoDealOrderInput, TaskCreationOptions.LongRunning);
         }
 
         public InputOrderController(FTDC_TraderApi.CThostFtdcTraderApi pTrader)
         {
             ctpTrader = pTrader;
-            Task.Run(new Action(DoDealOrderInput));
+            Task.Factory.StartNew(DoDealOrderInput, TaskCreationOptions.LongRunning);
         }
 
         public void UpdateStockLoginStatus(TSTP_TraderAPI.CTORATstpTraderApi pTrader)
