@@ -130,9 +130,11 @@ namespace Jallazo.Stock {
             }
 
             // The time and period change and the stock/bond filter change go out as two separate
-            // presenter calls. The filter call runs even if the password prompt was cancelled
-            // inside submitIPOOrderMdfy.
-            submitIPOOrderMdfy();
+            // presenter calls. A cancelled password prompt sends neither and keeps the button
+            // enabled, so the pending edit can be submitted again.
+            if (!submitIPOOrderMdfy()) {
+                return;
+            }
             submitIPOOrderFilterMdfy();
             // The button is disabled again after submitting; HandleIPOOrderResult re-enables it
             // only on failure.
@@ -471,15 +473,16 @@ namespace Jallazo.Stock {
                 this.ceAplyBond.Checked);
         }
 
-        private void submitIPOOrderMdfy() {
+        private bool submitIPOOrderMdfy() {
             var password = verifyPassword();
             if (string.IsNullOrEmpty(password)) {
-                return;
+                return false;
             }
             this.presenter.SubmitMdfyIPOOrder(
                 password,
                 this.teTriggerTime.Text,
                 periodDays[this.cbeTotalDays.SelectedIndex]);
+            return true;
         }
 
         private void submitIPOOrderFilterMdfy() {

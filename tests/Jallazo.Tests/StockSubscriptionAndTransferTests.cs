@@ -151,7 +151,7 @@ namespace Jallazo.Tests
             }
         }
 
-        /// <summary> Runs the action, typing the password into the input box it asks with and confirming; the texts of the other boxes shown meanwhile (closed). </summary>
+        /// <summary> Runs the action, typing the password into the input box it asks with and confirming (with no password, cancelling it); the texts of the other boxes shown meanwhile (closed). </summary>
         private static List<string> Password(string password, Action act)
         {
             var texts = new List<string>();
@@ -164,7 +164,7 @@ namespace Jallazo.Tests
                         if (f is Jallazo.SharedControls.SCInputMessageBox)
                         {
                             Field<Control>(f, "teInput").Text = password;
-                            Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, password == null ? "btnCancel" : "btnOK").PerformClick();
                         }
                         else if (f.GetType().Name.Contains("MessageBox"))
                         {
@@ -311,6 +311,50 @@ namespace Jallazo.Tests
                         });
                         Assert.True(Until(() => Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeTotalDays").SelectedIndex == 2), "the order is not shown");
                         Assert.Equal("2024/01/05-2024/04/04", Field<Control>(form, "lcPeriods").Text);
+                    }
+                });
+            }
+            finally
+            {
+                Global.LoginedMobileNo = mobile;
+            }
+        }
+
+        /// <summary>
+        /// 智能打新 (with a mobile login) on the user's order: the user picks 一个月 and presses 修改, then cancels the trade
+        /// password: nothing is sent and 修改 stays usable; pressed again with 123456, the time and period change goes out,
+        /// then the filter change.
+        /// </summary>
+        [Fact]
+        public void SmartSubscriptionModifyWaitsForThePassword()
+        {
+            string mobile = Global.LoginedMobileNo;
+            Global.LoginedMobileNo = "13800000000";
+            try
+            {
+                InShell(layout =>
+                {
+                    using (var sent = new SentRequests())
+                    {
+                        Form form = Open(layout, "智能打新");
+                        sent.Next<ManageJallazoRequest>("ManageJallazo", AppWorkingFlowType.StockSmartIPO);
+                        AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.RspManageJallazo, new ManageJallazoResponse
+                        {
+                            wfType = AppWorkingFlowType.StockSmartIPO,
+                            ResponseStatus = AppResponseStatus.OK,
+                            ipoAppointment_Order = new IPOAppointment_GetOrderData { triggerTime = "10:30", startDate = "20240105", endDate = "20240404", totalDays = 90, stockFilter = 1 },
+                        });
+                        var days = Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbeTotalDays");
+                        Assert.True(Until(() => days.SelectedIndex == 2), "the order is not shown");
+                        days.SelectedIndex = 3;
+                        var modify = Field<Control>(form, "smbtnSubmitFilterChange");
+                        Assert.Empty(Password(null, () => MouseClick(modify)));
+                        Assert.True(modify.Enabled, "修改 is disabled after the cancelled password");
+
+                        Assert.Empty(Password("123456", () => MouseClick(modify)));
+                        var changes = new[] { AppWorkingFlowType.StockMdySmartIPO, AppWorkingFlowType.StockMdyFilterSmartIPO };
+                        Assert.True(Until(() => sent.All().Any(s => s.Item2.WorkingFlowType == AppWorkingFlowType.StockMdyFilterSmartIPO)), "no filter change sent");
+                        Assert.Equal(changes, sent.All().Select(s => s.Item2.WorkingFlowType).Where(changes.Contains).ToArray());
                     }
                 });
             }
