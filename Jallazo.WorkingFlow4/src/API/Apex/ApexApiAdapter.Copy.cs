@@ -1060,8 +1060,8 @@ namespace Jallazo.WorkingFlow4.API.Apex
             resp.OprtSuccess = true;
             AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.EvtS02TwapOrderStatus, resp);
 
-            // A delete only updates the UI, and no algorithm request is sent.
-            if (sKOperationType == SKOperationType.Del)
+            // A query only updates the UI, and no algorithm request is sent.
+            if (sKOperationType == SKOperationType.Qry)
                 return;
 
             //处理算法
