@@ -793,7 +793,6 @@ namespace Jallazo.S05TPOV
 
         /// <summary>
         /// Unlike the TPOV and TWAP basket paths, this method does not close the form afterwards.
-        /// It also sends the date editors' display text rather than yyyyMMdd strings.
         /// </summary>
         private void PlaceVWAPWithBasket()
         {
@@ -823,8 +822,8 @@ namespace Jallazo.S05TPOV
                 var endTime = timeVWAPEnd.Text;
                 var sec = (int)spinVWAPFreq.Value;
 
-                var startDate = dateVWAPStart.Text;
-                var endDate = dateVWAPEnd.Text;
+                var startDate = dateVWAPStart.DateTime.ToString("yyyyMMdd");
+                var endDate = dateVWAPEnd.DateTime.ToString("yyyyMMdd");
                 S05CombOrderData combOrderData = new S05CombOrderData()
                 {
                     szSecurityID = member.StockID,
