@@ -216,10 +216,10 @@ namespace Jallazo.S05TPOV.separate_make
         private void Btn_TWAPAddDefault_Click(object sender, EventArgs e)
         {
 
-            // The add-on default is looked up as VWAP_Bid, not a TWAP value; setting this index
+            // The add-on default is the TWAP same-side entry; setting this index
             // also fires cbTwapAddPriceType_SelectedIndexChanged, which updates visibility and
             // frequency bounds.
-            cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, S05OrderPriceType.VWAP_Bid); // 同向对价
+            cbTwapAddPriceType.SelectedIndex = DescriptionHelper.FindIndex(suanfaPriceType, S05OrderPriceType.TWAP_Bid); // 同向对价
             cmbTwapAddRadioType.SelectedIndex = 1; // 价格
             spTWAPAddRatio.Value = rdDirection.SelectedIndex == 0 ? 1 : -1; ; // 浮动点数
             cbeTwapAddLeftVolTradeType.SelectedIndex = 0; // 剩余量交易策略
