@@ -351,7 +351,7 @@ namespace Jallazo.S05TPOV.separate_make
         #region VWAP
 
         /// <summary>
-        /// VWAP builder, which adds start and end dates both as editor text and as DateTime.
+        /// VWAP builder, which adds start and end dates both as yyyyMMdd text and as DateTime.
         /// Unboxing EditValue throws if either date editor is empty or holds a non-DateTime value.
         /// </summary>
         private void createVWAPS05OrderByBasket()
@@ -362,8 +362,8 @@ namespace Jallazo.S05TPOV.separate_make
             string startTime = timeVWAPStart.Text.Replace(":", "");
             string endTime = timeVWAPEnd.Text.Replace(":", "");
             int orderFreq = (int)spinEditLimitSecods.Value;
-            string startDate = dateVWAPStart.Text;
-            string endDate = dateVWAPEnd.Text;
+            string startDate = ((DateTime)dateVWAPStart.EditValue).ToString("yyyyMMdd");
+            string endDate = ((DateTime)dateVWAPEnd.EditValue).ToString("yyyyMMdd");
 
             int timeDelayBatch = (int)spVwapDelayMinutes.Value;
             DateTime startTM = DateTime.Parse(timeVWAPStart.Text);
