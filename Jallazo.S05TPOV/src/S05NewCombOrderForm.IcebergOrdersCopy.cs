@@ -593,9 +593,7 @@ namespace Jallazo.S05TPOV
             }
             else
             {
-                // This check requires "VWAP", while new orders from this button are created as
-                // "VWAPPLUS".
-                if (mEditingOrder.SuanFaMing != "VWAP")
+                if (mEditingOrder.SuanFaMing != "VWAPPLUS")
                 {
                     ShowErrMsg("当前算法为" + mEditingOrder.SuanFaMing);
                     return;
