@@ -472,8 +472,8 @@ namespace Jallazo.BizAdapter
                                     AutoDebtTradeId["stk"].Add(autoDebtTradeMsgsAry[i].szGridTradeID[j]);
                                     bHasNewMsg = true;
                                 }
-                                ml.Add(autoDebtTradeMsgsAry[i]);
                             }
+                            ml.Add(autoDebtTradeMsgsAry[i]);
                         }
                     }
                 }
@@ -497,8 +497,8 @@ namespace Jallazo.BizAdapter
                                     BelsaRioId["stk"].Add(gTradeTradeMsgsAry[i].szGridTradeID[j]);
                                     bHasNewMsg = true;
                                 }
-                                ml.Add(gTradeTradeMsgsAry[i]);
                             }
+                            ml.Add(gTradeTradeMsgsAry[i]);
                         }
                     }
                 }
@@ -531,8 +531,8 @@ namespace Jallazo.BizAdapter
                                     BelsaRioId["crt"].Add(gTradeCRTTradeMsgsAry[i].szGridTradeID[j]);
                                     bHasNewMsg = true;
                                 }
-                                ml.Add(gTradeCRTTradeMsgsAry[i]);
                             }
+                            ml.Add(gTradeCRTTradeMsgsAry[i]);
                         }
                     }
                 }

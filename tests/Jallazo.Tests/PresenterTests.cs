@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using Jallazo.BizAdapter;
@@ -145,6 +146,43 @@ namespace Jallazo.Tests
                 AppProxyHandler.Instance.SendEvent(AppWorkingFlowEventType.QueryPositionRsp,
                     new ManageQueryPositionResponse(AppWorkingFlowType.funid24) { ResponseStatus = AppResponseStatus.Error });
                 Handled();
+            }
+        }
+
+        private sealed class TipsView : IAutoTradeView<AutoTradePresenter>
+        {
+            public readonly List<List<AppAutoTradeData>> Lists = new List<List<AppAutoTradeData>>();
+            public AutoTradePresenter presenter { get; set; }
+            public void DisposeGuiDataSource() { }
+            public void UpdateAutoTrade(AppAutoTradeData data) { }
+            public void UpdateAutoTrade(List<AppAutoTradeData> data, bool showFrm) { lock (Lists) Lists.Add(data); }
+            public void UpdateErrorTradeLogs(List<ErrorTradeLog> data) { }
+        }
+
+        /// <summary> 交易提示 gets one notice for a server's cross-day grid trades, however many are due (it got the notice once per trade). </summary>
+        [Fact]
+        public void DueGridTradesOfAServerMakeOneNotice()
+        {
+            StockCounter.LogIn();
+            var cache = (Jallazo.Cache.S15Cache)Jallazo.Cache.Mvp.AppCacheFactory.GetCacheInstance("S15Cache");
+            string yesterday = DateTime.Now.AddDays(-1).ToString("yyyyMMdd"), tomorrow = DateTime.Now.AddDays(1).ToString("yyyyMMdd");
+            var ids = new[] { yesterday + "901", yesterday + "902" };
+            var view = new TipsView();
+            AutoTradePresenter presenter = null;
+            try
+            {
+                foreach (string id in ids)
+                    cache.WriteS15BelsaRio(new BelsaRioRecordData { szGridTradeID = id, cStatus = 'I', szStartDate = yesterday, szEndDate = tomorrow,
+                        szUserID = Global.LoginedStockUserIdAll, szNode = StockCounter.Node.nodeId, szSecurityID = "600000", cExchangeID = '1' }, true);
+
+                presenter = new AutoTradePresenter(view);
+                Assert.True(Until(() => { lock (view.Lists) return view.Lists.Count > 0; }), "no notices");
+                Assert.Single(view.Lists[0], n => n.autoTradeType == AutoTradeType.GTade && n.ServerId == StockCounter.Node.nodeId);
+            }
+            finally
+            {
+                foreach (string id in ids) Field<ConcurrentDictionary<string, BelsaRioRecordData>>(cache, "belsaRioSrc").TryRemove(id, out _);
+                presenter?.Dispose();
             }
         }
 
