@@ -822,10 +822,10 @@ namespace Jallazo.BizAdapter
                     if(Is_showCdTradesOnly)
                     {
                         var stockConOrders =stockTradeModel.GetToraOrders(true).FindAll(x => isStockConditionalOrder(x));
-                        if( orders.Count>0)
+                        if( stockConOrders.Count>0)
                         {
                             var allTrades = stockTradeModel.GetInitTradeData(true);
-                            orders.ForEach(x =>
+                            stockConOrders.ForEach(x =>
                             {
                               var rst  = allTrades.FindAll(y => y.OrderSysId == x.OrderSysID);
                                 if(rst!=null)   tradeRst.AddRange(rst );

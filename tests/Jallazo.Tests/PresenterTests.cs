@@ -186,6 +186,67 @@ namespace Jallazo.Tests
             }
         }
 
+        private sealed class CondTradesView : IStockConditionalTradeView<StockConditionalTradePresenter>
+        {
+            public readonly ManualResetEventSlim TradesShown = new ManualResetEventSlim();
+            public List<AppCommonFillData> Trades;
+            public StockConditionalTradePresenter presenter { get; set; }
+            public void UpdateStockTrades(List<AppCommonFillData> tradeDatas) { Trades = tradeDatas; TradesShown.Set(); }
+            public void ShowMsgBox(string msg) { }
+            public void UpdateCondOrder(AppConditionalOrderData orderData, SKOperationType operationType) { }
+            public void UpdateStockOrders(List<AppToraOrderData> orderData) { }
+            public void UpdateStockOrder(AppToraOrderData orderData) { }
+            public void UpdateStockTrade(AppCommonFillData tradeData) { }
+            public void UpdateStockPositions(List<AppCommonPositionData> positionDatas) { }
+            public void UpdateSecurity(List<AppInstrumentData> list) { }
+            public void UpdateUserDefCondOrder(List<AppConditionalOrderData> orderDatList) { }
+            public void UpdateRepurchaseBondData(List<AppRepurchaseBondData> bondData) { }
+            public void UpdateTradeIfo(int seqId, string key, bool isSucced, SKOperationType operationType, string msg) { }
+            public void UpdateEroMsg(SKErroMsgData sKErroMsgData) { }
+            public void UpdateGBaksetSrc() { }
+            public void UpateErrorMsg(string prmKey, string errMsg) { }
+            public void UpdateMaxOrderVolume(APPToraMaxOrderFiledData data) { }
+            public void UpdateAssets(object data) { }
+            public void UpdateSecuritySource() { }
+        }
+
+        /// <summary>
+        /// The conditional page showing all orders but only the conditional trades loads the trades of its conditional
+        /// order (SInfo sk.p...) and not those of a plain one (it loaded the trades of every order).
+        /// </summary>
+        [Fact]
+        public void ConditionalTradesOnlyLoadWithAllOrdersShown()
+        {
+            StockCounter.LogIn();
+            IntPtr conditional = StockCounter.Order(871, "600000", '0', 100, 10.5);
+            PELBELIX.Native.NativeHeap.SetField(conditional, "SInfo", "sk.p.871");
+            StockCounter.Push("OnRtnOrder", conditional);
+            StockCounter.Push("OnRtnOrder", StockCounter.Order(872, "600000", '0', 100, 10.5));
+            foreach (int n in new[] { 871, 872 })
+                StockCounter.Push("OnRtnTrade", StockCounter.Struct("CTORATstpTradeField", "TradeID", "T" + n, "OrderSysID", "S" + n, "SecurityID", "600000",
+                    "ExchangeID", '1', "Direction", '0', "Volume", 100, "Price", 10.5, "InvestorID", "I000123", "ShareholderID", "A000123"));
+            var view = new CondTradesView();
+            var presenter = new StockConditionalTradePresenter();
+            try
+            {
+                using (var trades = new Jallazo.Cache.Mvp.TradeUpdateModel())
+                    Assert.True(Until(() => trades.GetToraOrders(true).Exists(o => o.OrderSysID == "S872") && trades.GetInitTradeData(true).Exists(t => t.TradeId == "T872")), "the counter's orders and trades are not cached");
+                presenter.RegisterView(view);
+                presenter.Is_showCdOrdersOnly = false;
+                presenter.Is_showCdTradesOnly = true;
+
+                presenter.AsnyGetIniTradeData();
+
+                Assert.True(view.TradesShown.Wait(TimeSpan.FromSeconds(30)), "no trades shown");
+                Assert.Contains(view.Trades, t => t.TradeId == "T871");
+                Assert.DoesNotContain(view.Trades, t => t.TradeId == "T872");
+            }
+            finally
+            {
+                presenter.Dispose();
+            }
+        }
+
         private sealed class RightsView : IXtraTradeRightLogView<TradeRightPresenter>
         {
             public readonly ManualResetEventSlim StockLogShown = new ManualResetEventSlim();
