@@ -45,7 +45,7 @@ namespace Jallazo.BizAdapter
         private void Instance_RspManageLog(AppResponse rsp)
         {
             ManageLogResponse mgrsp = rsp as ManageLogResponse;
-            if (mgrsp.workingFlowType != AppWorkingFlowType.DownFlagDllNew2021) return;
+            if (mgrsp.workingFlowType != AppWorkingFlowType.GetBaseData) return;
             clientRepairView?.UpdateDownloadBaseData();
         }
 
