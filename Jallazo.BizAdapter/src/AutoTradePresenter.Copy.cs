@@ -375,8 +375,6 @@ namespace Jallazo.BizAdapter
                 AppAutoTradeData[] autoDbts = GetCurrentAutoDebtSrc().Values.ToArray();
                 if(autoDbts!=null && autoDbts.Length>0)
                 {
-                    // Each aggregated entry is added once per ID it holds, so an entry with 3 IDs
-                    // appears 3 times in autoTradeSrc.
                     for(var i= autoDbts.Length-1;i>=0;i--)
                     {
                         for (var j = 0; j < autoDbts[i].szGridTradeID.Count; j++)
@@ -392,8 +390,8 @@ namespace Jallazo.BizAdapter
                                 // DisposeCache for this account.
                                 bNewData = true;
                             }
-                            autoTradeSrc.Add(autoDbts[i]);
                         }
+                        autoTradeSrc.Add(autoDbts[i]);
                     }
                 }
                 AppAutoTradeData[] appbelsaRios = GetCurrentGTradeSrc().Values.ToArray();
@@ -412,8 +410,8 @@ namespace Jallazo.BizAdapter
                                 BelsaRioId["stk"].Add(appbelsaRios[i].szGridTradeID[j]);
                                 bNewData = true;
                             }
-                            autoTradeSrc.Add(appbelsaRios[i]);
                         }
+                        autoTradeSrc.Add(appbelsaRios[i]);
                     }
                 }
                 AppAutoTradeData ipoData = GetIPOTradeData();
@@ -440,8 +438,8 @@ namespace Jallazo.BizAdapter
                                 BelsaRioId["crt"].Add(appbelsaRios[i].szGridTradeID[j]);
                                 bNewData = true;
                             }
-                            autoTradeSrc.Add(appbelsaRios[i]);
                         }
+                        autoTradeSrc.Add(appbelsaRios[i]);
                     }
                 }
                 AppAutoTradeData ipoData = GetCRTIPOTradeData();
