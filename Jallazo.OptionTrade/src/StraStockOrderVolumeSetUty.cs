@@ -144,10 +144,10 @@ namespace Jallazo.OptionTrade
 				{
 					// Random.Next excludes its upper bound, so maxVolume itself is never drawn.
 					int randomVolume = random.Next(randomMin, randomMax);
-					randomVolume = Math.Min(randomVolume, remaining);
-					// Rounding up to minVolume can exceed remaining, leaving it negative and
-					// ending the loop with an overshoot. A tradingUnit of zero throws here.
+					// Rounded to the trading unit and minVolume first, then capped at remaining,
+					// so the last order takes just what is left. A tradingUnit of zero throws here.
 					randomVolume = StraStockOrderVolumeSetUty.GetMinOrderVolumeDown(randomVolume, tradingUnit, minVolume);
+					randomVolume = Math.Min(randomVolume, remaining);
 					SetOrderInfo item2 = new SetOrderInfo(sysID, randomVolume, price)
 					{
 						id = ++orderId

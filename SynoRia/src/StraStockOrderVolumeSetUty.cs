@@ -136,11 +136,11 @@ namespace SynoRia
                     do
                     {
                         // Random.Next excludes the upper bound, so a draw falls in [MinVol, MaxVol
-                        // - 1]. Rounding up to MinVol can make the last child larger than the
-                        // remaining volume, which ends the loop with vol at zero or below.
+                        // - 1]. It is rounded to the unit and MinVol first and then capped at the
+                        // remaining volume, so the last child takes just what is left.
                         int mediancount = r.Next(curMinVol, curMaxVol);
-                        mediancount = Math.Min(mediancount, vol);
                         mediancount = GetMinOrderVolumeDown(mediancount, data.OrderBuyUnit, MinVol);
+                        mediancount = Math.Min(mediancount, vol);
                         var info = new SetOrderInfo(sysID, mediancount, price);
                         info.id = ++TotalCount;
                         infos.Add(info);

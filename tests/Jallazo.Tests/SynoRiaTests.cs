@@ -535,5 +535,26 @@ namespace Jallazo.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Buys split at random (拆单 strategy 1) on a contract whose orders run from 5 to 6 lots: 12 lots go out as 5, 5 and
+        /// the remaining 2, not raised to a third 5 (15 lots in all).
+        /// </summary>
+        [Fact]
+        public void RandomSplitEndsWithTheRemainingLots()
+        {
+            var settings = PrivateSettingConfigManager.PrivateSetting;
+            GlobalTradeCDConfig cdBuy = settings.FutureCD_Buy;
+            settings.FutureCD_Buy = new GlobalTradeCDConfig { IsRun = true, CDstrategy = 1 };
+            try
+            {
+                var contract = new AppInstrumentData { SecurityId = "rb2501", MinLimitOrderBuyVolume = 5, MaxLimitOrderBuyVolume = 6, OrderBuyUnit = 1 };
+                Assert.Equal(new[] { 5, 5, 2 }, StraStockOrderVolumeSetUty.GetOrderList("rb2501", 12, contract, true, true, 3510).Select(o => o.OrderVolume));
+            }
+            finally
+            {
+                settings.FutureCD_Buy = cdBuy;
+            }
+        }
     }
 }
