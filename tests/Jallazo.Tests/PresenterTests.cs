@@ -366,5 +366,18 @@ namespace Jallazo.Tests
                 System.IO.Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>
+        /// Credit basket files: a 普通 row of the extended standard basket at 自定义 10.5 on a Shanghai code keeps its price (it
+        /// was sent at 0). The baskets are the logged-in credit account's.
+        /// </summary>
+        [Fact]
+        public void CreditBasketFilesKeepTheirPricesAndDirections()
+        {
+            CreditCounter.LogIn();
+            var custom = UserGMarketManage.DefaultGMarket.LoadStandCreditBasketData(new List<string> { "600000.SH,普通,买入,自定义,10.5,100" }, "自定义", out string err);
+            Assert.True(custom != null, err);
+            Assert.Equal(10.5, Assert.Single(custom.ChildOrderRecords).exePrice);
+        }
     }
 }

@@ -521,21 +521,18 @@ namespace Jallazo.BizAdapter.Mvp
                         if (!string.IsNullOrEmpty(price_withPriceStr))
                         {
                             // For these price types any value in the price column is ignored and
-                            // exePrice stays 0. 自定义 falls in this group only for SH and SZ codes,
-                            // so a custom price is read only for BJ.
+                            // exePrice stays 0.
                             if (pt == MonitorPriceType.MpFaker
                                 || pt == MonitorPriceType.MpFakerToLimit
                                 || pt == MonitorPriceType.MpClose
-                                || pt == MonitorPriceType.MpLimited
-                                || (pt == MonitorPriceType.MpNamed && (iExchangeTypeSrc == '1' || iExchangeTypeSrc == '2'))
                                 )
                             {
-                                // 价格类型 [深圳市价 沪市市价]  深圳限价 [价格指定填0即可]
+                                // 价格类型 [深圳市价 沪市市价] [价格指定填0即可]
                             }
                             else
                             {
-                                // This branch is reached only for MpNamed on BJ; every other price
-                                // type leaves exePrice at 0.
+                                // Only MpNamed reads the price here; every other price type leaves
+                                // exePrice at 0.
                                 if (pt == MonitorPriceType.MpNamed)
                                 {
                                     // 价格类型为 限价
@@ -554,8 +551,7 @@ namespace Jallazo.BizAdapter.Mvp
                         }
                         else
                         {
-                            // 自定义 with no price column value is rejected on every exchange, even
-                            // though SH and SZ would not read the price anyway.
+                            // 自定义 with no price column value is rejected on every exchange.
                             if (pt == MonitorPriceType.MpNamed)// 价格类型为 限价
                             {
                                 erroMsg = "自定义价格请填入具体价格";
