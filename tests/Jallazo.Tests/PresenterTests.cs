@@ -369,7 +369,8 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// Credit basket files: a 普通 row of the extended standard basket at 自定义 10.5 on a Shanghai code keeps its price (it
-        /// was sent at 0). The baskets are the logged-in credit account's.
+        /// was sent at 0); a basket of 融资买入 rows loads as a margin-buy basket (it was taken for 买券还券, a repayment). The
+        /// baskets are the logged-in credit account's.
         /// </summary>
         [Fact]
         public void CreditBasketFilesKeepTheirPricesAndDirections()
@@ -378,6 +379,26 @@ namespace Jallazo.Tests
             var custom = UserGMarketManage.DefaultGMarket.LoadStandCreditBasketData(new List<string> { "600000.SH,普通,买入,自定义,10.5,100" }, "自定义", out string err);
             Assert.True(custom != null, err);
             Assert.Equal(10.5, Assert.Single(custom.ChildOrderRecords).exePrice);
+
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jallazo-files-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            System.IO.Directory.CreateDirectory(dir);
+            try
+            {
+                Func<string, ApiCreditDirectionType> loaded = way =>
+                {
+                    string file = System.IO.Path.Combine(dir, way + ".csv");
+                    System.IO.File.WriteAllText(file, "600000.SH,算法," + way + ",,,100,,,POV,对手价一,0.1,30\r\n000001.SZ,算法," + way + ",,,200,,,POV,对手价一,0.1,30\r\n", System.Text.Encoding.UTF8);
+                    var basket = UserGMarketManage.DefaultGMarket.LoadCreditBasketData(file, way, out err, out List<ErrorLoadFileLog> log, out bool standard);
+                    Assert.Empty(log);
+                    Assert.Equal(2, basket.ChildOrderRecords.Count);
+                    return basket.directionType;
+                };
+                Assert.Equal(new[] { ApiCreditDirectionType.CreditBuy }, Array.ConvertAll(new[] { "融资买入" }, w => loaded(w)));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -907,12 +907,10 @@ namespace Jallazo.BizAdapter.Mvp
                     //构造为信用卖
                     target.directionType = ApiCreditDirectionType.CreditSell;
                 }
-                // A basket made only of margin buys is mapped to buy-stock-repay-stock, as the
-                // code's own mapping shows.
                 if (buyNum == 0 && sellNum == 0 && buyCreditNum > 0 && buyDirectCreditNum == 0 && sellReturnNum == 0 && sellDirectReturnNum == 0)
                 {
-                    //构造为买券还券
-                    target.directionType = ApiCreditDirectionType.CrdEBuyStockRepayStock;
+                    //构造为融资买入
+                    target.directionType = ApiCreditDirectionType.CreditBuy;
                 }
                 if (buyNum == 0 && sellNum == 0 && buyCreditNum == 0 && buyDirectCreditNum > 0 && sellReturnNum == 0 && sellDirectReturnNum == 0)
                 {
