@@ -369,8 +369,8 @@ namespace Jallazo.Tests
 
         /// <summary>
         /// Credit basket files: a 普通 row of the extended standard basket at 自定义 10.5 on a Shanghai code keeps its price (it
-        /// was sent at 0); a basket of 融资买入 rows loads as a margin-buy basket (it was taken for 买券还券, a repayment). The
-        /// baskets are the logged-in credit account's.
+        /// was sent at 0); a basket of 融资买入 rows loads as a margin-buy basket (it was taken for 买券还券, a repayment), one of
+        /// 买入 or 卖出 rows as a buy or a sell basket (not 融资买入 or 融券卖出). The baskets are the logged-in credit account's.
         /// </summary>
         [Fact]
         public void CreditBasketFilesKeepTheirPricesAndDirections()
@@ -393,7 +393,7 @@ namespace Jallazo.Tests
                     Assert.Equal(2, basket.ChildOrderRecords.Count);
                     return basket.directionType;
                 };
-                Assert.Equal(new[] { ApiCreditDirectionType.CreditBuy }, Array.ConvertAll(new[] { "融资买入" }, w => loaded(w)));
+                Assert.Equal(new[] { ApiCreditDirectionType.CreditBuy, ApiCreditDirectionType.Buy, ApiCreditDirectionType.Sell }, Array.ConvertAll(new[] { "融资买入", "买入", "卖出" }, w => loaded(w)));
             }
             finally
             {

@@ -899,13 +899,13 @@ namespace Jallazo.BizAdapter.Mvp
                 target.directionType = ApiCreditDirectionType.None;
                 if (buyNum > 0 && sellNum == 0 && buyCreditNum == 0 && buyDirectCreditNum == 0 && sellReturnNum == 0 && sellDirectReturnNum == 0)
                 {
-                    //构造为信用买
-                    target.directionType = ApiCreditDirectionType.CreditBuy;
+                    //构造为买入
+                    target.directionType = ApiCreditDirectionType.Buy;
                 }
                 if (buyNum == 0 && sellNum > 0 && buyCreditNum == 0 && buyDirectCreditNum == 0 && sellReturnNum == 0 && sellDirectReturnNum == 0)
                 {
-                    //构造为信用卖
-                    target.directionType = ApiCreditDirectionType.CreditSell;
+                    //构造为卖出
+                    target.directionType = ApiCreditDirectionType.Sell;
                 }
                 if (buyNum == 0 && sellNum == 0 && buyCreditNum > 0 && buyDirectCreditNum == 0 && sellReturnNum == 0 && sellDirectReturnNum == 0)
                 {
