@@ -520,9 +520,9 @@ namespace Jallazo.Credit.Basket
                         }
 
                         if (ck_TwapAdd_NDelay.Checked)
-                            strategySetting.TimeDelay = (int)sp_Twap_Delay.Value;
+                            strategySetting.TimeDelay = (int)sp_TwapAdd_Delay.Value;
                         if (ck_TwapAdd_NEndDelay.Checked)
-                            strategySetting.EndTimeDelay = (int)sp_Twap_EndDelay.Value;
+                            strategySetting.EndTimeDelay = (int)sp_TwapAdd_EndDelay.Value;
                         // Leftover-volume index 1 sends 'a'. Every other index, including -1,
                         // sends 'b'.
                         strategySetting.FinalTrade = cbeTwapAddLeftVolTradeType.SelectedIndex == 1 ? 'a' : 'b';
