@@ -210,6 +210,20 @@ namespace Jallazo.Tests
             Assert.Equal(new object[] { "600000.SH", "20260105", 1 }, new object[] { t.InstrumentID, t.TradingDay, t.Fields.Count });
         }
 
+        /// <summary> A chart that watched several strategy orders and unsubscribes by its id gets no more trade marks for any of them. </summary>
+        [Fact]
+        public void UnsubscribingAViewByIdDropsAllItsOrders()
+        {
+            var marks = new System.Collections.Generic.List<string>();
+            var s05 = new Jallazo.Common.Utility.OrderMark.cS05Order();
+            s05.Subscribe(1, "600000.SH", "11", (code, t, d, p, v, n) => marks.Add(code));
+            s05.Subscribe(1, "600000.SH", "12", (code, t, d, p, v, n) => marks.Add(code));
+            s05.UnSubscribe(1);
+            foreach (var id in new[] { "11", "12" })
+                s05.PushTrade(id, new AppCommonFillData { SecurityId = "600000", ExchangeId = '1', Direction = '0', TradeId = id, TradeTime = "09:31:00", FillAmount = 100, FillPrice = 10 }, "1");
+            Assert.Empty(marks);
+        }
+
         /// <summary> One stock line of the base data, fields at the positions the parser reads. </summary>
         internal static AppInstrumentData StockLine(char exchange, string code, TTORATstpSecurityTypeType type, long status)
         {

@@ -42,8 +42,8 @@ namespace Jallazo.Common.Utility.OrderMark
         }
 
         /// <summary>
-        /// Removes only the first entry found for the id, because of the break. A view subscribed
-        /// to several orders keeps the rest.
+        /// Removes every entry registered under the id, so a view subscribed to several orders
+        /// keeps none.
         /// </summary>
         public void Remove(int id)
         {
@@ -54,7 +54,6 @@ namespace Jallazo.Common.Utility.OrderMark
                     if (item.Key.id == id)
                     {
                         m_tradefuncs.Remove(item.Key);
-                        break;
                     }
                 }
             }
