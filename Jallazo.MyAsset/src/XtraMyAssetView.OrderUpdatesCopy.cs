@@ -643,11 +643,18 @@ namespace Jallazo.MyAsset
                                 }
                                 else
                                 {
-                                    // Sell-side stats are changed in place, and the change stays
-                                    // in mCreditPositionStatSrc. For example, CurrentVol 100,
-                                    // Amortizable 20 and Repayable 50 become CurrentVol 120 and
-                                    // Amortizable 70.
-                                    posData.CurrentVol = posData.CurrentVol + posData.Amortizable;
+                                    // Sell-side stats are shown as a new row, so the stat kept
+                                    // in mCreditPositionStatSrc stays as it came and each refresh
+                                    // starts from it. For example, CurrentVol 100, Amortizable 20
+                                    // and Repayable 50 show as CurrentVol 120 and Amortizable 70.
+                                    posData = new AppCreditPositionStatData()
+                                    {
+                                        SecurityID = posData.SecurityID,
+                                        SecurityName = posData.SecurityName,
+                                        Side = posData.Side,
+                                        CurrentVol = posData.CurrentVol + posData.Amortizable,
+                                        Repayable = posData.Repayable
+                                    };
                                     posData.Amortizable = posData.CurrentVol - posData.Repayable;
                                     list.Add(posData);
                                     // Every sell row gets a paired buy row, with zero volume when
