@@ -394,6 +394,11 @@ namespace Jallazo.Tests
                     return basket.directionType;
                 };
                 Assert.Equal(new[] { ApiCreditDirectionType.CreditBuy, ApiCreditDirectionType.Buy, ApiCreditDirectionType.Sell }, Array.ConvertAll(new[] { "融资买入", "买入", "卖出" }, w => loaded(w)));
+                string normal = System.IO.Path.Combine(dir, "普通.csv");
+                System.IO.File.WriteAllText(normal, "600000.SH,普通,买入,最新价,,300\r\n", System.Text.Encoding.UTF8);
+                var shares = UserGMarketManage.DefaultGMarket.LoadCreditBasketData(normal, "普通", out err, out List<ErrorLoadFileLog> normalLog, out bool normalStandard);
+                Assert.Empty(normalLog);
+                Assert.Equal(300, Assert.Single(shares.ChildOrderRecords).exeVolume);
             }
             finally
             {

@@ -780,9 +780,8 @@ namespace Jallazo.BizAdapter.Mvp
                             string sWeight = strings[5];
                             double sAmount = 0;
                             int nWeight = 0;
-                            // Column 5 means a weight for WeightFix, a money amount for AmountFix,
-                            // and a share count for ShareFix; any other policy leaves exeVolume
-                            // unset, so the check below rejects the row.
+                            // Column 5 means a weight for a line naming 权重 (WeightFix), a money
+                            // amount for one naming 金额 (Value), and a share count for any other (All).
                             if (record.PolicyType == BasketTradePolicyType.WeightFix)
                             {
                                 if (!int.TryParse(sWeight, out nWeight))
@@ -826,7 +825,7 @@ namespace Jallazo.BizAdapter.Mvp
                                     continue;
                                 }
                             }
-                            else if (record.PolicyType == BasketTradePolicyType.AmountFix)
+                            else if (record.PolicyType == BasketTradePolicyType.Value)
                             {
                                 if (!double.TryParse(sWeight, out sAmount))
                                 {
@@ -837,7 +836,7 @@ namespace Jallazo.BizAdapter.Mvp
                                 record.weightVolume = (int)sAmount;
                                 record.exeVolume = (int)sAmount;
                             }
-                            else if (record.PolicyType == BasketTradePolicyType.ShareFix)
+                            else if (record.PolicyType == BasketTradePolicyType.All)
                             {
                                 if (!int.TryParse(sWeight, out nWeight))
                                 {
